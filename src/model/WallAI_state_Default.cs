@@ -1,0 +1,64 @@
+using System;
+using utils;
+using haxe.ds;
+
+
+using haxe.root;
+
+namespace model {
+	namespace component {
+		namespace ai {
+			/// <summary>
+			/// Default state of WallAI. Building it registers the per-tick hit and demolition
+			/// update.
+			/// </summary>
+			public class WallAI_state_Default : model.component.ai.AIComponentState {
+				public WallAI_state_Default(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
+				}
+				
+				
+				/// <summary>
+				/// name is the state name the state was registered under in registerStates.
+				/// </summary>
+				public WallAI_state_Default(global::model.component.ai.WallAI self, string name) : base(haxe.lang.EmptyObject.EMPTY) {
+					unchecked {
+						#line 120 "model/components/ai/WallAI.hx"
+						global::model.component.ai.WallAI_state_Default.__hx_ctor_model_component_ai_WallAI_state_Default(this, self, name);
+					}
+					#line default
+				}
+				
+				
+				public static  void __hx_ctor_model_component_ai_WallAI_state_Default(global::model.component.ai.WallAI_state_Default __temp_me377, global::model.component.ai.WallAI self, string name){
+					unchecked {
+						#line 120 "model/components/ai/WallAI.hx"
+						// Base state setup runs first, so the updates list exists before WallAI
+						// pushes into it.
+						global::model.component.ai.AIComponentState.__hx_ctor_model_component_ai_AIComponentState(__temp_me377, self, name);
+						#line 120 "model/components/ai/WallAI.hx"
+						global::model.component.ai.WallAI._state_WallAI__Default(__temp_me377, self);
+					}
+				}
+				
+				
+				public static new object __hx_createEmpty(){
+					unchecked {
+						#line 120 "model/components/ai/WallAI.hx"
+						return new global::model.component.ai.WallAI_state_Default(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
+					}
+				}
+				
+				
+				public static new object __hx_create(global::haxe.root.Array arr){
+					unchecked {
+						#line 120 "model/components/ai/WallAI.hx"
+						return new global::model.component.ai.WallAI_state_Default(((global::model.component.ai.WallAI) (arr[0]) ), global::haxe.lang.Runtime.toString(arr[1]));
+					}
+				}
+			}
+		}
+	}
+}
+
+
+#line default

@@ -1,0 +1,59 @@
+namespace model.component.ai {
+	using model.component.ai.ability;
+	using model.component.ai.squad;
+	using model.component.audio;
+	using model.component.player;
+	using model.component.steering;
+	using model.component.space.body;
+	using model.component.space;
+	using model.component.physics;
+	using model.component.pathfinding;
+	using model.component.visual.dialog;
+	using model.component.visual;
+	using model.component.events;
+	using model.component.scripting;
+	using model.component;
+	using model.component.energy.echo;
+	using model.component.ai.module;
+	using model.factory;
+	using model.geom;
+	using model.geom.path;
+	using model.entity;
+	using model.events;
+	using model.journal;
+	using model.level.objects;
+	using model.enums;
+	using model.actions;
+	using model.entity.reference;
+	using model.conditions;
+	using model.component.energy.echo.cast;
+	using model.component.energy.echo.collider;
+	using model.messages;
+	using model.runners;
+	using model.component.damage;
+	using model.component.ui;
+	using model.component.space.grid;
+	using model.component.space.grid2;
+	using model.@event.phases;
+	using haxe.root;
+
+	/// <summary>
+	/// Runs when the Stunned timer ends and always returns to Default.
+	/// </summary>
+	public class MobAIComponent__state_MobAIComponent__Stunned_292__Fun : global::haxe.lang.Function {
+		
+		public MobAIComponent__state_MobAIComponent__Stunned_292__Fun(global::model.component.ai.MobAIComponent self) : base(1, 0) {
+			this.self = self;
+		}
+		
+		public global::model.component.ai.MobAIComponent self;
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			bool didFinish = __fn_dyn1 == global::haxe.lang.Runtime.undefined ? global::haxe.lang.Runtime.toBool(((object) (((double) (__fn_float1) )) )) : global::haxe.lang.Runtime.toBool(((object) (__fn_dyn1) ));
+			this.self.gotoState("Default", default(global::haxe.lang.Null<bool>));
+			return default(object);
+		}
+		
+
+	}
+}

@@ -1,0 +1,12 @@
+namespace model.component.ai.ability
+{
+    /// <summary>
+    /// Lifecycle of an ability.
+    /// </summary>
+    public enum AbilityState : int
+    {
+        Inactive,
+        Active,
+        Cooldown
+    }
+}

@@ -1,0 +1,11 @@
+namespace model.component.container
+{
+    /// <summary>
+    /// Whether container contents load immediately or later.
+    /// </summary>
+    public enum ContainerStorageType : int
+    {
+        ImmediateLoad,
+        DelayLoad
+    }
+}

@@ -1,0 +1,11 @@
+namespace model.component.harvestable
+{
+    /// <summary>
+    /// Slot yield when empty: base rate or zero.
+    /// </summary>
+    public enum HarvestableSlotType : int
+    {
+        BaseRateWhenEmpty,
+        ZeroWhenEmpty
+    }
+}

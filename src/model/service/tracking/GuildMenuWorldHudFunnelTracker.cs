@@ -1,0 +1,40 @@
+using Service;
+using model.entity;
+using strange.extensions.signal.impl;
+using model.system;
+using model.component.item;
+using model.entity.component;
+using model.service.tracking;
+
+namespace model.service.tracking
+{
+	/// <summary>
+	/// A guild menu opened from the world HUD; "raid_hud" is the counterpart tracker.
+	/// </summary>
+	public sealed class GuildMenuWorldHudFunnelTracker : FunnelDataTracker
+	{
+		public GuildMenuWorldHudFunnelTracker(haxe.lang.EmptyObject empty)
+			: base(haxe.lang.EmptyObject.EMPTY)
+		{ }
+
+		public GuildMenuWorldHudFunnelTracker()
+			: base()
+		{
+			this.addParams(new haxe.root.Array<object>(new object[] {
+					"guild_menu",
+					"world_hud"
+				}));
+		}
+
+		/// <summary>
+		/// Two columns, matching the two values added by the constructor.
+		/// </summary>
+		public static new haxe.root.Array<object> getColumnNames()
+		{
+			return new haxe.root.Array<object>(new object[] {
+				"action",
+				"action_2"
+			});
+		}
+	}
+}

@@ -1,0 +1,73 @@
+using System;
+using dn;
+using haxe.lang;
+using haxe.root;
+using haxe.rtti;
+using math;
+using model;
+using model.component;
+using model.component.animation;
+using model.component.controller;
+using model.component.controller.site;
+using model.component.controller.unit.world;
+using model.component.controller.unit.world.rank;
+using model.component.controller.unit.world.statemachine;
+using model.component.controller.unit.world.statemachine.action;
+using model.component.controller.unit.world.statemachine.mapper;
+using model.component.controller.unit.world.statemachine.state;
+using model.component.controller.unit.world.statemachine.transition;
+using model.component.controller.unit.world.statemachine.transition.condition;
+using model.component.dailyquest;
+using model.component.gamemap;
+using model.component.helper;
+using model.component.mission;
+using model.component.player;
+using model.component.powerup;
+using model.component.render;
+using model.component.space;
+using model.component.space.body;
+using model.component.space.decal;
+using model.component.space.decal.control;
+using model.component.space.decal.control.context_menu;
+using model.component.space.particle;
+using model.component.spawn;
+using model.component.unit;
+using model.decal.component.component;
+using model.decal.component.component.types;
+using model.decal.component.component.types.image;
+using model.decal.component.component.types.shader;
+using model.decal.component.component.types.spine;
+using model.decal.component.component.types.text;
+using model.decal.tools;
+using model.entity;
+using model.entity.asset;
+using model.network;
+using model.service;
+using model.service.tracking;
+using model.service.tracking.admended;
+using model.tools.dungeon;
+
+namespace model.system {
+	/// <summary>
+	/// Body filter used when picking a deployment entity: it accepts only bodies whose entity
+	/// template begins with the drone prefix.
+	/// </summary>
+	public class CombatSystem_getDeploymentEntity_840__Fun : Function {
+		public CombatSystem_getDeploymentEntity_840__Fun() : base(1, 0) {
+		}
+		
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			Body a = __fn_dyn1 == Runtime.undefined ? ((Body) (((object) (__fn_float1) )) ) : ((Body) (__fn_dyn1) );
+			// The null check on a.entity comes first; bodies with no entity are rejected before
+			// the template ID is read.
+			return ( ( a.entity != null ) && a.entity.entity.templateID.StartsWith("world_unit_z_drone") );
+		}
+		
+		
+		/// <summary>
+		/// A single shared instance is enough because the filter holds no state.
+		/// </summary>
+		public static CombatSystem_getDeploymentEntity_840__Fun __hx_current;
+	}
+}

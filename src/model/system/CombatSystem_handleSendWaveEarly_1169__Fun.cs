@@ -1,0 +1,44 @@
+using haxe.lang;
+using model.component;
+using model.component.core;
+using model.component.gamemap;
+using model.component.mission;
+using model.component.physics;
+using model.component.player;
+using model.component.power;
+using model.component.space;
+using model.component.spawn;
+using model.component.systems;
+using model.db;
+using model.entity;
+using model.network;
+using model.service;
+using model.service.dispatching;
+using model.service.tracking;
+using model.simulation;
+
+namespace model.system
+{
+	/// <summary>
+	/// Shared no-op callback passed to saveFrame after a wave is sent early. The outcome of the
+	/// save is ignored.
+	/// </summary>
+	public class CombatSystem_handleSendWaveEarly_1169__Fun : Function
+	{
+		public CombatSystem_handleSendWaveEarly_1169__Fun() : base(1, 0)
+		{
+		}
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+		{
+			// Only the argument is unwrapped. Nothing is done with it.
+			Result __fn_dyn2 = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ( (Result) (((object) (__fn_float1) ))) : ( (Result) (__fn_dyn1) ) );
+			return null;
+		}
+		
+		
+		/// <summary>
+		/// Lazily created and reused as a single shared instance.
+		/// </summary>
+		public static CombatSystem_handleSendWaveEarly_1169__Fun __hx_current;
+	}
+}

@@ -1,0 +1,61 @@
+using System;
+namespace model.system {
+	/// <summary>
+	/// Runs once the inventory is locked and starts removal by template ID on the locked entity.
+	/// </summary>
+	public class InventorySystem_removeItemByID_197__Fun : haxe.lang.Function {
+		
+		public InventorySystem_removeItemByID_197__Fun(string templateID, InventoryOwner owner, model.entity.ModelEntity[] inventory, InventorySystem _g, haxe.lang.Null<int> __temp_amount972, haxe.lang.Function __return) : base(1, 0) {
+			this.templateID = templateID;
+			this.owner = owner;
+			this.inventory = inventory;
+			this._g = _g;
+			this.__temp_amount972 = __temp_amount972;
+			this.__return = __return;
+		}
+		
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			Result outcome = ((Result) (  (((__fn_dyn1 == haxe.lang.Runtime.undefined)) ? (((Result) (((object) (__fn_float1) )) )) : ((Result) (__fn_dyn1) )  ) ) );
+			switch (outcome.index) {
+				case 0:
+				{
+					string error = ((string) (haxe.lang.Runtime.toString(outcome.@params[0])) );
+					__return.__hx_invoke1_o(( default(double) ), Result.Error(error));
+					break;
+				}
+				
+				
+				case 1:
+				{
+					model.entity.ModelEntity lockedInventory = ((model.entity.ModelEntity) (((model.entity.ModelEntity) (outcome.@params[0]) )) );
+					this.inventory[0] = lockedInventory;
+					// One-element slot that the final step fills with the removed items.
+					haxe.root.Array<object>[] removedItems = new haxe.root.Array<object>[]{default(haxe.root.Array<object>)};
+					// The reply is sent from the final step, not here, so this path returns
+					// without calling __return.
+					this._g._removeItemByID(this.inventory[0], this.templateID, this.__temp_amount972, this.owner, ((haxe.lang.Function) (new model.system.InventorySystem_removeItemByID_198__Fun(removedItems, this.__return)) ));
+					break;
+				}
+				
+				
+			}
+			
+			return default(object);
+		}
+		
+		
+		public string templateID;
+		
+		public InventoryOwner owner;
+		
+		public model.entity.ModelEntity[] inventory;
+		
+		public InventorySystem _g;
+		
+		public haxe.lang.Null<int> __temp_amount972;
+		
+		public haxe.lang.Function __return;
+		
+	}
+}

@@ -1,0 +1,1436 @@
+using System;
+namespace ngui
+{
+    /// <summary>
+    /// Continuation of the loading screen's load. On success it sets the staged text, picks a tip,
+    /// hides the postcard, tutorial and logo pictures, then picks the background. The result is
+    /// passed to __return exactly once per path.
+    /// </summary>
+    public class Loading_onLoaded_59__Fun : haxe.lang.Function
+    {
+        public Loading_onLoaded_59__Fun(global::ngui.Loading _g, haxe.lang.Function __return) : base(1, 0)
+        {
+            this._g = _g;
+            this.__return = __return;
+        }
+
+
+        public global::ngui.Loading _g;
+
+        public haxe.lang.Function __return;
+
+        public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+        {
+            // An error from the earlier load step is passed on as is, and no widget is touched.
+            global::model.Result a = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
+            global::model.Result b = a;
+            switch (((int) (b.index) ))
+            {
+                case 0:
+                {
+                    string c = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
+                    this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (c) )));
+                    break;
+                }
+
+                
+                case 1:
+                {
+                    global::model.Nothing d = ((global::model.Nothing) (b.@params[0]) );
+                    global::model.Nothing e = d;
+                    global::UITexture f = ((global::UITexture) (this._g.getComponentOfType<object>("bg", ((global::System.Type) (typeof(global::UITexture)) ))) );
+                    // This relies on m_loadingText already holding at least one entry, which
+                    // setProgressTextType provides, and on m_loadingField being found earlier.
+                    this._g.m_loadingField.text = global::utils.LocaleUtils.translate(((int) (this._g.m_loadingText[0]) ), null);
+                    this._g.m_tipField = ((global::UILabel) (this._g.getComponentOfType<object>("tipField", ((global::System.Type) (typeof(global::UILabel)) ))) );
+                    // The tip pool starts empty. Tip type 0 adds nothing, 1 adds the general tips,
+                    // and 2 adds the general tips plus the tips for the player's faction.
+                    global::haxe.root.Array<int> g = new global::haxe.root.Array<int>(new int[]{});
+                    global::model.component.ui.LoadingTipType h = this._g.m_tipType;
+                    switch (((int) (h.index) ))
+                    {
+                        case 0:
+                        {
+                            break;
+                        }
+                        
+                        
+                        case 1:
+                        {
+                            global::model.component.locale.PreloadLocaleComponent i = null;
+                            // The preload locale component is looked up once and cached in
+                            // Locale.m_preload, and later reads reuse it.
+                            if (global::Locale.m_preload == null)
+                            {
+                                global::model.Result k = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                switch (((int) (k.index) ))
+                                {
+                                    case 0:
+                                    {
+                                        string l = ((string) (haxe.lang.Runtime.toString(((object) (k.@params[0]) ))) );
+                                        int m = ((int) (0) );
+                                        break;
+                                    }
+
+                                    
+                                    case 1:
+                                    {
+                                        global::model.component.locale.PreloadLocaleComponent n = ((global::model.component.locale.PreloadLocaleComponent) (k.@params[0]) );
+                                        global::Locale.m_preload = n;
+                                        break;
+                                    }
+
+                                    
+                                }
+
+                            }
+
+                            i = global::Locale.m_preload;
+                            g = g.concat(i.loading_tips);
+                            break;
+                        }
+                        
+                        
+                        case 2:
+                        {
+                            global::model.component.locale.PreloadLocaleComponent o = null;
+                            if (global::Locale.m_preload == null)
+                            {
+                                global::model.Result p = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                switch (((int) (p.index) ))
+                                {
+                                    case 0:
+                                    {
+                                        string q = ((string) (haxe.lang.Runtime.toString(((object) (p.@params[0]) ))) );
+                                        int r = ((int) (0) );
+                                        break;
+                                    }
+
+                                    
+                                    case 1:
+                                    {
+                                        global::model.component.locale.PreloadLocaleComponent s = ((global::model.component.locale.PreloadLocaleComponent) (p.@params[0]) );
+                                        global::Locale.m_preload = s;
+                                        break;
+                                    }
+
+                                    
+                                }
+
+                            }
+
+                            o = global::Locale.m_preload;
+                            g = g.concat(o.loading_tips);
+                            // t stays null if the faction is neither Human nor Zombie.
+                            global::haxe.root.Array<int> t = null;
+                            global::model.Faction u = this._g.m_faction;
+                            switch (u)
+                            {
+                                case global::model.Faction.Human:
+                                {
+                                    global::model.component.locale.PreloadLocaleComponent v = null;
+                                    if (global::Locale.m_preload == null)
+                                    {
+                                        global::model.Result w = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                        switch (((int) (w.index) ))
+                                        {
+                                            case 0:
+                                            {
+                                                string x = ((string) (haxe.lang.Runtime.toString(((object) (w.@params[0]) ))) );
+                                                int y = ((int) (0) );
+                                                break;
+                                            }
+
+                                            
+                                            case 1:
+                                            {
+                                                global::model.component.locale.PreloadLocaleComponent z = ((global::model.component.locale.PreloadLocaleComponent) (w.@params[0]) );
+                                                global::Locale.m_preload = z;
+                                                break;
+                                            }
+
+                                            
+                                        }
+
+                                    }
+
+                                    v = global::Locale.m_preload;
+                                    t = v.loading_tips_human;
+                                    break;
+                                }
+                                
+                                
+                                case global::model.Faction.Zombie:
+                                {
+                                    global::model.component.locale.PreloadLocaleComponent ai = null;
+                                    if (global::Locale.m_preload == null)
+                                    {
+                                        global::model.Result ar = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                        switch (((int) (ar.index) ))
+                                        {
+                                            case 0:
+                                            {
+                                                string @as = ((string) (haxe.lang.Runtime.toString(((object) (ar.@params[0]) ))) );
+                                                int bg = ((int) (0) );
+                                                break;
+                                            }
+
+                                            
+                                            case 1:
+                                            {
+                                                global::model.component.locale.PreloadLocaleComponent by = ((global::model.component.locale.PreloadLocaleComponent) (ar.@params[0]) );
+                                                global::Locale.m_preload = by;
+                                                break;
+                                            }
+
+                                            
+                                        }
+
+                                    }
+
+                                    ai = global::Locale.m_preload;
+                                    t = ai.loading_tips_zombie;
+                                    break;
+                                }
+                                
+                            }
+
+                            g = g.concat(t);
+                            break;
+                        }
+                        
+                    }
+
+                    // An empty pool falls back to locale id 0 instead of picking at random.
+                    int cb = ((int) (0) );
+                    if (g.length > 0)
+                    {
+                        // Std.random(n) returns 0..n-1, so every tip in the pool can be chosen,
+                        // including duplicates that were added twice.
+                        cb = ((int) (g[global::haxe.root.Std.random(g.length)]) );
+                    }
+                    else
+                    {
+                        cb = ((int) (0) );
+                    }
+
+                    this._g.m_tipField.text = global::utils.LocaleUtils.translate(((int) (cb) ), null);
+                    this._g.setupStateInfo();
+                    global::UITexture cl = ((global::UITexture) (this._g.getComponentOfType<object>("postcard", ((global::System.Type) (typeof(global::UITexture)) ))) );
+                    global::UITexture cx = ((global::UITexture) (this._g.getComponentOfType<object>("tutorial", ((global::System.Type) (typeof(global::UITexture)) ))) );
+                    ((global::UnityEngine.Component) (cl) ).gameObject.SetActive(false);
+                    ((global::UnityEngine.Component) (cx) ).gameObject.SetActive(false);
+                    global::UnityEngine.GameObject cy = ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this._g.gameObject.transform.Find("logo")) ).gameObject) );
+                    cy.SetActive(false);
+                    // With a postcard, the faction background is shown and the picture loads into
+                    // the tutorial or postcard slot. Without one, the large icon is hidden and the
+                    // splash screen is used as background.
+                    if (!string.Equals(this._g.m_postcardImg, ((string) (null) )))
+                    {
+                        this._g.startLoadingPostcard(this._g.m_isTutorialImage ? ((global::UITexture) (cx) ) : ((global::UITexture) (cl) ));
+                        string db = default(string);
+                        string @do = default(string);
+                        // @do stays null if the faction is neither Human nor Zombie.
+                        switch (this._g.m_faction)
+                        {
+                            case global::model.Faction.Human:
+                            {
+                                @do = "UI/bg_human";
+                                break;
+                            }
+
+                            
+                            case global::model.Faction.Zombie:
+                            {
+                                @do = "UI/bg_zombie";
+                                break;
+                            }
+
+                        }
+
+                        db = ((string) (@do) );
+                        global::System.Type ds = ((global::System.Type) (typeof(global::UnityEngine.Texture)) );
+                        global::utils.ResourceDomain dt = ((global::utils.ResourceDomain) (this._g.getUIDomain()) );
+                        // The background must already be loaded in the UI domain. If it is not
+                        // found, the error goes to __return and no background is set.
+                        global::model.Result dx = ((global::model.Result) (dt.getLoadedResource<object>(((string) (db) ), ((global::System.Type) (ds) ))) );
+                        switch (((int) (dx.index) ))
+                        {
+                            case 0:
+                            {
+                                string dy = ((string) (haxe.lang.Runtime.toString(((object) (dx.@params[0]) ))) );
+                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (dy) )));
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::UnityEngine.Texture eq = ((global::UnityEngine.Texture) (dx.@params[0]) );
+                                ((global::UIWidget) (f) ).mainTexture = ((global::UnityEngine.Texture) (eq) );
+                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Nothing.Success);
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+                    else
+                    {
+                        ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this._g.gameObject.transform.Find("loading_icon_large")) ).gameObject) ).SetActive(false);
+                        // The splash texture is likewise taken from resources that are already
+                        // loaded.
+                        global::model.Result ff = ((global::model.Result) (this._g.getUIDomain().getLoadedResource<object>("res:UI/Splashsscreen", ((global::System.Type) (typeof(global::UnityEngine.Texture)) ))) );
+                        switch (((int) (ff.index) ))
+                        {
+                            case 0:
+                            {
+                                string fn = ((string) (haxe.lang.Runtime.toString(((object) (ff.@params[0]) ))) );
+                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (fn) )));
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::UnityEngine.Texture ft = ((global::UnityEngine.Texture) (ff.@params[0]) );
+                                ((global::UIWidget) (f) ).mainTexture = ((global::UnityEngine.Texture) (ft) );
+                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Nothing.Success);
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    break;
+                }
+
+                
+            }
+
+            return default(object);
+        }
+
+    }
+    
+    /// <summary>
+    /// Callback for a postcard texture load. It targets the texture chosen by onLoaded.
+    /// </summary>
+    public class Loading_startLoadingPostcard_173__Fun_0 : haxe.lang.Function
+    {
+        public Loading_startLoadingPostcard_173__Fun_0(global::UITexture uiTexture, global::ngui.Loading _g) : base(1, 0)
+        {
+            this.uiTexture = uiTexture;
+            this._g = _g;
+        }
+
+
+        public global::UITexture uiTexture;
+
+        public global::ngui.Loading _g;
+
+        public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+        {
+            global::model.Result a = ((global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) );
+            switch (((int) (a.index) ))
+            {
+                case 1:
+                {
+                    global::UnityEngine.Texture2D b = ((global::UnityEngine.Texture2D) (a.@params[0]) );
+                    // The load finishes asynchronously, so the screen may already be destroyed by
+                    // now; the texture is only shown and assigned while the screen and its game
+                    // object still exist.
+                    if (!this._g.m_destroyed && !(( (global::UnityEngine.Object) (this._g.gameObject) ) == ((global::UnityEngine.Object) (null) )))
+                    {
+                        ((global::UnityEngine.Component) (this.uiTexture) ).gameObject.SetActive(true);
+                        ((global::UIWidget) (this.uiTexture) ).mainTexture = ((global::UnityEngine.Texture) (b) );
+                    }
+
+                    object c = default(object);
+                    break;
+                }
+
+                
+                case 0:
+                {
+                    string d = ((string) (haxe.lang.Runtime.toString(((object) (a.@params[0]) ))) );
+                    object e = default(object);
+                    object f = ((object) (e) );
+                    // A failed postcard is only logged as a warning; the screen keeps loading
+                    // without it.
+                    global::logging.Logging.getLogger(null).log(global::logging.Level.WARNING, haxe.lang.Runtime.concat("Error getting postcard: ", ((string) (d) )), f, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"startLoadingPostcard", "ngui.Loading", "Loading.hx"}, new int[]{1981972957}, new double[]{181}));
+                    object g = default(object);
+                    break;
+                }
+
+                
+            }
+
+            return default(object);
+        }
+
+    }
+    
+    
+    /// <summary>
+    /// Completion callback for a postcard load. It releases one pending count for the resource id,
+    /// then passes the result on unchanged.
+    /// </summary>
+    public class Loading_startLoadingPostcard_173__Fun : haxe.lang.Function
+    {
+        public Loading_startLoadingPostcard_173__Fun(string id, global::utils.ResourceDomain _g1, haxe.lang.Function __return) : base(1, 0)
+        {
+            this.id = id;
+            this._g1 = _g1;
+            this.__return = __return;
+        }
+
+
+        public string id;
+
+        public global::utils.ResourceDomain _g1;
+
+        public haxe.lang.Function __return;
+
+        public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+        {
+            global::model.Result a = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
+            global::model.Result b = a;
+            // m_loadingResources counts how many loads of the same id are pending. Each completion
+            // takes one off, and the entry is removed at the last one. For example, a count of 3
+            // becomes 2, and a count of 1 removes the id.
+            if (this._g1.m_loadingResources.exists(this.id))
+            {
+                global::haxe.lang.Null<int> c = this._g1.m_loadingResources.@get(this.id);
+                if (c.value > 1)
+                {
+                    int d = ((int) (c.value - 1) );
+                    this._g1.m_loadingResources.@set(this.id, d);
+                    int e = ((int) (d) );
+                }
+                else
+                {
+                    this._g1.m_loadingResources.@remove(this.id);
+                }
+
+            }
+
+            // The result is forwarded whether it is a success or an error, and only after the
+            // count is updated.
+            this.__return.__hx_invoke1_o(( (double) (0) ), ((object) (b) ));
+            return default(object);
+        }
+
+    }
+    
+    
+    /// <summary>
+    /// Base class of the loading screens. It owns a child resource domain, a progress source, the
+    /// progress slider and the staged text ids.
+    /// </summary>
+    public class LoadingParent : global::ngui.UI
+    {
+        public LoadingParent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
+        {
+        }
+
+
+        public LoadingParent(global::model.Faction faction, string prefabName) : base(global::haxe.lang.EmptyObject.EMPTY)
+        {
+            global::ngui.LoadingParent.__hx_ctor_ngui_LoadingParent(((global::ngui.LoadingParent) (this) ), ((global::model.Faction) (faction) ), ((string) (prefabName) ));
+        }
+
+        
+        /// <summary>
+        /// Every new loading screen resets the bundle download counters, so the downloading text
+        /// counts only from this point.
+        /// </summary>
+        public static void __hx_ctor_ngui_LoadingParent(global::ngui.LoadingParent __temp_me1078, global::model.Faction faction, string prefabName)
+        {
+            global::ngui.UI.__hx_ctor_ngui_UI(((global::ngui.UI) (__temp_me1078) ));
+            __temp_me1078.m_faction = ((global::model.Faction) (faction) );
+            // The child "loading" domain belongs to this screen and is disposed in onDestroy.
+            __temp_me1078.m_domain = ((global::utils.ResourceDomain) (global::utils.ResourceDomain.root.addChild("loading")) );
+            __temp_me1078.m_prefabName = ((string) (prefabName) );
+            // It starts with a SimpleProgressObject; the progressObject field can be replaced to
+            // drive the slider.
+            __temp_me1078.progressObject = ((global::utils.IProgressObject) (((global::utils.IProgressObject) (new global::utils.SimpleProgressObject()) )) );
+            global::bundle.AssetBundleLoader.resetDownloadCount();
+        }
+
+
+
+        public global::model.Faction m_faction;
+
+        public global::utils.ResourceDomain m_domain;
+
+        public global::UISlider m_progressSlider;
+
+        public global::UILabel m_loadingField;
+
+        public string m_prefabName;
+
+        public global::haxe.root.Array<int> m_loadingText;
+
+        public global::utils.IProgressObject progressObject;
+
+        /// <summary>
+        /// Chooses which loading screen to build. A LoadingComponent on the mission comes first.
+        /// Next, if the POI has not been played, the POI postcard is used. Otherwise the player's
+        /// mission loading component picks a unit or promotion screen, with the postcard as
+        /// fallback. Any failed lookup returns its error, and no screen is created.
+        /// </summary>
+        public static global::model.Result createLoadingScreen(string poiID, string missionID)
+        {
+            global::model.entity.ModelEntity a = default(global::model.entity.ModelEntity);
+            global::model.Result b = default(global::model.Result);
+            global::model.system.PlayerSystem c = default(global::model.system.PlayerSystem);
+            if (global::model.system.PlayerSystem.m_instance == null)
+            {
+                global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
+            }
+
+            c = global::model.system.PlayerSystem.m_instance;
+            b = ((global::model.Result) (((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer()) );
+            switch (((int) (b.index) ))
+            {
+                case 0:
+                {
+                    string d = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (d) ));
+                }
+
+                
+                case 1:
+                {
+                    global::model.entity.ModelEntity e = ((global::model.entity.ModelEntity) (b.@params[0]) );
+                    a = e;
+                    break;
+                }
+
+                
+            }
+
+            global::model.component.player.PlayerProgressionStatsComponent f = null;
+            global::System.Type g = ((global::System.Type) (typeof(global::model.component.player.PlayerProgressionStatsComponent)) );
+            global::model.component.player.PlayerProgressionStatsComponent h = default(global::model.component.player.PlayerProgressionStatsComponent);
+            global::System.Type i = ((global::System.Type) (g) );
+            if (a.m_componentTypeMap.exists(((global::System.Type) (i) )))
+            {
+                h = ((global::model.component.player.PlayerProgressionStatsComponent) (((object) (((global::model.component.ModelComponent) (a.m_componentTypeMap.@get(((global::System.Type) (i) )).value) )) )) );
+            }
+            else
+            {
+                h = ((global::model.component.player.PlayerProgressionStatsComponent) (a.getComponent_<object>(((global::System.Type) (g) ))) );
+            }
+
+            f = ((global::model.component.player.PlayerProgressionStatsComponent) (h) );
+            global::model.entity.ModelEntity k = default(global::model.entity.ModelEntity);
+            global::model.Result l = ((global::model.Result) (global::model.entity.ModelEntity.getSingleton(((string) (poiID) ), null)) );
+            switch (((int) (l.index) ))
+            {
+                case 0:
+                {
+                    string m = ((string) (haxe.lang.Runtime.toString(((object) (l.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (m) ));
+                }
+
+                
+                case 1:
+                {
+                    global::model.entity.ModelEntity n = ((global::model.entity.ModelEntity) (l.@params[0]) );
+                    k = n;
+                    break;
+                }
+
+                
+            }
+
+            global::model.component.poi.SoloPOIComponent o = null;
+            global::System.Type p = ((global::System.Type) (typeof(global::model.component.poi.SoloPOIComponent)) );
+            global::model.component.poi.SoloPOIComponent q = default(global::model.component.poi.SoloPOIComponent);
+            global::System.Type r = ((global::System.Type) (p) );
+            if (k.m_componentTypeMap.exists(((global::System.Type) (r) )))
+            {
+                q = ((global::model.component.poi.SoloPOIComponent) (((object) (((global::model.component.ModelComponent) (k.m_componentTypeMap.@get(((global::System.Type) (r) )).value) )) )) );
+            }
+            else
+            {
+                q = ((global::model.component.poi.SoloPOIComponent) (k.getComponent_<object>(((global::System.Type) (p) ))) );
+            }
+
+            o = ((global::model.component.poi.SoloPOIComponent) (q) );
+            bool s = false;
+            // A POI without a SoloPOIComponent counts as played, so it never gets the first-visit
+            // postcard.
+            if (( (object) (o) ) == default(global::model.component.poi.SoloPOIComponent))
+            {
+                s = true;
+            }
+            else
+            {
+                // Only the Normal campaign type is checked for whether the POI was played.
+                global::model.Result t = ((global::model.Result) (f.hasPlayed(((string) (poiID) ), global::model.SoloCampaignType.Normal)) );
+                switch (((int) (t.index) ))
+                {
+                    case 0:
+                    {
+                        string u = ((string) (haxe.lang.Runtime.toString(((object) (t.@params[0]) ))) );
+                        return global::model.Result.Error(((string) (u) ));
+                    }
+
+                    
+                    case 1:
+                    {
+                        bool v = ((bool) (haxe.lang.Runtime.toBool(((object) (t.@params[0]) ))) );
+                        s = ((bool) (v) );
+                        break;
+                    }
+
+                    
+                }
+
+            }
+
+            // Human is only a placeholder, because a failed faction query returns an error before
+            // it is used.
+            global::model.Faction w = ((global::model.Faction) (global::model.Faction.Human) );
+            global::model.system.PlayerSystem x = default(global::model.system.PlayerSystem);
+            if (global::model.system.PlayerSystem.m_instance == null)
+            {
+                global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
+            }
+
+            x = global::model.system.PlayerSystem.m_instance;
+            global::model.Result y = ((global::model.Result) (x.getFaction()) );
+            switch (((int) (y.index) ))
+            {
+                case 0:
+                {
+                    string z = ((string) (haxe.lang.Runtime.toString(((object) (y.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (z) ));
+                }
+
+                
+                case 1:
+                {
+                    global::model.Faction ai = ((global::model.Faction) (((int) (y.@params[0]) )) );
+                    w = ((global::model.Faction) (ai) );
+                    break;
+                }
+
+                
+            }
+
+            global::model.entity.ModelEntity ar = default(global::model.entity.ModelEntity);
+            global::model.Result @as = ((global::model.Result) (global::model.entity.ModelEntity.getSingleton(((string) (missionID) ), null)) );
+            switch (((int) (@as.index) ))
+            {
+                case 0:
+                {
+                    string bg = ((string) (haxe.lang.Runtime.toString(((object) (@as.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (bg) ));
+                }
+
+                
+                case 1:
+                {
+                    global::model.entity.ModelEntity by = ((global::model.entity.ModelEntity) (@as.@params[0]) );
+                    ar = by;
+                    break;
+                }
+
+                
+            }
+
+            global::model.component.ui.LoadingComponent cb = null;
+            global::System.Type cl = ((global::System.Type) (typeof(global::model.component.ui.LoadingComponent)) );
+            global::model.component.ui.LoadingComponent cx = default(global::model.component.ui.LoadingComponent);
+            global::System.Type cy = ((global::System.Type) (cl) );
+            if (ar.m_componentTypeMap.exists(((global::System.Type) (cy) )))
+            {
+                cx = ((global::model.component.ui.LoadingComponent) (((object) (((global::model.component.ModelComponent) (ar.m_componentTypeMap.@get(((global::System.Type) (cy) )).value) )) )) );
+            }
+            else
+            {
+                cx = ((global::model.component.ui.LoadingComponent) (ar.getComponent_<object>(((global::System.Type) (cl) ))) );
+            }
+
+            cb = ((global::model.component.ui.LoadingComponent) (cx) );
+            global::ngui.LoadingParent db = default(global::ngui.LoadingParent);
+            if (( (object) (cb) ) != default(global::model.component.ui.LoadingComponent))
+            {
+                // The mission's own settings override both the postcard and the player's loading
+                // rotation, and always use the four-stage map text.
+                db = new global::ngui.Loading(((global::model.Faction) (w) ), cb.loadingTipType, ((global::ngui.ProgressTextType) (global::ngui.ProgressTextType.MapText) ), ((string) (cb.postcard) ));
+            }
+            else if (!s)
+            {
+                global::model.Result @do = ((global::model.Result) (global::ngui.Loading.getPostCardLoadingScreen(((global::model.Faction) (w) ), ((string) (poiID) ))) );
+                switch (((int) (@do.index) ))
+                {
+                    case 0:
+                    {
+                        string ds = ((string) (haxe.lang.Runtime.toString(((object) (@do.@params[0]) ))) );
+                        return global::model.Result.Error(((string) (ds) ));
+                    }
+
+                    
+                    case 1:
+                    {
+                        global::ngui.Loading dt = ((global::ngui.Loading) (@do.@params[0]) );
+                        db = ((global::ngui.LoadingParent) (dt) );
+                        break;
+                    }
+
+                    
+                }
+
+            }
+            else
+            {
+                global::model.component.player.PlayerMissionLoadingComponent dx = null;
+                global::System.Type dy = ((global::System.Type) (typeof(global::model.component.player.PlayerMissionLoadingComponent)) );
+                global::model.component.player.PlayerMissionLoadingComponent eq = default(global::model.component.player.PlayerMissionLoadingComponent);
+                global::System.Type ff = ((global::System.Type) (dy) );
+                if (a.m_componentTypeMap.exists(((global::System.Type) (ff) )))
+                {
+                    eq = ((global::model.component.player.PlayerMissionLoadingComponent) (((object) (((global::model.component.ModelComponent) (a.m_componentTypeMap.@get(((global::System.Type) (ff) )).value) )) )) );
+                }
+                else
+                {
+                    eq = ((global::model.component.player.PlayerMissionLoadingComponent) (a.getComponent_<object>(((global::System.Type) (dy) ))) );
+                }
+
+                dx = ((global::model.component.player.PlayerMissionLoadingComponent) (eq) );
+                global::model.component.player.LoadingScreenInfo fn = default(global::model.component.player.LoadingScreenInfo);
+                // Each call seeds a fresh RNG from Std.random(int.MaxValue), a value in
+                // 0..int.MaxValue-1, so the choice varies between loads.
+                global::model.Result ft = ((global::model.Result) (dx.getLoadingScreen(((global::utils.RNG) (new global::utils.RNG(((int) (global::haxe.root.Std.random(((int) (int.MaxValue) ))) ))) ))) );
+                switch (((int) (ft.index) ))
+                {
+                    case 0:
+                    {
+                        string fx = ((string) (haxe.lang.Runtime.toString(((object) (ft.@params[0]) ))) );
+                        return global::model.Result.Error(((string) (fx) ));
+                    }
+
+                    
+                    case 1:
+                    {
+                        global::model.component.player.LoadingScreenInfo gg = ((global::model.component.player.LoadingScreenInfo) (ft.@params[0]) );
+                        fn = ((global::model.component.player.LoadingScreenInfo) (gg) );
+                        break;
+                    }
+
+                    
+                }
+
+                // If the player component offers no screen, the POI postcard is used instead.
+                if (( (object) (fn) ) == default(global::model.component.player.LoadingScreenInfo))
+                {
+                    global::model.Result go = ((global::model.Result) (global::ngui.Loading.getPostCardLoadingScreen(((global::model.Faction) (w) ), ((string) (poiID) ))) );
+                    switch (((int) (go.index) ))
+                    {
+                        case 0:
+                        {
+                            string hh = ((string) (haxe.lang.Runtime.toString(((object) (go.@params[0]) ))) );
+                            return global::model.Result.Error(((string) (hh) ));
+                        }
+
+                        
+                        case 1:
+                        {
+                            global::ngui.Loading hi = ((global::ngui.Loading) (go.@params[0]) );
+                            db = ((global::ngui.LoadingParent) (hi) );
+                            break;
+                        }
+
+                        
+                    }
+
+                }
+                else
+                {
+                    global::model.component.player.MissionLoadingType hw = fn.missionLoadingType;
+                    switch (((int) (hw.index) ))
+                    {
+                        // Index 1 carries a unit id and index 0 a PromotionType. Any other index
+                        // leaves db null, which is still returned as a success.
+                        case 1:
+                        {
+                            string id = ((string) (haxe.lang.Runtime.toString(((object) (hw.@params[0]) ))) );
+                            db = new global::ngui.UnitLoading(((global::model.Faction) (w) ), ((string) (id) ));
+                            break;
+                        }
+
+                        
+                        case 0:
+                        {
+                            global::model.component.player.PromotionType @if = ((global::model.component.player.PromotionType) (hw.@params[0]) );
+                            db = new global::ngui.PromotionLoading(((global::model.Faction) (w) ), ((global::model.component.player.PromotionType) (@if) ));
+                            break;
+                        }
+
+                        
+                    }
+
+                }
+
+            }
+
+            return global::model.Result.Success(((object) (db) ));
+        }
+
+        
+        public static new object __hx_createEmpty()
+        {
+            return new global::ngui.LoadingParent(((global::haxe.lang.EmptyObject) (global::haxe.lang.EmptyObject.EMPTY) ));
+        }
+
+        
+        public static new object __hx_create(global::haxe.root.Array arr)
+        {
+            return new global::ngui.LoadingParent(((global::model.Faction) (((int) (arr[0]) )) ), ((string) (global::haxe.lang.Runtime.toString(((object) (arr[1]) ))) ));
+        }
+
+        
+        /// <summary>
+        /// Fills m_loadingText with locale ids. MapText has four stages and the other types have
+        /// one. This must run before onLoaded reads the first entry and before onUpdate indexes
+        /// into it.
+        /// </summary>
+        public virtual void setProgressTextType(global::ngui.ProgressTextType progressType)
+        {
+            switch (((int) (progressType.index) ))
+            {
+                case 0:
+                {
+                    global::model.component.locale.PreloadLocaleComponent a = null;
+                    // The preload locale is looked up on first use and cached in Locale.m_preload,
+                    // like elsewhere in this file.
+                    if (global::Locale.m_preload == null)
+                    {
+                        global::model.Result b = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (b.index) ))
+                        {
+                            case 0:
+                            {
+                                string c = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
+                                int d = ((int) (0) );
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::model.component.locale.PreloadLocaleComponent e = ((global::model.component.locale.PreloadLocaleComponent) (b.@params[0]) );
+                                global::Locale.m_preload = e;
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    a = global::Locale.m_preload;
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (a.loading_msg_generic) )});
+                    break;
+                }
+
+                
+                case 1:
+                {
+                    global::model.component.locale.PreloadLocaleComponent f = null;
+                    if (global::Locale.m_preload == null)
+                    {
+                        global::model.Result g = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (g.index) ))
+                        {
+                            case 0:
+                            {
+                                string h = ((string) (haxe.lang.Runtime.toString(((object) (g.@params[0]) ))) );
+                                int i = ((int) (0) );
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::model.component.locale.PreloadLocaleComponent k = ((global::model.component.locale.PreloadLocaleComponent) (g.@params[0]) );
+                                global::Locale.m_preload = k;
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    f = global::Locale.m_preload;
+                    global::model.component.locale.PreloadLocaleComponent l = null;
+                    if (global::Locale.m_preload == null)
+                    {
+                        global::model.Result m = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (m.index) ))
+                        {
+                            case 0:
+                            {
+                                string n = ((string) (haxe.lang.Runtime.toString(((object) (m.@params[0]) ))) );
+                                int o = ((int) (0) );
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::model.component.locale.PreloadLocaleComponent p = ((global::model.component.locale.PreloadLocaleComponent) (m.@params[0]) );
+                                global::Locale.m_preload = p;
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    l = global::Locale.m_preload;
+                    global::model.component.locale.PreloadLocaleComponent q = null;
+                    if (global::Locale.m_preload == null)
+                    {
+                        global::model.Result r = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (r.index) ))
+                        {
+                            case 0:
+                            {
+                                string s = ((string) (haxe.lang.Runtime.toString(((object) (r.@params[0]) ))) );
+                                int t = ((int) (0) );
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::model.component.locale.PreloadLocaleComponent u = ((global::model.component.locale.PreloadLocaleComponent) (r.@params[0]) );
+                                global::Locale.m_preload = u;
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    q = global::Locale.m_preload;
+                    global::model.component.locale.PreloadLocaleComponent v = null;
+                    if (global::Locale.m_preload == null)
+                    {
+                        global::model.Result w = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (w.index) ))
+                        {
+                            case 0:
+                            {
+                                string x = ((string) (haxe.lang.Runtime.toString(((object) (w.@params[0]) ))) );
+                                int y = ((int) (0) );
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::model.component.locale.PreloadLocaleComponent z = ((global::model.component.locale.PreloadLocaleComponent) (w.@params[0]) );
+                                global::Locale.m_preload = z;
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    v = global::Locale.m_preload;
+                    // These four ids are shown in order as progress passes 0, 0.25, 0.5 and 0.75.
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (f.loading_msg_mission_1) ), ((int) (l.loading_msg_mission_2) ), ((int) (q.loading_msg_mission_3) ), ((int) (v.loading_msg_mission_4) )});
+                    break;
+                }
+
+                
+                case 2:
+                {
+                    global::model.component.locale.PreloadLocaleComponent ai = null;
+                    if (global::Locale.m_preload == null)
+                    {
+                        global::model.Result ar = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (ar.index) ))
+                        {
+                            case 0:
+                            {
+                                string @as = ((string) (haxe.lang.Runtime.toString(((object) (ar.@params[0]) ))) );
+                                int bg = ((int) (0) );
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::model.component.locale.PreloadLocaleComponent by = ((global::model.component.locale.PreloadLocaleComponent) (ar.@params[0]) );
+                                global::Locale.m_preload = by;
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    ai = global::Locale.m_preload;
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (ai.loading_msg_login) )});
+                    break;
+                }
+
+                
+                case 3:
+                {
+                    global::model.component.locale.PreloadLocaleComponent cb = null;
+                    if (global::Locale.m_preload == null)
+                    {
+                        global::model.Result cl = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (cl.index) ))
+                        {
+                            case 0:
+                            {
+                                string cx = ((string) (haxe.lang.Runtime.toString(((object) (cl.@params[0]) ))) );
+                                int cy = ((int) (0) );
+                                break;
+                            }
+
+                            
+                            case 1:
+                            {
+                                global::model.component.locale.PreloadLocaleComponent db = ((global::model.component.locale.PreloadLocaleComponent) (cl.@params[0]) );
+                                global::Locale.m_preload = db;
+                                break;
+                            }
+
+                            
+                        }
+
+                    }
+
+                    cb = global::Locale.m_preload;
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (cb.loading_msg_world) )});
+                    break;
+                }
+
+                
+            }
+
+        }
+
+        
+        /// <summary>
+        /// Hides the tip, both picture slots, the texture and the large icon, leaving the progress
+        /// bar and its text.
+        /// </summary>
+        public virtual void disablePostCard()
+        {
+            ((global::UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.gameObject) ), "tipField")) ).SetActive(false);
+            ((global::UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.gameObject) ), "postcard")) ).SetActive(false);
+            ((global::UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.gameObject) ), "tutorial")) ).SetActive(false);
+            ((global::UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.gameObject) ), "Texture")) ).SetActive(false);
+            ((global::UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.gameObject) ), "loading_icon_large")) ).SetActive(false);
+        }
+
+        
+        public override string getPrefabName()
+        {
+            return this.m_prefabName;
+        }
+
+        
+        /// <summary>
+        /// The base load runs first. The wrapped callback then finds the slider and text label
+        /// before this screen reports success.
+        /// </summary>
+        public override void onLoaded(haxe.lang.Function __return)
+        {
+            global::ngui.LoadingParent a = ((global::ngui.LoadingParent) (this) );
+            base.onLoaded(((haxe.lang.Function) (((haxe.lang.Function) (new global::ngui.LoadingParent_onLoaded_84__Fun(a, __return)) )) ));
+        }
+
+        
+        /// <summary>
+        /// The domain is disposed before the base teardown, and the reference is cleared so it
+        /// cannot be used after disposal.
+        /// </summary>
+        public override void onDestroy()
+        {
+            this.m_domain.dispose();
+            this.m_domain = default(global::utils.ResourceDomain);
+            base.onDestroy();
+        }
+
+        
+        public override void onUpdate(double deltaTime)
+        {
+            // Progress is read every frame, and the slider is only set once onLoaded has found it.
+            double a = this.progressObject.@get();
+            if (( (global::UnityEngine.Object) (this.m_progressSlider) ) != ((global::UnityEngine.Object) (null) ))
+            {
+                global::ngui.UIUtils.setSliderValue(((global::UISlider) (this.m_progressSlider) ), ((float) (a) ));
+            }
+
+            // While asset bundles are still downloading, the download count text replaces the
+            // staged text. Because the constructor resets the count, this covers only downloads
+            // started for this screen.
+            if (global::bundle.AssetBundleLoader.numBundlesLoaded < global::bundle.AssetBundleLoader.numBundlesTotal)
+            {
+                this.m_loadingField.text = global::Locale.loading_downloading_text(((int) (global::bundle.AssetBundleLoader.numBundlesLoaded) ), ((int) (global::bundle.AssetBundleLoader.numBundlesTotal) ));
+            }
+            else
+            {
+                // This maps progress in [0, 1] to a staged text index and clamps it to the last
+                // entry. For example, with 4 texts, 0.6 gives (int)2.4 = 2, and 1.0 gives 4, which
+                // is clamped to 3.
+                int b = ((int) (0) );
+                int c = ((int) (this.m_loadingText.length - 1) );
+                // The int cast truncates, so each text covers an equal slice of the progress
+                // range.
+                int d = ((int) (((int) (this.m_loadingText.length * a) )) );
+                if (c < d)
+                {
+                    b = ((int) (c) );
+                }
+                else
+                {
+                    b = ((int) (d) );
+                }
+
+                this.updateLoadingText(((int) (b) ));
+            }
+
+        }
+
+        
+        /// <summary>
+        /// Each concrete loading screen must override this to show the text for the given index.
+        /// The base version always throws.
+        /// </summary>
+        public virtual void updateLoadingText(int textIndex)
+        {
+            throw haxe.lang.HaxeException.wrap("must be overriden by subclass");
+        }
+
+        
+        /// <summary>
+        /// The hash values are those of the Haxe field names, and they must stay in step with
+        /// __hx_getField and __hx_getFields.
+        /// </summary>
+        public override object __hx_setField(string @field, int hash, object value, bool handleProperties)
+        {
+            switch (hash)
+            {
+                case 454257228:
+                {
+                    this.progressObject = ((global::utils.IProgressObject) (((global::utils.IProgressObject) (value) )) );
+                    return value;
+                }
+
+                
+                case 737399607:
+                {
+                    // An untyped Haxe array is cast to an Array<int> here.
+                    this.m_loadingText = ((global::haxe.root.Array<int>) (global::haxe.root.Array<object>.__hx_cast<int>(((global::haxe.root.Array) (value) ))) );
+                    return value;
+                }
+
+                
+                case 1833991361:
+                {
+                    this.m_prefabName = global::haxe.lang.Runtime.toString(((object) (value) ));
+                    return value;
+                }
+
+                
+                case 1012877040:
+                {
+                    this.m_loadingField = ((global::UILabel) (value) );
+                    return value;
+                }
+
+                
+                case 247102592:
+                {
+                    this.m_progressSlider = ((global::UISlider) (value) );
+                    return value;
+                }
+
+                
+                case 1987205654:
+                {
+                    this.m_domain = ((global::utils.ResourceDomain) (value) );
+                    return value;
+                }
+
+                
+                case 844471178:
+                {
+                    // A faction arrives as a boxed int and is cast back to the enum.
+                    this.m_faction = ((global::model.Faction) (((int) (value) )) );
+                    return value;
+                }
+
+                
+                default:
+                {
+                    return base.__hx_setField(@field, hash, value, handleProperties);
+                }
+
+            }
+
+        }
+
+        
+        public override object __hx_getField(string @field, int hash, bool throwErrors, bool isCheck, bool handleProperties)
+        {
+            switch (hash)
+            {
+                case 2002674112:
+                {
+                    return new haxe.lang.Closure(((object) (this) ), ((string) ("updateLoadingText") ), ((int) (2002674112) ));
+                }
+
+                
+                case 1722973320:
+                {
+                    return new haxe.lang.Closure(((object) (this) ), ((string) ("onUpdate") ), ((int) (1722973320) ));
+                }
+
+                
+                case 2083579291:
+                {
+                    return new haxe.lang.Closure(((object) (this) ), ((string) ("onDestroy") ), ((int) (2083579291) ));
+                }
+
+                
+                case 941375108:
+                {
+                    return new haxe.lang.Closure(((object) (this) ), ((string) ("onLoaded") ), ((int) (941375108) ));
+                }
+
+                
+                case 2025283365:
+                {
+                    return new haxe.lang.Closure(((object) (this) ), ((string) ("getPrefabName") ), ((int) (2025283365) ));
+                }
+
+                
+                case 1373359192:
+                {
+                    return new haxe.lang.Closure(((object) (this) ), ((string) ("disablePostCard") ), ((int) (1373359192) ));
+                }
+
+                
+                case 1511475862:
+                {
+                    return new haxe.lang.Closure(((object) (this) ), ((string) ("setProgressTextType") ), ((int) (1511475862) ));
+                }
+
+                
+                case 454257228:
+                {
+                    return this.progressObject;
+                }
+
+                
+                case 737399607:
+                {
+                    return this.m_loadingText;
+                }
+
+                
+                case 1833991361:
+                {
+                    return this.m_prefabName;
+                }
+
+                
+                case 1012877040:
+                {
+                    return this.m_loadingField;
+                }
+
+                
+                case 247102592:
+                {
+                    return this.m_progressSlider;
+                }
+
+                
+                case 1987205654:
+                {
+                    return this.m_domain;
+                }
+
+                
+                case 844471178:
+                {
+                    return this.m_faction;
+                }
+
+                
+                default:
+                {
+                    return base.__hx_getField(@field, hash, throwErrors, isCheck, handleProperties);
+                }
+
+            }
+
+        }
+
+        
+        public override object __hx_invokeField(string @field, int hash, global::haxe.root.Array dynargs)
+        {
+            switch (hash)
+            {
+                // These methods take a callback or are overridden lifecycle hooks, so they go
+                // through the reflective slow call. The methods below are called directly and
+                // return null.
+                case 941375108:
+                case 1722973320:
+                case 2025283365:
+                case 2083579291:
+                {
+                    return haxe.lang.Runtime.slowCallField(((object) (this) ), ((string) (@field) ), ((global::haxe.root.Array) (dynargs) ));
+                }
+
+                case 2002674112:
+                {
+                    // The dynamic argument is converted with Runtime.toInt, because it may arrive
+                    // boxed as a double.
+                    this.updateLoadingText(((int) (global::haxe.lang.Runtime.toInt(((object) (dynargs[0]) ))) ));
+                    break;
+                }
+
+                
+                case 1373359192:
+                {
+                    this.disablePostCard();
+                    break;
+                }
+
+                
+                case 1511475862:
+                {
+                    this.setProgressTextType(((global::ngui.ProgressTextType) (dynargs[0]) ));
+                    break;
+                }
+
+                
+                default:
+                {
+                    return base.__hx_invokeField(@field, hash, dynargs);
+                }
+
+            }
+
+            return default(object);
+        }
+
+        
+        public override void __hx_getFields(global::haxe.root.Array<object> baseArr)
+        {
+            baseArr.push("progressObject");
+            baseArr.push("m_loadingText");
+            baseArr.push("m_prefabName");
+            baseArr.push("m_loadingField");
+            baseArr.push("m_progressSlider");
+            baseArr.push("m_domain");
+            baseArr.push("m_faction");
+            base.__hx_getFields(baseArr);
+        }
+
+    }
+    
+    
+    /// <summary>
+    /// Continuation of LoadingParent.onLoaded. An error is passed on. On success the slider is
+    /// found and set to 0, the text label is found, and success is reported.
+    /// </summary>
+    public class LoadingParent_onLoaded_84__Fun : haxe.lang.Function
+    {
+        public LoadingParent_onLoaded_84__Fun(global::ngui.LoadingParent _g, haxe.lang.Function __return) : base(1, 0)
+        {
+            this._g = _g;
+            this.__return = __return;
+        }
+
+
+        public global::ngui.LoadingParent _g;
+
+        public haxe.lang.Function __return;
+
+        public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+        {
+            global::model.Result a = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
+            global::model.Result b = a;
+            switch (((int) (b.index) ))
+            {
+                case 0:
+                {
+                    string c = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
+                    this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (c) )));
+                    break;
+                }
+
+                
+                case 1:
+                {
+                    global::model.Nothing d = ((global::model.Nothing) (b.@params[0]) );
+                    global::model.Nothing e = d;
+                    // The slider is reset before success is reported, so the first frame does not
+                    // show a stale value.
+                    this._g.m_progressSlider = ((global::UISlider) (this._g.getComponentOfType<object>("loadingProgress", ((global::System.Type) (typeof(global::UISlider)) ))) );
+                    global::ngui.UIUtils.setSliderValue(((global::UISlider) (this._g.m_progressSlider) ), 0f);
+                    this._g.m_loadingField = ((global::UILabel) (this._g.getComponentOfType<object>("loadingField", ((global::System.Type) (typeof(global::UILabel)) ))) );
+                    this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Nothing.Success);
+                    break;
+                }
+
+                
+            }
+
+            return default(object);
+        }
+
+    }
+    
+    /// <summary>
+    /// The order of __hx_constructs must match the indices below, because getTag reads the name by
+    /// index.
+    /// </summary>
+    public class ProgressTextType : haxe.lang.Enum
+    {
+        public static readonly string[] __hx_constructs = new string[]{"GenericText", "MapText", "LoginText", "WorldText"};
+        
+        public ProgressTextType(int index) : base(index)
+        {
+        }
+
+
+        public static readonly global::ngui.ProgressTextType GenericText = new global::ngui.ProgressTextType(0);
+        public static readonly global::ngui.ProgressTextType MapText = new global::ngui.ProgressTextType(1);
+        public static readonly global::ngui.ProgressTextType LoginText = new global::ngui.ProgressTextType(2);
+        public static readonly global::ngui.ProgressTextType WorldText = new global::ngui.ProgressTextType(3);
+        public override string getTag()
+        {
+            return __hx_constructs[index];
+        }
+        
+    }
+    
+}

@@ -1,0 +1,12 @@
+using haxe.lang;
+
+
+namespace ngui {
+    /// <summary>
+    /// Timer phases for a location.
+    /// </summary>
+    public enum LocationTimerState{
+        NoTimer, TimerRunning, TimerEnded
+    }
+    
+}

@@ -1,0 +1,12 @@
+using haxe.lang;
+
+
+namespace ngui {
+    /// <summary>
+    /// Characters that can speak in tooltips.
+    /// </summary>
+    public enum TalkingHeadTooltipCharacter {
+        Zeta, DrZHuman, DrZZombie
+    }
+    
+}

@@ -1,0 +1,11 @@
+using haxe.lang;
+
+
+namespace ngui {
+    /// <summary>
+    /// Axis along which a list moves.
+    /// </summary>
+    public enum UIListMovement {
+        Horizontal, Vertical
+    }
+}
