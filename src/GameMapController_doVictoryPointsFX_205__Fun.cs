@@ -44,7 +44,7 @@ public class GameMapController_doVictoryPointsFX_205__Fun : haxe.lang.Function {
 				string particleResource = default(string);
 				#line 305 "GameMapController.hx"
 				// Any faction other than Human, not only zombies, gets the zombie particle set.
-				bool _tmp = ( controller.gamemode.CombatGameMode.faction == model.combat.CombatFaction.Human );
+				bool _tmp = ( controller.gamemode.CombatGameMode.faction == model.Faction.Human );
 				#line 305 "GameMapController.hx"
 				if (_tmp) {
 					#line 307 "GameMapController.hx"

@@ -6,7 +6,7 @@ public class MainObject_OnApplicationPause_582__Fun : global::haxe.lang.Function
 		unchecked {
 			// Returns to the initial mode with no exception info and hands ErrorGameMode.onResult
 			// over as the result callback.
-			global::controller.gamemode.RootGameMode.gotoInitial(default(global::model.ExceptionInfo), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			global::controller.gamemode.RootGameMode.gotoInitial(default(global::controller.gamemode.InterstitialType), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 		}
 		#line default
 		return default(object);

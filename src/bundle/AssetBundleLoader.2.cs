@@ -11,8 +11,8 @@ namespace bundle {
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            bundle.model.Result __1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((bundle.model.Result) (((object) (__fn_float1)) )) : ((bundle.model.Result) (__fn_dyn1) ));
-bundle.model.Result __2 = __1;
+            model.Result __1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((model.Result) (((object) (__fn_float1)) )) : ((model.Result) (__fn_dyn1) ));
+model.Result __2 = __1;
 {
                 switch (__2.index) {
                     case 0:
@@ -210,14 +210,14 @@ bundle.model.Result __2 = __1;
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            bundle.model.Result tmp1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((bundle.model.Result) (((object) (__fn_float1)) )) : ((bundle.model.Result) (__fn_dyn1) ));
-            bundle.model.network.ServerDispatcher this1 = default(bundle.model.network.ServerDispatcher);
+            model.Result tmp1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((model.Result) (((object) (__fn_float1)) )) : ((model.Result) (__fn_dyn1) ));
+            model.network.ServerDispatcher this1 = default(model.network.ServerDispatcher);
             // The dispatcher singleton is created lazily if no instance exists yet.
-            if ((bundle.model.network.ServerDispatcher.m_instance == default(bundle.model.network.ServerDispatcher))) {
-                bundle.model.network.ServerDispatcher.m_instance = new bundle.model.network.ServerDispatcher();
+            if ((model.network.ServerDispatcher.m_instance == default(model.network.ServerDispatcher))) {
+                model.network.ServerDispatcher.m_instance = new model.network.ServerDispatcher();
             }
             
-            this1 = bundle.model.network.ServerDispatcher.m_instance;
+            this1 = model.network.ServerDispatcher.m_instance;
             // The result is delivered only if the dispatcher's disableCount is unchanged since the
             // load began. If the count changed in the meantime, the result is dropped and compl is
             // never called.
@@ -247,12 +247,12 @@ bundle.model.Result __2 = __1;
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            bundle.model.Result res = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((bundle.model.Result) (((object) (__fn_float1)) )) : ((bundle.model.Result) (__fn_dyn1) ));
+            model.Result res = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((model.Result) (((object) (__fn_float1)) )) : ((model.Result) (__fn_dyn1) ));
             // The bundle is removed from the in-flight map before callbacks run. A callback that
             // requests the same bundle again therefore starts a fresh load instead of joining this
             // finished one.
             this._g.m_loadingBundles.@remove(this.bid);
-            bundle.model.Result __1 = res;
+            model.Result __1 = res;
 {
                 switch (__1.index) {
                     case 1:
@@ -266,7 +266,7 @@ bundle.model.Result __2 = __1;
                         while ((_g1 < _g2.length)) {
                             haxe.lang.Function callBack = ((haxe.lang.Function) (_g2[_g1]) );
                             ++_g1;
-                            callBack.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Success(bundle1.getReference()));
+                            callBack.__hx_invoke1_o(((double) (0) ), model.Result.Success(bundle1.getReference()));
                         }
                         
                         break;
@@ -281,7 +281,7 @@ bundle.model.Result __2 = __1;
                         while ((_g3 < _g4.length)) {
                             haxe.lang.Function callBack1 = ((haxe.lang.Function) (_g4[_g3]) );
                             ++_g3;
-                            callBack1.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Error(fail));
+                            callBack1.__hx_invoke1_o(((double) (0) ), model.Result.Error(fail));
                         }
                         
                         break;
@@ -319,14 +319,14 @@ bundle.model.Result __2 = __1;
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            bundle.model.Result __1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((bundle.model.Result) (((object) (__fn_float1)) )) : ((bundle.model.Result) (__fn_dyn1) ));
-bundle.model.Result __2 = __1;
+            model.Result __1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((model.Result) (((object) (__fn_float1)) )) : ((model.Result) (__fn_dyn1) ));
+model.Result __2 = __1;
 {
                 switch (__2.index) {
                     case 0:
                     {
                         string msg = haxe.lang.Runtime.toString(((object) (__2.@params[0]) ));
-                        this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Error(msg));
+                        this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(msg));
                         break;
                     }
                     
@@ -350,10 +350,10 @@ bundle.model.Result __2 = __1;
                         // vanished, that becomes an error.
                         if ((this.assetBundle[0] == default(UnityEngine.AssetBundle))) {
                             if ((! (this._g.m_loadedBundles.exists(this.bid)))) {
-                                this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("requestBundle failed for ", ((string) (this.bid) )), ": no error returned")));
+                                this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("requestBundle failed for ", ((string) (this.bid) )), ": no error returned")));
                             }
                             else {
-                                this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Success(((bundle._AssetBundleLoader.LoadedAssetBundle) (this._g.m_loadedBundles.@get(this.bid).value) )));
+                                this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Success(((bundle._AssetBundleLoader.LoadedAssetBundle) (this._g.m_loadedBundles.@get(this.bid).value) )));
                             }
                             
                         }
@@ -364,7 +364,7 @@ bundle.model.Result __2 = __1;
                             // the caller is notified, so callers see it in m_loadedBundles.
                             this._g.m_loadedBundles.@set(this.bid, ((object) (this1) ));
                             this.request.progress.@set(1);
-                            this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Success(this1));
+                            this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Success(this1));
                         }
                         
                         break;
@@ -416,7 +416,7 @@ bundle.model.Result __2 = __1;
             // written wins and the bundle itself is not queued. Dependencies that loaded stay in
             // loadedDependencies.
             if (( ! ( string.Equals(this.error[0], default(string)) ) )) {
-                this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Error(this.error[0]));
+                this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(this.error[0]));
             }
             else {
                 // Dependencies count for dependPct of the overall progress. The bundle's own
@@ -472,8 +472,8 @@ bundle.model.Result __2 = __1;
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            bundle.model.Result tmp21 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((bundle.model.Result) (((object) (__fn_float1)) )) : ((bundle.model.Result) (__fn_dyn1) ));
-bundle.model.Result __3 = tmp21;
+            model.Result tmp21 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((model.Result) (((object) (__fn_float1)) )) : ((model.Result) (__fn_dyn1) ));
+model.Result __3 = tmp21;
 {
                 switch (__3.index) {
                     case 0:
@@ -594,14 +594,14 @@ bundle.model.Result __3 = tmp21;
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            bundle.model.Result tmp1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((bundle.model.Result) (((object) (__fn_float1)) )) : ((bundle.model.Result) (__fn_dyn1) ));
-bundle.model.Result __3 = tmp1;
+            model.Result tmp1 = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((model.Result) (((object) (__fn_float1)) )) : ((model.Result) (__fn_dyn1) ));
+model.Result __3 = tmp1;
 {
                 switch (__3.index) {
                     case 0:
                     {
                         string msg = haxe.lang.Runtime.toString(((object) (__3.@params[0]) ));
-                        this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Error(msg));
+                        this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(msg));
                         break;
                     }
                     
@@ -617,10 +617,10 @@ bundle.model.Result __3 = tmp1;
                         
                         if ((this.assetBundle1[0] == default(UnityEngine.AssetBundle))) {
                             if ((! (this._g.m_loadedBundles.exists(this.bid)))) {
-                                this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("requestBundle failed for ", ((string) (this.bid) )), ": no error returned")));
+                                this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("requestBundle failed for ", ((string) (this.bid) )), ": no error returned")));
                             }
                             else {
-                                this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Success(((bundle._AssetBundleLoader.LoadedAssetBundle) (this._g.m_loadedBundles.@get(this.bid).value) )));
+                                this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Success(((bundle._AssetBundleLoader.LoadedAssetBundle) (this._g.m_loadedBundles.@get(this.bid).value) )));
                             }
                             
                         }
@@ -629,7 +629,7 @@ bundle.model.Result __3 = tmp1;
                             this1 = ((bundle._AssetBundleLoader.LoadedAssetBundle) (new bundle._AssetBundleLoader.LoadedAssetBundle(this.bid, this.assetBundle1[0], this.loadedDependencies)) );
                             this._g.m_loadedBundles.@set(this.bid, ((object) (this1) ));
                             this.request.progress.@set(1);
-                            this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Success(this1));
+                            this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Success(this1));
                         }
                         
                         break;
@@ -684,7 +684,7 @@ bundle.model.Result __3 = tmp1;
                 object __2 = __1;
                 logging.Logging.getLogger(null).log(logging.Level.ERROR, err, ((object) (__2) ), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processBundleRequest", "bundle.AssetBundle" +
         "Loader", "AssetBundleLoader.hx"}, new int[]{1981972957}, new double[]{521}));
-                bundle.model.Result errorModel = bundle.model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Failed HTTP call for ", ((string) (this.bid) )), ", "), ((string) (this.url) )), ": "), ((string) (this.www[0].error) )));
+                model.Result errorModel = model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Failed HTTP call for ", ((string) (this.bid) )), ", "), ((string) (this.url) )), ": "), ((string) (this.www[0].error) )));
                 if ((this.www[0].assetBundle != default(UnityEngine.AssetBundle))) {
                     this.www[0].assetBundle.Unload(true);
                 }
@@ -705,7 +705,7 @@ bundle.model.Result __3 = tmp1;
                 // receive the AssetBundle itself and own unloading it.
                 UnityEngine.AssetBundle result = this.www[0].assetBundle;
                 this.www[0].Dispose();
-                this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Success(result));
+                this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Success(result));
             }
             
             return default(object);
@@ -819,7 +819,7 @@ bundle.model.Result __3 = tmp1;
                     ((utils.IProgressObject) (haxe.lang.Runtime.getField(this.req, "progress", 103479213, true)) ).@set(1);
                 }
                 
-                this.__return.__hx_invoke1_o(((double) (0) ), bundle.model.Result.Success(default(UnityEngine.AssetBundle)));
+                this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Success(default(UnityEngine.AssetBundle)));
             }
             else {
                 // The request's progress object may be null here; the finishing step checks for

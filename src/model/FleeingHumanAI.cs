@@ -514,13 +514,13 @@ namespace model
 					}
 					
 					
-					public virtual   global::model.component.ai.procs.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+					public virtual   global::model.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 					{
-						return global::model.component.ai.procs.Result.Success(entity.hasComponent(typeof(global::model.component.ai.MobAIComponent)));
+						return global::model.Result.Success(entity.hasComponent(typeof(global::model.component.ai.MobAIComponent)));
 					}
 					
 					
-					public virtual   global::model.component.ai.procs.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+					public virtual   global::model.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 					{
 						global::model.component.ai.MobAIComponent temp = default(global::model.component.ai.MobAIComponent);
 						global::System.Type mobAIType = typeof(global::model.component.ai.MobAIComponent);
@@ -652,13 +652,13 @@ namespace model
 								
 							}
 							
-							return global::model.component.ai.procs.Result.Success(true);
+							return global::model.Result.Success(true);
 						}
 						
 						// An entity without a MobAIComponent yields Success(false) rather than an
 						// error, matching canApply, which reports whether that component is
 						// present.
-						return global::model.component.ai.procs.Result.Success(false);
+						return global::model.Result.Success(false);
 					}
 					
 					
@@ -788,7 +788,7 @@ namespace model
 					
 					public static new object __meta__;
 					
-					public virtual   global::model.component.ai.procs.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+					public virtual   global::model.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 					{
 						global::model.component.ai.MobAIComponent temp = default(global::model.component.ai.MobAIComponent);
 						global::System.Type mobAIType = typeof(global::model.component.ai.MobAIComponent);
@@ -810,11 +810,11 @@ namespace model
 						// No null check here: apply relies on canApply having confirmed the
 						// MobAIComponent exists, otherwise this call throws.
 						temp.confuse(this.confusionDuration);
-						return global::model.component.ai.procs.Result.Success(true);
+						return global::model.Result.Success(true);
 					}
 					
 					
-					public virtual   global::model.component.ai.procs.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+					public virtual   global::model.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 					{
 						global::model.component.ai.MobAIComponent temp = default(global::model.component.ai.MobAIComponent);
 						global::System.Type mobAIType = typeof(global::model.component.ai.MobAIComponent);
@@ -834,7 +834,7 @@ namespace model
 						// Confusion applies only when the entity has a MobAIComponent and the
 						// duration is strictly positive; a zero or negative duration makes
 						// canApply fail.
-						return global::model.component.ai.procs.Result.Success(( ( temp != default(global::model.component.ai.MobAIComponent) ) && ( this.confusionDuration > ((double) (0) )) ));
+						return global::model.Result.Success(( ( temp != default(global::model.component.ai.MobAIComponent) ) && ( this.confusionDuration > ((double) (0) )) ));
 					}
 					
 					

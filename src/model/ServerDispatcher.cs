@@ -1,6 +1,7 @@
 using System;
 using haxe.lang;
 using haxe.root;
+using Array = haxe.root.Array;
 using continuation;
 using utils;
 namespace model

@@ -2,6 +2,7 @@ using System;
 using haxe.lang;
 using haxe.ds;
 using haxe.root;
+using Array = haxe.root.Array;
 using model.db;
 using model.entity;
 using model.activity;

@@ -57,7 +57,7 @@ namespace model {
 						// -1 marks "no charge pending". It is restored after every detonation.
 						__temp_me375.m_demolitionTime = ( - 1.0 );
 						#line 20 "model/components/ai/WallAI.hx"
-						__temp_me375.m_demolitionHitComponent = default(global::HitApplicationComponent);
+						__temp_me375.m_demolitionHitComponent = default(global::model.component.ai.HitApplicationComponent);
 						#line 33 "model/components/ai/WallAI.hx"
 						__temp_me375.destroyedTemplate = ((string) (null) );
 						#line 73 "model/components/ai/WallAI.hx"
@@ -135,27 +135,27 @@ namespace model {
 				/// Collects resources needed before spawning. A base error is returned at once and
 				/// the wreck template is not checked.
 				/// </summary>
-				public override global::Result getResourceDependencies(global::utils.StringSet deps){
+				public override global::model.Result getResourceDependencies(global::utils.StringSet deps){
 					unchecked {
 						#line 76 "model/components/ai/WallAI.hx"
-						global::Result r = base.getResourceDependencies(deps);
+						global::model.Result r = base.getResourceDependencies(deps);
 						#line 77 "model/components/ai/WallAI.hx"
 						{
 							#line 77 "model/components/ai/WallAI.hx"
-							global::Result __temp_switch38 = ((global::Result) (r) );
+							global::model.Result __temp_switch38 = ((global::model.Result) (r) );
 							if (( __temp_switch38.index == 0 )) {
 								#line 77 "model/components/ai/WallAI.hx"
 								string message = global::haxe.lang.Runtime.toString(__temp_switch38.@params[0]);
 								#line 77 "model/components/ai/WallAI.hx"
-								return global::Result.Error(message);
+								return global::model.Result.Error(message);
 							}
 							else 
 							#line 77 "model/components/ai/WallAI.hx"
 							if (( __temp_switch38.index == 1 )) {
 								#line 77 "model/components/ai/WallAI.hx"
-								global::Nothing success = ((global::Nothing) (__temp_switch38.@params[0]) );
+								global::model.Nothing success = ((global::model.Nothing) (__temp_switch38.@params[0]) );
 								#line 77 "model/components/ai/WallAI.hx"
-								global::Nothing __temp___match_tempresult____135 = ((global::Nothing) (success) );
+								global::model.Nothing __temp___match_tempresult____135 = ((global::model.Nothing) (success) );
 							}
 						}
 						#line 79 "model/components/ai/WallAI.hx"
@@ -179,30 +179,30 @@ namespace model {
 							// only. The real spawn in Dead keeps the wall's templateID.
 							global::haxe.lang.Runtime.setField(global::haxe.lang.Runtime.callField(((object) (_this1) ), "get", 5144726, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{((string) ("corpseParams") )})) )), "templateID", 1010707093, ((object) (null) ));
 							#line 88 "model/components/ai/WallAI.hx"
-							global::Result r2 = global::model.entity.ModelEntity.getResourceDependencies(this.destroyedTemplate, corpseParams, deps);
+							global::model.Result r2 = global::model.entity.ModelEntity.getResourceDependencies(this.destroyedTemplate, corpseParams, deps);
 							#line 89 "model/components/ai/WallAI.hx"
 							{
 								#line 89 "model/components/ai/WallAI.hx"
-								global::Result __temp_switch39 = ((global::Result) (r2) );
+								global::model.Result __temp_switch39 = ((global::model.Result) (r2) );
 								if (( __temp_switch39.index == 0 )) {
 									#line 89 "model/components/ai/WallAI.hx"
 									string message1 = global::haxe.lang.Runtime.toString(__temp_switch39.@params[0]);
 									#line 89 "model/components/ai/WallAI.hx"
-									return global::Result.Error(message1);
+									return global::model.Result.Error(message1);
 								}
 								else 
 								#line 89 "model/components/ai/WallAI.hx"
 								if (( __temp_switch39.index == 1 )) {
 									#line 89 "model/components/ai/WallAI.hx"
-									global::Nothing success1 = ((global::Nothing) (__temp_switch39.@params[0]) );
+									global::model.Nothing success1 = ((global::model.Nothing) (__temp_switch39.@params[0]) );
 									#line 89 "model/components/ai/WallAI.hx"
-									global::Nothing __temp___match_tempresult____206 = ((global::Nothing) (success1) );
+									global::model.Nothing __temp___match_tempresult____206 = ((global::model.Nothing) (success1) );
 								}
 							}
 						}
 						#line 92 "model/components/ai/WallAI.hx"
 						// Reached only when both the base and the wreck lookups succeed.
-						return global::Nothing.Success;
+						return global::model.Nothing.Success;
 					}
 				}
 				
@@ -241,10 +241,10 @@ namespace model {
 				/// m_demolitionHitComponent. demolitionTime is the delay compared against the
 				/// demolition timestamp.
 				/// </summary>
-				public virtual  void setDemolitionCharge(global::HitApplicationComponent demolitionHitComponent, global::model.component.physics.PhysicsComponent demolitionSetter, double demolitionTime){
+				public virtual  void setDemolitionCharge(global::model.component.ai.HitApplicationComponent demolitionHitComponent, global::model.component.physics.PhysicsComponent demolitionSetter, double demolitionTime){
 					unchecked {
 						#line 160 "model/components/ai/WallAI.hx"
-						if ((this.m_demolitionHitComponent == default(global::HitApplicationComponent))) {
+						if ((this.m_demolitionHitComponent == default(global::model.component.ai.HitApplicationComponent))) {
 							#line 159 "model/components/ai/WallAI.hx"
 							this.m_demolitionHitComponent = demolitionHitComponent;
 							#line 160 "model/components/ai/WallAI.hx"
@@ -338,22 +338,22 @@ namespace model {
 						#line 4 "<generated>"
 						global::model.entity.ModelEntity this1 = this.entity;
 						#line 4 "<generated>"
-						global::System.Type __temp_hash31 = typeof(global::HitpointsComponent);
+						global::System.Type __temp_hash31 = typeof(global::model.component.ai.HitpointsComponent);
 						#line 4 "<generated>"
-						global::HitpointsComponent val = default(global::HitpointsComponent);
+						global::model.component.ai.HitpointsComponent val = default(global::model.component.ai.HitpointsComponent);
 						#line 4 "<generated>"
 						global::System.Type type = __temp_hash31;
 						#line 4 "<generated>"
 						if (this1.m_componentTypeMap.exists(((object) (type) ))) {
 							#line 4 "<generated>"
-							val = ((global::HitpointsComponent) (((object) (((global::ModelComponent) (this1.m_componentTypeMap.@get(((object) (type) )).value) )) )) );
+							val = ((global::model.component.ai.HitpointsComponent) (((object) (((global::model.component.ModelComponent) (this1.m_componentTypeMap.@get(((object) (type) )).value) )) )) );
 						}
 						else {
 							#line 4 "<generated>"
-							val = ((global::HitpointsComponent) (this1.getComponent_<object>(__temp_hash31)) );
+							val = ((global::model.component.ai.HitpointsComponent) (this1.getComponent_<object>(__temp_hash31)) );
 						}
 						#line 177 "model/components/ai/WallAI.hx"
-						this.m_hitpoints = ((global::HitpointsComponent) (val) );
+						this.m_hitpoints = ((global::model.component.ai.HitpointsComponent) (val) );
 					}
 				}
 				
@@ -367,7 +367,7 @@ namespace model {
 						#line 182 "model/components/ai/WallAI.hx"
 						base.releaseSiblingReferences();
 						#line 184 "model/components/ai/WallAI.hx"
-						this.m_hitpoints = default(global::HitpointsComponent);
+						this.m_hitpoints = default(global::model.component.ai.HitpointsComponent);
 					}
 				}
 				
@@ -456,7 +456,7 @@ namespace model {
 							case 1552048912:
 							{
 								#line 20 "model/components/ai/WallAI.hx"
-								this.m_demolitionHitComponent = ((global::HitApplicationComponent) (value) );
+								this.m_demolitionHitComponent = ((global::model.component.ai.HitApplicationComponent) (value) );
 								#line 20 "model/components/ai/WallAI.hx"
 								return value;
 							}
@@ -465,7 +465,7 @@ namespace model {
 							case 822181668:
 							{
 								#line 177 "model/components/ai/WallAI.hx"
-								this.m_hitpoints = ((global::HitpointsComponent) (value) );
+								this.m_hitpoints = ((global::model.component.ai.HitpointsComponent) (value) );
 								#line 177 "model/components/ai/WallAI.hx"
 								return value;
 							}
@@ -658,7 +658,7 @@ namespace model {
 							case 83725706:
 							{
 								#line 8 "model/components/ai/WallAI.hx"
-								this.setDemolitionCharge(((global::HitApplicationComponent) (dynargs[0]) ), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), global::haxe.lang.Runtime.toDouble(dynargs[2]));
+								this.setDemolitionCharge(((global::model.component.ai.HitApplicationComponent) (dynargs[0]) ), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), global::haxe.lang.Runtime.toDouble(dynargs[2]));
 								break;
 							}
 							
@@ -738,13 +738,13 @@ namespace model {
 				
 				public double m_demolitionTime;
 				
-				public global::HitApplicationComponent m_demolitionHitComponent;
+				public global::model.component.ai.HitApplicationComponent m_demolitionHitComponent;
 				
 				public global::model.component.physics.PhysicsRef m_demolitionSetter;
 				
 				public string destroyedTemplate;
 				
-				public global::HitpointsComponent m_hitpoints;
+				public global::model.component.ai.HitpointsComponent m_hitpoints;
 			}
 		}
 	}

@@ -41,11 +41,11 @@ namespace model {
 							#line 114 "model/component/space/SpaceComponent.hx"
 							// A failed spawn is ignored. The trigger and the removal below still
 							// happen.
-							global::Result result = this2.createAndAddEntityAt(this.self.destroyedTemplate, parameters, default(global::utils.StringSet), position, angle);
+							global::model.Result result = this2.createAndAddEntityAt(this.self.destroyedTemplate, parameters, default(global::utils.StringSet), position, angle);
 							#line 152 "model/components/ai/WallAI.hx"
 							{
 								#line 152 "model/components/ai/WallAI.hx"
-								global::Result __temp_switch381 = ((global::Result) (result) );
+								global::model.Result __temp_switch381 = ((global::model.Result) (result) );
 								if (( __temp_switch381.index == 0 )) {
 									#line 152 "model/components/ai/WallAI.hx"
 									string error = global::haxe.lang.Runtime.toString(__temp_switch381.@params[0]);

@@ -51,7 +51,7 @@ namespace model {
 						// A charge is due when one is armed and the elapsed timestamp time has
 						// reached the delay. A missing timestamp reads as infinite, so in that
 						// case an armed charge goes off on the same tick.
-						bool cond = ! (( this.self.m_demolitionHitComponent == default(global::HitApplicationComponent) ));
+						bool cond = ! (( this.self.m_demolitionHitComponent == default(global::model.component.ai.HitApplicationComponent) ));
 						#line 135 "model/components/ai/WallAI.hx"
 						bool t = false;
 						#line 135 "model/components/ai/WallAI.hx"
@@ -104,7 +104,7 @@ namespace model {
 							// setDemolitionCharge can accept a new charge.
 							this.self.m_demolitionTime = ( - 1.0 );
 							#line 148 "model/components/ai/WallAI.hx"
-							this.self.m_demolitionHitComponent = default(global::HitApplicationComponent);
+							this.self.m_demolitionHitComponent = default(global::model.component.ai.HitApplicationComponent);
 							#line 149 "model/components/ai/WallAI.hx"
 							this.self.m_demolitionSetter = default(global::model.component.physics.PhysicsRef);
 						}

@@ -97,7 +97,7 @@ namespace ngui {
             // activeGroup is forced visible before its children are looked up, whatever state the
             // prefab was saved in.
             activeGroup.SetActive(true);
-            model.Result _g2 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "fromField", typeof(ngui.UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{345})));
+            model.Result _g2 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "fromField", typeof(UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{345})));
             switch (_g2.index) {
                 case 0:
                 {
@@ -107,7 +107,7 @@ namespace ngui {
 
                 case 1:
                 {
-                    ngui.UILabel result1 = ((ngui.UILabel) (_g2.@params[0]) );
+                    UILabel result1 = ((UILabel) (_g2.@params[0]) );
                     this.m_fromLabel = result1;
                     break;
                 }
@@ -138,7 +138,7 @@ namespace ngui {
             // Translates the locale key for the "from" caption.
             string translate = utils.LocaleUtils.translate(locale.borrow_from, null);
             this.m_fromLabel.text = translate;
-            model.Result _g5 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "playerNameField", typeof(ngui.UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{347})));
+            model.Result _g5 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "playerNameField", typeof(UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{347})));
             switch (_g5.index) {
                 case 0:
                 {
@@ -148,12 +148,12 @@ namespace ngui {
 
                 case 1:
                 {
-                    ngui.UILabel result3 = ((ngui.UILabel) (_g5.@params[0]) );
+                    UILabel result3 = ((UILabel) (_g5.@params[0]) );
                     this.m_nameLabel = result3;
                     break;
                 }
             }
-            model.Result _g6 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "durationTitleField", typeof(ngui.UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{348})));
+            model.Result _g6 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "durationTitleField", typeof(UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{348})));
             switch (_g6.index) {
                 case 0:
                 {
@@ -163,7 +163,7 @@ namespace ngui {
 
                 case 1:
                 {
-                    ngui.UILabel result4 = ((ngui.UILabel) (_g6.@params[0]) );
+                    UILabel result4 = ((UILabel) (_g6.@params[0]) );
                     this.m_timeTitleLabel = result4;
                     break;
                 }
@@ -191,7 +191,7 @@ namespace ngui {
             // Static caption above the remaining-time value.
             string translate1 = utils.LocaleUtils.translate(locale1.borrow_duration_title, null);
             this.m_timeTitleLabel.text = translate1;
-            model.Result _g9 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "durationField", typeof(ngui.UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{350})));
+            model.Result _g9 = utils.UnityUtils.findRequiredComponent<object>(activeGroup, "durationField", typeof(UILabel), new haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"init", "ngui.BorrowedUnitEntry", "Borrow.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{350})));
             switch (_g9.index) {
                 case 0:
                 {
@@ -201,7 +201,7 @@ namespace ngui {
 
                 case 1:
                 {
-                    ngui.UILabel result6 = ((ngui.UILabel) (_g9.@params[0]) );
+                    UILabel result6 = ((UILabel) (_g9.@params[0]) );
                     this.m_timeLabel = result6;
                     break;
                 }
@@ -482,25 +482,25 @@ namespace ngui {
 
                 case 1593182485:
                 {
-                    this.m_timeLabel = ((ngui.UILabel) (value) );
+                    this.m_timeLabel = ((UILabel) (value) );
                     return value;
                 }
 
                 case 971386491:
                 {
-                    this.m_timeTitleLabel = ((ngui.UILabel) (value) );
+                    this.m_timeTitleLabel = ((UILabel) (value) );
                     return value;
                 }
 
                 case 599392791:
                 {
-                    this.m_nameLabel = ((ngui.UILabel) (value) );
+                    this.m_nameLabel = ((UILabel) (value) );
                     return value;
                 }
 
                 case 1586372248:
                 {
-                    this.m_fromLabel = ((ngui.UILabel) (value) );
+                    this.m_fromLabel = ((UILabel) (value) );
                     return value;
                 }
 
@@ -680,13 +680,13 @@ namespace ngui {
 
         public ngui.BorrowableCard m_card;
 
-        public ngui.UILabel m_fromLabel;
+        public UILabel m_fromLabel;
 
-        public ngui.UILabel m_nameLabel;
+        public UILabel m_nameLabel;
 
-        public ngui.UILabel m_timeTitleLabel;
+        public UILabel m_timeTitleLabel;
 
-        public ngui.UILabel m_timeLabel;
+        public UILabel m_timeLabel;
 
         public ngui.Button m_buttonChoose;
 

@@ -20,7 +20,7 @@ namespace ngui{
 			// The locale component is fetched once and cached in Locale.m_template. If the lookup
 			// fails, the cache stays null, and reading autoresolve_fight on the next line then
 			// dereferences null.
-			if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)){
+			if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)){
 				global::model.Result _g_result_default = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent))) );
 				global::model.Result _g_result_default1 = _g_result_default;
 				switch (_g_result_default1.index){
@@ -35,7 +35,7 @@ namespace ngui{
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent locale = ((global::model.component.locale.LocaleComponent) (_g_result_default1.@params[0]) );
-						global::Locale.m_template = locale;
+						global::ngui.Locale.m_template = locale;
 						break;
 					}
 					
@@ -49,12 +49,12 @@ namespace ngui{
 				
 			}
 			
-			component = global::Locale.m_template;
+			component = global::ngui.Locale.m_template;
 			i = component.autoresolve_fight;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "textGroup/fightText", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(i, default(global::haxe.root.Array));
 			int i1 = default(int);
 			global::model.component.locale.LocaleComponent component1 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)){
+			if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)){
 				global::model.Result _g_result_default2 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent))) );
 				global::model.Result _g_result_default3 = _g_result_default2;
 				switch (_g_result_default3.index){
@@ -69,7 +69,7 @@ namespace ngui{
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent locale1 = ((global::model.component.locale.LocaleComponent) (_g_result_default3.@params[0]) );
-						global::Locale.m_template = locale1;
+						global::ngui.Locale.m_template = locale1;
 						break;
 					}
 					
@@ -83,7 +83,7 @@ namespace ngui{
 				
 			}
 			
-			component1 = global::Locale.m_template;
+			component1 = global::ngui.Locale.m_template;
 			i1 = component1.autoresolve_complete;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "textGroup/completeText", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(i1, default(global::haxe.root.Array));
 			// All three animations must exist before the intro plays, because its completion
@@ -257,7 +257,7 @@ namespace ngui{
 					}
 					
 					global::model.system.InventorySystem _g3 = global::model.system.InventorySystem.m_instance;
-					global::model.Result _g1_result = _g3.getItemByInstanceID(global::haxe.lang.Runtime.toString(this._g.m_units[((int) (t) )]), default(global::model.entity.systemSelector.SystemSelector));
+					global::model.Result _g1_result = _g3.getItemByInstanceID(global::haxe.lang.Runtime.toString(this._g.m_units[((int) (t) )]), default(global::model.system.InventoryOwner));
 					global::model.Result _g2_result = _g1_result;
 					switch (_g2_result.index){
 						case 0:
@@ -304,7 +304,7 @@ namespace ngui{
 							int _g11 = ( c + 1 );
 							_g1.m_loadingResources.set(id2, _g11);
 							int _g31 = _g11;
-							_g1.getResource_<object>(id2, typeof(global::UnityEngine.Texture2D), default(global::haxe.lang.StringMap), new global::ngui.Autoresolve_onLoaded_91__Fun(id2, _g21, __return1));
+							_g1.getResource_<object>(id2, typeof(global::UnityEngine.Texture2D), default(global::haxe.ds.StringMap), new global::ngui.Autoresolve_onLoaded_91__Fun(id2, _g21, __return1));
 							break;
 						}
 						

@@ -95,7 +95,7 @@ namespace ngui
 			// The locale component is loaded on first use and cached in Locale.m_template. If the
 			// lookup fails, the error is dropped and the cache stays null, so the next field
 			// access throws.
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				// The same load-once pattern repeats before every locale field read in this class.
 				// Only the first successful call does any lookup.
@@ -114,7 +114,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res = ((global::model.component.locale.LocaleComponent) (localeRes.@params[0]) );
 						
-						global::Locale.m_template = res;
+						global::ngui.Locale.m_template = res;
 						
 						break;
 					}
@@ -126,7 +126,7 @@ namespace ngui
 			}
 			
 			
-			locale = global::Locale.m_template;
+			locale = global::ngui.Locale.m_template;
 			// The locale fields hold numeric text keys. LocaleUtils.translate turns them into the
 			// displayed string.
 			borrow_title = locale.borrow_title;
@@ -136,7 +136,7 @@ namespace ngui
 			this.m_requestField = global::utils.UnityUtils.findGameObject(this.m_requestGroup, "requestField");
 			int borrow_request_description = default(int);
 			global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes1.index)
@@ -153,7 +153,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res1 = ((global::model.component.locale.LocaleComponent) (localeRes1.@params[0]) );
 						
-						global::Locale.m_template = res1;
+						global::ngui.Locale.m_template = res1;
 						
 						break;
 					}
@@ -165,13 +165,13 @@ namespace ngui
 			}
 			
 			
-			locale1 = global::Locale.m_template;
+			locale1 = global::ngui.Locale.m_template;
 			borrow_request_description = locale1.borrow_request_description;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_requestGroup, "requestField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(borrow_request_description, null);
 			this.m_timerGroup = global::utils.UnityUtils.findGameObject(this.m_requestGroup, "nextAvailableGroup");
 			int borrow_request_timer_header = default(int);
 			global::model.component.locale.LocaleComponent locale2 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes2.index)
@@ -188,7 +188,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res2 = ((global::model.component.locale.LocaleComponent) (localeRes2.@params[0]) );
 						
-						global::Locale.m_template = res2;
+						global::ngui.Locale.m_template = res2;
 						
 						break;
 					}
@@ -200,13 +200,13 @@ namespace ngui
 			}
 			
 			
-			locale2 = global::Locale.m_template;
+			locale2 = global::ngui.Locale.m_template;
 			borrow_request_timer_header = locale2.borrow_request_timer_header;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_timerGroup, "nextField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(borrow_request_timer_header, null);
 			this.m_timerLabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_timerGroup, "timerField", typeof(global::UILabel))) );
 			int borrow_cannot_request_because_full = default(int);
 			global::model.component.locale.LocaleComponent locale3 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes3.index)
@@ -223,7 +223,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res3 = ((global::model.component.locale.LocaleComponent) (localeRes3.@params[0]) );
 						
-						global::Locale.m_template = res3;
+						global::ngui.Locale.m_template = res3;
 						
 						break;
 					}
@@ -235,13 +235,13 @@ namespace ngui
 			}
 			
 			
-			locale3 = global::Locale.m_template;
+			locale3 = global::ngui.Locale.m_template;
 			borrow_cannot_request_because_full = locale3.borrow_cannot_request_because_full;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_requestGroup, "nonAvailableField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(borrow_cannot_request_because_full, null);
 			this.m_fullObj = global::utils.UnityUtils.findGameObject(this.m_requestGroup, "nonAvailableField");
 			this.m_requestButton = new global::ngui.Button(this.m_requestGroup, "btnRequest", new haxe.lang.Closure(this, "onRequestButton", 487522818), null);
 			global::model.component.locale.LocaleComponent locale4 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes4.index)
@@ -258,7 +258,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res4 = ((global::model.component.locale.LocaleComponent) (localeRes4.@params[0]) );
 						
-						global::Locale.m_template = res4;
+						global::ngui.Locale.m_template = res4;
 						
 						break;
 					}
@@ -270,7 +270,7 @@ namespace ngui
 			}
 			
 			
-			locale4 = global::Locale.m_template;
+			locale4 = global::ngui.Locale.m_template;
 			this.m_requestButton.setLabel(locale4.borrow_button_request, null);
 			{
 				int entryIndex = 0;
@@ -613,7 +613,7 @@ namespace ngui
 					this.m_requestField.SetActive(false);
 					this.m_requestButton.enable(false);
 					global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result localeRes = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (localeRes.index)
@@ -630,7 +630,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent res = ((global::model.component.locale.LocaleComponent) (localeRes.@params[0]) );
 								
-								global::Locale.m_template = res;
+								global::ngui.Locale.m_template = res;
 								
 								break;
 							}
@@ -642,7 +642,7 @@ namespace ngui
 					}
 					
 					
-					locale = global::Locale.m_template;
+					locale = global::ngui.Locale.m_template;
 					this.m_requestButton.setLabel(locale.borrow_button_request, null);
 					
 					break;
@@ -654,7 +654,7 @@ namespace ngui
 					this.m_requestField.SetActive(true);
 					this.m_requestButton.enable(true);
 					global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result localeRes1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (localeRes1.index)
@@ -671,7 +671,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent res1 = ((global::model.component.locale.LocaleComponent) (localeRes1.@params[0]) );
 								
-								global::Locale.m_template = res1;
+								global::ngui.Locale.m_template = res1;
 								
 								break;
 							}
@@ -683,7 +683,7 @@ namespace ngui
 					}
 					
 					
-					locale1 = global::Locale.m_template;
+					locale1 = global::ngui.Locale.m_template;
 					this.m_requestButton.setLabel(locale1.borrow_button_request, null);
 					
 					break;
@@ -695,7 +695,7 @@ namespace ngui
 					this.m_requestField.SetActive(false);
 					this.m_requestButton.enable(true);
 					global::model.component.locale.LocaleComponent locale2 = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result localeRes2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (localeRes2.index)
@@ -712,7 +712,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent res2 = ((global::model.component.locale.LocaleComponent) (localeRes2.@params[0]) );
 								
-								global::Locale.m_template = res2;
+								global::ngui.Locale.m_template = res2;
 								
 								break;
 							}
@@ -724,7 +724,7 @@ namespace ngui
 					}
 					
 					
-					locale2 = global::Locale.m_template;
+					locale2 = global::ngui.Locale.m_template;
 					this.m_requestButton.setLabel(locale2.borrow_button_bump, null);
 					// The timer text is refreshed only in states where the timer group is visible.
 					// In other states the label keeps its last value, but it is hidden.
@@ -757,7 +757,7 @@ namespace ngui
 					this.m_requestField.SetActive(false);
 					this.m_requestButton.enable(false);
 					global::model.component.locale.LocaleComponent locale3 = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result localeRes3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (localeRes3.index)
@@ -774,7 +774,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent res3 = ((global::model.component.locale.LocaleComponent) (localeRes3.@params[0]) );
 								
-								global::Locale.m_template = res3;
+								global::ngui.Locale.m_template = res3;
 								
 								break;
 							}
@@ -786,7 +786,7 @@ namespace ngui
 					}
 					
 					
-					locale3 = global::Locale.m_template;
+					locale3 = global::ngui.Locale.m_template;
 					this.m_requestButton.setLabel(locale3.borrow_button_request, null);
 					global::model.Result updateTimerRes1 = this.updateTimerLabel();
 					switch (updateTimerRes1.index)
@@ -1168,7 +1168,7 @@ namespace ngui
 		public virtual void onKickedFromGuild()
 		{
 			global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes.index)
@@ -1185,7 +1185,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res = ((global::model.component.locale.LocaleComponent) (localeRes.@params[0]) );
 						
-						global::Locale.m_template = res;
+						global::ngui.Locale.m_template = res;
 						
 						break;
 					}
@@ -1197,9 +1197,9 @@ namespace ngui
 			}
 			
 			
-			locale = global::Locale.m_template;
+			locale = global::ngui.Locale.m_template;
 			global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes1.index)
@@ -1216,7 +1216,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res1 = ((global::model.component.locale.LocaleComponent) (localeRes1.@params[0]) );
 						
-						global::Locale.m_template = res1;
+						global::ngui.Locale.m_template = res1;
 						
 						break;
 					}
@@ -1228,11 +1228,11 @@ namespace ngui
 			}
 			
 			
-			locale1 = global::Locale.m_template;
+			locale1 = global::ngui.Locale.m_template;
 			global::model.component.locale.PreloadLocaleComponent preload = default(global::model.component.locale.PreloadLocaleComponent);
 			// Preload strings, such as the OK and Cancel button texts, come from a separate
 			// "preload_locale" component with its own cache.
-			if (global::Locale.m_preload == null)
+			if (global::ngui.Locale.m_preload == null)
 			{
 				global::model.Result localeRes2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				switch (localeRes2.index)
@@ -1249,7 +1249,7 @@ namespace ngui
 					{
 						global::model.component.locale.PreloadLocaleComponent res2 = ((global::model.component.locale.PreloadLocaleComponent) (localeRes2.@params[0]) );
 						
-						global::Locale.m_preload = res2;
+						global::ngui.Locale.m_preload = res2;
 						
 						break;
 					}
@@ -1261,7 +1261,7 @@ namespace ngui
 			}
 			
 			
-			preload = global::Locale.m_preload;
+			preload = global::ngui.Locale.m_preload;
 			haxe.lang.Function confirm = new haxe.lang.Closure(this, "onClose", 1587590681);
 			// The empty Null<int> leaves the second button out of this notice.
 			global::ngui.Notification notification = new global::ngui.Notification(locale.borrow_bump_no_longer_in_guild_title, null, locale1.borrow_bump_no_longer_in_guild_msg, null, preload.button_ok, confirm, new haxe.lang.Null<int>(default(int), false), null, null, null);
@@ -1357,7 +1357,7 @@ namespace ngui
 			if (timeLeft > 0)
 			{
 				global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result localeRes = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (localeRes.index)
@@ -1374,7 +1374,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent res = ((global::model.component.locale.LocaleComponent) (localeRes.@params[0]) );
 							
-							global::Locale.m_template = res;
+							global::ngui.Locale.m_template = res;
 							
 							break;
 						}
@@ -1386,9 +1386,9 @@ namespace ngui
 				}
 				
 				
-				locale = global::Locale.m_template;
+				locale = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result localeRes1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (localeRes1.index)
@@ -1405,7 +1405,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent res1 = ((global::model.component.locale.LocaleComponent) (localeRes1.@params[0]) );
 							
-							global::Locale.m_template = res1;
+							global::ngui.Locale.m_template = res1;
 							
 							break;
 						}
@@ -1417,12 +1417,12 @@ namespace ngui
 				}
 				
 				
-				locale1 = global::Locale.m_template;
+				locale1 = global::ngui.Locale.m_template;
 				// The remaining time is passed as a string parameter to the confirmation message.
 				// Example: a cooldown still running puts its formatted time into the text.
 				global::haxe.root.Array<object> locale1Params = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::utils.DateUtils.formatTimeRemaining(timeLeft, null, null))});
 				global::model.component.locale.LocaleComponent locale2 = default(global::model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result localeRes2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (localeRes2.index)
@@ -1439,7 +1439,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent res2 = ((global::model.component.locale.LocaleComponent) (localeRes2.@params[0]) );
 							
-							global::Locale.m_template = res2;
+							global::ngui.Locale.m_template = res2;
 							
 							break;
 						}
@@ -1451,10 +1451,10 @@ namespace ngui
 				}
 				
 				
-				locale2 = global::Locale.m_template;
+				locale2 = global::ngui.Locale.m_template;
 				haxe.lang.Function confirm = new global::ngui.Borrow_onRemoveButton_228__Fun(borrowableUnit, this);
 				global::model.component.locale.PreloadLocaleComponent preload = default(global::model.component.locale.PreloadLocaleComponent);
-				if (global::Locale.m_preload == null)
+				if (global::ngui.Locale.m_preload == null)
 				{
 					global::model.Result localeRes3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (localeRes3.index)
@@ -1471,7 +1471,7 @@ namespace ngui
 						{
 							global::model.component.locale.PreloadLocaleComponent res3 = ((global::model.component.locale.PreloadLocaleComponent) (localeRes3.@params[0]) );
 							
-							global::Locale.m_preload = res3;
+							global::ngui.Locale.m_preload = res3;
 							
 							break;
 						}
@@ -1483,7 +1483,7 @@ namespace ngui
 				}
 				
 				
-				preload = global::Locale.m_preload;
+				preload = global::ngui.Locale.m_preload;
 				haxe.lang.Function cancel = new global::ngui.Borrow_onRemoveButton_230__Fun();
 				// The Cancel button label comes from the preload locale. Confirming runs the bound
 				// callback with the unit, and cancelling runs the separate cancel callback.
@@ -1499,7 +1499,7 @@ namespace ngui
 			else
 			{
 				global::model.component.locale.LocaleComponent locale3 = default(global::model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result localeRes4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (localeRes4.index)
@@ -1516,7 +1516,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent res4 = ((global::model.component.locale.LocaleComponent) (localeRes4.@params[0]) );
 							
-							global::Locale.m_template = res4;
+							global::ngui.Locale.m_template = res4;
 							
 							break;
 						}
@@ -1528,9 +1528,9 @@ namespace ngui
 				}
 				
 				
-				locale3 = global::Locale.m_template;
+				locale3 = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent locale4 = default(global::model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result localeRes5 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (localeRes5.index)
@@ -1547,7 +1547,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent res5 = ((global::model.component.locale.LocaleComponent) (localeRes5.@params[0]) );
 							
-							global::Locale.m_template = res5;
+							global::ngui.Locale.m_template = res5;
 							
 							break;
 						}
@@ -1559,9 +1559,9 @@ namespace ngui
 				}
 				
 				
-				locale4 = global::Locale.m_template;
+				locale4 = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent locale5 = default(global::model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result localeRes7 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (localeRes7.index)
@@ -1578,7 +1578,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent res7 = ((global::model.component.locale.LocaleComponent) (localeRes7.@params[0]) );
 							
-							global::Locale.m_template = res7;
+							global::ngui.Locale.m_template = res7;
 							
 							break;
 						}
@@ -1590,10 +1590,10 @@ namespace ngui
 				}
 				
 				
-				locale5 = global::Locale.m_template;
+				locale5 = global::ngui.Locale.m_template;
 				haxe.lang.Function confirm1 = new global::ngui.Borrow_onRemoveButton_238__Fun(borrowableUnit, this);
 				global::model.component.locale.PreloadLocaleComponent preload1 = default(global::model.component.locale.PreloadLocaleComponent);
-				if (global::Locale.m_preload == null)
+				if (global::ngui.Locale.m_preload == null)
 				{
 					global::model.Result localeRes6 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (localeRes6.index)
@@ -1610,7 +1610,7 @@ namespace ngui
 						{
 							global::model.component.locale.PreloadLocaleComponent res6 = ((global::model.component.locale.PreloadLocaleComponent) (localeRes6.@params[0]) );
 							
-							global::Locale.m_preload = res6;
+							global::ngui.Locale.m_preload = res6;
 							
 							break;
 						}
@@ -1622,7 +1622,7 @@ namespace ngui
 				}
 				
 				
-				preload1 = global::Locale.m_preload;
+				preload1 = global::ngui.Locale.m_preload;
 				haxe.lang.Function cancel1 = new global::ngui.Borrow_onRemoveButton_240__Fun();
 				global::ngui.Notification notification1 = new global::ngui.Notification(locale3.borrow_remove_confirmation_title, null, locale4.borrow_remove_confirmation_msg_no_time_left, null, locale5.borrow_remove_discard_button, confirm1, new haxe.lang.Null<int>(preload1.button_cancel, true), cancel1, null, null);
 				if (global::ngui.PopupManager.s_instance == null)
@@ -1837,7 +1837,7 @@ namespace ngui
 			
 			
 			global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes.index)
@@ -1854,7 +1854,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res = ((global::model.component.locale.LocaleComponent) (localeRes.@params[0]) );
 						
-						global::Locale.m_template = res;
+						global::ngui.Locale.m_template = res;
 						
 						break;
 					}
@@ -1866,9 +1866,9 @@ namespace ngui
 			}
 			
 			
-			locale = global::Locale.m_template;
+			locale = global::ngui.Locale.m_template;
 			global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes1.index)
@@ -1885,7 +1885,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res1 = ((global::model.component.locale.LocaleComponent) (localeRes1.@params[0]) );
 						
-						global::Locale.m_template = res1;
+						global::ngui.Locale.m_template = res1;
 						
 						break;
 					}
@@ -1897,9 +1897,9 @@ namespace ngui
 			}
 			
 			
-			locale1 = global::Locale.m_template;
+			locale1 = global::ngui.Locale.m_template;
 			global::model.component.locale.LocaleComponent locale2 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes2.index)
@@ -1916,7 +1916,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res2 = ((global::model.component.locale.LocaleComponent) (localeRes2.@params[0]) );
 						
-						global::Locale.m_template = res2;
+						global::ngui.Locale.m_template = res2;
 						
 						break;
 					}
@@ -1928,10 +1928,10 @@ namespace ngui
 			}
 			
 			
-			locale2 = global::Locale.m_template;
+			locale2 = global::ngui.Locale.m_template;
 			haxe.lang.Function confirm = new global::ngui.Borrow_askForRequestMessage_278__Fun(this);
 			global::model.component.locale.LocaleComponent locale3 = default(global::model.component.locale.LocaleComponent);
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result localeRes3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (localeRes3.index)
@@ -1948,7 +1948,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent res3 = ((global::model.component.locale.LocaleComponent) (localeRes3.@params[0]) );
 						
-						global::Locale.m_template = res3;
+						global::ngui.Locale.m_template = res3;
 						
 						break;
 					}
@@ -1960,7 +1960,7 @@ namespace ngui
 			}
 			
 			
-			locale3 = global::Locale.m_template;
+			locale3 = global::ngui.Locale.m_template;
 			haxe.lang.Function onSubmitText = new haxe.lang.Closure(this, "onSubmit", 2041794199);
 			// The message entry is capped at 80 characters and is prefilled with the player's last
 			// request message.

@@ -175,14 +175,14 @@ public class CollectRewards_onLoaded_52__Fun : haxe.lang.Function {
 								// The locale template is fetched once and cached in
 								// Locale.m_template. If the lookup does not succeed, the cache
 								// stays null and the lookup is attempted again next time.
-								if ((model.api.Locale.m_template == null)) {
+								if ((ngui.Locale.m_template == null)) {
 									model.Result _g4 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 									switch (_g4.index) {
 										case 1:
 										{
 											model.component.locale.LocaleComponent template1183 = ((model.component.locale.LocaleComponent) (_g4.@params[0]) );
 											{
-												model.api.Locale.m_template = template1183;
+												ngui.Locale.m_template = template1183;
 											}
 											
 										}
@@ -192,19 +192,19 @@ public class CollectRewards_onLoaded_52__Fun : haxe.lang.Function {
 									
 								}
 								
-								_g3 = model.api.Locale.m_template;
+								_g3 = ngui.Locale.m_template;
 								this._g.m_collectButton.setLabel(_g3.collect_rewards_collect_button, null);
 								this._g.m_closeButton = new ngui.Button(utils.UnityUtils.findGameObject(this._g.gameObject, "windowGroup/btnClose"), null, new haxe.lang.Closure(this._g, "onClickClose", 1629890639), null);
 								int title;
 								model.component.locale.LocaleComponent _g5 = null;
-								if ((model.api.Locale.m_template == null)) {
+								if ((ngui.Locale.m_template == null)) {
 									model.Result _g6 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 									switch (_g6.index) {
 										case 1:
 										{
 											model.component.locale.LocaleComponent template1184 = ((model.component.locale.LocaleComponent) (_g6.@params[0]) );
 											{
-												model.api.Locale.m_template = template1184;
+												ngui.Locale.m_template = template1184;
 											}
 											
 										}
@@ -214,7 +214,7 @@ public class CollectRewards_onLoaded_52__Fun : haxe.lang.Function {
 									
 								}
 								
-								_g5 = model.api.Locale.m_template;
+								_g5 = ngui.Locale.m_template;
 								title = _g5.collect_rewards_title;
 								((UILabel) (utils.UnityUtils.findComponent<object>(this._g.gameObject, "windowGroup/titleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(title, null);
 								// The atlas is chosen by faction, so this call has to come after

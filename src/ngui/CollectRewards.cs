@@ -135,7 +135,7 @@ namespace ngui {
 		public virtual  void applyDataToViewItem(global::UIScrollView scrollView, global::UnityEngine.GameObject viewItem, int dataIndex) {
 			// Errors from filling a row go to ErrorGameMode instead of being thrown from the
 			// scroll view callback.
-			global::ngui.controller.gamemode.ErrorGameMode.onResult(this._applyDataToViewItem(scrollView, viewItem, dataIndex));
+			global::controller.gamemode.ErrorGameMode.onResult(this._applyDataToViewItem(scrollView, viewItem, dataIndex));
 		}
 		
 		
@@ -183,7 +183,7 @@ namespace ngui {
 					global::model.component.locale.LocaleComponent this1 = default(global::model.component.locale.LocaleComponent);
 					// Locale template is loaded on demand; if the lookup fails m_template stays
 					// null and reading a field from it a few lines below throws.
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						global::model.Result _g11 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g11.@index) {
 							case 0:
@@ -196,7 +196,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent x = ((global::model.component.locale.LocaleComponent) (_g11.@params[0]) );
-								global::Locale.m_template = x;
+								global::ngui.Locale.m_template = x;
 								break;
 							}
 							
@@ -204,7 +204,7 @@ namespace ngui {
 						
 					}
 					
-					this1 = global::Locale.m_template;
+					this1 = global::ngui.Locale.m_template;
 					localeTid = this1.collect_rewards_guild_purchased_by;
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid, ((string) (null) ));
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName;
@@ -222,7 +222,7 @@ namespace ngui {
 					borrowedGroup.SetActive(false);
 					int localeTid1 = default(int);
 					global::model.component.locale.LocaleComponent this2 = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						global::model.Result _g12 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g12.@index) {
 							case 0:
@@ -235,7 +235,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent x1 = ((global::model.component.locale.LocaleComponent) (_g12.@params[0]) );
-								global::Locale.m_template = x1;
+								global::ngui.Locale.m_template = x1;
 								break;
 							}
 							
@@ -243,7 +243,7 @@ namespace ngui {
 						
 					}
 					
-					this2 = global::Locale.m_template;
+					this2 = global::ngui.Locale.m_template;
 					localeTid1 = this2.collect_rewards_guild_purchased_by;
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid1, ((string) (null) ));
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName1;
@@ -289,7 +289,7 @@ namespace ngui {
 					borrowedGroup.SetActive(true);
 					int localeTid2 = default(int);
 					global::model.component.locale.LocaleComponent this3 = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						global::model.Result _g13 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g13.@index) {
 							case 0:
@@ -302,7 +302,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent x2 = ((global::model.component.locale.LocaleComponent) (_g13.@params[0]) );
-								global::Locale.m_template = x2;
+								global::ngui.Locale.m_template = x2;
 								break;
 							}
 							
@@ -310,7 +310,7 @@ namespace ngui {
 						
 					}
 					
-					this3 = global::Locale.m_template;
+					this3 = global::ngui.Locale.m_template;
 					localeTid2 = this3.collect_rewards_borrowed_by;
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid2, ((string) (null) ));
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName2;
@@ -373,7 +373,7 @@ namespace ngui {
 					borrowedGroup.SetActive(false);
 					int localeTid3 = default(int);
 					global::model.component.locale.LocaleComponent this4 = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						global::model.Result _g16 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g16.@index) {
 							case 0:
@@ -386,7 +386,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent x3 = ((global::model.component.locale.LocaleComponent) (_g16.@params[0]) );
-								global::Locale.m_template = x3;
+								global::ngui.Locale.m_template = x3;
 								break;
 							}
 							
@@ -394,7 +394,7 @@ namespace ngui {
 						
 					}
 					
-					this4 = global::Locale.m_template;
+					this4 = global::ngui.Locale.m_template;
 					localeTid3 = this4.collect_rewards_guild_purchased_by;
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid3, ((string) (null) ));
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName3;
@@ -411,7 +411,7 @@ namespace ngui {
 					borrowedGroup.SetActive(true);
 					int localeTid4 = default(int);
 					global::model.component.locale.LocaleComponent this5 = default(global::model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						global::model.Result _g17 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g17.@index) {
 							case 0:
@@ -424,7 +424,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent x4 = ((global::model.component.locale.LocaleComponent) (_g17.@params[0]) );
-								global::Locale.m_template = x4;
+								global::ngui.Locale.m_template = x4;
 								break;
 							}
 							
@@ -432,7 +432,7 @@ namespace ngui {
 						
 					}
 					
-					this5 = global::Locale.m_template;
+					this5 = global::ngui.Locale.m_template;
 					localeTid4 = this5.collect_rewards_borrowed_by;
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid4, ((string) (null) ));
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName4;

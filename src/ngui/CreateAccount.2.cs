@@ -57,7 +57,7 @@ namespace ngui
 					// create_account_error below would fail.
 					if (( Locale.m_template == null ))
 					{
-						model.Result createAccountFailedLocaleComponentResult2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.system.SystemDependencyHelper), typeof(model.component.locale.LocaleComponent));
+						model.Result createAccountFailedLocaleComponentResult2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
 						switch (createAccountFailedLocaleComponentResult2.index)
 						{
 							case 0:
@@ -100,7 +100,7 @@ namespace ngui
 					
 					__temp_stmt1094 = account.AccountManager.m_instance;
 					int localizedErrorCode = __temp_stmt1094.getErrorForCode(errorCode);
-					string tmpErrorValue = utils.LocaleUtils.translate(localizedErrorCode, default(model.system.SystemDependencyHelper));
+					string tmpErrorValue = utils.LocaleUtils.translate(localizedErrorCode, null);
 					LoginError __temp_stmt1096 = errorPopup;
 					__temp_stmt1096.formatError(new haxe.root.Array<object>(new object[]{tmpErrorValue}));
 					haxe.lang.Function __temp_stmt1098 = ((haxe.lang.Function) (new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );

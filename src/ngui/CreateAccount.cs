@@ -88,14 +88,14 @@ public class CreateAccount : ngui.UI {
 			this.showTab(false);
 			int _g = 0;
 			model.component.locale.LocaleComponent _g1 = null;
-			if ((model.api.Locale.m_template == null)) {
+			if ((ngui.Locale.m_template == null)) {
 				model.Result _g2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 				switch (_g2.index) {
 					case 1:
 					{
 						model.component.locale.LocaleComponent template = ((model.component.locale.LocaleComponent) (_g2.@params[0]) );
 						{
-							model.api.Locale.m_template = template;
+							ngui.Locale.m_template = template;
 						}
 						
 					}
@@ -104,19 +104,19 @@ public class CreateAccount : ngui.UI {
 				
 			}
 			
-			_g1 = model.api.Locale.m_template;
+			_g1 = ngui.Locale.m_template;
 			_g = _g1.create_account_title;
 			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "fieldTitle", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g, default(haxe.lang.Null<int>));
 			int _g3 = 0;
 			model.component.locale.LocaleComponent _g4 = null;
-			if ((model.api.Locale.m_template == null)) {
+			if ((ngui.Locale.m_template == null)) {
 				model.Result _g5 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 				switch (_g5.index) {
 					case 1:
 					{
 						model.component.locale.LocaleComponent template1 = ((model.component.locale.LocaleComponent) (_g5.@params[0]) );
 						{
-							model.api.Locale.m_template = template1;
+							ngui.Locale.m_template = template1;
 						}
 						
 					}
@@ -125,19 +125,19 @@ public class CreateAccount : ngui.UI {
 				
 			}
 			
-			_g4 = model.api.Locale.m_template;
+			_g4 = ngui.Locale.m_template;
 			_g3 = _g4.create_account_description;
 			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "fieldCreateAccount", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g3, default(haxe.lang.Null<int>));
 			int _g6 = 0;
 			model.component.locale.LocaleComponent _g7 = null;
-			if ((model.api.Locale.m_template == null)) {
+			if ((ngui.Locale.m_template == null)) {
 				model.Result _g8 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 				switch (_g8.index) {
 					case 1:
 					{
 						model.component.locale.LocaleComponent template2 = ((model.component.locale.LocaleComponent) (_g8.@params[0]) );
 						{
-							model.api.Locale.m_template = template2;
+							ngui.Locale.m_template = template2;
 						}
 						
 					}
@@ -146,19 +146,19 @@ public class CreateAccount : ngui.UI {
 				
 			}
 			
-			_g7 = model.api.Locale.m_template;
+			_g7 = ngui.Locale.m_template;
 			_g6 = _g7.create_account_mailing_list_description;
 			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "mailingListSignupLabel", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g6, default(haxe.lang.Null<int>));
 			UnityEngine.GameObject _g9 = ((UnityEngine.Component) (this.gameObject.transform.Find("textEntryEmail")) ).gameObject;
 			model.component.locale.LocaleComponent _g10 = null;
-			if ((model.api.Locale.m_template == null)) {
+			if ((ngui.Locale.m_template == null)) {
 				model.Result _g11 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 				switch (_g11.index) {
 					case 1:
 					{
 						model.component.locale.LocaleComponent template3 = ((model.component.locale.LocaleComponent) (_g11.@params[0]) );
 						{
-							model.api.Locale.m_template = template3;
+							ngui.Locale.m_template = template3;
 						}
 						
 					}
@@ -167,20 +167,20 @@ public class CreateAccount : ngui.UI {
 				
 			}
 			
-			_g10 = model.api.Locale.m_template;
+			_g10 = ngui.Locale.m_template;
 			// Input length is capped by the AccountManager limits, and the placeholder text comes
 			// from the locale.
 			this.m_emailEntry = new ngui.TextField(_g9, account.AccountManager.EMAIL_MAX_LENGTH, _g10.create_account_email_default, new haxe.lang.Null<ngui.TextFieldType>(ngui.TextFieldType.Email, true), null);
 			UnityEngine.GameObject _g12 = ((UnityEngine.Component) (this.gameObject.transform.Find("textEntryPassword")) ).gameObject;
 			model.component.locale.LocaleComponent _g13 = null;
-			if ((model.api.Locale.m_template == null)) {
+			if ((ngui.Locale.m_template == null)) {
 				model.Result _g14 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 				switch (_g14.index) {
 					case 1:
 					{
 						model.component.locale.LocaleComponent template4 = ((model.component.locale.LocaleComponent) (_g14.@params[0]) );
 						{
-							model.api.Locale.m_template = template4;
+							ngui.Locale.m_template = template4;
 						}
 						
 					}
@@ -189,7 +189,7 @@ public class CreateAccount : ngui.UI {
 				
 			}
 			
-			_g13 = model.api.Locale.m_template;
+			_g13 = ngui.Locale.m_template;
 			this.m_passwordEntry = new ngui.TextField(_g12, account.AccountManager.PASSWORD_MAX_LENGTH, _g13.create_account_password_default, new haxe.lang.Null<ngui.TextFieldType>(ngui.TextFieldType.Password, true), null);
 			this.m_mailingListSignupCheckbox = new ngui.Checkbox(((UnityEngine.Component) (this.gameObject.transform.Find("mailingListSignupCheckbox")) ).gameObject, new haxe.lang.Closure(this, "onSignupClick", 1023498865));
 			// The opt-in starts ticked. Its value is read only when creation succeeds, so
@@ -200,14 +200,14 @@ public class CreateAccount : ngui.UI {
 			// Cancel plays the negative UI sound instead of the default one.
 			this.m_cancelButton.soundEvent = "sound_ui_negative";
 			model.component.locale.LocaleComponent _g15 = null;
-			if ((model.api.Locale.m_template == null)) {
+			if ((ngui.Locale.m_template == null)) {
 				model.Result _g16 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 				switch (_g16.index) {
 					case 1:
 					{
 						model.component.locale.LocaleComponent template5 = ((model.component.locale.LocaleComponent) (_g16.@params[0]) );
 						{
-							model.api.Locale.m_template = template5;
+							ngui.Locale.m_template = template5;
 						}
 						
 					}
@@ -216,19 +216,19 @@ public class CreateAccount : ngui.UI {
 				
 			}
 			
-			_g15 = model.api.Locale.m_template;
+			_g15 = ngui.Locale.m_template;
 			this.m_createButton.setLabel(_g15.create_account_create_button, default(haxe.lang.Null<ngui.LabelFilter>));
 			// The cancel label comes from the preload locale component. That component is cached
 			// separately in Locale.m_preload.
 			model.component.locale.PreloadLocaleComponent _g17 = null;
-			if ((model.api.Locale.m_preload == null)) {
+			if ((ngui.Locale.m_preload == null)) {
 				model.Result _g18 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<int>), typeof(model.component.locale.PreloadLocaleComponent));
 				switch (_g18.index) {
 					case 1:
 					{
 						model.component.locale.PreloadLocaleComponent template6 = ((model.component.locale.PreloadLocaleComponent) (_g18.@params[0]) );
 						{
-							model.api.Locale.m_preload = template6;
+							ngui.Locale.m_preload = template6;
 						}
 						
 					}
@@ -237,7 +237,7 @@ public class CreateAccount : ngui.UI {
 				
 			}
 			
-			_g17 = model.api.Locale.m_preload;
+			_g17 = ngui.Locale.m_preload;
 			this.m_cancelButton.setLabel(_g17.button_cancel, default(haxe.lang.Null<ngui.LabelFilter>));
 			((UnityEngine.Component) (this.gameObject.transform.Find("logo_WZ")) ).gameObject.SetActive(this.m_showLogo);
 			__return.__hx_invoke1_o(0, model.Nothing.Success);
@@ -271,14 +271,14 @@ public class CreateAccount : ngui.UI {
 			// the request is sent.
 			if ((this.m_passwordEntry.getText().Length == 0 && this.m_emailEntry.getText().Length == 0)) {
 				model.component.locale.LocaleComponent _g = null;
-				if ((model.api.Locale.m_template == null)) {
+				if ((ngui.Locale.m_template == null)) {
 					model.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 					switch (_g1.index) {
 						case 1:
 						{
 							model.component.locale.LocaleComponent template = ((model.component.locale.LocaleComponent) (_g1.@params[0]) );
 							{
-								model.api.Locale.m_template = template;
+								ngui.Locale.m_template = template;
 							}
 							
 						}
@@ -287,7 +287,7 @@ public class CreateAccount : ngui.UI {
 					
 				}
 				
-				_g = model.api.Locale.m_template;
+				_g = ngui.Locale.m_template;
 				haxe.lang.Function errorCallback1 = new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 				ngui.PopupManager _g2 = null;
 				if ((ngui.PopupManager.s_instance == null)) {
@@ -612,14 +612,14 @@ public class CreateAccount_onSubmit_83__Fun : haxe.lang.Function {
 						int code = haxe.lang.Runtime.toInt(_g.@params[1]);
 						unchecked {
 							model.component.locale.LocaleComponent _g1 = null;
-							if ((model.api.Locale.m_template == null)) {
+							if ((ngui.Locale.m_template == null)) {
 								model.Result _g2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
 								switch (_g2.index) {
 									case 1:
 									{
 										model.component.locale.LocaleComponent template = ((model.component.locale.LocaleComponent) (_g2.@params[0]) );
 										{
-											model.api.Locale.m_template = template;
+											ngui.Locale.m_template = template;
 										}
 										
 									}
@@ -628,7 +628,7 @@ public class CreateAccount_onSubmit_83__Fun : haxe.lang.Function {
 								
 							}
 							
-							_g1 = model.api.Locale.m_template;
+							_g1 = ngui.Locale.m_template;
 							haxe.lang.Function callback = new ngui.CreateAccount_onSubmit_86__Fun(this._g);
 							ngui.LoginError err = new ngui.LoginError(_g1.create_account_error, callback);
 							account.AccountManager _g3 = null;

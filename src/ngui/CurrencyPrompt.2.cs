@@ -43,13 +43,13 @@ namespace ngui {
 			// Waiting is cleared before the prompt is removed, so the prompt never leaves the
 			// popup stack still blocked.
 			this._g.setWaiting(false);
-			global::PopupManager popupManager = default(global::PopupManager);
+			global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 			// The popup manager is created on first use, so remove never gets a null manager.
-			if (global::PopupManager.s_instance == null) {
-				global::PopupManager.s_instance = new global::PopupManager();
+			if (global::ngui.PopupManager.s_instance == null) {
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			popupManager = global::PopupManager.s_instance;
+			popupManager = global::ngui.PopupManager.s_instance;
 			popupManager.remove(this._g);
 			// The caller hears Success(true) before the continuation runs, so it sees the result
 			// even if the continuation closes other UI.

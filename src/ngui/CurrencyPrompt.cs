@@ -152,12 +152,12 @@ namespace ngui {
 						}
 						
 						global::haxe.lang.Function hide = ((global::haxe.lang.Function) (hideFun) );
-						global::PopupManager _g2 = default(global::PopupManager);
-						if (( global::PopupManager.s_instance == null )) {
-							global::PopupManager.s_instance = new global::PopupManager();
+						global::ngui.PopupManager _g2 = default(global::ngui.PopupManager);
+						if (( global::ngui.PopupManager.s_instance == null )) {
+							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
-						_g2 = global::PopupManager.s_instance;
+						_g2 = global::ngui.PopupManager.s_instance;
 						_g2.@show<object>(prompt, new global::haxe.lang.Null<bool>(true, true), ((global::haxe.lang.Function) (hide) ));
 						// Funnel tracking is sent only when the prompt is actually shown, tagged
 						// with the missing currency and the entries being bought.
@@ -201,7 +201,7 @@ namespace ngui {
 			global::model.component.locale.LocaleComponent _g = default(global::model.component.locale.LocaleComponent);
 			// Loads the locale template on first use and caches it in Locale.m_template. If the
 			// lookup fails the template stays null, and the read on the next line would then fail.
-			if (( global::Locale.m_template == null )) {
+			if (( global::ngui.Locale.m_template == null )) {
 				global::model.Result _g1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 				switch (((int) (((global::model.Result) (_g1) ).index) )) {
 					case 0:
@@ -215,7 +215,7 @@ namespace ngui {
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent locale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g1) ). @params[0]) );
-						global::Locale.m_template = locale;
+						global::ngui.Locale.m_template = locale;
 						break;
 					}
 					
@@ -223,13 +223,13 @@ namespace ngui {
 				
 			}
 			
-			_g = global::Locale.m_template;
+			_g = global::ngui.Locale.m_template;
 			this.m_storeButton.setLabel(((int) (_g.currency_prompt_store) ), default(global::haxe.root.Array<object>));
 			this.m_c1c2Group = global::utils.UnityUtils.findGameObject(this.gameObject, "c1c2Group");
 			this.m_buyButton = new global::ngui.Button(this.m_c1c2Group, "btnBuy", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, ((string) ("onBuyClick") ), ((int) (17850209) ))) ), default(global::ngui.ButtonToggleType));
 			this.m_buyButton.enable(((bool) (true) ));
 			global::model.component.locale.LocaleComponent _g2 = default(global::model.component.locale.LocaleComponent);
-			if (( global::Locale.m_template == null )) {
+			if (( global::ngui.Locale.m_template == null )) {
 				global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 				switch (((int) (((global::model.Result) (_g3) ).index) )) {
 					case 0:
@@ -243,7 +243,7 @@ namespace ngui {
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent locale1 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g3) ). @params[0]) );
-						global::Locale.m_template = locale1;
+						global::ngui.Locale.m_template = locale1;
 						break;
 					}
 					
@@ -251,7 +251,7 @@ namespace ngui {
 				
 			}
 			
-			_g2 = global::Locale.m_template;
+			_g2 = global::ngui.Locale.m_template;
 			this.m_buyButton.setLabel(((int) (_g2.currency_prompt_buy) ), default(global::haxe.root.Array<object>));
 			this.m_currencyIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(this.m_c1c2Group, "iconCurrency", typeof(global::UISprite))) );
 			this.m_currencyLabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_c1c2Group, "currencyRemainderField", typeof(global::UILabel))) );
@@ -461,7 +461,7 @@ namespace ngui {
 						case "item_currency_human_rations":
 						{
 							global::model.component.locale.LocaleComponent _g2 = default(global::model.component.locale.LocaleComponent);
-							if (( global::Locale.m_template == null )) {
+							if (( global::ngui.Locale.m_template == null )) {
 								global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (((global::model.Result) (_g3) ).index) )) {
 									case 0:
@@ -475,7 +475,7 @@ namespace ngui {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent locale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g3) ). @params[0]) );
-										global::Locale.m_template = locale;
+										global::ngui.Locale.m_template = locale;
 										break;
 									}
 									
@@ -483,7 +483,7 @@ namespace ngui {
 								
 							}
 							
-							_g2 = global::Locale.m_template;
+							_g2 = global::ngui.Locale.m_template;
 							titleID = ((int) (_g2.currency_prompt_title_c1_h) );
 							break;
 						}
@@ -492,7 +492,7 @@ namespace ngui {
 						case "item_currency_human_supplies":
 						{
 							global::model.component.locale.LocaleComponent _g3 = default(global::model.component.locale.LocaleComponent);
-							if (( global::Locale.m_template == null )) {
+							if (( global::ngui.Locale.m_template == null )) {
 								global::model.Result _g4 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (((global::model.Result) (_g4) ).index) )) {
 									case 0:
@@ -506,7 +506,7 @@ namespace ngui {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent locale1 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g4) ). @params[0]) );
-										global::Locale.m_template = locale1;
+										global::ngui.Locale.m_template = locale1;
 										break;
 									}
 									
@@ -514,7 +514,7 @@ namespace ngui {
 								
 							}
 							
-							_g3 = global::Locale.m_template;
+							_g3 = global::ngui.Locale.m_template;
 							titleID = ((int) (_g3.currency_prompt_title_c2_h) );
 							break;
 						}
@@ -523,7 +523,7 @@ namespace ngui {
 						case "item_currency_zombie_brains":
 						{
 							global::model.component.locale.LocaleComponent _g4 = default(global::model.component.locale.LocaleComponent);
-							if (( global::Locale.m_template == null )) {
+							if (( global::ngui.Locale.m_template == null )) {
 								global::model.Result _g5 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (((global::model.Result) (_g5) ).index) )) {
 									case 0:
@@ -537,7 +537,7 @@ namespace ngui {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent locale2 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g5) ). @params[0]) );
-										global::Locale.m_template = locale2;
+										global::ngui.Locale.m_template = locale2;
 										break;
 									}
 									
@@ -545,7 +545,7 @@ namespace ngui {
 								
 							}
 							
-							_g4 = global::Locale.m_template;
+							_g4 = global::ngui.Locale.m_template;
 							titleID = ((int) (_g4.currency_prompt_title_c1_z) );
 							break;
 						}
@@ -554,7 +554,7 @@ namespace ngui {
 						case "item_currency_zombie_dna":
 						{
 							global::model.component.locale.LocaleComponent _g5 = default(global::model.component.locale.LocaleComponent);
-							if (( global::Locale.m_template == null )) {
+							if (( global::ngui.Locale.m_template == null )) {
 								global::model.Result _g6 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (((global::model.Result) (_g6) ).index) )) {
 									case 0:
@@ -568,7 +568,7 @@ namespace ngui {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent locale3 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g6) ). @params[0]) );
-										global::Locale.m_template = locale3;
+										global::ngui.Locale.m_template = locale3;
 										break;
 									}
 									
@@ -576,7 +576,7 @@ namespace ngui {
 								
 							}
 							
-							_g5 = global::Locale.m_template;
+							_g5 = global::ngui.Locale.m_template;
 							titleID = ((int) (_g5.currency_prompt_title_c2_z) );
 							break;
 						}
@@ -585,7 +585,7 @@ namespace ngui {
 						case "item_currency_guild":
 						{
 							global::model.component.locale.LocaleComponent _g6 = default(global::model.component.locale.LocaleComponent);
-							if (( global::Locale.m_template == null )) {
+							if (( global::ngui.Locale.m_template == null )) {
 								global::model.Result _g7 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (((global::model.Result) (_g7) ).index) )) {
 									case 0:
@@ -599,7 +599,7 @@ namespace ngui {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent locale4 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g7) ). @params[0]) );
-										global::Locale.m_template = locale4;
+										global::ngui.Locale.m_template = locale4;
 										break;
 									}
 									
@@ -607,7 +607,7 @@ namespace ngui {
 								
 							}
 							
-							_g6 = global::Locale.m_template;
+							_g6 = global::ngui.Locale.m_template;
 							titleID = ((int) (_g6.currency_prompt_title_guild_currency) );
 							break;
 						}
@@ -617,7 +617,7 @@ namespace ngui {
 					this.m_titleLabel.text = global::utils.LocaleUtils.translate(((int) (titleID) ), default(global::haxe.root.Array<object>));
 					int messageID = 0;
 					global::model.component.locale.LocaleComponent _g8 = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == null )) {
+					if (( global::ngui.Locale.m_template == null )) {
 						global::model.Result _g9 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (((global::model.Result) (_g9) ).index) )) {
 							case 0:
@@ -631,7 +631,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent locale5 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g9) ). @params[0]) );
-								global::Locale.m_template = locale5;
+								global::ngui.Locale.m_template = locale5;
 								break;
 							}
 							
@@ -639,7 +639,7 @@ namespace ngui {
 						
 					}
 					
-					_g8 = global::Locale.m_template;
+					_g8 = global::ngui.Locale.m_template;
 					messageID = ((int) (_g8.currency_prompt_message_c1c2) );
 					this.m_messageLabel.text = global::utils.LocaleUtils.translate(((int) (messageID) ), default(global::haxe.root.Array<object>));
 					// Only one group is shown at a time: the exchange buy row here, the store
@@ -654,7 +654,7 @@ namespace ngui {
 				{
 					int titleID1 = 0;
 					global::model.component.locale.LocaleComponent _g4 = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == null )) {
+					if (( global::ngui.Locale.m_template == null )) {
 						global::model.Result _g5 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (((global::model.Result) (_g5) ).index) )) {
 							case 0:
@@ -668,7 +668,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent locale6 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g5) ). @params[0]) );
-								global::Locale.m_template = locale6;
+								global::ngui.Locale.m_template = locale6;
 								break;
 							}
 							
@@ -676,12 +676,12 @@ namespace ngui {
 						
 					}
 					
-					_g4 = global::Locale.m_template;
+					_g4 = global::ngui.Locale.m_template;
 					titleID1 = ((int) (_g4.currency_prompt_title_c3) );
 					this.m_titleLabel.text = global::utils.LocaleUtils.translate(((int) (titleID1) ), default(global::haxe.root.Array<object>));
 					int messageID1 = 0;
 					global::model.component.locale.LocaleComponent _g6 = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == null )) {
+					if (( global::ngui.Locale.m_template == null )) {
 						global::model.Result _g7 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (((global::model.Result) (_g7) ).index) )) {
 							case 0:
@@ -695,7 +695,7 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent locale7 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (_g7) ). @params[0]) );
-								global::Locale.m_template = locale7;
+								global::ngui.Locale.m_template = locale7;
 								break;
 							}
 							
@@ -703,7 +703,7 @@ namespace ngui {
 						
 					}
 					
-					_g6 = global::Locale.m_template;
+					_g6 = global::ngui.Locale.m_template;
 					messageID1 = ((int) (_g6.currency_prompt_message_c3) );
 					this.m_messageLabel.text = global::utils.LocaleUtils.translate(((int) (messageID1) ), default(global::haxe.root.Array<object>));
 					this.m_c1c2Group.SetActive(((bool) (false) ));
@@ -790,12 +790,12 @@ namespace ngui {
 		/// not made.
 		/// </summary>
 		public  global::model.Result onCloseClick() {
-			global::PopupManager _g = default(global::PopupManager);
-			if (( global::PopupManager.s_instance == null )) {
-				global::PopupManager.s_instance = new global::PopupManager();
+			global::ngui.PopupManager _g = default(global::ngui.PopupManager);
+			if (( global::ngui.PopupManager.s_instance == null )) {
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			_g = global::PopupManager.s_instance;
+			_g = global::ngui.PopupManager.s_instance;
 			_g.@remove(((global::ngui.UI) (this) ));
 			this.doCallback(global::model.Result.Success(((object) (((bool) (false) )) )));
 			return global::model.Nothing.Success;
@@ -826,23 +826,23 @@ namespace ngui {
 		/// </summary>
 		public  global::model.Result onStoreClick() {
 			this.doCallback(global::model.Result.Success(((object) (((bool) (false) )) )));
-			global::PopupManager _g = default(global::PopupManager);
-			if (( global::PopupManager.s_instance == null )) {
-				global::PopupManager.s_instance = new global::PopupManager();
+			global::ngui.PopupManager _g = default(global::ngui.PopupManager);
+			if (( global::ngui.PopupManager.s_instance == null )) {
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			_g = global::PopupManager.s_instance;
+			_g = global::ngui.PopupManager.s_instance;
 			_g.@remove(((global::ngui.UI) (this) ));
 			global::ngui.store.StoreTab _g1 = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.Currency("item_currency_cash"), default(global::MetaTabData));
 			// The store modal reports its result to ErrorGameMode.onResult, not back to this
 			// prompt or its caller.
 			global::haxe.lang.Function _g2 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", ((int) (1748066140) ))) );
-			global::PopupManager _g3 = default(global::PopupManager);
-			if (( global::PopupManager.s_instance == null )) {
-				global::PopupManager.s_instance = new global::PopupManager();
+			global::ngui.PopupManager _g3 = default(global::ngui.PopupManager);
+			if (( global::ngui.PopupManager.s_instance == null )) {
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			_g3 = global::PopupManager.s_instance;
+			_g3 = global::ngui.PopupManager.s_instance;
 			_g3.showModal(_g1, default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (_g2) ));
 			global::model.service.tracking.CurrencyMenuFunnelTracker _g4 = new global::model.service.tracking.CurrencyMenuFunnelTracker(((string) ("item_currency_cash") ), global::model.service.tracking.CurrencyMenuFunnelTrackerType.Prompt);
 			_g4.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), null, null);

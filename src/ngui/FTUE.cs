@@ -15,7 +15,6 @@ using sound;
 using ui;
 using utils;
 using libs.light_json;
-using libs.kit_system_event;
 
 namespace ngui{
 	/// <summary>

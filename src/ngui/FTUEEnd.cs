@@ -416,7 +416,7 @@ namespace ngui
 							
 							// The accept button calls returnToMap through a closure that uses the
 							// hash for that name, which must match the case in __hx_getField.
-							global::Button btn = new global::Button(this._g.gameObject, "buttonGroup/btnAccept", new haxe.lang.Closure(this._g, "returnToMap", 552700177), default(ButtonToggleType));
+							global::ngui.Button btn = new global::ngui.Button(this._g.gameObject, "buttonGroup/btnAccept", new haxe.lang.Closure(this._g, "returnToMap", 552700177), default(ButtonToggleType));
 							{
 								// Same lazy fetch for the preload locale, which holds the
 								// continue-button text.

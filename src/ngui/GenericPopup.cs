@@ -102,7 +102,7 @@ namespace ngui {
             haxe.lang.Function onButtonCallback = new haxe.lang.Closure(((object) (this) ), "onButton", ((int) (965564529) ));
             onSelection = new GenericPopup_onLoaded_58__Fun(((haxe.lang.Function) (onButtonCallback) ));
             // The window close button always reports Dismiss, whatever button layout is chosen.
-            ngui.Button closeButton = new ngui.Button(((UnityEngine.GameObject) (this.gameObject) ), "window/btnClose", ((haxe.lang.Function) (onSelection) ), ((global::ButtonToggleType) (default(global::ButtonToggleType)) ));
+            ngui.Button closeButton = new ngui.Button(((UnityEngine.GameObject) (this.gameObject) ), "window/btnClose", ((haxe.lang.Function) (onSelection) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
             UnityEngine.GameObject oneButtonGroup = global::utils.UnityUtils.findGameObject(this.gameObject, "oneButtonGroup");
             UnityEngine.GameObject twoButtonGroup = global::utils.UnityUtils.findGameObject(this.gameObject, "twoButtonGroup");
             model.component.ui.PopupButtonLayoutType buttonLayout = this.m_popupCom.buttonLayout;
@@ -113,18 +113,18 @@ namespace ngui {
                 {
                     oneButtonGroup.SetActive(true);
                     twoButtonGroup.SetActive(false);
-                    ngui.Button ok = new ngui.Button(((UnityEngine.GameObject) (oneButtonGroup) ), "btnSingle", default(haxe.lang.Function), ((global::ButtonToggleType) (default(global::ButtonToggleType)) ));
+                    ngui.Button ok = new ngui.Button(((UnityEngine.GameObject) (oneButtonGroup) ), "btnSingle", default(haxe.lang.Function), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
                     model.component.locale.PreloadLocaleComponent preloadLocale = default(model.component.locale.PreloadLocaleComponent);
                     // The preload locale is cached in Locale.m_preload after the first successful
                     // lookup. If that lookup fails, the cache stays null and reading button_ok
                     // throws.
-                    if (null == ((model.component.locale.PreloadLocaleComponent) (global::Locale.m_preload) )) {
+                    if (null == ((model.component.locale.PreloadLocaleComponent) (global::ngui.Locale.m_preload) )) {
                         model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 model.component.locale.PreloadLocaleComponent locale = ((model.component.locale.PreloadLocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_preload = locale;
+                                global::ngui.Locale.m_preload = locale;
                                 break;
                             }
                             
@@ -132,7 +132,7 @@ namespace ngui {
                         }
                     }
                     
-                    preloadLocale = global::Locale.m_preload;
+                    preloadLocale = global::ngui.Locale.m_preload;
                     // OK closes the popup the same way as the close button, by reporting Dismiss.
                     ok.setLabel(preloadLocale.button_ok, null);
                     haxe.lang.Function okButtonCallback = new haxe.lang.Closure(((object) (this) ), "onButton", ((int) (965564529) ));
@@ -148,15 +148,15 @@ namespace ngui {
                     twoButtonGroup.SetActive(true);
                     // The rate button is bound to the object named btnRight, and the feedback
                     // button below to btnLeft. The local variable names do not match the sides.
-                    ngui.Button left = new ngui.Button(((UnityEngine.GameObject) (twoButtonGroup) ), "btnRight", default(haxe.lang.Function), ((global::ButtonToggleType) (default(global::ButtonToggleType)) ));
+                    ngui.Button left = new ngui.Button(((UnityEngine.GameObject) (twoButtonGroup) ), "btnRight", default(haxe.lang.Function), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
                     model.component.locale.LocaleComponent rateLocale = default(model.component.locale.LocaleComponent);
-                    if (null == ((model.component.locale.LocaleComponent) (global::Locale.m_template) )) {
+                    if (null == ((model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) )) {
                         model.Result localeResult1 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                         switch (localeResult1.index) {
                             case 1:
                             {
                                 model.component.locale.LocaleComponent locale1 = ((model.component.locale.LocaleComponent) (localeResult1.@params[0]) );
-                                global::Locale.m_template = locale1;
+                                global::ngui.Locale.m_template = locale1;
                                 break;
                             }
                             
@@ -164,21 +164,21 @@ namespace ngui {
                         }
                     }
                     
-                    rateLocale = global::Locale.m_template;
+                    rateLocale = global::ngui.Locale.m_template;
                     left.setLabel(rateLocale.popup_generic_button_rate_us, null);
                     haxe.lang.Function rateButtonCallback = new haxe.lang.Closure(((object) (this) ), "onButton", ((int) (965564529) ));
                     haxe.lang.Function rateCallback = new GenericPopup_onLoaded_77__Fun(((haxe.lang.Function) (rateButtonCallback) ));
                     // Reports RateUs to the dismiss callback.
                     left.setClickCallback(rateCallback);
-                    ngui.Button right = new ngui.Button(((UnityEngine.GameObject) (twoButtonGroup) ), "btnLeft", default(haxe.lang.Function), ((global::ButtonToggleType) (default(global::ButtonToggleType)) ));
+                    ngui.Button right = new ngui.Button(((UnityEngine.GameObject) (twoButtonGroup) ), "btnLeft", default(haxe.lang.Function), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
                     model.component.locale.LocaleComponent feedbackLocale = default(model.component.locale.LocaleComponent);
-                    if (null == ((model.component.locale.LocaleComponent) (global::Locale.m_template) )) {
+                    if (null == ((model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) )) {
                         model.Result localeResult2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                         switch (localeResult2.index) {
                             case 1:
                             {
                                 model.component.locale.LocaleComponent locale2 = ((model.component.locale.LocaleComponent) (localeResult2.@params[0]) );
-                                global::Locale.m_template = locale2;
+                                global::ngui.Locale.m_template = locale2;
                                 break;
                             }
                             
@@ -186,7 +186,7 @@ namespace ngui {
                         }
                     }
                     
-                    feedbackLocale = global::Locale.m_template;
+                    feedbackLocale = global::ngui.Locale.m_template;
                     right.setLabel(feedbackLocale.popup_generic_button_send_feedback, null);
                     haxe.lang.Function feedbackButtonCallback = new haxe.lang.Closure(((object) (this) ), "onButton", ((int) (965564529) ));
                     haxe.lang.Function feedbackCallback = new GenericPopup_onLoaded_81__Fun(((haxe.lang.Function) (feedbackButtonCallback) ));

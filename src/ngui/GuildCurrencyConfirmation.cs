@@ -74,13 +74,13 @@ namespace ngui {
                     // The template locale is loaded once and cached in Locale.m_template. If the
                     // lookup fails, the cache stays null and reading the bank title field below
                     // throws.
-                    if (null == ((model.component.locale.LocaleComponent) (global::Locale.m_template) )) {
+                    if (null == ((model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) )) {
                         model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 model.component.locale.LocaleComponent locale = ((model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = locale;
+                                global::ngui.Locale.m_template = locale;
                                 break;
                             }
                             
@@ -88,7 +88,7 @@ namespace ngui {
                         }
                     }
                     
-                    templateLocale = global::Locale.m_template;
+                    templateLocale = global::ngui.Locale.m_template;
                     
                     bankTitle = templateLocale.guild_currency_confirm_bank_title;
                     ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "guildCurrencyGroup/bankTitleField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(bankTitle, null);
@@ -97,14 +97,14 @@ namespace ngui {
                     // The buy button reports true to m_onSelect. The close button below reports
                     // false, so the caller can tell confirm from cancel through a single callback.
                     haxe.lang.Function buyCallback = new GuildCurrencyConfirmation_onLoaded_77__Fun(((haxe.lang.Function) (this.m_onSelect) ));
-                    ngui.Button btnBuyButton = new ngui.Button(((UnityEngine.GameObject) (btnBuy) ), default(string), ((haxe.lang.Function) (buyCallback) ), default(global::ButtonToggleType));
+                    ngui.Button btnBuyButton = new ngui.Button(((UnityEngine.GameObject) (btnBuy) ), default(string), ((haxe.lang.Function) (buyCallback) ), default(global::ngui.ButtonToggleType));
                     btnBuyButton.setLabel(((int) (this.m_confirmLabel) ), null);
                     // The shown cost is costAmount times the multiplier, truncated toward zero
                     // when cast to int. For example, 150 × 1.5 = 225 and 7 × 0.5 = 3.5 shows 3.
                     btnBuyButton.setCost(((string) (storeComponent.costItemID) ), ((int) (((double) (((double) (storeComponent.costAmount) ) * ((double) (this.m_costMultiplier) )) )) ));
                     UnityEngine.GameObject btnClose = global::utils.UnityUtils.findGameObject(this.gameObject, "btnClose");
                     haxe.lang.Function closeCallback = new GuildCurrencyConfirmation_onLoaded_81__Fun(((haxe.lang.Function) (this.m_onSelect) ));
-                    ngui.Button btnCloseButton = new ngui.Button(((UnityEngine.GameObject) (btnClose) ), default(string), ((haxe.lang.Function) (closeCallback) ), default(global::ButtonToggleType));
+                    ngui.Button btnCloseButton = new ngui.Button(((UnityEngine.GameObject) (btnClose) ), default(string), ((haxe.lang.Function) (closeCallback) ), default(global::ngui.ButtonToggleType));
                     int amount = default(int);
                     model.system.InventorySystem inventory = default(model.system.InventorySystem);
                     // InventorySystem is created lazily on first use and then shared through

@@ -1,4 +1,3 @@
-using model.entity.values;
 using model.entity;
 using model;
 using continuation;

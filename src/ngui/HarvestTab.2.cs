@@ -11,7 +11,6 @@ using model.service.session;
 using model.service.tracking;
 using controller;
 using controller.gamemode;
-using model.util;
 using sound;
 using haxe.lang;
 using haxe.root;
@@ -417,46 +416,46 @@ namespace ngui {
             model.component.locale.LocaleComponent titleLocale = default(model.component.locale.LocaleComponent);
             // Locale singletons are loaded lazily into static caches. If the lookup fails, the
             // cache stays null and the field reads below depend on it having been loaded.
-            if (( model.component.locale.Locale.m_template == null )) {
+            if (( ngui.Locale.m_template == null )) {
                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                 if (( templateResult.index == 1 )) {
-                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                 }
                 
             }
             
-            titleLocale = model.component.locale.Locale.m_template;
+            titleLocale = ngui.Locale.m_template;
             model.component.locale.LocaleComponent messageLocale = default(model.component.locale.LocaleComponent);
-            if (( model.component.locale.Locale.m_template == null )) {
+            if (( ngui.Locale.m_template == null )) {
                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                 if (( templateResult.index == 1 )) {
-                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                 }
                 
             }
             
-            messageLocale = model.component.locale.Locale.m_template;
+            messageLocale = ngui.Locale.m_template;
             model.component.locale.PreloadLocaleComponent continueLocale = default(model.component.locale.PreloadLocaleComponent);
-            if (( model.component.locale.Locale.m_preload == null )) {
+            if (( ngui.Locale.m_preload == null )) {
                 model.Result preloadResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(model.entity.ModelEntity), typeof(model.component.locale.PreloadLocaleComponent));
                 if (( preloadResult.index == 1 )) {
-                    model.component.locale.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                    ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
                 }
                 
             }
             
-            continueLocale = model.component.locale.Locale.m_preload;
+            continueLocale = ngui.Locale.m_preload;
             haxe.lang.Function acceptCallback = new haxe.lang.Closure(this, "onAccept", 1790151047);
             model.component.locale.PreloadLocaleComponent cancelLocale = default(model.component.locale.PreloadLocaleComponent);
-            if (( model.component.locale.Locale.m_preload == null )) {
+            if (( ngui.Locale.m_preload == null )) {
                 model.Result preloadResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(model.entity.ModelEntity), typeof(model.component.locale.PreloadLocaleComponent));
                 if (( preloadResult.index == 1 )) {
-                    model.component.locale.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                    ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
                 }
                 
             }
             
-            cancelLocale = model.component.locale.Locale.m_preload;
+            cancelLocale = ngui.Locale.m_preload;
             haxe.lang.Function cancelCallback;
             // The cancel handler is created once and reused. Its behaviour is defined by its own
             // class.
@@ -634,46 +633,46 @@ namespace ngui {
             }
             
             model.component.locale.LocaleComponent titleLocale = default(model.component.locale.LocaleComponent);
-            if (( model.component.locale.Locale.m_template == null )) {
+            if (( ngui.Locale.m_template == null )) {
                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                 if (( templateResult.index == 1 )) {
-                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                 }
                 
             }
             
-            titleLocale = model.component.locale.Locale.m_template;
+            titleLocale = ngui.Locale.m_template;
             model.component.locale.LocaleComponent messageLocale = default(model.component.locale.LocaleComponent);
-            if (( model.component.locale.Locale.m_template == null )) {
+            if (( ngui.Locale.m_template == null )) {
                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                 if (( templateResult.index == 1 )) {
-                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                 }
                 
             }
             
-            messageLocale = model.component.locale.Locale.m_template;
+            messageLocale = ngui.Locale.m_template;
             model.component.locale.PreloadLocaleComponent continueLocale = default(model.component.locale.PreloadLocaleComponent);
-            if (( model.component.locale.Locale.m_preload == null )) {
+            if (( ngui.Locale.m_preload == null )) {
                 model.Result preloadResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(model.entity.ModelEntity), typeof(model.component.locale.PreloadLocaleComponent));
                 if (( preloadResult.index == 1 )) {
-                    model.component.locale.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                    ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
                 }
                 
             }
             
-            continueLocale = model.component.locale.Locale.m_preload;
+            continueLocale = ngui.Locale.m_preload;
             haxe.lang.Function continueCallback = new haxe.lang.Closure(this, "onCancel", 400614393);
             model.component.locale.PreloadLocaleComponent cancelLocale = default(model.component.locale.PreloadLocaleComponent);
-            if (( model.component.locale.Locale.m_preload == null )) {
+            if (( ngui.Locale.m_preload == null )) {
                 model.Result preloadResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(model.entity.ModelEntity), typeof(model.component.locale.PreloadLocaleComponent));
                 if (( preloadResult.index == 1 )) {
-                    model.component.locale.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                    ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
                 }
                 
             }
             
-            cancelLocale = model.component.locale.Locale.m_preload;
+            cancelLocale = ngui.Locale.m_preload;
             haxe.lang.Function cancelCallback;
             // The cancel handler is one shared callback object that is created on first use and
             // reused after that.
@@ -799,15 +798,15 @@ namespace ngui {
                         case model.Faction.Human:
                         {
                             model.component.locale.LocaleComponent humanLocale = default(model.component.locale.LocaleComponent);
-                            if (( model.component.locale.Locale.m_template == null )) {
+                            if (( ngui.Locale.m_template == null )) {
                                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                                 if (( templateResult.index == 1 )) {
-                                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                                 }
                                 
                             }
                             
-                            humanLocale = model.component.locale.Locale.m_template;
+                            humanLocale = ngui.Locale.m_template;
                             tooltipText = humanLocale.ftue_harvest_collect_h_1;
                             break;
                         }
@@ -815,15 +814,15 @@ namespace ngui {
                         case model.Faction.Zombie:
                         {
                             model.component.locale.LocaleComponent zombieLocale = default(model.component.locale.LocaleComponent);
-                            if (( model.component.locale.Locale.m_template == null )) {
+                            if (( ngui.Locale.m_template == null )) {
                                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                                 if (( templateResult.index == 1 )) {
-                                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                                 }
                                 
                             }
                             
-                            zombieLocale = model.component.locale.Locale.m_template;
+                            zombieLocale = ngui.Locale.m_template;
                             tooltipText = zombieLocale.ftue_harvest_collect_z_1;
                             break;
                         }
@@ -900,15 +899,15 @@ namespace ngui {
                         case model.Faction.Human:
                         {
                             model.component.locale.LocaleComponent humanLocale = default(model.component.locale.LocaleComponent);
-                            if (( model.component.locale.Locale.m_template == null )) {
+                            if (( ngui.Locale.m_template == null )) {
                                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                                 if (( templateResult.index == 1 )) {
-                                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                                 }
                                 
                             }
                             
-                            humanLocale = model.component.locale.Locale.m_template;
+                            humanLocale = ngui.Locale.m_template;
                             tooltipText = humanLocale.ftue_harvest_collect_h_2;
                             break;
                         }
@@ -916,15 +915,15 @@ namespace ngui {
                         case model.Faction.Zombie:
                         {
                             model.component.locale.LocaleComponent zombieLocale = default(model.component.locale.LocaleComponent);
-                            if (( model.component.locale.Locale.m_template == null )) {
+                            if (( ngui.Locale.m_template == null )) {
                                 model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                                 if (( templateResult.index == 1 )) {
-                                    model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                                    ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                                 }
                                 
                             }
                             
-                            zombieLocale = model.component.locale.Locale.m_template;
+                            zombieLocale = ngui.Locale.m_template;
                             tooltipText = zombieLocale.ftue_harvest_collect_z_2;
                             break;
                         }
@@ -992,15 +991,15 @@ namespace ngui {
                 case 3:
                 {
                     model.component.locale.LocaleComponent acceptLocale = default(model.component.locale.LocaleComponent);
-                    if (( model.component.locale.Locale.m_template == null )) {
+                    if (( ngui.Locale.m_template == null )) {
                         model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                         if (( templateResult.index == 1 )) {
-                            model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                            ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                         }
                         
                     }
                     
-                    acceptLocale = model.component.locale.Locale.m_template;
+                    acceptLocale = ngui.Locale.m_template;
                     model.Result addSystemTooltipResult = UIUtils.addSystemTooltip(this.m_selectionGroup, acceptLocale.ftue_harvest_add_unit_accept, model.TooltipArrowPosition.LowerLeftPointer, "select_unit_anchor", null);
                     switch (addSystemTooltipResult.index) {
                         case 0:
@@ -1046,15 +1045,15 @@ namespace ngui {
                 this.m_showingAddUnitTooltip = true;
                 UnityEngine.GameObject device = ((ngui.MainGroupEntry) (this.m_mainGroups.get(this.m_iidC1).@value) ).deviceGroup.deviceObject;
                 model.component.locale.LocaleComponent selectLocale = default(model.component.locale.LocaleComponent);
-                if (( model.component.locale.Locale.m_template == null )) {
+                if (( ngui.Locale.m_template == null )) {
                     model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.entity.ModelEntity), typeof(model.component.locale.LocaleComponent));
                     if (( templateResult.index == 1 )) {
-                        model.component.locale.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                        ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                     }
                     
                 }
                 
-                selectLocale = model.component.locale.Locale.m_template;
+                selectLocale = ngui.Locale.m_template;
                 model.Result addResult = UIUtils.addTalkingHeadTooltip(device, selectLocale.ftue_harvest_add_unit_select_unit, model.TooltipArrowPosition.UpperLeftPointer, this.m_faction, "unit_anchor", null);
                 switch (addResult.index) {
                     case 0:
@@ -2232,7 +2231,7 @@ namespace ngui {
         /// This assigns the tapped unit card to the selected slot. It uses the same fit, model
         /// write and view update order as swapSlotFromDrag.
         /// </summary>
-        public virtual model.Result onClickCard(ngui.unit.UnitCard card) {
+        public virtual model.Result onClickCard(ngui.UnitCard card) {
             // Cards for units that are already harvesting are ignored and reported as success, so
             // tapping them does nothing and shows no error.
             if (card.isHarvesting()) {
@@ -2983,7 +2982,7 @@ namespace ngui {
                 
                 case 1123839257:
                 {
-                    return this.onClickCard(((ngui.unit.UnitCard) (dynargs[0]) ));
+                    return this.onClickCard(((ngui.UnitCard) (dynargs[0]) ));
                 }
                 
                 default:

@@ -1,13 +1,11 @@
 using System;
 using utils;
-using utils.network;
 using ui;
 using model;
 using model.entity;
 using model.system;
 using model.component;
 using model.component.locale;
-using model.component.statistics;
 using model.component.harvestable;
 using service;
 using sound;

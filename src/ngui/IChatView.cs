@@ -1,4 +1,3 @@
-using mylib.csharp.unity;
 using model;
 using haxe.lang;
 

@@ -1,7 +1,6 @@
 using system;
 using ui;
 using model;
-using ui.page;
 using haxe.lang;
 using UnityEngine;
 using haxe.root;
@@ -100,7 +99,7 @@ namespace ngui {
         }
         
         
-        public global::model.Result show(global::ui.UI interstitial) {
+        public global::model.Result show(global::ngui.UI interstitial) {
             // Removing first means the old overlay is destroyed before the new one enters, so two
             // are never active together.
             if (this.activeInterstitial != null) 
@@ -141,7 +140,7 @@ namespace ngui {
                 switch (hash) {
                     case 2117769618:
                     {
-                        this.activeInterstitial = ((global::ui.UI) (value) );
+                        this.activeInterstitial = ((global::ngui.UI) (value) );
                         return value;
                     }
                     
@@ -232,7 +231,7 @@ namespace ngui {
                     
                     case 1280496893:
                     {
-                        return this.show(((global::ui.UI) (dynargs[0]) ));
+                        return this.show(((global::ngui.UI) (dynargs[0]) ));
                     }
                     
                     
@@ -283,7 +282,7 @@ namespace ngui {
         
         public global::UnityEngine.GameObject m_uiRoot;
         
-        public global::ui.UI activeInterstitial;
+        public global::ngui.UI activeInterstitial;
         
     }
 }

@@ -60,7 +60,7 @@ namespace ngui
                             global::model.component.locale.PreloadLocaleComponent i = null;
                             // The preload locale component is looked up once and cached in
                             // Locale.m_preload, and later reads reuse it.
-                            if (global::Locale.m_preload == null)
+                            if (global::ngui.Locale.m_preload == null)
                             {
                                 global::model.Result k = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                                 switch (((int) (k.index) ))
@@ -76,7 +76,7 @@ namespace ngui
                                     case 1:
                                     {
                                         global::model.component.locale.PreloadLocaleComponent n = ((global::model.component.locale.PreloadLocaleComponent) (k.@params[0]) );
-                                        global::Locale.m_preload = n;
+                                        global::ngui.Locale.m_preload = n;
                                         break;
                                     }
 
@@ -85,7 +85,7 @@ namespace ngui
 
                             }
 
-                            i = global::Locale.m_preload;
+                            i = global::ngui.Locale.m_preload;
                             g = g.concat(i.loading_tips);
                             break;
                         }
@@ -94,7 +94,7 @@ namespace ngui
                         case 2:
                         {
                             global::model.component.locale.PreloadLocaleComponent o = null;
-                            if (global::Locale.m_preload == null)
+                            if (global::ngui.Locale.m_preload == null)
                             {
                                 global::model.Result p = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                                 switch (((int) (p.index) ))
@@ -110,7 +110,7 @@ namespace ngui
                                     case 1:
                                     {
                                         global::model.component.locale.PreloadLocaleComponent s = ((global::model.component.locale.PreloadLocaleComponent) (p.@params[0]) );
-                                        global::Locale.m_preload = s;
+                                        global::ngui.Locale.m_preload = s;
                                         break;
                                     }
 
@@ -119,7 +119,7 @@ namespace ngui
 
                             }
 
-                            o = global::Locale.m_preload;
+                            o = global::ngui.Locale.m_preload;
                             g = g.concat(o.loading_tips);
                             // t stays null if the faction is neither Human nor Zombie.
                             global::haxe.root.Array<int> t = null;
@@ -129,7 +129,7 @@ namespace ngui
                                 case global::model.Faction.Human:
                                 {
                                     global::model.component.locale.PreloadLocaleComponent v = null;
-                                    if (global::Locale.m_preload == null)
+                                    if (global::ngui.Locale.m_preload == null)
                                     {
                                         global::model.Result w = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                                         switch (((int) (w.index) ))
@@ -145,7 +145,7 @@ namespace ngui
                                             case 1:
                                             {
                                                 global::model.component.locale.PreloadLocaleComponent z = ((global::model.component.locale.PreloadLocaleComponent) (w.@params[0]) );
-                                                global::Locale.m_preload = z;
+                                                global::ngui.Locale.m_preload = z;
                                                 break;
                                             }
 
@@ -154,7 +154,7 @@ namespace ngui
 
                                     }
 
-                                    v = global::Locale.m_preload;
+                                    v = global::ngui.Locale.m_preload;
                                     t = v.loading_tips_human;
                                     break;
                                 }
@@ -163,7 +163,7 @@ namespace ngui
                                 case global::model.Faction.Zombie:
                                 {
                                     global::model.component.locale.PreloadLocaleComponent ai = null;
-                                    if (global::Locale.m_preload == null)
+                                    if (global::ngui.Locale.m_preload == null)
                                     {
                                         global::model.Result ar = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                                         switch (((int) (ar.index) ))
@@ -179,7 +179,7 @@ namespace ngui
                                             case 1:
                                             {
                                                 global::model.component.locale.PreloadLocaleComponent by = ((global::model.component.locale.PreloadLocaleComponent) (ar.@params[0]) );
-                                                global::Locale.m_preload = by;
+                                                global::ngui.Locale.m_preload = by;
                                                 break;
                                             }
 
@@ -188,7 +188,7 @@ namespace ngui
 
                                     }
 
-                                    ai = global::Locale.m_preload;
+                                    ai = global::ngui.Locale.m_preload;
                                     t = ai.loading_tips_zombie;
                                     break;
                                 }
@@ -812,7 +812,7 @@ namespace ngui
                     global::model.component.locale.PreloadLocaleComponent a = null;
                     // The preload locale is looked up on first use and cached in Locale.m_preload,
                     // like elsewhere in this file.
-                    if (global::Locale.m_preload == null)
+                    if (global::ngui.Locale.m_preload == null)
                     {
                         global::model.Result b = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                         switch (((int) (b.index) ))
@@ -828,7 +828,7 @@ namespace ngui
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent e = ((global::model.component.locale.PreloadLocaleComponent) (b.@params[0]) );
-                                global::Locale.m_preload = e;
+                                global::ngui.Locale.m_preload = e;
                                 break;
                             }
 
@@ -837,7 +837,7 @@ namespace ngui
 
                     }
 
-                    a = global::Locale.m_preload;
+                    a = global::ngui.Locale.m_preload;
                     this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (a.loading_msg_generic) )});
                     break;
                 }
@@ -846,7 +846,7 @@ namespace ngui
                 case 1:
                 {
                     global::model.component.locale.PreloadLocaleComponent f = null;
-                    if (global::Locale.m_preload == null)
+                    if (global::ngui.Locale.m_preload == null)
                     {
                         global::model.Result g = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                         switch (((int) (g.index) ))
@@ -862,7 +862,7 @@ namespace ngui
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent k = ((global::model.component.locale.PreloadLocaleComponent) (g.@params[0]) );
-                                global::Locale.m_preload = k;
+                                global::ngui.Locale.m_preload = k;
                                 break;
                             }
 
@@ -871,9 +871,9 @@ namespace ngui
 
                     }
 
-                    f = global::Locale.m_preload;
+                    f = global::ngui.Locale.m_preload;
                     global::model.component.locale.PreloadLocaleComponent l = null;
-                    if (global::Locale.m_preload == null)
+                    if (global::ngui.Locale.m_preload == null)
                     {
                         global::model.Result m = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                         switch (((int) (m.index) ))
@@ -889,7 +889,7 @@ namespace ngui
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent p = ((global::model.component.locale.PreloadLocaleComponent) (m.@params[0]) );
-                                global::Locale.m_preload = p;
+                                global::ngui.Locale.m_preload = p;
                                 break;
                             }
 
@@ -898,9 +898,9 @@ namespace ngui
 
                     }
 
-                    l = global::Locale.m_preload;
+                    l = global::ngui.Locale.m_preload;
                     global::model.component.locale.PreloadLocaleComponent q = null;
-                    if (global::Locale.m_preload == null)
+                    if (global::ngui.Locale.m_preload == null)
                     {
                         global::model.Result r = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                         switch (((int) (r.index) ))
@@ -916,7 +916,7 @@ namespace ngui
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent u = ((global::model.component.locale.PreloadLocaleComponent) (r.@params[0]) );
-                                global::Locale.m_preload = u;
+                                global::ngui.Locale.m_preload = u;
                                 break;
                             }
 
@@ -925,9 +925,9 @@ namespace ngui
 
                     }
 
-                    q = global::Locale.m_preload;
+                    q = global::ngui.Locale.m_preload;
                     global::model.component.locale.PreloadLocaleComponent v = null;
-                    if (global::Locale.m_preload == null)
+                    if (global::ngui.Locale.m_preload == null)
                     {
                         global::model.Result w = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                         switch (((int) (w.index) ))
@@ -943,7 +943,7 @@ namespace ngui
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent z = ((global::model.component.locale.PreloadLocaleComponent) (w.@params[0]) );
-                                global::Locale.m_preload = z;
+                                global::ngui.Locale.m_preload = z;
                                 break;
                             }
 
@@ -952,7 +952,7 @@ namespace ngui
 
                     }
 
-                    v = global::Locale.m_preload;
+                    v = global::ngui.Locale.m_preload;
                     // These four ids are shown in order as progress passes 0, 0.25, 0.5 and 0.75.
                     this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (f.loading_msg_mission_1) ), ((int) (l.loading_msg_mission_2) ), ((int) (q.loading_msg_mission_3) ), ((int) (v.loading_msg_mission_4) )});
                     break;
@@ -962,7 +962,7 @@ namespace ngui
                 case 2:
                 {
                     global::model.component.locale.PreloadLocaleComponent ai = null;
-                    if (global::Locale.m_preload == null)
+                    if (global::ngui.Locale.m_preload == null)
                     {
                         global::model.Result ar = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                         switch (((int) (ar.index) ))
@@ -978,7 +978,7 @@ namespace ngui
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent by = ((global::model.component.locale.PreloadLocaleComponent) (ar.@params[0]) );
-                                global::Locale.m_preload = by;
+                                global::ngui.Locale.m_preload = by;
                                 break;
                             }
 
@@ -987,7 +987,7 @@ namespace ngui
 
                     }
 
-                    ai = global::Locale.m_preload;
+                    ai = global::ngui.Locale.m_preload;
                     this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (ai.loading_msg_login) )});
                     break;
                 }
@@ -996,7 +996,7 @@ namespace ngui
                 case 3:
                 {
                     global::model.component.locale.PreloadLocaleComponent cb = null;
-                    if (global::Locale.m_preload == null)
+                    if (global::ngui.Locale.m_preload == null)
                     {
                         global::model.Result cl = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
                         switch (((int) (cl.index) ))
@@ -1012,7 +1012,7 @@ namespace ngui
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent db = ((global::model.component.locale.PreloadLocaleComponent) (cl.@params[0]) );
-                                global::Locale.m_preload = db;
+                                global::ngui.Locale.m_preload = db;
                                 break;
                             }
 
@@ -1021,7 +1021,7 @@ namespace ngui
 
                     }
 
-                    cb = global::Locale.m_preload;
+                    cb = global::ngui.Locale.m_preload;
                     this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (cb.loading_msg_world) )});
                     break;
                 }
@@ -1089,7 +1089,7 @@ namespace ngui
             // started for this screen.
             if (global::bundle.AssetBundleLoader.numBundlesLoaded < global::bundle.AssetBundleLoader.numBundlesTotal)
             {
-                this.m_loadingField.text = global::Locale.loading_downloading_text(((int) (global::bundle.AssetBundleLoader.numBundlesLoaded) ), ((int) (global::bundle.AssetBundleLoader.numBundlesTotal) ));
+                this.m_loadingField.text = global::ngui.Locale.loading_downloading_text(((int) (global::bundle.AssetBundleLoader.numBundlesLoaded) ), ((int) (global::bundle.AssetBundleLoader.numBundlesTotal) ));
             }
             else
             {

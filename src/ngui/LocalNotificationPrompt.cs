@@ -50,7 +50,7 @@ namespace ngui
             // check skips the entity query.
             if (global::ngui.Locale.m_template == null)
             {
-                global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                 if (localeResult.index == 1)
                 {
                     global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
@@ -60,7 +60,7 @@ namespace ngui
             global::model.component.locale.LocaleComponent templateAsPopupComponent = global::ngui.Locale.m_template;
             if (global::ngui.Locale.m_template == null)
             {
-                global::model.Result localeResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                global::model.Result localeResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                 if (localeResult1.index == 1)
                 {
                     global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult1.@params[0]) );
@@ -70,7 +70,7 @@ namespace ngui
             global::model.component.locale.LocaleComponent templateAsPopupComponent1 = global::ngui.Locale.m_template;
             if (global::ngui.Locale.m_template == null)
             {
-                global::model.Result localeResult2 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                global::model.Result localeResult2 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                 if (localeResult2.index == 1)
                 {
                     global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult2.@params[0]) );
@@ -82,7 +82,7 @@ namespace ngui
             global::haxe.lang.Function onConfirmed = new global::haxe.lang.Closure(((object) (__temp_me1080) ), ((string) ("onConfirm") ), ((int) (1743017377) ));
             if (global::ngui.Locale.m_template == null)
             {
-                global::model.Result localeResult3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                global::model.Result localeResult3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                 if (localeResult3.index == 1)
                 {
                     global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult3.@params[0]) );
@@ -121,7 +121,7 @@ namespace ngui
                 // the tracking.
                 global::haxe.lang.Function onResult = new global::haxe.lang.Closure(((global::System.Type) (typeof(global::controller.gamemode.ErrorGameMode) )), ((string) ("onResult") ), ((int) (1748066140) ));
                 // Creates the PopupManager singleton on first use.
-                global::PopupManager pm = (global::PopupManager.s_instance == null) ? (global::PopupManager.s_instance = new global::PopupManager()) : global::PopupManager.s_instance;
+                global::ngui.PopupManager pm = (global::ngui.PopupManager.s_instance == null) ? (global::ngui.PopupManager.s_instance = new global::ngui.PopupManager()) : global::ngui.PopupManager.s_instance;
                 pm.show<object>(((global::cups.popups.AbstractPopup) (((global::cups.popups.AbstractPopup) (prompt) )) ), new global::haxe.lang.Null<bool>(((bool) (true) ), true), onResult);
             }
             else
@@ -161,7 +161,7 @@ namespace ngui
                 // No callback is passed for this source. onClose checks for null before invoking.
                 global::ngui.LocalNotificationPrompt prompt = new global::ngui.LocalNotificationPrompt(((global::model.service.tracking.NotificationPopupSource) (global::model.service.tracking.NotificationPopupSource.FTUEComplete) ), default(global::haxe.lang.Function));
                 global::haxe.lang.Function onResult = new global::haxe.lang.Closure(((global::System.Type) (typeof(global::controller.gamemode.ErrorGameMode) )), ((string) ("onResult") ), ((int) (1748066140) ));
-                global::PopupManager pm = (global::PopupManager.s_instance == null) ? (global::PopupManager.s_instance = new global::PopupManager()) : global::PopupManager.s_instance;
+                global::ngui.PopupManager pm = (global::ngui.PopupManager.s_instance == null) ? (global::ngui.PopupManager.s_instance = new global::ngui.PopupManager()) : global::ngui.PopupManager.s_instance;
                 pm.show<object>(((global::cups.popups.AbstractPopup) (((global::cups.popups.AbstractPopup) (prompt) )) ), new global::haxe.lang.Null<bool>(((bool) (true) ), true), onResult);
                 global::preferences.PreferencesManager preferences1 = (global::preferences.PreferencesManager.m_instance == null) ? (global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager()) : global::preferences.PreferencesManager.m_instance;
                 // The prompt is marked as seen only when it was actually shown. If notifications
@@ -249,7 +249,7 @@ namespace ngui
             // player's answer.
             global::model.service.tracking.NotificationPermissionTracker tracking = new global::model.service.tracking.NotificationPermissionTracker(this.m_source, acceptedNotification);
             // Sent with the ClientOnly filter. The remaining options are left at their defaults.
-            tracking.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOnly) ), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<global::model.service.tracking.TrackingReceipt>), default(global::haxe.lang.Null<global::model.service.tracking.TrackingFlag>));
+            tracking.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOnly) ), default(global::haxe.lang.Null<double>), default(string), default(string));
         }
 
 

@@ -54,7 +54,7 @@ namespace ngui
                     // cache is still null.
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
@@ -70,7 +70,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult1.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult1.@params[0]) );
@@ -86,7 +86,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult2 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult2 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult2.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult2.@params[0]) );
@@ -102,7 +102,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult3.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult3.@params[0]) );
@@ -118,7 +118,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult4 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult4 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult4.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult4.@params[0]) );
@@ -134,7 +134,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult5 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult5 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult5.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult5.@params[0]) );
@@ -150,7 +150,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult6 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult6 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult6.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult6.@params[0]) );
@@ -261,7 +261,7 @@ namespace ngui
                 // independent of m_template.
                 if (global::ngui.Locale.m_preload == null)
                 {
-                    global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.PreloadLocaleComponent));
+                    global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), null, typeof(global::model.component.locale.PreloadLocaleComponent));
                     if (preloadResult.index == 1)
                     {
                         global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
@@ -275,7 +275,7 @@ namespace ngui
             {
                 if (global::ngui.Locale.m_preload == null)
                 {
-                    global::model.Result preloadResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.PreloadLocaleComponent));
+                    global::model.Result preloadResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), null, typeof(global::model.component.locale.PreloadLocaleComponent));
                     if (preloadResult1.index == 1)
                     {
                         global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult1.@params[0]) );
@@ -309,7 +309,7 @@ namespace ngui
                     string itemDefinitionId = global::haxe.lang.Runtime.toString(req.@params[0]);
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
@@ -327,7 +327,7 @@ namespace ngui
                     int level1 = ((int) (global::haxe.lang.Runtime.toInt(req.@params[1])) );
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult1.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult1.@params[0]) );
@@ -345,7 +345,7 @@ namespace ngui
                     int level2 = ((int) (global::haxe.lang.Runtime.toInt(req.@params[1])) );
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult2 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult2 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult2.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult2.@params[0]) );
@@ -364,7 +364,7 @@ namespace ngui
                     global::model.Faction faction = ((global::model.Faction) (((int) (req.@params[1]) )) );
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult3 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult3.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult3.@params[0]) );
@@ -377,7 +377,7 @@ namespace ngui
                     {
                         if (global::ngui.Locale.m_template == null)
                         {
-                            global::model.Result localeResult4 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                            global::model.Result localeResult4 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                             if (localeResult4.index == 1)
                             {
                                 global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult4.@params[0]) );
@@ -391,7 +391,7 @@ namespace ngui
                     {
                         if (global::ngui.Locale.m_template == null)
                         {
-                            global::model.Result localeResult5 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                            global::model.Result localeResult5 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                             if (localeResult5.index == 1)
                             {
                                 global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult5.@params[0]) );
@@ -417,7 +417,7 @@ namespace ngui
                     string locationId = global::haxe.lang.Runtime.toString(req.@params[0]);
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult6 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult6 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult6.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult6.@params[0]) );
@@ -434,7 +434,7 @@ namespace ngui
                     string locationId1 = global::haxe.lang.Runtime.toString(req.@params[0]);
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult7 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult7 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult7.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult7.@params[0]) );
@@ -454,7 +454,7 @@ namespace ngui
                     string locationId2 = global::haxe.lang.Runtime.toString(req.@params[0]);
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult8 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult8 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult8.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult8.@params[0]) );
@@ -472,7 +472,7 @@ namespace ngui
                     string locationId3 = global::haxe.lang.Runtime.toString(req.@params[0]);
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult9 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult9 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult9.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult9.@params[0]) );
@@ -490,7 +490,7 @@ namespace ngui
                     string locationId4 = global::haxe.lang.Runtime.toString(req.@params[0]);
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult10 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult10 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult10.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult10.@params[0]) );
@@ -509,7 +509,7 @@ namespace ngui
                     string locationId5 = global::haxe.lang.Runtime.toString(req.@params[1]);
                     global::model.component.pvp.PVPLeagueComponent pvpLeagueComponent = null;
                     // The league lookup is not cached. It runs on every call.
-                    global::model.Result leagueResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (locationId5) ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.pvp.PVPLeagueComponent));
+                    global::model.Result leagueResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (locationId5) ), null, typeof(global::model.component.pvp.PVPLeagueComponent));
                     if (leagueResult.index == 1)
                     {
                         pvpLeagueComponent = ((global::model.component.pvp.PVPLeagueComponent) (leagueResult.@params[0]) );
@@ -517,7 +517,7 @@ namespace ngui
 
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult11 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult11 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult11.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult11.@params[0]) );
@@ -542,7 +542,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult12 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult12 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult12.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult12.@params[0]) );
@@ -559,7 +559,7 @@ namespace ngui
                 {
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult13 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult13 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult13.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult13.@params[0]) );
@@ -578,7 +578,7 @@ namespace ngui
                     int level6 = ((int) (global::haxe.lang.Runtime.toInt(req.@params[0])) );
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult14 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult14 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult14.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult14.@params[0]) );
@@ -596,7 +596,7 @@ namespace ngui
                     string locationId6 = global::haxe.lang.Runtime.toString(req.@params[0]);
                     if (global::ngui.Locale.m_template == null)
                     {
-                        global::model.Result localeResult15 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(global::haxe.lang.Null<global::model.entity.ModelEntity.MatchingFilters>?), typeof(global::model.component.locale.LocaleComponent));
+                        global::model.Result localeResult15 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent));
                         if (localeResult15.index == 1)
                         {
                             global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult15.@params[0]) );

@@ -14,7 +14,7 @@ namespace ngui
 		}
 		
 		
-		public MainGroupEntry(global::model.Faction faction, global::HarvestCurrencyType currencyType, global::UnityEngine.GameObject rootObj, string harvestIID, string iconName, global::haxe.lang.Function onCollect)
+		public MainGroupEntry(global::model.Faction faction, global::ngui.HarvestCurrencyType currencyType, global::UnityEngine.GameObject rootObj, string harvestIID, string iconName, global::haxe.lang.Function onCollect)
 		{
 			unchecked
 			{
@@ -23,7 +23,7 @@ namespace ngui
 		}
 		
 		
-		public static void __hx_ctor_ngui_MainGroupEntry(global::ngui.MainGroupEntry __temp_me1067, global::model.Faction faction, global::HarvestCurrencyType currencyType, global::UnityEngine.GameObject rootObj, string harvestIID, string iconName, global::haxe.lang.Function onCollect)
+		public static void __hx_ctor_ngui_MainGroupEntry(global::ngui.MainGroupEntry __temp_me1067, global::model.Faction faction, global::ngui.HarvestCurrencyType currencyType, global::UnityEngine.GameObject rootObj, string harvestIID, string iconName, global::haxe.lang.Function onCollect)
 		{
 			unchecked
 			{
@@ -102,7 +102,7 @@ namespace ngui
 			{
 				// Faction comes in as a number and is cast to the enum after Runtime.toInt; the
 				// other arguments are cast or converted in constructor order.
-				return new global::ngui.MainGroupEntry(((global::model.Faction) (global::haxe.lang.Runtime.toInt(arr[0])) ), ((global::HarvestCurrencyType) (arr[1]) ), ((global::UnityEngine.GameObject) (arr[2]) ), global::haxe.lang.Runtime.toString(arr[3]), global::haxe.lang.Runtime.toString(arr[4]), ((global::haxe.lang.Function) (arr[5]) ));
+				return new global::ngui.MainGroupEntry(((global::model.Faction) (global::haxe.lang.Runtime.toInt(arr[0])) ), ((global::ngui.HarvestCurrencyType) (arr[1]) ), ((global::UnityEngine.GameObject) (arr[2]) ), global::haxe.lang.Runtime.toString(arr[3]), global::haxe.lang.Runtime.toString(arr[4]), ((global::haxe.lang.Function) (arr[5]) ));
 			}
 		}
 		

@@ -13,7 +13,7 @@ namespace ngui {
 						// A value passed through the numeric slot arrives with the object slot set
 						// to undefined, so it is boxed back and cast. The same unpacking is used
 						// in every callback here.
-						ngui.poi.RewardCard _g = __fn_dyn1 == haxe.lang.Runtime.undefined ? ((ngui.poi.RewardCard) (((object) (__fn_float1)) )) : ((ngui.poi.RewardCard) (__fn_dyn1) );
+						ngui.RewardCard _g = __fn_dyn1 == haxe.lang.Runtime.undefined ? ((ngui.RewardCard) (((object) (__fn_float1)) )) : ((ngui.RewardCard) (__fn_dyn1) );
 						return _g.showInfo();
 				}
 
@@ -44,13 +44,13 @@ namespace ngui {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc0 = ((global::model.component.locale.LocaleComponent) (token.@params[0]) );
-											global::Locale.m_template = loc0;
+											global::ngui.Locale.m_template = loc0;
 											
 										}
 										
@@ -60,16 +60,16 @@ namespace ngui {
 									}
 									
 								}
-								locale = global::Locale.m_template;
+								locale = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.LocaleComponent loc = default(global::model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token1.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc1 = ((global::model.component.locale.LocaleComponent) (token1.@params[0]) );
-											global::Locale.m_template = loc1;
+											global::ngui.Locale.m_template = loc1;
 											
 										}
 										
@@ -79,16 +79,16 @@ namespace ngui {
 									}
 									
 								}
-								loc = global::Locale.m_template;
+								loc = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.PreloadLocaleComponent p = default(global::model.component.locale.PreloadLocaleComponent);
-								if (global::Locale.m_preload == null) {
+								if (global::ngui.Locale.m_preload == null) {
 									global::model.Result token2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (token2.index) {
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent p1 = ((global::model.component.locale.PreloadLocaleComponent) (token2.@params[0]) );
-											global::Locale.m_preload = p1;
+											global::ngui.Locale.m_preload = p1;
 											
 										}
 										
@@ -98,23 +98,23 @@ namespace ngui {
 									}
 									
 								}
-								p = global::Locale.m_preload;
+								p = global::ngui.Locale.m_preload;
 								
 								// The Continue button is bound by name to onRequest on the owning
 								// group, so renaming that method breaks the button at runtime, not
 								// at build time.
 								haxe.lang.Function onRequest = new haxe.lang.Closure(( this._g ), "onRequest", 472881136);
-								global::Notification notif = new global::Notification(locale.poi_info_guild_raid_request_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc.poi_info_guild_raid_request_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), p.button_continue, onRequest, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::NotificationUIType));
+								global::ngui.Notification notif = new global::ngui.Notification(locale.poi_info_guild_raid_request_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc.poi_info_guild_raid_request_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), p.button_continue, onRequest, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType));
 								// Failures to show the popup go to the global error handler,
 								// because this callback has no caller to report back to.
 								haxe.lang.Function onError = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-								global::PopupManager __temp_instance675 = default(global::PopupManager);
+								global::ngui.PopupManager __temp_instance675 = default(global::ngui.PopupManager);
 								// PopupManager is created on first access and reused after that.
-								if (global::PopupManager.s_instance == null) {
-									global::PopupManager.s_instance = new global::PopupManager();
+								if (global::ngui.PopupManager.s_instance == null) {
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
-								__temp_instance675 = global::PopupManager.s_instance;
+								__temp_instance675 = global::ngui.PopupManager.s_instance;
 								__temp_instance675.show<object>(notif, new haxe.lang.Null<bool>(true, true), onError);
 							}
 							
@@ -202,13 +202,13 @@ namespace ngui {
 								// Locale.m_template is filled lazily on first use. If the
 								// singleton lookup does not return index 1, the cache stays null
 								// and the title field access below throws.
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc0 = ((global::model.component.locale.LocaleComponent) (token.@params[0]) );
-											global::Locale.m_template = loc0;
+											global::ngui.Locale.m_template = loc0;
 											
 										}
 										
@@ -218,18 +218,18 @@ namespace ngui {
 									}
 									
 								}
-								locale = global::Locale.m_template;
+								locale = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.LocaleComponent loc = default(global::model.component.locale.LocaleComponent);
 								// This is the same cached template as above, so this lookup only
 								// runs if the first one also failed.
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token1.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc1 = ((global::model.component.locale.LocaleComponent) (token1.@params[0]) );
-											global::Locale.m_template = loc1;
+											global::ngui.Locale.m_template = loc1;
 											
 										}
 										
@@ -239,18 +239,18 @@ namespace ngui {
 									}
 									
 								}
-								loc = global::Locale.m_template;
+								loc = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.PreloadLocaleComponent bLocale = default(global::model.component.locale.PreloadLocaleComponent);
 								// Button labels come from the separate preload locale, which is
 								// cached in its own static field.
-								if (global::Locale.m_preload == null) {
+								if (global::ngui.Locale.m_preload == null) {
 									global::model.Result token2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (token2.index) {
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent p = ((global::model.component.locale.PreloadLocaleComponent) (token2.@params[0]) );
-											global::Locale.m_preload = p;
+											global::ngui.Locale.m_preload = p;
 											
 										}
 										
@@ -260,7 +260,7 @@ namespace ngui {
 									}
 									
 								}
-								bLocale = global::Locale.m_preload;
+								bLocale = global::ngui.Locale.m_preload;
 								
 								// The button callback captures nothing, so one static instance is
 								// reused across calls.
@@ -268,13 +268,13 @@ namespace ngui {
 								// The popup's result callback takes over __return. The raid flow
 								// completes only once this popup reports back.
 								haxe.lang.Function result = ((haxe.lang.Function) (new global::ngui.poi.MissionInfoGroup_startRaid_658__Fun(@__return)) );
-								global::Notification notif = new global::Notification(locale.poi_info_guild_not_an_officer_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc.poi_info_guild_not_an_officer_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), bLocale.button_ok, onOk, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::NotificationUIType));
-								global::PopupManager __temp_instance676 = default(global::PopupManager);
-								if (global::PopupManager.s_instance == null) {
-									global::PopupManager.s_instance = new global::PopupManager();
+								global::ngui.Notification notif = new global::ngui.Notification(locale.poi_info_guild_not_an_officer_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc.poi_info_guild_not_an_officer_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), bLocale.button_ok, onOk, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType));
+								global::ngui.PopupManager __temp_instance676 = default(global::ngui.PopupManager);
+								if (global::ngui.PopupManager.s_instance == null) {
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
-								__temp_instance676 = global::PopupManager.s_instance;
+								__temp_instance676 = global::ngui.PopupManager.s_instance;
 								// The second argument is a nullable bool set to true. The same
 								// value is used for every popup in this file.
 								__temp_instance676.show<object>(notif, new haxe.lang.Null<bool>(true, true), result);
@@ -286,13 +286,13 @@ namespace ngui {
 							case 2:
 							{
 								global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token3.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc2 = ((global::model.component.locale.LocaleComponent) (token3.@params[0]) );
-											global::Locale.m_template = loc2;
+											global::ngui.Locale.m_template = loc2;
 											
 										}
 										
@@ -302,16 +302,16 @@ namespace ngui {
 									}
 									
 								}
-								locale1 = global::Locale.m_template;
+								locale1 = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.LocaleComponent loc3 = default(global::model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token4.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc4 = ((global::model.component.locale.LocaleComponent) (token4.@params[0]) );
-											global::Locale.m_template = loc4;
+											global::ngui.Locale.m_template = loc4;
 											
 										}
 										
@@ -321,16 +321,16 @@ namespace ngui {
 									}
 									
 								}
-								loc3 = global::Locale.m_template;
+								loc3 = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.PreloadLocaleComponent bLocale1 = default(global::model.component.locale.PreloadLocaleComponent);
-								if (global::Locale.m_preload == null) {
+								if (global::ngui.Locale.m_preload == null) {
 									global::model.Result token5 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (token5.index) {
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent p1 = ((global::model.component.locale.PreloadLocaleComponent) (token5.@params[0]) );
-											global::Locale.m_preload = p1;
+											global::ngui.Locale.m_preload = p1;
 											
 										}
 										
@@ -340,17 +340,17 @@ namespace ngui {
 									}
 									
 								}
-								bLocale1 = global::Locale.m_preload;
+								bLocale1 = global::ngui.Locale.m_preload;
 								
 								haxe.lang.Function onOk1 = global::ngui.poi.MissionInfoGroup_startRaid_664__Fun_0.__hx_current ?? (global::ngui.poi.MissionInfoGroup_startRaid_664__Fun_0.__hx_current = new global::ngui.poi.MissionInfoGroup_startRaid_664__Fun_0());
 								haxe.lang.Function result1 = ((haxe.lang.Function) (new global::ngui.poi.MissionInfoGroup_startRaid_664__Fun(@__return)) );
-								global::Notification notif1 = new global::Notification(locale1.poi_info_guild_already_raiding_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc3.poi_info_guild_already_raiding_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), bLocale1.button_ok, onOk1, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::NotificationUIType));
-								global::PopupManager __temp_instance677 = default(global::PopupManager);
-								if (global::PopupManager.s_instance == null) {
-									global::PopupManager.s_instance = new global::PopupManager();
+								global::ngui.Notification notif1 = new global::ngui.Notification(locale1.poi_info_guild_already_raiding_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc3.poi_info_guild_already_raiding_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), bLocale1.button_ok, onOk1, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType));
+								global::ngui.PopupManager __temp_instance677 = default(global::ngui.PopupManager);
+								if (global::ngui.PopupManager.s_instance == null) {
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
-								__temp_instance677 = global::PopupManager.s_instance;
+								__temp_instance677 = global::ngui.PopupManager.s_instance;
 								__temp_instance677.show<object>(notif1, new haxe.lang.Null<bool>(true, true), result1);
 							}
 							
@@ -360,13 +360,13 @@ namespace ngui {
 							case 3:
 							{
 								global::model.component.locale.LocaleComponent locale2 = default(global::model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token6 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token6.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc5 = ((global::model.component.locale.LocaleComponent) (token6.@params[0]) );
-											global::Locale.m_template = loc5;
+											global::ngui.Locale.m_template = loc5;
 											
 										}
 										
@@ -376,16 +376,16 @@ namespace ngui {
 									}
 									
 								}
-								locale2 = global::Locale.m_template;
+								locale2 = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.LocaleComponent loc6 = default(global::model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									global::model.Result token7 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 									switch (token7.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loc7 = ((global::model.component.locale.LocaleComponent) (token7.@params[0]) );
-											global::Locale.m_template = loc7;
+											global::ngui.Locale.m_template = loc7;
 											
 										}
 										
@@ -395,16 +395,16 @@ namespace ngui {
 									}
 									
 								}
-								loc6 = global::Locale.m_template;
+								loc6 = global::ngui.Locale.m_template;
 								
 								global::model.component.locale.PreloadLocaleComponent bLocale2 = default(global::model.component.locale.PreloadLocaleComponent);
-								if (global::Locale.m_preload == null) {
+								if (global::ngui.Locale.m_preload == null) {
 									global::model.Result token8 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (token8.index) {
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent p2 = ((global::model.component.locale.PreloadLocaleComponent) (token8.@params[0]) );
-											global::Locale.m_preload = p2;
+											global::ngui.Locale.m_preload = p2;
 											
 										}
 										
@@ -414,17 +414,17 @@ namespace ngui {
 									}
 									
 								}
-								bLocale2 = global::Locale.m_preload;
+								bLocale2 = global::ngui.Locale.m_preload;
 								
 								haxe.lang.Function onOk2 = global::ngui.poi.MissionInfoGroup_startRaid_670__Fun_0.__hx_current ?? (global::ngui.poi.MissionInfoGroup_startRaid_670__Fun_0.__hx_current = new global::ngui.poi.MissionInfoGroup_startRaid_670__Fun_0());
 								haxe.lang.Function result2 = ((haxe.lang.Function) (new global::ngui.poi.MissionInfoGroup_startRaid_670__Fun(@__return)) );
-								global::Notification notif2 = new global::Notification(locale2.poi_info_guild_inventory_full_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc6.poi_info_guild_inventory_full_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), bLocale2.button_ok, onOk2, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::NotificationUIType));
-								global::PopupManager __temp_instance678 = default(global::PopupManager);
-								if (global::PopupManager.s_instance == null) {
-									global::PopupManager.s_instance = new global::PopupManager();
+								global::ngui.Notification notif2 = new global::ngui.Notification(locale2.poi_info_guild_inventory_full_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc6.poi_info_guild_inventory_full_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), bLocale2.button_ok, onOk2, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType));
+								global::ngui.PopupManager __temp_instance678 = default(global::ngui.PopupManager);
+								if (global::ngui.PopupManager.s_instance == null) {
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
-								__temp_instance678 = global::PopupManager.s_instance;
+								__temp_instance678 = global::ngui.PopupManager.s_instance;
 								__temp_instance678.show<object>(notif2, new haxe.lang.Null<bool>(true, true), result2);
 							}
 							
@@ -474,7 +474,7 @@ namespace ngui {
 							
 							case 1:
 							{
-								global::Notification _g1 = ((global::Notification) (result.@params[0]) );
+								global::ngui.Notification _g1 = ((global::ngui.Notification) (result.@params[0]) );
 								// The indicator is hidden only on the Ok path. An error result
 								// leaves it to whoever receives __return.
 								global::ui.ActivityIndicator.hide();
@@ -525,7 +525,7 @@ namespace ngui {
 							
 							case 1:
 							{
-								global::Notification _g2 = ((global::Notification) (result.@params[0]) );
+								global::ngui.Notification _g2 = ((global::ngui.Notification) (result.@params[0]) );
 								global::ui.ActivityIndicator.hide();
 								this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 							}
@@ -574,7 +574,7 @@ namespace ngui {
 							
 							case 1:
 							{
-								global::Notification _g = ((global::Notification) (result.@params[0]) );
+								global::ngui.Notification _g = ((global::ngui.Notification) (result.@params[0]) );
 								global::ui.ActivityIndicator.hide();
 								this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 							}
@@ -616,7 +616,7 @@ namespace ngui {
 		/// bool that means the player chose to go ahead.
 		/// </summary>
 		public class MissionInfoGroup_unlockRaid_694__Fun : haxe.lang.Function {
-				public MissionInfoGroup_unlockRaid_694__Fun(int raidTier, global::model.component.poi.RaidComponent raidData, string locationIID, ngui.poi.GuildCurrencyConfirmation[] dialog, global::ngui.poi.MissionInfoGroup _g2) : base(1, 0) {
+				public MissionInfoGroup_unlockRaid_694__Fun(int raidTier, global::model.component.poi.RaidComponent raidData, string locationIID, ngui.GuildCurrencyConfirmation[] dialog, global::ngui.poi.MissionInfoGroup _g2) : base(1, 0) {
 						this.raidTier = raidTier;
 						this.raidData = raidData;
 						this.locationIID = locationIID;
@@ -628,12 +628,12 @@ namespace ngui {
 				
 				public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 						bool doit = __fn_dyn1 == haxe.lang.Runtime.undefined ? haxe.lang.Runtime.toBool(__fn_float1) : haxe.lang.Runtime.toBool(__fn_dyn1);
-						global::PopupManager __temp_instance679 = default(global::PopupManager);
-						if (global::PopupManager.s_instance == null) {
-							global::PopupManager.s_instance = new global::PopupManager();
+						global::ngui.PopupManager __temp_instance679 = default(global::ngui.PopupManager);
+						if (global::ngui.PopupManager.s_instance == null) {
+							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
-						__temp_instance679 = global::PopupManager.s_instance;
+						__temp_instance679 = global::ngui.PopupManager.s_instance;
 						// The dialog is removed before the choice is checked, so it closes on both
 						// confirm and cancel. An empty slot passes null to remove.
 						__temp_instance679.remove(this.dialog[0]);
@@ -641,7 +641,7 @@ namespace ngui {
 							// The price is a single entry built from raidData.unlockStoreEntry.
 							// The unlock runs only if CurrencyPrompt finds the player can afford
 							// it, so a cancel or an unaffordable price never sends the unlock.
-							global::CurrencyPrompt.doIfCanAfford(new haxe.root.Array<object>(((object[]) (new object[]{((haxe.lang.DynamicObject) (new haxe.lang.DynamicObject(new int[]{355793644}, new object[]{this.raidData.unlockStoreEntry}, new int[]{1331084153, 1829661742}, new double[]{1.0, 1.0})) )})) ), ((haxe.lang.Function) (new global::ngui.poi.MissionInfoGroup_unlockRaid_699__Fun(this.raidTier, this.locationIID, this._g2)) ));
+							global::ngui.CurrencyPrompt.doIfCanAfford(new haxe.root.Array<object>(((object[]) (new object[]{((haxe.lang.DynamicObject) (new haxe.lang.DynamicObject(new int[]{355793644}, new object[]{this.raidData.unlockStoreEntry}, new int[]{1331084153, 1829661742}, new double[]{1.0, 1.0})) )})) ), ((haxe.lang.Function) (new global::ngui.poi.MissionInfoGroup_unlockRaid_699__Fun(this.raidTier, this.locationIID, this._g2)) ));
 						}
 						
 						// Success is returned whatever the choice was, because the dialog's own
@@ -652,7 +652,7 @@ namespace ngui {
 				public int raidTier;
 				public global::model.component.poi.RaidComponent raidData;
 				public string locationIID;
-				public ngui.poi.GuildCurrencyConfirmation[] dialog;
+				public ngui.GuildCurrencyConfirmation[] dialog;
 				public global::ngui.poi.MissionInfoGroup _g2;
 
 		}
@@ -679,7 +679,7 @@ namespace ngui {
 							
 							case 1:
 							{
-								ngui.poi.GuildCurrencyConfirmation _g = ((ngui.poi.GuildCurrencyConfirmation) (result.@params[0]) );
+								ngui.GuildCurrencyConfirmation _g = ((ngui.GuildCurrencyConfirmation) (result.@params[0]) );
 								this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 							}
 							
@@ -727,7 +727,7 @@ namespace ngui {
 							
 							case 1:
 							{
-								global::Notification _g = ((global::Notification) (result.@params[0]) );
+								global::ngui.Notification _g = ((global::ngui.Notification) (result.@params[0]) );
 								this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 							}
 							

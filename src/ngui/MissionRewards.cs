@@ -758,22 +758,22 @@ namespace ngui {
                         // The finale reward is the entry for the final day, which is
                         // campaignLength, and not the mission's own day.
                         global::model.component.poi.SoloCampaignDayEntry dayEntry = this.m_soloCom.getCampaignDayEntry(this.m_faction, campaignType1, campaignLength1);
-                        global::PopupManager popupManager = default(global::PopupManager);
-                        if (global::PopupManager.s_instance == null) {
-                            global::PopupManager.s_instance = new global::PopupManager();
+                        global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
+                        if (global::ngui.PopupManager.s_instance == null) {
+                            global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                         }
                         
-                        popupManager = global::PopupManager.s_instance;
+                        popupManager = global::ngui.PopupManager.s_instance;
                         // Earlier popups are cleared so the finale reward is the only modal.
                         popupManager.clear();
                         global::ngui.poi.PostcardRewards popup = new global::ngui.poi.PostcardRewards(this.m_faction, this.m_soloCom.entity, dayEntry.rewards, ((global::haxe.lang.Function) (new global::ngui.MissionRewards_onContinue_243__Fun(_gthis)) ));
                         global::haxe.lang.Function onClosePopup = new global::haxe.lang.Closure(typeof( global::controller.gamemode.ErrorGameMode ), "onResult", 1748066140);
-                        global::PopupManager popupManager1 = default(global::PopupManager);
-                        if (global::PopupManager.s_instance == null) {
-                            global::PopupManager.s_instance = new global::PopupManager();
+                        global::ngui.PopupManager popupManager1 = default(global::ngui.PopupManager);
+                        if (global::ngui.PopupManager.s_instance == null) {
+                            global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                         }
                         
-                        popupManager1 = global::PopupManager.s_instance;
+                        popupManager1 = global::ngui.PopupManager.s_instance;
                         popupManager1.showModal(popup, default(global::haxe.lang.Null<bool>), onClosePopup);
                     }
                     else {
@@ -898,23 +898,23 @@ namespace ngui {
                 // The shown quest is removed before the popup opens, so the next round moves on.
                 // The list shrinks in place, so the results mode's own list shrinks too.
                 completedQuests.remove(completedQuest);
-                global::PopupManager popupManager = default(global::PopupManager);
-                if (global::PopupManager.s_instance == null) {
-                    global::PopupManager.s_instance = new global::PopupManager();
+                global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
+                if (global::ngui.PopupManager.s_instance == null) {
+                    global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                 }
                 
-                popupManager = global::PopupManager.s_instance;
+                popupManager = global::ngui.PopupManager.s_instance;
                 popupManager.clear();
                 // The popup receives the quest state captured at mission start, keyed by template
                 // ID.
                 global::ngui.quest.QuestRewards popup = new global::ngui.quest.QuestRewards(completedQuest, this.m_missionCom.startingQuestState.@get(completedQuest.templateID).@value, rewards, ((global::haxe.lang.Function) (new global::ngui.MissionRewards_onClose_280__Fun(rng, metagameAction, completedQuests, _gthis)) ));
                 global::haxe.lang.Function onClosePopup = new global::haxe.lang.Closure(typeof( global::controller.gamemode.ErrorGameMode ), "onResult", 1748066140);
-                global::PopupManager popupManager1 = default(global::PopupManager);
-                if (global::PopupManager.s_instance == null) {
-                    global::PopupManager.s_instance = new global::PopupManager();
+                global::ngui.PopupManager popupManager1 = default(global::ngui.PopupManager);
+                if (global::ngui.PopupManager.s_instance == null) {
+                    global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                 }
                 
-                popupManager1 = global::PopupManager.s_instance;
+                popupManager1 = global::ngui.PopupManager.s_instance;
                 popupManager1.showModal(popup, default(global::haxe.lang.Null<bool>), onClosePopup);
             }
             else {
@@ -1032,12 +1032,12 @@ namespace ngui {
         /// runs.
         /// </summary>
         public virtual void finishAutoresolve(global::controller.gamemode.MetagameAction metagameAction) {
-            global::PopupManager popupManager = default(global::PopupManager);
-            if (global::PopupManager.s_instance == null) {
-                global::PopupManager.s_instance = new global::PopupManager();
+            global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
+            if (global::ngui.PopupManager.s_instance == null) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            popupManager = global::PopupManager.s_instance;
+            popupManager = global::ngui.PopupManager.s_instance;
             popupManager.clear();
             global::ui.UIManager uiManager = default(global::ui.UIManager);
             if (global::ui.UIManager.s_instance == null) {

@@ -287,14 +287,14 @@ namespace ngui {
 		/// Nothing.Success.
 		/// </summary>
 		public virtual global::model.Result onClick(global::haxe.lang.Function callback) {
-			global::PopupManager instance = null;
+			global::ngui.PopupManager instance = null;
 			// The PopupManager singleton is created on first use, so removal never runs against a
 			// null instance.
-			if (( global::PopupManager.s_instance == null )){
-				global::PopupManager.s_instance = new global::PopupManager();
+			if (( global::ngui.PopupManager.s_instance == null )){
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 
-			instance = global::PopupManager.s_instance;
+			instance = global::ngui.PopupManager.s_instance;
 			instance.@remove(((global::ngui.UI) (this) ));
 			if ((callback != default(global::haxe.lang.Function))){
 				global::model.Result result = ((global::model.Result) (callback.__hx_invoke0_o()) );
@@ -369,12 +369,12 @@ namespace ngui {
 		/// onClick, which reduces success to Nothing.
 		/// </summary>
 		public override global::model.Result onClickOutside() {
-			global::PopupManager instance = null;
-			if (( global::PopupManager.s_instance == null )){
-				global::PopupManager.s_instance = new global::PopupManager();
+			global::ngui.PopupManager instance = null;
+			if (( global::ngui.PopupManager.s_instance == null )){
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 
-			instance = global::PopupManager.s_instance;
+			instance = global::ngui.PopupManager.s_instance;
 			instance.@remove(((global::ngui.UI) (this) ));
 			if ((this.m_closeCallback != default(global::haxe.lang.Function))){
 				return ((global::model.Result) (this.m_closeCallback.__hx_invoke0_o()) );
@@ -419,12 +419,12 @@ namespace ngui {
 		/// in onClick.
 		/// </summary>
 		public virtual global::model.Result onTextFieldSubmit() {
-			global::PopupManager instance = null;
-			if (( global::PopupManager.s_instance == null )){
-				global::PopupManager.s_instance = new global::PopupManager();
+			global::ngui.PopupManager instance = null;
+			if (( global::ngui.PopupManager.s_instance == null )){
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 
-			instance = global::PopupManager.s_instance;
+			instance = global::ngui.PopupManager.s_instance;
 			instance.@remove(((global::ngui.UI) (this) ));
 			global::utils.ResourceDomain sfxDomain = ((global::utils.ResourceDomain) (this.getUIDomain()) );
 			global::sound.SoundManager instance1 = null;

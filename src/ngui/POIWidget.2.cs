@@ -177,45 +177,45 @@ namespace ngui
             // These four blocks all read the same cached preload component; after the first one
             // fills Locale.m_preload, the other three only read it back. If the lookup fails, it
             // stays null and building the tip list throws.
-            if (global::Locale.m_preload == null) {
+            if (global::ngui.Locale.m_preload == null) {
                 model.Result preloadResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                 if (preloadResult.index == 1) {
-                    global::Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                    global::ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
                 }
                 
             }
             
-            preload = global::Locale.m_preload;
+            preload = global::ngui.Locale.m_preload;
             global::model.component.locale.PreloadLocaleComponent timeTemplate = null;
-            if (global::Locale.m_preload == null) {
+            if (global::ngui.Locale.m_preload == null) {
                 model.Result timeResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                 if (timeResult.index == 1) {
-                    global::Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (timeResult.@params[0]) );
+                    global::ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (timeResult.@params[0]) );
                 }
                 
             }
             
-            timeTemplate = global::Locale.m_preload;
+            timeTemplate = global::ngui.Locale.m_preload;
             global::model.component.locale.PreloadLocaleComponent restingTemplate = null;
-            if (global::Locale.m_preload == null) {
+            if (global::ngui.Locale.m_preload == null) {
                 model.Result restingResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                 if (restingResult.index == 1) {
-                    global::Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (restingResult.@params[0]) );
+                    global::ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (restingResult.@params[0]) );
                 }
                 
             }
             
-            restingTemplate = global::Locale.m_preload;
+            restingTemplate = global::ngui.Locale.m_preload;
             global::model.component.locale.PreloadLocaleComponent zombiesTemplate = null;
-            if (global::Locale.m_preload == null) {
+            if (global::ngui.Locale.m_preload == null) {
                 model.Result zombiesResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                 if (zombiesResult.index == 1) {
-                    global::Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (zombiesResult.@params[0]) );
+                    global::ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (zombiesResult.@params[0]) );
                 }
                 
             }
             
-            zombiesTemplate = global::Locale.m_preload;
+            zombiesTemplate = global::ngui.Locale.m_preload;
             // The tips come in a fixed order, and updateLoadingText picks among them by the
             // progress fraction.
             instance.m_loadingText = new haxe.root.Array<int>(new int[] {((int) (preload.loading_msg_mission_1) ), ((int) (timeTemplate.loading_msg_mission_2) ), ((int) (restingTemplate.loading_msg_mission_3) ), ((int) (zombiesTemplate.loading_msg_mission_4) )});
@@ -305,15 +305,15 @@ namespace ngui
                 model.component.locale.LocaleComponent template = null;
                 // The locale template is loaded once and cached on Locale. If the lookup fails,
                 // the cache stays null and the field read on the next line fails.
-                if (global::Locale.m_template == null) {
+                if (global::ngui.Locale.m_template == null) {
                     model.Result templateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                     if (templateResult.index == 1) {
-                        global::Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+                        global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult.@params[0]) );
                     }
                     
                 }
                 
-                template = global::Locale.m_template;
+                template = global::ngui.Locale.m_template;
                 int guildDisplay = template.pvp_loading_guild_display;
                 guildNameField.text = utils.LocaleUtils.translate(guildDisplay, new global::haxe.root.Array<object>(new object[] {utils.StringParams.String(guildName)}));
             }
@@ -321,15 +321,15 @@ namespace ngui
             UILabel arenaPointsField = ((UILabel) (utils.UnityUtils.findComponent<object>(group, "arenaPointsField", typeof(UILabel))) );
             arenaPointsField.text = "" + playerArenaPoints;
             model.component.locale.LocaleComponent template1 = null;
-            if (global::Locale.m_template == null) {
+            if (global::ngui.Locale.m_template == null) {
                 model.Result templateResult1 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                 if (templateResult1.index == 1) {
-                    global::Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult1.@params[0]) );
+                    global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult1.@params[0]) );
                 }
                 
             }
             
-            template1 = global::Locale.m_template;
+            template1 = global::ngui.Locale.m_template;
             int arenaPointsText = template1.pvp_loading_arena_points;
             UILabel currentAPField = ((UILabel) (utils.UnityUtils.findComponent<object>(group, "currentAPField", typeof(UILabel))) );
             currentAPField.text = utils.LocaleUtils.translate(arenaPointsText, default(haxe.root.Array<object>));
@@ -497,15 +497,15 @@ namespace ngui
             UILabel teamPowerField = ((UILabel) (utils.UnityUtils.findComponent<object>(group, "unitsGroup/teamPowerField", typeof(UILabel))) );
             teamPowerField.text = "" + powerSum;
             model.component.locale.LocaleComponent template2 = null;
-            if (global::Locale.m_template == null) {
+            if (global::ngui.Locale.m_template == null) {
                 model.Result templateResult2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                 if (templateResult2.index == 1) {
-                    global::Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult2.@params[0]) );
+                    global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (templateResult2.@params[0]) );
                 }
                 
             }
             
-            template2 = global::Locale.m_template;
+            template2 = global::ngui.Locale.m_template;
             int teamPowerText = template2.pvp_loading_team_power;
             UILabel currentField = ((UILabel) (utils.UnityUtils.findComponent<object>(group, "unitsGroup/currentField", typeof(UILabel))) );
             currentField.text = utils.LocaleUtils.translate(teamPowerText, default(haxe.root.Array<object>));

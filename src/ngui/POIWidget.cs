@@ -52,9 +52,9 @@ namespace ngui{
 		
 		public    double m_lastAlpha;
 		
-		public    global::Button m_buttonEnabled;
+		public    global::ngui.Button m_buttonEnabled;
 		
-		public    global::Button m_enabledIconButton;
+		public    global::ngui.Button m_enabledIconButton;
 		
 		public    global::UnityEngine.Vector3 m_smallAnchor;
 		
@@ -169,13 +169,13 @@ namespace ngui{
 				this.m_progressBar = ((global::UISlider) (this.getComponentOfType<global::UISlider>("btn_POI_enabled/POItimerProgress", typeof(global::UISlider))) );
 				int _g2 = 0;
 				global::model.component.locale.LocaleComponent _g3 = default(global::model.component.locale.LocaleComponent);
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					switch (result.index) {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-							global::Locale.m_template = component;
+							global::ngui.Locale.m_template = component;
 							break;
 						}
 					
@@ -184,18 +184,18 @@ namespace ngui{
 					
 				}
 				
-				_g3 = global::Locale.m_template;
+				_g3 = global::ngui.Locale.m_template;
 				_g2 = _g3.world_poi_new;
 				((global::UILabel) (((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(this.gameObject, "btn_POI_enabled/newField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(_g2, default(global::haxe.root.Array));
 				int _g4 = 0;
 				global::model.component.locale.LocaleComponent _g5 = default(global::model.component.locale.LocaleComponent);
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					global::model.Result result1 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					switch (result1.index) {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent component1 = ((global::model.component.locale.LocaleComponent) (result1.@params[0]) );
-							global::Locale.m_template = component1;
+							global::ngui.Locale.m_template = component1;
 							break;
 						}
 					
@@ -204,7 +204,7 @@ namespace ngui{
 					
 				}
 				
-				_g5 = global::Locale.m_template;
+				_g5 = global::ngui.Locale.m_template;
 				_g4 = _g5.world_poi_completed;
 				((global::UILabel) (((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(this.gameObject, "btn_POI_enabled/completedField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(_g4, default(global::haxe.root.Array));
 				global::UnityEngine.GameObject _g6 = global::utils.UnityUtils.findGameObject(this.gameObject, "btn_POI_enabled");
@@ -226,21 +226,21 @@ namespace ngui{
 				global::haxe.lang.Function fun = default(global::haxe.lang.Function);
 				fun = new global::haxe.lang.Closure(this, "onClick", 1587288745);
 				_g13 = new global::ngui.POIWidget_setup_156__Fun(fun);
-				global::Button _g14 = new global::Button(this.m_widgetEnabled, "btnFight", _g13, default(global::ButtonToggleType));
-				global::Button _g15 = _g14;
+				global::ngui.Button _g14 = new global::ngui.Button(this.m_widgetEnabled, "btnFight", _g13, default(global::ngui.ButtonToggleType));
+				global::ngui.Button _g15 = _g14;
 				this.m_buttonEnabled = _g15;
 				int _g16 = 0;
 				// m_faction is still at its default on a first setup, because it is assigned only
 				// further down. The label here is replaced again by updateData.
 				if (( this.m_faction == default(global::model.Faction) )) {
 					global::model.component.locale.LocaleComponent _g17 = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 						global::model.Result result2 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 						switch (result2.index) {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent component2 = ((global::model.component.locale.LocaleComponent) (result2.@params[0]) );
-								global::Locale.m_template = component2;
+								global::ngui.Locale.m_template = component2;
 								break;
 							}
 						
@@ -249,18 +249,18 @@ namespace ngui{
 						
 					}
 					
-					_g17 = global::Locale.m_template;
+					_g17 = global::ngui.Locale.m_template;
 					_g16 = _g17.ftue_mission_attack_h;
 				}
 				else {
 					global::model.component.locale.LocaleComponent _g18 = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 						global::model.Result result3 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 						switch (result3.index) {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent component3 = ((global::model.component.locale.LocaleComponent) (result3.@params[0]) );
-								global::Locale.m_template = component3;
+								global::ngui.Locale.m_template = component3;
 								break;
 							}
 						
@@ -269,7 +269,7 @@ namespace ngui{
 						
 					}
 					
-					_g18 = global::Locale.m_template;
+					_g18 = global::ngui.Locale.m_template;
 					_g16 = _g18.ftue_mission_attack_z;
 				}
 				
@@ -371,19 +371,19 @@ namespace ngui{
 				global::haxe.lang.Function fun = default(global::haxe.lang.Function);
 				fun = new global::haxe.lang.Closure(this, "onClick", 1587288745);
 				_g2 = new global::ngui.POIWidget_initFromPrototype_186__Fun(fun);
-				global::Button _g3 = new global::Button(this.gameObject, "btn_POI_enabled/icon", _g2, default(global::ButtonToggleType));
-				global::Button _g4 = _g3;
+				global::ngui.Button _g3 = new global::ngui.Button(this.gameObject, "btn_POI_enabled/icon", _g2, default(global::ngui.ButtonToggleType));
+				global::ngui.Button _g4 = _g3;
 				this.m_enabledIconButton = _g4;
 				global::haxe.lang.Function _g5 = default(global::haxe.lang.Function);
 				global::haxe.lang.Function fun1 = default(global::haxe.lang.Function);
 				fun1 = new global::haxe.lang.Closure(this, "onClick", 1587288745);
 				_g5 = new global::ngui.POIWidget_initFromPrototype_187__Fun(fun1);
-				new global::Button(this.gameObject, "btn_POI_disabled/icon", _g5, default(global::ButtonToggleType));
+				new global::ngui.Button(this.gameObject, "btn_POI_disabled/icon", _g5, default(global::ngui.ButtonToggleType));
 				global::haxe.lang.Function _g6 = default(global::haxe.lang.Function);
 				global::haxe.lang.Function fun2 = default(global::haxe.lang.Function);
 				fun2 = new global::haxe.lang.Closure(this, "onClick", 1587288745);
 				_g6 = new global::ngui.POIWidget_initFromPrototype_188__Fun(fun2);
-				new global::Button(this.gameObject, "icon", _g6, default(global::ButtonToggleType));
+				new global::ngui.Button(this.gameObject, "icon", _g6, default(global::ngui.ButtonToggleType));
 				// The anchor offsets are read once from the prototype's local positions.
 				// updatePosition blends between them.
 				global::UnityEngine.Transform _g7 = ((global::UnityEngine.Transform) (global::utils.UnityUtils.findComponent<global::UnityEngine.Transform>(this.gameObject, "anchor_small", typeof(global::UnityEngine.Transform))) );
@@ -769,13 +769,13 @@ namespace ngui{
 				switch (faction) {
 					case global::model.Faction.Human:
 					{
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.Result result1 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (result1.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (result1.@params[0]) );
-									global::Locale.m_template = component;
+									global::ngui.Locale.m_template = component;
 									break;
 								}
 							
@@ -783,20 +783,20 @@ namespace ngui{
 							
 						}
 						
-						attackButtonText = global::Locale.m_template.ftue_mission_attack_h;
+						attackButtonText = global::ngui.Locale.m_template.ftue_mission_attack_h;
 						break;
 					}
 				
 					
 					case global::model.Faction.Zombie:
 					{
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.Result result2 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (result2.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component1 = ((global::model.component.locale.LocaleComponent) (result2.@params[0]) );
-									global::Locale.m_template = component1;
+									global::ngui.Locale.m_template = component1;
 									break;
 								}
 							
@@ -804,7 +804,7 @@ namespace ngui{
 							
 						}
 						
-						attackButtonText = global::Locale.m_template.ftue_mission_attack_z;
+						attackButtonText = global::ngui.Locale.m_template.ftue_mission_attack_z;
 						break;
 					}
 				
@@ -1044,13 +1044,13 @@ namespace ngui{
 					}
 					
 					if (hasRewardsToCollect.value) {
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.Result result9 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (result9.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component2 = ((global::model.component.locale.LocaleComponent) (result9.@params[0]) );
-									global::Locale.m_template = component2;
+									global::ngui.Locale.m_template = component2;
 									break;
 								}
 							
@@ -1058,14 +1058,14 @@ namespace ngui{
 							
 						}
 						
-						this.m_buttonEnabled.setLabel(global::Locale.m_template.world_poi_collect_button, null);
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						this.m_buttonEnabled.setLabel(global::ngui.Locale.m_template.world_poi_collect_button, null);
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.Result result10 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (result10.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component3 = ((global::model.component.locale.LocaleComponent) (result10.@params[0]) );
-									global::Locale.m_template = component3;
+									global::ngui.Locale.m_template = component3;
 									break;
 								}
 							
@@ -1073,7 +1073,7 @@ namespace ngui{
 							
 						}
 						
-						descriptionText = global::utils.LocaleUtils.translate(global::Locale.m_template.world_poi_collect, default(global::haxe.root.Array));
+						descriptionText = global::utils.LocaleUtils.translate(global::ngui.Locale.m_template.world_poi_collect, default(global::haxe.root.Array));
 					}
 					
 				}
@@ -1091,13 +1091,13 @@ namespace ngui{
 								iconName = "icon_missonControlInfected";
 							}
 							
-							if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 								global::model.Result result11 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 								switch (result11.index) {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent component4 = ((global::model.component.locale.LocaleComponent) (result11.@params[0]) );
-										global::Locale.m_template = component4;
+										global::ngui.Locale.m_template = component4;
 										break;
 									}
 								
@@ -1105,15 +1105,15 @@ namespace ngui{
 								
 							}
 							
-							this.m_buttonEnabled.setLabel(global::Locale.m_template.world_poi_view_button, null);
+							this.m_buttonEnabled.setLabel(global::ngui.Locale.m_template.world_poi_view_button, null);
 							if (hasRewardsToCollect.value) {
-								if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+								if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 									global::model.Result result12 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 									switch (result12.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent component5 = ((global::model.component.locale.LocaleComponent) (result12.@params[0]) );
-											global::Locale.m_template = component5;
+											global::ngui.Locale.m_template = component5;
 											break;
 										}
 									
@@ -1121,16 +1121,16 @@ namespace ngui{
 									
 								}
 								
-								descriptionText = global::utils.LocaleUtils.translate(global::Locale.m_template.world_poi_collect, default(global::haxe.root.Array));
+								descriptionText = global::utils.LocaleUtils.translate(global::ngui.Locale.m_template.world_poi_collect, default(global::haxe.root.Array));
 							}
 							else {
-								if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+								if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 									global::model.Result result13 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 									switch (result13.index) {
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent component6 = ((global::model.component.locale.LocaleComponent) (result13.@params[0]) );
-											global::Locale.m_template = component6;
+											global::ngui.Locale.m_template = component6;
 											break;
 										}
 									
@@ -1138,7 +1138,7 @@ namespace ngui{
 									
 								}
 								
-								descriptionText = global::utils.LocaleUtils.translate(global::Locale.m_template.poi_card_view_results, default(global::haxe.root.Array));
+								descriptionText = global::utils.LocaleUtils.translate(global::ngui.Locale.m_template.poi_card_view_results, default(global::haxe.root.Array));
 							}
 							
 							break;
@@ -1185,13 +1185,13 @@ namespace ngui{
 							
 							}
 							
-							if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 								global::model.Result result15 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 								switch (result15.index) {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent component7 = ((global::model.component.locale.LocaleComponent) (result15.@params[0]) );
-										global::Locale.m_template = component7;
+										global::ngui.Locale.m_template = component7;
 										break;
 									}
 								
@@ -1200,7 +1200,7 @@ namespace ngui{
 							}
 							
 							global::haxe.root.Array<object> timeParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.TimeRemaining(timeTilOpen, null, null)});
-							descriptionText = global::utils.LocaleUtils.translate(global::Locale.m_template.world_poi_notyetopen, timeParams);
+							descriptionText = global::utils.LocaleUtils.translate(global::ngui.Locale.m_template.world_poi_notyetopen, timeParams);
 							// A not-yet-open POI stays unlocked-looking but closed, so the large
 							// beacon and the "new" handling stay off.
 							this.m_isPOIOpen = false;
@@ -1237,13 +1237,13 @@ namespace ngui{
 					}
 					
 					if (isCompleted) {
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.Result result17 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (result17.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component8 = ((global::model.component.locale.LocaleComponent) (result17.@params[0]) );
-									global::Locale.m_template = component8;
+									global::ngui.Locale.m_template = component8;
 									break;
 								}
 							
@@ -1251,14 +1251,14 @@ namespace ngui{
 							
 						}
 						
-						this.m_buttonEnabled.setLabel(global::Locale.m_template.world_poi_view_button, null);
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						this.m_buttonEnabled.setLabel(global::ngui.Locale.m_template.world_poi_view_button, null);
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.Result result18 = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (result18.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component9 = ((global::model.component.locale.LocaleComponent) (result18.@params[0]) );
-									global::Locale.m_template = component9;
+									global::ngui.Locale.m_template = component9;
 									break;
 								}
 							
@@ -1266,7 +1266,7 @@ namespace ngui{
 							
 						}
 						
-						descriptionText = global::utils.LocaleUtils.translate(global::Locale.m_template.poi_widget_season_completed, default(global::haxe.root.Array));
+						descriptionText = global::utils.LocaleUtils.translate(global::ngui.Locale.m_template.poi_widget_season_completed, default(global::haxe.root.Array));
 					}
 					
 				}
@@ -1317,7 +1317,7 @@ namespace ngui{
 				_g1.playSound(default(string), ((string) (_g2) ), default(global::haxe.lang.Null<double>), ((global::utils.ResourceDomain) (soundDomain) ));
 				global::UnityEngine.GameObject _g3 = this.gameObject;
 				string _g4 = "_complete";
-				global::UIAnimation anim = global::UIAnimation.findAndCreateMatchingAnim(_g3, global::AnimNameMatcher.EndsWith(_g4));
+				global::UIAnimation anim = global::UIAnimation.findAndCreateMatchingAnim(_g3, global::ngui.AnimNameMatcher.EndsWith(_g4));
 				anim.play(default(global::haxe.lang.Null<double>), new global::ngui.POIWidget_playCampaignCompleteAnim_483__Fun(this, __return));
 			}
 		}
@@ -1758,14 +1758,14 @@ namespace ngui{
 				
 					case 184448666:
 					{
-						global::Button _g13 = ((global::Button) (value) );
+						global::ngui.Button _g13 = ((global::ngui.Button) (value) );
 						this.m_enabledIconButton = _g13;
 						return value;
 					}
 				
 					case 1241825821:
 					{
-						global::Button _g14 = ((global::Button) (value) );
+						global::ngui.Button _g14 = ((global::ngui.Button) (value) );
 						this.m_buttonEnabled = _g14;
 						return value;
 					}
@@ -2153,13 +2153,13 @@ namespace ngui{
 				
 					case 184448666:
 					{
-						global::Button _g32 = ((global::Button) (this.m_enabledIconButton) );
+						global::ngui.Button _g32 = ((global::ngui.Button) (this.m_enabledIconButton) );
 						return _g32;
 					}
 				
 					case 1241825821:
 					{
-						global::Button _g33 = ((global::Button) (this.m_buttonEnabled) );
+						global::ngui.Button _g33 = ((global::ngui.Button) (this.m_buttonEnabled) );
 						return _g33;
 					}
 				

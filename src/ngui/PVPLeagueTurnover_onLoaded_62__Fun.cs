@@ -35,15 +35,15 @@ namespace ngui {
 						// The locale component is cached lazily in Locale.m_template. If the
 						// lookup fails the cache stays null, and
 						// component.pvp_season_rewards_title below would then throw.
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							global::model.Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							if (templateResult.index == 1) {
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (templateResult.@params[0]) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (templateResult.@params[0]) );
 							}
 							
 						}
 						
-						global::model.component.locale.LocaleComponent component = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent component = global::ngui.Locale.m_template;
 						int label = component.pvp_season_rewards_title;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(label, null);
 						// The PVP rating is fetched only so a lookup error stops the flow.
@@ -168,15 +168,15 @@ namespace ngui {
 																				// Same lazy caching as the locale template, held in
 																				// Locale.m_preload. component1 is null if the lookup
 																				// fails.
-																				if (global::Locale.m_preload == null) {
+																				if (global::ngui.Locale.m_preload == null) {
 																					global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 																					if (preloadResult.index == 1) {
-																						global::Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+																						global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
 																					}
 																					
 																				}
 																				
-																				global::model.component.locale.PreloadLocaleComponent component1 = global::Locale.m_preload;
+																				global::model.component.locale.PreloadLocaleComponent component1 = global::ngui.Locale.m_preload;
 																				this._g.m_continueButton.setLabel(component1.button_continue, null);
 																				// The button starts disabled so the screen cannot be
 																				// closed while the card rewards are still

@@ -202,22 +202,22 @@ namespace ngui
 					// The popup's close callback is ErrorGameMode.onResult, so any error result
 					// from the popup goes through that handler.
 					global::haxe.lang.Function cb = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-					if ((global::PopupManager.s_instance == null))
+					if ((global::ngui.PopupManager.s_instance == null))
 					{
-						global::PopupManager.s_instance = new global::PopupManager();
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					global::PopupManager.s_instance.showModal(leagueTurnoverPopup, default(global::haxe.lang.Null<bool>), cb);
+					global::ngui.PopupManager.s_instance.showModal(leagueTurnoverPopup, default(global::haxe.lang.Null<bool>), cb);
 				}
 				 
 				else
 				{
-					if ((global::PopupManager.s_instance == null))
+					if ((global::ngui.PopupManager.s_instance == null))
 					{
-						global::PopupManager.s_instance = new global::PopupManager();
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					global::PopupManager.s_instance.clear();
+					global::ngui.PopupManager.s_instance.clear();
 				}
 				
 				if ((global::model.network.ServerDispatcher.m_instance == null))
@@ -322,7 +322,7 @@ namespace ngui
 			{
 				// Locale components are fetched on first use and cached in statics. A failed fetch
 				// leaves the cache unset and drops the error.
-				if ((global::Locale.m_preload == default(global::haxe.lang.Null<object>).@value))
+				if ((global::ngui.Locale.m_preload == default(global::haxe.lang.Null<object>).@value))
 				{
 					global::model.Result preloadLocaleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (preloadLocaleResult.index)
@@ -337,7 +337,7 @@ namespace ngui
 						case 1:
 						{
 							global::model.component.locale.PreloadLocaleComponent value = ((global::model.component.locale.PreloadLocaleComponent) (preloadLocaleResult.@params[0]) );
-							global::Locale.m_preload = value;
+							global::ngui.Locale.m_preload = value;
 							break;
 						}
 						
@@ -346,13 +346,13 @@ namespace ngui
 					
 				}
 				
-				global::model.component.locale.PreloadLocaleComponent preloadLocaleComponent = global::Locale.m_preload;
+				global::model.component.locale.PreloadLocaleComponent preloadLocaleComponent = global::ngui.Locale.m_preload;
 				label = preloadLocaleComponent.button_continue;
 			}
 			 
 			else
 			{
-				if ((global::Locale.m_template == default(global::haxe.lang.Null<object>).@value))
+				if ((global::ngui.Locale.m_template == default(global::haxe.lang.Null<object>).@value))
 				{
 					global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (localeResult.index)
@@ -367,7 +367,7 @@ namespace ngui
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent value1 = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-							global::Locale.m_template = value1;
+							global::ngui.Locale.m_template = value1;
 							break;
 						}
 						
@@ -376,7 +376,7 @@ namespace ngui
 					
 				}
 				
-				global::model.component.locale.LocaleComponent localeComponent = global::Locale.m_template;
+				global::model.component.locale.LocaleComponent localeComponent = global::ngui.Locale.m_template;
 				label = localeComponent.mission_results_view_rewards;
 			}
 			
@@ -499,7 +499,7 @@ namespace ngui
 				
 				case 135426412:
 				{
-					this.m_acceptButton = ((global::Button) (@value) );
+					this.m_acceptButton = ((global::ngui.Button) (@value) );
 					return @value;
 				}
 				
@@ -809,7 +809,7 @@ namespace ngui
 		
 		public  global::utils.ResourceDomain m_cardDomain;
 		
-		public  global::Button m_acceptButton;
+		public  global::ngui.Button m_acceptButton;
 		
 		public  global::ngui.reward.RewardUnitCards m_cardRewards;
 	}
@@ -889,7 +889,7 @@ namespace ngui
 											global::ngui.LeaderboardEntryObject entryObject = new global::ngui.LeaderboardEntryObject(this._g, entryObj);
 											// Each row gets the reward band for its own rank; -1
 											// when no band covers the rank.
-											global::model.Result __temp_stmt1144 = entryObject.setEntry(global::ngui.leaderboard.LeaderboardViewEntry.Player(entry, this._g.getRankRewardIndex(entry.rank, lastLeagueComponent.rankRewardEntries)), lastLeagueComponent.rankRewardEntries, lastLeagueComponent.defaultRewards, rewardAtlases[0], this.playerID, global::LeaderboardType.PVP(this._g.m_leagueForPreviousSeason), new global::haxe.lang.Null<bool>(false, true));
+											global::model.Result __temp_stmt1144 = entryObject.setEntry(global::ngui.leaderboard.LeaderboardViewEntry.Player(entry, this._g.getRankRewardIndex(entry.rank, lastLeagueComponent.rankRewardEntries)), lastLeagueComponent.rankRewardEntries, lastLeagueComponent.defaultRewards, rewardAtlases[0], this.playerID, global::ngui.LeaderboardType.PVP(this._g.m_leagueForPreviousSeason), new global::haxe.lang.Null<bool>(false, true));
 											switch (__temp_stmt1144.index)
 											{
 												case 0:
@@ -1159,8 +1159,8 @@ namespace ngui
 									}
 									
 									global::UnityEngine.GameObject buttonGroup = ((global::UnityEngine.Component) (this._g.gameObject.transform.Find("buttonGroup")) ).gameObject;
-									this._g.m_acceptButton = new global::Button(buttonGroup, "btnAccept", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "onAccept", 1790151047)) ), default(global::ButtonToggleType));
-									if ((global::Locale.m_preload == default(global::haxe.lang.Null<object>).@value))
+									this._g.m_acceptButton = new global::ngui.Button(buttonGroup, "btnAccept", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "onAccept", 1790151047)) ), default(global::ngui.ButtonToggleType));
+									if ((global::ngui.Locale.m_preload == default(global::haxe.lang.Null<object>).@value))
 									{
 										global::model.Result preloadLocaleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 										switch (preloadLocaleResult.index)
@@ -1175,7 +1175,7 @@ namespace ngui
 											case 1:
 											{
 												global::model.component.locale.PreloadLocaleComponent value2 = ((global::model.component.locale.PreloadLocaleComponent) (preloadLocaleResult.@params[0]) );
-												global::Locale.m_preload = value2;
+												global::ngui.Locale.m_preload = value2;
 												break;
 											}
 											
@@ -1184,13 +1184,13 @@ namespace ngui
 										
 									}
 									
-									global::model.component.locale.PreloadLocaleComponent preloadLocaleComponent = global::Locale.m_preload;
+									global::model.component.locale.PreloadLocaleComponent preloadLocaleComponent = global::ngui.Locale.m_preload;
 									this._g.m_acceptButton.setLabel(preloadLocaleComponent.button_continue, null);
 									// Accept stays disabled until the card logic calls
 									// enableClicks.
 									this._g.m_acceptButton.enable(false);
 									int label = 0;
-									if ((global::Locale.m_template == default(global::haxe.lang.Null<object>).@value))
+									if ((global::ngui.Locale.m_template == default(global::haxe.lang.Null<object>).@value))
 									{
 										global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 										switch (localeResult.index)
@@ -1205,7 +1205,7 @@ namespace ngui
 											case 1:
 											{
 												global::model.component.locale.LocaleComponent value3 = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-												global::Locale.m_template = value3;
+												global::ngui.Locale.m_template = value3;
 												break;
 											}
 											
@@ -1214,7 +1214,7 @@ namespace ngui
 										
 									}
 									
-									global::model.component.locale.LocaleComponent localeComponent = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent localeComponent = global::ngui.Locale.m_template;
 									label = localeComponent.pvp_season_rewards_title;
 									((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(label, null);
 									global::model.component.pvp.PVPRatingComponent ratingComponent = default(global::model.component.pvp.PVPRatingComponent);
@@ -1259,7 +1259,7 @@ namespace ngui
 														param = this._g.getUIDomain();
 													}
 													
-													new global::UIResourceLoader(this._g, param, leagueIcon, default(global::UnityEngine.GameObject)).startLoad(lastLeagueComponent.image);
+													new global::ngui.UIResourceLoader(this._g, param, leagueIcon, default(global::UnityEngine.GameObject)).startLoad(lastLeagueComponent.image);
 													global::UILabel score = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(leagueMain, "trophiesGroup/score", typeof(global::UILabel))) );
 													if ((global::model.system.PVPSystem.m_instance == null))
 													{

@@ -214,12 +214,12 @@ namespace ngui
 		public virtual global::model.Result onClose(bool accept)
 		{
 			this.m_accepted = accept;
-			if (global::PopupManager.s_instance == default(global::PopupManager))
+			if (global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager))
 			{
-				global::PopupManager.s_instance = new global::PopupManager();
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			global::PopupManager.s_instance.removeModal();
+			global::ngui.PopupManager.s_instance.removeModal();
 			return global::model.Nothing.Success;
 		}
 		

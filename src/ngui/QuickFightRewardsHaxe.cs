@@ -81,18 +81,18 @@ namespace ngui {
                             // The accept button is bound to onCloseResults; its label starts as
                             // the rewards text and is switched to the continue text only once
                             // every card has been flipped.
-                            this._g.m_acceptButton = new global::hugs.Button(((global::UnityEngine.GameObject) (buttonGroup) ), "btnAccept", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g) ), "onCloseResults", (1628942301))) ), ((global::hugs.ButtonToggleType) (default(global::hugs.ButtonToggleType)) ));
+                            this._g.m_acceptButton = new global::ngui.Button(((global::UnityEngine.GameObject) (buttonGroup) ), "btnAccept", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g) ), "onCloseResults", (1628942301))) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
                             global::model.component.locale.LocaleComponent locale = null;
                             // The template locale is cached in Locale.m_template after the first
                             // successful lookup; if the lookup fails the field stays null and the
                             // dereference below will fail.
-                            if (( global::Locale.m_template == null )) {
+                            if (( global::ngui.Locale.m_template == null )) {
                                 global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                                 switch (lookup.index) {
                                     case 1:
                                     {
                                         global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                                        global::Locale.m_template = component;
+                                        global::ngui.Locale.m_template = component;
                                         break;
                                     }
                                     
@@ -100,16 +100,16 @@ namespace ngui {
                                 
                             }
                             
-                            locale = global::Locale.m_template;
+                            locale = global::ngui.Locale.m_template;
                             this._g.m_acceptButton.setLabel(locale.mission_results_view_rewards, default(global::haxe.lang.Null<string>));
                             // Left and right buttons page through the reward cards; their handlers
                             // change m_shownIndex, which the card flip callbacks use as an offset.
-                            this._g.m_leftButton = new global::hugs.Button(((global::UnityEngine.GameObject) (buttonGroup) ), "btnRewardLeft", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g) ), "onClickLeft", (1223841616))) ), ((global::hugs.ButtonToggleType) (default(global::hugs.ButtonToggleType)) ));
-                            this._g.m_rightButton = new global::hugs.Button(((global::UnityEngine.GameObject) (buttonGroup) ), "btnRewardRight", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g) ), "onClickRight", (36117619))) ), ((global::hugs.ButtonToggleType) (default(global::hugs.ButtonToggleType)) ));
+                            this._g.m_leftButton = new global::ngui.Button(((global::UnityEngine.GameObject) (buttonGroup) ), "btnRewardLeft", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g) ), "onClickLeft", (1223841616))) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
+                            this._g.m_rightButton = new global::ngui.Button(((global::UnityEngine.GameObject) (buttonGroup) ), "btnRewardRight", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g) ), "onClickRight", (36117619))) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
                             // Quest toasters are set up before the intro animation starts so their
                             // progress bars exist when the animation reveals them.
                             this._g.setupQuestToasters();
-                            global::hugs.UIAnimation introAnim = global::hugs.UIAnimation.findAndCreateAnim(((global::UnityEngine.GameObject) (this._g.m_rootObj) ), "layout_POIResults_intro1");
+                            global::UIAnimation introAnim = global::UIAnimation.findAndCreateAnim(((global::UnityEngine.GameObject) (this._g.m_rootObj) ), "layout_POIResults_intro1");
                             // The intro animation completion callback continues the reveal
                             // sequence; this method returns success without waiting for it.
                             introAnim.play(default(global::haxe.lang.Null<double>), ((global::haxe.lang.Function) (new global::ngui.QuickFightRewards_onLoaded_107__Fun(((global::ngui.QuickFightRewards) (this._g) )))) );
@@ -187,7 +187,7 @@ namespace ngui {
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            global::RewardCard card = ((global::RewardCard) ((global::RewardCard) ((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined ? ((global::RewardCard) ((object) (__fn_float1))) : ((global::RewardCard) (__fn_dyn1)))) ) );
+            global::ngui.RewardCard card = ((global::ngui.RewardCard) ((global::ngui.RewardCard) ((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined ? ((global::ngui.RewardCard) ((object) (__fn_float1))) : ((global::ngui.RewardCard) (__fn_dyn1)))) ) );
             // Only the first flip of a card is recorded, so revisiting a flipped card does not
             // count twice.
             if ( ! (card.flipped) ) {
@@ -198,13 +198,13 @@ namespace ngui {
                 // flipped.
                 if (this._g3.checkFlippedAllCards()) {
                     global::model.component.locale.PreloadLocaleComponent preloadLocale = null;
-                    if (( global::Locale.m_preload == null )) {
+                    if (( global::ngui.Locale.m_preload == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), ((object) (null) ), typeof(global::model.component.locale.PreloadLocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent component = ((global::model.component.locale.PreloadLocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_preload = component;
+                                global::ngui.Locale.m_preload = component;
                                 break;
                             }
                             
@@ -212,7 +212,7 @@ namespace ngui {
                         
                     }
                     
-                    preloadLocale = global::Locale.m_preload;
+                    preloadLocale = global::ngui.Locale.m_preload;
                     this._g3.m_acceptButton.setLabel(preloadLocale.button_continue, default(global::haxe.lang.Null<string>));
                 }
                 
@@ -343,13 +343,13 @@ namespace ngui {
             // the key is absent.
             int maxLength = configuration.getInt("REDEEM_MAX_LENGTH", new global::haxe.lang.Null<int>(16, true));
             global::model.component.locale.LocaleComponent locale = null;
-            if (( global::Locale.m_template == null )) {
+            if (( global::ngui.Locale.m_template == null )) {
                 global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                 switch (lookup.index) {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                        global::Locale.m_template = component;
+                        global::ngui.Locale.m_template = component;
                         break;
                     }
                     
@@ -357,15 +357,15 @@ namespace ngui {
                 
             }
             
-            locale = global::Locale.m_template;
+            locale = global::ngui.Locale.m_template;
             global::model.component.locale.PreloadLocaleComponent preloadLocale = null;
-            if (( global::Locale.m_preload == null )) {
+            if (( global::ngui.Locale.m_preload == null )) {
                 global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), ((object) (null) ), typeof(global::model.component.locale.PreloadLocaleComponent));
                 switch (lookup.index) {
                     case 1:
                     {
                         global::model.component.locale.PreloadLocaleComponent component = ((global::model.component.locale.PreloadLocaleComponent) (lookup.@params[0]) );
-                        global::Locale.m_preload = component;
+                        global::ngui.Locale.m_preload = component;
                         break;
                     }
                     
@@ -373,7 +373,7 @@ namespace ngui {
                 
             }
             
-            preloadLocale = global::Locale.m_preload;
+            preloadLocale = global::ngui.Locale.m_preload;
             global::ngui.RedeemCodeHelper_showRedeemCodePopup_50__Fun confirmFun;
             // These no-argument callbacks capture nothing, so one shared instance is cached in
             // __hx_current and reused across popups.
@@ -397,13 +397,13 @@ namespace ngui {
             
             global::haxe.lang.Function onClose = closeFun;
             global::model.component.locale.LocaleComponent entryLocale = null;
-            if (( global::Locale.m_template == null )) {
+            if (( global::ngui.Locale.m_template == null )) {
                 global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                 switch (lookup.index) {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                        global::Locale.m_template = component;
+                        global::ngui.Locale.m_template = component;
                         break;
                     }
                     
@@ -411,12 +411,12 @@ namespace ngui {
                 
             }
             
-            entryLocale = global::Locale.m_template;
+            entryLocale = global::ngui.Locale.m_template;
             global::haxe.lang.Function onRedeemFun = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "onRedeem", (1580925403))) );
             global::haxe.lang.Function onChangeFun = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "onChange", (387942383))) );
             // The text entry starts empty, so m_isCodeValid stays false until onChange runs with
             // valid input.
-            global::ngui.NotificationUIType uiType = global::ngui.NotificationUIType.TextEntry(((int) (maxLength) ), entryLocale.settings_redeem_enter, global::TextFieldType.Default, ((global::haxe.lang.Function) (onRedeemFun) ), ((global::haxe.lang.Function) (onChangeFun) ), "");
+            global::ngui.NotificationUIType uiType = global::ngui.NotificationUIType.TextEntry(((int) (maxLength) ), entryLocale.settings_redeem_enter, global::ngui.TextFieldType.Default, ((global::haxe.lang.Function) (onRedeemFun) ), ((global::haxe.lang.Function) (onChangeFun) ), "");
             // The popup title and button label are passed as locale ids, the body message as 0.
             global::ngui.Notification notification = new global::ngui.Notification(((int) (locale.redeem_title) ), ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), 0, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), ((int) (preloadLocale.button_continue) ), ((global::haxe.lang.Function) (onConfirm) ), new global::haxe.lang.Null<int>(0, true), ((global::haxe.lang.Function) (default(global::haxe.lang.Function)) ), ((global::haxe.lang.Function) (onClose) ), ((global::ngui.NotificationUIType) (uiType) ));
             global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", (1748066140))) );
@@ -500,13 +500,13 @@ namespace ngui {
                 case 0:
                 {
                     global::model.component.locale.LocaleComponent titleLocale = null;
-                    if (( global::Locale.m_template == null )) {
+                    if (( global::ngui.Locale.m_template == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_template = component;
+                                global::ngui.Locale.m_template = component;
                                 break;
                             }
                             
@@ -514,16 +514,16 @@ namespace ngui {
                         
                     }
                     
-                    titleLocale = global::Locale.m_template;
+                    titleLocale = global::ngui.Locale.m_template;
                     title = titleLocale.redeem_success_title;
                     global::model.component.locale.LocaleComponent messageLocale = null;
-                    if (( global::Locale.m_template == null )) {
+                    if (( global::ngui.Locale.m_template == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_template = component;
+                                global::ngui.Locale.m_template = component;
                                 break;
                             }
                             
@@ -531,7 +531,7 @@ namespace ngui {
                         
                     }
                     
-                    messageLocale = global::Locale.m_template;
+                    messageLocale = global::ngui.Locale.m_template;
                     message = messageLocale.redeem_success_message;
                     break;
                 }
@@ -543,13 +543,13 @@ namespace ngui {
                     // passed as the single message parameter.
                     global::model.system.RequirementCheck requirement = ((global::model.system.RequirementCheck) (status.@params[0]) );
                     global::model.component.locale.PreloadLocaleComponent titleLocale = null;
-                    if (( global::Locale.m_preload == null )) {
+                    if (( global::ngui.Locale.m_preload == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), ((object) (null) ), typeof(global::model.component.locale.PreloadLocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent component = ((global::model.component.locale.PreloadLocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_preload = component;
+                                global::ngui.Locale.m_preload = component;
                                 break;
                             }
                             
@@ -557,16 +557,16 @@ namespace ngui {
                         
                     }
                     
-                    titleLocale = global::Locale.m_preload;
+                    titleLocale = global::ngui.Locale.m_preload;
                     title = titleLocale.error_title;
                     global::model.component.locale.LocaleComponent messageLocale = null;
-                    if (( global::Locale.m_template == null )) {
+                    if (( global::ngui.Locale.m_template == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_template = component;
+                                global::ngui.Locale.m_template = component;
                                 break;
                             }
                             
@@ -574,9 +574,9 @@ namespace ngui {
                         
                     }
                     
-                    messageLocale = global::Locale.m_template;
+                    messageLocale = global::ngui.Locale.m_template;
                     message = messageLocale.redeem_error_req_fail_message;
-                    messageParams.push(((global::utils.StringParams) (global::utils.StringParams.String(global::Locale.translateRequirement(requirement))) ));
+                    messageParams.push(((global::utils.StringParams) (global::utils.StringParams.String(global::ngui.Locale.translateRequirement(requirement))) ));
                     break;
                 }
                 
@@ -584,13 +584,13 @@ namespace ngui {
                 case 2:
                 {
                     global::model.component.locale.PreloadLocaleComponent titleLocale = null;
-                    if (( global::Locale.m_preload == null )) {
+                    if (( global::ngui.Locale.m_preload == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), ((object) (null) ), typeof(global::model.component.locale.PreloadLocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent component = ((global::model.component.locale.PreloadLocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_preload = component;
+                                global::ngui.Locale.m_preload = component;
                                 break;
                             }
                             
@@ -598,16 +598,16 @@ namespace ngui {
                         
                     }
                     
-                    titleLocale = global::Locale.m_preload;
+                    titleLocale = global::ngui.Locale.m_preload;
                     title = titleLocale.error_title;
                     global::model.component.locale.LocaleComponent messageLocale = null;
-                    if (( global::Locale.m_template == null )) {
+                    if (( global::ngui.Locale.m_template == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_template = component;
+                                global::ngui.Locale.m_template = component;
                                 break;
                             }
                             
@@ -615,7 +615,7 @@ namespace ngui {
                         
                     }
                     
-                    messageLocale = global::Locale.m_template;
+                    messageLocale = global::ngui.Locale.m_template;
                     message = messageLocale.redeem_error_invalid_message;
                     break;
                 }
@@ -624,13 +624,13 @@ namespace ngui {
                 case 3:
                 {
                     global::model.component.locale.PreloadLocaleComponent titleLocale = null;
-                    if (( global::Locale.m_preload == null )) {
+                    if (( global::ngui.Locale.m_preload == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), ((object) (null) ), typeof(global::model.component.locale.PreloadLocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent component = ((global::model.component.locale.PreloadLocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_preload = component;
+                                global::ngui.Locale.m_preload = component;
                                 break;
                             }
                             
@@ -638,16 +638,16 @@ namespace ngui {
                         
                     }
                     
-                    titleLocale = global::Locale.m_preload;
+                    titleLocale = global::ngui.Locale.m_preload;
                     title = titleLocale.error_title;
                     global::model.component.locale.LocaleComponent messageLocale = null;
-                    if (( global::Locale.m_template == null )) {
+                    if (( global::ngui.Locale.m_template == null )) {
                         global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((object) (null) ), typeof(global::model.component.locale.LocaleComponent));
                         switch (lookup.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
-                                global::Locale.m_template = component;
+                                global::ngui.Locale.m_template = component;
                                 break;
                             }
                             
@@ -655,7 +655,7 @@ namespace ngui {
                         
                     }
                     
-                    messageLocale = global::Locale.m_template;
+                    messageLocale = global::ngui.Locale.m_template;
                     message = messageLocale.redeem_error_redeemed_message;
                     break;
                 }
@@ -663,13 +663,13 @@ namespace ngui {
             }
             
             global::model.component.locale.PreloadLocaleComponent buttonLocale = null;
-            if (( global::Locale.m_preload == null )) {
+            if (( global::ngui.Locale.m_preload == null )) {
                 global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("preload_locale") ), ((object) (null) ), typeof(global::model.component.locale.PreloadLocaleComponent));
                 switch (lookup.index) {
                     case 1:
                     {
                         global::model.component.locale.PreloadLocaleComponent component = ((global::model.component.locale.PreloadLocaleComponent) (lookup.@params[0]) );
-                        global::Locale.m_preload = component;
+                        global::ngui.Locale.m_preload = component;
                         break;
                     }
                     
@@ -677,7 +677,7 @@ namespace ngui {
                 
             }
             
-            buttonLocale = global::Locale.m_preload;
+            buttonLocale = global::ngui.Locale.m_preload;
             // Confirming closes every popup only on success, so on error the entry popup stays
             // open for another try.
             global::haxe.lang.Function onConfirm = ((global::haxe.lang.Function) (new global::ngui.RedeemCodeHelper_showRedeemConfirmationNotif_110__Fun(((global::model.service.promotion.CodeRedemptionStatus) (status) ))) );

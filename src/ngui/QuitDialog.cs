@@ -103,7 +103,7 @@ namespace ngui
                 }
             }
             #line default
-            this.m_resumeButton.setLabel(global::Locale.m_preload.button_resume, null);
+            this.m_resumeButton.setLabel(global::ngui.Locale.m_preload.button_resume, null);
             this.m_endGameButton = new ngui.Button(this.gameObject, "btnEnd", new haxe.lang.Closure(this, "onEndGame", 2116969998), null);
             // This repeats the lazy load so the end button label does not depend on the branch
             // above having succeeded.
@@ -116,7 +116,7 @@ namespace ngui
                 }
             }
             #line default
-            this.m_endGameButton.setLabel(global::Locale.m_preload.button_end, null);
+            this.m_endGameButton.setLabel(global::ngui.Locale.m_preload.button_end, null);
             // The translation key is an int taken from the locale template. The pause variant uses
             // the pause text, and the other variant uses the end-mission text.
             int text = 0;
@@ -131,7 +131,7 @@ namespace ngui
                     }
                 }
                 #line default
-                text = global::Locale.m_template.hud_pause_mission;
+                text = global::ngui.Locale.m_template.hud_pause_mission;
             }
             else
             {
@@ -144,7 +144,7 @@ namespace ngui
                     }
                 }
                 #line default
-                text = global::Locale.m_template.hud_end_mission;
+                text = global::ngui.Locale.m_template.hud_end_mission;
             }
             #line default
             #line default

@@ -298,7 +298,7 @@ namespace ngui {
 											// This runs after m_researchButtonsByLevel is filled,
 											// because the tab is passed as the list's generator
 											// parent.
-											global::UIUtils.setupGeneratorList(this._g.gameObject, "upgradesGroup", "list_upgradeSkill", ((global::ngui.IGeneratorParent) (this._g) ), global::UIListMovement.Horizontal);
+											global::UIUtils.setupGeneratorList(this._g.gameObject, "upgradesGroup", "list_upgradeSkill", ((global::ngui.IGeneratorParent) (this._g) ), global::ngui.UIListMovement.Horizontal);
 											#line 155 "src/ngui/ResearchTab.hx"
 											global::ngui._ResearchTab.SkillResearchButton firstResearchButton = default(global::ngui._ResearchTab.SkillResearchButton);
 											// Order of preference: research in progress, then

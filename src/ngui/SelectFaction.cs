@@ -181,7 +181,7 @@ namespace ngui {
 				// Loads the locale template once and caches it in Locale.m_template. On an error
 				// result the message is dropped and nothing is cached, so the lookup runs again at
 				// the next access.
-				if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 					#line 19 "model/component/locale/LocaleComponent.hx"
 					global::model.Result _g2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					#line 20 "model/component/locale/LocaleComponent.hx"
@@ -199,7 +199,7 @@ namespace ngui {
 							#line 22 "model/component/locale/LocaleComponent.hx"
 							object success = ((object) (((model.component.locale.LocaleComponent) (_g2.@params[0]) )) );
 							#line 23 "model/component/locale/LocaleComponent.hx"
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (success) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success) );
 							break;
 						}
 
@@ -208,7 +208,7 @@ namespace ngui {
 				}
 
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				__temp_stmt1124 = global::Locale.m_template;
+				__temp_stmt1124 = global::ngui.Locale.m_template;
 				#line 70 "src/ngui/SelectFaction.hx"
 				// Locale fields hold integer ids, and LocaleUtils.translate turns each id into
 				// display text.
@@ -222,7 +222,7 @@ namespace ngui {
 				#line 18 "model/component/locale/LocaleComponent.hx"
 				model.component.locale.LocaleComponent __temp_stmt1126 = default(model.component.locale.LocaleComponent);
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 					#line 19 "model/component/locale/LocaleComponent.hx"
 					global::model.Result _g3 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					#line 20 "model/component/locale/LocaleComponent.hx"
@@ -240,7 +240,7 @@ namespace ngui {
 							#line 22 "model/component/locale/LocaleComponent.hx"
 							object success1 = ((object) (((model.component.locale.LocaleComponent) (_g3.@params[0]) )) );
 							#line 23 "model/component/locale/LocaleComponent.hx"
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (success1) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success1) );
 							break;
 						}
 
@@ -249,7 +249,7 @@ namespace ngui {
 				}
 
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				__temp_stmt1126 = global::Locale.m_template;
+				__temp_stmt1126 = global::ngui.Locale.m_template;
 				#line 74 "src/ngui/SelectFaction.hx"
 				description1 = __temp_stmt1126.select_faction_infected_description;
 				#line 75 "src/ngui/SelectFaction.hx"
@@ -265,7 +265,7 @@ namespace ngui {
 				#line 18 "model/component/locale/LocaleComponent.hx"
 				model.component.locale.LocaleComponent __temp_stmt1128 = default(model.component.locale.LocaleComponent);
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 					#line 19 "model/component/locale/LocaleComponent.hx"
 					global::model.Result _g4 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					#line 20 "model/component/locale/LocaleComponent.hx"
@@ -283,7 +283,7 @@ namespace ngui {
 							#line 22 "model/component/locale/LocaleComponent.hx"
 							object success2 = ((object) (((model.component.locale.LocaleComponent) (_g4.@params[0]) )) );
 							#line 23 "model/component/locale/LocaleComponent.hx"
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (success2) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success2) );
 							break;
 						}
 
@@ -292,7 +292,7 @@ namespace ngui {
 				}
 
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				__temp_stmt1128 = global::Locale.m_template;
+				__temp_stmt1128 = global::ngui.Locale.m_template;
 				#line 78 "src/ngui/SelectFaction.hx"
 				_this2.setLabel(__temp_stmt1128.select_faction_survivor_button, default(global::haxe.root.Array<object>));
 				#line 81 "src/ngui/SelectFaction.hx"
@@ -310,7 +310,7 @@ namespace ngui {
 				#line 18 "model/component/locale/LocaleComponent.hx"
 				model.component.locale.LocaleComponent __temp_stmt1130 = default(model.component.locale.LocaleComponent);
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 					#line 19 "model/component/locale/LocaleComponent.hx"
 					global::model.Result _g5 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					#line 20 "model/component/locale/LocaleComponent.hx"
@@ -328,7 +328,7 @@ namespace ngui {
 							#line 22 "model/component/locale/LocaleComponent.hx"
 							object success3 = ((object) (((model.component.locale.LocaleComponent) (_g5.@params[0]) )) );
 							#line 23 "model/component/locale/LocaleComponent.hx"
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (success3) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success3) );
 							break;
 						}
 
@@ -337,7 +337,7 @@ namespace ngui {
 				}
 
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				__temp_stmt1130 = global::Locale.m_template;
+				__temp_stmt1130 = global::ngui.Locale.m_template;
 				#line 84 "src/ngui/SelectFaction.hx"
 				_this4.setLabel(__temp_stmt1130.select_faction_infected_button, default(global::haxe.root.Array<object>));
 				#line 87 "src/ngui/SelectFaction.hx"
@@ -350,7 +350,7 @@ namespace ngui {
 				#line 18 "model/component/locale/LocaleComponent.hx"
 				model.component.locale.LocaleComponent __temp_stmt1132 = default(model.component.locale.LocaleComponent);
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 					#line 19 "model/component/locale/LocaleComponent.hx"
 					global::model.Result _g6 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					#line 20 "model/component/locale/LocaleComponent.hx"
@@ -368,7 +368,7 @@ namespace ngui {
 							#line 22 "model/component/locale/LocaleComponent.hx"
 							object success4 = ((object) (((model.component.locale.LocaleComponent) (_g6.@params[0]) )) );
 							#line 23 "model/component/locale/LocaleComponent.hx"
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (success4) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success4) );
 							break;
 						}
 
@@ -377,7 +377,7 @@ namespace ngui {
 				}
 
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				__temp_stmt1132 = global::Locale.m_template;
+				__temp_stmt1132 = global::ngui.Locale.m_template;
 				#line 89 "src/ngui/SelectFaction.hx"
 				choose = __temp_stmt1132.select_faction_choose;
 				#line 90 "src/ngui/SelectFaction.hx"
@@ -391,7 +391,7 @@ namespace ngui {
 				#line 18 "model/component/locale/LocaleComponent.hx"
 				model.component.locale.LocaleComponent __temp_stmt1134 = default(model.component.locale.LocaleComponent);
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 					#line 19 "model/component/locale/LocaleComponent.hx"
 					global::model.Result _g7 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					#line 20 "model/component/locale/LocaleComponent.hx"
@@ -409,7 +409,7 @@ namespace ngui {
 							#line 22 "model/component/locale/LocaleComponent.hx"
 							object success5 = ((object) (((model.component.locale.LocaleComponent) (_g7.@params[0]) )) );
 							#line 23 "model/component/locale/LocaleComponent.hx"
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (success5) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success5) );
 							break;
 						}
 
@@ -418,7 +418,7 @@ namespace ngui {
 				}
 
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				__temp_stmt1134 = global::Locale.m_template;
+				__temp_stmt1134 = global::ngui.Locale.m_template;
 				#line 93 "src/ngui/SelectFaction.hx"
 				account = __temp_stmt1134.select_faction_account;
 				#line 94 "src/ngui/SelectFaction.hx"
@@ -436,7 +436,7 @@ namespace ngui {
 				#line 18 "model/component/locale/LocaleComponent.hx"
 				model.component.locale.LocaleComponent __temp_stmt1136 = default(model.component.locale.LocaleComponent);
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 					#line 19 "model/component/locale/LocaleComponent.hx"
 					global::model.Result _g8 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					#line 20 "model/component/locale/LocaleComponent.hx"
@@ -454,7 +454,7 @@ namespace ngui {
 							#line 22 "model/component/locale/LocaleComponent.hx"
 							object success6 = ((object) (((model.component.locale.LocaleComponent) (_g8.@params[0]) )) );
 							#line 23 "model/component/locale/LocaleComponent.hx"
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (success6) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success6) );
 							break;
 						}
 
@@ -463,7 +463,7 @@ namespace ngui {
 				}
 
 				#line 18 "model/component/locale/LocaleComponent.hx"
-				__temp_stmt1136 = global::Locale.m_template;
+				__temp_stmt1136 = global::ngui.Locale.m_template;
 				#line 98 "src/ngui/SelectFaction.hx"
 				_this8.setLabel(__temp_stmt1136.select_faction_login, default(global::haxe.root.Array<object>));
 				#line 99 "src/ngui/SelectFaction.hx"
@@ -480,7 +480,7 @@ namespace ngui {
 				#line 35 "model/component/locale/PreloadLocaleComponent.hx"
 				model.component.locale.PreloadLocaleComponent __temp_stmt1138 = default(model.component.locale.PreloadLocaleComponent);
 				#line 35 "model/component/locale/PreloadLocaleComponent.hx"
-				if (object.ReferenceEquals(global::Locale.m_preload, default(model.component.locale.PreloadLocaleComponent))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_preload, default(model.component.locale.PreloadLocaleComponent))) {
 					#line 36 "model/component/locale/PreloadLocaleComponent.hx"
 					global::model.Result _g9 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(string), typeof(global::model.component.locale.PreloadLocaleComponent));
 					#line 37 "model/component/locale/PreloadLocaleComponent.hx"
@@ -498,7 +498,7 @@ namespace ngui {
 							#line 39 "model/component/locale/PreloadLocaleComponent.hx"
 							object success7 = ((object) (((model.component.locale.PreloadLocaleComponent) (_g9.@params[0]) )) );
 							#line 40 "model/component/locale/PreloadLocaleComponent.hx"
-							global::Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (success7) );
+							global::ngui.Locale.m_preload = ((model.component.locale.PreloadLocaleComponent) (success7) );
 							break;
 						}
 
@@ -507,7 +507,7 @@ namespace ngui {
 				}
 
 				#line 35 "model/component/locale/PreloadLocaleComponent.hx"
-				__temp_stmt1138 = global::Locale.m_preload;
+				__temp_stmt1138 = global::ngui.Locale.m_preload;
 				#line 103 "src/ngui/SelectFaction.hx"
 				_this10.setLabel(__temp_stmt1138.button_cancel, default(global::haxe.root.Array<object>));
 				#line 104 "src/ngui/SelectFaction.hx"
@@ -665,7 +665,7 @@ namespace ngui {
 					#line 18 "model/component/locale/LocaleComponent.hx"
 					model.component.locale.LocaleComponent __temp_stmt1140 = default(model.component.locale.LocaleComponent);
 					#line 18 "model/component/locale/LocaleComponent.hx"
-					if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+					if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 						#line 19 "model/component/locale/LocaleComponent.hx"
 						global::model.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 						#line 20 "model/component/locale/LocaleComponent.hx"
@@ -683,7 +683,7 @@ namespace ngui {
 								#line 22 "model/component/locale/LocaleComponent.hx"
 								object success = ((object) (((model.component.locale.LocaleComponent) (_g1.@params[0]) )) );
 								#line 23 "model/component/locale/LocaleComponent.hx"
-								global::Locale.m_template = ((model.component.locale.LocaleComponent) (success) );
+								global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success) );
 								break;
 							}
 
@@ -692,7 +692,7 @@ namespace ngui {
 					}
 
 					#line 18 "model/component/locale/LocaleComponent.hx"
-					__temp_stmt1140 = global::Locale.m_template;
+					__temp_stmt1140 = global::ngui.Locale.m_template;
 					#line 180 "src/ngui/SelectFaction.hx"
 					usernameTemplate = __temp_stmt1140.select_faction_username;
 					#line 181 "src/ngui/SelectFaction.hx"
@@ -712,7 +712,7 @@ namespace ngui {
 						#line 18 "model/component/locale/LocaleComponent.hx"
 						model.component.locale.LocaleComponent __temp_stmt1142 = default(model.component.locale.LocaleComponent);
 						#line 18 "model/component/locale/LocaleComponent.hx"
-						if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+						if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 							#line 19 "model/component/locale/LocaleComponent.hx"
 							global::model.Result _g2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							#line 20 "model/component/locale/LocaleComponent.hx"
@@ -730,7 +730,7 @@ namespace ngui {
 									#line 22 "model/component/locale/LocaleComponent.hx"
 									object success1 = ((object) (((model.component.locale.LocaleComponent) (_g2.@params[0]) )) );
 									#line 23 "model/component/locale/LocaleComponent.hx"
-									global::Locale.m_template = ((model.component.locale.LocaleComponent) (success1) );
+									global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success1) );
 									break;
 								}
 
@@ -739,7 +739,7 @@ namespace ngui {
 						}
 
 						#line 18 "model/component/locale/LocaleComponent.hx"
-						__temp_stmt1142 = global::Locale.m_template;
+						__temp_stmt1142 = global::ngui.Locale.m_template;
 						#line 186 "src/ngui/SelectFaction.hx"
 						guildNameTemplate = __temp_stmt1142.select_faction_guildname_none;
 						#line 187 "src/ngui/SelectFaction.hx"
@@ -753,7 +753,7 @@ namespace ngui {
 						#line 18 "model/component/locale/LocaleComponent.hx"
 						model.component.locale.LocaleComponent __temp_stmt1144 = default(model.component.locale.LocaleComponent);
 						#line 18 "model/component/locale/LocaleComponent.hx"
-						if (object.ReferenceEquals(global::Locale.m_template, default(model.component.locale.LocaleComponent))) {
+						if (object.ReferenceEquals(global::ngui.Locale.m_template, default(model.component.locale.LocaleComponent))) {
 							#line 19 "model/component/locale/LocaleComponent.hx"
 							global::model.Result _g3 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							#line 20 "model/component/locale/LocaleComponent.hx"
@@ -771,7 +771,7 @@ namespace ngui {
 									#line 22 "model/component/locale/LocaleComponent.hx"
 									object success2 = ((object) (((model.component.locale.LocaleComponent) (_g3.@params[0]) )) );
 									#line 23 "model/component/locale/LocaleComponent.hx"
-									global::Locale.m_template = ((model.component.locale.LocaleComponent) (success2) );
+									global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (success2) );
 									break;
 								}
 
@@ -780,7 +780,7 @@ namespace ngui {
 						}
 
 						#line 18 "model/component/locale/LocaleComponent.hx"
-						__temp_stmt1144 = global::Locale.m_template;
+						__temp_stmt1144 = global::ngui.Locale.m_template;
 						#line 191 "src/ngui/SelectFaction.hx"
 						guildNameTemplate1 = __temp_stmt1144.select_faction_guildname;
 						#line 192 "src/ngui/SelectFaction.hx"

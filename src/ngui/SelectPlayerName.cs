@@ -91,7 +91,7 @@ namespace ngui
 			global::model.component.locale.LocaleComponent _g;
 			// Lazily caches the locale template. When the lookup returns result index 0, the cache
 			// stays null and the field read after the switch would dereference null.
-			if (global::model.component.locale.Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result _g1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (_g1.index)
@@ -109,7 +109,7 @@ namespace ngui
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent template = ((global::model.component.locale.LocaleComponent) (((object[]) (_g1.@params) )[0]) );
-						global::model.component.locale.Locale.m_template = template;
+						global::ngui.Locale.m_template = template;
 					}
 					
 					break;
@@ -126,12 +126,12 @@ namespace ngui
 				
 			}
 			
-			_g = global::model.component.locale.Locale.m_template;
+			_g = global::ngui.Locale.m_template;
 			label = _g.select_playername_title;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "fieldTitle", typeof(global::UILabel)))).text = global::utils.LocaleUtils.translate(label, default(global::haxe.lang.Null<int >));
 			int label1 = 0;
 			global::model.component.locale.LocaleComponent _g2;
-			if (global::model.component.locale.Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result _g11 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (_g11.index)
@@ -148,7 +148,7 @@ namespace ngui
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent template1 = ((global::model.component.locale.LocaleComponent) (((object[]) (_g11.@params) )[0]) );
-						global::model.component.locale.Locale.m_template = template1;
+						global::ngui.Locale.m_template = template1;
 					}
 					
 					break;
@@ -165,14 +165,14 @@ namespace ngui
 				
 			}
 			
-			_g2 = global::model.component.locale.Locale.m_template;
+			_g2 = global::ngui.Locale.m_template;
 			label1 = _g2.select_playername_description;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "fieldCreateUsername", typeof(global::UILabel)))).text = global::utils.LocaleUtils.translate(label1, default(global::haxe.lang.Null<int >));
 			// The child object "textEntryUsername" must exist in the prefab, or Find returns null
 			// and the cast to gameObject throws.
 			global::UnityEngine.GameObject textEntryUsername = ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.gameObject.transform.Find("textEntryUsername")) )).gameObject );
 			global::model.component.locale.LocaleComponent _g3;
-			if (global::model.component.locale.Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result _g12 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (_g12.index)
@@ -189,7 +189,7 @@ namespace ngui
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent template2 = ((global::model.component.locale.LocaleComponent) (((object[]) (_g12.@params) )[0]) );
-						global::model.component.locale.Locale.m_template = template2;
+						global::ngui.Locale.m_template = template2;
 					}
 					
 					break;
@@ -206,7 +206,7 @@ namespace ngui
 				
 			}
 			
-			_g3 = global::model.component.locale.Locale.m_template;
+			_g3 = global::ngui.Locale.m_template;
 			// The maximum name length is enforced by the text field. The minimum length is checked
 			// only in onSubmit.
 			this.m_playernameEntry = new global::ngui.TextField(textEntryUsername, global::model.system.PlayerSystem.PLAYER_NAME_MAX_LENGTH, _g3.select_playername_playername_default, default(global::haxe.lang.Null<global::ngui.TextFieldType>), default(global::ngui.UI));
@@ -218,7 +218,7 @@ namespace ngui
 			global::model.component.locale.PreloadLocaleComponent _g4;
 			// Button labels come from the preload locale, which is cached separately from the main
 			// template and filled the same lazy way.
-			if (global::model.component.locale.Locale.m_preload == null)
+			if (global::ngui.Locale.m_preload == null)
 			{
 				global::model.Result _g13 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				switch (_g13.index)
@@ -235,7 +235,7 @@ namespace ngui
 					case 1:
 					{
 						global::model.component.locale.PreloadLocaleComponent template3 = ((global::model.component.locale.PreloadLocaleComponent) (((object[]) (_g13.@params) )[0]) );
-						global::model.component.locale.Locale.m_preload = template3;
+						global::ngui.Locale.m_preload = template3;
 					}
 					
 					break;
@@ -252,10 +252,10 @@ namespace ngui
 				
 			}
 			
-			_g4 = global::model.component.locale.Locale.m_preload;
+			_g4 = global::ngui.Locale.m_preload;
 			this.m_submitButton.setLabel(_g4.button_submit, default(global::haxe.lang.Null<int >));
 			global::model.component.locale.PreloadLocaleComponent _g5;
-			if (global::model.component.locale.Locale.m_preload == null)
+			if (global::ngui.Locale.m_preload == null)
 			{
 				global::model.Result _g14 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				switch (_g14.index)
@@ -272,7 +272,7 @@ namespace ngui
 					case 1:
 					{
 						global::model.component.locale.PreloadLocaleComponent template4 = ((global::model.component.locale.PreloadLocaleComponent) (((object[]) (_g14.@params) )[0]) );
-						global::model.component.locale.Locale.m_preload = template4;
+						global::ngui.Locale.m_preload = template4;
 					}
 					
 					break;
@@ -289,7 +289,7 @@ namespace ngui
 				
 			}
 			
-			_g5 = global::model.component.locale.Locale.m_preload;
+			_g5 = global::ngui.Locale.m_preload;
 			this.m_cancelButton.setLabel(_g5.button_cancel, default(global::haxe.lang.Null<int >));
 			global::sound.SoundManager _g6;
 			if (global::sound.SoundManager.m_instance == null)
@@ -318,7 +318,7 @@ namespace ngui
 			if (this.m_playernameEntry.getText().Length < global::model.system.PlayerSystem.PLAYER_NAME_MIN_LENGTH)
 			{
 				global::model.component.locale.LocaleComponent _g;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result _g1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (_g1.index)
@@ -335,7 +335,7 @@ namespace ngui
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent template = ((global::model.component.locale.LocaleComponent) (((object[]) (_g1.@params) )[0]) );
-							global::model.component.locale.Locale.m_template = template;
+							global::ngui.Locale.m_template = template;
 						}
 						
 						break;
@@ -352,23 +352,23 @@ namespace ngui
 					
 				}
 				
-				_g = global::model.component.locale.Locale.m_template;
+				_g = global::ngui.Locale.m_template;
 				// The popup's result goes to ErrorGameMode.onResult, which is the same handler the
 				// faction screen uses on return.
 				global::haxe.lang.Function cb = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-				global::PopupManager _g2;
-				if (global::PopupManager.s_instance == null)
+				global::ngui.PopupManager _g2;
+				if (global::ngui.PopupManager.s_instance == null)
 				{
-					global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				_g2 = global::PopupManager.s_instance;
+				_g2 = global::ngui.PopupManager.s_instance;
 				_g2.show<object>(new global::ngui.LoginError(_g.select_playername_error, default(global::haxe.lang.Function)), new global::haxe.lang.Null<bool>(true, true), cb);
 			}
 			else
 			{
 				global::model.service.tracking.UserNameTracker track = new global::model.service.tracking.UserNameTracker(this.m_playernameEntry.getText());
-				track.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double >), default(global::model.service.ServiceConnection), default(global::model.entity.Entity));
+				track.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double >), default(string), default(string));
 				this.m_doneCallback.__hx_invoke2_o(((double) (default(double)) ), this.m_playernameEntry.getText(), ((double) (default(double)) ), this.m_faction);
 			}
 			
@@ -388,13 +388,13 @@ namespace ngui
 			// comes back through the same done handler.
 			global::ngui.SelectFaction selectFaction = new global::ngui.SelectFaction(this.m_doneCallback, this.m_loginCallback, this.m_cancelCallback, this.m_players);
 			global::haxe.lang.Function onDestroy = new global::ngui.SelectPlayerName_onCancel_98__Fun(_gthis);
-			global::PopupManager _g;
-			if (global::PopupManager.s_instance == null)
+			global::ngui.PopupManager _g;
+			if (global::ngui.PopupManager.s_instance == null)
 			{
-				global::PopupManager.s_instance = new global::PopupManager();
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			_g = global::PopupManager.s_instance;
+			_g = global::ngui.PopupManager.s_instance;
 			_g.showModal<global::ngui.SelectFaction>(selectFaction, default(global::haxe.lang.Null<bool>), onDestroy);
 			return global::model.Nothing.Success;
 		}

@@ -105,15 +105,15 @@ namespace ngui
 			// Hides sibling tabs for as long as the popup lives. onDestroy undoes this with
 			// showTab(true).
 			this.showTab(false);
-			global::ui.Button this1 = new global::ui.Button(this.gameObject, "btnClose", new global::haxe.lang.Closure(this, "onClose", 1587590681), default(global::ui.ButtonToggleType));
-			global::ui.Button this2 = this1;
-			this.m_closeButton = ((global::ui.Button) (this2) );
+			global::ngui.Button this1 = new global::ngui.Button(this.gameObject, "btnClose", new global::haxe.lang.Closure(this, "onClose", 1587590681), default(global::ngui.ButtonToggleType));
+			global::ngui.Button this2 = this1;
+			this.m_closeButton = ((global::ngui.Button) (this2) );
 			this.m_mainGroup = ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.gameObject.transform.Find("mainGroup")) ).gameObject) );
 			int caption = default(int);
 			// Lazy locale lookup. The singleton "locale" component is cached in Locale.m_template
 			// the first time it is found, so later lookups skip the entity query. On the error
 			// branch the message is read and dropped, and the cache stays null.
-			global::model.component.locale.LocaleComponent template = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template = global::ngui.Locale.m_template;
 			if (( ( template == null ) )){
 				global::model.Result tmp = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp.index){
@@ -131,7 +131,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param01;
 						__tmp__param01 = ((global::model.component.locale.LocaleComponent) (tmp.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param01) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param01) );
 						break;
 					}
 					
@@ -142,10 +142,10 @@ namespace ngui
 			
 			// Captions are integer string ids, and LocaleUtils.translate turns them into display
 			// text.
-			caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_main;
+			caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_main;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption) ), default(global::haxe.lang.Null<float>));
 			int caption1 = default(int);
-			global::model.component.locale.LocaleComponent template1 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template1 = global::ngui.Locale.m_template;
 			if (( ( template1 == null ) )){
 				global::model.Result tmp1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp1.index){
@@ -163,7 +163,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param3;
 						__tmp__param3 = ((global::model.component.locale.LocaleComponent) (tmp1.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param3) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param3) );
 						break;
 					}
 					
@@ -172,10 +172,10 @@ namespace ngui
 				
 			}
 			
-			caption1 = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_audio;
+			caption1 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_audio;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "audioField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption1) ), default(global::haxe.lang.Null<float>));
 			int caption2 = default(int);
-			global::model.component.locale.LocaleComponent template2 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template2 = global::ngui.Locale.m_template;
 			if (( ( template2 == null ) )){
 				global::model.Result tmp2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp2.index){
@@ -193,7 +193,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param5;
 						__tmp__param5 = ((global::model.component.locale.LocaleComponent) (tmp2.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
 						break;
 					}
 					
@@ -202,10 +202,10 @@ namespace ngui
 				
 			}
 			
-			caption2 = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_account;
+			caption2 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_account;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "accountTitleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption2) ), default(global::haxe.lang.Null<float>));
 			int caption3 = default(int);
-			global::model.component.locale.LocaleComponent template3 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template3 = global::ngui.Locale.m_template;
 			if (( ( template3 == null ) )){
 				global::model.Result tmp3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp3.index){
@@ -223,7 +223,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param7;
 						__tmp__param7 = ((global::model.component.locale.LocaleComponent) (tmp3.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param7) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param7) );
 						break;
 					}
 					
@@ -232,10 +232,10 @@ namespace ngui
 				
 			}
 			
-			caption3 = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_language;
+			caption3 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_language;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "languageField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption3) ), default(global::haxe.lang.Null<float>));
 			int caption4 = default(int);
-			global::model.component.locale.LocaleComponent template4 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template4 = global::ngui.Locale.m_template;
 			if (( ( template4 == null ) )){
 				global::model.Result tmp4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp4.index){
@@ -253,7 +253,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param9;
 						__tmp__param9 = ((global::model.component.locale.LocaleComponent) (tmp4.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param9) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param9) );
 						break;
 					}
 					
@@ -262,13 +262,13 @@ namespace ngui
 				
 			}
 			
-			caption4 = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_power_save_mode;
+			caption4 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_power_save_mode;
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "powerSaveField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption4) ), default(global::haxe.lang.Null<float>));
 			// The checkbox value means "music on". The stored preference is "mute", so it is
 			// inverted here and again in onMusicCheck. Both inversions must stay in step.
-			global::ui.Checkbox this3 = new global::ui.Checkbox(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("checkboxMusic")) ).gameObject) ), new global::haxe.lang.Closure(this, "onMusicCheck", 1316840418));
-			global::ui.Checkbox this4 = this3;
-			this.m_musicCheckbox = ((global::ui.Checkbox) (this4) );
+			global::ngui.Checkbox this3 = new global::ngui.Checkbox(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("checkboxMusic")) ).gameObject) ), new global::haxe.lang.Closure(this, "onMusicCheck", 1316840418));
+			global::ngui.Checkbox this4 = this3;
+			this.m_musicCheckbox = ((global::ngui.Checkbox) (this4) );
 			global::preferences.PreferencesManager b = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
@@ -280,9 +280,9 @@ namespace ngui
 			this.m_musicCheckbox.m_toggle.value = ((bool) (value) );
 			this.m_musicLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("musicField")) ), typeof(global::UILabel))) );
 			// The same inversion applies to sounds: checked means not muted.
-			global::ui.Checkbox this5 = new global::ui.Checkbox(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("checkboxSounds")) ).gameObject) ), new global::haxe.lang.Closure(this, "onSoundsCheck", 896611973));
-			global::ui.Checkbox this6 = this5;
-			this.m_soundsCheckbox = ((global::ui.Checkbox) (this6) );
+			global::ngui.Checkbox this5 = new global::ngui.Checkbox(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("checkboxSounds")) ).gameObject) ), new global::haxe.lang.Closure(this, "onSoundsCheck", 896611973));
+			global::ngui.Checkbox this6 = this5;
+			this.m_soundsCheckbox = ((global::ngui.Checkbox) (this6) );
 			global::preferences.PreferencesManager d = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
@@ -293,14 +293,14 @@ namespace ngui
 			bool value1 = !c;
 			this.m_soundsCheckbox.m_toggle.value = ((bool) (value1) );
 			this.m_soundsLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("soundsField")) ), typeof(global::UILabel))) );
-			global::ui.Button this7 = new global::ui.Button(this.m_mainGroup, "btnLanguage", new global::haxe.lang.Closure(this, "onLanguageClick", 687248433), default(global::ui.ButtonToggleType));
-			global::ui.Button this8 = this7;
-			this.m_languageButton = ((global::ui.Button) (this8) );
-			global::ui.Button this9 = new global::ui.Button(this.m_mainGroup, "btnSupport", new global::haxe.lang.Closure(this, "onSupportClick", 287779192), default(global::ui.ButtonToggleType));
-			global::ui.Button this10 = this9;
-			this.m_supportButton = ((global::ui.Button) (this10) );
+			global::ngui.Button this7 = new global::ngui.Button(this.m_mainGroup, "btnLanguage", new global::haxe.lang.Closure(this, "onLanguageClick", 687248433), default(global::ngui.ButtonToggleType));
+			global::ngui.Button this8 = this7;
+			this.m_languageButton = ((global::ngui.Button) (this8) );
+			global::ngui.Button this9 = new global::ngui.Button(this.m_mainGroup, "btnSupport", new global::haxe.lang.Closure(this, "onSupportClick", 287779192), default(global::ngui.ButtonToggleType));
+			global::ngui.Button this10 = this9;
+			this.m_supportButton = ((global::ngui.Button) (this10) );
 			int caption5 = default(int);
-			global::model.component.locale.LocaleComponent template5 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template5 = global::ngui.Locale.m_template;
 			if (( ( template5 == null ) )){
 				global::model.Result tmp5 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp5.index){
@@ -318,7 +318,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param11;
 						__tmp__param11 = ((global::model.component.locale.LocaleComponent) (tmp5.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param11) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param11) );
 						break;
 					}
 					
@@ -327,13 +327,13 @@ namespace ngui
 				
 			}
 			
-			caption5 = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_support;
+			caption5 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_support;
 			this.m_supportButton.setLabel(((int) (caption5) ), default(global::haxe.lang.Null<float>));
-			global::ui.Button this11 = new global::ui.Button(this.m_mainGroup, "btnAbout", new global::haxe.lang.Closure(this, "onAboutClick", 379066), default(global::ui.ButtonToggleType));
-			global::ui.Button this12 = this11;
-			this.m_aboutButton = ((global::ui.Button) (this12) );
+			global::ngui.Button this11 = new global::ngui.Button(this.m_mainGroup, "btnAbout", new global::haxe.lang.Closure(this, "onAboutClick", 379066), default(global::ngui.ButtonToggleType));
+			global::ngui.Button this12 = this11;
+			this.m_aboutButton = ((global::ngui.Button) (this12) );
 			int caption6 = default(int);
-			global::model.component.locale.LocaleComponent template6 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template6 = global::ngui.Locale.m_template;
 			if (( ( template6 == null ) )){
 				global::model.Result tmp6 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp6.index){
@@ -351,7 +351,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param13;
 						__tmp__param13 = ((global::model.component.locale.LocaleComponent) (tmp6.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param13) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param13) );
 						break;
 					}
 					
@@ -360,16 +360,16 @@ namespace ngui
 				
 			}
 			
-			caption6 = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_about;
+			caption6 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_about;
 			this.m_aboutButton.setLabel(((int) (caption6) ), default(global::haxe.lang.Null<float>));
-			global::ui.Button this13 = new global::ui.Button(this.m_mainGroup, "btnFaction", new global::haxe.lang.Closure(this, "onFactionClick", 1995999691), default(global::ui.ButtonToggleType));
-			global::ui.Button this14 = this13;
-			this.m_factionButton = ((global::ui.Button) (this14) );
+			global::ngui.Button this13 = new global::ngui.Button(this.m_mainGroup, "btnFaction", new global::haxe.lang.Closure(this, "onFactionClick", 1995999691), default(global::ngui.ButtonToggleType));
+			global::ngui.Button this14 = this13;
+			this.m_factionButton = ((global::ngui.Button) (this14) );
 			this.m_powerSaveToggleLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("powerSaveToggleField")) ), typeof(global::UILabel))) );
 			// Power save uses a Tab-type button rather than a Checkbox, so its state is read with
 			// isChecked() and set with setTabPressed().
-			global::ui.Button b1 = new global::ui.Button(this.m_mainGroup, "checkboxPowerSave", new global::haxe.lang.Closure(this, "onClickPowerSave", 954503673), global::ui.ButtonToggleType.Tab(0));
-			this.m_powerSaveCheckbox = ((global::ui.Button) (b1) );
+			global::ngui.Button b1 = new global::ngui.Button(this.m_mainGroup, "checkboxPowerSave", new global::haxe.lang.Closure(this, "onClickPowerSave", 954503673), global::ngui.ButtonToggleType.Tab(0));
+			this.m_powerSaveCheckbox = ((global::ngui.Button) (b1) );
 			global::preferences.PreferencesManager e = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
@@ -388,11 +388,11 @@ namespace ngui
 			// devices the control stays in whatever state the saved preference gave it.
 			bool mobileConfigurationDevice = f.usingMetal();
 			this.m_powerSaveCheckbox.enable(((bool) (mobileConfigurationDevice) ));
-			global::ui.Button this15 = new global::ui.Button(this.m_mainGroup, "btnRedeem", new global::haxe.lang.Closure(this, "onRedeemClick", 1928679533), default(global::ui.ButtonToggleType));
-			global::ui.Button this16 = this15;
-			this.m_redeemButton = ((global::ui.Button) (this16) );
+			global::ngui.Button this15 = new global::ngui.Button(this.m_mainGroup, "btnRedeem", new global::haxe.lang.Closure(this, "onRedeemClick", 1928679533), default(global::ngui.ButtonToggleType));
+			global::ngui.Button this16 = this15;
+			this.m_redeemButton = ((global::ngui.Button) (this16) );
 			int caption7 = default(int);
-			global::model.component.locale.LocaleComponent template7 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent template7 = global::ngui.Locale.m_template;
 			if (( ( template7 == null ) )){
 				global::model.Result tmp7 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp7.index){
@@ -410,7 +410,7 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param15;
 						__tmp__param15 = ((global::model.component.locale.LocaleComponent) (tmp7.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param15) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param15) );
 						break;
 					}
 					
@@ -419,7 +419,7 @@ namespace ngui
 				
 			}
 			
-			caption7 = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_redeem;
+			caption7 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_redeem;
 			this.m_redeemButton.setLabel(((int) (caption7) ), default(global::haxe.lang.Null<float>));
 			global::model.system.PlayerSystem this17 = null;
 			if (( global::model.system.PlayerSystem.m_instance == null )){
@@ -464,12 +464,12 @@ namespace ngui
 		/// </summary>
 		public   global::model.Result onClose()
 		{
-			global::ui.PopupManager a = null;
-			if (( global::ui.PopupManager.s_instance == null )){
-				global::ui.PopupManager.s_instance = new global::ui.PopupManager();
+			global::ngui.PopupManager a = null;
+			if (( global::ngui.PopupManager.s_instance == null )){
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			a = global::ui.PopupManager.s_instance;
+			a = global::ngui.PopupManager.s_instance;
 			a.removeModal();
 			return global::model.Nothing.Success;
 		}
@@ -700,7 +700,7 @@ namespace ngui
 		
 		public   global::model.Result onRedeemClick()
 		{
-			global::ui.RedeemCodeHelper.show();
+			global::ngui.RedeemCodeHelper.show();
 			return global::model.Nothing.Success;
 		}
 		
@@ -737,12 +737,12 @@ namespace ngui
 			this.showTab(false);
 			global::ngui.CreateAccount accountPopup = new global::ngui.CreateAccount(new global::ngui.Settings_onCreateAccount_289__Fun(((global::ngui.Settings) (_gthis) )), new global::haxe.lang.Null<bool>(false, true));
 			global::haxe.lang.Function onClose = new global::ngui.Settings_onCreateAccount_301__Fun(((global::ngui.Settings) (_gthis) ));
-			global::ui.PopupManager a1 = null;
-			if (( global::ui.PopupManager.s_instance == null )){
-				global::ui.PopupManager.s_instance = new global::ui.PopupManager();
+			global::ngui.PopupManager a1 = null;
+			if (( global::ngui.PopupManager.s_instance == null )){
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			a1 = global::ui.PopupManager.s_instance;
+			a1 = global::ngui.PopupManager.s_instance;
 			a1.showModal(((global::ui.UIPopup) (accountPopup) ), default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (onClose) ));
 			return global::model.Nothing.Success;
 		}
@@ -797,8 +797,8 @@ namespace ngui
 		/// </summary>
 		public   global::model.Result onLogout()
 		{
-			global::model.component.locale.LocaleComponent _gthis = global::Locale.m_template;
-			if (( ( global::Locale.m_template == null ) )){
+			global::model.component.locale.LocaleComponent _gthis = global::ngui.Locale.m_template;
+			if (( ( global::ngui.Locale.m_template == null ) )){
 				global::model.Result tmp = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp.index){
 					case 0:
@@ -815,20 +815,20 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param2;
 						__tmp__param2 = ((global::model.component.locale.LocaleComponent) (tmp.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param2) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param2) );
 						break;
 					}
 					
 					
 				}
 				
-				_gthis = global::Locale.m_template;
+				_gthis = global::ngui.Locale.m_template;
 			}
 			
 			// Each caption field is read from its own locale holder. Both holders refer to the
 			// same cached template once it is loaded.
-			global::model.component.locale.LocaleComponent _gthis1 = global::Locale.m_template;
-			if (( ( global::Locale.m_template == null ) )){
+			global::model.component.locale.LocaleComponent _gthis1 = global::ngui.Locale.m_template;
+			if (( ( global::ngui.Locale.m_template == null ) )){
 				global::model.Result tmp1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp1.index){
 					case 0:
@@ -845,20 +845,20 @@ namespace ngui
 					{
 						global::model.component.locale.LocaleComponent __tmp__param5;
 						__tmp__param5 = ((global::model.component.locale.LocaleComponent) (tmp1.@params[0]) );
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
 						break;
 					}
 					
 					
 				}
 				
-				_gthis1 = global::Locale.m_template;
+				_gthis1 = global::ngui.Locale.m_template;
 			}
 			
 			// Button captions come from the "preload_locale" component, which is cached separately
 			// in Locale.m_preload.
-			global::model.component.locale.PreloadLocaleComponent _gthis2 = global::Locale.m_preload;
-			if (( ( global::Locale.m_preload == null ) )){
+			global::model.component.locale.PreloadLocaleComponent _gthis2 = global::ngui.Locale.m_preload;
+			if (( ( global::ngui.Locale.m_preload == null ) )){
 				global::model.Result tmp2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				switch (tmp2.index){
 					case 0:
@@ -875,18 +875,18 @@ namespace ngui
 					{
 						global::model.component.locale.PreloadLocaleComponent __tmp__param8;
 						__tmp__param8 = ((global::model.component.locale.PreloadLocaleComponent) (tmp2.@params[0]) );
-						global::Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (__tmp__param8) );
+						global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (__tmp__param8) );
 						break;
 					}
 					
 					
 				}
 				
-				_gthis2 = global::Locale.m_preload;
+				_gthis2 = global::ngui.Locale.m_preload;
 			}
 			
-			global::model.component.locale.PreloadLocaleComponent _gthis3 = global::Locale.m_preload;
-			if (( ( global::Locale.m_preload == null ) )){
+			global::model.component.locale.PreloadLocaleComponent _gthis3 = global::ngui.Locale.m_preload;
+			if (( ( global::ngui.Locale.m_preload == null ) )){
 				global::model.Result tmp3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				switch (tmp3.index){
 					case 0:
@@ -903,14 +903,14 @@ namespace ngui
 					{
 						global::model.component.locale.PreloadLocaleComponent __tmp__param11;
 						__tmp__param11 = ((global::model.component.locale.PreloadLocaleComponent) (tmp3.@params[0]) );
-						global::Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (__tmp__param11) );
+						global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (__tmp__param11) );
 						break;
 					}
 					
 					
 				}
 				
-				_gthis3 = global::Locale.m_preload;
+				_gthis3 = global::ngui.Locale.m_preload;
 			}
 			
 			global::haxe.lang.Function f;
@@ -922,13 +922,13 @@ namespace ngui
 			}
 			
 			global::haxe.lang.Function f1 = new global::haxe.lang.Closure(this, "onLogoutConfirm", 1631353591);
-			global::ui.PopupManager a = null;
-			if (( global::ui.PopupManager.s_instance == null )){
-				global::ui.PopupManager.s_instance = new global::ui.PopupManager();
+			global::ngui.PopupManager a = null;
+			if (( global::ngui.PopupManager.s_instance == null )){
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			a = global::ui.PopupManager.s_instance;
-			a.show<object>(new global::ui.Notification(((int) (_gthis.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.button_continue) ), ((global::haxe.lang.Function) (f1) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (f) )) ), default(global::haxe.lang.Function), default(global::ui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			a = global::ngui.PopupManager.s_instance;
+			a.show<object>(new global::ngui.Notification(((int) (_gthis.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.button_continue) ), ((global::haxe.lang.Function) (f1) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (f) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			return global::model.Nothing.Success;
 		}
 		
@@ -961,8 +961,8 @@ namespace ngui
 			// Anonymous players cannot switch. Confirming the prompt goes to onCreateAccount.
 			bool a = b.isAnonymous();
 			if (a){
-				global::model.component.locale.LocaleComponent _gthis = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent _gthis = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp.index){
 						case 0:
@@ -979,18 +979,18 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param2;
 							__tmp__param2 = ((global::model.component.locale.LocaleComponent) (tmp.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param2) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param2) );
 							break;
 						}
 						
 						
 					}
 					
-					_gthis = global::Locale.m_template;
+					_gthis = global::ngui.Locale.m_template;
 				}
 				
-				global::model.component.locale.LocaleComponent _gthis1 = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent _gthis1 = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp1.index){
 						case 0:
@@ -1007,18 +1007,18 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param5;
 							__tmp__param5 = ((global::model.component.locale.LocaleComponent) (tmp1.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
 							break;
 						}
 						
 						
 					}
 					
-					_gthis1 = global::Locale.m_template;
+					_gthis1 = global::ngui.Locale.m_template;
 				}
 				
-				global::model.component.locale.LocaleComponent _gthis2 = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent _gthis2 = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp2.index){
 						case 0:
@@ -1035,19 +1035,19 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param8;
 							__tmp__param8 = ((global::model.component.locale.LocaleComponent) (tmp2.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param8) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param8) );
 							break;
 						}
 						
 						
 					}
 					
-					_gthis2 = global::Locale.m_template;
+					_gthis2 = global::ngui.Locale.m_template;
 				}
 				
 				global::haxe.lang.Function onConfirm = new global::haxe.lang.Closure(this, "onCreateAccount", 287390834);
-				global::model.component.locale.PreloadLocaleComponent _gthis3 = global::Locale.m_preload;
-				if (( ( global::Locale.m_preload == null ) )){
+				global::model.component.locale.PreloadLocaleComponent _gthis3 = global::ngui.Locale.m_preload;
+				if (( ( global::ngui.Locale.m_preload == null ) )){
 					global::model.Result tmp3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (tmp3.index){
 						case 0:
@@ -1064,14 +1064,14 @@ namespace ngui
 						{
 							global::model.component.locale.PreloadLocaleComponent __tmp__param11;
 							__tmp__param11 = ((global::model.component.locale.PreloadLocaleComponent) (tmp3.@params[0]) );
-							global::Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (__tmp__param11) );
+							global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (__tmp__param11) );
 							break;
 						}
 						
 						
 					}
 					
-					_gthis3 = global::Locale.m_preload;
+					_gthis3 = global::ngui.Locale.m_preload;
 				}
 				
 				global::haxe.lang.Function onCancel;
@@ -1082,14 +1082,14 @@ namespace ngui
 					onCancel = new global::ngui.Settings_onFactionClick_389__Fun();
 				}
 				
-				global::ui.Notification notification = new global::ui.Notification(((int) (_gthis.settings_select_faction_create_account_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.settings_select_faction_create_account_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.settings_create_account) ), ((global::haxe.lang.Function) (onConfirm) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onFactionClick_389__Fun.__hx_current = ((global::ngui.Settings_onFactionClick_389__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ui.NotificationUIType));
-				global::ui.PopupManager a1 = null;
-				if (( global::ui.PopupManager.s_instance == null )){
-					global::ui.PopupManager.s_instance = new global::ui.PopupManager();
+				global::ngui.Notification notification = new global::ngui.Notification(((int) (_gthis.settings_select_faction_create_account_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.settings_select_faction_create_account_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.settings_create_account) ), ((global::haxe.lang.Function) (onConfirm) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onFactionClick_389__Fun.__hx_current = ((global::ngui.Settings_onFactionClick_389__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
+				global::ngui.PopupManager a1 = null;
+				if (( global::ngui.PopupManager.s_instance == null )){
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				a1 = global::ui.PopupManager.s_instance;
-				a1.show<object>(((global::ui.Notification) (notification) ), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+				a1 = global::ngui.PopupManager.s_instance;
+				a1.show<object>(((global::ngui.Notification) (notification) ), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 				return global::model.Nothing.Success;
 			}
 			
@@ -1288,12 +1288,12 @@ namespace ngui
 					guildName = ((string) (guildComponent.name) );
 				}
 				
-				global::ui.PopupManager this6 = null;
-				if (( global::ui.PopupManager.s_instance == null )){
-					global::ui.PopupManager.s_instance = new global::ui.PopupManager();
+				global::ngui.PopupManager this6 = null;
+				if (( global::ngui.PopupManager.s_instance == null )){
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				this6 = global::ui.PopupManager.s_instance;
+				this6 = global::ngui.PopupManager.s_instance;
 				// The settings modal is removed before the new game mode is pushed.
 				this6.removeModal();
 				global::controller.gamemode.SwitchFactionGameMode switchFactionGameMode = new global::controller.gamemode.SwitchFactionGameMode(NumPlayers.OnePlayer(playerComponent.faction, playerComponent.playerID, playerComponent.displayName, ((string) (guildName) )));
@@ -1491,8 +1491,8 @@ namespace ngui
 			c = global::preferences.PreferencesManager.m_instance;
 			bool muteMusic = c.getMuteMusic();
 			if (muteMusic){
-				global::model.component.locale.LocaleComponent template = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent template = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp.index){
 						case 0:
@@ -1509,7 +1509,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param1;
 							__tmp__param1 = ((global::model.component.locale.LocaleComponent) (tmp.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param1) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param1) );
 							break;
 						}
 						
@@ -1518,11 +1518,11 @@ namespace ngui
 					
 				}
 				
-				musicCaption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_music_off;
+				musicCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_music_off;
 			}
 			else {
-				global::model.component.locale.LocaleComponent template1 = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent template1 = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp1.index){
 						case 0:
@@ -1539,7 +1539,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param3;
 							__tmp__param3 = ((global::model.component.locale.LocaleComponent) (tmp1.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param3) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param3) );
 							break;
 						}
 						
@@ -1548,7 +1548,7 @@ namespace ngui
 					
 				}
 				
-				musicCaption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_music_on;
+				musicCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_music_on;
 			}
 			
 			this.m_musicLabel.text = global::utils.LocaleUtils.translate(((int) (musicCaption) ), default(global::haxe.lang.Null<float>));
@@ -1561,8 +1561,8 @@ namespace ngui
 			d = global::preferences.PreferencesManager.m_instance;
 			bool muteSounds = d.getMuteSounds();
 			if (muteSounds){
-				global::model.component.locale.LocaleComponent template2 = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent template2 = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp2.index){
 						case 0:
@@ -1579,7 +1579,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param5;
 							__tmp__param5 = ((global::model.component.locale.LocaleComponent) (tmp2.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
 							break;
 						}
 						
@@ -1588,11 +1588,11 @@ namespace ngui
 					
 				}
 				
-				soundsCaption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_sounds_off;
+				soundsCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_sounds_off;
 			}
 			else {
-				global::model.component.locale.LocaleComponent template3 = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent template3 = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp3.index){
 						case 0:
@@ -1609,7 +1609,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param7;
 							__tmp__param7 = ((global::model.component.locale.LocaleComponent) (tmp3.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param7) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param7) );
 							break;
 						}
 						
@@ -1618,7 +1618,7 @@ namespace ngui
 					
 				}
 				
-				soundsCaption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_sounds_on;
+				soundsCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_sounds_on;
 			}
 			
 			this.m_soundsLabel.text = global::utils.LocaleUtils.translate(((int) (soundsCaption) ), default(global::haxe.lang.Null<float>));
@@ -1627,8 +1627,8 @@ namespace ngui
 			// so the two start out equal.
 			int powerCaption = default(int);
 			if (( this.m_powerSaveCheckbox.isChecked() )){
-				global::model.component.locale.LocaleComponent template4 = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent template4 = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp4.index){
 						case 0:
@@ -1645,7 +1645,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param9;
 							__tmp__param9 = ((global::model.component.locale.LocaleComponent) (tmp4.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param9) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param9) );
 							break;
 						}
 						
@@ -1654,11 +1654,11 @@ namespace ngui
 					
 				}
 				
-				powerCaption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_power_save_mode_on;
+				powerCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_power_save_mode_on;
 			}
 			else {
-				global::model.component.locale.LocaleComponent template5 = global::Locale.m_template;
-				if (( ( global::Locale.m_template == null ) )){
+				global::model.component.locale.LocaleComponent template5 = global::ngui.Locale.m_template;
+				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp5 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp5.index){
 						case 0:
@@ -1675,7 +1675,7 @@ namespace ngui
 						{
 							global::model.component.locale.LocaleComponent __tmp__param11;
 							__tmp__param11 = ((global::model.component.locale.LocaleComponent) (tmp5.@params[0]) );
-							global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param11) );
+							global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param11) );
 							break;
 						}
 						
@@ -1684,7 +1684,7 @@ namespace ngui
 					
 				}
 				
-				powerCaption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_power_save_mode_off;
+				powerCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_power_save_mode_off;
 			}
 			
 			this.m_powerSaveToggleLabel.text = global::utils.LocaleUtils.translate(((int) (powerCaption) ), default(global::haxe.lang.Null<float>));
@@ -1701,8 +1701,8 @@ namespace ngui
 			switch (language.index){
 				case 0:
 				{
-					global::model.component.locale.LocaleComponent template6 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template6 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp1.index){
 							case 0:
@@ -1719,7 +1719,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param1;
 								__tmp__param1 = ((global::model.component.locale.LocaleComponent) (tmp1.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param1) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param1) );
 								break;
 							}
 							
@@ -1728,15 +1728,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_english;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_english;
 					break;
 				}
 				
 				
 				case 1:
 				{
-					global::model.component.locale.LocaleComponent template7 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template7 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp2.index){
 							case 0:
@@ -1753,7 +1753,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param3;
 								__tmp__param3 = ((global::model.component.locale.LocaleComponent) (tmp2.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param3) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param3) );
 								break;
 							}
 							
@@ -1762,15 +1762,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_french;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_french;
 					break;
 				}
 				
 				
 				case 2:
 				{
-					global::model.component.locale.LocaleComponent template8 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template8 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp3.index){
 							case 0:
@@ -1787,7 +1787,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param5;
 								__tmp__param5 = ((global::model.component.locale.LocaleComponent) (tmp3.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param5) );
 								break;
 							}
 							
@@ -1796,15 +1796,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_italian;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_italian;
 					break;
 				}
 				
 				
 				case 3:
 				{
-					global::model.component.locale.LocaleComponent template9 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template9 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp4.index){
 							case 0:
@@ -1821,7 +1821,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param7;
 								__tmp__param7 = ((global::model.component.locale.LocaleComponent) (tmp4.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param7) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param7) );
 								break;
 							}
 							
@@ -1830,15 +1830,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_german;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_german;
 					break;
 				}
 				
 				
 				case 4:
 				{
-					global::model.component.locale.LocaleComponent template10 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template10 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp5 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp5.index){
 							case 0:
@@ -1855,7 +1855,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param9;
 								__tmp__param9 = ((global::model.component.locale.LocaleComponent) (tmp5.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param9) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param9) );
 								break;
 							}
 							
@@ -1864,15 +1864,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_spanish;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_spanish;
 					break;
 				}
 				
 				
 				case 5:
 				{
-					global::model.component.locale.LocaleComponent template11 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template11 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp6 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp6.index){
 							case 0:
@@ -1889,7 +1889,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param11;
 								__tmp__param11 = ((global::model.component.locale.LocaleComponent) (tmp6.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param11) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param11) );
 								break;
 							}
 							
@@ -1898,15 +1898,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_chinese_simplified;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_chinese_simplified;
 					break;
 				}
 				
 				
 				case 6:
 				{
-					global::model.component.locale.LocaleComponent template12 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template12 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp7 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp7.index){
 							case 0:
@@ -1923,7 +1923,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param13;
 								__tmp__param13 = ((global::model.component.locale.LocaleComponent) (tmp7.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param13) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param13) );
 								break;
 							}
 							
@@ -1932,15 +1932,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_chinese_traditional;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_chinese_traditional;
 					break;
 				}
 				
 				
 				case 7:
 				{
-					global::model.component.locale.LocaleComponent template13 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template13 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp8 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp8.index){
 							case 0:
@@ -1957,7 +1957,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param15;
 								__tmp__param15 = ((global::model.component.locale.LocaleComponent) (tmp8.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param15) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param15) );
 								break;
 							}
 							
@@ -1966,15 +1966,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_russian;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_russian;
 					break;
 				}
 				
 				
 				case 8:
 				{
-					global::model.component.locale.LocaleComponent template14 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template14 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp9 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp9.index){
 							case 0:
@@ -1991,7 +1991,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param17;
 								__tmp__param17 = ((global::model.component.locale.LocaleComponent) (tmp9.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param17) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param17) );
 								break;
 							}
 							
@@ -2000,15 +2000,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_japanese;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_japanese;
 					break;
 				}
 				
 				
 				case 9:
 				{
-					global::model.component.locale.LocaleComponent template15 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template15 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp10 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp10.index){
 							case 0:
@@ -2025,7 +2025,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param19;
 								__tmp__param19 = ((global::model.component.locale.LocaleComponent) (tmp10.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param19) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param19) );
 								break;
 							}
 							
@@ -2034,15 +2034,15 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_korean;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_korean;
 					break;
 				}
 				
 				
 				case 10:
 				{
-					global::model.component.locale.LocaleComponent template16 = global::Locale.m_template;
-					if (( ( global::Locale.m_template == null ) )){
+					global::model.component.locale.LocaleComponent template16 = global::ngui.Locale.m_template;
+					if (( ( global::ngui.Locale.m_template == null ) )){
 						global::model.Result tmp11 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (tmp11.index){
 							case 0:
@@ -2059,7 +2059,7 @@ namespace ngui
 							{
 								global::model.component.locale.LocaleComponent __tmp__param21;
 								__tmp__param21 = ((global::model.component.locale.LocaleComponent) (tmp11.@params[0]) );
-								global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param21) );
+								global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (__tmp__param21) );
 								break;
 							}
 							
@@ -2068,7 +2068,7 @@ namespace ngui
 						
 					}
 					
-					caption = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) ).settings_portuguese_brazil;
+					caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_portuguese_brazil;
 					break;
 				}
 				
@@ -2264,42 +2264,42 @@ namespace ngui
 				
 				case 250636851:
 				{
-					this.m_twitterButton = ((global::ui.Button) (value) );
+					this.m_twitterButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 2113572599:
 				{
-					this.m_twitchButton = ((global::ui.Button) (value) );
+					this.m_twitchButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 1589500119:
 				{
-					this.m_forumsButtonAbout = ((global::ui.Button) (value) );
+					this.m_forumsButtonAbout = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 528963506:
 				{
-					this.m_instagramButton = ((global::ui.Button) (value) );
+					this.m_instagramButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 748922026:
 				{
-					this.m_facebookButton = ((global::ui.Button) (value) );
+					this.m_facebookButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 31244998:
 				{
-					this.m_blogButton = ((global::ui.Button) (value) );
+					this.m_blogButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -2313,14 +2313,14 @@ namespace ngui
 				
 				case 2038654358:
 				{
-					this.m_forumsButton = ((global::ui.Button) (value) );
+					this.m_forumsButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 1773563873:
 				{
-					this.m_helpshiftButton = ((global::ui.Button) (value) );
+					this.m_helpshiftButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -2341,7 +2341,7 @@ namespace ngui
 				
 				case 1222012595:
 				{
-					this.m_powerSaveCheckbox = ((global::ui.Button) (value) );
+					this.m_powerSaveCheckbox = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -2369,7 +2369,7 @@ namespace ngui
 				
 				case 402830620:
 				{
-					this.m_factionButton = ((global::ui.Button) (value) );
+					this.m_factionButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -2390,35 +2390,35 @@ namespace ngui
 				
 				case 2032142801:
 				{
-					this.m_createAccountButton = ((global::ui.Button) (value) );
+					this.m_createAccountButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 261021888:
 				{
-					this.m_redeemButton = ((global::ui.Button) (value) );
+					this.m_redeemButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 179370509:
 				{
-					this.m_aboutButton = ((global::ui.Button) (value) );
+					this.m_aboutButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 1721748687:
 				{
-					this.m_supportButton = ((global::ui.Button) (value) );
+					this.m_supportButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 183038780:
 				{
-					this.m_languageButton = ((global::ui.Button) (value) );
+					this.m_languageButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -2432,7 +2432,7 @@ namespace ngui
 				
 				case 494167545:
 				{
-					this.m_soundsCheckbox = ((global::ui.Checkbox) (value) );
+					this.m_soundsCheckbox = ((global::ngui.Checkbox) (value) );
 					return value;
 				}
 				
@@ -2446,7 +2446,7 @@ namespace ngui
 				
 				case 1231028598:
 				{
-					this.m_musicCheckbox = ((global::ui.Checkbox) (value) );
+					this.m_musicCheckbox = ((global::ngui.Checkbox) (value) );
 					return value;
 				}
 				
@@ -2467,7 +2467,7 @@ namespace ngui
 				
 				case 758097336:
 				{
-					this.m_closeButton = ((global::ui.Button) (value) );
+					this.m_closeButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -3110,35 +3110,35 @@ namespace ngui
 		
 		public global::ngui.SettingsMode m_mode;
 		
-		public global::ui.Button m_closeButton;
+		public global::ngui.Button m_closeButton;
 		
 		public global::model.Faction m_faction;
 		
 		public global::UnityEngine.GameObject m_mainGroup;
 		
-		public global::ui.Checkbox m_musicCheckbox;
+		public global::ngui.Checkbox m_musicCheckbox;
 		
 		public global::UILabel m_musicLabel;
 		
-		public global::ui.Checkbox m_soundsCheckbox;
+		public global::ngui.Checkbox m_soundsCheckbox;
 		
 		public global::UILabel m_soundsLabel;
 		
-		public global::ui.Button m_languageButton;
+		public global::ngui.Button m_languageButton;
 		
-		public global::ui.Button m_supportButton;
+		public global::ngui.Button m_supportButton;
 		
-		public global::ui.Button m_aboutButton;
+		public global::ngui.Button m_aboutButton;
 		
-		public global::ui.Button m_redeemButton;
+		public global::ngui.Button m_redeemButton;
 		
-		public global::ui.Button m_createAccountButton;
+		public global::ngui.Button m_createAccountButton;
 		
 		public global::UILabel m_accountLabel;
 		
 		public global::UnityEngine.GameObject m_accountTooltip;
 		
-		public global::ui.Button m_factionButton;
+		public global::ngui.Button m_factionButton;
 		
 		public global::haxe.lang.Function m_createAccountCallback;
 		
@@ -3146,29 +3146,29 @@ namespace ngui
 		
 		public global::UILabel m_powerSaveToggleLabel;
 		
-		public global::ui.Button m_powerSaveCheckbox;
+		public global::ngui.Button m_powerSaveCheckbox;
 		
 		public global::UnityEngine.GameObject m_languageGroup;
 		
 		public global::UnityEngine.GameObject m_supportGroup;
 		
-		public global::ui.Button m_helpshiftButton;
+		public global::ngui.Button m_helpshiftButton;
 		
-		public global::ui.Button m_forumsButton;
+		public global::ngui.Button m_forumsButton;
 		
 		public global::UnityEngine.GameObject m_aboutGroup;
 		
-		public global::ui.Button m_blogButton;
+		public global::ngui.Button m_blogButton;
 		
-		public global::ui.Button m_facebookButton;
+		public global::ngui.Button m_facebookButton;
 		
-		public global::ui.Button m_instagramButton;
+		public global::ngui.Button m_instagramButton;
 		
-		public global::ui.Button m_forumsButtonAbout;
+		public global::ngui.Button m_forumsButtonAbout;
 		
-		public global::ui.Button m_twitchButton;
+		public global::ngui.Button m_twitchButton;
 		
-		public global::ui.Button m_twitterButton;
+		public global::ngui.Button m_twitterButton;
 		
 		public global::haxe.root.Array<object> m_playerIDs;
 	}

@@ -9,7 +9,7 @@ namespace ngui {
 		
 		public  override object __hx_invoke0_o() {
 			// Sends the reload request with no flag value.
-			model.network.ServerDispatcher.getInstance().dispatch(model.network.ServerRequest.WorldLoad, default(haxe.lang.Null<bool>));
+			model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.WorldLoad, default(haxe.lang.Null<bool>));
 			return default(object);
 		}
 		

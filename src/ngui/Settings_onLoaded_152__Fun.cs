@@ -48,7 +48,7 @@ namespace ngui {
 								model.component.locale.LocaleComponent _g4 = default(model.component.locale.LocaleComponent);
 								// The locale component is fetched once and cached in
 								// Locale.m_template; every later block here reuses it.
-								if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+								if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 									model.Result _g5 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 									switch (_g5.index) {
 										// If the lookup fails the cache stays unset and the next
@@ -65,7 +65,7 @@ namespace ngui {
 										case 1:
 										{
 											model.component.locale.LocaleComponent q = ((model.component.locale.LocaleComponent) (_g5.@params[0]) );
-											utils.Locale.m_template = q;
+											ngui.Locale.m_template = q;
 											break;
 										}
 										
@@ -73,12 +73,12 @@ namespace ngui {
 									}
 								}
 								
-								_g4 = utils.Locale.m_template;
+								_g4 = ngui.Locale.m_template;
 								s = _g4.settings_faction_play_h;
 							}
 							else {
 								model.component.locale.LocaleComponent _g2 = default(model.component.locale.LocaleComponent);
-								if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+								if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 									model.Result _g3 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 									switch (_g3.index) {
 										case 0:
@@ -93,7 +93,7 @@ namespace ngui {
 										case 1:
 										{
 											model.component.locale.LocaleComponent n = ((model.component.locale.LocaleComponent) (_g3.@params[0]) );
-											utils.Locale.m_template = n;
+											ngui.Locale.m_template = n;
 											break;
 										}
 										
@@ -101,7 +101,7 @@ namespace ngui {
 									}
 								}
 								
-								_g2 = utils.Locale.m_template;
+								_g2 = ngui.Locale.m_template;
 								s = _g2.settings_faction_play_z;
 							}
 							
@@ -109,7 +109,7 @@ namespace ngui {
 						else {
 							if (((int) (this._g.m_faction) != 0)) {
 								model.component.locale.LocaleComponent _g8 = default(model.component.locale.LocaleComponent);
-								if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+								if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 									model.Result _g9 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 									switch (_g9.index) {
 										case 0:
@@ -124,7 +124,7 @@ namespace ngui {
 										case 1:
 										{
 											model.component.locale.LocaleComponent m = ((model.component.locale.LocaleComponent) (_g9.@params[0]) );
-											utils.Locale.m_template = m;
+											ngui.Locale.m_template = m;
 											break;
 										}
 										
@@ -132,12 +132,12 @@ namespace ngui {
 									}
 								}
 								
-								_g8 = utils.Locale.m_template;
+								_g8 = ngui.Locale.m_template;
 								s = _g8.settings_faction_start_h;
 							}
 							else {
 								model.component.locale.LocaleComponent _g6 = default(model.component.locale.LocaleComponent);
-								if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+								if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 									model.Result _g7 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 									switch (_g7.index) {
 										case 0:
@@ -152,7 +152,7 @@ namespace ngui {
 										case 1:
 										{
 											model.component.locale.LocaleComponent v = ((model.component.locale.LocaleComponent) (_g7.@params[0]) );
-											utils.Locale.m_template = v;
+											ngui.Locale.m_template = v;
 											break;
 										}
 										
@@ -160,7 +160,7 @@ namespace ngui {
 									}
 								}
 								
-								_g6 = utils.Locale.m_template;
+								_g6 = ngui.Locale.m_template;
 								s = _g6.settings_faction_start_z;
 							}
 							
@@ -173,7 +173,7 @@ namespace ngui {
 						this._g.m_accountLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(this._g.m_mainGroup.transform.Find("accountField"), typeof(global::UILabel))) );
 						int z = 0;
 						model.component.locale.LocaleComponent _g10 = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g11 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g11.index) {
 								case 0:
@@ -188,7 +188,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent ai = ((model.component.locale.LocaleComponent) (_g11.@params[0]) );
-									utils.Locale.m_template = ai;
+									ngui.Locale.m_template = ai;
 									break;
 								}
 								
@@ -196,14 +196,14 @@ namespace ngui {
 							}
 						}
 						
-						_g10 = utils.Locale.m_template;
+						_g10 = ngui.Locale.m_template;
 						z = _g10.settings_create_account_description;
 						// translate receives no format arguments, so the text is used as stored.
 						this._g.m_accountLabel.text = utils.LocaleUtils.translate(z, default(object[]));
 						this._g.m_accountTooltip = this._g.gameObject.transform.Find("tooltipAccount").gameObject;
 						int ak = 0;
 						model.component.locale.LocaleComponent _g12 = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g13 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g13.index) {
 								case 0:
@@ -218,7 +218,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent bi = ((model.component.locale.LocaleComponent) (_g13.@params[0]) );
-									utils.Locale.m_template = bi;
+									ngui.Locale.m_template = bi;
 									break;
 								}
 								
@@ -226,7 +226,7 @@ namespace ngui {
 							}
 						}
 						
-						_g12 = utils.Locale.m_template;
+						_g12 = ngui.Locale.m_template;
 						ak = _g12.settings_account_tooltip;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_accountTooltip, "tooltipField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ak, default(object[]));
 						// Anonymous players get a create-account button and a note that an account
@@ -235,9 +235,9 @@ namespace ngui {
 						if (am) {
 							// Both branches reuse the "btnAccounts" object and only the click
 							// handler and label differ.
-							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onCreateAccount", 287390834)) ), default(global::ButtonToggleType));
+							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onCreateAccount", 287390834)) ), default(global::ngui.ButtonToggleType));
 							model.component.locale.LocaleComponent an = default(model.component.locale.LocaleComponent);
-							if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g18 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g18.index) {
 									case 0:
@@ -252,7 +252,7 @@ namespace ngui {
 									case 1:
 									{
 										model.component.locale.LocaleComponent au = ((model.component.locale.LocaleComponent) (_g18.@params[0]) );
-										utils.Locale.m_template = au;
+										ngui.Locale.m_template = au;
 										break;
 									}
 									
@@ -260,11 +260,11 @@ namespace ngui {
 								}
 							}
 							
-							an = utils.Locale.m_template;
+							an = ngui.Locale.m_template;
 							this._g.m_createAccountButton.setLabel(an.settings_create_account, default(string));
 							int ba = 0;
 							model.component.locale.LocaleComponent bb = default(model.component.locale.LocaleComponent);
-							if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g19 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g19.index) {
 									case 0:
@@ -279,7 +279,7 @@ namespace ngui {
 									case 1:
 									{
 										model.component.locale.LocaleComponent bu = ((model.component.locale.LocaleComponent) (_g19.@params[0]) );
-										utils.Locale.m_template = bu;
+										ngui.Locale.m_template = bu;
 										break;
 									}
 									
@@ -287,14 +287,14 @@ namespace ngui {
 								}
 							}
 							
-							bb = utils.Locale.m_template;
+							bb = ngui.Locale.m_template;
 							ba = bb.settings_quavavel_account_required;
 							((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_mainGroup, "factionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ba, default(object[]));
 						}
 						else {
-							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onLogout", 1008463113)) ), default(global::ButtonToggleType));
+							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onLogout", 1008463113)) ), default(global::ngui.ButtonToggleType));
 							model.component.locale.LocaleComponent bw = default(model.component.locale.LocaleComponent);
-							if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g20 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g20.index) {
 									case 0:
@@ -309,7 +309,7 @@ namespace ngui {
 									case 1:
 									{
 										model.component.locale.LocaleComponent bn = ((model.component.locale.LocaleComponent) (_g20.@params[0]) );
-										utils.Locale.m_template = bn;
+										ngui.Locale.m_template = bn;
 										break;
 									}
 									
@@ -317,7 +317,7 @@ namespace ngui {
 								}
 							}
 							
-							bw = utils.Locale.m_template;
+							bw = ngui.Locale.m_template;
 							this._g.m_createAccountButton.setLabel(bw.settings_logout, default(string));
 							// Signed-in players have no use for the account prompt or the faction
 							// note, so both are hidden.
@@ -328,7 +328,7 @@ namespace ngui {
 						this._g.m_languageGroup = this._g.gameObject.transform.Find("languageGroup").gameObject;
 						int bp = 0;
 						model.component.locale.LocaleComponent _g21 = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g22 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g22.index) {
 								case 0:
@@ -343,7 +343,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent cx = ((model.component.locale.LocaleComponent) (_g22.@params[0]) );
-									utils.Locale.m_template = cx;
+									ngui.Locale.m_template = cx;
 									break;
 								}
 								
@@ -351,12 +351,12 @@ namespace ngui {
 							}
 						}
 						
-						_g21 = utils.Locale.m_template;
+						_g21 = ngui.Locale.m_template;
 						bp = _g21.settings_language_select;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(bp, default(object[]));
 						int cz = 0;
 						model.component.locale.LocaleComponent da = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g23 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g23.index) {
 								case 0:
@@ -371,7 +371,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent dp = ((model.component.locale.LocaleComponent) (_g23.@params[0]) );
-									utils.Locale.m_template = dp;
+									ngui.Locale.m_template = dp;
 									break;
 								}
 								
@@ -379,7 +379,7 @@ namespace ngui {
 							}
 						}
 						
-						da = utils.Locale.m_template;
+						da = ngui.Locale.m_template;
 						cz = da.settings_change_language;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "musicField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(cz, default(object[]));
 						// Number of declared languages; enum index i maps to button
@@ -399,7 +399,7 @@ namespace ngui {
 									// A fresh callback object per pass, so each button keeps its
 									// own language and not the last one in the loop.
 									global::ngui.Settings_onLoaded_188__Fun _g25 = new global::ngui.Settings_onLoaded_188__Fun(new haxe.lang.Closure(this._g, "setLanguage", 712133146), ((model.Language) (l) ));
-									Button btn = new Button(this._g.m_languageGroup, btnName, _g25, default(global::ButtonToggleType));
+									Button btn = new Button(this._g.m_languageGroup, btnName, _g25, default(global::ngui.ButtonToggleType));
 									int idx = 0;
 									// Cases 0 to 10 must follow the order of the model.Language
 									// enum; a reordered enum would mislabel buttons.
@@ -407,7 +407,7 @@ namespace ngui {
 										case 0:
 										{
 											model.component.locale.LocaleComponent _g26 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g27 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g27.index) {
 													case 0:
@@ -422,7 +422,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent eb = ((model.component.locale.LocaleComponent) (_g27.@params[0]) );
-														utils.Locale.m_template = eb;
+														ngui.Locale.m_template = eb;
 														break;
 													}
 													
@@ -430,7 +430,7 @@ namespace ngui {
 												}
 											}
 											
-											_g26 = utils.Locale.m_template;
+											_g26 = ngui.Locale.m_template;
 											idx = _g26.settings_english;
 											break;
 										}
@@ -439,7 +439,7 @@ namespace ngui {
 										case 1:
 										{
 											model.component.locale.LocaleComponent _g28 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g29 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g29.index) {
 													case 0:
@@ -454,7 +454,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent ev = ((model.component.locale.LocaleComponent) (_g29.@params[0]) );
-														utils.Locale.m_template = ev;
+														ngui.Locale.m_template = ev;
 														break;
 													}
 													
@@ -462,7 +462,7 @@ namespace ngui {
 												}
 											}
 											
-											_g28 = utils.Locale.m_template;
+											_g28 = ngui.Locale.m_template;
 											idx = _g28.settings_french;
 											break;
 										}
@@ -471,7 +471,7 @@ namespace ngui {
 										case 2:
 										{
 											model.component.locale.LocaleComponent _g30 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g31 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g31.index) {
 													case 0:
@@ -486,7 +486,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent ff = ((model.component.locale.LocaleComponent) (_g31.@params[0]) );
-														utils.Locale.m_template = ff;
+														ngui.Locale.m_template = ff;
 														break;
 													}
 													
@@ -494,7 +494,7 @@ namespace ngui {
 												}
 											}
 											
-											_g30 = utils.Locale.m_template;
+											_g30 = ngui.Locale.m_template;
 											idx = _g30.settings_italian;
 											break;
 										}
@@ -503,7 +503,7 @@ namespace ngui {
 										case 3:
 										{
 											model.component.locale.LocaleComponent _g32 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g33 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g33.index) {
 													case 0:
@@ -518,7 +518,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent gl = ((model.component.locale.LocaleComponent) (_g33.@params[0]) );
-														utils.Locale.m_template = gl;
+														ngui.Locale.m_template = gl;
 														break;
 													}
 													
@@ -526,7 +526,7 @@ namespace ngui {
 												}
 											}
 											
-											_g32 = utils.Locale.m_template;
+											_g32 = ngui.Locale.m_template;
 											idx = _g32.settings_german;
 											break;
 										}
@@ -535,7 +535,7 @@ namespace ngui {
 										case 4:
 										{
 											model.component.locale.LocaleComponent _g34 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g35 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g35.index) {
 													case 0:
@@ -550,7 +550,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent fy = ((model.component.locale.LocaleComponent) (_g35.@params[0]) );
-														utils.Locale.m_template = fy;
+														ngui.Locale.m_template = fy;
 														break;
 													}
 													
@@ -558,7 +558,7 @@ namespace ngui {
 												}
 											}
 											
-											_g34 = utils.Locale.m_template;
+											_g34 = ngui.Locale.m_template;
 											idx = _g34.settings_spanish;
 											break;
 										}
@@ -567,7 +567,7 @@ namespace ngui {
 										case 5:
 										{
 											model.component.locale.LocaleComponent _g36 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g37 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g37.index) {
 													case 0:
@@ -582,7 +582,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent gm2 = ((model.component.locale.LocaleComponent) (_g37.@params[0]) );
-														utils.Locale.m_template = gm2;
+														ngui.Locale.m_template = gm2;
 														break;
 													}
 													
@@ -590,7 +590,7 @@ namespace ngui {
 												}
 											}
 											
-											_g36 = utils.Locale.m_template;
+											_g36 = ngui.Locale.m_template;
 											idx = _g36.settings_chinese_simplified;
 											break;
 										}
@@ -599,7 +599,7 @@ namespace ngui {
 										case 6:
 										{
 											model.component.locale.LocaleComponent _g38 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g39 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g39.index) {
 													case 0:
@@ -614,7 +614,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent hg = ((model.component.locale.LocaleComponent) (_g39.@params[0]) );
-														utils.Locale.m_template = hg;
+														ngui.Locale.m_template = hg;
 														break;
 													}
 													
@@ -622,7 +622,7 @@ namespace ngui {
 												}
 											}
 											
-											_g38 = utils.Locale.m_template;
+											_g38 = ngui.Locale.m_template;
 											idx = _g38.settings_chinese_traditional;
 											break;
 										}
@@ -631,7 +631,7 @@ namespace ngui {
 										case 7:
 										{
 											model.component.locale.LocaleComponent _g40 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g41 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g41.index) {
 													case 0:
@@ -646,7 +646,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent hh2 = ((model.component.locale.LocaleComponent) (_g41.@params[0]) );
-														utils.Locale.m_template = hh2;
+														ngui.Locale.m_template = hh2;
 														break;
 													}
 													
@@ -654,7 +654,7 @@ namespace ngui {
 												}
 											}
 											
-											_g40 = utils.Locale.m_template;
+											_g40 = ngui.Locale.m_template;
 											idx = _g40.settings_russian;
 											break;
 										}
@@ -663,7 +663,7 @@ namespace ngui {
 										case 8:
 										{
 											model.component.locale.LocaleComponent _g42 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g43 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g43.index) {
 													case 0:
@@ -678,7 +678,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent hy = ((model.component.locale.LocaleComponent) (_g43.@params[0]) );
-														utils.Locale.m_template = hy;
+														ngui.Locale.m_template = hy;
 														break;
 													}
 													
@@ -686,7 +686,7 @@ namespace ngui {
 												}
 											}
 											
-											_g42 = utils.Locale.m_template;
+											_g42 = ngui.Locale.m_template;
 											idx = _g42.settings_japanese;
 											break;
 										}
@@ -695,7 +695,7 @@ namespace ngui {
 										case 9:
 										{
 											model.component.locale.LocaleComponent _g44 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g45 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g45.index) {
 													case 0:
@@ -710,7 +710,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent ia2 = ((model.component.locale.LocaleComponent) (_g45.@params[0]) );
-														utils.Locale.m_template = ia2;
+														ngui.Locale.m_template = ia2;
 														break;
 													}
 													
@@ -718,7 +718,7 @@ namespace ngui {
 												}
 											}
 											
-											_g44 = utils.Locale.m_template;
+											_g44 = ngui.Locale.m_template;
 											idx = _g44.settings_korean;
 											break;
 										}
@@ -727,7 +727,7 @@ namespace ngui {
 										case 10:
 										{
 											model.component.locale.LocaleComponent _g46 = default(model.component.locale.LocaleComponent);
-											if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+											if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 												model.Result _g47 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 												switch (_g47.index) {
 													case 0:
@@ -742,7 +742,7 @@ namespace ngui {
 													case 1:
 													{
 														model.component.locale.LocaleComponent ia3 = ((model.component.locale.LocaleComponent) (_g47.@params[0]) );
-														utils.Locale.m_template = ia3;
+														ngui.Locale.m_template = ia3;
 														break;
 													}
 													
@@ -750,7 +750,7 @@ namespace ngui {
 												}
 											}
 											
-											_g46 = utils.Locale.m_template;
+											_g46 = ngui.Locale.m_template;
 											idx = _g46.settings_portuguese_brazil;
 											break;
 										}
@@ -775,7 +775,7 @@ namespace ngui {
 						this._g.m_supportGroup = this._g.gameObject.transform.Find("supportGroup").gameObject;
 						int ic2 = 0;
 						model.component.locale.LocaleComponent _g48 = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g49 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g49.index) {
 								case 0:
@@ -790,7 +790,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent ii = ((model.component.locale.LocaleComponent) (_g49.@params[0]) );
-									utils.Locale.m_template = ii;
+									ngui.Locale.m_template = ii;
 									break;
 								}
 								
@@ -798,12 +798,12 @@ namespace ngui {
 							}
 						}
 						
-						_g48 = utils.Locale.m_template;
+						_g48 = ngui.Locale.m_template;
 						ic2 = _g48.settings_support;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_supportGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ic2, default(object[]));
 						int ik = 0;
 						model.component.locale.LocaleComponent _g50 = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g51 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g51.index) {
 								case 0:
@@ -818,7 +818,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent io = ((model.component.locale.LocaleComponent) (_g51.@params[0]) );
-									utils.Locale.m_template = io;
+									ngui.Locale.m_template = io;
 									break;
 								}
 								
@@ -826,17 +826,17 @@ namespace ngui {
 							}
 						}
 						
-						_g50 = utils.Locale.m_template;
+						_g50 = ngui.Locale.m_template;
 						ik = _g50.settings_need_help;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_supportGroup, "audioField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ik, default(object[]));
 						// The button is wired to the same handler either way; only its label
 						// depends on FAQ availability.
-						this._g.m_helpshiftButton = new Button(this._g.m_supportGroup, "btnEmail", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onHelpshiftClick", 494470118)) ), default(global::ButtonToggleType));
+						this._g.m_helpshiftButton = new Button(this._g.m_supportGroup, "btnEmail", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onHelpshiftClick", 494470118)) ), default(global::ngui.ButtonToggleType));
 						// The FAQ label shows only when the helpshift object exists and the FAQ
 						// flag is on; otherwise the contact-us text is used.
 						if ( ((object) (global::haxe.root.MainObject.instance.helpShift) ) != null && global::haxe.root.MainObject.instance.helpshiftFAQEnabled ) {
 							model.component.locale.LocaleComponent ip = default(model.component.locale.LocaleComponent);
-							if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g58 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g58.index) {
 									case 0:
@@ -851,7 +851,7 @@ namespace ngui {
 									case 1:
 									{
 										model.component.locale.LocaleComponent iz = ((model.component.locale.LocaleComponent) (_g58.@params[0]) );
-										utils.Locale.m_template = iz;
+										ngui.Locale.m_template = iz;
 										break;
 									}
 									
@@ -859,12 +859,12 @@ namespace ngui {
 								}
 							}
 							
-							ip = utils.Locale.m_template;
+							ip = ngui.Locale.m_template;
 							this._g.m_helpshiftButton.setLabel(ip.settings_faqs, default(string));
 						}
 						else {
 							model.component.locale.LocaleComponent jb = default(model.component.locale.LocaleComponent);
-							if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g59 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g59.index) {
 									case 0:
@@ -879,7 +879,7 @@ namespace ngui {
 									case 1:
 									{
 										model.component.locale.LocaleComponent jj = ((model.component.locale.LocaleComponent) (_g59.@params[0]) );
-										utils.Locale.m_template = jj;
+										ngui.Locale.m_template = jj;
 										break;
 									}
 									
@@ -887,13 +887,13 @@ namespace ngui {
 								}
 							}
 							
-							jb = utils.Locale.m_template;
+							jb = ngui.Locale.m_template;
 							this._g.m_helpshiftButton.setLabel(jb.login_client_banned_contact_us, default(string));
 						}
 						
-						this._g.m_forumsButton = new Button(this._g.m_supportGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ButtonToggleType));
+						this._g.m_forumsButton = new Button(this._g.m_supportGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent jl = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g60 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g60.index) {
 								case 0:
@@ -908,7 +908,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent jo = ((model.component.locale.LocaleComponent) (_g60.@params[0]) );
-									utils.Locale.m_template = jo;
+									ngui.Locale.m_template = jo;
 									break;
 								}
 								
@@ -916,12 +916,12 @@ namespace ngui {
 							}
 						}
 						
-						jl = utils.Locale.m_template;
+						jl = ngui.Locale.m_template;
 						this._g.m_forumsButton.setLabel(jl.settings_forums, default(string));
 						this._g.m_aboutGroup = this._g.gameObject.transform.Find("aboutGroup").gameObject;
 						int jp = 0;
 						model.component.locale.LocaleComponent _g61 = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g62 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g62.index) {
 								case 0:
@@ -936,7 +936,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent kc = ((model.component.locale.LocaleComponent) (_g62.@params[0]) );
-									utils.Locale.m_template = kc;
+									ngui.Locale.m_template = kc;
 									break;
 								}
 								
@@ -944,12 +944,12 @@ namespace ngui {
 							}
 						}
 						
-						_g61 = utils.Locale.m_template;
+						_g61 = ngui.Locale.m_template;
 						jp = _g61.settings_about;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_aboutGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(jp, default(object[]));
-						this._g.m_blogButton = new Button(this._g.m_aboutGroup, "btnBlog", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onBlogClick", 370265703)) ), default(global::ButtonToggleType));
+						this._g.m_blogButton = new Button(this._g.m_aboutGroup, "btnBlog", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onBlogClick", 370265703)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent ke = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g63 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g63.index) {
 								case 0:
@@ -964,7 +964,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent kh = ((model.component.locale.LocaleComponent) (_g63.@params[0]) );
-									utils.Locale.m_template = kh;
+									ngui.Locale.m_template = kh;
 									break;
 								}
 								
@@ -972,11 +972,11 @@ namespace ngui {
 							}
 						}
 						
-						ke = utils.Locale.m_template;
+						ke = ngui.Locale.m_template;
 						this._g.m_blogButton.setLabel(ke.settings_blog, default(string));
-						this._g.m_facebookButton = new Button(this._g.m_aboutGroup, "btnFacebook", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onFacebookClick", 670526083)) ), default(global::ButtonToggleType));
+						this._g.m_facebookButton = new Button(this._g.m_aboutGroup, "btnFacebook", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onFacebookClick", 670526083)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent ki = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g64 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g64.index) {
 								case 0:
@@ -991,7 +991,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent kl = ((model.component.locale.LocaleComponent) (_g64.@params[0]) );
-									utils.Locale.m_template = kl;
+									ngui.Locale.m_template = kl;
 									break;
 								}
 								
@@ -999,11 +999,11 @@ namespace ngui {
 							}
 						}
 						
-						ki = utils.Locale.m_template;
+						ki = ngui.Locale.m_template;
 						this._g.m_facebookButton.setLabel(ki.settings_facebook, default(string));
-						this._g.m_instagramButton = new Button(this._g.m_aboutGroup, "btnInstagram", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onInstagramClick", 835567925)) ), default(global::ButtonToggleType));
+						this._g.m_instagramButton = new Button(this._g.m_aboutGroup, "btnInstagram", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onInstagramClick", 835567925)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent km = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g65 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g65.index) {
 								case 0:
@@ -1018,7 +1018,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent kp = ((model.component.locale.LocaleComponent) (_g65.@params[0]) );
-									utils.Locale.m_template = kp;
+									ngui.Locale.m_template = kp;
 									break;
 								}
 								
@@ -1026,13 +1026,13 @@ namespace ngui {
 							}
 						}
 						
-						km = utils.Locale.m_template;
+						km = ngui.Locale.m_template;
 						this._g.m_instagramButton.setLabel(km.settings_instagram, default(string));
 						// A second forums button in the about group shares the same handler as the
 						// one in the support group.
-						this._g.m_forumsButtonAbout = new Button(this._g.m_aboutGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ButtonToggleType));
+						this._g.m_forumsButtonAbout = new Button(this._g.m_aboutGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent kq = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g66 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g66.index) {
 								case 0:
@@ -1047,7 +1047,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent kt = ((model.component.locale.LocaleComponent) (_g66.@params[0]) );
-									utils.Locale.m_template = kt;
+									ngui.Locale.m_template = kt;
 									break;
 								}
 								
@@ -1055,11 +1055,11 @@ namespace ngui {
 							}
 						}
 						
-						kq = utils.Locale.m_template;
+						kq = ngui.Locale.m_template;
 						this._g.m_forumsButtonAbout.setLabel(kq.settings_forums, default(string));
-						this._g.m_twitchButton = new Button(this._g.m_aboutGroup, "btnTwitch", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitchClick", 531011094)) ), default(global::ButtonToggleType));
+						this._g.m_twitchButton = new Button(this._g.m_aboutGroup, "btnTwitch", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitchClick", 531011094)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent kv = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g67 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g67.index) {
 								case 0:
@@ -1074,7 +1074,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent ky = ((model.component.locale.LocaleComponent) (_g67.@params[0]) );
-									utils.Locale.m_template = ky;
+									ngui.Locale.m_template = ky;
 									break;
 								}
 								
@@ -1082,11 +1082,11 @@ namespace ngui {
 							}
 						}
 						
-						kv = utils.Locale.m_template;
+						kv = ngui.Locale.m_template;
 						this._g.m_twitchButton.setLabel(kv.settings_twitch, default(string));
-						this._g.m_twitterButton = new Button(this._g.m_aboutGroup, "btnTwitter", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitterClick", 319702164)) ), default(global::ButtonToggleType));
+						this._g.m_twitterButton = new Button(this._g.m_aboutGroup, "btnTwitter", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitterClick", 319702164)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent lb = default(model.component.locale.LocaleComponent);
-						if (( utils.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g68 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g68.index) {
 								case 0:
@@ -1101,7 +1101,7 @@ namespace ngui {
 								case 1:
 								{
 									model.component.locale.LocaleComponent le = ((model.component.locale.LocaleComponent) (_g68.@params[0]) );
-									utils.Locale.m_template = le;
+									ngui.Locale.m_template = le;
 									break;
 								}
 								
@@ -1109,7 +1109,7 @@ namespace ngui {
 							}
 						}
 						
-						lb = utils.Locale.m_template;
+						lb = ngui.Locale.m_template;
 						this._g.m_twitterButton.setLabel(lb.settings_twitter, default(string));
 						// The mode is set before update so update draws the main page.
 						this._g.m_mode = global::ngui.SettingsMode.Main;

@@ -4,27 +4,12 @@ using haxe.root;
 using model;
 using model.component;
 using model.component.locale;
-using model.component.missions;
-using model.component.pois;
-using model.component.pois.skirmish;
-using model.component.pois.skyraider.planet;
-using model.component.qualification;
-using model.component.space.mission;
-using model.component.station.view;
 using model.component.ui;
-using model.component.ui.planet.mission;
-using model.db.results;
 using model.entity;
-using model.entity.poi;
-using model.pool;
-using model.simulation.analytics.dashboard;
-using model.simulation.events;
-using model.simulation.events.ui.popup;
 using model.system.@event;
 using System;
 using ui;
 using UnityEngine;
-using util;
 
 namespace ngui {
 	/// <summary>

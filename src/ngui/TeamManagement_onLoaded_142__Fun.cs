@@ -39,10 +39,10 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					// slotAtlas is a one-element array shared with the next stage so the loaded
 					// atlas is visible there.
 					this.slotAtlas[0] = atlas;
-					this._g.m_slotContainerGroup = ngui.utils.UnityUtils.findGameObject(this._g.gameObject, "slotsContainerGroup");
-					this._g.m_closeButton = new ngui.team.Button(this._g.m_slotContainerGroup, "bg/btnClose", new haxe.lang.Closure(this._g, "onCancelClicked", 1222646702), null);
+					this._g.m_slotContainerGroup = utils.UnityUtils.findGameObject(this._g.gameObject, "slotsContainerGroup");
+					this._g.m_closeButton = new ngui.Button(this._g.m_slotContainerGroup, "bg/btnClose", new haxe.lang.Closure(this._g, "onCancelClicked", 1222646702), null);
 					// The header title is hidden; the mission header set up below takes its place.
-					ngui.utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "bg/titleField").SetActive(false);
+					utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "bg/titleField").SetActive(false);
 					{
 						model.component.locale.LocaleComponent e1 = null;
 						if (( Locale.m_template == null )) {
@@ -73,7 +73,7 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					}
 					
 					this._g.m_closeButton.soundEvent = "sound_ui_negative";
-					this._g.m_acceptButton = new ngui.team.Button(this._g.m_slotContainerGroup, "btnAccept", new haxe.lang.Closure(this._g, "onAcceptClicked", 299328480), null);
+					this._g.m_acceptButton = new ngui.Button(this._g.m_slotContainerGroup, "btnAccept", new haxe.lang.Closure(this._g, "onAcceptClicked", 299328480), null);
 					{
 						// Each label repeats the lazy locale fetch; a failed fetch leaves
 						// m_template null and the label access fails.
@@ -106,7 +106,7 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					}
 					
 					// Fight and Accept share the same click handler.
-					this._g.m_fightButton = new ngui.team.Button(this._g.m_slotContainerGroup, "actionGroup/btnFight", new haxe.lang.Closure(this._g, "onAcceptClicked", 299328480), null);
+					this._g.m_fightButton = new ngui.Button(this._g.m_slotContainerGroup, "actionGroup/btnFight", new haxe.lang.Closure(this._g, "onAcceptClicked", 299328480), null);
 					{
 						model.component.locale.LocaleComponent e5 = null;
 						if (( Locale.m_template == null )) {
@@ -136,12 +136,12 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 						this._g.m_fightButton.setLabel(e5.poi_info_attack_button_fight, null);
 					}
 					
-					this._g.m_missionHeaderGroup = ngui.utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "missionHeaderGroup");
-					this._g.m_requiredUnitsGroup = ngui.utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "requiredUnitsGroup");
+					this._g.m_missionHeaderGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "missionHeaderGroup");
+					this._g.m_requiredUnitsGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "requiredUnitsGroup");
 					// Required unit objects start empty here and are filled only in the
 					// required-units layout.
 					this._g.m_requiredUnitObjects = new haxe.root.Array<object>();
-					this._g.m_statGroup = ngui.utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "statsGroup");
+					this._g.m_statGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "statsGroup");
 					{
 						int statTitleLocale = default(int);
 						{
@@ -174,8 +174,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 						}
 						
 						{
-							UILabel statTitleField = ((UILabel) (ngui.utils.UnityUtils.findComponent<UILabel>(this._g.m_statGroup, "statsTitleField", typeof(UILabel))) );
-							statTitleField.text = ngui.utils.LocaleUtils.translate(statTitleLocale, null);
+							UILabel statTitleField = ((UILabel) (utils.UnityUtils.findComponent<UILabel>(this._g.m_statGroup, "statsTitleField", typeof(UILabel))) );
+							statTitleField.text = utils.LocaleUtils.translate(statTitleLocale, null);
 						}
 						
 					}
@@ -183,9 +183,9 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					// This button is labelled "btnRechargeAll" in the scene but has no click
 					// handler; the recharge handler is attached to the object named
 					// "btnAutoFillAll".
-					this._g.m_autoFillButton = new ngui.team.Button(this._g.m_slotContainerGroup, "btnRechargeAll", null, null);
-					new ngui.team.Button(this._g.m_slotContainerGroup, "slotHitBox", new haxe.lang.Closure(this._g, "onChangeTeam", 2139525164), null);
-					this._g.m_rechargeButton = new ngui.team.Button(this._g.m_slotContainerGroup, "btnAutoFillAll", new haxe.lang.Closure(this._g, "onRechargeClicked", 1099941025), null);
+					this._g.m_autoFillButton = new ngui.Button(this._g.m_slotContainerGroup, "btnRechargeAll", null, null);
+					new ngui.Button(this._g.m_slotContainerGroup, "slotHitBox", new haxe.lang.Closure(this._g, "onChangeTeam", 2139525164), null);
+					this._g.m_rechargeButton = new ngui.Button(this._g.m_slotContainerGroup, "btnAutoFillAll", new haxe.lang.Closure(this._g, "onRechargeClicked", 1099941025), null);
 					{
 						model.component.locale.LocaleComponent e9 = null;
 						if (( Locale.m_template == null )) {

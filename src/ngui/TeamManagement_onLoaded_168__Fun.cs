@@ -79,8 +79,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 							// positive value when the second argument is larger, putting higher
 							// values first.
 							if (( ( this._g.m_missionCom != null ) && ( this._g.m_missionCom.requiredUnits.length > 0 ) )) {
-								this._g.m_requiredUnitsTitle = ((UILabel) (ngui.utils.UnityUtils.findComponent<UILabel>(this._g.m_requiredUnitsGroup, "unitsTitleField", typeof(UILabel))) );
-								this._g.m_requiredUnitsTitleAnimated = ((UILabel) (ngui.utils.UnityUtils.findComponent<UILabel>(this._g.m_requiredUnitsGroup, "unitsTitleFieldAnimated", typeof(UILabel))) );
+								this._g.m_requiredUnitsTitle = ((UILabel) (utils.UnityUtils.findComponent<UILabel>(this._g.m_requiredUnitsGroup, "unitsTitleField", typeof(UILabel))) );
+								this._g.m_requiredUnitsTitleAnimated = ((UILabel) (utils.UnityUtils.findComponent<UILabel>(this._g.m_requiredUnitsGroup, "unitsTitleFieldAnimated", typeof(UILabel))) );
 								{
 									model.component.locale.LocaleComponent e2 = null;
 									// Locale lookup caches into Locale.m_template; on lookup
@@ -110,7 +110,7 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 									}
 									
 									e2 = Locale.m_template;
-									string translated = ngui.utils.LocaleUtils.translate(e2.manage_team_required_units, null);
+									string translated = utils.LocaleUtils.translate(e2.manage_team_required_units, null);
 									this._g.m_requiredUnitsTitle.text = translated;
 								}
 								
@@ -140,7 +140,7 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 									}
 									
 									e4 = Locale.m_template;
-									string translated1 = ngui.utils.LocaleUtils.translate(e4.manage_team_required_units, null);
+									string translated1 = utils.LocaleUtils.translate(e4.manage_team_required_units, null);
 									this._g.m_requiredUnitsTitleAnimated.text = translated1;
 								}
 								
@@ -205,7 +205,7 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 										// Slot objects are named unit1, unit2, ... matching sorted
 										// order; the scene must hold at least as many as there are
 										// required units.
-										GameObject unitObj = ngui.utils.UnityUtils.findGameObject(this._g.m_requiredUnitsGroup, ( "unit" + global::haxe.lang.Runtime.toString((i + 1)) ));
+										GameObject unitObj = utils.UnityUtils.findGameObject(this._g.m_requiredUnitsGroup, ( "unit" + global::haxe.lang.Runtime.toString((i + 1)) ));
 										RequiredUnitObject unitObject = new RequiredUnitObject(unitObj, reqUnitInfo);
 										{
 											model.Result _g7 = unitObject.setData();
@@ -260,8 +260,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 											// this layout.
 											this._g.m_requiredUnitsGroup.SetActive(true);
 											this._g.m_statGroup.SetActive(false);
-											this._g.m_autoresolveGroup = ngui.utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "actionGroup/autoresolveGroup");
-											this._g.m_autoresolveButton = new ngui.team.Button(this._g.m_autoresolveGroup, "btnAutoResolve", new haxe.lang.Closure(this._g, "onAutoresolveClicked", 1134730697), null);
+											this._g.m_autoresolveGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "actionGroup/autoresolveGroup");
+											this._g.m_autoresolveButton = new ngui.Button(this._g.m_autoresolveGroup, "btnAutoResolve", new haxe.lang.Closure(this._g, "onAutoresolveClicked", 1134730697), null);
 											{
 												model.component.locale.LocaleComponent e11 = null;
 												if (( Locale.m_template == null )) {
@@ -309,7 +309,7 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 														// slotAtlas[0] was filled by the previous loading
 														// stage; the first unit slot's object serves as the
 														// template for list cards.
-														this._g.m_unitList = new TeamUnitList(((ngui.unit.ISlotDragTarget) (this._g) ), ngui.utils.UnityUtils.findGameObject(this._g.gameObject, "unitListGroup/units"), this._g.m_faction, this._g.getUIDomain(), new haxe.lang.Closure(this._g, "onUnitCardClicked", 138489908), ((UnitSelectionSlot) (this._g.m_teamGroup.unitSlots[0]) ).gameObject, slotAtlas[0], this._g.m_missionCom);
+														this._g.m_unitList = new TeamUnitList(((ngui.unit.ISlotDragTarget) (this._g) ), utils.UnityUtils.findGameObject(this._g.gameObject, "unitListGroup/units"), this._g.m_faction, this._g.getUIDomain(), new haxe.lang.Closure(this._g, "onUnitCardClicked", 138489908), ((UnitSelectionSlot) (this._g.m_teamGroup.unitSlots[0]) ).gameObject, slotAtlas[0], this._g.m_missionCom);
 														this._g.m_unitList.setLockHarvesting(true);
 														this._g.m_unitList.setTeamCallback(new ngui.team.TeamManagement_onLoaded_233__Fun_0(this._g));
 														// The list starts hidden and is shown only when the
@@ -419,9 +419,9 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 									int _g6 = ngui.team.TeamManagement.NUM_POWER_REQUIREMENTS;
 									while ((_g5 < _g6)) {
 										int i = _g5++;
-										this._g.m_statFields.push(((UILabel) (ngui.utils.UnityUtils.findComponent<UILabel>(this._g.m_statGroup, ( ( "stat" + global::haxe.lang.Runtime.toString((i + 1)) ) + "Field" ), typeof(UILabel))) ));
-										this._g.m_statIcons.push(((UISprite) (ngui.utils.UnityUtils.findComponent<UISprite>(this._g.m_statGroup, ( ( "stat" + global::haxe.lang.Runtime.toString((i + 1)) ) + "Icon" ), typeof(UISprite))) ));
-										UISlider slider = ((UISlider) (ngui.utils.UnityUtils.findComponent<UISlider>(this._g.m_statGroup, ( ( "stat" + global::haxe.lang.Runtime.toString((i + 1)) ) + "Progress" ), typeof(UISlider))) );
+										this._g.m_statFields.push(((UILabel) (utils.UnityUtils.findComponent<UILabel>(this._g.m_statGroup, ( ( "stat" + global::haxe.lang.Runtime.toString((i + 1)) ) + "Field" ), typeof(UILabel))) ));
+										this._g.m_statIcons.push(((UISprite) (utils.UnityUtils.findComponent<UISprite>(this._g.m_statGroup, ( ( "stat" + global::haxe.lang.Runtime.toString((i + 1)) ) + "Icon" ), typeof(UISprite))) ));
+										UISlider slider = ((UISlider) (utils.UnityUtils.findComponent<UISlider>(this._g.m_statGroup, ( ( "stat" + global::haxe.lang.Runtime.toString((i + 1)) ) + "Progress" ), typeof(UISlider))) );
 										slider.value = 0;
 										this._g.m_statBars.push(slider);
 									}
@@ -430,8 +430,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 								
 								// The stats panel starts hidden in this layout.
 								this._g.m_statGroup.SetActive(false);
-								this._g.m_autoresolveGroup = ngui.utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "actionGroup/autoresolveGroup");
-								this._g.m_autoresolveButton = new ngui.team.Button(this._g.m_autoresolveGroup, "btnAutoResolve", new haxe.lang.Closure(this._g, "onAutoresolveClicked", 1134730697), null);
+								this._g.m_autoresolveGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "actionGroup/autoresolveGroup");
+								this._g.m_autoresolveButton = new ngui.Button(this._g.m_autoresolveGroup, "btnAutoResolve", new haxe.lang.Closure(this._g, "onAutoresolveClicked", 1134730697), null);
 								{
 									model.component.locale.LocaleComponent e7 = null;
 									if (( Locale.m_template == null )) {
@@ -476,7 +476,7 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 										{
 											model.Nothing _g6 = ((model.Nothing) (_g5.@params[0]) );
 											model.Nothing _g7 = _g6;
-											this._g.m_unitList = new TeamUnitList(((ngui.unit.ISlotDragTarget) (this._g) ), ngui.utils.UnityUtils.findGameObject(this._g.gameObject, "unitListGroup/units"), this._g.m_faction, this._g.getUIDomain(), new haxe.lang.Closure(this._g, "onUnitCardClicked", 138489908), ((UnitSelectionSlot) (this._g.m_teamGroup.unitSlots[0]) ).gameObject, slotAtlas[0], this._g.m_missionCom);
+											this._g.m_unitList = new TeamUnitList(((ngui.unit.ISlotDragTarget) (this._g) ), utils.UnityUtils.findGameObject(this._g.gameObject, "unitListGroup/units"), this._g.m_faction, this._g.getUIDomain(), new haxe.lang.Closure(this._g, "onUnitCardClicked", 138489908), ((UnitSelectionSlot) (this._g.m_teamGroup.unitSlots[0]) ).gameObject, slotAtlas[0], this._g.m_missionCom);
 											this._g.m_unitList.setLockHarvesting(true);
 											// Identical wiring to the required-units path,
 											// differing only in the membership predicate instance.

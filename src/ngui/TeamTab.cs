@@ -3,12 +3,8 @@ using UnityEngine;
 using model;
 using model.component;
 using model.entity;
-using model.nativeplugin;
-using model.nativeplugin.apptentiveplugin;
-using model.port;
 using model.service;
 using model.system.@event;
-using model.system.input;
 using System;
 using controller.gamemode;
 
@@ -427,9 +423,9 @@ namespace ngui
                                 // Locale.m_template. If loading fails, the error is dropped and
                                 // the template stays null, so reading the tooltip key on the next
                                 // line would then fail.
-                                if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent))
+                                if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent))
                                 {
-                                    global::model.Result localeResult = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::haxe.lang.Runtime.toString("locale"), ((global::model.port.EnumValue) (default(global::model.port.EnumValue)) ), typeof(global::model.component.locale.LocaleComponent))) );
+                                    global::model.Result localeResult = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::haxe.lang.Runtime.toString("locale"), null, typeof(global::model.component.locale.LocaleComponent))) );
                                     switch (((int) (localeResult.index) ))
                                     {
                                         case 0:
@@ -442,7 +438,7 @@ namespace ngui
                                         case 1:
                                         {
                                             global::model.component.locale.LocaleComponent template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                            global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (template) );
+                                            global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (template) );
                                             break;
                                         }
                                         
@@ -450,7 +446,7 @@ namespace ngui
                                     
                                 }
                                 
-                                locale = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) );
+                                locale = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) );
                                 tooltipText = ((int) (((global::model.component.locale.LocaleComponent) (locale) ).team_tab_ftue_force_consume_z) );
                                 break;
                             }
@@ -458,9 +454,9 @@ namespace ngui
                             case global::model.Faction.Human:
                             {
                                 global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
-                                if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent))
+                                if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent))
                                 {
-                                    global::model.Result localeResult = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::haxe.lang.Runtime.toString("locale"), ((global::model.port.EnumValue) (default(global::model.port.EnumValue)) ), typeof(global::model.component.locale.LocaleComponent))) );
+                                    global::model.Result localeResult = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::haxe.lang.Runtime.toString("locale"), null, typeof(global::model.component.locale.LocaleComponent))) );
                                     switch (((int) (localeResult.index) ))
                                     {
                                         case 0:
@@ -473,7 +469,7 @@ namespace ngui
                                         case 1:
                                         {
                                             global::model.component.locale.LocaleComponent template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                            global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (template) );
+                                            global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (template) );
                                             break;
                                         }
                                         
@@ -481,7 +477,7 @@ namespace ngui
                                     
                                 }
                                 
-                                locale = ((global::model.component.locale.LocaleComponent) (global::Locale.m_template) );
+                                locale = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) );
                                 tooltipText = ((int) (((global::model.component.locale.LocaleComponent) (locale) ).team_tab_ftue_force_consume_h) );
                                 break;
                             }

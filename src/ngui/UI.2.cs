@@ -4,7 +4,6 @@ using hugs;
 using model;
 using UnityEngine;
 using ui;
-using scene;
 
 #pragma warning disable 109, 114, 219, 429, 168, 162
 namespace ngui

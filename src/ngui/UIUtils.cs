@@ -1,38 +1,14 @@
 using UnityEngine;
-using ngui.guiestimation;
 using hugs;
 using haxe.lang;
-using msignal;
 using haxe.root;
-using ngui.app;
-using ngui.view.common;
 using System;
 using model.entity;
-using model.entity.texture;
-using code.client.externs;
-using code.client.entities;
-using code.client.application;
-using code.client.entities.texture;
 using ngui.view.inventory;
-using ngui.exceptions;
-using model.battle;
 using model;
 using logging;
-using code.client;
-using code.client.application.persistence;
-using unityengine.gnjavaimpl;
-using ngui.utils;
-using code.client.threading;
 using utils;
 using math;
-using unityengine.impl;
-using utils.texture.atlas;
-using core.service.api;
-using core.data;
-using code.client.report;
-using code.@extern;
-using code.client.mq;
-using model.@extern;
 
 namespace ngui {
 	public class UIUtils_loadRewardsAtlases_171__Fun : Function {

@@ -247,13 +247,13 @@ namespace ngui {
                     // A team-locked card hides its team badge, so the lock overlay stands in for
                     // it.
                     this.m_teamGroup.SetActive(false);
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -267,17 +267,17 @@ namespace ngui {
                     }
                     // The locale template is loaded lazily on first use. If that lookup fails the
                     // template stays null, and reading the string id would fail.
-                    lockStringId = global::Locale.m_template.unit_card_lock_team;
+                    lockStringId = global::ngui.Locale.m_template.unit_card_lock_team;
                 }
                 else if (this.m_levelLocked) {
                     shouldLock = true;
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -289,19 +289,19 @@ namespace ngui {
                             
                         }
                     }
-                    lockStringId = global::Locale.m_template.unit_card_lock_level;
+                    lockStringId = global::ngui.Locale.m_template.unit_card_lock_level;
                     // The level lock message takes the required level as its only parameter.
                     lockStringParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(this.m_levelLockedLevel)});
                 }
                 else if (this.m_harvestLocked) {
                     shouldLock = true;
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -313,18 +313,18 @@ namespace ngui {
                             
                         }
                     }
-                    lockStringId = global::Locale.m_template.unit_card_lock_harvest;
+                    lockStringId = global::ngui.Locale.m_template.unit_card_lock_harvest;
                     this.m_harvestGroup.SetActive(false);
                 }
                 else if (this.m_heroLocked) {
                     shouldLock = true;
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -336,17 +336,17 @@ namespace ngui {
                             
                         }
                     }
-                    lockStringId = global::Locale.m_template.unit_card_lock_hero;
+                    lockStringId = global::ngui.Locale.m_template.unit_card_lock_hero;
                 }
                 else if (this.m_lendLocked) {
                     shouldLock = true;
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -358,7 +358,7 @@ namespace ngui {
                             
                         }
                     }
-                    lockStringId = global::Locale.m_template.unit_card_lock_lend;
+                    lockStringId = global::ngui.Locale.m_template.unit_card_lock_lend;
                 }
                 // The overlay's visibility and the locked flag always follow the same boolean. The
                 // locked flag is what makes onSelect and showInfo ignore the card.
@@ -407,7 +407,7 @@ namespace ngui {
         }
         
         
-        public virtual void setInventoryCard(global::ngui.InventoryCardType cardType, int index, int maxUnits) {
+        public virtual void setInventoryCard(global::ngui.view.inventory.InventoryCardType cardType, int index, int maxUnits) {
             unchecked {
                 switch (cardType.@index) {
                     case 0:
@@ -520,13 +520,13 @@ namespace ngui {
                 if (finalUpgrade.inventorySize <= softMaxUnits) {
                     addButton.gameObject.SetActive(false);
                     int maxUnits = 0;
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -538,7 +538,7 @@ namespace ngui {
                             
                         }
                     }
-                    maxUnits = global::Locale.m_template.unit_management_increase_size_full;
+                    maxUnits = global::ngui.Locale.m_template.unit_management_increase_size_full;
                     this.m_upgradeUnitAmount.text = global::utils.LocaleUtils.translate(maxUnits, default(global::haxe.root.Array));
                 }
                 else {
@@ -601,13 +601,13 @@ namespace ngui {
                         }
                     }
                     addButton.setCost(itemStoreCom.costItemID, itemStoreCom.costAmount);
-                    if (global::Locale.m_preload == null) {
+                    if (global::ngui.Locale.m_preload == null) {
                         global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::haxe.root.Array), typeof(global::model.component.locale.PreloadLocaleComponent));
                         switch (preloadResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.PreloadLocaleComponent c = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
-                                global::Locale.m_preload = c;
+                                global::ngui.Locale.m_preload = c;
                                 break;
                             }
                             
@@ -619,15 +619,15 @@ namespace ngui {
                             
                         }
                     }
-                    addButton.setLabel(global::Locale.m_preload.button_buy, default(global::haxe.root.Array));
+                    addButton.setLabel(global::ngui.Locale.m_preload.button_buy, default(global::haxe.root.Array));
                     int maxUnits1 = 0;
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -639,7 +639,7 @@ namespace ngui {
                             
                         }
                     }
-                    maxUnits1 = global::Locale.m_template.unit_management_increase_size_above_button_text;
+                    maxUnits1 = global::ngui.Locale.m_template.unit_management_increase_size_above_button_text;
                     // The label shows how many slots the purchase adds. For example, a next size
                     // of 150 with a soft maximum of 100 shows 50.
                     global::haxe.root.Array<object> amountParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer((nextUpgrade.inventorySize - softMaxUnits))});
@@ -1126,13 +1126,13 @@ namespace ngui {
                     double currentTime = ((double) (global::utils.DateUtils.now()) ) - ((double) (borrowUnitCom.unitLendCooldownMins) ) * 60.0 * 1000.0;
                     global::haxe.root.Array<object> lendParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::utils.DateUtils.formatTimeRemaining((this.m_unitCom.lastLendTime - currentTime), default(global::haxe.root.Array), default(global::haxe.lang.Null<bool>)))});
                     int lockStringId = 0;
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-                                global::Locale.m_template = c;
+                                global::ngui.Locale.m_template = c;
                                 break;
                             }
                             
@@ -1144,7 +1144,7 @@ namespace ngui {
                             
                         }
                     }
-                    lockStringId = global::Locale.m_template.unit_card_lock_lend;
+                    lockStringId = global::ngui.Locale.m_template.unit_card_lock_lend;
                     ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_disableGroup, "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(lockStringId, lendParams);
                 }
                 {
@@ -1967,7 +1967,7 @@ namespace ngui {
                     
                     case 1671550346:
                     {
-                        this.setInventoryCard(((global::ngui.InventoryCardType) (dynargs[0]) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[2])) ));
+                        this.setInventoryCard(((global::ngui.view.inventory.InventoryCardType) (dynargs[0]) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[2])) ));
                         break;
                     }
                     

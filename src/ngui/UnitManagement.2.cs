@@ -117,7 +117,7 @@ namespace ngui {
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            ngui.InventoryCardType a = ((ngui.InventoryCardType) (__fn_dyn1 ==  haxe.lang.Runtime.undefined ? ((object) (__fn_float1)) : __fn_dyn1) );
+            ngui.view.inventory.InventoryCardType a = ((ngui.view.inventory.InventoryCardType) (__fn_dyn1 ==  haxe.lang.Runtime.undefined ? ((object) (__fn_float1)) : __fn_dyn1) );
             model.entity.ModelEntity b = default(model.entity.ModelEntity);
             {
                 int __temp_stmt215 = ((int) (a.index) );
@@ -221,7 +221,7 @@ namespace ngui {
                     
                 }
                 
-                ngui.InventoryCardType nextUnit = ((ngui.InventoryCardType) (this._g.m_allCards[this.nextUnitIdx[0]]) );
+                ngui.view.inventory.InventoryCardType nextUnit = ((ngui.view.inventory.InventoryCardType) (this._g.m_allCards[this.nextUnitIdx[0]]) );
                 {
                     int __temp_stmt216 = ((int) (nextUnit.index) );
                     // If the clamped card is kind 1 or 2, the index steps once: +1 under reverse
@@ -269,7 +269,7 @@ namespace ngui {
                 
                 // The card is read again because the step above may have moved the index. It is
                 // selected before it is scrolled to.
-                ngui.InventoryCardType nextUnit1 = ((ngui.InventoryCardType) (this._g.m_allCards[this.nextUnitIdx[0]]) );
+                ngui.view.inventory.InventoryCardType nextUnit1 = ((ngui.view.inventory.InventoryCardType) (this._g.m_allCards[this.nextUnitIdx[0]]) );
                 this._g.selectCard(nextUnit1);
                 this._g.scrollToCard(nextUnit1);
                 model.system.PlayerSystem playerSystem = null;
@@ -322,12 +322,12 @@ namespace ngui {
             this._g.populateList();
             // Under reverse sort the first card is scrolled to, otherwise the last, matching which
             // end the list grows at.
-            ngui.InventoryCardType card = default(ngui.InventoryCardType);
+            ngui.view.inventory.InventoryCardType card = default(ngui.view.inventory.InventoryCardType);
             if (this._g.m_reverseSort) {
-                card = ((ngui.InventoryCardType) (this._g.m_allCards[0]) );
+                card = ((ngui.view.inventory.InventoryCardType) (this._g.m_allCards[0]) );
             }
             else {
-                card = ((ngui.InventoryCardType) (this._g.m_allCards[this._g.m_allCards.length - 1]) );
+                card = ((ngui.view.inventory.InventoryCardType) (this._g.m_allCards[this._g.m_allCards.length - 1]) );
             }
             
             this._g.scrollToCard(card);

@@ -1,4 +1,5 @@
 using System;
+using ngui.view.inventory;
 
 namespace ngui
 {

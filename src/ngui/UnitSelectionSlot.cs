@@ -463,7 +463,7 @@ namespace ngui
 						// Each call creates a new Button on the same child. Calling setButtonType
 						// more than once attaches a new Button each time, and nothing here removes
 						// the earlier ones.
-						new global::Button(this.m_iconGroup, "btnClick", ((global::haxe.lang.Function) (new global::ngui.UnitSelectionSlot_setButtonType_124__Fun(f, a1)) ), ((global::ButtonToggleType) (default(global::ButtonToggleType)) ));
+						new global::ngui.Button(this.m_iconGroup, "btnClick", ((global::haxe.lang.Function) (new global::ngui.UnitSelectionSlot_setButtonType_124__Fun(f, a1)) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
 					}
 					
 					break;
@@ -479,7 +479,7 @@ namespace ngui
 					{
 						global::haxe.lang.Function f1 = callback1;
 						global::ngui.UnitSelectionSlot a11 = this;
-						new global::Button(this.m_iconGroup, "btnInfo", ((global::haxe.lang.Function) (new global::ngui.UnitSelectionSlot_setButtonType_129__Fun(f1, a11)) ), ((global::ButtonToggleType) (default(global::ButtonToggleType)) ));
+						new global::ngui.Button(this.m_iconGroup, "btnInfo", ((global::haxe.lang.Function) (new global::ngui.UnitSelectionSlot_setButtonType_129__Fun(f1, a11)) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
 					}
 					
 					break;
@@ -495,7 +495,7 @@ namespace ngui
 					{
 						global::haxe.lang.Function f2 = callback2;
 						global::ngui.UnitSelectionSlot a12 = this;
-						new global::Button(this.m_iconGroup, "btnRemove", ((global::haxe.lang.Function) (new global::ngui.UnitSelectionSlot_setButtonType_134__Fun(f2, a12)) ), ((global::ButtonToggleType) (default(global::ButtonToggleType)) ));
+						new global::ngui.Button(this.m_iconGroup, "btnRemove", ((global::haxe.lang.Function) (new global::ngui.UnitSelectionSlot_setButtonType_134__Fun(f2, a12)) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
 					}
 					
 					break;

@@ -1,13 +1,11 @@
 using System;
 using hugs;
-using hxnet;
 using haxe.lang;
 using ngui.hud;
 using utils;
 using model;
 using model.entity;
 using model.component;
-using model.component.draggable;
 using model.component.item;
 using model.component.locale;
 using model.component.mission;
@@ -77,7 +75,7 @@ namespace ngui
 			// fails, the cache stays null and the read of unit_slot_drag below will throw.
 			if (null == Locale.m_template)
 			{
-				global::model.Result __temp_mtemplate106 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), ((global::model.ModelScript) (default(global::model.ModelScript)) ), typeof(global::model.component.locale.LocaleComponent))) );
+				global::model.Result __temp_mtemplate106 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(global::model.component.locale.LocaleComponent))) );
 				switch (__temp_mtemplate106.index)
 				{
 					case 0:
@@ -181,7 +179,7 @@ namespace ngui
 			int value1 = value + 1;
 			global::haxe.lang.Null<int> value2 = new global::haxe.lang.Null<int>(value1, true);
 			domain.m_loadingResources.set(((string) (id) ), value2);
-			domain.getResource_<object>(((string) (id) ), typeof(global::UnityEngine.GameObject), ((global::utils.ResourceLoader) (default(global::utils.ResourceLoader)) ), ((global::haxe.lang.Function) (new global::ngui.UnitSlot_loadAtlas_61__Fun(((string) (id) ), __temp_stmt1081, f)) ));
+			domain.getResource_<object>(((string) (id) ), typeof(global::UnityEngine.GameObject), default(global::utils.IProgressObject), ((global::haxe.lang.Function) (new global::ngui.UnitSlot_loadAtlas_61__Fun(((string) (id) ), __temp_stmt1081, f)) ));
 		}
 		
 		

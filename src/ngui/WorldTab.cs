@@ -47,7 +47,7 @@ namespace ngui {
         
         public global::utils.Semaphore m_shortcutFreeze;
         
-        public global::Button m_questButton;
+        public global::ngui.Button m_questButton;
         public WorldTab(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
         }
         
@@ -167,19 +167,19 @@ namespace ngui {
                     // The locale component is fetched once and cached in Locale.m_template. If
                     // that lookup fails the cache stays null, and the field access below depends
                     // on it having loaded.
-                    if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+                    if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
-                                global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
+                                global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                             }
                             break;
                         }
                         
                     }
                     
-                    locale = global::Locale.m_template;
+                    locale = global::ngui.Locale.m_template;
                     global::ngui.tip.TipHighlighter.createAndPlayOnWidget(goButton, uiDomain, 0.5, locale.world_tab_ftue_campaign_go, global::ngui.tip.HighlighterTooltipType.TalkingHead(((global::model.TooltipArrowPosition) (global::model.TooltipArrowPosition.Auto) )), new global::haxe.lang.Null<bool>(true, true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<int>));
                 }
                 break;
@@ -1677,11 +1677,11 @@ namespace ngui {
         public global::model.Result onOpenQuestLog() {
             global::ngui.quest.QuestLog questLog = new global::ngui.quest.QuestLog();
             global::haxe.lang.Function onClose = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-            if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-                global::PopupManager.s_instance = new global::PopupManager();
+            if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            global::PopupManager.s_instance.showModal(questLog, default(global::haxe.lang.Null<bool>), onClose);
+            global::ngui.PopupManager.s_instance.showModal(questLog, default(global::haxe.lang.Null<bool>), onClose);
             return ((global::model.Result) (global::model.Nothing.Success) );
         }
         
@@ -1716,7 +1716,7 @@ namespace ngui {
             switch (hash) {
                 case 776705378:
                 {
-                    this.m_questButton = ((global::Button) (value) );
+                    this.m_questButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 

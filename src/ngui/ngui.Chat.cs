@@ -189,15 +189,15 @@ namespace ngui {
 				{
 					global::haxe.lang.Function callback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 					{
-						global::PopupManager instance1 = default(global::PopupManager);
+						global::ngui.PopupManager instance1 = default(global::ngui.PopupManager);
 						{
 							// Creates the pop-up manager on first use, so a modal can be shown
 							// before anything else has created it.
-							if (global::PopupManager.s_instance == null) {
-								global::PopupManager.s_instance = new global::PopupManager();
+							if (global::ngui.PopupManager.s_instance == null) {
+								global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 							}
 							
-							instance1 = global::PopupManager.s_instance;
+							instance1 = global::ngui.PopupManager.s_instance;
 						}
 						
 						instance1.showModal(popup, default(global::haxe.lang.Null<bool>), callback);
@@ -459,13 +459,13 @@ namespace ngui {
 				// The locale template is looked up once and cached in a static field. If the
 				// lookup fails the field stays null and the next line reads from a null locale.
 				// The same lazy lookup appears before every use of Locale.m_template below.
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					global::model.Result __temp_svar39 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 					switch (__temp_svar39.index) {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (__temp_svar39.@params[0]) );
-							global::Locale.m_template = component;
+							global::ngui.Locale.m_template = component;
 						}
 						
 						
@@ -475,7 +475,7 @@ namespace ngui {
 					
 				}
 				
-				global::model.component.locale.LocaleComponent locale = global::Locale.m_template;
+				global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
 				dayText = global::utils.LocaleUtils.translate(locale.chat_message_date_today, default(global::haxe.root.Array<object>));
 			}
 			else {
@@ -506,13 +506,13 @@ namespace ngui {
 			// Both this method and setMessage colour message-of-the-day text with motdColor, but
 			// they use different templates. This method uses chat_message_system_format.
 			string color = global::NGUIText.EncodeColor(this.getChatColors(chatLabel).motdColor);
-			if (global::Locale.m_template == null) {
+			if (global::ngui.Locale.m_template == null) {
 				global::model.Result __temp_svar43 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 				switch (__temp_svar43.index) {
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent component1 = ((global::model.component.locale.LocaleComponent) (__temp_svar43.@params[0]) );
-						global::Locale.m_template = component1;
+						global::ngui.Locale.m_template = component1;
 					}
 					
 					
@@ -522,7 +522,7 @@ namespace ngui {
 				
 			}
 			
-			global::model.component.locale.LocaleComponent locale1 = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent locale1 = global::ngui.Locale.m_template;
 			// Parameters are the colour code, then the raw text. This text is not symbol-stripped
 			// here.
 			int format = locale1.chat_message_system_format;
@@ -577,13 +577,13 @@ namespace ngui {
 			// local time.
 			double timestamp = global::haxe.lang.Runtime.getField_f(chatMessage, "time", 1291635725, true);
 			global::haxe.root.Date date = global::utils.ClientDateUtils.getLocalDate(timestamp);
-			if (global::Locale.m_template == null) {
+			if (global::ngui.Locale.m_template == null) {
 				global::model.Result __temp_svar46 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 				switch (__temp_svar46.index) {
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent component2 = ((global::model.component.locale.LocaleComponent) (__temp_svar46.@params[0]) );
-						global::Locale.m_template = component2;
+						global::ngui.Locale.m_template = component2;
 					}
 					
 					
@@ -593,7 +593,7 @@ namespace ngui {
 				
 			}
 			
-			global::model.component.locale.LocaleComponent locale = global::Locale.m_template;
+			global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
 			string format = global::utils.LocaleUtils.translate(locale.chat_timestamp_format, default(global::haxe.root.Array<object>));
 			// The timestamp pattern itself comes from the locale, so each language can order the
 			// time fields its own way.
@@ -666,13 +666,13 @@ namespace ngui {
 						
 						string color = global::NGUIText.EncodeColor(handleNameColor);
 						string name = global::NGUIText.StripSymbols(playerInfo.name);
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							global::model.Result __temp_svar48 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 							switch (__temp_svar48.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component3 = ((global::model.component.locale.LocaleComponent) (__temp_svar48.@params[0]) );
-									global::Locale.m_template = component3;
+									global::ngui.Locale.m_template = component3;
 								}
 								
 								
@@ -682,7 +682,7 @@ namespace ngui {
 							
 						}
 						
-						global::model.component.locale.LocaleComponent locale1 = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent locale1 = global::ngui.Locale.m_template;
 						int format1 = locale1.chat_message_format;
 						// The template receives its parameters in this order: colour code, level,
 						// stripped name, stripped message. Each localised chat_message_format must
@@ -702,13 +702,13 @@ namespace ngui {
 				case 1:
 				{
 					string color1 = global::NGUIText.EncodeColor(colors.systemColor);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						global::model.Result __temp_svar49 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_svar49.index) {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent component4 = ((global::model.component.locale.LocaleComponent) (__temp_svar49.@params[0]) );
-								global::Locale.m_template = component4;
+								global::ngui.Locale.m_template = component4;
 							}
 							
 							
@@ -718,7 +718,7 @@ namespace ngui {
 						
 					}
 					
-					global::model.component.locale.LocaleComponent locale2 = global::Locale.m_template;
+					global::model.component.locale.LocaleComponent locale2 = global::ngui.Locale.m_template;
 					int format2 = locale2.chat_message_system_format;
 					global::haxe.root.Array<object> translateParams1 = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(color1), global::utils.StringParams.String(stripedMessage)});
 					chatLabel.text = global::utils.LocaleUtils.translate(format2, translateParams1);
@@ -730,13 +730,13 @@ namespace ngui {
 				case 2:
 				{
 					string color2 = global::NGUIText.EncodeColor(colors.systemColor);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						global::model.Result __temp_svar50 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_svar50.index) {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent component5 = ((global::model.component.locale.LocaleComponent) (__temp_svar50.@params[0]) );
-								global::Locale.m_template = component5;
+								global::ngui.Locale.m_template = component5;
 							}
 							
 							
@@ -746,7 +746,7 @@ namespace ngui {
 						
 					}
 					
-					global::model.component.locale.LocaleComponent locale3 = global::Locale.m_template;
+					global::model.component.locale.LocaleComponent locale3 = global::ngui.Locale.m_template;
 					// A message-of-the-day that arrives as a chat message uses systemColor with
 					// the motd template.
 					int format3 = locale3.chat_message_motd_format;
@@ -780,13 +780,13 @@ namespace ngui {
 					else {
 						helpButtonGroup.SetActive(true);
 						this.m_button.setClickCallback(new global::haxe.lang.Closure(this, "onClick", 1587288745));
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							global::model.Result __temp_svar51 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 							switch (__temp_svar51.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component6 = ((global::model.component.locale.LocaleComponent) (__temp_svar51.@params[0]) );
-									global::Locale.m_template = component6;
+									global::ngui.Locale.m_template = component6;
 								}
 								
 								
@@ -796,7 +796,7 @@ namespace ngui {
 							
 						}
 						
-						global::model.component.locale.LocaleComponent locale4 = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent locale4 = global::ngui.Locale.m_template;
 						int button_label = locale4.chat_button_help;
 						global::UILabel label = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(helpButtonGroup, "label", typeof(global::UILabel))) );
 						label.text = global::utils.LocaleUtils.translate(button_label, default(global::haxe.root.Array<object>));
@@ -833,13 +833,13 @@ namespace ngui {
 					// third parameter. Unlike other messages, this user text is not stripped of
 					// symbols.
 					if (global::utils.StringUtils.isNullOrEmpty(userMessage)) {
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							global::model.Result __temp_svar53 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 							switch (__temp_svar53.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component7 = ((global::model.component.locale.LocaleComponent) (__temp_svar53.@params[0]) );
-									global::Locale.m_template = component7;
+									global::ngui.Locale.m_template = component7;
 								}
 								
 								
@@ -849,19 +849,19 @@ namespace ngui {
 							
 						}
 						
-						global::model.component.locale.LocaleComponent locale5 = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent locale5 = global::ngui.Locale.m_template;
 						int __temp_simpleFormat19 = locale5.chat_borrow_simple_format;
 						global::haxe.root.Array<object> __temp_translateParams22 = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::NGUIText.EncodeColor(colors.systemColor)), global::utils.StringParams.String(name1)});
 						text = global::utils.LocaleUtils.translate(__temp_simpleFormat19, __temp_translateParams22);
 					}
 					else {
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							global::model.Result __temp_svar54 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array<object>), typeof(global::model.component.locale.LocaleComponent));
 							switch (__temp_svar54.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent component8 = ((global::model.component.locale.LocaleComponent) (__temp_svar54.@params[0]) );
-									global::Locale.m_template = component8;
+									global::ngui.Locale.m_template = component8;
 								}
 								
 								
@@ -871,7 +871,7 @@ namespace ngui {
 							
 						}
 						
-						global::model.component.locale.LocaleComponent locale6 = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent locale6 = global::ngui.Locale.m_template;
 						int format4 = locale6.chat_borrow_extended_format;
 						global::haxe.root.Array<object> translateParams1 = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::NGUIText.EncodeColor(colors.systemColor)), global::utils.StringParams.String(name1), global::utils.StringParams.String(userMessage)});
 						text = global::utils.LocaleUtils.translate(format4, translateParams1);

@@ -108,7 +108,7 @@ namespace notification
                     case 1:
                     {
                         global::model.entity.ModelEntity _ = ((global::model.entity.ModelEntity) (_g.@params[0]) );
-                        if (global::LocalNotificationManager.enabled())
+                        if (global::notification.LocalNotificationManager.enabled())
                         {
                             global::notification.EventCompleteNotificationManager.checkAndSendNotifications();
                         }
@@ -130,7 +130,7 @@ namespace notification
             unchecked 
             {
                 global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (@event.@params[0]) );
-                if (global::LocalNotificationManager.enabled())
+                if (global::notification.LocalNotificationManager.enabled())
                 {
                     global::notification.EventCompleteNotificationManager.checkAndSendNotifications();
                 }

@@ -1,6 +1,7 @@
 using System;
 using haxe.lang;
 using haxe.root;
+using Type = System.Type;
 
 namespace notification {
     using utils;

@@ -99,7 +99,7 @@ namespace sound
 			public global::UnityEngine.GameObject m_lastPlayedSource;
 			
 			
-			public virtual void play(global::UnityEngine.GameObject gameObject, global::model.component.sound.SoundEventComponent soundEvent, global::utils.ResourceDomain domain, double sfxVolume, global::sound._SoundManager.LoopType loopType, global::haxe.lang.Function __return)
+			public virtual void play(global::UnityEngine.GameObject gameObject, global::model.component.sound.SoundEventComponent soundEvent, global::utils.ResourceDomain domain, double sfxVolume, global::sound.LoopType loopType, global::haxe.lang.Function __return)
 			{
 				unchecked
 				{
@@ -117,7 +117,7 @@ namespace sound
 			}
 			
 			
-			public virtual void play_(global::UnityEngine.GameObject gameObject, global::model.component.sound.SoundEventComponent soundEvent, global::utils.ResourceDomain domain, double sfxVolume, global::sound._SoundManager.LoopType loopType, global::haxe.lang.Function __return)
+			public virtual void play_(global::UnityEngine.GameObject gameObject, global::model.component.sound.SoundEventComponent soundEvent, global::utils.ResourceDomain domain, double sfxVolume, global::sound.LoopType loopType, global::haxe.lang.Function __return)
 			{
 				unchecked
 				{
@@ -127,7 +127,7 @@ namespace sound
 					// ref-counted loops gain a reference.
 					if (( ( this.m_audioSource != default(global::UnityEngine.AudioSource) ) && this.m_audioSource.isPlaying )) 
 						{
-						global::sound._SoundManager.LoopType _gg = loopType;
+						global::sound.LoopType _gg = loopType;
 						switch (((int) (_gg.index) ))
 						{
 							case 0:
@@ -156,7 +156,7 @@ namespace sound
 									// The returned state carries the current m_playID, so the
 									// caller's handle points at the same playback that is already
 									// running rather than a new one.
-									global::sound._SoundManager.PlaySoundState state = global::sound._SoundManager.PlaySoundState.alloc(this, this.m_playID, ( ((object) (loopType) ) == ((object) (global::sound._SoundManager.LoopType.RefCountLoop) ) ));
+									global::sound.PlaySoundState state = global::sound.PlaySoundState.alloc(this, this.m_playID, ( ((object) (loopType) ) == ((object) (global::sound.LoopType.RefCountLoop) ) ));
 									__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (((object) (global::model.Result.Success(state)) )) ));
 								}
 								
@@ -171,7 +171,7 @@ namespace sound
 								// seconds left followed by a play with 5 leaves 5.
 								double targetExpiration = ((double) (global::haxe.lang.Runtime.toDouble(((object) (loopType.@params[0]) ))) );
 								this.m_loopExpiration = targetExpiration;
-								global::sound._SoundManager.PlaySoundState state1 = global::sound._SoundManager.PlaySoundState.alloc(this, this.m_playID, ( ((object) (loopType) ) == ((object) (global::sound._SoundManager.LoopType.RefCountLoop) ) ));
+								global::sound.PlaySoundState state1 = global::sound.PlaySoundState.alloc(this, this.m_playID, ( ((object) (loopType) ) == ((object) (global::sound.LoopType.RefCountLoop) ) ));
 								__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (((object) (global::model.Result.Success(state1)) )) ));
 								break;
 							}
@@ -609,7 +609,7 @@ namespace sound
 						
 						case 1247423988:
 						{
-							this.play(((global::UnityEngine.GameObject) (dynargs[0]) ), ((global::model.component.sound.SoundEventComponent) (dynargs[1]) ), ((global::utils.ResourceDomain) (dynargs[2]) ), global::haxe.lang.Runtime.toDouble(dynargs[3]), ((global::sound._SoundManager.LoopType) (dynargs[4]) ), ((global::haxe.lang.Function) (dynargs[5]) ));
+							this.play(((global::UnityEngine.GameObject) (dynargs[0]) ), ((global::model.component.sound.SoundEventComponent) (dynargs[1]) ), ((global::utils.ResourceDomain) (dynargs[2]) ), global::haxe.lang.Runtime.toDouble(dynargs[3]), ((global::sound.LoopType) (dynargs[4]) ), ((global::haxe.lang.Function) (dynargs[5]) ));
 							break;
 						}
 						
@@ -623,7 +623,7 @@ namespace sound
 						
 						case 1150158827:
 						{
-							this.play_(((global::UnityEngine.GameObject) (dynargs[0]) ), ((global::model.component.sound.SoundEventComponent) (dynargs[1]) ), ((global::utils.ResourceDomain) (dynargs[2]) ), global::haxe.lang.Runtime.toDouble(dynargs[3]), ((global::sound._SoundManager.LoopType) (dynargs[4]) ), ((global::haxe.lang.Function) (dynargs[5]) ));
+							this.play_(((global::UnityEngine.GameObject) (dynargs[0]) ), ((global::model.component.sound.SoundEventComponent) (dynargs[1]) ), ((global::utils.ResourceDomain) (dynargs[2]) ), global::haxe.lang.Runtime.toDouble(dynargs[3]), ((global::sound.LoopType) (dynargs[4]) ), ((global::haxe.lang.Function) (dynargs[5]) ));
 							break;
 						}
 						
@@ -719,7 +719,7 @@ namespace sound
 	{
 		public class SoundTypeSlot_play__475__Fun_0 : global::haxe.lang.Function
 		{
-			public SoundTypeSlot_play__475__Fun_0(global::model.component.sound.SoundEventComponent soundEvent, double sfxVolume, global::sound._SoundManager.LoopType loopType, global::UnityEngine.GameObject gameObject, global::UnityEngine.AudioClip[] clipResource, global::sound._SoundManager.SoundTypeSlot _g, global::haxe.lang.Function __return) : base(1, 0)
+			public SoundTypeSlot_play__475__Fun_0(global::model.component.sound.SoundEventComponent soundEvent, double sfxVolume, global::sound.LoopType loopType, global::UnityEngine.GameObject gameObject, global::UnityEngine.AudioClip[] clipResource, global::sound._SoundManager.SoundTypeSlot _g, global::haxe.lang.Function __return) : base(1, 0)
 			{
 				unchecked
 				{
@@ -738,7 +738,7 @@ namespace sound
 			
 			public double sfxVolume;
 			
-			public global::sound._SoundManager.LoopType loopType;
+			public global::sound.LoopType loopType;
 			
 			public global::UnityEngine.GameObject gameObject;
 			
@@ -764,7 +764,7 @@ namespace sound
 							// playback behind it instead of an error.
 							if (( err == "ResourceDomain is disposed" ))
 							{
-								this.__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (((object) (global::model.Result.Success(global::sound._SoundManager.PlaySoundState.alloc(this._g, -1, ( ((object) (this.loopType) ) == ((object) (global::sound._SoundManager.LoopType.RefCountLoop) ) )))) )) ));
+								this.__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (((object) (global::model.Result.Success(global::sound.PlaySoundState.alloc(this._g, -1, ( ((object) (this.loopType) ) == ((object) (global::sound.LoopType.RefCountLoop) ) )))) )) ));
 							}
 							else
 							{
@@ -921,7 +921,7 @@ namespace sound
 								this._g.m_playID = _g1;
 							}
 							
-							global::sound._SoundManager.PlaySoundState state = global::sound._SoundManager.PlaySoundState.alloc(this._g, this._g.m_playID, ( ((object) (this.loopType) ) == ((object) (global::sound._SoundManager.LoopType.RefCountLoop) ) ));
+							global::sound.PlaySoundState state = global::sound.PlaySoundState.alloc(this._g, this._g.m_playID, ( ((object) (this.loopType) ) == ((object) (global::sound.LoopType.RefCountLoop) ) ));
 							this.__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (((object) (global::model.Result.Success(state)) )) ));
 							break;
 						}

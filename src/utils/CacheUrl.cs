@@ -415,14 +415,14 @@ namespace utils
                 global::HTTP.Response[] response = new global::HTTP.Response[]{default(global::HTTP.Response)};
                 global::haxe.lang.Function deliverResponse = new global::utils.CacheUrl_downloadData_141__Fun(url, response, __return);
                 // The shared request queue is created lazily on first use.
-                if (object.ReferenceEquals(global::ClientRequests.m_instance, default(object)))
+                if (object.ReferenceEquals(global::utils.ClientRequests.m_instance, default(object)))
                 {
-                    global::ClientRequests.m_instance = new global::ClientRequests();
+                    global::utils.ClientRequests.m_instance = new global::utils.ClientRequests();
                 }
                 
                 // Requests go out under the "cache-download" tag, and deliverResponse receives the
                 // transport Result.
-                global::ClientRequests.m_instance.queue(request, "cache-download", deliverResponse, default(global::haxe.lang.Null<bool>));
+                global::utils.ClientRequests.m_instance.queue(request, "cache-download", deliverResponse, default(global::haxe.lang.Null<bool>));
             }
         }
 

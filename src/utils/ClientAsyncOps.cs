@@ -51,13 +51,13 @@ namespace utils{
 		/// Unlike the Unity operations, an HTTP request does not start on its own, so Send is
 		/// issued here, after the disable count is captured.
 		/// </summary>
-		public static global::System.Collections.IEnumerator transformHTTPRequest(global::HTTP.Request o, global::IProgressObject p, global::haxe.lang.Function compl){
+		public static global::System.Collections.IEnumerator transformHTTPRequest(global::HTTP.Request o, global::utils.IProgressObject p, global::haxe.lang.Function compl){
 			int disableCount = global::model.network.ServerDispatcher.get_instance().disableCount;
 			o.Send();
 			while ( ! (o.isDone) ) {
 				// Progress reporting is optional; a null progress object just skips the updates,
 				// and the final value is never pushed after the loop ends.
-				if (p != default(global::IProgressObject)) {
+				if (p != default(global::utils.IProgressObject)) {
 					p.set(o.Progress);
 				}
 				
@@ -77,10 +77,10 @@ namespace utils{
 		/// Polls through the AsyncOperation base type; the completion receives the
 		/// AssetBundleRequest so callers can read its asset.
 		/// </summary>
-		public static global::System.Collections.IEnumerator transformBundleRequest(global::UnityEngine.AssetBundleRequest o, global::IProgressObject p, global::haxe.lang.Function compl){
+		public static global::System.Collections.IEnumerator transformBundleRequest(global::UnityEngine.AssetBundleRequest o, global::utils.IProgressObject p, global::haxe.lang.Function compl){
 			int disableCount = global::model.network.ServerDispatcher.get_instance().disableCount;
 			while ( ! (((global::UnityEngine.AsyncOperation) (o) ).isDone) ) {
-				if (p != default(global::IProgressObject)) {
+				if (p != default(global::utils.IProgressObject)) {
 					p.set(((global::UnityEngine.AsyncOperation) (o) ).progress);
 				}
 				
@@ -94,10 +94,10 @@ namespace utils{
 		}
 		
 		
-		public static global::System.Collections.IEnumerator transformAsyncOp(global::UnityEngine.AsyncOperation o, global::IProgressObject p, global::haxe.lang.Function compl){
+		public static global::System.Collections.IEnumerator transformAsyncOp(global::UnityEngine.AsyncOperation o, global::utils.IProgressObject p, global::haxe.lang.Function compl){
 			int disableCount = global::model.network.ServerDispatcher.get_instance().disableCount;
 			while ( ! (o.isDone) ) {
-				if (p != default(global::IProgressObject)) {
+				if (p != default(global::utils.IProgressObject)) {
 					p.set(o.progress);
 				}
 				
@@ -115,10 +115,10 @@ namespace utils{
 		/// Only this variant can skip the reset check: with ignoreDisabledServer set, the
 		/// completion runs even if the connection was reset while downloading.
 		/// </summary>
-		public static global::System.Collections.IEnumerator transformWWW(global::UnityEngine.WWW o, global::IProgressObject p, bool ignoreDisabledServer, global::haxe.lang.Function compl){
+		public static global::System.Collections.IEnumerator transformWWW(global::UnityEngine.WWW o, global::utils.IProgressObject p, bool ignoreDisabledServer, global::haxe.lang.Function compl){
 			int disableCount = global::model.network.ServerDispatcher.get_instance().disableCount;
 			while ( ! (o.isDone) ) {
-				if (p != default(global::IProgressObject)) {
+				if (p != default(global::utils.IProgressObject)) {
 					p.set(o.progress);
 				}
 				
@@ -142,12 +142,12 @@ namespace utils{
 		}
 		
 		
-		public static   void asyncOp(global::UnityEngine.AsyncOperation o, global::IProgressObject p, global::haxe.lang.Function compl){
+		public static   void asyncOp(global::UnityEngine.AsyncOperation o, global::utils.IProgressObject p, global::haxe.lang.Function compl){
 			global::haxe.root.MainObject.instance.StartCoroutine(utils.ClientAsyncOps.transformAsyncOp(o, p, compl));
 		}
 		
 		
-		public static   void asyncBundleRequest(global::UnityEngine.AssetBundleRequest o, global::IProgressObject p, global::haxe.lang.Function compl){
+		public static   void asyncBundleRequest(global::UnityEngine.AssetBundleRequest o, global::utils.IProgressObject p, global::haxe.lang.Function compl){
 			global::haxe.root.MainObject.instance.StartCoroutine(utils.ClientAsyncOps.transformBundleRequest(o, p, compl));
 		}
 		
@@ -156,7 +156,7 @@ namespace utils{
 		/// An omitted ignoreDisabledServer means false, so by default a connection reset drops the
 		/// callback.
 		/// </summary>
-		public static   void asyncWWW(global::UnityEngine.WWW o, global::IProgressObject p, global::haxe.lang.Null<bool> ignoreDisabledServer, global::haxe.lang.Function compl){
+		public static   void asyncWWW(global::UnityEngine.WWW o, global::utils.IProgressObject p, global::haxe.lang.Null<bool> ignoreDisabledServer, global::haxe.lang.Function compl){
 			bool a;
 			if (ignoreDisabledServer.hasValue) {
 				a = ignoreDisabledServer.value;
@@ -169,7 +169,7 @@ namespace utils{
 		}
 		
 		
-		public static   void asyncHTTPRequest(global::HTTP.Request o, global::IProgressObject p, global::haxe.lang.Function compl){
+		public static   void asyncHTTPRequest(global::HTTP.Request o, global::utils.IProgressObject p, global::haxe.lang.Function compl){
 			global::haxe.root.MainObject.instance.StartCoroutine(utils.ClientAsyncOps.transformHTTPRequest(o, p, compl));
 		}
 		
@@ -178,7 +178,7 @@ namespace utils{
 		/// The int crc is reinterpreted as uint, so a negative value maps to the high half of the
 		/// unsigned range, for example -1 becomes 4294967295.
 		/// </summary>
-		public static   void loadAssetBundle(string url, int version, int crc, global::IProgressObject p, global::haxe.lang.Null<bool> ignoreDisabledServer, global::haxe.lang.Function __return){
+		public static   void loadAssetBundle(string url, int version, int crc, global::utils.IProgressObject p, global::haxe.lang.Null<bool> ignoreDisabledServer, global::haxe.lang.Function __return){
 			bool a;
 			if (ignoreDisabledServer.hasValue) {
 				a = ignoreDisabledServer.value;
@@ -199,7 +199,7 @@ namespace utils{
 		/// Type T is used only to cast the loaded asset before it is handed to the caller; the type
 		/// argument chooses what Unity loads.
 		/// </summary>
-		public static   void loadAssetFromBundle<T>(global::UnityEngine.AssetBundle bundle, string name, global::System.Type type, global::IProgressObject p, global::haxe.lang.Function __return){
+		public static   void loadAssetFromBundle<T>(global::UnityEngine.AssetBundle bundle, string name, global::System.Type type, global::utils.IProgressObject p, global::haxe.lang.Function __return){
 			global::UnityEngine.AssetBundleRequest a = bundle.LoadAsync(name, type);
 			global::haxe.root.MainObject.instance.StartCoroutine(utils.ClientAsyncOps.transformBundleRequest(a, p, new utils.ClientAsyncOps_loadAssetFromBundle_121__Fun<T>(__return)));
 		}
@@ -237,7 +237,7 @@ namespace utils{
 		}
 		
 		
-		public static   void loadLevelWithProgress(string level, global::IProgressObject p, global::haxe.lang.Function __return){
+		public static   void loadLevelWithProgress(string level, global::utils.IProgressObject p, global::haxe.lang.Function __return){
 			global::UnityEngine.AsyncOperation a = global::UnityEngine.Application.LoadLevelAsync(level);
 			global::haxe.root.MainObject.instance.StartCoroutine(utils.ClientAsyncOps.transformAsyncOp(a, p, new utils.ClientAsyncOps_loadLevelWithProgress_151__Fun(__return)));
 		}
@@ -246,7 +246,7 @@ namespace utils{
 		/// <summary>
 		/// Always passes false, so a connection reset during the request drops the callback.
 		/// </summary>
-		public static   void loadWWW(global::UnityEngine.WWW www, global::IProgressObject p, global::haxe.lang.Function __return){
+		public static   void loadWWW(global::UnityEngine.WWW www, global::utils.IProgressObject p, global::haxe.lang.Function __return){
 			bool a = false;
 			global::haxe.root.MainObject.instance.StartCoroutine(utils.ClientAsyncOps.transformWWW(www, p, a, new utils.ClientAsyncOps_loadWWW_155__Fun(__return)));
 		}

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using haxe.lang;
-using utils.iterators;
 
 namespace utils {
     /// <summary>

@@ -146,7 +146,7 @@ namespace utils {
 						 else {
 							// Progress is optional. It is set to 1 (complete) only on success,
 							// just before the asset is returned.
-							if (( this.progress != default(global::IProgressObject) )) {
+							if (( this.progress != default(global::utils.IProgressObject) )) {
 								this.progress.@set(( (double) (1) ));
 							}
 							
@@ -338,7 +338,7 @@ namespace utils {
 							this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 						}
 						 else {
-							if (( this.progress != default(global::IProgressObject) )) {
+							if (( this.progress != default(global::utils.IProgressObject) )) {
 								this.progress.@set(( (double) (1) ));
 							}
 							
@@ -444,7 +444,7 @@ namespace utils {
 							this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 						}
 						 else {
-							if (( this.progress != default(global::IProgressObject) )) {
+							if (( this.progress != default(global::utils.IProgressObject) )) {
 								this.progress.@set(( (double) (1) ));
 							}
 							
@@ -628,7 +628,7 @@ namespace utils {
 							this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 						}
 						 else {
-							if (( this.progress != default(global::IProgressObject) )) {
+							if (( this.progress != default(global::utils.IProgressObject) )) {
 								this.progress.@set(( (double) (1) ));
 							}
 							
@@ -834,7 +834,7 @@ namespace utils {
 				progress = ((IProgressObject) (this.forkingProgress.fork(null, default(haxe.lang.Null<double>))) );
 			}
 			 else {
-				progress = default(global::IProgressObject);
+				progress = default(global::utils.IProgressObject);
 			}
 			
 			string id2 = id1;
@@ -1032,7 +1032,7 @@ namespace utils {
 				progress = ((IProgressObject) (this.forkProgress.fork(null, default(haxe.lang.Null<double>))) );
 			}
 			 else {
-				progress = default(global::IProgressObject);
+				progress = default(global::utils.IProgressObject);
 			}
 			
 			// The item's index is captured here so that the result lands in the matching slot of

@@ -5,7 +5,7 @@ namespace controller.ftue {
 	/// Shared base for the human-side tutorial steps; it adds no state and only forwards
 	/// construction to the tutorial base.
 	/// </summary>
-	public class HumanFTUEController : controller.ftue.FTUEController {
+	public class HumanFTUEController : controller.FTUEController {
 		
 		/// <summary>
 		/// Empty-object constructor used by reflective creation; it skips all initialization, so
@@ -27,7 +27,7 @@ namespace controller.ftue {
 		/// it after building an empty instance.
 		/// </summary>
 		public static  void __hx_ctor_controller_ftue_HumanFTUEController(global::controller.ftue.HumanFTUEController __temp_me62, controller.gamemode.CombatGameMode mode) {
-			global::controller.ftue.FTUEController.__hx_ctor_controller_FTUEController(__temp_me62, mode);
+			global::controller.FTUEController.__hx_ctor_controller_FTUEController(__temp_me62, mode);
 		}
 		
 		

@@ -4,20 +4,9 @@ using haxe.root;
 using utils;
 using controller.gamemode;
 using model;
-using model.unit;
 using model.entity;
 using model.component.physics;
-using model.component.owner;
-using model.component.view;
-using model.component.unittiles;
 using model.component;
-using model.component.game.tooltip;
-using model.component.behavior.targeting;
-using model.component.behavior.loot;
-using model.entity.factory;
-using model.component.abilities;
-using system.assetlibrary;
-using view.ui;
 
 namespace controller.ftue{
 	public class ZombieEasyController : ZombieFTUEController{

@@ -10,7 +10,7 @@ namespace controller.ftue{
 	/// horde, and special zombies. It picks one of them as a hint target based on a position along
 	/// the horde and the horde's direction.
 	/// </summary>
-	public class ZombieFTUEController : global::controller.ftue.FTUEController{
+	public class ZombieFTUEController : global::controller.FTUEController{
 		/// <summary>
 		/// This is the empty constructor used by the Haxe runtime. It skips construction so that
 		/// __hx_create or a subclass can run the real constructor body itself.
@@ -28,7 +28,7 @@ namespace controller.ftue{
 		/// fields, instead of chaining C# constructors.
 		/// </summary>
 		public static    void __hx_ctor_controller_ftue_ZombieFTUEController(global::controller.ftue.ZombieFTUEController __temp_me67, global::controller.gamemode.CombatGameMode mode){
-			global::controller.ftue.FTUEController.__hx_ctor_controller_FTUEController(__temp_me67, mode);
+			global::controller.FTUEController.__hx_ctor_controller_FTUEController(__temp_me67, mode);
 		}
 		
 		

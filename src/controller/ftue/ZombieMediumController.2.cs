@@ -2,7 +2,6 @@ using controller.ftue;
 using controller.gamemode;
 using haxe.lang;
 using haxe.root;
-using InputHandling;
 using math;
 using model;
 using model.component.physics;

@@ -194,7 +194,7 @@ namespace controller.ftue{
 						_g++;
 						string __temp_stmt81 = default(string);
 						{
-							string x = ((global::model.Entity) (spawner.entity) ).templateID;
+							string x = ((global::model.entity.ModelEntity) (spawner.entity) ).templateID;
 							
 							__temp_stmt81 = x;
 						}
@@ -237,7 +237,7 @@ namespace controller.ftue{
 						_g2++;
 						string __temp_stmt82 = default(string);
 						{
-							string x1 = ((global::model.Entity) (humanPhysics.entity) ).templateID;
+							string x1 = ((global::model.entity.ModelEntity) (humanPhysics.entity) ).templateID;
 							
 							__temp_stmt82 = x1;
 						}
@@ -656,7 +656,7 @@ namespace controller.ftue{
 								global::model.component.physics.PhysicsComponent human = ((global::model.component.physics.PhysicsComponent) (humans[_g1]) );
 								
 								_g1++;
-								if (string.Equals(((global::model.Entity) (human.entity) ).templateID, "world_unit_z_infector")) {
+								if (string.Equals(((global::model.entity.ModelEntity) (human.entity) ).templateID, "world_unit_z_infector")) {
 									this.m_tooltipTargets = new global::haxe.root.Array<object>(new object[]{human});
 									this.m_combatGameMode.pauseMobs(((bool) (true) ));
 									global::math.Vec2D position3 = null;

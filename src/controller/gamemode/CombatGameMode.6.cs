@@ -1,6 +1,5 @@
 using System;
 using hugs;
-using model.component.scanx;
 using ngui;
 using ui;
 using model;
@@ -8,7 +7,6 @@ using model.component.mission;
 using model.component.space;
 using model.network;
 using model.system;
-using swell;
 using UnityEngine;
 using haxe.lang;
 using haxe.root;

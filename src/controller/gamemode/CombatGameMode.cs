@@ -66,7 +66,7 @@ namespace controller.gamemode
         
         public bool wavesStarted;
         
-        public global::controller.gamemode.FTUEController ftueController;
+        public global::controller.FTUEController ftueController;
         
         public global::controller.gamemode.GameModeGestureManager m_gestureManager;
         
@@ -412,7 +412,7 @@ namespace controller.gamemode
             this.cameraManager.update(0.01);
             this.worldController.onFixedUpdate(0.01);
             this.worldController.onUpdate(0.01f);
-            this.ftueController = global::controller.gamemode.FTUEController.create(this.m_missionType, this);
+            this.ftueController = global::controller.FTUEController.create(this.m_missionType, this);
             this.hordeSpawned = false;
             this.wavesStarted = false;
             global::model.system.PlayerSystem __temp_expr390 = null;
@@ -1020,7 +1020,7 @@ namespace controller.gamemode
         }
         
         
-        public  void onPinch(global::controller.gamemode.Gesture g)
+        public  void onPinch(global::Gesture g)
         {
             // Camera pinch and drag are ignored during a locked tutorial and while a unit or skill
             // drag is in progress.
@@ -1033,7 +1033,7 @@ namespace controller.gamemode
         }
         
         
-        public  void onDrag(global::controller.gamemode.Gesture g)
+        public  void onDrag(global::Gesture g)
         {
             if (( ! ( this.ftueController.inLockedTutorial ) && ! ( this.hud.dragCounter.isSet() ) ))
             {
@@ -1220,7 +1220,7 @@ namespace controller.gamemode
         }
         
         
-        public  void onTap(global::controller.gamemode.Gesture g)
+        public  void onTap(global::Gesture g)
         {
             global::controller.gamemode.CombatGameMode __temp_me685 = this;
             if (this.m_isGameOver)
@@ -1228,9 +1228,9 @@ namespace controller.gamemode
                 return;
             }
             
-            global::controller.gamemode.TapGesture tapGesture = null;
-            tapGesture = ((global::controller.gamemode.TapGesture) (g) );
-            global::UnityEngine.Vector3 v = this.cameraManager.screenPointToGroundPlane(((global::controller.gamemode.Gesture) (tapGesture) ).StartPosition);
+            global::TapGesture tapGesture = null;
+            tapGesture = ((global::TapGesture) (g) );
+            global::UnityEngine.Vector3 v = this.cameraManager.screenPointToGroundPlane(((global::Gesture) (tapGesture) ).StartPosition);
             // A tap that projects outside the map rectangle is ignored. The lower edge 0 is
             // inclusive and the width or height edge is exclusive.
             if (( ( ( ( v.x < ((double) (0.0) ) ) || ( v.x >= ((double) (this.gameMap.widthMeters) ) ) ) || ( v.z < ((double) (0.0) ) ) ) || ( v.z >= ((double) (this.gameMap.heightMeters) ) ) ))
@@ -1277,7 +1277,7 @@ namespace controller.gamemode
         }
         
         
-        public  void onInvalidTap(global::controller.gamemode.TapGesture gesture, global::haxe.lang.Null<global::controller.gamemode.InvalidTapType> tapType)
+        public  void onInvalidTap(global::TapGesture gesture, global::haxe.lang.Null<global::controller.gamemode.InvalidTapType> tapType)
         {
             if (! (tapType.hasValue) ) 
             {
@@ -1293,7 +1293,7 @@ namespace controller.gamemode
             {
                 // The tap is placed just past the near clip plane, 0.1 further out, so the fx
                 // renders in front of the world.
-                global::UnityEngine.Vector3 v = global::UnityEngine.Camera.main.ScreenToWorldPoint(new global::UnityEngine.Vector3(((float) (((global::controller.gamemode.Gesture) (gesture) ).StartPosition.x) ), ((float) (((global::controller.gamemode.Gesture) (gesture) ).StartPosition.y) ), ((float) (( global::UnityEngine.Camera.main.nearClipPlane + 0.1 )) )));
+                global::UnityEngine.Vector3 v = global::UnityEngine.Camera.main.ScreenToWorldPoint(new global::UnityEngine.Vector3(((float) (((global::Gesture) (gesture) ).StartPosition.x) ), ((float) (((global::Gesture) (gesture) ).StartPosition.y) ), ((float) (( global::UnityEngine.Camera.main.nearClipPlane + 0.1 )) )));
                 global::math.Vec3D validClick = new global::math.Vec3D(((double) (((float) (v.x) )) ), ((double) (((float) (v.y) )) ), ((double) (((float) (v.z) )) ));
                 string fxResource = default(string);
                 // InvalidTapType index 0 maps to the invalid-tap fx and index 1 to the rally-miss
@@ -1501,7 +1501,7 @@ namespace controller.gamemode
         }
         
         
-        public  void onLongPress(global::controller.gamemode.Gesture g)
+        public  void onLongPress(global::Gesture g)
         {
             global::controller.gamemode.CombatGameMode __temp_me731 = this;
             this.m_fingerUp = false;
@@ -1512,9 +1512,9 @@ namespace controller.gamemode
                 return;
             }
             
-            global::controller.gamemode.LongPressGesture longPressGesture = null;
-            longPressGesture = ((global::controller.gamemode.LongPressGesture) (g) );
-            global::UnityEngine.Vector3 v = this.cameraManager.screenPointToGroundPlane(((global::controller.gamemode.Gesture) (longPressGesture) ).StartPosition);
+            global::LongPressGesture longPressGesture = null;
+            longPressGesture = ((global::LongPressGesture) (g) );
+            global::UnityEngine.Vector3 v = this.cameraManager.screenPointToGroundPlane(((global::Gesture) (longPressGesture) ).StartPosition);
             global::math.Vec2D pos = default(global::math.Vec2D);
             double cx = ((double) (v.x) );
             double cy = ((double) (v.z) );
@@ -2549,7 +2549,7 @@ namespace controller.gamemode
                 
                 case 200613210:
                 {
-                    this.ftueController = ((global::controller.gamemode.FTUEController) (value) );
+                    this.ftueController = ((global::controller.FTUEController) (value) );
                     return value;
                 }
                 
@@ -3323,7 +3323,7 @@ namespace controller.gamemode
                 
                 case 1437310792:
                 {
-                    this.onLongPress(((global::controller.gamemode.Gesture) (dynargs[0]) ));
+                    this.onLongPress(((global::Gesture) (dynargs[0]) ));
                     break;
                 }
                 
@@ -3362,14 +3362,14 @@ namespace controller.gamemode
                 
                 case 1600376235:
                 {
-                    this.onInvalidTap(((global::controller.gamemode.TapGesture) (dynargs[0]) ), global::haxe.lang.Null<object>.ofDynamic<global::controller.gamemode.InvalidTapType>(dynargs[1]));
+                    this.onInvalidTap(((global::TapGesture) (dynargs[0]) ), global::haxe.lang.Null<object>.ofDynamic<global::controller.gamemode.InvalidTapType>(dynargs[1]));
                     break;
                 }
                 
                 
                 case 846196356:
                 {
-                    this.onTap(((global::controller.gamemode.Gesture) (dynargs[0]) ));
+                    this.onTap(((global::Gesture) (dynargs[0]) ));
                     break;
                 }
                 
@@ -3425,14 +3425,14 @@ namespace controller.gamemode
                 
                 case 1694119091:
                 {
-                    this.onDrag(((global::controller.gamemode.Gesture) (dynargs[0]) ));
+                    this.onDrag(((global::Gesture) (dynargs[0]) ));
                     break;
                 }
                 
                 
                 case 1490668699:
                 {
-                    this.onPinch(((global::controller.gamemode.Gesture) (dynargs[0]) ));
+                    this.onPinch(((global::Gesture) (dynargs[0]) ));
                     break;
                 }
                 

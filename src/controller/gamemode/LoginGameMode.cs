@@ -1,4 +1,3 @@
-using Mono;
 using haxe.root;
 namespace controller.gamemode
 {

@@ -1,5 +1,4 @@
 using System;
-using Mono;
 using haxe.root;
 namespace controller.gamemode
 {

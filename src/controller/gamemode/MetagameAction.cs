@@ -7,9 +7,6 @@ using model.component;
 using model;
 using model.component.mission;
 using logging;
-using util;
-using dt.gui.screen;
-using dt.io.file;
 using hugs;
 using controller.gamemode;
 

@@ -7,12 +7,7 @@ using model;
 using model.system;
 using model.component;
 using model.component.mission;
-using dt.io.file;
-using audio;
-using view.ui;
 using animation;
-using view.effects;
-using util;
 
 namespace controller.gamemode
 {

@@ -34,7 +34,7 @@ namespace controller.gamemode
 			__temp_me100.loaded = true;
 			__temp_me100.m_ftueStepType = global::model.component.player.FTUEStepType.Final;
 			__temp_me100.m_isFTUEStepTypeSet = false;
-			__temp_me100.m_combatListener = new global::CombatListener();
+			__temp_me100.m_combatListener = new global::controller.gamemode.CombatListener();
 		}
 		
 		
@@ -44,7 +44,7 @@ namespace controller.gamemode
 		
 		public global::controller.gamemode.ftue.MetaFTUEStep m_currentFTUEStep;
 		
-		public global::CombatListener m_combatListener;
+		public global::controller.gamemode.CombatListener m_combatListener;
 		
 		public bool m_showGenericPopup;
 		
@@ -52,7 +52,7 @@ namespace controller.gamemode
 		/// Records GotoInitial with BootCrashManager, passing the transition as a closure. The
 		/// transition itself runs through that call, not directly here.
 		/// </summary>
-		public static   void gotoInitial(global::InterstitialType interstitial, global::haxe.lang.Function __return)
+		public static   void gotoInitial(global::controller.gamemode.InterstitialType interstitial, global::haxe.lang.Function __return)
 		{
 			global::haxe.lang.Function closure = ((global::haxe.lang.Function) (new global::controller.gamemode.RootGameMode_gotoInitial_110__Fun(interstitial, __return)) );
 			global::utils.BootCrashManager bootMan = default(global::utils.BootCrashManager);
@@ -70,15 +70,15 @@ namespace controller.gamemode
 		/// signal and continues in the callback. Otherwise it stops the combat listener, makes sure
 		/// a tutorial step exists, and transitions to a MetaGameMode built by that step.
 		/// </summary>
-		public static   void gotoMetagame(global::MetagameAction enterAction, bool returningFromMission, global::InterstitialType interstitial, global::haxe.lang.Function __return)
+		public static   void gotoMetagame(global::controller.gamemode.MetagameAction enterAction, bool returningFromMission, global::controller.gamemode.InterstitialType interstitial, global::haxe.lang.Function __return)
 		{
 			global::System.Type cl = typeof(global::controller.gamemode.RootGameMode);
-			global::GameModeController gameModeController = default(global::GameModeController);
-			if (object.ReferenceEquals(global::GameModeController.s_instance, default(object))) {
-				global::GameModeController.s_instance = new global::GameModeController();
+			global::controller.gamemode.GameModeController gameModeController = default(global::controller.gamemode.GameModeController);
+			if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(object))) {
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			gameModeController = global::GameModeController.s_instance;
+			gameModeController = global::controller.gamemode.GameModeController.s_instance;
 			object currentMode = ((object) (gameModeController.getCurrentModeOfType<object>(cl)) );
 			global::controller.gamemode.RootGameMode rootGameMode = ((global::controller.gamemode.RootGameMode) (currentMode) );
 			if (object.ReferenceEquals(rootGameMode, default(object))) {
@@ -190,12 +190,12 @@ namespace controller.gamemode
 										{
 											global::controller.gamemode.MetaTabGameMode tabMode = rootGameMode.m_currentFTUEStep.createTabMode(enterAction, returningFromMission);
 											global::controller.gamemode.MetaGameMode mode = new global::controller.gamemode.MetaGameMode(tabMode);
-											global::GameModeController gameModeController1 = default(global::GameModeController);
-											if (object.ReferenceEquals(global::GameModeController.s_instance, default(object))) {
-												global::GameModeController.s_instance = new global::GameModeController();
+											global::controller.gamemode.GameModeController gameModeController1 = default(global::controller.gamemode.GameModeController);
+											if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(object))) {
+												global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 											}
 											
-											gameModeController1 = global::GameModeController.s_instance;
+											gameModeController1 = global::controller.gamemode.GameModeController.s_instance;
 											gameModeController1.transitionTo(mode, interstitial, typeof(global::controller.gamemode.RootGameMode), __return);
 											break;
 										}
@@ -213,12 +213,12 @@ namespace controller.gamemode
 						 else {
 							global::controller.gamemode.MetaTabGameMode tabMode1 = rootGameMode.m_currentFTUEStep.createTabMode(enterAction, returningFromMission);
 							global::controller.gamemode.MetaGameMode mode1 = new global::controller.gamemode.MetaGameMode(tabMode1);
-							global::GameModeController gameModeController2 = default(global::GameModeController);
-							if (object.ReferenceEquals(global::GameModeController.s_instance, default(object))) {
-								global::GameModeController.s_instance = new global::GameModeController();
+							global::controller.gamemode.GameModeController gameModeController2 = default(global::controller.gamemode.GameModeController);
+							if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(object))) {
+								global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 							}
 							
-							gameModeController2 = global::GameModeController.s_instance;
+							gameModeController2 = global::controller.gamemode.GameModeController.s_instance;
 							gameModeController2.transitionTo(mode1, interstitial, typeof(global::controller.gamemode.RootGameMode), __return);
 						}
 						
@@ -241,12 +241,12 @@ namespace controller.gamemode
 		{
 			int seedToUse = ((int) ((!(seed).hasValue ? 0 : seed.value)) );
 			global::System.Type cl = typeof(global::controller.gamemode.RootGameMode);
-			global::GameModeController gameModeController = default(global::GameModeController);
-			if (object.ReferenceEquals(global::GameModeController.s_instance, default(object))) {
-				global::GameModeController.s_instance = new global::GameModeController();
+			global::controller.gamemode.GameModeController gameModeController = default(global::controller.gamemode.GameModeController);
+			if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(object))) {
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			gameModeController = global::GameModeController.s_instance;
+			gameModeController = global::controller.gamemode.GameModeController.s_instance;
 			object currentMode = ((object) (gameModeController.getCurrentModeOfType<object>(cl)) );
 			global::controller.gamemode.RootGameMode rootGameMode = ((global::controller.gamemode.RootGameMode) (currentMode) );
 			if (object.ReferenceEquals(rootGameMode, default(object))) {
@@ -383,26 +383,26 @@ namespace controller.gamemode
 		/// popping continues until the top is null, and the loop stays in line with popMode's
 		/// behavior on an empty stack.
 		/// </summary>
-		public static   void gotoCombatGameMode(global::CombatGameMode combatMode, global::utils.IProgressObject progressObj, global::haxe.lang.Function __return)
+		public static   void gotoCombatGameMode(global::controller.gamemode.CombatGameMode combatMode, global::utils.IProgressObject progressObj, global::haxe.lang.Function __return)
 		{
 			while (true) {
 				global::controller.gamemode.GameMode currentMode = default(global::controller.gamemode.GameMode);
-				global::GameModeController gameModeController = default(global::GameModeController);
-				if (object.ReferenceEquals(global::GameModeController.s_instance, default(object))) {
-					global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController gameModeController = default(global::controller.gamemode.GameModeController);
+				if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(object))) {
+					global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 				}
 				
-				gameModeController = global::GameModeController.s_instance;
+				gameModeController = global::controller.gamemode.GameModeController.s_instance;
 				int stackLength = gameModeController.m_modeStack.length;
 				currentMode = ((stackLength > 0) ? ((global::controller.gamemode.GameMode) (gameModeController.m_modeStack[(stackLength - 1)]) ) : null);
 				bool result = ((object) (currentMode) ) is global::controller.gamemode.RootGameMode;
 				if ( ! (result) ) {
-					global::GameModeController gameModeController1 = default(global::GameModeController);
-					if (object.ReferenceEquals(global::GameModeController.s_instance, default(object))) {
-						global::GameModeController.s_instance = new global::GameModeController();
+					global::controller.gamemode.GameModeController gameModeController1 = default(global::controller.gamemode.GameModeController);
+					if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(object))) {
+						global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 					}
 					
-					gameModeController1 = global::GameModeController.s_instance;
+					gameModeController1 = global::controller.gamemode.GameModeController.s_instance;
 					gameModeController1.popMode();
 				}
 				 else {
@@ -411,14 +411,14 @@ namespace controller.gamemode
 				
 			}
 			
-			global::InterstitialType interstitial = global::InterstitialType.Existing(progressObj);
+			global::controller.gamemode.InterstitialType interstitial = global::controller.gamemode.InterstitialType.Existing(progressObj);
 			global::haxe.lang.Function completionCallback = ((global::haxe.lang.Function) (new global::controller.gamemode.RootGameMode_gotoCombatGameMode_250__Fun(__return)) );
-			global::GameModeController gameModeController2 = default(global::GameModeController);
-			if (object.ReferenceEquals(global::GameModeController.s_instance, default(object))) {
-				global::GameModeController.s_instance = new global::GameModeController();
+			global::controller.gamemode.GameModeController gameModeController2 = default(global::controller.gamemode.GameModeController);
+			if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(object))) {
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			gameModeController2 = global::GameModeController.s_instance;
+			gameModeController2 = global::controller.gamemode.GameModeController.s_instance;
 			gameModeController2.pushMode(combatMode, interstitial, completionCallback);
 		}
 		
@@ -1179,7 +1179,7 @@ namespace controller.gamemode
 				
 				case 14:
 				{
-					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::MetagameAction.CompleteSoloPOI);
+					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::controller.gamemode.MetagameAction.CompleteSoloPOI);
 				}
 				
 				
@@ -1203,7 +1203,7 @@ namespace controller.gamemode
 				
 				case 18:
 				{
-					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::MetagameAction.OpenSoloPOIAndAnimate);
+					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::controller.gamemode.MetagameAction.OpenSoloPOIAndAnimate);
 				}
 				
 				
@@ -1245,7 +1245,7 @@ namespace controller.gamemode
 				
 				case 25:
 				{
-					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::MetagameAction.OpenSoloPOIAndAnimate);
+					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::controller.gamemode.MetagameAction.OpenSoloPOIAndAnimate);
 				}
 				
 				
@@ -1275,7 +1275,7 @@ namespace controller.gamemode
 				
 				case 30:
 				{
-					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::MetagameAction.OpenSoloPOIAndAnimate);
+					return new global::controller.gamemode.ftue.CompleteSoloPOIFTUEStep(global::controller.gamemode.MetagameAction.OpenSoloPOIAndAnimate);
 				}
 				
 				
@@ -1319,7 +1319,7 @@ namespace controller.gamemode
 				
 				case 2005199770:
 				{
-					this.m_combatListener = ((global::CombatListener) (value) );
+					this.m_combatListener = ((global::controller.gamemode.CombatListener) (value) );
 					return value;
 				}
 				

@@ -1,19 +1,13 @@
 using ui;
-using model.system.combat;
 using model.component.player;
-using model.component.station;
 using controller.gamemode.ftue;
 using model.system.@event;
 using model.entity;
 using model.component;
 using model.component.mission;
 using model.system;
-using model.system.flow;
-using model.system.town;
-using model.component.adventure;
 using utils;
 using ngui;
-using model.network.response.data;
 using haxe.ds;
 using haxe.root;
 

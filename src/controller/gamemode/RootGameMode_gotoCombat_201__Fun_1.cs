@@ -1,5 +1,4 @@
 using model.entity;
-using model.system.town;
 using utils;
 using haxe.root;
 

@@ -3,7 +3,6 @@ using controller.gamemode.ftue;
 using model.system.@event;
 using model.entity;
 using model.system;
-using model.system.flow;
 using utils;
 using ngui;
 using haxe.root;

@@ -33,7 +33,7 @@ namespace model.activity
 		/// player's faction. The first failed lookup is returned as an Error, and nothing is
 		/// created in that case.
 		/// </summary>
-		public static global::Result create(global::model.component.store.StoreGroupComponent storeGroup)
+		public static global::model.Result create(global::model.component.store.StoreGroupComponent storeGroup)
 		{
 			string message = "";
 			global::model.component.store.PackStoreGroupEntry currentPackStoreGroup = storeGroup.getCurrentPackStoreGroupEntry();
@@ -49,13 +49,13 @@ namespace model.activity
 					string featuredStoreEntryID = global::haxe.lang.Runtime.toString(featuredStoreEntries[entryIndex]);
 					entryIndex++;
 					global::model.component.store.StoreComponent featuredStoreEntry = null;
-					global::Result storeEntryResult = global::model.entity.ModelEntity.getSingletonComponent<object>(featuredStoreEntryID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.store.StoreComponent));
+					global::model.Result storeEntryResult = global::model.entity.ModelEntity.getSingletonComponent<object>(featuredStoreEntryID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.store.StoreComponent));
 					switch (((int) (storeEntryResult.index) ))
 					{
 						case 0:
 						{
 							string featuredStoreEntryError = global::haxe.lang.Runtime.toString(storeEntryResult.@params[0]);
-							return global::Result.Error(featuredStoreEntryError);
+							return global::model.Result.Error(featuredStoreEntryError);
 						}
 						
 						
@@ -83,13 +83,13 @@ namespace model.activity
 					global::model.system.StoreSystem storeSystem = global::model.system.StoreSystem.m_instance;
 					// The filter limits the rewards to entities that have a PackComponent, so the
 					// PackComponent lookup below is expected to succeed.
-					global::Result rewardsResult = storeSystem.findRewards(featuredStoreEntry, func);
+					global::model.Result rewardsResult = storeSystem.findRewards(featuredStoreEntry, func);
 					switch (((int) (rewardsResult.index) ))
 					{
 						case 0:
 						{
 							string rewardEntitiesError = global::haxe.lang.Runtime.toString(rewardsResult.@params[0]);
-							return global::Result.Error(rewardEntitiesError);
+							return global::model.Result.Error(rewardEntitiesError);
 						}
 						
 						
@@ -172,7 +172,7 @@ namespace model.activity
 			
 			// Human is the default faction, but a failed faction lookup returns an Error before
 			// the default can be used.
-			global::Faction unitFaction = global::Faction.Human;
+			global::model.Faction unitFaction = global::model.Faction.Human;
 			{
 				if (global::model.system.PlayerSystem.m_instance == null)
 				{
@@ -182,19 +182,19 @@ namespace model.activity
 			}
 			
 			global::model.system.PlayerSystem playerSystem = global::model.system.PlayerSystem.m_instance;
-			global::Result factionResult = playerSystem.getFaction();
+			global::model.Result factionResult = playerSystem.getFaction();
 			switch (((int) (factionResult.index) ))
 			{
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(factionResult.@params[0]);
-					return global::Result.Error(err);
+					return global::model.Result.Error(err);
 				}
 				
 				
 				case 1:
 				{
-					global::Faction playerFaction = ((global::Faction) (((int) (factionResult.@params[0]) )) );
+					global::model.Faction playerFaction = ((global::model.Faction) (((int) (factionResult.@params[0]) )) );
 					unitFaction = playerFaction;
 					break;
 				}
@@ -214,13 +214,13 @@ namespace model.activity
 						string featuredItemID = global::haxe.lang.Runtime.toString(featuredItems[itemIndex]);
 						itemIndex++;
 						global::model.component.item.ItemComponent itemComponent = null;
-						global::Result itemResult = global::model.entity.ModelEntity.getSingletonComponent<object>(featuredItemID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.item.ItemComponent));
+						global::model.Result itemResult = global::model.entity.ModelEntity.getSingletonComponent<object>(featuredItemID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.item.ItemComponent));
 						switch (((int) (itemResult.index) ))
 						{
 							case 0:
 							{
 								string itemComponentError = global::haxe.lang.Runtime.toString(itemResult.@params[0]);
-								return global::Result.Error(itemComponentError);
+								return global::model.Result.Error(itemComponentError);
 							}
 							
 							
@@ -244,7 +244,7 @@ namespace model.activity
 				// string.
 				switch (unitFaction)
 				{
-					case global::Faction.Human:
+					case global::model.Faction.Human:
 					{
 						global::model.component.locale.LocaleComponent humanUnitLocaleComponent = null;
 						{
@@ -253,7 +253,7 @@ namespace model.activity
 							// throws.
 							if (global::ngui.Locale.m_template == null)
 							{
-								global::Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
+								global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (localeResult.index) ))
 								{
 									case 1:
@@ -275,13 +275,13 @@ namespace model.activity
 					}
 					
 					
-					case global::Faction.Zombie:
+					case global::model.Faction.Zombie:
 					{
 						global::model.component.locale.LocaleComponent zombieUnitLocaleComponent = null;
 						{
 							if (global::ngui.Locale.m_template == null)
 							{
-								global::Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
+								global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (localeResult.index) ))
 								{
 									case 1:
@@ -309,13 +309,13 @@ namespace model.activity
 			{
 				switch (unitFaction)
 				{
-					case global::Faction.Human:
+					case global::model.Faction.Human:
 					{
 						global::model.component.locale.LocaleComponent humanLocaleComponent = null;
 						{
 							if (global::ngui.Locale.m_template == null)
 							{
-								global::Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
+								global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (localeResult.index) ))
 								{
 									case 1:
@@ -337,13 +337,13 @@ namespace model.activity
 					}
 					
 					
-					case global::Faction.Zombie:
+					case global::model.Faction.Zombie:
 					{
 						global::model.component.locale.LocaleComponent zombieLocaleComponent = null;
 						{
 							if (global::ngui.Locale.m_template == null)
 							{
-								global::Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
+								global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<bool>), typeof(global::model.component.locale.LocaleComponent));
 								switch (((int) (localeResult.index) ))
 								{
 									case 1:
@@ -371,7 +371,7 @@ namespace model.activity
 			// The alert's time is the start time of the current pack store group.
 			double time = storeGroup.getCurrentPackStoreGroupStartTime();
 			global::model.activity.PackOfferAlert alert = new global::model.activity.PackOfferAlert(message, time);
-			return global::Result.Success(alert);
+			return global::model.Result.Success(alert);
 		}
 		
 		public static object __hx_createEmpty()
@@ -400,7 +400,7 @@ namespace model.activity
 		/// Opens store tab 2 only when a MetaGameMode is active; otherwise it does nothing and
 		/// still returns Success.
 		/// </summary>
-		public virtual global::Result onClick()
+		public virtual global::model.Result onClick()
 		{
 			global::System.Type type = typeof(global::controller.gamemode.MetaGameMode);
 			global::controller.gamemode.GameModeController gameModeController = null;
@@ -425,7 +425,7 @@ namespace model.activity
 				metaGameMode.hud.gotoTab(2, default(global::haxe.lang.Function), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		

@@ -70,7 +70,7 @@ namespace model.chat
 		public override string getMessage()
 		{
 			global::model.component.locale.LocaleComponent __temp_stmt88 = default(global::model.component.locale.LocaleComponent);
-			global::Result __temp_iratmp87 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
+			global::model.Result __temp_iratmp87 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
 			switch (__temp_iratmp87.index)
 			{
 				case 0:
@@ -105,7 +105,7 @@ namespace model.chat
 			if (!global::System.String.Equals((object) this.perkID, (object) default(string)))
 			{
 				global::model.component.perk.PerkComponent __temp_stmt90 = default(global::model.component.perk.PerkComponent);
-				global::Result __temp_iratmp89 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.perkID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.perk.PerkComponent))) );
+				global::model.Result __temp_iratmp89 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.perkID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.perk.PerkComponent))) );
 				switch (__temp_iratmp89.index)
 				{
 					case 0:

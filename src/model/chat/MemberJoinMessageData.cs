@@ -75,7 +75,7 @@ namespace model.chat
 		public override string getMessage()
 		{
 			global::model.component.locale.LocaleComponent __temp_stmt81 = default(global::model.component.locale.LocaleComponent);
-			global::Result __temp_iratmp80 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
+			global::model.Result __temp_iratmp80 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
 			// Only index 1 carries the component. Index 0 carries an error string, and every other
 			// index leaves the locale null.
 			switch (__temp_iratmp80.index)

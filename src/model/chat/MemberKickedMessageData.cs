@@ -69,7 +69,7 @@ namespace model.chat
 		public override string getMessage()
 		{
 			global::model.component.locale.LocaleComponent __temp_stmt89 = default(global::model.component.locale.LocaleComponent);
-			global::Result __temp_iratmp88 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
+			global::model.Result __temp_iratmp88 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
 			switch (__temp_iratmp88.index)
 			{
 				case 0:

@@ -66,7 +66,7 @@ namespace model.chat
 		public override string getMessage()
 		{
 			global::model.component.locale.LocaleComponent __temp_stmt94 = default(global::model.component.locale.LocaleComponent);
-			global::Result __temp_iratmp93 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
+			global::model.Result __temp_iratmp93 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
 			// Only index 1 yields a component; other indices leave it null.
 			switch (__temp_iratmp93.index)
 			{

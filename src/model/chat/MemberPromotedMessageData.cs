@@ -71,7 +71,7 @@ namespace model.chat
 		public override string getMessage()
 		{
 			global::model.component.locale.LocaleComponent __temp_stmt94 = default(global::model.component.locale.LocaleComponent);
-			global::Result __temp_iratmp93 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
+			global::model.Result __temp_iratmp93 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
 			switch (__temp_iratmp93.index)
 			{
 				case 0:
@@ -102,7 +102,7 @@ namespace model.chat
 			
 			global::model.component.locale.LocaleComponent locale = __temp_stmt94;
 			global::model.component.guild.GuildComponent __temp_stmt95 = default(global::model.component.guild.GuildComponent);
-			global::Result __temp_iratmp94 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("Guild", default(global::haxe.lang.Null<float>), typeof(global::model.component.guild.GuildComponent))) );
+			global::model.Result __temp_iratmp94 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("Guild", default(global::haxe.lang.Null<float>), typeof(global::model.component.guild.GuildComponent))) );
 			// Only index 1 yields the guild component; other indices leave it null.
 			switch (__temp_iratmp94.index)
 			{

@@ -121,7 +121,7 @@ namespace model.chat {
 			global::model.component.locale.LocaleComponent localeNode = default(global::model.component.locale.LocaleComponent);
 			// When the lookup fails (index 0), localeNode stays null and the translate call below
 			// throws a NullReferenceException; the error text in params[0] is read but not used.
-			global::Result __temp_iremovevar0 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
+			global::model.Result __temp_iremovevar0 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<object>), typeof(global::model.component.locale.LocaleComponent));
 			switch (__temp_iremovevar0.index){
 				case 0:
 				{
@@ -147,7 +147,7 @@ namespace model.chat {
 			global::model.component.world.WorldLocationComponent locationNode = default(global::model.component.world.WorldLocationComponent);
 			// Here worldLocationID is the entity key for the lookup, so a location that is missing
 			// or unknown leaves locationNode null, and reading locationNode.name then throws.
-			global::Result __temp_iremovevar1 = global::model.entity.ModelEntity.getSingletonComponent<object>( this.worldLocationID, default(global::haxe.lang.Null<object>), typeof(global::model.component.world.WorldLocationComponent) );
+			global::model.Result __temp_iremovevar1 = global::model.entity.ModelEntity.getSingletonComponent<object>( this.worldLocationID, default(global::haxe.lang.Null<object>), typeof(global::model.component.world.WorldLocationComponent) );
 			switch (__temp_iremovevar1.index){
 				case 0:
 				{

@@ -71,7 +71,7 @@ namespace model.chat
 		public override string getMessage()
 		{
 			global::model.component.locale.LocaleComponent __temp_stmt92 = default(global::model.component.locale.LocaleComponent);
-			global::Result __temp_iratmp91 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
+			global::model.Result __temp_iratmp91 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
 			switch (__temp_iratmp91.index)
 			{
 				case 0:
@@ -102,7 +102,7 @@ namespace model.chat
 			
 			global::model.component.locale.LocaleComponent locale = __temp_stmt92;
 			global::model.component.world.WorldLocationComponent __temp_stmt93 = default(global::model.component.world.WorldLocationComponent);
-			global::Result __temp_iratmp92 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.worldLocationID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.world.WorldLocationComponent))) );
+			global::model.Result __temp_iratmp92 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.worldLocationID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.world.WorldLocationComponent))) );
 			// Only index 1 yields the location; other indices leave it null.
 			switch (__temp_iratmp92.index)
 			{
@@ -135,7 +135,7 @@ namespace model.chat
 			global::model.component.world.WorldLocationComponent worldLocationComponent = __temp_stmt93;
 			// The difficulty is not shown as a number. RaidMessageHelper maps it to a text id,
 			// which is translated like the location name.
-			int textID = global::RaidMessageHelper.difficultToStringID(locale, this.difficulty);
+			int textID = global::model.chat.RaidMessageHelper.difficultToStringID(locale, this.difficulty);
 			// Argument order is player, location name, difficulty text. It must match the
 			// placeholders of guild_activity_raid_request.
 			return global::utils.LocaleUtils.translate(locale.guild_activity_raid_request, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.playerName), global::utils.StringParams.Translated(worldLocationComponent.name, default(global::haxe.lang.Null<int>)), global::utils.StringParams.Translated(textID, default(global::haxe.lang.Null<int>))}));

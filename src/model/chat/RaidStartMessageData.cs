@@ -69,7 +69,7 @@ namespace model.chat
 		public override string getMessage()
 		{
 			global::model.component.locale.LocaleComponent __temp_stmt90 = default(global::model.component.locale.LocaleComponent);
-			global::Result __temp_iratmp89 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
+			global::model.Result __temp_iratmp89 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<float>), typeof(global::model.component.locale.LocaleComponent))) );
 			switch (__temp_iratmp89.index)
 			{
 				case 0:
@@ -102,7 +102,7 @@ namespace model.chat
 			global::model.component.world.WorldLocationComponent __temp_stmt91 = default(global::model.component.world.WorldLocationComponent);
 			// The stored id is the singleton key, so it must name an existing
 			// WorldLocationComponent. Other result indices leave the component null.
-			global::Result __temp_iratmp90 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.worldLocationID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.world.WorldLocationComponent))) );
+			global::model.Result __temp_iratmp90 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.worldLocationID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.world.WorldLocationComponent))) );
 			switch (__temp_iratmp90.index)
 			{
 				case 0:

@@ -60,7 +60,7 @@ namespace model.chat {
                 global::model.component.locale.LocaleComponent localeComponent = default(global::model.component.locale.LocaleComponent);
                 // A Result with index 1 carries the found component in params[0]. Index 0 carries
                 // an error text and leaves localeComponent null.
-                global::Result result_299_49 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
+                global::model.Result result_299_49 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                 switch (((int)(result_299_49.index))) {
                     case 0:
                     {
@@ -82,7 +82,7 @@ namespace model.chat {
                 global::model.component.world.WorldLocationComponent worldLocationComponent = default(global::model.component.world.WorldLocationComponent);
                 // The stored worldLocationID is used as the singleton key, so it must name an
                 // existing location for its name to be found.
-                global::Result result_302_71 = global::model.entity.ModelEntity.getSingletonComponent<object>(this.worldLocationID, null, typeof(global::model.component.world.WorldLocationComponent));
+                global::model.Result result_302_71 = global::model.entity.ModelEntity.getSingletonComponent<object>(this.worldLocationID, null, typeof(global::model.component.world.WorldLocationComponent));
                 switch (((int)(result_302_71.index))) {
                     case 0:
                     {

@@ -57,7 +57,7 @@ namespace model.chat {
                 global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
                 // On a Result with index 0 the error text is read and locale stays null. Index 1
                 // gives the component in params[0].
-                global::Result result_313_39 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
+                global::model.Result result_313_39 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                 switch (((int)(result_313_39.index))) {
                     case 0:
                     {

@@ -125,7 +125,7 @@ namespace model.entity{
 					#line 36 "Hax++/model/entity/ModelComponentRef.hx"
 					{
 						#line 800 "C:\\HaxeToolkit\\haxe/std/haxe/macro/Expr.hx"
-						global::model.entity.Result _g = global::model.entity.ModelEntityRef.inflate(s);
+						global::model.Result _g = global::model.entity.ModelEntityRef.inflate(s);
 						#line 36 "Hax++/model/entity/ModelComponentRef.hx"
 						// Index 1 carries the restored entity as its first parameter. Index 0
 						// yields no entity.

@@ -4,6 +4,7 @@ using continuation.error;
 using haxe.ds;
 using haxe.lang;
 using haxe.root;
+using Array = haxe.root.Array;
 using logging;
 using model.component;
 using model.component.container;

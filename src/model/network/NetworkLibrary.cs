@@ -34,7 +34,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -59,7 +59,7 @@ namespace model.network {
 					((global::apparat.signal.Signal1<object>) (_this1.signaler) ).dispatch(abstractEvent, default(global::haxe.lang.Null<object>));
 					// Success is reported only after the event has been dispatched, so the caller
 					// resumes after the listeners have run.
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -94,7 +94,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -113,7 +113,7 @@ namespace model.network {
 					
 					_this = global::model.system.WorldSystem.m_instance;
 					((global::apparat.signal.Signal1<object>) (_this.signaler) ).dispatch(abstractEvent, default(global::haxe.lang.Null<object>));
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -148,7 +148,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -165,7 +165,7 @@ namespace model.network {
 					
 					_this = global::model.system.WorldSystem.m_instance;
 					((global::apparat.signal.Signal1<object>) (_this.signaler) ).dispatch(abstractEvent, default(global::haxe.lang.Null<object>));
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -200,7 +200,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -244,7 +244,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -261,7 +261,7 @@ namespace model.network {
 					
 					_this = global::model.system.PlayerSystem.m_instance;
 					((global::apparat.signal.Signal1<object>) (_this.signaler) ).dispatch(abstractEvent, default(global::haxe.lang.Null<object>));
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -292,7 +292,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -301,7 +301,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -344,7 +344,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -370,7 +370,7 @@ namespace model.network {
 						this.sessionService.loadGuild(this.guildID, false, new global::model.network.ServerEventHandler_handleEvent_105__Fun_5(this.__return1));
 					}
 					 else {
-						this.__return1.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+						this.__return1.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					}
 					
 					break;
@@ -403,7 +403,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -412,7 +412,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return1.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -447,7 +447,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -464,7 +464,7 @@ namespace model.network {
 					
 					_this = global::model.system.PlayerSystem.m_instance;
 					((global::apparat.signal.Signal1<object>) (_this.signaler) ).dispatch(abstractEvent, default(global::haxe.lang.Null<object>));
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -495,7 +495,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -504,7 +504,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -548,7 +548,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -568,7 +568,7 @@ namespace model.network {
 						this.sessionService1.loadGuild(this.guildID1, false, new global::model.network.ServerEventHandler_handleEvent_105__Fun_1(this.__return2));
 					}
 					 else {
-						this.__return2.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+						this.__return2.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					}
 					
 					break;
@@ -601,7 +601,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -610,7 +610,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return2.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -645,7 +645,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -657,13 +657,13 @@ namespace model.network {
 					global::model.service.session.ISessionService _this = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 					// setPlayer returns a Result. On error the chain stops there, and neither the
 					// guild load nor the player-updated event happens.
-					global::model.network.Result e1 = _this.setPlayer(this.player);
+					global::model.Result e1 = _this.setPlayer(this.player);
 					Result _g1 = e1;
 					switch (((int) (_g1.index) )) {
 						case 0:
 						{
 							string error1 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-							this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error1));
+							this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error1));
 							break;
 						}
 						
@@ -686,7 +686,7 @@ namespace model.network {
 									case 0:
 									{
 										string error2 = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-										f.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error2));
+										f.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error2));
 										break;
 									}
 									
@@ -736,7 +736,7 @@ namespace model.network {
 											sessionService.loadGuild(guildID, false, new global::model.network.ServerEventHandler_handleEvent_105__Fun(f));
 										}
 										 else {
-											f.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+											f.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 										}
 										
 										break;
@@ -747,7 +747,7 @@ namespace model.network {
 								
 							}
 							 else {
-								f.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+								f.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 							}
 							
 							break;
@@ -790,7 +790,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -807,7 +807,7 @@ namespace model.network {
 					
 					_this = global::model.system.GuildSystem.m_instance;
 					((global::apparat.signal.Signal1<object>) (_this.signaler) ).dispatch(abstractEvent, default(global::haxe.lang.Null<object>));
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -838,7 +838,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -847,7 +847,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -890,7 +890,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -908,7 +908,7 @@ namespace model.network {
 						this.sessionService2.loadGuild(this.guildID2, false, new global::model.network.ServerEventHandler_handleEvent_147__Fun_5(this.__return3));
 					}
 					 else {
-						this.__return3.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+						this.__return3.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					}
 					
 					break;
@@ -941,7 +941,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -950,7 +950,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return3.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -985,7 +985,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -1002,7 +1002,7 @@ namespace model.network {
 					
 					_this = global::model.system.GuildSystem.m_instance;
 					((global::apparat.signal.Signal1<object>) (_this.signaler) ).dispatch(abstractEvent, default(global::haxe.lang.Null<object>));
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -1033,7 +1033,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -1042,7 +1042,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -1085,7 +1085,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -1105,7 +1105,7 @@ namespace model.network {
 						this.sessionService3.loadGuild(this.guildID3, false, new global::model.network.ServerEventHandler_handleEvent_147__Fun_1(this.__return4));
 					}
 					 else {
-						this.__return4.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+						this.__return4.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					}
 					
 					break;
@@ -1138,7 +1138,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -1147,7 +1147,7 @@ namespace model.network {
 				{
 					Nothing nothing = ((Nothing) (_g.@params[0]) );
 					Nothing nothing1 = nothing;
-					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+					this.__return4.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					break;
 				}
 				
@@ -1182,7 +1182,7 @@ namespace model.network {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error));
+					this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
@@ -1205,7 +1205,7 @@ namespace model.network {
 							case 0:
 							{
 								string error1 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-								f.__hx_invoke1_o(((double) (0) ), global::model.network.Result.Error(error1));
+								f.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error1));
 								break;
 							}
 							
@@ -1245,7 +1245,7 @@ namespace model.network {
 									sessionService.loadGuild(guildID, false, new global::model.network.ServerEventHandler_handleEvent_147__Fun(f));
 								}
 								 else {
-									f.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+									f.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 								}
 								
 								break;
@@ -1256,7 +1256,7 @@ namespace model.network {
 						
 					}
 					 else {
-						f.__hx_invoke1_o(((double) (0) ), global::model.network.Nothing.Success);
+						f.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 					}
 					
 					break;

@@ -1,5 +1,4 @@
 using System;
-using core.lib.async;
 using haxe.lang;
 using haxe.root;
 using model.component.player;

@@ -48,7 +48,7 @@ namespace model.network
 					
 					_g = model.system.ClientSystem.m_instance;
 					_g.signaler.dispatch(__temp_stmt747, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -69,7 +69,7 @@ namespace model.network
 					
 					_g1 = model.system.ClientSystem.m_instance;
 					_g1.signaler.dispatch(__temp_stmt748, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -86,21 +86,21 @@ namespace model.network
 					_g2 = account.AccountManager.m_instance;
 					// AccountManager validates and stores the token. Its Result is passed straight
 					// to the caller: index 0 carries the error text, index 1 means success.
-					model.network.Result _g3 = _g2.apiTokenGranted(apiToken);
+					model.Result _g3 = _g2.apiTokenGranted(apiToken);
 					switch (_g3.index){
 						case 0:
 						{
 							string error = haxe.lang.Runtime.toString(_g3.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g3.@params[0]) );
-							model.network.Nothing _g4 = _;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							model.Nothing _ = ((model.Nothing) (_g3.@params[0]) );
+							model.Nothing _g4 = _;
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -126,7 +126,7 @@ namespace model.network
 					
 					_g5 = account.AccountManager.m_instance;
 					_g5.signaler.dispatch(__temp_stmt749, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -141,26 +141,26 @@ namespace model.network
 					// Awakening comes first so the entity is usable before it is written to the
 					// store. If it fails, the error is reported and nothing is stored or
 					// dispatched.
-					model.network.Result _g6 = player.awaken(false);
+					model.Result _g6 = player.awaken(false);
 					switch (_g6.index){
 						case 0:
 						{
 							string error1 = haxe.lang.Runtime.toString(_g6.@params[0]);
-							model.network.Result _g7 = model.network.Result.Error(error1);
-							model.network.Result _g8 = _g7;
+							model.Result _g7 = model.Result.Error(error1);
+							model.Result _g8 = _g7;
 							switch (_g8.index){
 								case 0:
 								{
 									string error2 = haxe.lang.Runtime.toString(_g8.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error2));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error2));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g8.@params[0]) );
-									model.network.Nothing _g9 = _;
+									model.Nothing _ = ((model.Nothing) (_g8.@params[0]) );
+									model.Nothing _g9 = _;
 									((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).get_context().encryptSalt = salt;
 									model.service.account.AccountService instance = ((model.service.account.AccountService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.account.IAccountService))) );
 									instance.account = player;
@@ -175,7 +175,7 @@ namespace model.network
 									
 									_g10 = account.AccountManager.m_instance;
 									_g10.signaler.dispatch(__temp_stmt750, null);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+									__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 									break;
 								}
 								
@@ -188,8 +188,8 @@ namespace model.network
 						
 						case 1:
 						{
-							model.network.Nothing _1 = ((model.network.Nothing) (_g6.@params[0]) );
-							model.network.Nothing _g11 = _1;
+							model.Nothing _1 = ((model.Nothing) (_g6.@params[0]) );
+							model.Nothing _g11 = _1;
 							((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(player.instanceID, player, false, new model.network.ServerEventHandler_handleEvent_81__Fun(loginTime, salt, player, __return));
 							break;
 						}
@@ -212,21 +212,21 @@ namespace model.network
 					
 					_g12 = account.AccountManager.m_instance;
 					// Same contract as apiTokenGranted, but for an aliased token.
-					model.network.Result _g13 = _g12.apiTokenAliased(aliasedApiToken);
+					model.Result _g13 = _g12.apiTokenAliased(aliasedApiToken);
 					switch (_g13.index){
 						case 0:
 						{
 							string error3 = haxe.lang.Runtime.toString(_g13.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error3));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error3));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _2 = ((model.network.Nothing) (_g13.@params[0]) );
-							model.network.Nothing _g14 = _2;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							model.Nothing _2 = ((model.Nothing) (_g13.@params[0]) );
+							model.Nothing _g14 = _2;
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -242,26 +242,26 @@ namespace model.network
 					// The player is stored first. The continuation receives the player and
 					// __return, and any later step runs after the blob is written.
 					model.entity.ModelEntity player2 = ((model.entity.ModelEntity) (@event.@params[0]) );
-					model.network.Result _g15 = player2.awaken(false);
+					model.Result _g15 = player2.awaken(false);
 					switch (_g15.index){
 						case 0:
 						{
 							string error4 = haxe.lang.Runtime.toString(_g15.@params[0]);
-							model.network.Result _g16 = model.network.Result.Error(error4);
-							model.network.Result _g17 = _g16;
+							model.Result _g16 = model.Result.Error(error4);
+							model.Result _g17 = _g16;
 							switch (_g17.index){
 								case 0:
 								{
 									string error5 = haxe.lang.Runtime.toString(_g17.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error5));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error5));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g17.@params[0]) );
-									model.network.Nothing _g18 = _;
+									model.Nothing _ = ((model.Nothing) (_g17.@params[0]) );
+									model.Nothing _g18 = _;
 									((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).loadWorld(new model.network.ServerEventHandler_handleEvent_92__Fun_0(player2, __return));
 									break;
 								}
@@ -275,8 +275,8 @@ namespace model.network
 						
 						case 1:
 						{
-							model.network.Nothing _1 = ((model.network.Nothing) (_g15.@params[0]) );
-							model.network.Nothing _g19 = _1;
+							model.Nothing _1 = ((model.Nothing) (_g15.@params[0]) );
+							model.Nothing _g19 = _1;
 							((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(player2.instanceID, player2, false, new model.network.ServerEventHandler_handleEvent_91__Fun(player2, __return));
 							break;
 						}
@@ -301,7 +301,7 @@ namespace model.network
 					
 					_g20 = model.system.PlayerSystem.m_instance;
 					_g20.signaler.dispatch(__temp_stmt751, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -321,7 +321,7 @@ namespace model.network
 					
 					_g21 = model.system.PlayerSystem.m_instance;
 					_g21.signaler.dispatch(__temp_stmt752, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -340,43 +340,43 @@ namespace model.network
 					// or stored. Moving this call after the awaken would change what UnitSystem
 					// sees during the awaken.
 					_g22.onNewPlayerBlob();
-					model.network.Result _g23 = player4.awaken(false);
+					model.Result _g23 = player4.awaken(false);
 					switch (_g23.index){
 						case 0:
 						{
 							string error6 = haxe.lang.Runtime.toString(_g23.@params[0]);
-							model.network.Result _g24 = model.network.Result.Error(error6);
-							model.network.Result _g25 = _g24;
+							model.Result _g24 = model.Result.Error(error6);
+							model.Result _g25 = _g24;
 							switch (_g25.index){
 								case 0:
 								{
 									string error7 = haxe.lang.Runtime.toString(_g25.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error7));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error7));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g25.@params[0]) );
-									model.network.Nothing _g26 = _;
+									model.Nothing _ = ((model.Nothing) (_g25.@params[0]) );
+									model.Nothing _g26 = _;
 									// The awakened player becomes the session player before the
 									// guild refresh. The guild lookup below reads the player back
 									// from the session.
-									model.network.Result _g27 = ((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).setPlayer(player4);
+									model.Result _g27 = ((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).setPlayer(player4);
 									switch (_g27.index){
 										case 0:
 										{
 											string error8 = haxe.lang.Runtime.toString(_g27.@params[0]);
-											__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error8));
+											__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error8));
 											break;
 										}
 										
 										
 										case 1:
 										{
-											model.network.Nothing _1 = ((model.network.Nothing) (_g27.@params[0]) );
-											model.network.Nothing _g28 = _1;
+											model.Nothing _1 = ((model.Nothing) (_g27.@params[0]) );
+											model.Nothing _g28 = _1;
 											// onGuildUpdated is the completion for the guild
 											// refresh. Every branch below invokes it exactly once,
 											// including when no player is loaded.
@@ -385,12 +385,12 @@ namespace model.network
 											if (__g.isPlayerLoaded()) 
 											{
 												model.entity.ModelEntity player5 = default(model.entity.ModelEntity);
-												model.network.Result _g29 = __g.getPlayer();
+												model.Result _g29 = __g.getPlayer();
 												switch (_g29.index){
 													case 0:
 													{
 														string error9 = haxe.lang.Runtime.toString(_g29.@params[0]);
-														onGuildUpdated.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error9));
+														onGuildUpdated.__hx_invoke1_o(((double) (0) ), model.Result.Error(error9));
 														break;
 													}
 													
@@ -436,7 +436,7 @@ namespace model.network
 														}
 														else 
 														{
-															onGuildUpdated.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+															onGuildUpdated.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 														}
 														
 														break;
@@ -450,7 +450,7 @@ namespace model.network
 											{
 												// With no player loaded, there is no guild to
 												// refresh, so this reports success immediately.
-												onGuildUpdated.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+												onGuildUpdated.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 											}
 											
 											break;
@@ -471,8 +471,8 @@ namespace model.network
 						
 						case 1:
 						{
-							model.network.Nothing _1 = ((model.network.Nothing) (_g23.@params[0]) );
-							model.network.Nothing _g30 = _1;
+							model.Nothing _1 = ((model.Nothing) (_g23.@params[0]) );
+							model.Nothing _g30 = _1;
 							((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(player4.instanceID, player4, false, new model.network.ServerEventHandler_handleEvent_103__Fun(player4, __return));
 							break;
 						}
@@ -502,7 +502,7 @@ namespace model.network
 						_g31.setFlagFromMessage(pfFlag, pfValue);
 					}
 					
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -519,21 +519,21 @@ namespace model.network
 					_g32 = model.system.PlayerSystem.m_instance;
 					// PlayerSystem applies the server's team abilities, and any error it returns
 					// is passed on to the caller.
-					model.network.Result _g33 = _g32.onServerChangedTeam(abilities);
+					model.Result _g33 = _g32.onServerChangedTeam(abilities);
 					switch (_g33.index){
 						case 0:
 						{
 							string error10 = haxe.lang.Runtime.toString(_g33.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error10));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error10));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g33.@params[0]) );
-							model.network.Nothing _g34 = _;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							model.Nothing _ = ((model.Nothing) (_g33.@params[0]) );
+							model.Nothing _g34 = _;
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -558,21 +558,21 @@ namespace model.network
 					}
 					
 					_g35 = model.system.PlayerSystem.m_instance;
-					model.network.Result _g36 = _g35.addPerk(perkKey, attribution, amount);
+					model.Result _g36 = _g35.addPerk(perkKey, attribution, amount);
 					switch (_g36.index){
 						case 0:
 						{
 							string error11 = haxe.lang.Runtime.toString(_g36.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error11));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error11));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g36.@params[0]) );
-							model.network.Nothing _g37 = _;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							model.Nothing _ = ((model.Nothing) (_g36.@params[0]) );
+							model.Nothing _g37 = _;
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -593,21 +593,21 @@ namespace model.network
 					}
 					
 					_g38 = model.system.PlayerSystem.m_instance;
-					model.network.Result _g39 = _g38.removePerk(perkKey1);
+					model.Result _g39 = _g38.removePerk(perkKey1);
 					switch (_g39.index){
 						case 0:
 						{
 							string error12 = haxe.lang.Runtime.toString(_g39.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error12));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error12));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g39.@params[0]) );
-							model.network.Nothing _g40 = _;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							model.Nothing _ = ((model.Nothing) (_g39.@params[0]) );
+							model.Nothing _g40 = _;
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -631,7 +631,7 @@ namespace model.network
 					
 					_g41 = model.system.PlayerSystem.m_instance;
 					_g41.signaler.dispatch(__temp_stmt753, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -651,7 +651,7 @@ namespace model.network
 					
 					_g42 = controller.gamemode.GameModeController.s_instance;
 					_g42.pushMode(gameMode, null, onContinue);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -666,7 +666,7 @@ namespace model.network
 					SoloCampaignType type = ((SoloCampaignType) (@event.@params[1]) );
 					string poiID = haxe.lang.Runtime.toString(@event.@params[0]);
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g43 = default(model.network.Result);
+					model.Result _g43 = default(model.Result);
 					model.system.PlayerSystem _6 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -681,7 +681,7 @@ namespace model.network
 						case 0:
 						{
 							string error13 = haxe.lang.Runtime.toString(_g43.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error13));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error13));
 							break;
 						}
 						
@@ -707,21 +707,21 @@ namespace model.network
 							_3 = _4;
 							_2 = _3;
 							// setSoloStats returns a Result, and its error is forwarded unchanged.
-							model.network.Result statsResult = _2.setSoloStats(poiID, type, totalUnitsDeployed, secondsSurvived, DPS);
+							model.Result statsResult = _2.setSoloStats(poiID, type, totalUnitsDeployed, secondsSurvived, DPS);
 							switch (statsResult.index){
 								case 0:
 								{
 									string error14 = haxe.lang.Runtime.toString(statsResult.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error14));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error14));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (statsResult.@params[0]) );
-									model.network.Nothing _5 = _;
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+									model.Nothing _ = ((model.Nothing) (statsResult.@params[0]) );
+									model.Nothing _5 = _;
+									__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 									break;
 								}
 								
@@ -752,7 +752,7 @@ namespace model.network
 					
 					_g44 = model.system.PlayerSystem.m_instance;
 					_g44.signaler.dispatch(__temp_stmt755, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -767,7 +767,7 @@ namespace model.network
 					
 					_g45 = model.system.PlayerSystem.m_instance;
 					_g45.signaler.dispatch(new haxe.lang.Null<object>(model.system.@event.PlayerEvent.PlayerAddedToAccount, true), null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -778,7 +778,7 @@ namespace model.network
 					// empty array clears them.
 					haxe.root.Array<object> rewards = ((haxe.root.Array<object>) (haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array) (@event.@params[0]) )))  );
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g46 = default(model.network.Result);
+					model.Result _g46 = default(model.Result);
 					model.system.PlayerSystem _9 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -791,7 +791,7 @@ namespace model.network
 						case 0:
 						{
 							string error15 = haxe.lang.Runtime.toString(_g46.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error15));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error15));
 							break;
 						}
 						
@@ -827,7 +827,7 @@ namespace model.network
 							// The update is dispatched only after the field has been assigned, so
 							// listeners read the new list.
 							_g47.signaler.dispatch(new haxe.lang.Null<object>(model.system.@event.PlayerEvent.PlayerOutstandingRewardsUpdated, true), null);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -843,37 +843,37 @@ namespace model.network
 					// Handled the same way as a player update: awaken, store, then refresh the
 					// guild. The continuation closes over the player.
 					model.entity.ModelEntity player2 = ((model.entity.ModelEntity) (@event.@params[0]) );
-					model.network.Result _g48 = player2.awaken(false);
+					model.Result _g48 = player2.awaken(false);
 					switch (_g48.index){
 						case 0:
 						{
 							string error16 = haxe.lang.Runtime.toString(_g48.@params[0]);
-							model.network.Result _g49 = model.network.Result.Error(error16);
-							model.network.Result _g50 = _g49;
+							model.Result _g49 = model.Result.Error(error16);
+							model.Result _g50 = _g49;
 							switch (_g50.index){
 								case 0:
 								{
 									string error17 = haxe.lang.Runtime.toString(_g50.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error17));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error17));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g50.@params[0]) );
-									model.network.Nothing _g51 = _;
+									model.Nothing _ = ((model.Nothing) (_g50.@params[0]) );
+									model.Nothing _g51 = _;
 									haxe.lang.Function _1 = new model.network.ServerEventHandler_handleEvent_147__Fun_6(player2, __return);
 									model.service.session.ISessionService __g1 = ((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) );
 									if (__g1.isPlayerLoaded()) 
 									{
 										model.entity.ModelEntity player3 = default(model.entity.ModelEntity);
-										model.network.Result _g52 = __g1.getPlayer();
+										model.Result _g52 = __g1.getPlayer();
 										switch (_g52.index){
 											case 0:
 											{
 												string error18 = haxe.lang.Runtime.toString(_g52.@params[0]);
-												_1.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error18));
+												_1.__hx_invoke1_o(((double) (0) ), model.Result.Error(error18));
 												break;
 											}
 											
@@ -912,7 +912,7 @@ namespace model.network
 												}
 												else 
 												{
-													_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+													_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 												}
 												
 												break;
@@ -924,7 +924,7 @@ namespace model.network
 									}
 									else 
 									{
-										_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+										_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 									}
 									
 									break;
@@ -939,8 +939,8 @@ namespace model.network
 						
 						case 1:
 						{
-							model.network.Nothing _1 = ((model.network.Nothing) (_g48.@params[0]) );
-							model.network.Nothing _g53 = _1;
+							model.Nothing _1 = ((model.Nothing) (_g48.@params[0]) );
+							model.Nothing _g53 = _1;
 							((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(player2.instanceID, player2, false, new model.network.ServerEventHandler_handleEvent_146__Fun(player2, __return));
 							break;
 						}
@@ -958,37 +958,37 @@ namespace model.network
 					// the continuation and only acted on after the player is stored.
 					model.system.RaidStartReturn raidStartReturn = ((model.system.RaidStartReturn) (@event.@params[1]) );
 					model.entity.ModelEntity player = ((model.entity.ModelEntity) (@event.@params[0]) );
-					model.network.Result _g54 = player.awaken(false);
+					model.Result _g54 = player.awaken(false);
 					switch (_g54.index){
 						case 0:
 						{
 							string error19 = haxe.lang.Runtime.toString(_g54.@params[0]);
-							model.network.Result _g55 = model.network.Result.Error(error19);
-							model.network.Result _g56 = _g55;
+							model.Result _g55 = model.Result.Error(error19);
+							model.Result _g56 = _g55;
 							switch (_g56.index){
 								case 0:
 								{
 									string error20 = haxe.lang.Runtime.toString(_g56.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error20));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error20));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g56.@params[0]) );
-									model.network.Nothing _g57 = _;
+									model.Nothing _ = ((model.Nothing) (_g56.@params[0]) );
+									model.Nothing _g57 = _;
 									haxe.lang.Function _1 = new model.network.ServerEventHandler_handleEvent_152__Fun_6(raidStartReturn, __return);
 									model.service.session.ISessionService __g1 = ((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) );
 									if (__g1.isPlayerLoaded()) 
 									{
 										model.entity.ModelEntity player1 = default(model.entity.ModelEntity);
-										model.network.Result _g58 = __g1.getPlayer();
+										model.Result _g58 = __g1.getPlayer();
 										switch (_g58.index){
 											case 0:
 											{
 												string error21 = haxe.lang.Runtime.toString(_g58.@params[0]);
-												_1.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error21));
+												_1.__hx_invoke1_o(((double) (0) ), model.Result.Error(error21));
 												break;
 											}
 											
@@ -1027,7 +1027,7 @@ namespace model.network
 												}
 												else 
 												{
-													_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+													_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 												}
 												
 												break;
@@ -1039,7 +1039,7 @@ namespace model.network
 									}
 									else 
 									{
-										_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+										_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 									}
 									
 									break;
@@ -1054,8 +1054,8 @@ namespace model.network
 						
 						case 1:
 						{
-							model.network.Nothing _1 = ((model.network.Nothing) (_g54.@params[0]) );
-							model.network.Nothing _g59 = _1;
+							model.Nothing _1 = ((model.Nothing) (_g54.@params[0]) );
+							model.Nothing _g59 = _1;
 							((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(player.instanceID, player, false, new model.network.ServerEventHandler_handleEvent_151__Fun(raidStartReturn, __return));
 							break;
 						}
@@ -1073,37 +1073,37 @@ namespace model.network
 					// int.
 					model.system.RaidExtendReturn raidExtendReturn = ((model.system.RaidExtendReturn) (((int) (@event.@params[1]) )) );
 					model.entity.ModelEntity player = ((model.entity.ModelEntity) (@event.@params[0]) );
-					model.network.Result _g60 = player.awaken(false);
+					model.Result _g60 = player.awaken(false);
 					switch (_g60.index){
 						case 0:
 						{
 							string error22 = haxe.lang.Runtime.toString(_g60.@params[0]);
-							model.network.Result _g61 = model.network.Result.Error(error22);
-							model.network.Result _g62 = _g61;
+							model.Result _g61 = model.Result.Error(error22);
+							model.Result _g62 = _g61;
 							switch (_g62.index){
 								case 0:
 								{
 									string error23 = haxe.lang.Runtime.toString(_g62.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error23));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error23));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g62.@params[0]) );
-									model.network.Nothing _g63 = _;
+									model.Nothing _ = ((model.Nothing) (_g62.@params[0]) );
+									model.Nothing _g63 = _;
 									haxe.lang.Function _1 = new model.network.ServerEventHandler_handleEvent_157__Fun_6(raidExtendReturn, __return);
 									model.service.session.ISessionService __g1 = ((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) );
 									if (__g1.isPlayerLoaded()) 
 									{
 										model.entity.ModelEntity player1 = default(model.entity.ModelEntity);
-										model.network.Result _g64 = __g1.getPlayer();
+										model.Result _g64 = __g1.getPlayer();
 										switch (_g64.index){
 											case 0:
 											{
 												string error24 = haxe.lang.Runtime.toString(_g64.@params[0]);
-												_1.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error24));
+												_1.__hx_invoke1_o(((double) (0) ), model.Result.Error(error24));
 												break;
 											}
 											
@@ -1142,7 +1142,7 @@ namespace model.network
 												}
 												else 
 												{
-													_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+													_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 												}
 												
 												break;
@@ -1154,7 +1154,7 @@ namespace model.network
 									}
 									else 
 									{
-										_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+										_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 									}
 									
 									break;
@@ -1169,8 +1169,8 @@ namespace model.network
 						
 						case 1:
 						{
-							model.network.Nothing _1 = ((model.network.Nothing) (_g60.@params[0]) );
-							model.network.Nothing _g65 = _1;
+							model.Nothing _1 = ((model.Nothing) (_g60.@params[0]) );
+							model.Nothing _g65 = _1;
 							((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(player.instanceID, player, false, new model.network.ServerEventHandler_handleEvent_156__Fun(raidExtendReturn, __return));
 							break;
 						}
@@ -1187,37 +1187,37 @@ namespace model.network
 					// As with extend, the cancel result arrives as an int and is cast to the enum.
 					model.system.RaidCancelReturn raidCancelReturn = ((model.system.RaidCancelReturn) (((int) (@event.@params[1]) )) );
 					model.entity.ModelEntity player = ((model.entity.ModelEntity) (@event.@params[0]) );
-					model.network.Result _g66 = player.awaken(false);
+					model.Result _g66 = player.awaken(false);
 					switch (_g66.index){
 						case 0:
 						{
 							string error25 = haxe.lang.Runtime.toString(_g66.@params[0]);
-							model.network.Result _g67 = model.network.Result.Error(error25);
-							model.network.Result _g68 = _g67;
+							model.Result _g67 = model.Result.Error(error25);
+							model.Result _g68 = _g67;
 							switch (_g68.index){
 								case 0:
 								{
 									string error26 = haxe.lang.Runtime.toString(_g68.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error26));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error26));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g68.@params[0]) );
-									model.network.Nothing _g69 = _;
+									model.Nothing _ = ((model.Nothing) (_g68.@params[0]) );
+									model.Nothing _g69 = _;
 									haxe.lang.Function _1 = new model.network.ServerEventHandler_handleEvent_162__Fun_6(raidCancelReturn, __return);
 									model.service.session.ISessionService __g1 = ((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) );
 									if (__g1.isPlayerLoaded()) 
 									{
 										model.entity.ModelEntity player1 = default(model.entity.ModelEntity);
-										model.network.Result _g70 = __g1.getPlayer();
+										model.Result _g70 = __g1.getPlayer();
 										switch (_g70.index){
 											case 0:
 											{
 												string error27 = haxe.lang.Runtime.toString(_g70.@params[0]);
-												_1.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error27));
+												_1.__hx_invoke1_o(((double) (0) ), model.Result.Error(error27));
 												break;
 											}
 											
@@ -1256,7 +1256,7 @@ namespace model.network
 												}
 												else 
 												{
-													_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+													_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 												}
 												
 												break;
@@ -1268,7 +1268,7 @@ namespace model.network
 									}
 									else 
 									{
-										_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+										_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 									}
 									
 									break;
@@ -1283,8 +1283,8 @@ namespace model.network
 						
 						case 1:
 						{
-							model.network.Nothing _1 = ((model.network.Nothing) (_g66.@params[0]) );
-							model.network.Nothing _g71 = _1;
+							model.Nothing _1 = ((model.Nothing) (_g66.@params[0]) );
+							model.Nothing _g71 = _1;
 							((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(player.instanceID, player, false, new model.network.ServerEventHandler_handleEvent_161__Fun(raidCancelReturn, __return));
 							break;
 						}
@@ -1309,7 +1309,7 @@ namespace model.network
 					
 					_g72 = model.system.GuildSystem.m_instance;
 					_g72.signaler.dispatch(__temp_stmt758, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1327,7 +1327,7 @@ namespace model.network
 					
 					_g73 = model.system.GuildSystem.m_instance;
 					_g73.signaler.dispatch(__temp_stmt759, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1344,7 +1344,7 @@ namespace model.network
 					if (__g.isPlayerLoaded()) 
 					{
 						model.entity.ModelEntity player7 = null;
-						model.network.Result _g74 = default(model.network.Result);
+						model.Result _g74 = default(model.Result);
 						model.system.PlayerSystem _4 = default(model.system.PlayerSystem);
 						if (( model.system.PlayerSystem.m_instance == null )) 
 						{
@@ -1357,7 +1357,7 @@ namespace model.network
 							case 0:
 							{
 								string error28 = haxe.lang.Runtime.toString(_g74.@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error28));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error28));
 								break;
 							}
 							
@@ -1395,7 +1395,7 @@ namespace model.network
 								
 								_g75 = model.system.PlayerSystem.m_instance;
 								_g75.signaler.dispatch(__temp_stmt760, null);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+								__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 								break;
 							}
 							
@@ -1405,7 +1405,7 @@ namespace model.network
 					}
 					else 
 					{
-						__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+						__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					}
 					
 					break;
@@ -1427,7 +1427,7 @@ namespace model.network
 					
 					_g76 = model.system.GuildSystem.m_instance;
 					_g76.signaler.dispatch(__temp_stmt761, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1446,7 +1446,7 @@ namespace model.network
 					
 					_g77 = model.system.GuildSystem.m_instance;
 					_g77.signaler.dispatch(__temp_stmt762, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1455,7 +1455,7 @@ namespace model.network
 				{
 					model.component.player.ActiveDailyQuest quest = ((model.component.player.ActiveDailyQuest) (@event.@params[0]) );
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g78 = default(model.network.Result);
+					model.Result _g78 = default(model.Result);
 					model.system.PlayerSystem _2 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -1468,7 +1468,7 @@ namespace model.network
 						case 0:
 						{
 							string error29 = haxe.lang.Runtime.toString(_g78.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error29));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error29));
 							break;
 						}
 						
@@ -1496,7 +1496,7 @@ namespace model.network
 							// The server's quest replaces the active guild quest. The next event
 							// type clears it to null.
 							_3.activeGuildQuest = quest;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -1510,7 +1510,7 @@ namespace model.network
 				case 38:
 				{
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g79 = default(model.network.Result);
+					model.Result _g79 = default(model.Result);
 					model.system.PlayerSystem _2 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -1523,7 +1523,7 @@ namespace model.network
 						case 0:
 						{
 							string error30 = haxe.lang.Runtime.toString(_g79.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error30));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error30));
 							break;
 						}
 						
@@ -1549,7 +1549,7 @@ namespace model.network
 							_6 = _9;
 							_3 = _6;
 							_3.activeGuildQuest = null;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -1572,12 +1572,12 @@ namespace model.network
 					_g80 = model.system.AdvancementSystem.m_instance;
 					// setXP returns the resulting level on success. The level is not used here;
 					// only success or failure is reported.
-					model.network.Result _g81 = _g80.setXP(xp);
+					model.Result _g81 = _g80.setXP(xp);
 					switch (_g81.index){
 						case 0:
 						{
 							string error31 = haxe.lang.Runtime.toString(_g81.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error31));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error31));
 							break;
 						}
 						
@@ -1586,7 +1586,7 @@ namespace model.network
 						{
 							int level = haxe.lang.Runtime.toInt(_g81.@params[0]);
 							int _ = level;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -1601,7 +1601,7 @@ namespace model.network
 				{
 					int newLevel = haxe.lang.Runtime.toInt(@event.@params[0]);
 					// The level is read but not acted on, and success is always reported.
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1613,38 +1613,38 @@ namespace model.network
 					// too before combat starts.
 					MapReturn mapReturn = ((MapReturn) (@event.@params[1]) );
 					model.entity.ModelEntity defenderEntity = ((model.entity.ModelEntity) (@event.@params[0]) );
-					model.network.Result _g82 = defenderEntity.awaken(false);
+					model.Result _g82 = defenderEntity.awaken(false);
 					switch (_g82.index){
 						case 0:
 						{
 							string error32 = haxe.lang.Runtime.toString(_g82.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error32));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error32));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g82.@params[0]) );
-							model.network.Nothing _g83 = _;
+							model.Nothing _ = ((model.Nothing) (_g82.@params[0]) );
+							model.Nothing _g83 = _;
 							switch (mapReturn.index){
 								case 1:
 								{
 									model.entity.ModelEntity attackerEntity = ((model.entity.ModelEntity) (mapReturn.@params[0]) );
-									model.network.Result _g84 = attackerEntity.awaken(false);
+									model.Result _g84 = attackerEntity.awaken(false);
 									switch (_g84.index){
 										case 0:
 										{
 											string error33 = haxe.lang.Runtime.toString(_g84.@params[0]);
-											__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error33));
+											__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error33));
 											break;
 										}
 										
 										
 										case 1:
 										{
-											model.network.Nothing _1 = ((model.network.Nothing) (_g84.@params[0]) );
-											model.network.Nothing _g85 = _1;
+											model.Nothing _1 = ((model.Nothing) (_g84.@params[0]) );
+											model.Nothing _g85 = _1;
 											haxe.lang.Function _2 = new model.network.ServerEventHandler_handleEvent_208__Fun_0(__return);
 											model.system.CombatSystem _g86 = null;
 											if (( model.system.CombatSystem.m_instance == null )) 
@@ -1704,7 +1704,7 @@ namespace model.network
 					
 					_g88 = model.system.CombatSystem.m_instance;
 					_g88.signaler.dispatch(new haxe.lang.Null<object>(model.system.@event.CombatEvent.CombatStartFailed, true), null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1716,20 +1716,20 @@ namespace model.network
 					bool shouldKeepFighting = haxe.lang.Runtime.toBool(@event.@params[2]);
 					int attackerMonsterCount = haxe.lang.Runtime.toInt(@event.@params[1]);
 					model.entity.ModelEntity defenderEntity = ((model.entity.ModelEntity) (@event.@params[0]) );
-					model.network.Result _g89 = defenderEntity.awaken(false);
+					model.Result _g89 = defenderEntity.awaken(false);
 					switch (_g89.index){
 						case 0:
 						{
 							string error34 = haxe.lang.Runtime.toString(_g89.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error34));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error34));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g89.@params[0]) );
-							model.network.Nothing _g90 = _;
+							model.Nothing _ = ((model.Nothing) (_g89.@params[0]) );
+							model.Nothing _g90 = _;
 							haxe.lang.Function _1 = new model.network.ServerEventHandler_handleEvent_215__Fun(__return);
 							model.system.CombatSystem _g91 = null;
 							if (( model.system.CombatSystem.m_instance == null )) 
@@ -1763,20 +1763,20 @@ namespace model.network
 						{
 							model.entity.ModelEntity unit = ((model.entity.ModelEntity) (battlefieldEntities[_g92]) );
 							int _ = _g92++;
-							model.network.Result _g93 = unit.awaken(false);
+							model.Result _g93 = unit.awaken(false);
 							switch (_g93.index){
 								case 0:
 								{
 									string error35 = haxe.lang.Runtime.toString(_g93.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error35));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error35));
 									return;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _1 = ((model.network.Nothing) (_g93.@params[0]) );
-									model.network.Nothing _g94 = _1;
+									model.Nothing _1 = ((model.Nothing) (_g93.@params[0]) );
+									model.Nothing _g94 = _1;
 									break;
 								}
 								
@@ -1799,7 +1799,7 @@ namespace model.network
 					
 					_g95 = model.system.CombatSystem.m_instance;
 					_g95.signaler.dispatch(__temp_stmt764, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1819,21 +1819,21 @@ namespace model.network
 						}
 						
 						_g96 = model.system.UnitSystem.m_instance;
-						model.network.Result _g97 = _g96.unitUpdatedFromServer(unitInstanceId, type);
+						model.Result _g97 = _g96.unitUpdatedFromServer(unitInstanceId, type);
 						switch (_g97.index){
 							case 0:
 							{
 								string error36 = haxe.lang.Runtime.toString(_g97.@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error36));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error36));
 								break;
 							}
 							
 							
 							case 1:
 							{
-								model.network.Nothing _ = ((model.network.Nothing) (_g97.@params[0]) );
-								model.network.Nothing _g98 = _;
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+								model.Nothing _ = ((model.Nothing) (_g97.@params[0]) );
+								model.Nothing _g98 = _;
+								__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 								break;
 							}
 							
@@ -1843,7 +1843,7 @@ namespace model.network
 					}
 					else 
 					{
-						__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+						__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					}
 					
 					break;
@@ -1864,7 +1864,7 @@ namespace model.network
 					
 					_g99 = model.system.LeaderboardSystem.m_instance;
 					_g99.signaler.dispatch(__temp_stmt765, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1883,7 +1883,7 @@ namespace model.network
 					
 					_g100 = model.system.LeaderboardSystem.m_instance;
 					_g100.signaler.dispatch(__temp_stmt766, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1903,7 +1903,7 @@ namespace model.network
 					
 					_g101 = model.system.LeaderboardSystem.m_instance;
 					_g101.signaler.dispatch(__temp_stmt767, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1936,7 +1936,7 @@ namespace model.network
 							
 							_g102 = model.system.StoreSystem.m_instance;
 							_g102.signaler.dispatch(__temp_stmt768, null);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -1967,7 +1967,7 @@ namespace model.network
 					
 					_g103 = model.system.GuildSystem.m_instance;
 					_g103.signaler.dispatch(__temp_stmt769, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -1985,7 +1985,7 @@ namespace model.network
 					
 					_g104 = model.system.GuildSystem.m_instance;
 					_g104.signaler.dispatch(__temp_stmt770, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2003,7 +2003,7 @@ namespace model.network
 					
 					_g105 = model.system.GuildSystem.m_instance;
 					_g105.signaler.dispatch(__temp_stmt771, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2023,12 +2023,12 @@ namespace model.network
 						_g106 = model.system.PlayerSystem.m_instance;
 						// setGuild returns a bool on success, which is ignored. The guild refresh
 						// that follows reads the guildID now stored on the player.
-						model.network.Result _g107 = _g106.setGuild(guildInstanceID);
+						model.Result _g107 = _g106.setGuild(guildInstanceID);
 						switch (_g107.index){
 							case 0:
 							{
 								string error37 = haxe.lang.Runtime.toString(_g107.@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error37));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error37));
 								break;
 							}
 							
@@ -2042,12 +2042,12 @@ namespace model.network
 								if (__g2.isPlayerLoaded()) 
 								{
 									model.entity.ModelEntity player = default(model.entity.ModelEntity);
-									model.network.Result _g108 = __g2.getPlayer();
+									model.Result _g108 = __g2.getPlayer();
 									switch (_g108.index){
 										case 0:
 										{
 											string error38 = haxe.lang.Runtime.toString(_g108.@params[0]);
-											_1.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error38));
+											_1.__hx_invoke1_o(((double) (0) ), model.Result.Error(error38));
 											break;
 										}
 										
@@ -2086,7 +2086,7 @@ namespace model.network
 											}
 											else 
 											{
-												_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+												_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 											}
 											
 											break;
@@ -2098,7 +2098,7 @@ namespace model.network
 								}
 								else 
 								{
-									_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+									_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 								}
 								
 								break;
@@ -2110,7 +2110,7 @@ namespace model.network
 					}
 					else 
 					{
-						__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+						__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					}
 					
 					break;
@@ -2132,12 +2132,12 @@ namespace model.network
 						_g109 = model.system.PlayerSystem.m_instance;
 						// Passing null clears the player's guild. The refresh after it sees a null
 						// guildID.
-						model.network.Result _g110 = _g109.setGuild(default(string));
+						model.Result _g110 = _g109.setGuild(default(string));
 						switch (_g110.index){
 							case 0:
 							{
 								string error39 = haxe.lang.Runtime.toString(_g110.@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error39));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error39));
 								break;
 							}
 							
@@ -2151,12 +2151,12 @@ namespace model.network
 								if (__g4.isPlayerLoaded()) 
 								{
 									model.entity.ModelEntity player = default(model.entity.ModelEntity);
-									model.network.Result _g111 = __g4.getPlayer();
+									model.Result _g111 = __g4.getPlayer();
 									switch (_g111.index){
 										case 0:
 										{
 											string error40 = haxe.lang.Runtime.toString(_g111.@params[0]);
-											_1.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error40));
+											_1.__hx_invoke1_o(((double) (0) ), model.Result.Error(error40));
 											break;
 										}
 										
@@ -2195,7 +2195,7 @@ namespace model.network
 											}
 											else 
 											{
-												_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+												_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 											}
 											
 											break;
@@ -2207,7 +2207,7 @@ namespace model.network
 								}
 								else 
 								{
-									_1.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+									_1.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 								}
 								
 								break;
@@ -2219,7 +2219,7 @@ namespace model.network
 					}
 					else 
 					{
-						__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+						__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					}
 					
 					break;
@@ -2239,7 +2239,7 @@ namespace model.network
 					
 					_g112 = model.system.GuildSystem.m_instance;
 					_g112.signaler.dispatch(__temp_stmt772, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2256,12 +2256,12 @@ namespace model.network
 					_g113 = model.system.PlayerSystem.m_instance;
 					// GuildRequested is dispatched only if the requested guild was recorded
 					// without error.
-					model.network.Result _g114 = _g113.setRequestedGuild(requestedGuildInstanceId);
+					model.Result _g114 = _g113.setRequestedGuild(requestedGuildInstanceId);
 					switch (_g114.index){
 						case 0:
 						{
 							string error41 = haxe.lang.Runtime.toString(_g114.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error41));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error41));
 							break;
 						}
 						
@@ -2280,7 +2280,7 @@ namespace model.network
 							
 							_g115 = model.system.GuildSystem.m_instance;
 							_g115.signaler.dispatch(__temp_stmt773, null);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -2305,7 +2305,7 @@ namespace model.network
 					
 					_g116 = model.system.POISystem.m_instance;
 					_g116.signaler.dispatch(__temp_stmt774, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2324,7 +2324,7 @@ namespace model.network
 					
 					_g117 = model.system.ChatSystem.m_instance;
 					_g117.signaler.dispatch(__temp_stmt775, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2342,7 +2342,7 @@ namespace model.network
 					
 					_g118 = model.system.ChatSystem.m_instance;
 					_g118.signaler.dispatch(__temp_stmt776, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2357,7 +2357,7 @@ namespace model.network
 					if (__g2.isPlayerLoaded()) 
 					{
 						model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-						model.network.Result _g119 = default(model.network.Result);
+						model.Result _g119 = default(model.Result);
 						model.system.HarvestSystem _7 = default(model.system.HarvestSystem);
 						if (( model.system.HarvestSystem.m_instance == null )) 
 						{
@@ -2370,7 +2370,7 @@ namespace model.network
 							case 0:
 							{
 								string error42 = haxe.lang.Runtime.toString(_g119.@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error42));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error42));
 								break;
 							}
 							
@@ -2388,21 +2388,21 @@ namespace model.network
 								_g120 = model.system.HarvestSystem.m_instance;
 								// The server timestamp is wrapped as a present nullable, so start
 								// uses the server's time rather than a local clock.
-								model.network.Result _g121 = _g120.start(harvestable, new haxe.lang.Null<double>(timestamp, true));
+								model.Result _g121 = _g120.start(harvestable, new haxe.lang.Null<double>(timestamp, true));
 								switch (_g121.index){
 									case 0:
 									{
 										string error43 = haxe.lang.Runtime.toString(_g121.@params[0]);
-										__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error43));
+										__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error43));
 										break;
 									}
 									
 									
 									case 1:
 									{
-										model.network.Nothing _ = ((model.network.Nothing) (_g121.@params[0]) );
-										model.network.Nothing _g122 = _;
-										__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+										model.Nothing _ = ((model.Nothing) (_g121.@params[0]) );
+										model.Nothing _g122 = _;
+										__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 										break;
 									}
 									
@@ -2418,7 +2418,7 @@ namespace model.network
 					}
 					else 
 					{
-						__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+						__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					}
 					
 					break;
@@ -2432,7 +2432,7 @@ namespace model.network
 					if (__g3.isPlayerLoaded()) 
 					{
 						model.entity.ModelEntity harvestable1 = default(model.entity.ModelEntity);
-						model.network.Result _g123 = default(model.network.Result);
+						model.Result _g123 = default(model.Result);
 						model.system.HarvestSystem _5 = default(model.system.HarvestSystem);
 						if (( model.system.HarvestSystem.m_instance == null )) 
 						{
@@ -2445,7 +2445,7 @@ namespace model.network
 							case 0:
 							{
 								string error44 = haxe.lang.Runtime.toString(_g123.@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error44));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error44));
 								break;
 							}
 							
@@ -2473,7 +2473,7 @@ namespace model.network
 					}
 					else 
 					{
-						__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+						__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					}
 					
 					break;
@@ -2490,7 +2490,7 @@ namespace model.network
 					model.system.RewardsReturn rewards = ((model.system.RewardsReturn) (@event.@params[1]) );
 					string instanceID = haxe.lang.Runtime.toString(@event.@params[0]);
 					model.entity.ModelEntity harvestable = null;
-					model.network.Result _g125 = default(model.network.Result);
+					model.Result _g125 = default(model.Result);
 					model.system.HarvestSystem _9 = default(model.system.HarvestSystem);
 					if (( model.system.HarvestSystem.m_instance == null )) 
 					{
@@ -2503,7 +2503,7 @@ namespace model.network
 						case 0:
 						{
 							string error45 = haxe.lang.Runtime.toString(_g125.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error45));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error45));
 							break;
 						}
 						
@@ -2545,7 +2545,7 @@ namespace model.network
 					double timestamp = haxe.lang.Runtime.toDouble(@event.@params[1]);
 					string instanceID = haxe.lang.Runtime.toString(@event.@params[0]);
 					model.entity.ModelEntity harvestable = null;
-					model.network.Result _g128 = default(model.network.Result);
+					model.Result _g128 = default(model.Result);
 					model.system.HarvestSystem _3 = default(model.system.HarvestSystem);
 					if (( model.system.HarvestSystem.m_instance == null )) 
 					{
@@ -2558,7 +2558,7 @@ namespace model.network
 						case 0:
 						{
 							string error46 = haxe.lang.Runtime.toString(_g128.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error46));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error46));
 							break;
 						}
 						
@@ -2585,7 +2585,7 @@ namespace model.network
 							_g129 = _g130;
 							// Only the collection timer is reset here. No rewards are involved.
 							_g129.startCollecting(new haxe.lang.Null<double>(timestamp, true));
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -2603,7 +2603,7 @@ namespace model.network
 					int normalBorrowsLeftToday = haxe.lang.Runtime.toInt(@event.@params[1]);
 					haxe.root.Array<object> borrowable = ((haxe.root.Array<object>) (haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array) (@event.@params[0]) )))  );
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g131 = default(model.network.Result);
+					model.Result _g131 = default(model.Result);
 					model.system.PlayerSystem _4 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -2616,7 +2616,7 @@ namespace model.network
 						case 0:
 						{
 							string error47 = haxe.lang.Runtime.toString(_g131.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error47));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error47));
 							break;
 						}
 						
@@ -2651,7 +2651,7 @@ namespace model.network
 							
 							_g132 = model.system.BorrowSystem.m_instance;
 							_g132.signaler.dispatch(new haxe.lang.Null<object>(model.system.BorrowEvent.BorrowableUnitsUpdated, true), null);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -2675,7 +2675,7 @@ namespace model.network
 					
 					_g133 = model.system.BorrowSystem.m_instance;
 					_g133.signaler.dispatch(__temp_stmt778, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2685,7 +2685,7 @@ namespace model.network
 					double timeAtLastRequestBump = haxe.lang.Runtime.toDouble(@event.@params[1]);
 					double timeAtLastBorrowRequest = haxe.lang.Runtime.toDouble(@event.@params[0]);
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g134 = default(model.network.Result);
+					model.Result _g134 = default(model.Result);
 					model.system.PlayerSystem _2 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -2698,7 +2698,7 @@ namespace model.network
 						case 0:
 						{
 							string error48 = haxe.lang.Runtime.toString(_g134.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error48));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error48));
 							break;
 						}
 						
@@ -2735,7 +2735,7 @@ namespace model.network
 							
 							_g135 = model.system.BorrowSystem.m_instance;
 							_g135.signaler.dispatch(new haxe.lang.Null<object>(model.system.BorrowEvent.BorrowRequestTimeUpdated, true), null);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -2759,7 +2759,7 @@ namespace model.network
 					
 					_g136 = model.system.BorrowSystem.m_instance;
 					_g136.signaler.dispatch(__temp_stmt780, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2774,21 +2774,21 @@ namespace model.network
 					}
 					
 					_g137 = model.system.BorrowSystem.m_instance;
-					model.network.Result _g138 = _g137.handleBorrowLendResults(borrowLendResult);
+					model.Result _g138 = _g137.handleBorrowLendResults(borrowLendResult);
 					switch (_g138.index){
 						case 0:
 						{
 							string error49 = haxe.lang.Runtime.toString(_g138.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error49));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error49));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g138.@params[0]) );
-							model.network.Nothing _g139 = _;
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							model.Nothing _ = ((model.Nothing) (_g138.@params[0]) );
+							model.Nothing _g139 = _;
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -2822,7 +2822,7 @@ namespace model.network
 				{
 					string memberInstanceId = haxe.lang.Runtime.toString(@event.@params[0]);
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g141 = default(model.network.Result);
+					model.Result _g141 = default(model.Result);
 					model.system.PlayerSystem _4 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -2835,7 +2835,7 @@ namespace model.network
 						case 0:
 						{
 							string error50 = haxe.lang.Runtime.toString(_g141.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error50));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error50));
 							break;
 						}
 						
@@ -2862,21 +2862,21 @@ namespace model.network
 							_5 = _6;
 							// completeUnitUpgrade is applied to the member on the player
 							// component, and its error is forwarded.
-							model.network.Result _g142 = _5.completeUnitUpgrade(memberInstanceId);
+							model.Result _g142 = _5.completeUnitUpgrade(memberInstanceId);
 							switch (_g142.index){
 								case 0:
 								{
 									string error51 = haxe.lang.Runtime.toString(_g142.@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error51));
+									__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error51));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									model.network.Nothing _ = ((model.network.Nothing) (_g142.@params[0]) );
-									model.network.Nothing _g143 = _;
-									__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+									model.Nothing _ = ((model.Nothing) (_g142.@params[0]) );
+									model.Nothing _g143 = _;
+									__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 									break;
 								}
 								
@@ -2921,7 +2921,7 @@ namespace model.network
 					
 					_g144 = model.system.PVPSystem.m_instance;
 					_g144.signaler.dispatch(__temp_stmt781, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2939,7 +2939,7 @@ namespace model.network
 					
 					_g145 = model.system.PVPSystem.m_instance;
 					_g145.signaler.dispatch(__temp_stmt782, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2958,7 +2958,7 @@ namespace model.network
 					
 					_g146 = model.system.ActivityFeedSystem.m_instance;
 					_g146.signaler.dispatch(__temp_stmt783, null);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2975,7 +2975,7 @@ namespace model.network
 					
 					_g147 = model.system.SkillSystem.m_instance;
 					_g147.updateResearchStartFromServer(researchType, timestamp);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+					__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 					break;
 				}
 				
@@ -2986,7 +2986,7 @@ namespace model.network
 					model.component.player.ActiveDailyQuest quest = ((model.component.player.ActiveDailyQuest) (@event.@params[1]) );
 					int questIndex = haxe.lang.Runtime.toInt(@event.@params[0]);
 					model.entity.ModelEntity player = default(model.entity.ModelEntity);
-					model.network.Result _g148 = default(model.network.Result);
+					model.Result _g148 = default(model.Result);
 					model.system.PlayerSystem _6 = default(model.system.PlayerSystem);
 					if (( model.system.PlayerSystem.m_instance == null )) 
 					{
@@ -2999,7 +2999,7 @@ namespace model.network
 						case 0:
 						{
 							string error52 = haxe.lang.Runtime.toString(_g148.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error52));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error52));
 							break;
 						}
 						
@@ -3030,11 +3030,11 @@ namespace model.network
 							// is not null.
 							if (( questIndex >= _7.activeQuests.length )) 
 							{
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Cannot update daily quests from server. Quest index ", haxe.lang.Runtime.toString(questIndex)), " not set")));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Cannot update daily quests from server. Quest index ", haxe.lang.Runtime.toString(questIndex)), " not set")));
 							}
 							else if (( quest == null )) 
 							{
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error("Cannot update daily quests. Quest data is null"));
+								__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Cannot update daily quests. Quest data is null"));
 							}
 							else 
 							{
@@ -3048,7 +3048,7 @@ namespace model.network
 								
 								_g149 = model.system.PlayerSystem.m_instance;
 								_g149.signaler.dispatch(new haxe.lang.Null<object>(model.system.@event.PlayerEvent.PlayerDailyQuestUpdated, true), null);
-								__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+								__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							}
 							
 							break;
@@ -3088,7 +3088,7 @@ namespace model.network
 							
 							_g150 = model.system.PlayerSystem.m_instance;
 							_g150.signaler.dispatch(__temp_stmt785, null);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 							break;
 						}
 						
@@ -3116,20 +3116,20 @@ namespace model.network
 				{
 					model.system.RewardsReturnItemEntry itemEntry = ((model.system.RewardsReturnItemEntry) (_g1[_g]) );
 					_g++;
-					model.network.Result _g2 = itemEntry.item.awaken(false);
+					model.Result _g2 = itemEntry.item.awaken(false);
 					switch (_g2.index){
 						case 0:
 						{
 							string error = haxe.lang.Runtime.toString(_g2.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error));
+							__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error));
 							return;
 						}
 						
 						
 						case 1:
 						{
-							model.network.Nothing _ = ((model.network.Nothing) (_g2.@params[0]) );
-							model.network.Nothing _1 = _;
+							model.Nothing _ = ((model.Nothing) (_g2.@params[0]) );
+							model.Nothing _1 = _;
 							break;
 						}
 						
@@ -3154,7 +3154,7 @@ namespace model.network
 		}
 		
 		
-		public static    model.network.Result wakeUp(model.entity.ModelEntity entity){
+		public static    model.Result wakeUp(model.entity.ModelEntity entity){
 			// Awakens the entity without storing it, and returns the Result directly.
 			return entity.awaken(false);
 		}
@@ -3166,20 +3166,20 @@ namespace model.network
 		/// writing.
 		/// </summary>
 		public static    void updateBlob(model.entity.ModelEntity entity, haxe.lang.Function __return){
-			model.network.Result _g = entity.awaken(false);
+			model.Result _g = entity.awaken(false);
 			switch (_g.index){
 				case 0:
 				{
 					string error = haxe.lang.Runtime.toString(_g.@params[0]);
-					__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error));
+					__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error));
 					break;
 				}
 				
 				
 				case 1:
 				{
-					model.network.Nothing _ = ((model.network.Nothing) (_g.@params[0]) );
-					model.network.Nothing _1 = _;
+					model.Nothing _ = ((model.Nothing) (_g.@params[0]) );
+					model.Nothing _1 = _;
 					((model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore))) ).setBlob(entity.instanceID, entity, false, __return);
 					break;
 				}
@@ -3199,12 +3199,12 @@ namespace model.network
 			if (__g.isPlayerLoaded()) 
 			{
 				model.entity.ModelEntity player = null;
-				model.network.Result _g1 = __g.getPlayer();
+				model.Result _g1 = __g.getPlayer();
 				switch (_g1.index){
 					case 0:
 					{
 						string error = haxe.lang.Runtime.toString(_g1.@params[0]);
-						__return.__hx_invoke1_o(((double) (0) ), model.network.Result.Error(error));
+						__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(error));
 						break;
 					}
 					
@@ -3243,7 +3243,7 @@ namespace model.network
 						}
 						else 
 						{
-							__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+							__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 						}
 						
 						break;
@@ -3255,7 +3255,7 @@ namespace model.network
 			}
 			else 
 			{
-				__return.__hx_invoke1_o(((double) (0) ), model.network.Nothing.Success);
+				__return.__hx_invoke1_o(((double) (0) ), model.Nothing.Success);
 			}
 			
 		}

@@ -32,7 +32,7 @@ namespace model.service
 		{
 			__temp_me749.m_maxNotification = 0;
 			__temp_me749.m_resetCount = 0;
-			global::model.service.configuration.IConfiguration config = ((global::model.service.configuration.IConfiguration) (global::ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
+			global::model.service.configuration.IConfiguration config = ((global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
 			if (config.hasProperty("GOOGLE_GCM_SENDER_ID"))
 			{
 				global::GoogleCloudMessaging.checkForNotifications();
@@ -335,7 +335,7 @@ namespace model.service
 		public    void onLogin()
 		{
 			global::model.service.GoogleNotificationService _gthis = this;
-			global::model.service.configuration.IConfiguration config = ((global::model.service.configuration.IConfiguration) (global::ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
+			global::model.service.configuration.IConfiguration config = ((global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
 			if (! (config.hasProperty("GOOGLE_GCM_SENDER_ID")) )
 			{
 				return;
@@ -369,18 +369,18 @@ namespace model.service
 		/// Schedules a local notification from a NotificationComponent template and returns
 		/// Success(id) or the lookup error.
 		/// </summary>
-		public    global::model.service.Result scheduleNotification(int secondsFromNow, string template, global::haxe.root.Array<object> @params)
+		public    global::model.Result scheduleNotification(int secondsFromNow, string template, global::haxe.root.Array<object> @params)
 		{
 			global::model.component.notification.NotificationComponent comp = default(global::model.component.notification.NotificationComponent);
 			{
-				global::model.service.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(template, default(global::haxe.lang.Null<string>), typeof(global::model.component.notification.NotificationComponent));
+				global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(template, default(global::haxe.lang.Null<string>), typeof(global::model.component.notification.NotificationComponent));
 				// Index 0 is the error case and returns at once, so comp is set whenever the code
 				// below runs.
 				switch (_g.index)
 				{
 					case 0:
 					{
-						return global::model.service.Result.Error(global::haxe.lang.Runtime.toString(_g.@params[0]));
+						return global::model.Result.Error(global::haxe.lang.Runtime.toString(_g.@params[0]));
 					}
 					
 					
@@ -427,7 +427,7 @@ namespace model.service
 			double trigger = ((double) (((global::utils.DateUtils.now() + (secondsFromNow * 1000))) ) );
 			dynObj = ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{437335495}, new object[]{message}, new int[]{1103849732}, new double[]{trigger})) );
 			this.m_localNotifications.@set(id, dynObj);
-			return global::model.service.Result.Success(id);
+			return global::model.Result.Success(id);
 		}
 		
 		
@@ -586,7 +586,7 @@ namespace model.service
 		{
 			// Haxe functions may pass the argument in either slot; the float slot is used only
 			// when the dynamic slot is undefined.
-			global::model.service.Result result = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.service.Result) (((object) (__fn_float1) )) ) : ((global::model.service.Result) (__fn_dyn1) ) );
+			global::model.Result result = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.Result) (((object) (__fn_float1) )) ) : ((global::model.Result) (__fn_dyn1) ) );
 			switch (result.index)
 			{
 				case 0:
@@ -601,7 +601,7 @@ namespace model.service
 				
 				case 1:
 				{
-					global::model.service.Nothing n = ((global::model.service.Nothing) (result.@params[0]) );
+					global::model.Nothing n = ((global::model.Nothing) (result.@params[0]) );
 					// A stale stamp means reset() ran after registration started, so the token is
 					// dropped.
 					if (this.worker.currentStamp == this._g.m_resetCount)
@@ -833,7 +833,7 @@ namespace model.service
 				
 				case 1114501250:
 				{
-					this.done(((global::model.service.Result) (dynargs.__get(0)) ));
+					this.done(((global::model.Result) (dynargs.__get(0)) ));
 					break;
 				}
 				
@@ -885,7 +885,7 @@ namespace model.service
 		/// Detaches both handlers before calling back, so a later event from another attempt does
 		/// not reach this instance.
 		/// </summary>
-		public    void done(global::model.service.Result result)
+		public    void done(global::model.Result result)
 		{
 			global::GoogleCloudMessagingManager.registrationSucceededEvent -= new global::System.Action<string>(this.registrationSucceededEvent);
 			global::GoogleCloudMessagingManager.registrationFailedEvent -= new global::System.Action<string>(this.registrationFailedEvent);
@@ -901,13 +901,13 @@ namespace model.service
 			this.token = token;
 			global::GoogleCloudMessagingManager.registrationSucceededEvent -= new global::System.Action<string>(this.registrationSucceededEvent);
 			global::GoogleCloudMessagingManager.registrationFailedEvent -= new global::System.Action<string>(this.registrationFailedEvent);
-			this.m_done.__hx_invoke1_o(((double) (0) ), ((global::model.service.Nothing) (global::model.service.Nothing.Success) ));
+			this.m_done.__hx_invoke1_o(((double) (0) ), ((global::model.Nothing) (global::model.Nothing.Success) ));
 		}
 		
 		
 		public virtual    void registrationFailedEvent(string error)
 		{
-			this.done(global::model.service.Result.Error(global::haxe.lang.Runtime.concat("Remote Notification Registration Failed. error=", ((object) (error) ))));
+			this.done(global::model.Result.Error(global::haxe.lang.Runtime.concat("Remote Notification Registration Failed. error=", ((object) (error) ))));
 		}
 		
 		

@@ -85,12 +85,12 @@ namespace model.system{
 				}
 				global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 				#line 29 "AdvancementSystem.hx"
-				global::Result getPlayerResult = sessionService.getPlayer();
+				global::model.Result getPlayerResult = sessionService.getPlayer();
 				#line 30 "AdvancementSystem.hx"
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				{
 					#line 31 "AdvancementSystem.hx"
-					global::Result switchParam = getPlayerResult;
+					global::model.Result switchParam = getPlayerResult;
 					#line 32 "AdvancementSystem.hx"
 					// Result index 0 is the error case carrying a message string, and index 1 is
 					// success carrying the player entity.
@@ -100,7 +100,7 @@ namespace model.system{
 						#line 34 "AdvancementSystem.hx"
 						// The first argument is an unused numeric slot of the callback signature;
 						// only the Result matters.
-						__return.__hx_invoke1_o(default(double), global::Result.Error(error));
+						__return.__hx_invoke1_o(default(double), global::model.Result.Error(error));
 					}
 					else if (( switchParam.index == 1 )) {
 						#line 35 "AdvancementSystem.hx"
@@ -140,7 +140,7 @@ namespace model.system{
 		/// Returns Success with the XP counted within the current level, or Error with the
 		/// session's message.
 		/// </summary>
-		public virtual   global::Result getXP() {
+		public virtual   global::model.Result getXP() {
 			unchecked {
 				#line 45 "AdvancementSystem.hx"
 				if (PlayerSystem.m_instance == null) {
@@ -148,18 +148,18 @@ namespace model.system{
 				}
 				global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 				#line 46 "AdvancementSystem.hx"
-				global::Result getPlayerResult = sessionService.getPlayer();
+				global::model.Result getPlayerResult = sessionService.getPlayer();
 				#line 47 "AdvancementSystem.hx"
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				{
 					#line 48 "AdvancementSystem.hx"
-					global::Result switchParam1 = getPlayerResult;
+					global::model.Result switchParam1 = getPlayerResult;
 					#line 49 "AdvancementSystem.hx"
 					if (( switchParam1.index == 0 )) {
 						#line 50 "AdvancementSystem.hx"
 						string error = global::haxe.lang.Runtime.toString(switchParam1.@params[0]);
 						#line 51 "AdvancementSystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					else if (( switchParam1.index == 1 )) {
 						#line 52 "AdvancementSystem.hx"
@@ -186,7 +186,7 @@ namespace model.system{
 					playerLevelComponent = ((global::model.component.advancement.AdvancementComponent) (e.getComponent_<object>(cls)) );
 				}
 				#line 59 "AdvancementSystem.hx"
-				return global::Result.Success(((object) (playerLevelComponent.getXPForCurrentLevel()) ));
+				return global::model.Result.Success(((object) (playerLevelComponent.getXPForCurrentLevel()) ));
 			}
 			#line default
 		}
@@ -196,7 +196,7 @@ namespace model.system{
 		/// Returns Success with the XP needed to reach the next level, as computed by the
 		/// component.
 		/// </summary>
-		public virtual   global::Result getXPForNextLevel() {
+		public virtual   global::model.Result getXPForNextLevel() {
 			unchecked {
 				#line 63 "AdvancementSystem.hx"
 				if (PlayerSystem.m_instance == null) {
@@ -204,18 +204,18 @@ namespace model.system{
 				}
 				global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 				#line 64 "AdvancementSystem.hx"
-				global::Result getPlayerResult = sessionService.getPlayer();
+				global::model.Result getPlayerResult = sessionService.getPlayer();
 				#line 65 "AdvancementSystem.hx"
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				{
 					#line 66 "AdvancementSystem.hx"
-					global::Result switchParam2 = getPlayerResult;
+					global::model.Result switchParam2 = getPlayerResult;
 					#line 67 "AdvancementSystem.hx"
 					if (( switchParam2.index == 0 )) {
 						#line 68 "AdvancementSystem.hx"
 						string error = global::haxe.lang.Runtime.toString(switchParam2.@params[0]);
 						#line 69 "AdvancementSystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					else if (( switchParam2.index == 1 )) {
 						#line 70 "AdvancementSystem.hx"
@@ -240,7 +240,7 @@ namespace model.system{
 					playerLevelComponent = ((global::model.component.advancement.AdvancementComponent) (e.getComponent_<object>(cls)) );
 				}
 				#line 77 "AdvancementSystem.hx"
-				return global::Result.Success(((object) (playerLevelComponent.getXPRequiredForNextLevel()) ));
+				return global::model.Result.Success(((object) (playerLevelComponent.getXPRequiredForNextLevel()) ));
 			}
 			#line default
 		}
@@ -250,7 +250,7 @@ namespace model.system{
 		/// Returns the component's own Result unchanged, so callers see whatever success or error
 		/// setXP produces there.
 		/// </summary>
-		public virtual   global::Result setXP(int xp) {
+		public virtual   global::model.Result setXP(int xp) {
 			unchecked {
 				#line 81 "AdvancementSystem.hx"
 				if (PlayerSystem.m_instance == null) {
@@ -258,18 +258,18 @@ namespace model.system{
 				}
 				global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 				#line 82 "AdvancementSystem.hx"
-				global::Result getPlayerResult = sessionService.getPlayer();
+				global::model.Result getPlayerResult = sessionService.getPlayer();
 				#line 83 "AdvancementSystem.hx"
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				{
 					#line 84 "AdvancementSystem.hx"
-					global::Result switchParam3 = getPlayerResult;
+					global::model.Result switchParam3 = getPlayerResult;
 					#line 85 "AdvancementSystem.hx"
 					if (( switchParam3.index == 0 )) {
 						#line 86 "AdvancementSystem.hx"
 						string error = global::haxe.lang.Runtime.toString(switchParam3.@params[0]);
 						#line 87 "AdvancementSystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					else if (( switchParam3.index == 1 )) {
 						#line 88 "AdvancementSystem.hx"
@@ -303,7 +303,7 @@ namespace model.system{
 		/// <summary>
 		/// Returns Success wrapping the player's current level as reported by the component.
 		/// </summary>
-		public virtual   global::Result getLevel() {
+		public virtual   global::model.Result getLevel() {
 			unchecked {
 				#line 99 "AdvancementSystem.hx"
 				if (PlayerSystem.m_instance == null) {
@@ -311,18 +311,18 @@ namespace model.system{
 				}
 				global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 				#line 100 "AdvancementSystem.hx"
-				global::Result getPlayerResult = sessionService.getPlayer();
+				global::model.Result getPlayerResult = sessionService.getPlayer();
 				#line 101 "AdvancementSystem.hx"
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				{
 					#line 102 "AdvancementSystem.hx"
-					global::Result switchParam4 = getPlayerResult;
+					global::model.Result switchParam4 = getPlayerResult;
 					#line 103 "AdvancementSystem.hx"
 					if (( switchParam4.index == 0 )) {
 						#line 104 "AdvancementSystem.hx"
 						string error = global::haxe.lang.Runtime.toString(switchParam4.@params[0]);
 						#line 105 "AdvancementSystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					else if (( switchParam4.index == 1 )) {
 						#line 106 "AdvancementSystem.hx"
@@ -347,7 +347,7 @@ namespace model.system{
 					playerLevelComponent = ((global::model.component.advancement.AdvancementComponent) (e.getComponent_<object>(cls)) );
 				}
 				#line 113 "AdvancementSystem.hx"
-				return global::Result.Success(((object) (playerLevelComponent.getLevel()) ));
+				return global::model.Result.Success(((object) (playerLevelComponent.getLevel()) ));
 			}
 			#line default
 		}

@@ -20,7 +20,7 @@ namespace model.system
 		{
 			// When the argument arrives as undefined, the float slot is cast to Result, following
 			// the runtime's calling convention for dynamic calls.
-			Result addToInventory = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.system.Result) (((object) (((double) (__fn_float1) )) )) ) : ((global::model.system.Result) (__fn_dyn1) ) );
+			Result addToInventory = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.Result) (((object) (((double) (__fn_float1) )) )) ) : ((global::model.Result) (__fn_dyn1) ) );
 			Result _g = addToInventory;
 			switch (_g.index)
 			{
@@ -71,7 +71,7 @@ namespace model.system
 		
 		public  override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			Result addToInventory = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.system.Result) (((object) (((double) (__fn_float1) )) )) ) : ((global::model.system.Result) (__fn_dyn1) ) );
+			Result addToInventory = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.Result) (((object) (((double) (__fn_float1) )) )) ) : ((global::model.Result) (__fn_dyn1) ) );
 			Result _g = addToInventory;
 			switch (_g.index)
 			{
@@ -165,7 +165,7 @@ namespace model.system
 							
 							_g1 = InventorySystem.m_instance;
 							// amountModded is truncated to int before it is passed to addItem.
-							_g1.addItem(((global::model.data.Item) (_item.item) ), new haxe.lang.Null<int>(((int) (_item.amountModded) ), true), this.owner1[0], __return);
+							_g1.addItem(((global::model.entity.ModelEntity) (_item.item) ), new haxe.lang.Null<int>(((int) (_item.amountModded) ), true), this.owner1[0], __return);
 							break;
 						}
 						
@@ -183,7 +183,7 @@ namespace model.system
 					}
 					
 					_g11 = InventorySystem.m_instance;
-					_g11.addItem(((global::model.data.Item) (_item.item) ), new haxe.lang.Null<int>(((int) (_item.amountModded) ), true), this.owner1[0], __return1);
+					_g11.addItem(((global::model.entity.ModelEntity) (_item.item) ), new haxe.lang.Null<int>(((int) (_item.amountModded) ), true), this.owner1[0], __return1);
 				}
 				
 			}

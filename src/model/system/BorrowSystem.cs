@@ -1,7 +1,6 @@
 using haxe.lang;
 using model.service;
 using model.service.session;
-using model.service.config;
 using System;
 using hsl;
 using haxe.root;
@@ -69,7 +68,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -89,7 +88,7 @@ namespace model.system {
 						// A null guildID means the player is not in a guild. This is reported as a
 						// successful result, not an error, so callers can show a message.
 						if (string.Equals(playerComponent.guildID, default(string))) {
-							__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowRequestResult.NotInGuild));
+							__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowRequestResult.NotInGuild));
 						}
 						else {
 							global::System.Type borrowComponentClass = typeof(global::model.component.player.PlayerBorrowUnitComponent);
@@ -104,7 +103,7 @@ namespace model.system {
 							// A positive time until the next request means a request is still open
 							// or cooling down. A new request is refused while that holds.
 							if (( req.getTimeUntilNextRequest() > default(double) )) {
-								__return.__hx_invoke1_o(default(double), global::model.system.Result.Error("player trying to borrow before enough time has passed"));
+								__return.__hx_invoke1_o(default(double), global::model.Result.Error("player trying to borrow before enough time has passed"));
 							}
 							else {
 								// Expired borrowables are culled first, so that stale entries do
@@ -114,7 +113,7 @@ namespace model.system {
 								// At most 3 borrowables can be held. When they are all used, no
 								// request is sent.
 								if (( ( 3 - req.borrowableUnits.length ) <= 0 )) {
-									__return.__hx_invoke1_o(default(double), global::model.system.Result.Error("player has no available borrowable unit slots"));
+									__return.__hx_invoke1_o(default(double), global::model.Result.Error("player has no available borrowable unit slots"));
 								}
 								else {
 									// Starting a request resets the bump time and the borrow
@@ -146,7 +145,7 @@ namespace model.system {
 									
 									global::model.network.ServerDispatcher.m_instance.dispatch(req2, new global::haxe.lang.Null<bool>(also, true));
 									
-									__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowRequestResult.RequestPending));
+									__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowRequestResult.RequestPending));
 								}
 							}
 						}
@@ -158,7 +157,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						__return.__hx_invoke1_o(default(double), global::model.system.Result.Error(err));
+						__return.__hx_invoke1_o(default(double), global::model.Result.Error(err));
 						
 						break;
 					}
@@ -183,7 +182,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -201,7 +200,7 @@ namespace model.system {
 						}
 						
 						if (string.Equals(playerComponent.guildID, default(string))) {
-							__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowBumpResult.NotInGuild));
+							__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowBumpResult.NotInGuild));
 						}
 						else {
 							global::System.Type borrowComponentClass = typeof(global::model.component.player.PlayerBorrowUnitComponent);
@@ -216,10 +215,10 @@ namespace model.system {
 							// In this method, a non-positive time until the next request means
 							// there is no open request to bump.
 							if (( req.getTimeUntilNextRequest() <= default(double) )) {
-								__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowBumpResult.NoOpenRequest));
+								__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowBumpResult.NoOpenRequest));
 							}
 							else if (( req.getTimeUntilNextBump() > default(double) )) {
-								__return.__hx_invoke1_o(default(double), global::model.system.Result.Error("player trying to bump request without enough time passing from initial request"));
+								__return.__hx_invoke1_o(default(double), global::model.Result.Error("player trying to bump request without enough time passing from initial request"));
 							}
 							else {
 								// The bump time is stored locally before the dispatch, so a second
@@ -234,7 +233,7 @@ namespace model.system {
 								
 								global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowRequestBump, new global::haxe.lang.Null<bool>(also, true));
 								
-								__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowBumpResult.BumpPending));
+								__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowBumpResult.BumpPending));
 							}
 						}
 						
@@ -245,7 +244,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						__return.__hx_invoke1_o(default(double), global::model.system.Result.Error(err));
+						__return.__hx_invoke1_o(default(double), global::model.Result.Error(err));
 						
 						break;
 					}
@@ -260,7 +259,7 @@ namespace model.system {
 		/// This gives the level a lent unit takes on for the session player. It returns the session
 		/// error if there is no player.
 		/// </summary>
-		public virtual global::model.system.Result getModifiedUnitLevel(int lenderUnitLevel) {
+		public virtual global::model.Result getModifiedUnitLevel(int lenderUnitLevel) {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -268,7 +267,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -283,7 +282,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -296,7 +295,7 @@ namespace model.system {
 		/// <summary>
 		/// The session is not read here, so the player's level and perks can be given directly.
 		/// </summary>
-		public virtual global::model.system.Result getModifiedUnitLevelForPlayer(int lenderUnitLevel, global::model.entity.ModelEntity player) {
+		public virtual global::model.Result getModifiedUnitLevelForPlayer(int lenderUnitLevel, global::model.entity.ModelEntity player) {
 			unchecked {
 				global::System.Type advancementComponentClass = typeof(global::model.component.advancement.AdvancementComponent);
 				global::model.component.advancement.AdvancementComponent advancement = default(global::model.component.advancement.AdvancementComponent);
@@ -317,7 +316,7 @@ namespace model.system {
 				
 				// 0.5 is the base multiplier that perks may change. An error from the perk system
 				// is returned as is, and no level is computed.
-				global::model.system.Result _g = global::model.system.PerkSystem.m_instance.modifyBorrowableMaxLevelMultiplier(0.5, player);
+				global::model.Result _g = global::model.system.PerkSystem.m_instance.modifyBorrowableMaxLevelMultiplier(0.5, player);
 				
 				switch (_g.index) {
 					case 1:
@@ -333,7 +332,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -363,7 +362,7 @@ namespace model.system {
 				// The floor is applied after the cap, so the floor wins if the two conflict. For
 				// example, level 7 with a lender unit at level 10 gives min(10, 5) = 5, and 5 is
 				// at least 3, so the result is 5. A lender unit at level 1 is raised to 3.
-				return global::model.system.Result.Success(((object) (( (( finalValue < min )) ? (min) : (finalValue) )) ));
+				return global::model.Result.Success(((object) (( (( finalValue < min )) ? (min) : (finalValue) )) ));
 			}
 		}
 		
@@ -371,7 +370,7 @@ namespace model.system {
 		/// <summary>
 		/// The list holds the guild borrowables that have not expired, followed by the default one.
 		/// </summary>
-		public virtual global::model.system.Result getBorrowableUnits() {
+		public virtual global::model.Result getBorrowableUnits() {
 			unchecked {
 				global::haxe.root.Array<object> borrowables = new global::haxe.root.Array<object>(new object[]{});
 				
@@ -381,7 +380,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -397,7 +396,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -430,7 +429,7 @@ namespace model.system {
 					
 					global::model.component.player.BorrowableUnit unitToBorrow = default(global::model.component.player.BorrowableUnit);
 					
-					global::model.system.Result _g1 = borrow.getDefaultBorrowable();
+					global::model.Result _g1 = borrow.getDefaultBorrowable();
 					
 					switch (_g1.index) {
 						case 1:
@@ -446,7 +445,7 @@ namespace model.system {
 						case 0:
 						{
 							string err = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-							return global::model.system.Result.Error(err);
+							return global::model.Result.Error(err);
 						}
 						
 					}
@@ -455,12 +454,12 @@ namespace model.system {
 					borrowables.push(((object) (unitToBorrow) ));
 				}
 				
-				return global::model.system.Result.Success(borrowables);
+				return global::model.Result.Success(borrowables);
 			}
 		}
 		
 		
-		public virtual global::model.system.Result getNumNewBorrowables() {
+		public virtual global::model.Result getNumNewBorrowables() {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -468,7 +467,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -484,7 +483,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -520,12 +519,12 @@ namespace model.system {
 					}
 				}
 				
-				return global::model.system.Result.Success(((object) (numberOfNewBorrowables) ));
+				return global::model.Result.Success(((object) (numberOfNewBorrowables) ));
 			}
 		}
 		
 		
-		public virtual global::model.system.Result clearNewFlag(string borrowableID) {
+		public virtual global::model.Result clearNewFlag(string borrowableID) {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -533,7 +532,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -549,7 +548,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -565,7 +564,7 @@ namespace model.system {
 				
 				global::model.component.player.BorrowableUnit unitToClear = default(global::model.component.player.BorrowableUnit);
 				
-				global::model.system.Result _g1 = borrow.getBorrowableFromID(borrowableID);
+				global::model.Result _g1 = borrow.getBorrowableFromID(borrowableID);
 				
 				switch (_g1.index) {
 					case 1:
@@ -581,7 +580,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -604,7 +603,7 @@ namespace model.system {
 					this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.BorrowEvent.BorrowableUnitNewFlagUpdated(unitToClear.id), true), null);
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -621,7 +620,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -640,7 +639,7 @@ namespace model.system {
 						}
 						
 						if (string.Equals(lenderComponent.guildID, default(string))) {
-							__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowLendResult.LenderNotInGuild));
+							__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowLendResult.LenderNotInGuild));
 						}
 						else {
 							global::model.entity.ModelEntity unitToLend = default(global::model.entity.ModelEntity);
@@ -649,7 +648,7 @@ namespace model.system {
 								global::model.system.InventorySystem.m_instance = new global::model.system.InventorySystem();
 							}
 							
-							global::model.system.Result _g1 = global::model.system.InventorySystem.m_instance.getItemByInstanceID(unitIID, null);
+							global::model.Result _g1 = global::model.system.InventorySystem.m_instance.getItemByInstanceID(unitIID, null);
 							
 							switch (_g1.index) {
 								case 1:
@@ -661,7 +660,7 @@ namespace model.system {
 									// Success with a null entity means the unit is not in the
 									// inventory. That is reported as an error.
 									if (( unitToLend == null )) {
-										__return.__hx_invoke1_o(default(double), global::model.system.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("unit ", unitIID), " not in inventory")));
+										__return.__hx_invoke1_o(default(double), global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("unit ", unitIID), " not in inventory")));
 									}
 									else {
 										global::System.Type unitComponentClass = typeof(global::model.component.unit.UnitComponent);
@@ -686,7 +685,7 @@ namespace model.system {
 												global::model.system.BorrowSystem.m_instance = new global::model.system.BorrowSystem();
 											}
 											
-											global::model.system.Result _g2 = global::model.system.BorrowSystem.m_instance.getLendCooldownRemaining(unitToLend);
+											global::model.Result _g2 = global::model.system.BorrowSystem.m_instance.getLendCooldownRemaining(unitToLend);
 											
 											switch (_g2.index) {
 												case 1:
@@ -698,7 +697,7 @@ namespace model.system {
 													if (( remainingCooldown > default(double) )) {
 														string timeStr = global::utils.DateUtils.formatTimeRemaining(remainingCooldown, null, null);
 														
-														__return.__hx_invoke1_o(default(double), global::model.system.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("unit ", unitIID), " needs "), timeStr), " before it can be lent again.")));
+														__return.__hx_invoke1_o(default(double), global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("unit ", unitIID), " needs "), timeStr), " before it can be lent again.")));
 													}
 													else {
 														// Both lend paths send the same request and report
@@ -714,7 +713,7 @@ namespace model.system {
 														
 														global::model.network.ServerDispatcher.m_instance.dispatch(req2, new global::haxe.lang.Null<bool>(also, true));
 														
-														__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowLendResult.LendPending));
+														__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowLendResult.LendPending));
 													}
 													
 													break;
@@ -724,7 +723,7 @@ namespace model.system {
 												case 0:
 												{
 													string err = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-													__return.__hx_invoke1_o(default(double), global::model.system.Result.Error(err));
+													__return.__hx_invoke1_o(default(double), global::model.Result.Error(err));
 													
 													break;
 												}
@@ -742,7 +741,7 @@ namespace model.system {
 											
 											global::model.network.ServerDispatcher.m_instance.dispatch(req1, new global::haxe.lang.Null<bool>(also1, true));
 											
-											__return.__hx_invoke1_o(default(double), global::model.system.Result.Success(global::model.system.BorrowLendResult.LendPending));
+											__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowLendResult.LendPending));
 										}
 									}
 									
@@ -753,7 +752,7 @@ namespace model.system {
 								case 0:
 								{
 									string err = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-									__return.__hx_invoke1_o(default(double), global::model.system.Result.Error(err));
+									__return.__hx_invoke1_o(default(double), global::model.Result.Error(err));
 									
 									break;
 								}
@@ -768,7 +767,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						__return.__hx_invoke1_o(default(double), global::model.system.Result.Error(err));
+						__return.__hx_invoke1_o(default(double), global::model.Result.Error(err));
 						
 						break;
 					}
@@ -783,7 +782,7 @@ namespace model.system {
 		/// The remaining time is in milliseconds and is never negative. The cooldown length comes
 		/// from the session player's borrow component, not from the unit.
 		/// </summary>
-		public virtual global::model.system.Result getLendCooldownRemaining(global::model.entity.ModelEntity unit) {
+		public virtual global::model.Result getLendCooldownRemaining(global::model.entity.ModelEntity unit) {
 			unchecked {
 				global::System.Type unitComponentClass = typeof(global::model.component.unit.UnitComponent);
 				global::model.component.unit.UnitComponent unitComponent = default(global::model.component.unit.UnitComponent);
@@ -797,7 +796,7 @@ namespace model.system {
 				// A lastLendTime of 0 means the unit was never lent, so the cooldown is 0 and the
 				// player lookup is skipped.
 				if (( unitComponent.lastLendTime == default(double) )) {
-					return global::model.system.Result.Success(((object) (default(double)) ));
+					return global::model.Result.Success(((object) (default(double)) ));
 				}
 				
 				double now = global::utils.DateUtils.now();
@@ -810,7 +809,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -826,7 +825,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -845,12 +844,12 @@ namespace model.system {
 				// elapsed, 2,400,000 ms remain.
 				double cooldown = ( ( borrow.unitLendCooldownMins * 60.0 ) * 1000.0 );
 				
-				return global::model.system.Result.Success(((object) ((( ( delta >= cooldown ) ) ? (0.0) : (( cooldown - delta ))) )) );
+				return global::model.Result.Success(((object) ((( ( delta >= cooldown ) ) ? (0.0) : (( cooldown - delta ))) )) );
 			}
 		}
 		
 		
-		public virtual global::model.system.Result getLatestBorrowedUnits() {
+		public virtual global::model.Result getLatestBorrowedUnits() {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -858,7 +857,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -874,7 +873,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -892,7 +891,7 @@ namespace model.system {
 				// not in a guild or because all 3 slots are full. It is Success(true) once a fetch
 				// has been dispatched.
 				if (string.Equals(playerComponent.guildID, default(string))) {
-					return global::model.system.Result.Success(((object) (false) ));
+					return global::model.Result.Success(((object) (false) ));
 				}
 				
 				global::System.Type borrowComponentClass = typeof(global::model.component.player.PlayerBorrowUnitComponent);
@@ -907,7 +906,7 @@ namespace model.system {
 				// This is the same 3-slot limit as in requestToBorrow. Expired units are not
 				// culled here first.
 				if (( ( 3 - borrow.borrowableUnits.length ) <= 0 )) {
-					return global::model.system.Result.Success(((object) (false) ));
+					return global::model.Result.Success(((object) (false) ));
 				}
 				
 				bool also = true;
@@ -918,12 +917,12 @@ namespace model.system {
 				
 				global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowGetBorrowables, new global::haxe.lang.Null<bool>(also, true));
 				
-				return global::model.system.Result.Success(((object) (true) ));
+				return global::model.Result.Success(((object) (true) ));
 			}
 		}
 		
 		
-		public virtual global::model.system.Result setLastBorrowable(string borrowableID) {
+		public virtual global::model.Result setLastBorrowable(string borrowableID) {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -931,7 +930,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -947,7 +946,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -975,12 +974,12 @@ namespace model.system {
 					global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowSetSelected(borrowableID), new global::haxe.lang.Null<bool>(also, true));
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual global::model.system.Result getBorrowableTimeLeft(global::model.component.player.BorrowableUnit borrowable) {
+		public virtual global::model.Result getBorrowableTimeLeft(global::model.component.player.BorrowableUnit borrowable) {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -988,7 +987,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -1004,7 +1003,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -1018,7 +1017,7 @@ namespace model.system {
 					borrow = ((global::model.component.player.PlayerBorrowUnitComponent) (player.getComponent_<object>(borrowComponentClass)) );
 				}
 				
-				return global::model.system.Result.Success(((object) (borrow.getBorrowableTimeLeft(borrowable)) ));
+				return global::model.Result.Success(((object) (borrow.getBorrowableTimeLeft(borrowable)) ));
 			}
 		}
 		
@@ -1027,7 +1026,7 @@ namespace model.system {
 		/// This checks that the stored selection still exists and clears it when required. The
 		/// result is the unit that stays selected, or null.
 		/// </summary>
-		public virtual global::model.system.Result updateSelectedBorrowable() {
+		public virtual global::model.Result updateSelectedBorrowable() {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -1035,7 +1034,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -1051,7 +1050,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -1067,7 +1066,7 @@ namespace model.system {
 				
 				global::model.component.player.BorrowableUnit unit = default(global::model.component.player.BorrowableUnit);
 				
-				global::model.system.Result _g1 = borrow.getBorrowableFromID(borrow.selectedBorrowableID);
+				global::model.Result _g1 = borrow.getBorrowableFromID(borrow.selectedBorrowableID);
 				
 				switch (_g1.index) {
 					case 1:
@@ -1083,7 +1082,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -1137,12 +1136,12 @@ namespace model.system {
 				// A null unit sends a null ID. setLastBorrowable only dispatches to the server
 				// when the ID differs from the stored one, so calling this repeatedly does not
 				// resend anything.
-				global::model.system.Result _g2 = this.setLastBorrowable(( (( unit == null )) ? (default(string)) : (unit.id) ));
+				global::model.Result _g2 = this.setLastBorrowable(( (( unit == null )) ? (default(string)) : (unit.id) ));
 				
 				switch (_g2.index) {
 					case 1:
 					{
-						global::model.system.Nothing r = ((global::model.system.Nothing) (_g2.@params[0]) );
+						global::model.Nothing r = ((global::model.Nothing) (_g2.@params[0]) );
 						
 						break;
 					}
@@ -1151,12 +1150,12 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
 				
-				return global::model.system.Result.Success(((object) (unit) ));
+				return global::model.Result.Success(((object) (unit) ));
 			}
 		}
 		
@@ -1165,7 +1164,7 @@ namespace model.system {
 		/// This reports whether any owned unit is off lend cooldown. If none is, it reports how
 		/// long until one should be.
 		/// </summary>
-		public virtual global::model.system.Result getUnitLendStatus() {
+		public virtual global::model.Result getUnitLendStatus() {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				
@@ -1173,7 +1172,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -1189,7 +1188,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -1215,7 +1214,7 @@ namespace model.system {
 					global::model.system.InventorySystem.m_instance = new global::model.system.InventorySystem();
 				}
 				
-				global::model.system.Result _g1 = global::model.system.InventorySystem.m_instance.getItemsByType(global::model.system.InventoryType.Unit, null);
+				global::model.Result _g1 = global::model.system.InventorySystem.m_instance.getItemsByType(global::model.system.InventoryType.Unit, null);
 				
 				switch (_g1.index) {
 					case 1:
@@ -1231,7 +1230,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -1259,7 +1258,7 @@ namespace model.system {
 					// This returns as soon as any unit's last lend is older than the cooldown
 					// window. The search does not continue past the first available unit.
 					if (( lastLendTime < cutOffTime )) {
-						return global::model.system.Result.Success(global::model.system.BorrowLendUnitsStatus.UnitsAvailable);
+						return global::model.Result.Success(global::model.system.BorrowLendUnitsStatus.UnitsAvailable);
 					}
 					
 					// The loop keeps the latest lendTime seen, because no unit is available at
@@ -1273,7 +1272,7 @@ namespace model.system {
 				
 				// If the inventory has no units, nextCooldown stays 0. The result is then the
 				// negative of the cutoff, and it is reported as NextUnitAvailableIn.
-				return global::model.system.Result.Success(global::model.system.BorrowLendUnitsStatus.NextUnitAvailableIn(( nextCooldown - cutOffTime )));
+				return global::model.Result.Success(global::model.system.BorrowLendUnitsStatus.NextUnitAvailableIn(( nextCooldown - cutOffTime )));
 			}
 		}
 		
@@ -1282,11 +1281,11 @@ namespace model.system {
 		/// Removes every borrowable with this ID, both locally and on the server. It is an error if
 		/// there is none.
 		/// </summary>
-		public virtual global::model.system.Result removeBorrowable(string borrowableID) {
+		public virtual global::model.Result removeBorrowable(string borrowableID) {
 			unchecked {
 				// A null ID is rejected before any player lookup.
 				if (string.Equals(borrowableID, default(string))) {
-					return global::model.system.Result.Error("removeBorrowable passed a null borrowableID");
+					return global::model.Result.Error("removeBorrowable passed a null borrowableID");
 				}
 				
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
@@ -1295,7 +1294,7 @@ namespace model.system {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
 				switch (_g.index) {
 					case 1:
@@ -1311,7 +1310,7 @@ namespace model.system {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.system.Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 				}
@@ -1357,7 +1356,7 @@ namespace model.system {
 				// A length that has not changed means no entry matched. The server is only told
 				// about a removal that really happened locally.
 				if (( initialNumberOfBorrowables == borrow.borrowableUnits.length )) {
-					return global::model.system.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("BorrowableUnit with ID ", borrowableID), " not found on player"));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("BorrowableUnit with ID ", borrowableID), " not found on player"));
 				}
 				
 				bool also = true;
@@ -1368,7 +1367,7 @@ namespace model.system {
 				
 				global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowRemoveBorrowable(borrowableID), new global::haxe.lang.Null<bool>(also, true));
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -1376,7 +1375,7 @@ namespace model.system {
 		/// <summary>
 		/// Applies a server lend result to local state, then broadcasts it.
 		/// </summary>
-		public virtual global::model.system.Result handleBorrowLendResults(global::model.system.BorrowLendResult lendResult) {
+		public virtual global::model.Result handleBorrowLendResults(global::model.system.BorrowLendResult lendResult) {
 			unchecked {
 				switch (lendResult.index) {
 					case 0:
@@ -1395,7 +1394,7 @@ namespace model.system {
 							global::model.system.InventorySystem.m_instance = new global::model.system.InventorySystem();
 						}
 						
-						global::model.system.Result _g3 = global::model.system.InventorySystem.m_instance.hasItemByInstanceID(unitInstanceID, null);
+						global::model.Result _g3 = global::model.system.InventorySystem.m_instance.hasItemByInstanceID(unitInstanceID, null);
 						
 						switch (_g3.index) {
 							case 1:
@@ -1411,7 +1410,7 @@ namespace model.system {
 							case 0:
 							{
 								string err = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-								return global::model.system.Result.Error(err);
+								return global::model.Result.Error(err);
 							}
 							
 						}
@@ -1426,7 +1425,7 @@ namespace model.system {
 								global::model.system.InventorySystem.m_instance = new global::model.system.InventorySystem();
 							}
 							
-							global::model.system.Result _g4 = global::model.system.InventorySystem.m_instance.getItemByInstanceID(unitInstanceID, null);
+							global::model.Result _g4 = global::model.system.InventorySystem.m_instance.getItemByInstanceID(unitInstanceID, null);
 							
 							switch (_g4.index) {
 								case 1:
@@ -1442,7 +1441,7 @@ namespace model.system {
 								case 0:
 								{
 									string err1 = global::haxe.lang.Runtime.toString(_g4.@params[0]);
-									return global::model.system.Result.Error(err1);
+									return global::model.Result.Error(err1);
 								}
 								
 							}
@@ -1468,7 +1467,7 @@ namespace model.system {
 							global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 						}
 						
-						global::model.system.Result _g1 = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+						global::model.Result _g1 = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 						
 						switch (_g1.index) {
 							case 1:
@@ -1484,7 +1483,7 @@ namespace model.system {
 							case 0:
 							{
 								string err2 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-								return global::model.system.Result.Error(err2);
+								return global::model.Result.Error(err2);
 							}
 							
 						}
@@ -1519,7 +1518,7 @@ namespace model.system {
 				// update above has been applied.
 				this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.BorrowEvent.BorrowLendResults(lendResult), true), null);
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

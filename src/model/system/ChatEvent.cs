@@ -16,12 +16,12 @@ namespace model.system
 		/// </summary>
 		public static readonly string[] __hx_constructs = new string[]{"ChatUpdated", "ChatMessageSent"};
 		
-		public static model.system.ChatEvent ChatUpdated(model.system.ChatChannel channel, object messages) {
+		public static model.system.ChatEvent ChatUpdated(model.ChatChannel channel, object messages) {
 			return new model.system.ChatEvent(0, new object[]{channel, messages});
 		}
 		
 		
-		public static model.system.ChatEvent ChatMessageSent(model.system.ChatChannel channel) {
+		public static model.system.ChatEvent ChatMessageSent(model.ChatChannel channel) {
 			return new model.system.ChatEvent(1, new object[]{channel});
 		}
 		

@@ -34,7 +34,7 @@ namespace model.system
 		/// Sends a load request to the server, then immediately reports success with an empty
 		/// message set without waiting for a reply; the callback always receives Success.
 		/// </summary>
-		public virtual void loadMessages(model.system.ChatChannel channel, haxe.lang.Null<double> startTime, haxe.lang.Function __return) {
+		public virtual void loadMessages(model.ChatChannel channel, haxe.lang.Null<double> startTime, haxe.lang.Function __return) {
 			// A missing start time becomes 0.0, so the request covers the channel from the
 			// beginning.
 			double startTime1 = ((!startTime.hasValue) ? (0.0) : (startTime.value));
@@ -51,7 +51,7 @@ namespace model.system
 			// The result is a dynamic object with two fields: an empty string map and an empty
 			// array.
 			messages = new haxe.lang.DynamicObject(new int[]{679285871, 889051340}, new object[]{_g, new haxe.root.Array<object>(new object[]{})}, new int[]{}, new double[]{});
-			__return.__hx_invoke1_o(0.0, model.system.Result.Success(messages));
+			__return.__hx_invoke1_o(0.0, model.Result.Success(messages));
 		}
 		
 		
@@ -60,20 +60,20 @@ namespace model.system
 		/// context and tells the server. Returns Error if there is no player or if the ID is the
 		/// player's own.
 		/// </summary>
-		public virtual model.system.Result mute(string playerID) {
+		public virtual model.Result mute(string playerID) {
 			model.entity.ModelEntity entity = null;
 			if (model.system.PlayerSystem.m_instance == null) {
 				model.system.PlayerSystem.m_instance = new model.system.PlayerSystem();
 			}
 			
-			model.system.Result _g = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
+			model.Result _g = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
 			// Index 0 is the Error case and is passed back unchanged; index 1 carries the player
 			// entity.
 			switch (_g.index) {
 				case 0:
 				{
 					string message = haxe.lang.Runtime.toString(_g.@params[0]);
-					return model.system.Result.Error(message);
+					return model.Result.Error(message);
 				}
 				
 				
@@ -101,7 +101,7 @@ namespace model.system
 			// string.Equals treats two nulls as equal, so a null playerID against a null own ID is
 			// refused as self-mute.
 			if (string.Equals(playerID, playerData.playerID)) {
-				return model.system.Result.Error("Cannot mute yourself");
+				return model.Result.Error("Cannot mute yourself");
 			}
 			
 			utils.StringSet blocked = playerData.blockedPlayers;
@@ -124,7 +124,7 @@ namespace model.system
 			model.network.ServerDispatcher.m_instance.dispatch(req, new haxe.lang.Null<bool>(true, true));
 			// The request is dispatched without a reply, so Success only means the local block was
 			// applied.
-			return model.system.Nothing.Success;
+			return model.Nothing.Success;
 		}
 		
 		
@@ -189,7 +189,7 @@ namespace model.system
 				{
 					// loadMessages returns nothing, so this case breaks and the method returns
 					// null.
-					this.loadMessages(((model.system.ChatChannel) (dynargs[0]) ), haxe.lang.Null<object>.ofDynamic<double>(dynargs[1]), ((haxe.lang.Function) (dynargs[2]) ));
+					this.loadMessages(((model.ChatChannel) (dynargs[0]) ), haxe.lang.Null<object>.ofDynamic<double>(dynargs[1]), ((haxe.lang.Function) (dynargs[2]) ));
 					break;
 				}
 				

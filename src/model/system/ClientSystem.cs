@@ -27,14 +27,14 @@ namespace model.system
 		/// fills 2,5,0; null or empty counts as "0.0.0". More than three parts, or a part that is
 		/// not an integer, gives Error.
 		/// </summary>
-		public static model.system.Result parseClientVersion(string s, haxe.root.Array<int> a) {
+		public static model.Result parseClientVersion(string s, haxe.root.Array<int> a) {
 			if (utils.StringUtils.isNullOrEmpty(s)) {
 				s = "0.0.0";
 			}
 			
 			haxe.root.Array<object> v = haxe.lang.StringExt.split(s, ".");
 			if (v.length > 3) {
-				return model.system.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Invalid version format ", s), ", expecting major.minor.build"));
+				return model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Invalid version format ", s), ", expecting major.minor.build"));
 			}
 			
 			// Padding keeps three entries, so compareVersion can always read indexes 0 to 2.
@@ -49,7 +49,7 @@ namespace model.system
 					int i = _g++;
 					haxe.lang.Null<int> value = haxe.root.Std.parseInt(haxe.lang.Runtime.toString(v[i]));
 					if (!value.hasValue) {
-						return model.system.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Invalid version format ", s), ", "), haxe.lang.Runtime.toString(v[i])), " is not an integer"));
+						return model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Invalid version format ", s), ", "), haxe.lang.Runtime.toString(v[i])), " is not an integer"));
 					}
 					
 					// Entries are written one at a time, so on an Error partway a may already hold
@@ -59,7 +59,7 @@ namespace model.system
 				
 			}
 			
-			return model.system.Nothing.Success;
+			return model.Nothing.Success;
 		}
 		
 		
@@ -68,15 +68,15 @@ namespace model.system
 		/// major, then minor, then build. Example: "1.10" against "1.9.5" gives 1, because 10 &gt;
 		/// 9. A parse error in either string is returned as Error.
 		/// </summary>
-		public static model.system.Result compareVersion(string a, string b) {
+		public static model.Result compareVersion(string a, string b) {
 			haxe.root.Array<int> parsedVersionA = new haxe.root.Array<int>(new int[]{});
 			haxe.root.Array<int> parsedVersionB = new haxe.root.Array<int>(new int[]{});
-			model.system.Result _g = model.system.ClientSystem.parseClientVersion(a, parsedVersionA);
+			model.Result _g = model.system.ClientSystem.parseClientVersion(a, parsedVersionA);
 			switch (_g.index) {
 				case 0:
 				{
 					string message = haxe.lang.Runtime.toString(_g.@params[0]);
-					return model.system.Result.Error(message);
+					return model.Result.Error(message);
 				}
 				
 				
@@ -88,12 +88,12 @@ namespace model.system
 				
 			}
 			
-			model.system.Result _g1 = model.system.ClientSystem.parseClientVersion(b, parsedVersionB);
+			model.Result _g1 = model.system.ClientSystem.parseClientVersion(b, parsedVersionB);
 			switch (_g1.index) {
 				case 0:
 				{
 					string message1 = haxe.lang.Runtime.toString(_g1.@params[0]);
-					return model.system.Result.Error(message1);
+					return model.Result.Error(message1);
 				}
 				
 				
@@ -110,17 +110,17 @@ namespace model.system
 				while (_g2 < 3) {
 					int i = _g2++;
 					if (parsedVersionA[i] < parsedVersionB[i]) {
-						return model.system.Result.Success(((object) (-1) ));
+						return model.Result.Success(((object) (-1) ));
 					}
 					else if (parsedVersionA[i] > parsedVersionB[i]) {
-						return model.system.Result.Success(((object) (1) ));
+						return model.Result.Success(((object) (1) ));
 					}
 					
 				}
 				
 			}
 			
-			return model.system.Result.Success(((object) (0) ));
+			return model.Result.Success(((object) (0) ));
 		}
 		
 		

@@ -16,12 +16,12 @@ namespace model.system
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// A result that arrives as a float argument is cast from that slot instead.
-			model.system.Result _g = (( __fn_dyn1 == haxe.lang.Runtime.undefined ) ? (((model.system.Result) ((object) (__fn_float1)) )) : (((model.system.Result) (__fn_dyn1) )));
+			model.Result _g = (( __fn_dyn1 == haxe.lang.Runtime.undefined ) ? (((model.Result) ((object) (__fn_float1)) )) : (((model.Result) (__fn_dyn1) )));
 			switch (_g.index) {
 				case 0:
 				{
 					string message = haxe.lang.Runtime.toString(_g.@params[0]);
-					this.__return.__hx_invoke1_o(0.0, model.system.Result.Error(message));
+					this.__return.__hx_invoke1_o(0.0, model.Result.Error(message));
 					break;
 				}
 				
@@ -56,7 +56,7 @@ namespace model.system
 					model.network.ServerDispatcher.m_instance.dispatch(req, new haxe.lang.Null<bool>(true, true));
 					// Success is reported as soon as the request is dispatched, without waiting
 					// for the server.
-					this.__return.__hx_invoke1_o(0.0, model.system.Nothing.Success);
+					this.__return.__hx_invoke1_o(0.0, model.Nothing.Success);
 					break;
 				}
 				

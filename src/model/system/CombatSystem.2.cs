@@ -9,7 +9,7 @@ namespace model.system {
 	/// </summary>
 	public class CombatSystem_handleDeployTap_877__Fun : global::haxe.lang.Function {
 		
-		public CombatSystem_handleDeployTap_877__Fun(string unitID, global::model.component.space.SpaceComponentMessage space, global::math.Vec2D pos2D, global::DeployedUnitInfo client, global::model.system.CombatSystem _g3, global::haxe.lang.Function __return) : base(1, 0) {
+		public CombatSystem_handleDeployTap_877__Fun(string unitID, global::model.component.space.SpaceComponentMessage space, global::math.Vec2D pos2D, global::model.system.DeployedUnitInfo client, global::model.system.CombatSystem _g3, global::haxe.lang.Function __return) : base(1, 0) {
 			this.unitID = unitID;
 			this.space = space;
 			this.pos2D = pos2D;
@@ -22,16 +22,16 @@ namespace model.system {
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// The Haxe runtime passes the argument either as a dynamic object or, when that is
 			// undefined, through the float slot; both are read back as a Result.
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			{
-				global::Result previous = a;
+				global::model.Result previous = a;
 				// Index 0 of a Result is the error case and 1 the success case; every error is
 				// passed unchanged to __return and stops this chain.
 				switch (previous.index) {
 					case 0:
 					{
 						string e = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (previous.@params) )[0]);
-						this.__return.__hx_invoke1_o(default(double), global::Result.Error(e));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e));
 						break;
 					}
 					
@@ -41,12 +41,12 @@ namespace model.system {
 						global::model.component.player.PlayerComponent playerComponent = default(global::model.component.player.PlayerComponent);
 						{
 							global::model.system.MissionSystem missionSystem = global::model.system.MissionSystem.instance();
-							global::Result result = missionSystem.getPlayer();
+							global::model.Result result = missionSystem.getPlayer();
 							switch (result.index) {
 								case 0:
 								{
 									string e1 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result.@params) )[0]);
-									this.__return.__hx_invoke1_o(default(double), global::Result.Error(e1));
+									this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e1));
 									break;
 								}
 								
@@ -59,12 +59,12 @@ namespace model.system {
 										global::model.component.mission.MissionComponent missionComponent = default(global::model.component.mission.MissionComponent);
 										{
 											global::model.system.MissionSystem missionSystem1 = global::model.system.MissionSystem.instance();
-											global::Result result1 = missionSystem1.getMissionFromPlayer(playerComponent);
+											global::model.Result result1 = missionSystem1.getMissionFromPlayer(playerComponent);
 											switch (result1.index) {
 												case 0:
 												{
 													string e2 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result1.@params) )[0]);
-													this.__return.__hx_invoke1_o(default(double), global::Result.Error(e2));
+													this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e2));
 													break;
 												}
 												
@@ -78,12 +78,12 @@ namespace model.system {
 														{
 															bool isBorrowed = false;
 															{
-																global::Result borrowedCheck = borrowedUnits.hasEntityInstanceID(this.unitID);
+																global::model.Result borrowedCheck = borrowedUnits.hasEntityInstanceID(this.unitID);
 																switch (borrowedCheck.index) {
 																	case 0:
 																	{
 																		string e3 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (borrowedCheck.@params) )[0]);
-																		this.__return.__hx_invoke1_o(default(double), global::Result.Error(e3));
+																		this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e3));
 																		break;
 																	}
 																	
@@ -97,7 +97,7 @@ namespace model.system {
 																		// runs after the borrowed lookup so its errors come
 																		// first.
 																		if (!(missionComponent.units.exists(this.unitID))) {
-																			this.__return.__hx_invoke1_o(default(double), global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Cannot deploy unit. ", this.unitID), " not selected for current mission.")));
+																			this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Cannot deploy unit. ", this.unitID), " not selected for current mission.")));
 																		} else {
 																			// One-element array so the nested callback classes
 																			// built below can share the unit entity by
@@ -108,12 +108,12 @@ namespace model.system {
 																			// inventory; the two branches are otherwise
 																			// identical.
 																			if (isBorrowed) {
-																				global::Result borrowedLookup = borrowedUnits.getEntityByInstanceID(this.unitID);
+																				global::model.Result borrowedLookup = borrowedUnits.getEntityByInstanceID(this.unitID);
 																				switch (borrowedLookup.index) {
 																					case 0:
 																					{
 																						string e4 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (borrowedLookup.@params) )[0]);
-																						this.__return.__hx_invoke1_o(default(double), global::Result.Error(e4));
+																						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e4));
 																						break;
 																					}
 																					
@@ -127,7 +127,7 @@ namespace model.system {
 																							// The result info starts as a default successful
 																							// entry; the simulated path receives this array and
 																							// can fill it before the reply.
-																							global::DeployedUnitInfo[] ret = new global::DeployedUnitInfo[]{new global::DeployedUnitInfo(true, null, null)};
+																							global::model.system.DeployedUnitInfo[] ret = new global::model.system.DeployedUnitInfo[]{new global::model.system.DeployedUnitInfo(true, null, null)};
 																							// When simulating locally, the map is refreshed
 																							// first and deployment continues in the callback;
 																							// otherwise the deploy is recorded directly and sent
@@ -148,12 +148,12 @@ namespace model.system {
 																								}
 																								{
 																									global::model.system.MissionSystem missionSystem2 = global::model.system.MissionSystem.instance();
-																									global::Result result2 = missionSystem2.deployUnit(this.unitID, elapsed);
+																									global::model.Result result2 = missionSystem2.deployUnit(this.unitID, elapsed);
 																									switch (result2.index) {
 																										case 0:
 																										{
 																											string e5 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result2.@params) )[0]);
-																											this.__return.__hx_invoke1_o(default(double), global::Result.Error(e5));
+																											this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e5));
 																											break;
 																										}
 																										
@@ -164,7 +164,7 @@ namespace model.system {
 																											// MissionSystem accepts it, so a rejected deploy
 																											// sends nothing.
 																											global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ret[0], this.space), new global::haxe.lang.Null<bool>(false, true));
-																											this.__return.__hx_invoke1_o(default(double), global::Result.Success(ret[0]));
+																											this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(ret[0]));
 																											break;
 																										}
 																										
@@ -184,12 +184,12 @@ namespace model.system {
 																				
 																			} else {
 																				global::model.system.InventorySystem inventory = global::model.system.InventorySystem.instance();
-																				global::Result result3 = inventory.getItemByInstanceID(this.unitID, null);
+																				global::model.Result result3 = inventory.getItemByInstanceID(this.unitID, null);
 																				switch (result3.index) {
 																					case 0:
 																					{
 																						string e6 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result3.@params) )[0]);
-																						this.__return.__hx_invoke1_o(default(double), global::Result.Error(e6));
+																						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e6));
 																						break;
 																					}
 																					
@@ -200,7 +200,7 @@ namespace model.system {
 																						unitEntity[0] = ent1;
 																						{
 																							global::model.component.unit.UnitComponent unit1 = ((global::model.component.unit.UnitComponent) (unitEntity[0].getComponent<global::model.component.unit.UnitComponent>(typeof(global::model.component.unit.UnitComponent))) );
-																							global::DeployedUnitInfo[] ret1 = new global::DeployedUnitInfo[]{new global::DeployedUnitInfo(true, null, null)};
+																							global::model.system.DeployedUnitInfo[] ret1 = new global::model.system.DeployedUnitInfo[]{new global::model.system.DeployedUnitInfo(true, null, null)};
 																							if (global::model.component.space.SpaceComponentMessage.get_shouldSimulate()) {
 																								global::model.component.gamemap.GameMapComponent[] mapComponent1 = new global::model.component.gamemap.GameMapComponent[]{default(global::model.component.gamemap.GameMapComponent)};
 																								this._g3.updateMapFromPlayer(playerComponent, this.space, new global::model.system.CombatSystem_handleDeployTap_903__Fun(this.unitID, unit1, unitEntity, this.space, this.pos2D, playerComponent, missionComponent, mapComponent1, ret1, this.client, this._g3, this.__return));
@@ -213,12 +213,12 @@ namespace model.system {
 																								}
 																								{
 																									global::model.system.MissionSystem missionSystem3 = global::model.system.MissionSystem.instance();
-																									global::Result result4 = missionSystem3.deployUnit(this.unitID, elapsed1);
+																									global::model.Result result4 = missionSystem3.deployUnit(this.unitID, elapsed1);
 																									switch (result4.index) {
 																										case 0:
 																										{
 																											string e7 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result4.@params) )[0]);
-																											this.__return.__hx_invoke1_o(default(double), global::Result.Error(e7));
+																											this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e7));
 																											break;
 																										}
 																										
@@ -226,7 +226,7 @@ namespace model.system {
 																										case 1:
 																										{
 																											global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ret1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
-																											this.__return.__hx_invoke1_o(default(double), global::Result.Success(ret1[0]));
+																											this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(ret1[0]));
 																											break;
 																										}
 																										
@@ -287,7 +287,7 @@ namespace model.system {
 		
 		public global::math.Vec2D pos2D;
 		
-		public global::DeployedUnitInfo client;
+		public global::model.system.DeployedUnitInfo client;
 		
 		public global::model.system.CombatSystem _g3;
 		
@@ -308,7 +308,7 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			return default(object);
 		}
 		
@@ -363,14 +363,14 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			{
-				global::Result previous = a;
+				global::model.Result previous = a;
 				switch (previous.index) {
 					case 0:
 					{
 						string e = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (previous.@params) )[0]);
-						this.__return.__hx_invoke1_o(default(double), global::Result.Error(e));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e));
 						break;
 					}
 					
@@ -384,12 +384,12 @@ namespace model.system {
 						{
 							global::model.entity.ModelEntity spawnerEntity = default(global::model.entity.ModelEntity);
 							{
-								global::Result spawnerLookup = this.mapComponent[0].getEntityByInstanceID(this.spawnerIID);
+								global::model.Result spawnerLookup = this.mapComponent[0].getEntityByInstanceID(this.spawnerIID);
 								switch (spawnerLookup.index) {
 									case 0:
 									{
 										string e1 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (spawnerLookup.@params) )[0]);
-										this.__return.__hx_invoke1_o(default(double), global::Result.Error(e1));
+										this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e1));
 										break;
 									}
 									
@@ -405,11 +405,11 @@ namespace model.system {
 											// rally settings; a missing one is reported as an
 											// error.
 											if ((physComponent == default(global::model.component.physics.PhysicsComponent))) {
-												this.__return.__hx_invoke1_o(default(double), global::Result.Error("Spawner has no PhysicsComponent"));
+												this.__return.__hx_invoke1_o(default(double), global::model.Result.Error("Spawner has no PhysicsComponent"));
 											} else {
 												global::model.component.spawn.HumanSpawnerComponent spawner = ((global::model.component.spawn.HumanSpawnerComponent) (spawnerEntity.getComponent<global::model.component.spawn.HumanSpawnerComponent>(typeof(global::model.component.spawn.HumanSpawnerComponent))) );
 												if ((spawner == default(global::model.component.spawn.HumanSpawnerComponent))) {
-													this.__return.__hx_invoke1_o(default(double), global::Result.Error("Spawner has no HumanSpawnerComponent"));
+													this.__return.__hx_invoke1_o(default(double), global::model.Result.Error("Spawner has no HumanSpawnerComponent"));
 												} else {
 													// The offset is built in a fresh weak vector so
 													// subtracting the spawner position never mutates the
@@ -429,7 +429,7 @@ namespace model.system {
 														// rather than an error, so the caller treats it as a
 														// rejected tap, not a failure.
 														if ((distSq > (minDist * minDist))) {
-															this.__return.__hx_invoke1_o(default(double), global::Result.Success(false));
+															this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(false));
 														} else {
 															// Taps between the radius and the outer band are
 															// pulled back onto the radius circle instead of
@@ -462,14 +462,14 @@ namespace model.system {
 															// placement rules, which also yields Success(false)
 															// without changing the spawner.
 															if (!(this.mapComponent[0].getValidPlacementForEntity(spawner.rallyPointTemplate, null, this.pos2D1[0], default(global::haxe.lang.Null<bool>)))) {
-																this.__return.__hx_invoke1_o(default(double), global::Result.Success(false));
+																this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(false));
 															} else {
-																global::Result rallyResult = spawner.setRallyPoint(this.pos2D1[0]);
+																global::model.Result rallyResult = spawner.setRallyPoint(this.pos2D1[0]);
 																switch (rallyResult.index) {
 																	case 0:
 																	{
 																		string e2 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (rallyResult.@params) )[0]);
-																		this.__return.__hx_invoke1_o(default(double), global::Result.Error(e2));
+																		this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e2));
 																		break;
 																	}
 																	
@@ -479,12 +479,12 @@ namespace model.system {
 																		global::model.component.mission.MissionComponent missionComponent = default(global::model.component.mission.MissionComponent);
 																		{
 																			global::model.system.MissionSystem missionSystem = global::model.system.MissionSystem.instance();
-																			global::Result result = missionSystem.getMissionFromPlayer(this.playerComponent);
+																			global::model.Result result = missionSystem.getMissionFromPlayer(this.playerComponent);
 																			switch (result.index) {
 																				case 0:
 																				{
 																					string e3 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result.@params) )[0]);
-																					this.__return.__hx_invoke1_o(default(double), global::Result.Error(e3));
+																					this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e3));
 																					break;
 																				}
 																				
@@ -509,7 +509,7 @@ namespace model.system {
 																					// The server request carries the possibly clamped
 																					// point, not the raw tap.
 																					global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatRallyTap(this.spawnerIID, this.pos2D1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
-																					this.__return.__hx_invoke1_o(default(double), global::Result.Success(true));
+																					this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(true));
 																					break;
 																				}
 																				
@@ -585,14 +585,14 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			{
-				global::Result previous = a;
+				global::model.Result previous = a;
 				switch (previous.index) {
 					case 0:
 					{
 						string e = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (previous.@params) )[0]);
-						this.__return.__hx_invoke1_o(default(double), global::Result.Error(e));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e));
 						break;
 					}
 					
@@ -602,12 +602,12 @@ namespace model.system {
 						global::model.component.player.PlayerComponent player = default(global::model.component.player.PlayerComponent);
 						{
 							global::model.system.MissionSystem missionSystem = global::model.system.MissionSystem.instance();
-							global::Result result = missionSystem.getPlayer();
+							global::model.Result result = missionSystem.getPlayer();
 							switch (result.index) {
 								case 0:
 								{
 									string e1 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result.@params) )[0]);
-									this.__return.__hx_invoke1_o(default(double), global::Result.Error(e1));
+									this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e1));
 									break;
 								}
 								
@@ -616,8 +616,8 @@ namespace model.system {
 								{
 									global::model.component.player.PlayerComponent pc = ((global::model.component.player.PlayerComponent) (( (global::haxe.root.Array<object>) (result.@params) )[0]) );
 									player = pc;
-									if ((player.faction != global::model.component.player.Faction.FHUMAN)) {
-										this.__return.__hx_invoke1_o(default(double), global::Result.Error("Rally taps only can happen in human gameplay"));
+									if ((player.faction != global::model.Faction.Human)) {
+										this.__return.__hx_invoke1_o(default(double), global::model.Result.Error("Rally taps only can happen in human gameplay"));
 									} else {
 										// Without local simulation the tap is forwarded unchecked
 										// and reported as Success(true); clamping and placement
@@ -627,7 +627,7 @@ namespace model.system {
 											this._g1.updateMapFromPlayer(player, this.space, new global::model.system.CombatSystem_handleRallyTap_946__Fun(this.spawnerIID, this.space, this.pos2D1, player, mapComponent, this.__return));
 										} else {
 											global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatRallyTap(this.spawnerIID, this.pos2D1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
-											this.__return.__hx_invoke1_o(default(double), global::Result.Success(true));
+											this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(true));
 										}
 									}
 									break;
@@ -673,7 +673,7 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			return default(object);
 		}
 		
@@ -700,14 +700,14 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			{
-				global::Result previous = a;
+				global::model.Result previous = a;
 				switch (previous.index) {
 					case 0:
 					{
 						string e = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (previous.@params) )[0]);
-						this.__return.__hx_invoke1_o(default(double), global::Result.Error(e));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e));
 						break;
 					}
 					
@@ -717,12 +717,12 @@ namespace model.system {
 						global::model.component.gamemap.GameMapComponent g = ((global::model.component.gamemap.GameMapComponent) (( (global::haxe.root.Array<object>) (previous.@params) )[0]) );
 						this.mapComponent[0] = g;
 						{
-							global::Result waves = this._g2.startWaves(this.mapComponent[0]);
+							global::model.Result waves = this._g2.startWaves(this.mapComponent[0]);
 							switch (waves.index) {
 								case 0:
 								{
 									string e1 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (waves.@params) )[0]);
-									this.__return.__hx_invoke1_o(default(double), global::Result.Error(e1));
+									this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e1));
 									break;
 								}
 								
@@ -749,7 +749,7 @@ namespace model.system {
 									if ((this.missionComponent.gameStartTime < 0)) {
 										this.missionComponent.gameStartTime = this.space.simulatedTime;
 									}
-									this.__return.__hx_invoke1_o(default(double), global::Result.Success(true));
+									this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(true));
 									break;
 								}
 								
@@ -796,14 +796,14 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			{
-				global::Result previous = a;
+				global::model.Result previous = a;
 				switch (previous.index) {
 					case 0:
 					{
 						string e = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (previous.@params) )[0]);
-						this.__return.__hx_invoke1_o(default(double), global::Result.Error(e));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e));
 						break;
 					}
 					
@@ -813,12 +813,12 @@ namespace model.system {
 						global::model.component.player.PlayerComponent player = default(global::model.component.player.PlayerComponent);
 						{
 							global::model.system.MissionSystem missionSystem = global::model.system.MissionSystem.instance();
-							global::Result result = missionSystem.getPlayer();
+							global::model.Result result = missionSystem.getPlayer();
 							switch (result.index) {
 								case 0:
 								{
 									string e1 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result.@params) )[0]);
-									this.__return.__hx_invoke1_o(default(double), global::Result.Error(e1));
+									this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e1));
 									break;
 								}
 								
@@ -827,18 +827,18 @@ namespace model.system {
 								{
 									global::model.component.player.PlayerComponent pc = ((global::model.component.player.PlayerComponent) (( (global::haxe.root.Array<object>) (result.@params) )[0]) );
 									player = pc;
-									if ((player.faction != global::model.component.player.Faction.FHUMAN)) {
-										this.__return.__hx_invoke1_o(default(double), global::Result.Error("Cannot start horde waves for non-human players"));
+									if ((player.faction != global::model.Faction.Human)) {
+										this.__return.__hx_invoke1_o(default(double), global::model.Result.Error("Cannot start horde waves for non-human players"));
 									} else {
 										global::model.component.mission.MissionComponent missionComponent = default(global::model.component.mission.MissionComponent);
 										{
 											global::model.system.MissionSystem missionSystem1 = global::model.system.MissionSystem.instance();
-											global::Result result1 = missionSystem1.getMissionFromPlayer(player);
+											global::model.Result result1 = missionSystem1.getMissionFromPlayer(player);
 											switch (result1.index) {
 												case 0:
 												{
 													string e2 = global::haxe.lang.Runtime.toString(( (global::haxe.root.Array<object>) (result1.@params) )[0]);
-													this.__return.__hx_invoke1_o(default(double), global::Result.Error(e2));
+													this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(e2));
 													break;
 												}
 												
@@ -857,7 +857,7 @@ namespace model.system {
 														if ((missionComponent.gameStartTime < 0)) {
 															missionComponent.gameStartTime = this.space.simulatedTime;
 														}
-														this.__return.__hx_invoke1_o(default(double), global::Result.Success(true));
+														this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(true));
 													}
 													break;
 												}
@@ -905,7 +905,7 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::Result) ((object) (__fn_float1) ) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result a = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) ((object) (__fn_float1) ) )) : ((global::model.Result) (__fn_dyn1) ) );
 			return default(object);
 		}
 		

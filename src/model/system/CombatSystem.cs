@@ -60,7 +60,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	/// on the map. For a zombie player it also creates the player horde spawner. Any error from a
 	/// step is returned at once, and steps already done are not rolled back.
 	/// </summary>
-	public virtual   global::model.system.Result initializeEntitiesForMission(global::model.entity.ModelEntity map, global::model.entity.ModelEntity player)
+	public virtual   global::model.Result initializeEntitiesForMission(global::model.entity.ModelEntity map, global::model.entity.ModelEntity player)
 	{
 		global::model.component.player.PlayerComponent playerComp = default(global::model.component.player.PlayerComponent);
 		global::System.Type playerType = ((global::System.Type) (typeof(global::model.component.player.PlayerComponent)) );
@@ -93,20 +93,20 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		mapComp = try__return_value_comp1;
 		
 		{
-			global::model.system.Result _g = mapComp.populateMap(((global::model.system.Faction) (playerComp.faction) ));
+			global::model.Result _g = mapComp.populateMap(((global::model.Faction) (playerComp.faction) ));
 			switch (((int) (_g.index) ))
 			{
 				case 0:
 				{
 					string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::model.system.Result.Error(((string) (message) ));
+					return global::model.Result.Error(((string) (message) ));
 				}
 				
 				
 				case 1:
 				{
-					global::model.system.Nothing s = ((global::model.system.Nothing) (_g.@params[0]) );
-					global::model.system.Nothing try__var_value = ((global::model.system.Nothing) (s) );
+					global::model.Nothing s = ((global::model.Nothing) (_g.@params[0]) );
+					global::model.Nothing try__var_value = ((global::model.Nothing) (s) );
 					break;
 				}
 				
@@ -129,13 +129,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			
 			global::model.system.PlayerSystem psys = ((global::model.system.PlayerSystem) (global::model.system.PlayerSystem.m_instance) );
 			
-			global::model.system.Result _g1 = psys.getTeam(default(global::haxe.lang.Null<bool>));
+			global::model.Result _g1 = psys.getTeam(default(global::haxe.lang.Null<bool>));
 			switch (((int) (_g1.index) ))
 			{
 				case 0:
 				{
 					string message1 = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::model.system.Result.Error(((string) (message1) ));
+					return global::model.Result.Error(((string) (message1) ));
 				}
 				
 				
@@ -175,13 +175,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 						
 						global::model.system.InventorySystem isys = ((global::model.system.InventorySystem) (global::model.system.InventorySystem.m_instance) );
 						
-						global::model.system.Result _g2 = isys.getItemByInstanceID(((string) (itemInstanceID) ), null);
+						global::model.Result _g2 = isys.getItemByInstanceID(((string) (itemInstanceID) ), null);
 						switch (((int) (_g2.index) ))
 						{
 							case 0:
 							{
 								string message2 = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-								return global::model.system.Result.Error(((string) (message2) ));
+								return global::model.Result.Error(((string) (message2) ));
 							}
 							
 							
@@ -213,7 +213,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		
 		// teamItemIDs keeps the team's order, and a duplicate instance adds its template ID again.
 		mapComp.teamItemIDs = ((global::haxe.root.Array<object>) (tempIDs) );
-		if (((bool) ((playerComp.faction == global::model.system.Faction.Zombie)) ))
+		if (((bool) ((playerComp.faction == global::model.Faction.Zombie)) ))
 		{
 			global::model.entity.ModelEntity horde = default(global::model.entity.ModelEntity);
 			{
@@ -247,13 +247,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 					
 					// The horde spawner gets the fixed instance ID _Player_Horde; getPlayerSpawner
 					// looks it up by that ID.
-					global::model.system.Result _g3 = mapComp.createAndAddEntityAt(((string) ("zombie_spawn_player") ), default(global::haxe.ds.StringMap), ((string) ("_Player_Horde") ), ((global::math.Vec2D) (pos) ), ((double) (0) ));
+					global::model.Result _g3 = mapComp.createAndAddEntityAt(((string) ("zombie_spawn_player") ), default(global::haxe.ds.StringMap), ((string) ("_Player_Horde") ), ((global::math.Vec2D) (pos) ), ((double) (0) ));
 					switch (((int) (_g3.index) ))
 					{
 						case 0:
 						{
 							string message3 = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-							return global::model.system.Result.Error(((string) (message3) ));
+							return global::model.Result.Error(((string) (message3) ));
 						}
 						
 						
@@ -340,20 +340,20 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			// The horde limit must be set before updateHordeParams so the params are built from
 			// the new limit.
 			spawnerComp.setInitialHordeLimit(((int) (hordeSize) ));
-			global::model.system.Result _g4 = spawnerComp.updateHordeParams();
+			global::model.Result _g4 = spawnerComp.updateHordeParams();
 			switch (((int) (_g4.index) ))
 			{
 				case 0:
 				{
 					string message4 = ((string) (global::haxe.lang.Runtime.toString(_g4.@params[0])) );
-					return global::model.system.Result.Error(((string) (message4) ));
+					return global::model.Result.Error(((string) (message4) ));
 				}
 				
 				
 				case 1:
 				{
-					global::model.system.Nothing s1 = ((global::model.system.Nothing) (_g4.@params[0]) );
-					global::model.system.Nothing try__var_value4 = ((global::model.system.Nothing) (s1) );
+					global::model.Nothing s1 = ((global::model.Nothing) (_g4.@params[0]) );
+					global::model.Nothing try__var_value4 = ((global::model.Nothing) (s1) );
 					break;
 				}
 				
@@ -367,7 +367,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		}
 		
 		
-		return global::model.system.Nothing.Success;
+		return global::model.Nothing.Success;
 	}
 	
 	
@@ -458,7 +458,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	/// selected perks; otherwise perks default to an empty list. The level used is stored in
 	/// userData as generatedLevel.
 	/// </summary>
-	public virtual   global::model.system.Result spawnFromUnit(global::model.component.unit.UnitComponent unit, global::haxe.lang.Null<int> level, global::haxe.root.Array<object> perks, global::model.component.space.SpaceComponent space, global::math.Vec2D position, double heading)
+	public virtual   global::model.Result spawnFromUnit(global::model.component.unit.UnitComponent unit, global::haxe.lang.Null<int> level, global::haxe.root.Array<object> perks, global::model.component.space.SpaceComponent space, global::math.Vec2D position, double heading)
 	{
 		global::haxe.ds.StringMap bindingMap = default(global::haxe.ds.StringMap);
 		global::model.component.unitadvancement.UnitAdvancementComponent advancementComponent = ((global::model.component.unitadvancement.UnitAdvancementComponent) (unit.entity.getComponent_<object>(((global::System.Type) (typeof(global::model.component.unitadvancement.UnitAdvancementComponent)) ))) );
@@ -487,13 +487,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		global::model.entity.ModelEntity ent = default(global::model.entity.ModelEntity);
 		
 		{
-			global::model.system.Result _g = space.createAndAddEntityAt(((string) (entityID) ), ((global::haxe.ds.StringMap) (bindingMap) ), default(string), ((global::math.Vec2D) (position) ), ((double) (heading) ));
+			global::model.Result _g = space.createAndAddEntityAt(((string) (entityID) ), ((global::haxe.ds.StringMap) (bindingMap) ), default(string), ((global::math.Vec2D) (position) ), ((double) (heading) ));
 			switch (((int) (_g.index) ))
 			{
 				case 0:
 				{
 					string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::model.system.Result.Error(((string) (message) ));
+					return global::model.Result.Error(((string) (message) ));
 				}
 				
 				
@@ -519,7 +519,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		// be traced back to the unit item that made it.
 		global::haxe.lang.Runtime.setField(((object) (ent.userData) ), ((string) ("unitTemplateID") ), ((int) (19449401) ), ((object) (unit.entity.templateID) ));
 		global::haxe.lang.Runtime.setField(((object) (ent.userData) ), ((string) ("generatedLevel") ), ((int) (1399181173) ), ((object) (level.toDynamic()) ));
-		return global::model.system.Result.Success(((object) (ent) ));
+		return global::model.Result.Success(((object) (ent) ));
 	}
 	
 	
@@ -528,17 +528,17 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	/// (ignoreFull true). A refusal is still Success with deployed set to false; a spawner that is
 	/// found but cannot spawn also returns its instance ID.
 	/// </summary>
-	public virtual   global::model.system.Result spawnHuman(global::model.component.unit.UnitComponent unit, global::model.component.space.SpaceComponent space, global::math.Vec2D position)
+	public virtual   global::model.Result spawnHuman(global::model.component.unit.UnitComponent unit, global::model.component.space.SpaceComponent space, global::math.Vec2D position)
 	{
 		global::model.entity.ModelEntity entity = default(global::model.entity.ModelEntity);
 		
-		global::model.system.Result _g = this.getDeploymentEntity(((global::math.Vec2D) (position) ), ((global::model.component.space.SpaceComponent) (space) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ));
+		global::model.Result _g = this.getDeploymentEntity(((global::math.Vec2D) (position) ), ((global::model.component.space.SpaceComponent) (space) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ));
 		switch (((int) (_g.index) ))
 		{
 			case 0:
 			{
 				string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-				return global::model.system.Result.Error(((string) (message) ));
+				return global::model.Result.Error(((string) (message) ));
 			}
 			
 			
@@ -560,7 +560,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		
 		if (((bool) ((entity == default(global::model.entity.ModelEntity))) ))
 		{
-			return global::model.system.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
+			return global::model.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
 		}
 		
 		
@@ -568,7 +568,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		bool canPlaceUnit = ((bool) (space.getValidPlacementForEntity(((string) (unit.worldUnitID) ), ((global::haxe.ds.StringMap) (unitAdvancementComponent.getWorldUnitParamsForLevel(((int) (unitAdvancementComponent.m_levelIndex + 1) ), ((global::haxe.root.Array<object>) (unitAdvancementComponent.m_selectedPerks) ))) ), ((global::math.Vec2D) (position) ), default(global::haxe.lang.Null<bool>))) );
 		if (((bool) (! (canPlaceUnit)) ))
 		{
-			return global::model.system.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
+			return global::model.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
 		}
 		
 		
@@ -577,20 +577,20 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		// the spawner still reports which spawner it was.
 		if (((bool) (! (hSpawnComp.canSpawn())) ))
 		{
-			return global::model.system.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (hSpawnComp.entity.instanceID) ), ((string) (default(string)) ))) ));
+			return global::model.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (hSpawnComp.entity.instanceID) ), ((string) (default(string)) ))) ));
 		}
 		
 		
 		global::model.entity.ModelEntity unitEntity = default(global::model.entity.ModelEntity);
 		
 		{
-			global::model.system.Result _g1 = this.spawnFromUnit(((global::model.component.unit.UnitComponent) (unit) ), default(global::haxe.lang.Null<int>), default(global::haxe.root.Array<object>), ((global::model.component.space.SpaceComponent) (space) ), ((global::math.Vec2D) (position) ), ((double) (0) ));
+			global::model.Result _g1 = this.spawnFromUnit(((global::model.component.unit.UnitComponent) (unit) ), default(global::haxe.lang.Null<int>), default(global::haxe.root.Array<object>), ((global::model.component.space.SpaceComponent) (space) ), ((global::math.Vec2D) (position) ), ((double) (0) ));
 			switch (((int) (_g1.index) ))
 			{
 				case 0:
 				{
 					string message1 = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::model.system.Result.Error(((string) (message1) ));
+					return global::model.Result.Error(((string) (message1) ));
 				}
 				
 				
@@ -616,7 +616,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		// onSpawn hands the new unit's AI to the spawner only after the entity exists in the
 		// space.
 		hSpawnComp.onSpawn(((global::model.component.ai.MobAIComponent) (mobAIComp) ));
-		return global::model.system.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (true) ), ((string) (hSpawnComp.entity.instanceID) ), ((string) (unitEntity.instanceID) ))) ));
+		return global::model.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (true) ), ((string) (hSpawnComp.entity.instanceID) ), ((string) (unitEntity.instanceID) ))) ));
 	}
 	
 	
@@ -624,17 +624,17 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	/// Replaces the nearest zombie mob with the chosen unit, at the mob's position and heading.
 	/// Returns Success with deployed set to false when no mob is near or the unit cannot be placed.
 	/// </summary>
-	public virtual   global::model.system.Result spawnZombie(global::model.component.unit.UnitComponent unit, global::model.component.space.SpaceComponent space, global::math.Vec2D position)
+	public virtual   global::model.Result spawnZombie(global::model.component.unit.UnitComponent unit, global::model.component.space.SpaceComponent space, global::math.Vec2D position)
 	{
 		global::model.entity.ModelEntity entity = default(global::model.entity.ModelEntity);
 		
-		global::model.system.Result _g = this.getDeploymentEntity(((global::math.Vec2D) (position) ), ((global::model.component.space.SpaceComponent) (space) ), default(global::haxe.lang.Null<bool>));
+		global::model.Result _g = this.getDeploymentEntity(((global::math.Vec2D) (position) ), ((global::model.component.space.SpaceComponent) (space) ), default(global::haxe.lang.Null<bool>));
 		switch (((int) (_g.index) ))
 		{
 			case 0:
 			{
 				string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-				return global::model.system.Result.Error(((string) (message) ));
+				return global::model.Result.Error(((string) (message) ));
 			}
 			
 			
@@ -656,7 +656,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		
 		if (((bool) ((entity == default(global::model.entity.ModelEntity))) ))
 		{
-			return global::model.system.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
+			return global::model.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
 		}
 		
 		
@@ -698,20 +698,20 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		bool canPlaceUnit = ((bool) (space.getValidPlacementForEntity(((string) (unit.worldUnitID) ), ((global::haxe.ds.StringMap) (unitAdvancementComponent.getWorldUnitParamsForLevel(((int) (unitAdvancementComponent.m_levelIndex + 1) ), ((global::haxe.root.Array<object>) (unitAdvancementComponent.m_selectedPerks) ))) ), ((global::math.Vec2D) (position) ), default(global::haxe.lang.Null<bool>))) );
 		if (((bool) (! (canPlaceUnit)) ))
 		{
-			return global::model.system.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
+			return global::model.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (false) ), ((string) (default(string)) ), ((string) (default(string)) ))) ));
 		}
 		
 		
 		global::model.entity.ModelEntity unitEntity = default(global::model.entity.ModelEntity);
 		
 		{
-			global::model.system.Result _g1 = this.spawnFromUnit(((global::model.component.unit.UnitComponent) (unit) ), default(global::haxe.lang.Null<int>), default(global::haxe.root.Array<object>), ((global::model.component.space.SpaceComponent) (space) ), ((global::math.Vec2D) (position) ), ((double) (heading) ));
+			global::model.Result _g1 = this.spawnFromUnit(((global::model.component.unit.UnitComponent) (unit) ), default(global::haxe.lang.Null<int>), default(global::haxe.root.Array<object>), ((global::model.component.space.SpaceComponent) (space) ), ((global::math.Vec2D) (position) ), ((double) (heading) ));
 			switch (((int) (_g1.index) ))
 			{
 				case 0:
 				{
 					string message1 = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::model.system.Result.Error(((string) (message1) ));
+					return global::model.Result.Error(((string) (message1) ));
 				}
 				
 				
@@ -740,22 +740,22 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		// The mob is destroyed only after the new unit spawned successfully; an error from
 		// spawnFromUnit leaves the mob in place.
 		mobAIComp.destroyEntity();
-		return global::model.system.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (true) ), ((string) (deployerInstanceID) ), ((string) (unitEntity.instanceID) ))) ));
+		return global::model.Result.Success(((object) (new global::model.system.DeployedUnitInfo(((bool) (true) ), ((string) (deployerInstanceID) ), ((string) (unitEntity.instanceID) ))) ));
 	}
 	
 	
-	public virtual   global::model.system.Result spawnEntity(global::model.component.unit.UnitComponent unit, global::model.system.Faction faction, global::model.component.space.SpaceComponent space, global::math.Vec2D position, global::model.system.DeployedUnitInfo clientIDs)
+	public virtual   global::model.Result spawnEntity(global::model.component.unit.UnitComponent unit, global::model.Faction faction, global::model.component.space.SpaceComponent space, global::math.Vec2D position, global::model.system.DeployedUnitInfo clientIDs)
 	{
 		{
 			switch (faction)
 			{
-				case global::model.system.Faction.Human:
+				case global::model.Faction.Human:
 				{
 					return this.spawnHuman(((global::model.component.unit.UnitComponent) (unit) ), ((global::model.component.space.SpaceComponent) (space) ), ((global::math.Vec2D) (position) ));
 				}
 				
 				
-				case global::model.system.Faction.Zombie:
+				case global::model.Faction.Zombie:
 				{
 					return this.spawnZombie(((global::model.component.unit.UnitComponent) (unit) ), ((global::model.component.space.SpaceComponent) (space) ), ((global::math.Vec2D) (position) ));
 				}
@@ -763,7 +763,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 				
 				default:
 				{
-					return default(global::model.system.Result);
+					return default(global::model.Result);
 				}
 				
 			}
@@ -798,7 +798,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			bool shouldSimulate = ((bool) (global::model.component.space.SpaceComponentMessage.get_shouldSimulate()) );
 			if (! (((bool) (shouldSimulate) )))
 			{
-				__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Nothing.Success) ));
+				__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Nothing.Success) ));
 				return;
 			}
 			
@@ -814,13 +814,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 				
 				global::model.system.MissionSystem missionSystem = ((global::model.system.MissionSystem) (global::model.system.MissionSystem.m_instance) );
 				
-				global::model.system.Result _g = missionSystem.getPlayer();
+				global::model.Result _g = missionSystem.getPlayer();
 				switch (((int) (_g.index) ))
 				{
 					case 0:
 					{
 						string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-						__return.__hx_invoke1_o(((double) (0) ), global::model.system.Result.Error(((string) (message) )));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) (message) )));
 						break;
 					}
 					
@@ -839,13 +839,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 							
 							global::model.system.MissionSystem missionSystem1 = ((global::model.system.MissionSystem) (global::model.system.MissionSystem.m_instance) );
 							
-							global::model.system.Result _g1 = missionSystem1.getMissionFromPlayer(((global::model.component.player.PlayerComponent) (player) ));
+							global::model.Result _g1 = missionSystem1.getMissionFromPlayer(((global::model.component.player.PlayerComponent) (player) ));
 							switch (((int) (_g1.index) ))
 							{
 								case 0:
 								{
 									string message1 = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-									__return.__hx_invoke1_o(((double) (0) ), global::model.system.Result.Error(((string) (message1) )));
+									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) (message1) )));
 									break;
 								}
 								
@@ -865,7 +865,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 									}
 									else
 									{
-										__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Nothing.Success) ));
+										__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Nothing.Success) ));
 									}
 									
 									break;
@@ -909,14 +909,14 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	/// pick the collision groups. The result is Success with no entity when nothing suitable is
 	/// near.
 	/// </summary>
-	public virtual   global::model.system.Result getDeploymentEntity(global::math.Vec2D position, global::model.component.space.SpaceComponent space, global::haxe.lang.Null<bool> ignoreFull)
+	public virtual   global::model.Result getDeploymentEntity(global::math.Vec2D position, global::model.component.space.SpaceComponent space, global::haxe.lang.Null<bool> ignoreFull)
 	{
 		// Leaving ignoreFull unset means false, so full barricades are filtered out unless the
 		// caller asks for them.
 		bool allowFullBarricade = ((bool) ((ignoreFull.hasValue ? ignoreFull.value : false)) );
 		// Human is the fallback faction in case getFaction returns a result that is neither error
 		// nor success.
-		global::model.system.Faction faction = ((global::model.system.Faction) (global::model.system.Faction.Human) );
+		global::model.Faction faction = ((global::model.Faction) (global::model.Faction.Human) );
 		
 		{
 			if (((bool) ((global::model.system.PlayerSystem.m_instance == null)) ))
@@ -926,21 +926,21 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			
 			global::model.system.PlayerSystem playerSys = ((global::model.system.PlayerSystem) (global::model.system.PlayerSystem.m_instance) );
 			
-			global::model.system.Result _g = playerSys.getFaction();
+			global::model.Result _g = playerSys.getFaction();
 			switch (((int) (_g.index) ))
 			{
 				case 0:
 				{
 					string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::model.system.Result.Error(((string) (message) ));
+					return global::model.Result.Error(((string) (message) ));
 				}
 				
 				
 				case 1:
 				{
-					global::model.system.Faction ___faction = ((global::model.system.Faction) (((global::model.system.Faction) (global::haxe.lang.Runtime.toInt(_g.@params[0])) )) );
-					global::model.system.Faction try__var_value = ((global::model.system.Faction) (___faction) );
-					faction = ((global::model.system.Faction) (try__var_value) );
+					global::model.Faction ___faction = ((global::model.Faction) (((global::model.Faction) (global::haxe.lang.Runtime.toInt(_g.@params[0])) )) );
+					global::model.Faction try__var_value = ((global::model.Faction) (___faction) );
+					faction = ((global::model.Faction) (try__var_value) );
 					break;
 				}
 				
@@ -957,7 +957,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		global::haxe.root.Array<object> entities = new global::haxe.root.Array<object>(new object[]{});
 		switch (faction)
 		{
-			case global::model.system.Faction.Zombie:
+			case global::model.Faction.Zombie:
 			{
 				// The zombie player deploys from existing zombie mobs; spawnZombie later turns the
 				// chosen mob into the new unit.
@@ -979,7 +979,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			}
 			
 			
-			case global::model.system.Faction.Human:
+			case global::model.Faction.Human:
 			{
 				long targetCollisionGroup1 = ((long) (global::model.component.physics.PhysicsCollisionBits.getMask(new global::haxe.root.Array<object>(new object[]{"human", "spawner"}))) );
 				space.simulator.bodiesInCircle(((global::math.Vec2D) (position) ), ((double) (8) ), ((bool) (true) ), ((long) (targetCollisionGroup1) ), ((long) (global::model.component.physics.PhysicsCollisionBits.ANY) ), ((long) (0) ), ((global::haxe.root.Array<object>) (entities) ));
@@ -1035,7 +1035,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		}
 		
 		
-		return global::model.system.Result.Success(((object) (((closestFreeDeployBody != null) ? ((global::model.entity.ModelEntity) (closestFreeDeployBody.entity.entity) ) : default(global::model.entity.ModelEntity))) ));
+		return global::model.Result.Success(((object) (((closestFreeDeployBody != null) ? ((global::model.entity.ModelEntity) (closestFreeDeployBody.entity.entity) ) : default(global::model.entity.ModelEntity))) ));
 	}
 	
 	
@@ -1061,7 +1061,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	}
 	
 	
-	public virtual   global::model.system.Result startWaves(global::model.component.gamemap.GameMapComponent mapComponent)
+	public virtual   global::model.Result startWaves(global::model.component.gamemap.GameMapComponent mapComponent)
 	{
 		// Activates every zombie horde spawner on the map. Starting the waves a second time
 		// returns an error.
@@ -1093,7 +1093,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 				// before it in this loop have already been activated and stay that way.
 				if (((bool) (hordeComp.hasActivated) ))
 				{
-					return global::model.system.Result.Error(((string) ("Zombie wave already started") ));
+					return global::model.Result.Error(((string) ("Zombie wave already started") ));
 				}
 				
 				global::model.component.spawn.HordeSpawnerComponent activeSpawner = ((global::model.component.spawn.HordeSpawnerComponent) (hordeComp.entity.getComponent_<object>(((global::System.Type) (typeof(global::model.component.spawn.HordeSpawnerComponent)) ))) );
@@ -1103,21 +1103,21 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		}
 		
 		
-		return global::model.system.Nothing.Success;
+		return global::model.Nothing.Success;
 	}
 	
 	
-	public virtual   global::model.system.Result getPlayerSpawner(global::model.component.gamemap.GameMapComponent map)
+	public virtual   global::model.Result getPlayerSpawner(global::model.component.gamemap.GameMapComponent map)
 	{
 		global::model.entity.ModelEntity horde = default(global::model.entity.ModelEntity);
 		
-		global::model.system.Result _g = map.getEntityByInstanceID(((string) ("_Player_Horde") ));
+		global::model.Result _g = map.getEntityByInstanceID(((string) ("_Player_Horde") ));
 		switch (((int) (_g.index) ))
 		{
 			case 0:
 			{
 				string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-				return global::model.system.Result.Error(((string) (message) ));
+				return global::model.Result.Error(((string) (message) ));
 			}
 			
 			
@@ -1152,7 +1152,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		}
 		
 		spawnerComp = ((global::model.component.spawn.HordeSpawnerComponent) (try__return_value_comp) );
-		return global::model.system.Result.Success(((object) (spawnerComp) ));
+		return global::model.Result.Success(((object) (spawnerComp) ));
 	}
 	
 	
@@ -1184,7 +1184,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	}
 	
 	
-	public virtual   global::model.system.Result canUseSkillAtPosition(global::math.Vec2D pos2d, string skillID, global::model.component.space.SpaceComponent space)
+	public virtual   global::model.Result canUseSkillAtPosition(global::math.Vec2D pos2d, string skillID, global::model.component.space.SpaceComponent space)
 	{
 		{
 			// A point on or outside the physics bounds is refused. The edge itself counts as
@@ -1197,7 +1197,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			
 			if (((bool) (tmp) ))
 			{
-				return global::model.system.Result.Success(((object) (false) ));
+				return global::model.Result.Success(((object) (false) ));
 			}
 			
 		}
@@ -1208,11 +1208,11 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		global::haxe.root.Array<object> collisions = space.getBodiesInCircle(((global::math.Vec2D) (pos2d) ), ((double) (0) ), ((long) (blockingMask) ), ((long) (0) ));
 		if (((bool) ((collisions.length > 0)) ))
 		{
-			return global::model.system.Result.Success(((object) (false) ));
+			return global::model.Result.Success(((object) (false) ));
 		}
 		
 		
-		return global::model.system.Result.Success(((object) (true) ));
+		return global::model.Result.Success(((object) (true) ));
 	}
 	
 	
@@ -1223,15 +1223,15 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	}
 	
 	
-	public virtual   global::model.system.Result checkPlayerZombiesExhausted(global::model.component.gamemap.GameMapComponent mapComponent)
+	public virtual   global::model.Result checkPlayerZombiesExhausted(global::model.component.gamemap.GameMapComponent mapComponent)
 	{
-		global::model.system.Result _g = this.getPlayerSpawner(((global::model.component.gamemap.GameMapComponent) (mapComponent) ));
+		global::model.Result _g = this.getPlayerSpawner(((global::model.component.gamemap.GameMapComponent) (mapComponent) ));
 		switch (((int) (_g.index) ))
 		{
 			case 0:
 			{
 				string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-				return global::model.system.Result.Error(((string) (message) ));
+				return global::model.Result.Error(((string) (message) ));
 			}
 			
 			
@@ -1244,13 +1244,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 				// is 0 or less. Example: limit 20 with 20 spawned leaves 0, so the horde is
 				// exhausted once the last zombie mob is gone.
 				result = ((bool) ((((spawnerComp.hordeLimit > 0 ? spawnerComp.hordeLimit - spawnerComp.m_numSpawned : 0) == 0) && ! (mapComponent.hasObjectsInAllCollisionGroups(new global::haxe.root.Array<object>(new object[]{"zombie", "mob"}))))) );
-				return global::model.system.Result.Success(((object) (result) ));
+				return global::model.Result.Success(((object) (result) ));
 			}
 			
 			
 			default:
 			{
-				return default(global::model.system.Result);
+				return default(global::model.Result);
 			}
 			
 		}
@@ -1296,15 +1296,15 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	}
 	
 	
-	public virtual   global::model.system.Result checkIntroComplete(global::model.component.gamemap.GameMapComponent mapComponent)
+	public virtual   global::model.Result checkIntroComplete(global::model.component.gamemap.GameMapComponent mapComponent)
 	{
 		// The intro counts as over only before the game timer has started or run out; after that
 		// it always reads false, whatever the intro timer says.
-		return global::model.system.Result.Success(((object) ((((! mapComponent.gameTimer.isRunning) && ! (mapComponent.gameTimer.limitReached)) ? ((bool) (mapComponent.introTimer.limitReached) ) : ((bool) (false) ))) ));
+		return global::model.Result.Success(((object) ((((! mapComponent.gameTimer.isRunning) && ! (mapComponent.gameTimer.limitReached)) ? ((bool) (mapComponent.introTimer.limitReached) ) : ((bool) (false) ))) ));
 	}
 	
 	
-	public virtual   global::model.system.Result checkLevelComplete(global::model.component.gamemap.GameMapComponent mapComponent, global::model.system.Faction faction)
+	public virtual   global::model.Result checkLevelComplete(global::model.component.gamemap.GameMapComponent mapComponent, global::model.Faction faction)
 	{
 		int numStartingBuildings = mapComponent.numStartingBuildings;
 		bool timeLimitReached = mapComponent.gameTimer.limitReached;
@@ -1352,13 +1352,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			bool playerHordeExhausted = default(bool);
 			
 			{
-				global::model.system.Result _g = this.checkPlayerZombiesExhausted(((global::model.component.gamemap.GameMapComponent) (mapComponent) ));
+				global::model.Result _g = this.checkPlayerZombiesExhausted(((global::model.component.gamemap.GameMapComponent) (mapComponent) ));
 				switch (((int) (_g.index) ))
 				{
 					case 0:
 					{
 						string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1412,20 +1412,20 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		{
 			// The scoring component is told the mission ended before the minimum-score check, so
 			// getScores below reads the final totals.
-			global::model.system.Result _g1 = scoreComponent.onMissionEnd();
+			global::model.Result _g1 = scoreComponent.onMissionEnd();
 			switch (((int) (_g1.index) ))
 			{
 				case 0:
 				{
 					string message1 = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::model.system.Result.Error(((string) (message1) ));
+					return global::model.Result.Error(((string) (message1) ));
 				}
 				
 				
 				case 1:
 				{
-					global::model.system.Nothing s = ((global::model.system.Nothing) (_g1.@params[0]) );
-					global::model.system.Nothing try__var_value = ((global::model.system.Nothing) (s) );
+					global::model.Nothing s = ((global::model.Nothing) (_g1.@params[0]) );
+					global::model.Nothing try__var_value = ((global::model.Nothing) (s) );
 					break;
 				}
 				
@@ -1446,7 +1446,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 		}
 		
 		
-		return global::model.system.Result.Success(((object) (new global::model.system.CombatCompletionInfo(((global::model.system.CompletionStatus) (completionStatus) ), scoreComponent.getScores())) ));
+		return global::model.Result.Success(((object) (new global::model.system.CombatCompletionInfo(((global::model.system.CompletionStatus) (completionStatus) ), scoreComponent.getScores())) ));
 	}
 	
 	
@@ -1466,13 +1466,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			global::model.system.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(((global::System.Type) (typeof(global::model.service.session.ISessionService)) ))) ).getPlayer();
+			global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(((global::System.Type) (typeof(global::model.service.session.ISessionService)) ))) ).getPlayer();
 			switch (((int) (_g.index) ))
 			{
 				case 0:
 				{
 					string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) (message) ))) ));
+					__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) (message) ))) ));
 					break;
 				}
 				
@@ -1484,13 +1484,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 					player = ((global::model.entity.ModelEntity) (try__var_value) );
 					global::model.component.player.PlayerComponent playerComp = ((global::model.component.player.PlayerComponent) (player.getComponent_<object>(((global::System.Type) (typeof(global::model.component.player.PlayerComponent)) ))) );
 					global::model.component.mission.MissionComponent missionComp = ((global::model.component.mission.MissionComponent) (mission.getComponent_<object>(((global::System.Type) (typeof(global::model.component.mission.MissionComponent)) ))) );
-					global::model.system.Result _g1 = playerComp.addEntity(((global::model.entity.ModelEntity) (mission) ));
+					global::model.Result _g1 = playerComp.addEntity(((global::model.entity.ModelEntity) (mission) ));
 					switch (((int) (_g1.index) ))
 					{
 						case 0:
 						{
 							string message1 = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-							__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) (message1) ))) ));
+							__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) (message1) ))) ));
 							break;
 						}
 						
@@ -1510,13 +1510,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 										// map saved here is never found later.
 										string mapIID = ((string) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) (string.Empty) ), global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(((string) (string.Empty) ), ((string) ("wz") )), ((string) (":{player:id:") )), playerComp.playerID), ((string) ("}") ))), ((string) (":map") ))) );
 										global::model.entity.ModelEntity worldMap = default(global::model.entity.ModelEntity);
-										global::model.system.Result _g11 = global::model.entity.ModelEntity.createByID(((string) (missionComp.mapTemplate) ), null, ((string) (mapIID) ));
+										global::model.Result _g11 = global::model.entity.ModelEntity.createByID(((string) (missionComp.mapTemplate) ), null, ((string) (mapIID) ));
 										switch (((int) (_g11.index) ))
 										{
 											case 0:
 											{
 												string message2 = ((string) (global::haxe.lang.Runtime.toString(_g11.@params[0])) );
-												__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) (message2) ))) ));
+												__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) (message2) ))) ));
 												break;
 											}
 											
@@ -1545,21 +1545,21 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 												// before entities are initialised, because
 												// populateMap depends on it.
 												mapComponent.initializeFromMapServer(((global::model.mapgen.MapGeneratorResult) (mapgenResult) ));
-												global::model.system.Result _g12 = _gthis.initializeEntitiesForMission(((global::model.entity.ModelEntity) (worldMap) ), ((global::model.entity.ModelEntity) (player) ));
+												global::model.Result _g12 = _gthis.initializeEntitiesForMission(((global::model.entity.ModelEntity) (worldMap) ), ((global::model.entity.ModelEntity) (player) ));
 												switch (((int) (_g12.index) ))
 												{
 													case 0:
 													{
 														string message3 = ((string) (global::haxe.lang.Runtime.toString(_g12.@params[0])) );
-														__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) (message3) ))) ));
+														__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) (message3) ))) ));
 														break;
 													}
 													
 													
 													case 1:
 													{
-														global::model.system.Nothing s = ((global::model.system.Nothing) (_g12.@params[0]) );
-														global::model.system.Nothing try__var_value3 = ((global::model.system.Nothing) (s) );
+														global::model.Nothing s = ((global::model.Nothing) (_g12.@params[0]) );
+														global::model.Nothing try__var_value3 = ((global::model.Nothing) (s) );
 														((global::model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(((global::System.Type) (typeof(global::model.db.IDataStore)) ))) ).createBlob(((string) (worldMap.instanceID) ), ((global::model.entity.ModelEntity) (worldMap) ), new global::model.system.CombatSystem_dispatchStartEvent_1460__Fun(((global::model.component.player.PlayerComponent) (playerComp) ), ((global::model.component.mission.MissionComponent) (missionComp) ), ((global::model.entity.ModelEntity) (mission) ), ((global::model.entity.ModelEntity) (worldMap) ), ((global::model.system.CombatSystem) (_gthis) ), ((global::haxe.lang.Function) (__return) )));
 														break;
 													}
@@ -1588,21 +1588,21 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 									case 1:
 									{
 										global::model.entity.ModelEntity worldMap1 = ((global::model.entity.ModelEntity) (_g2.@params[0]) );
-										global::model.system.Result _g13 = _gthis.initializeEntitiesForMission(((global::model.entity.ModelEntity) (worldMap1) ), ((global::model.entity.ModelEntity) (player) ));
+										global::model.Result _g13 = _gthis.initializeEntitiesForMission(((global::model.entity.ModelEntity) (worldMap1) ), ((global::model.entity.ModelEntity) (player) ));
 										switch (((int) (_g13.index) ))
 										{
 											case 0:
 											{
 												string message4 = ((string) (global::haxe.lang.Runtime.toString(_g13.@params[0])) );
-												__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) (message4) ))) ));
+												__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) (message4) ))) ));
 												break;
 											}
 											
 											
 											case 1:
 											{
-												global::model.system.Nothing s1 = ((global::model.system.Nothing) (_g13.@params[0]) );
-												global::model.system.Nothing try__var_value4 = ((global::model.system.Nothing) (s1) );
+												global::model.Nothing s1 = ((global::model.Nothing) (_g13.@params[0]) );
+												global::model.Nothing try__var_value4 = ((global::model.Nothing) (s1) );
 												((global::model.db.IDataStore) (global::model.service.ServiceLocator.getService<object>(((global::System.Type) (typeof(global::model.db.IDataStore)) ))) ).createBlob(((string) (worldMap1.instanceID) ), ((global::model.entity.ModelEntity) (worldMap1) ), new global::model.system.CombatSystem_dispatchStartEvent_1460__Fun_0(((global::model.component.player.PlayerComponent) (playerComp) ), ((global::model.component.mission.MissionComponent) (missionComp) ), ((global::model.entity.ModelEntity) (mission) ), ((global::model.entity.ModelEntity) (worldMap1) ), ((global::model.system.CombatSystem) (_gthis) ), ((global::haxe.lang.Function) (__return) )));
 												break;
 											}
@@ -1667,13 +1667,13 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			
 			global::model.system.MissionSystem missionSystem = ((global::model.system.MissionSystem) (global::model.system.MissionSystem.m_instance) );
 			
-			global::model.system.Result _g = missionSystem.getPlayer();
+			global::model.Result _g = missionSystem.getPlayer();
 			switch (((int) (_g.index) ))
 			{
 				case 0:
 				{
 					string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) (message) ))) ));
+					__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) (message) ))) ));
 					break;
 				}
 				
@@ -1928,7 +1928,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			
 			case 576180341:
 			{
-				return this.checkLevelComplete(((global::model.component.gamemap.GameMapComponent) (((global::model.component.gamemap.GameMapComponent) (dynargs[0]) )) ), ((global::model.system.Faction) (((global::model.system.Faction) (global::haxe.lang.Runtime.toInt(dynargs[1])) )) ));
+				return this.checkLevelComplete(((global::model.component.gamemap.GameMapComponent) (((global::model.component.gamemap.GameMapComponent) (dynargs[0]) )) ), ((global::model.Faction) (((global::model.Faction) (global::haxe.lang.Runtime.toInt(dynargs[1])) )) ));
 			}
 			
 			
@@ -2053,7 +2053,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			
 			case 542376894:
 			{
-				return this.spawnEntity(((global::model.component.unit.UnitComponent) (((global::model.component.unit.UnitComponent) (dynargs[0]) )) ), ((global::model.system.Faction) (((global::model.system.Faction) (global::haxe.lang.Runtime.toInt(dynargs[1])) )) ), ((global::model.component.space.SpaceComponent) (((global::model.component.space.SpaceComponent) (dynargs[2]) )) ), ((global::math.Vec2D) (((global::math.Vec2D) (dynargs[3]) )) ), ((global::model.system.DeployedUnitInfo) (((global::model.system.DeployedUnitInfo) (dynargs[4]) )) ));
+				return this.spawnEntity(((global::model.component.unit.UnitComponent) (((global::model.component.unit.UnitComponent) (dynargs[0]) )) ), ((global::model.Faction) (((global::model.Faction) (global::haxe.lang.Runtime.toInt(dynargs[1])) )) ), ((global::model.component.space.SpaceComponent) (((global::model.component.space.SpaceComponent) (dynargs[2]) )) ), ((global::math.Vec2D) (((global::math.Vec2D) (dynargs[3]) )) ), ((global::model.system.DeployedUnitInfo) (((global::model.system.DeployedUnitInfo) (dynargs[4]) )) ));
 			}
 			
 			

@@ -1,22 +1,17 @@
 using System;
 using haxe.lang;
 using model.component;
-using model.component.core;
 using model.component.gamemap;
 using model.component.mission;
 using model.component.physics;
 using model.component.player;
-using model.component.power;
 using model.component.space;
 using model.component.spawn;
-using model.component.systems;
 using model.db;
 using model.entity;
 using model.network;
 using model.service;
-using model.service.dispatching;
 using model.service.tracking;
-using model.simulation;
 
 namespace model.system
 {
@@ -126,7 +121,7 @@ namespace model.system
 									if (this.result[0])
 									{
 										ServerRequest request = ServerRequest.CombatLongPressEnd(this.space);
-										global::model.network.ServerDispatcher.getInstance().dispatch(request, new global::haxe.lang.Null<bool>(false, true));
+										global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(false, true));
 									}
 									
 									__temp_stmt2_2 = Result.Success(((object) (this.result[0]) ));

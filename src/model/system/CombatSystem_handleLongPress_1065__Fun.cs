@@ -1,23 +1,18 @@
 using System;
 using haxe.lang;
 using model.component;
-using model.component.core;
 using model.component.gamemap;
 using model.component.mission;
 using model.component.physics;
 using model.component.player;
 using model.component.position;
-using model.component.power;
 using model.component.space;
 using model.component.spawn;
-using model.component.systems;
 using model.db;
 using model.entity;
 using model.network;
 using model.service;
-using model.service.dispatching;
 using model.service.tracking;
-using model.simulation;
 
 namespace model.system
 {
@@ -192,7 +187,7 @@ namespace model.system
 							if (result[0].started)
 							{
 								ServerRequest request = ServerRequest.CombatLongPress(pos2d, result[0], this.space);
-								global::model.network.ServerDispatcher.getInstance().dispatch(request, new global::haxe.lang.Null<bool>(false, true));
+								global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(false, true));
 							}
 							
 							__temp_stmt1_1 = Result.Success(((object) (result[0]) ));

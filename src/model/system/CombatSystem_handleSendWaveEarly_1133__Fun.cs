@@ -1,21 +1,16 @@
 using haxe.lang;
 using model.component;
-using model.component.core;
 using model.component.gamemap;
 using model.component.mission;
 using model.component.physics;
 using model.component.player;
-using model.component.power;
 using model.component.space;
 using model.component.spawn;
-using model.component.systems;
 using model.db;
 using model.entity;
 using model.network;
 using model.service;
-using model.service.dispatching;
 using model.service.tracking;
-using model.simulation;
 
 namespace model.system
 {
@@ -87,7 +82,7 @@ namespace model.system
 								{
 									ServerRequest request = ServerRequest.CombatSendWaveEarly(this.spawnerIID, this.space);
 									bool useInput = true;
-									global::model.network.ServerDispatcher.getInstance().dispatch(request, new global::haxe.lang.Null<bool>(useInput, true));
+									global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(useInput, true));
 									this.__return.__hx_invoke1_o(((double) (0) ), ((object) (Nothing.Success) ));
 								}
 								

@@ -1,22 +1,17 @@
 using System;
 using haxe.lang;
 using model.component;
-using model.component.core;
 using model.component.gamemap;
 using model.component.mission;
 using model.component.physics;
 using model.component.player;
-using model.component.power;
 using model.component.space;
 using model.component.spawn;
-using model.component.systems;
 using model.db;
 using model.entity;
 using model.network;
 using model.service;
-using model.service.dispatching;
 using model.service.tracking;
-using model.simulation;
 
 namespace model.system
 {
@@ -161,7 +156,7 @@ namespace model.system
 							ServerRequest request = ServerRequest.CombatSendWaveEarly(this.spawnerIID, this.space);
 							bool useInput = true;
 							// Unlike the horde requests, this dispatch passes true as its flag.
-							global::model.network.ServerDispatcher.getInstance().dispatch(request, new global::haxe.lang.Null<bool>(useInput, true));
+							global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(useInput, true));
 							__temp_stmt1_1 = Nothing.Success;
 							break;
 						}

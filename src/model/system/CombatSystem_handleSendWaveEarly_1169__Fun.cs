@@ -1,21 +1,16 @@
 using haxe.lang;
 using model.component;
-using model.component.core;
 using model.component.gamemap;
 using model.component.mission;
 using model.component.physics;
 using model.component.player;
-using model.component.power;
 using model.component.space;
 using model.component.spawn;
-using model.component.systems;
 using model.db;
 using model.entity;
 using model.network;
 using model.service;
-using model.service.dispatching;
 using model.service.tracking;
-using model.simulation;
 
 namespace model.system
 {

@@ -57,14 +57,14 @@ namespace model.system
 		/// Progress is only recorded after the player has viewed the quest log. Until then the call
 		/// returns Success and counts nothing.
 		/// </summary>
-		public virtual   global::Result addQuestProgress(global::model.component.dailyquest.DailyQuestType type, int amount)
+		public virtual   global::model.Result addQuestProgress(global::model.component.dailyquest.DailyQuestType type, int amount)
 		{
 			unchecked
 			{
 				// Type index 0 is rejected, so progress for that type cannot be set through this
 				// method.
 				if (((type.index) == 0)) {
-					return global::Result.Error(global::haxe.lang.Runtime.concat("cannot use addQuestProgress to add progress on type ", global::haxe.root.Std.@string(((object) (type)))));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat("cannot use addQuestProgress to add progress on type ", global::haxe.root.Std.@string(((object) (type)))));
 				}
 				
 				bool questInProgress = false;
@@ -79,7 +79,7 @@ namespace model.system
 				
 				// A failed flag lookup is passed on as an error instead of being read as "not
 				// viewed".
-				global::Result getResult = instance.getFlag(model.component.player.PlayerFlags.QUEST_LOG_VIEWED);
+				global::model.Result getResult = instance.getFlag(model.component.player.PlayerFlags.QUEST_LOG_VIEWED);
 				
 				switch (getResult.index)
 				{
@@ -95,16 +95,16 @@ namespace model.system
 					{
 						string str = global::haxe.lang.Runtime.toString(getResult.@params[0]);
 						
-						return global::Result.Error(str);
+						return global::model.Result.Error(str);
 					}
 				}
 				
 				if (!(questInProgress)) {
-					return global::Nothing.Success;
+					return global::model.Nothing.Success;
 				}
 				
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::Result pResult = default(global::Result);
+				global::model.Result pResult = default(global::model.Result);
 				// This instance is never read. The player entity comes from the session service
 				// below.
 				model.system.PlayerSystem instance1 = default(global::model.system.PlayerSystem);
@@ -131,7 +131,7 @@ namespace model.system
 					{
 						string str1 = global::haxe.lang.Runtime.toString(pResult.@params[0]);
 						
-						return global::Result.Error(str1);
+						return global::model.Result.Error(str1);
 					}
 				}
 				
@@ -156,14 +156,14 @@ namespace model.system
 				
 				// The component can be missing even when the player lookup succeeded.
 				if ((pdqCom == default(model.component.player.PlayerDailyQuestComponent))) {
-					return global::Result.Error("player missing PlayerDailyQuestComponent");
+					return global::model.Result.Error("player missing PlayerDailyQuestComponent");
 				}
 				
 				bool needsSend = false;
 				
 				// The boolean result of addProgress decides whether the server needs to hear about
 				// the change. False means nothing changed locally.
-				global::Result addResult = pdqCom.addProgress(type, ((int) (amount) ));
+				global::model.Result addResult = pdqCom.addProgress(type, ((int) (amount) ));
 				
 				switch (addResult.index)
 				{
@@ -179,7 +179,7 @@ namespace model.system
 					{
 						string str2 = global::haxe.lang.Runtime.toString(addResult.@params[0]);
 						
-						return global::Result.Error(str2);
+						return global::model.Result.Error(str2);
 					}
 				}
 				
@@ -202,7 +202,7 @@ namespace model.system
 					}
 				}
 				
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -218,7 +218,7 @@ namespace model.system
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::Result pResult = default(global::Result);
+				global::model.Result pResult = default(global::model.Result);
 				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
@@ -270,7 +270,7 @@ namespace model.system
 						
 						if ((prevQuest != default(model.component.player.ActiveDailyQuest))) {
 							bool expired = false;
-							global::Result isCompleteResult = prevQuest.isComplete();
+							global::model.Result isCompleteResult = prevQuest.isComplete();
 							
 							switch (isCompleteResult.index)
 							{
@@ -288,7 +288,7 @@ namespace model.system
 										// from here.
 										global::model.network.ServerEvent notify = global::model.network.ServerEvent.GuildQuestChanged(prevQuest);
 										
-										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 									}
 									else {
 										// A one-slot array so the callback closure can store the
@@ -313,7 +313,7 @@ namespace model.system
 								{
 									string str = global::haxe.lang.Runtime.toString(isCompleteResult.@params[0]);
 									
-									__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(str)) ));
+									__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(str)) ));
 								}
 								break;
 							}
@@ -339,7 +339,7 @@ namespace model.system
 					{
 						string str1 = global::haxe.lang.Runtime.toString(pResult.@params[0]);
 						
-						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(str1)) ));
+						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(str1)) ));
 					}
 					break;
 				}
@@ -353,12 +353,12 @@ namespace model.system
 		/// completed, open, nextPackTID and nextPackCount. nextPackTID starts null and
 		/// nextPackCount starts at 0.
 		/// </summary>
-		public virtual   global::Result getCompletedAndActiveQuests()
+		public virtual   global::model.Result getCompletedAndActiveQuests()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::Result pResult = default(global::Result);
+				global::model.Result pResult = default(global::model.Result);
 				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
@@ -383,7 +383,7 @@ namespace model.system
 					{
 						string str = global::haxe.lang.Runtime.toString(pResult.@params[0]);
 						
-						return global::Result.Error(str);
+						return global::model.Result.Error(str);
 					}
 				}
 				
@@ -422,7 +422,7 @@ namespace model.system
 						i++;
 						
 						bool isComplete = false;
-						global::Result result = quest.isComplete();
+						global::model.Result result = quest.isComplete();
 						
 						switch (result.index)
 						{
@@ -438,7 +438,7 @@ namespace model.system
 							{
 								string str1 = global::haxe.lang.Runtime.toString(result.@params[0]);
 								
-								return global::Result.Error(str1);
+								return global::model.Result.Error(str1);
 							}
 						}
 						
@@ -457,7 +457,7 @@ namespace model.system
 					model.component.player.ActiveDailyQuest quest1 = pdqc.activeGuildQuest;
 					
 					bool isComplete1 = false;
-					global::Result result1 = quest1.isComplete();
+					global::model.Result result1 = quest1.isComplete();
 					
 					switch (result1.index)
 					{
@@ -473,7 +473,7 @@ namespace model.system
 						{
 							string str2 = global::haxe.lang.Runtime.toString(result1.@params[0]);
 							
-							return global::Result.Error(str2);
+							return global::model.Result.Error(str2);
 						}
 					}
 					
@@ -503,7 +503,7 @@ namespace model.system
 					while ((partialCount > 0))
 					{
 						int packAmount = 0;
-						global::Result result2 = packQuest.countRemaining();
+						global::model.Result result2 = packQuest.countRemaining();
 						
 						switch (result2.index)
 						{
@@ -519,7 +519,7 @@ namespace model.system
 							{
 								string str3 = global::haxe.lang.Runtime.toString(result2.@params[0]);
 								
-								return global::Result.Error(str3);
+								return global::model.Result.Error(str3);
 							}
 						}
 						
@@ -548,7 +548,7 @@ namespace model.system
 						// The completions were used up exactly. The next template starts with a
 						// count of 0.
 						if ((partialCount == 0)) {
-							global::Result nextTIDResult = pdqc.getNextPackQuest(packQuest.templateID);
+							global::model.Result nextTIDResult = pdqc.getNextPackQuest(packQuest.templateID);
 							
 							switch (nextTIDResult.index)
 							{
@@ -564,7 +564,7 @@ namespace model.system
 								{
 									string str4 = global::haxe.lang.Runtime.toString(nextTIDResult.@params[0]);
 									
-									return global::Result.Error(str4);
+									return global::model.Result.Error(str4);
 								}
 							}
 							
@@ -574,7 +574,7 @@ namespace model.system
 						}
 						
 						string nextTID = default(string);
-						global::Result nextTIDResult1 = pdqc.getNextPackQuest(packQuest.templateID);
+						global::model.Result nextTIDResult1 = pdqc.getNextPackQuest(packQuest.templateID);
 						
 						switch (nextTIDResult1.index)
 						{
@@ -590,7 +590,7 @@ namespace model.system
 							{
 								string str5 = global::haxe.lang.Runtime.toString(nextTIDResult1.@params[0]);
 								
-								return global::Result.Error(str5);
+								return global::model.Result.Error(str5);
 							}
 						}
 						
@@ -598,7 +598,7 @@ namespace model.system
 					}
 				}
 				
-				return global::Result.Success(((object) (ret) ));
+				return global::model.Result.Success(((object) (ret) ));
 			}
 		}
 		
@@ -607,11 +607,11 @@ namespace model.system
 		/// Returns only the "completed" array from getCompletedAndActiveQuests. It keeps that
 		/// method's side effect on lastGuildQuestCompletedUUID.
 		/// </summary>
-		public virtual   global::Result getCompleteActiveQuests()
+		public virtual   global::model.Result getCompleteActiveQuests()
 		{
 			unchecked
 			{
-				global::Result result = this.getCompletedAndActiveQuests();
+				global::model.Result result = this.getCompletedAndActiveQuests();
 				
 				object questsInfo = default(object);
 				
@@ -629,11 +629,11 @@ namespace model.system
 					{
 						string str = global::haxe.lang.Runtime.toString(result.@params[0]);
 						
-						return global::Result.Error(str);
+						return global::model.Result.Error(str);
 					}
 				}
 				
-				return global::Result.Success(((object) (((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(((object) (questsInfo) ), "completed", 1329111435, true)) ))) )) ));
+				return global::model.Result.Success(((object) (((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(((object) (questsInfo) ), "completed", 1329111435, true)) ))) )) ));
 			}
 		}
 		
@@ -662,12 +662,12 @@ namespace model.system
 		}
 		
 		
-		public virtual   global::Result hasNewQuest()
+		public virtual   global::model.Result hasNewQuest()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::Result pResult = default(global::Result);
+				global::model.Result pResult = default(global::model.Result);
 				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
@@ -692,7 +692,7 @@ namespace model.system
 					{
 						string str = global::haxe.lang.Runtime.toString(pResult.@params[0]);
 						
-						return global::Result.Error(str);
+						return global::model.Result.Error(str);
 					}
 				}
 				
@@ -713,7 +713,7 @@ namespace model.system
 				
 				pdqCom = component;
 				
-				return global::Result.Success(((object) (pdqCom.hasNewQuest()) ));
+				return global::model.Result.Success(((object) (pdqCom.hasNewQuest()) ));
 			}
 		}
 		
@@ -722,12 +722,12 @@ namespace model.system
 		/// Clears the new marker on every active quest and on the guild quest, then tells the
 		/// server. Nothing is sent when no quest was new.
 		/// </summary>
-		public virtual   global::Result clearHasNewQuest()
+		public virtual   global::model.Result clearHasNewQuest()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::Result pResult = default(global::Result);
+				global::model.Result pResult = default(global::model.Result);
 				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
@@ -752,7 +752,7 @@ namespace model.system
 					{
 						string str = global::haxe.lang.Runtime.toString(pResult.@params[0]);
 						
-						return global::Result.Error(str);
+						return global::model.Result.Error(str);
 					}
 				}
 				
@@ -806,7 +806,7 @@ namespace model.system
 					instance1.dispatch(global::model.network.ServerRequest.DailyQuestClearNewFlag, new global::haxe.lang.Null<bool>(notification, true));
 				}
 				
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -948,7 +948,7 @@ namespace model.system
 		{
 			 // Haxe can pass the argument in either slot. An undefined dynamic slot means the
 			 // value arrived in the float slot.
-			 global::Result _g = ( ( ( __fn_dyn1 ) == ( global::haxe.lang.Runtime.undefined ) ) ? ( ( global::Result )( ( object )( __fn_float1 ) ) ) : ( ( global::Result )( __fn_dyn1 ) ) ) ;
+			 global::model.Result _g = ( ( ( __fn_dyn1 ) == ( global::haxe.lang.Runtime.undefined ) ) ? ( ( global::model.Result )( ( object )( __fn_float1 ) ) ) : ( ( global::model.Result )( __fn_dyn1 ) ) ) ;
 			
 			switch (_g.index)
 			{
@@ -956,7 +956,7 @@ namespace model.system
 				{
 					string str = global::haxe.lang.Runtime.toString(_g.@params[0]);
 					
-					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(str)) ));
+					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(str)) ));
 				}
 				
 				break;
@@ -1019,7 +1019,7 @@ namespace model.system
 							if (replayHistory) {
 								model.component.dailyquest.DailyQuestComponent template = default(model.component.dailyquest.DailyQuestComponent);
 								
-								global::Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>(pdqCom.activeGuildQuest.templateID, default(string), typeof(model.component.dailyquest.DailyQuestComponent));
+								global::model.Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>(pdqCom.activeGuildQuest.templateID, default(string), typeof(model.component.dailyquest.DailyQuestComponent));
 								
 								switch (templateResult.index)
 								{
@@ -1038,7 +1038,7 @@ namespace model.system
 										
 										global::model.network.ServerEvent notify = global::model.network.ServerEvent.GuildQuestChanged(pdqCom.activeGuildQuest);
 										
-										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 									}
 									
 									break;
@@ -1048,7 +1048,7 @@ namespace model.system
 									{
 										string str1 = global::haxe.lang.Runtime.toString(templateResult.@params[0]);
 										
-										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(str1)) ));
+										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(str1)) ));
 									}
 									
 									break;
@@ -1059,7 +1059,7 @@ namespace model.system
 							else {
 								global::model.network.ServerEvent notify1 = global::model.network.ServerEvent.GuildQuestChanged(pdqCom.activeGuildQuest);
 								
-								__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+								__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 							}
 							
 						}
@@ -1067,12 +1067,12 @@ namespace model.system
 							// The server reports no guild quest, so any local one is dropped.
 							pdqCom.activeGuildQuest = null;
 							
-							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 						}
 						
 					}
 					else {
-						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 					}
 					
 				}
@@ -1119,7 +1119,7 @@ namespace model.system
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
 			 // An undefined dynamic slot means the Result came in the float slot.
-			 global::Result _g = ( ( ( __fn_dyn1 ) == ( global::haxe.lang.Runtime.undefined ) ) ? ( ( global::Result )( ( object )( __fn_float1 ) ) ) : ( ( global::Result )( __fn_dyn1 ) ) ) ;
+			 global::model.Result _g = ( ( ( __fn_dyn1 ) == ( global::haxe.lang.Runtime.undefined ) ) ? ( ( global::model.Result )( ( object )( __fn_float1 ) ) ) : ( ( global::model.Result )( __fn_dyn1 ) ) ) ;
 			
 			switch (_g.index)
 			{
@@ -1127,7 +1127,7 @@ namespace model.system
 				{
 					string str = global::haxe.lang.Runtime.toString(_g.@params[0]);
 					
-					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(str)) ));
+					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(str)) ));
 				}
 				
 				break;
@@ -1185,7 +1185,7 @@ namespace model.system
 							if (replayHistory) {
 								model.component.dailyquest.DailyQuestComponent template = default(model.component.dailyquest.DailyQuestComponent);
 								
-								global::Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>(pdqCom.activeGuildQuest.templateID, default(string), typeof(model.component.dailyquest.DailyQuestComponent));
+								global::model.Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>(pdqCom.activeGuildQuest.templateID, default(string), typeof(model.component.dailyquest.DailyQuestComponent));
 								
 								switch (templateResult.index)
 								{
@@ -1202,7 +1202,7 @@ namespace model.system
 										
 										global::model.network.ServerEvent notify = global::model.network.ServerEvent.GuildQuestChanged(pdqCom.activeGuildQuest);
 										
-										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 									}
 									
 									break;
@@ -1212,7 +1212,7 @@ namespace model.system
 									{
 										string str1 = global::haxe.lang.Runtime.toString(templateResult.@params[0]);
 										
-										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(str1)) ));
+										__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(str1)) ));
 									}
 									
 									break;
@@ -1223,19 +1223,19 @@ namespace model.system
 							else {
 								global::model.network.ServerEvent notify1 = global::model.network.ServerEvent.GuildQuestChanged(pdqCom.activeGuildQuest);
 								
-								__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+								__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 							}
 							
 						}
 						else {
 							pdqCom.activeGuildQuest = null;
 							
-							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 						}
 						
 					}
 					else {
-						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 					}
 					
 				}

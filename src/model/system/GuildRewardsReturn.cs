@@ -65,17 +65,17 @@ namespace model.system {
 		/// On a failed lookup the error is returned and nothing is added. On success addItem adds
 		/// the entry, so any override of addItem also applies here.
 		/// </summary>
-		public virtual global::Result addItemFromTID(string itemTID, global::haxe.lang.Null<int> amount) {
+		public virtual global::model.Result addItemFromTID(string itemTID, global::haxe.lang.Null<int> amount) {
             unchecked {
             	int _amount = ( (  ! (amount.hasValue) ) ? (1) : (amount).@value );
 				global::model.entity.ModelEntity item = default(global::model.entity.ModelEntity);
 				{
-					global::Result _g = global::model.entity.ModelEntity.createByID(itemTID, null, default(global::haxe.lang.Null<int>));
+					global::model.Result _g = global::model.entity.ModelEntity.createByID(itemTID, null, default(global::haxe.lang.Null<int>));
 					switch (_g.index) {
 						case 0:
 						{
 							string message = global::haxe.lang.Runtime.toString(_g.@params[0]);
-							return global::Result.Error(message);
+							return global::model.Result.Error(message);
 						}
 					
 						
@@ -101,7 +101,7 @@ namespace model.system {
 				}
 				
 				this.addItem(item, new global::haxe.lang.Null<int>(_amount, true));
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

@@ -60,14 +60,14 @@ namespace model.system
 		/// Checks only the character set through StringUtils.isValidInputString. The error message
 		/// includes the rejected text in full.
 		/// </summary>
-		public static global::model.service.Result validateGuildInput(string @string)
+		public static global::model.Result validateGuildInput(string @string)
 		{
 			if (!( global::utils.StringUtils.isValidInputString(@string) ))
 			{
-				return global::model.service.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild field ", @string), " has invalid input characters"));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild field ", @string), " has invalid input characters"));
 			}
 			
-			return global::model.service.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -76,28 +76,28 @@ namespace model.system
 		/// null to mean "no description". Non-null text must pass the character check and be at
 		/// most 100 characters long. For example, a length of 100 passes and 101 fails.
 		/// </summary>
-		public static global::model.service.Result validateGuildDescription(string description)
+		public static global::model.Result validateGuildDescription(string description)
 		{
 			if (string.Equals(description, default(string)))
 			{
-				return global::model.service.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 			
 			// The character check runs before the length check, so text that fails both reports
 			// the character error.
-			global::model.service.Result _g1 = global::model.system.GuildSystem.validateGuildInput(description);
-			switch (((global::model.service.Result) (_g1) ).index)
+			global::model.Result _g1 = global::model.system.GuildSystem.validateGuildInput(description);
+			switch (((global::model.Result) (_g1) ).index)
 			{
 				case 0:
 				{
-					string str = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g1) ).@params[0]);
-					return global::model.service.Result.Error(str);
+					string str = global::haxe.lang.Runtime.toString(((global::model.Result) (_g1) ).@params[0]);
+					return global::model.Result.Error(str);
 				}
 				
 				
 				case 1:
 				{
-					global::model.service.Nothing _g = ((global::model.service.Nothing) (((global::model.service.Result) (_g1) ).@params[0]) );
+					global::model.Nothing _g = ((global::model.Nothing) (((global::model.Result) (_g1) ).@params[0]) );
 					
 					break;
 				}
@@ -108,10 +108,10 @@ namespace model.system
 			// The double negation reduces to description.Length > 100.
 			if (!( !(( description.Length > 100 ))))
 			{
-				return global::model.service.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild description ", description), " has invalid length"));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild description ", description), " has invalid length"));
 			}
 			
-			return global::model.service.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -119,26 +119,26 @@ namespace model.system
 		/// Same rules as the description, with a limit of 200 characters. Null is valid and stands
 		/// for an unset message of the day.
 		/// </summary>
-		public static global::model.service.Result validateGuildMOTD(string motd)
+		public static global::model.Result validateGuildMOTD(string motd)
 		{
 			if (string.Equals(motd, default(string)))
 			{
-				return global::model.service.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 			
-			global::model.service.Result _g1 = global::model.system.GuildSystem.validateGuildInput(motd);
-			switch (((global::model.service.Result) (_g1) ).index)
+			global::model.Result _g1 = global::model.system.GuildSystem.validateGuildInput(motd);
+			switch (((global::model.Result) (_g1) ).index)
 			{
 				case 0:
 				{
-					string str = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g1) ).@params[0]);
-					return global::model.service.Result.Error(str);
+					string str = global::haxe.lang.Runtime.toString(((global::model.Result) (_g1) ).@params[0]);
+					return global::model.Result.Error(str);
 				}
 				
 				
 				case 1:
 				{
-					global::model.service.Nothing _g = ((global::model.service.Nothing) (((global::model.service.Result) (_g1) ).@params[0]) );
+					global::model.Nothing _g = ((global::model.Nothing) (((global::model.Result) (_g1) ).@params[0]) );
 					
 					break;
 				}
@@ -149,10 +149,10 @@ namespace model.system
 			// Reduces to motd.Length > 200. A 200-character message passes.
 			if (!( !(( motd.Length > 200 ))))
 			{
-				return global::model.service.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild motd ", motd), " has invalid length"));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild motd ", motd), " has invalid length"));
 			}
 			
-			return global::model.service.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -160,19 +160,19 @@ namespace model.system
 		/// The minimum member level must lie in the inclusive range 1 to 50. Both 1 and 50 are
 		/// accepted, while 0 and 51 are rejected, each with its own message.
 		/// </summary>
-		public static global::model.service.Result validateGuildMinLevel(int minLevel)
+		public static global::model.Result validateGuildMinLevel(int minLevel)
 		{
 			if (( minLevel < 1 ))
 			{
-				return global::model.service.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild minLevel ", global::haxe.lang.Runtime.toString(((object) (minLevel) ))), " cannot be less than "), global::haxe.lang.Runtime.toString(((object) (1) ))));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild minLevel ", global::haxe.lang.Runtime.toString(((object) (minLevel) ))), " cannot be less than "), global::haxe.lang.Runtime.toString(((object) (1) ))));
 			}
 			
 			if (( minLevel > 50 ))
 			{
-				return global::model.service.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild minLevel ", global::haxe.lang.Runtime.toString(((object) (minLevel) ))), " cannot be greater than "), global::haxe.lang.Runtime.toString(((object) (50) ))));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("guild minLevel ", global::haxe.lang.Runtime.toString(((object) (minLevel) ))), " cannot be greater than "), global::haxe.lang.Runtime.toString(((object) (50) ))));
 			}
 			
-			return global::model.service.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -209,7 +209,7 @@ namespace model.system
 		/// Reads the guild the session has already cached. No load is issued, so this returns
 		/// whatever the session currently holds.
 		/// </summary>
-		public virtual global::model.service.Result getPlayerGuild()
+		public virtual global::model.Result getPlayerGuild()
 		{
 			return ( (global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getGuild();
 		}
@@ -220,10 +220,10 @@ namespace model.system
 		/// when the player has no guild, and callers such as buy, give and getCurrentGuildQuest
 		/// treat null as "not in a guild".
 		/// </summary>
-		public virtual global::model.service.Result getPlayerGuildID()
+		public virtual global::model.Result getPlayerGuildID()
 		{
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-			global::model.service.Result _g = default(global::model.service.Result);
+			global::model.Result _g = default(global::model.Result);
 			// The PlayerSystem singleton is created on demand. The instance held in _g1 is not
 			// used afterwards.
 			if (( global::model.system.PlayerSystem.m_instance == null )) {
@@ -235,18 +235,18 @@ namespace model.system
 			_g = ( (global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 			// Result index 0 is Error and index 1 is Success. This switch pattern is used
 			// throughout the file.
-			switch (((global::model.service.Result) (_g) ).index)
+			switch (((global::model.Result) (_g) ).index)
 			{
 				case 0:
 				{
-					string err = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
-					return global::model.service.Result.Error(err);
+					string err = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
+					return global::model.Result.Error(err);
 				}
 				
 				
 				case 1:
 				{
-					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.service.Result) (_g) ).@params[0]) );
+					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.Result) (_g) ).@params[0]) );
 					player = entity;
 					break;
 				}
@@ -258,7 +258,7 @@ namespace model.system
 			// The component is taken from the entity's type map when it is present there, and
 			// otherwise fetched through getComponent_.
 			playerComponent = ( (player.m_componentTypeMap.exists(typeof(global::model.component.player.PlayerComponent)) ? ( (global::model.component.player.PlayerComponent) (((global::model.component.ModelComponent) (player.m_componentTypeMap.@get(typeof(global::model.component.player.PlayerComponent)).value) )) ) : ( (global::model.component.player.PlayerComponent) (player.getComponent_<object>(typeof(global::model.component.player.PlayerComponent))) )) );
-			return global::model.service.Result.Success(playerComponent.guildID);
+			return global::model.Result.Success(playerComponent.guildID);
 		}
 		
 		
@@ -301,7 +301,7 @@ namespace model.system
 		/// pass is the description sent to the profanity service, and the update continues in its
 		/// callback.
 		/// </summary>
-		public virtual void updateGuild(string description, string messageOfTheDay, int minMemberLevel, global::model.component.guild.GuildRecruitmentStatus recruitmentStatus, global::Language language, global::haxe.lang.Function __return)
+		public virtual void updateGuild(string description, string messageOfTheDay, int minMemberLevel, global::model.component.guild.GuildRecruitmentStatus recruitmentStatus, global::model.Language language, global::haxe.lang.Function __return)
 		{
 			// The values are wrapped in one-element arrays so the profanity callback can read them
 			// and replace them after this method has returned.
@@ -326,50 +326,50 @@ namespace model.system
 				messageOfTheDay1[0] = messageOfTheDay1[0];
 			}
 			
-			global::model.service.Result _g = global::model.system.GuildSystem.validateGuildDescription(description1[0]);
-			switch (((global::model.service.Result) (_g) ).index)
+			global::model.Result _g = global::model.system.GuildSystem.validateGuildDescription(description1[0]);
+			switch (((global::model.Result) (_g) ).index)
 			{
 				case 0:
 				{
-					string error = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
+					string error = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
 					// The callback receives the error and nothing is written. Later checks do not
 					// run.
-					__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(error));
+					__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
 				
 				case 1:
 				{
-					global::model.service.Nothing v_gg12 = ((global::model.service.Nothing) (((global::model.service.Result) (_g) ).@params[0]) );
-					global::model.service.Result _g2 = global::model.system.GuildSystem.validateGuildMOTD(messageOfTheDay1[0]);
-					switch (((global::model.service.Result) (_g2) ).index)
+					global::model.Nothing v_gg12 = ((global::model.Nothing) (((global::model.Result) (_g) ).@params[0]) );
+					global::model.Result _g2 = global::model.system.GuildSystem.validateGuildMOTD(messageOfTheDay1[0]);
+					switch (((global::model.Result) (_g2) ).index)
 					{
 						case 0:
 						{
-							string error1 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g2) ).@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(error1));
+							string error1 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g2) ).@params[0]);
+							__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error1));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							global::model.service.Nothing v_gg13 = ((global::model.service.Nothing) (((global::model.service.Result) (_g2) ).@params[0]) );
-							global::model.service.Result _g3 = global::model.system.GuildSystem.validateGuildMinLevel(minMemberLevel);
-							switch (((global::model.service.Result) (_g3) ).index)
+							global::model.Nothing v_gg13 = ((global::model.Nothing) (((global::model.Result) (_g2) ).@params[0]) );
+							global::model.Result _g3 = global::model.system.GuildSystem.validateGuildMinLevel(minMemberLevel);
+							switch (((global::model.Result) (_g3) ).index)
 							{
 								case 0:
 								{
-									string error2 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g3) ).@params[0]);
-									__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(error2));
+									string error2 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g3) ).@params[0]);
+									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error2));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									global::model.service.Nothing v_gg14 = ((global::model.service.Nothing) (((global::model.service.Result) (_g3) ).@params[0]) );
+									global::model.Nothing v_gg14 = ((global::model.Nothing) (((global::model.Result) (_g3) ).@params[0]) );
 									string playerID = default(string);
 									global::model.service.session.ISessionService this1 = ( (global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 									if (( global::model.system.PlayerSystem.m_instance == null )) {
@@ -453,7 +453,7 @@ namespace model.system
 			// with it.
 			playerID = this1.get_playerID();
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-			global::model.service.Result _g2 = default(global::model.service.Result);
+			global::model.Result _g2 = default(global::model.Result);
 			if (( global::model.system.PlayerSystem.m_instance == null )) {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
@@ -461,21 +461,21 @@ namespace model.system
 			global::model.system.PlayerSystem _g1 = global::model.system.PlayerSystem.m_instance;
 			
 			_g2 = ( (global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
-			switch (((global::model.service.Result) (_g2) ).index)
+			switch (((global::model.Result) (_g2) ).index)
 			{
 				case 0:
 				{
-					string err = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g2) ).@params[0]);
+					string err = global::haxe.lang.Runtime.toString(((global::model.Result) (_g2) ).@params[0]);
 					// If the session has no player entity, the error is returned through the
 					// callback and no guild is loaded.
-					__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(err));
+					__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(err));
 					break;
 				}
 				
 				
 				case 1:
 				{
-					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.service.Result) (_g2) ).@params[0]) );
+					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.Result) (_g2) ).@params[0]) );
 					player = entity;
 					global::model.component.player.PlayerComponent playerComponent = default(global::model.component.player.PlayerComponent);
 					playerComponent = ( (player.m_componentTypeMap.exists(typeof(global::model.component.player.PlayerComponent)) ? ( (global::model.component.player.PlayerComponent) (((global::model.component.ModelComponent) (player.m_componentTypeMap.@get(typeof(global::model.component.player.PlayerComponent)).value) )) ) : ( (global::model.component.player.PlayerComponent) (player.getComponent_<object>(typeof(global::model.component.player.PlayerComponent))) )) );
@@ -483,7 +483,7 @@ namespace model.system
 					{
 						// The DynamicObject holds the source position reported with the log entry.
 						global::logging.Logging.getLogger(default(string)).log(global::logging.Level.WARNING, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("User ", playerComponent.entity.instanceID), " called leaveGuild when they are not in a guild."), default(object), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"leaveGuild", "model.system.GuildSystem", "GuildSystem.hx"}, new int[]{1981972957}, new double[]{583}) )));
-						__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Success(true));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(true));
 					}
 					 else
 					{
@@ -646,7 +646,7 @@ namespace model.system
 				ds.setBlob(( (global::model.entity.ModelEntity) (entity) ).instanceID, ( (global::model.entity.ModelEntity) (entity) ), true, __return);
 			}
 			 else {
-				__return.__hx_invoke1_o(((double) (0) ), global::model.service.Nothing.Success);
+				__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 			}
 			
 		}
@@ -657,7 +657,7 @@ namespace model.system
 		/// nothing changes. The player's own guild XP is credited before the guild itself, so a
 		/// failure after that point leaves the player credited while the error is returned.
 		/// </summary>
-		public virtual global::model.service.Result addXP(int xp)
+		public virtual global::model.Result addXP(int xp)
 		{
 			string playerID = default(string);
 			if (( global::model.system.PlayerSystem.m_instance == null )) {
@@ -668,7 +668,7 @@ namespace model.system
 			
 			playerID = ( (global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).get_playerID();
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-			global::model.service.Result _g1 = default(global::model.service.Result);
+			global::model.Result _g1 = default(global::model.Result);
 			if (( global::model.system.PlayerSystem.m_instance == null )) {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
@@ -676,18 +676,18 @@ namespace model.system
 			global::model.system.PlayerSystem _g2 = global::model.system.PlayerSystem.m_instance;
 			
 			_g1 = ( (global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
-			switch (((global::model.service.Result) (_g1) ).index)
+			switch (((global::model.Result) (_g1) ).index)
 			{
 				case 0:
 				{
-					string err = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g1) ).@params[0]);
-					return global::model.service.Result.Error(err);
+					string err = global::haxe.lang.Runtime.toString(((global::model.Result) (_g1) ).@params[0]);
+					return global::model.Result.Error(err);
 				}
 				
 				
 				case 1:
 				{
-					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.service.Result) (_g1) ).@params[0]) );
+					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.Result) (_g1) ).@params[0]) );
 					player = entity;
 					break;
 				}
@@ -701,7 +701,7 @@ namespace model.system
 			// leaveGuild.
 			if (string.Equals(playerComponent.guildID, default(string)))
 			{
-				return global::model.service.Result.Success(0);
+				return global::model.Result.Success(0);
 			}
 			
 			// This runs before the guild lookup below, so it takes effect even if that lookup
@@ -709,19 +709,19 @@ namespace model.system
 			playerComponent.earnGuildXP(xp);
 			global::model.entity.ModelEntity guild = default(global::model.entity.ModelEntity);
 			// The guild comes from the session cache through getPlayerGuild, not from a load.
-			global::model.service.Result _g3 = this.getPlayerGuild();
-			switch (((global::model.service.Result) (_g3) ).index)
+			global::model.Result _g3 = this.getPlayerGuild();
+			switch (((global::model.Result) (_g3) ).index)
 			{
 				case 0:
 				{
-					string err1 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g3) ).@params[0]);
-					return global::model.service.Result.Error(err1);
+					string err1 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g3) ).@params[0]);
+					return global::model.Result.Error(err1);
 				}
 				
 				
 				case 1:
 				{
-					global::model.entity.ModelEntity entity1 = ( (global::model.entity.ModelEntity) (((global::model.service.Result) (_g3) ).@params[0]) );
+					global::model.entity.ModelEntity entity1 = ( (global::model.entity.ModelEntity) (((global::model.Result) (_g3) ).@params[0]) );
 					guild = entity1;
 					break;
 				}
@@ -737,19 +737,19 @@ namespace model.system
 			// and after the gain. For example, XP 90 plus 20 gives getLevelForXP(110).
 			int curLevel = guildAdvancement.getLevel();
 			int updatedLevel = guildAdvancement.getLevelForXP(( guildAdvancement.getXP() + xp ));
-			global::model.service.Result _g4 = guildComponent.addXP(xp);
-			switch (((global::model.service.Result) (_g4) ).index)
+			global::model.Result _g4 = guildComponent.addXP(xp);
+			switch (((global::model.Result) (_g4) ).index)
 			{
 				case 0:
 				{
-					string err2 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g4) ).@params[0]);
-					return global::model.service.Result.Error(err2);
+					string err2 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g4) ).@params[0]);
+					return global::model.Result.Error(err2);
 				}
 				
 				
 				case 1:
 				{
-					global::model.service.Nothing v_gg = ((global::model.service.Nothing) (((global::model.service.Result) (_g4) ).@params[0]) );
+					global::model.Nothing v_gg = ((global::model.Nothing) (((global::model.Result) (_g4) ).@params[0]) );
 					
 					break;
 				}
@@ -758,7 +758,7 @@ namespace model.system
 			}
 			
 			// Returns the XP amount that was added, not the new total.
-			return global::model.service.Result.Success(xp);
+			return global::model.Result.Success(xp);
 		}
 		
 		
@@ -766,22 +766,22 @@ namespace model.system
 		/// Returns the guild creation cost for the player's faction from the singleton "Guild"
 		/// component. Zombie and Human each have their own cost field.
 		/// </summary>
-		public virtual global::model.service.Result getGuildCreationID()
+		public virtual global::model.Result getGuildCreationID()
 		{
 			global::model.component.guild.GuildComponent custom_control = default(global::model.component.guild.GuildComponent);
-			global::model.service.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("Guild", default(global::model.entity.ModelEntity), typeof(global::model.component.guild.GuildComponent));
-			switch (((global::model.service.Result) (_g) ).index)
+			global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("Guild", default(global::model.entity.ModelEntity), typeof(global::model.component.guild.GuildComponent));
+			switch (((global::model.Result) (_g) ).index)
 			{
 				case 0:
 				{
-					string error = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
-					return global::model.service.Result.Error(error);
+					string error = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
+					return global::model.Result.Error(error);
 				}
 				
 				
 				case 1:
 				{
-					global::model.component.guild.GuildComponent component = ( (global::model.component.guild.GuildComponent) (((global::model.service.Result) (_g) ).@params[0]) );
+					global::model.component.guild.GuildComponent component = ( (global::model.component.guild.GuildComponent) (((global::model.Result) (_g) ).@params[0]) );
 					custom_control = component;
 					break;
 				}
@@ -790,7 +790,7 @@ namespace model.system
 			}
 			
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-			global::model.service.Result _g1 = default(global::model.service.Result);
+			global::model.Result _g1 = default(global::model.Result);
 			if (( global::model.system.PlayerSystem.m_instance == null )) {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
@@ -798,18 +798,18 @@ namespace model.system
 			global::model.system.PlayerSystem _g2 = global::model.system.PlayerSystem.m_instance;
 			
 			_g1 = ( (global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
-			switch (((global::model.service.Result) (_g1) ).index)
+			switch (((global::model.Result) (_g1) ).index)
 			{
 				case 0:
 				{
-					string error1 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g1) ).@params[0]);
-					return global::model.service.Result.Error(error1);
+					string error1 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g1) ).@params[0]);
+					return global::model.Result.Error(error1);
 				}
 				
 				
 				case 1:
 				{
-					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.service.Result) (_g1) ).@params[0]) );
+					global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.Result) (_g1) ).@params[0]) );
 					player = entity;
 					break;
 				}
@@ -819,25 +819,25 @@ namespace model.system
 			
 			global::model.component.player.PlayerComponent playerComponent = default(global::model.component.player.PlayerComponent);
 			playerComponent = ( (player.m_componentTypeMap.exists(typeof(global::model.component.player.PlayerComponent)) ? ( (global::model.component.player.PlayerComponent) (((global::model.component.ModelComponent) (player.m_componentTypeMap.@get(typeof(global::model.component.player.PlayerComponent)).value) )) ) : ( (global::model.component.player.PlayerComponent) (player.getComponent_<object>(typeof(global::model.component.player.PlayerComponent))) )) );
-			global::model.component.Faction _g3 = playerComponent.faction;
+			global::model.Faction _g3 = playerComponent.faction;
 			switch (_g3)
 			{
-				case global::model.component.Faction.Zombie:
+				case global::model.Faction.Zombie:
 				{
-					return global::model.service.Result.Success(custom_control.costCreateZombie);
+					return global::model.Result.Success(custom_control.costCreateZombie);
 				}
 				
 				
-				case global::model.component.Faction.Human:
+				case global::model.Faction.Human:
 				{
-					return global::model.service.Result.Success(custom_control.costCreateHuman);
+					return global::model.Result.Success(custom_control.costCreateHuman);
 				}
 				
 				
 				// Any other faction leaves this switch with a null Result, not an Error.
 				default:
 				{
-					return default(global::model.service.Result);
+					return default(global::model.Result);
 				}
 				
 			}
@@ -853,20 +853,20 @@ namespace model.system
 		public virtual void buy(string storeEntryID, global::haxe.lang.Function __return)
 		{
 			global::model.component.store.StoreComponent storeComponent = default(global::model.component.store.StoreComponent);
-			global::model.service.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(storeEntryID, default(global::model.entity.ModelEntity), typeof(global::model.component.store.StoreComponent));
-			switch (((global::model.service.Result) (_g) ).index)
+			global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(storeEntryID, default(global::model.entity.ModelEntity), typeof(global::model.component.store.StoreComponent));
+			switch (((global::model.Result) (_g) ).index)
 			{
 				case 0:
 				{
-					string error = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
-					__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(error));
+					string error = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
+					__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
 				
 				case 1:
 				{
-					global::model.component.store.StoreComponent component = ( (global::model.component.store.StoreComponent) (((global::model.service.Result) (_g) ).@params[0]) );
+					global::model.component.store.StoreComponent component = ( (global::model.component.store.StoreComponent) (((global::model.Result) (_g) ).@params[0]) );
 					storeComponent = component;
 					bool isGuildStoreItem = false;
 					global::model.component.store.StoreType _g1 = storeComponent.store;
@@ -880,28 +880,28 @@ namespace model.system
 					}
 					
 					if (!( isGuildStoreItem )) {
-						__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(string.Empty, storeEntryID), " is not a guild store item")));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(string.Empty, storeEntryID), " is not a guild store item")));
 					}
 					 else {
 						string guildID = default(string);
-						global::model.service.Result _g2 = this.getPlayerGuildID();
-						switch (((global::model.service.Result) (_g2) ).index)
+						global::model.Result _g2 = this.getPlayerGuildID();
+						switch (((global::model.Result) (_g2) ).index)
 						{
 							case 0:
 							{
-								string error1 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g2) ).@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(error1));
+								string error1 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g2) ).@params[0]);
+								__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error1));
 								break;
 							}
 							
 							
 							case 1:
 							{
-								string guildID1 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g2) ).@params[0]);
+								string guildID1 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g2) ).@params[0]);
 								guildID = guildID1;
 								if (string.Equals(guildID, default(string)))
 								{
-									__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Success(global::model.component.guild.GuildBuyResult.NotInGuild));
+									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(global::model.system.GuildBuyResult.NotInGuild));
 								}
 								 else
 								{
@@ -917,7 +917,7 @@ namespace model.system
 									this1.dispatch(request, new global::haxe.lang.Null<bool>(isValidation, true));
 									// Pending only means the request was sent. The final result
 									// arrives later, separately.
-									__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Success(global::model.component.guild.GuildBuyResult.Pending));
+									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(global::model.system.GuildBuyResult.Pending));
 								}
 								
 								break;
@@ -946,46 +946,46 @@ namespace model.system
 		public virtual void give(string itemTID, int startingAmount, global::haxe.root.Array<object> playerAmounts, global::haxe.lang.Function __return)
 		{
 			string guildID = default(string);
-			global::model.service.Result _g = this.getPlayerGuildID();
-			switch (((global::model.service.Result) (_g) ).index)
+			global::model.Result _g = this.getPlayerGuildID();
+			switch (((global::model.Result) (_g) ).index)
 			{
 				case 0:
 				{
-					string err = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
-					__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(err));
+					string err = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
+					__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(err));
 					break;
 				}
 				
 				
 				case 1:
 				{
-					string guildID1 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
+					string guildID1 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
 					guildID = guildID1;
 					if (string.Equals(guildID, default(string)))
 					{
-						__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Success(global::model.component.guild.GuildGiveResult.NotInGuild));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(global::model.system.GuildGiveResult.NotInGuild));
 					}
 					 else if (( playerAmounts.length == 0 ))
 					{
-						__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error("passed empty playerAmounts array"));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error("passed empty playerAmounts array"));
 					}
 					 else
 					{
 						global::model.entity.ModelEntity item = default(global::model.entity.ModelEntity);
-						global::model.service.Result _g1 = global::model.entity.ModelEntity.getSingleton(itemTID, default(global::haxe.lang.Function));
-						switch (((global::model.service.Result) (_g1) ).index)
+						global::model.Result _g1 = global::model.entity.ModelEntity.getSingleton(itemTID, default(global::haxe.lang.Function));
+						switch (((global::model.Result) (_g1) ).index)
 						{
 							case 0:
 							{
-								string error = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g1) ).@params[0]);
-								__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(error));
+								string error = global::haxe.lang.Runtime.toString(((global::model.Result) (_g1) ).@params[0]);
+								__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 								break;
 							}
 							
 							
 							case 1:
 							{
-								global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.service.Result) (_g1) ).@params[0]) );
+								global::model.entity.ModelEntity entity = ( (global::model.entity.ModelEntity) (((global::model.Result) (_g1) ).@params[0]) );
 								item = entity;
 								global::model.component.item.ItemComponent itemComponent = default(global::model.component.item.ItemComponent);
 								itemComponent = ( (item.m_componentTypeMap.exists(typeof(global::model.component.item.ItemComponent)) ? ( (global::model.component.item.ItemComponent) (((global::model.component.ModelComponent) (item.m_componentTypeMap.@get(typeof(global::model.component.item.ItemComponent)).value) )) ) : ( (global::model.component.item.ItemComponent) (item.getComponent_<object>(typeof(global::model.component.item.ItemComponent))) )) );
@@ -1050,7 +1050,7 @@ namespace model.system
 								// The item is rejected unless both owner kinds are allowed.
 								if (( !(isPlayerItem) || !(isGuildItem) ))
 								{
-									__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("item ", itemTID), " does have both Player and Guild in allowedInventoryOwners")));
+									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("item ", itemTID), " does have both Player and Guild in allowedInventoryOwners")));
 								}
 								 else
 								{
@@ -1062,7 +1062,7 @@ namespace model.system
 									
 									global::model.network.ServerDispatcher this5 = ( (global::model.network.ServerDispatcher) (global::model.network.ServerDispatcher.m_instance) );
 									this5.dispatch(request, new global::haxe.lang.Null<bool>(isValidation, true));
-									__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Success(global::model.component.guild.GuildGiveResult.Pending));
+									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(global::model.system.GuildGiveResult.Pending));
 								}
 								
 								break;
@@ -1090,24 +1090,24 @@ namespace model.system
 		{
 			global::model.system.GuildSystem _gthis = this;
 			string guildID = default(string);
-			global::model.service.Result _g = this.getPlayerGuildID();
-			switch (((global::model.service.Result) (_g) ).index)
+			global::model.Result _g = this.getPlayerGuildID();
+			switch (((global::model.Result) (_g) ).index)
 			{
 				case 0:
 				{
-					string error = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
-					__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Error(error));
+					string error = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
+					__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
 					break;
 				}
 				
 				
 				case 1:
 				{
-					string guildID1 = global::haxe.lang.Runtime.toString(((global::model.service.Result) (_g) ).@params[0]);
+					string guildID1 = global::haxe.lang.Runtime.toString(((global::model.Result) (_g) ).@params[0]);
 					guildID = guildID1;
 					if (string.Equals(guildID, default(string)))
 					{
-						__return.__hx_invoke1_o(((double) (0) ), global::model.service.Result.Success(default(global::model.entity.ModelEntity)));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(default(global::model.entity.ModelEntity)));
 					}
 					 else
 					{
@@ -1408,7 +1408,7 @@ namespace model.system
 				{
 					// The recruitment status arrives as a boxed int and is cast straight to the
 					// enum. Any int outside the enum's range is passed on unchecked.
-					this.updateGuild(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Runtime.toString(dynargs[1]), ((int) (global::haxe.lang.Runtime.toInt(dynargs[2])) ), ((global::model.component.guild.GuildRecruitmentStatus) ((int) (dynargs[3]) )), ((global::Language) (dynargs[4]) ), ((global::haxe.lang.Function) (dynargs[5]) ));
+					this.updateGuild(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Runtime.toString(dynargs[1]), ((int) (global::haxe.lang.Runtime.toInt(dynargs[2])) ), ((global::model.component.guild.GuildRecruitmentStatus) ((int) (dynargs[3]) )), ((global::model.Language) (dynargs[4]) ), ((global::haxe.lang.Function) (dynargs[5]) ));
 					break;
 				}
 				

@@ -21,12 +21,12 @@ namespace model.system {
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
-				global::haxe.root.Result result = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ( ((global::haxe.root.Result) (((object) (__fn_float1) )) ) ) : ( global::haxe.lang.Runtime.genericCast<global::haxe.root.Result>(__fn_dyn1) ) );
+				global::model.Result result = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ( ((global::model.Result) (((object) (__fn_float1) )) ) ) : ( global::haxe.lang.Runtime.genericCast<global::model.Result>(__fn_dyn1) ) );
 				switch (result.index) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Error(error));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(error));
 						break;
 					}
 					
@@ -66,7 +66,7 @@ namespace model.system {
 							// Not due and nothing active means no quest to report, which is
 							// returned as an error.
 							if (string.Equals(gdqCom[0].activeQuestID, default(string))) {
-								this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Error("No active quest"));
+								this.__return.__hx_invoke1_o(default(double), global::model.Result.Error("No active quest"));
 							}
 							else {
 								double today = global::System.Math.Floor(( utils.DateUtils.now() / 86400000.0 ));
@@ -74,7 +74,7 @@ namespace model.system {
 								// Expiry is the start of the next day in ms, e.g. today = 1 gives
 								// 172800000.
 								double expiration = ( ( ( ( tomorrow * 1000 ) * 60 ) * 60 ) * 24 );
-								this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Success(new global::haxe.lang.DynamicObject(new int[]{1010707093, 1303321147}, new object[]{gdqCom[0].activeQuestID, gdqCom[0].activeQuestUUID}, new int[]{42740551, 384374492}, new double[]{8, expiration})));
+								this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(new global::haxe.lang.DynamicObject(new int[]{1010707093, 1303321147}, new object[]{gdqCom[0].activeQuestID, gdqCom[0].activeQuestUUID}, new int[]{42740551, 384374492}, new double[]{8, expiration})));
 							}
 							
 						}

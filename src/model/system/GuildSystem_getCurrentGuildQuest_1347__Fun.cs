@@ -28,12 +28,12 @@ namespace model.system {
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
-				global::haxe.root.Result result = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ( ((global::haxe.root.Result) (((object) (__fn_float1) )) ) ) : ( global::haxe.lang.Runtime.genericCast<global::haxe.root.Result>(__fn_dyn1) ) );
+				global::model.Result result = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ( ((global::model.Result) (((object) (__fn_float1) )) ) ) : ( global::haxe.lang.Runtime.genericCast<global::model.Result>(__fn_dyn1) ) );
 				switch (result.index) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Error(error));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(error));
 						break;
 					}
 					
@@ -87,7 +87,7 @@ namespace model.system {
 								numberGetter.skipIndex(weightIndex);
 								string newActiveQuestID = ((model.component.player.RandomWeightedQuest) (this.gdqCom[0].randomQuests[weightIndex]) ).templateID;
 								model.component.dailyquest.DailyQuestComponent quest = default(model.component.dailyquest.DailyQuestComponent);
-								global::haxe.root.Result questResult = model.entity.ModelEntity.getSingletonComponent<object>(newActiveQuestID, default(global::haxe.lang.Null<global::model.database.Service>), typeof(model.component.dailyquest.DailyQuestComponent));
+								global::model.Result questResult = model.entity.ModelEntity.getSingletonComponent<object>(newActiveQuestID, null, typeof(model.component.dailyquest.DailyQuestComponent));
 								switch (questResult.index) {
 									case 0:
 									{
@@ -95,7 +95,7 @@ namespace model.system {
 										// A lookup failure aborts the whole call without writing
 										// the guild, so the cleared quest and history stay
 										// unsaved.
-										this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Error(questError));
+										this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(questError));
 										return default(object);
 									}
 									
@@ -117,14 +117,14 @@ namespace model.system {
 								}
 								
 								global::model.system.RequirementSystem reqSystem = global::model.system.RequirementSystem.m_instance;
-								global::haxe.root.Result checkResult = reqSystem.check(quest.requirements);
+								global::model.Result checkResult = reqSystem.check(quest.requirements);
 								switch (checkResult.index) {
 									case 0:
 									{
 										string checkError = global::haxe.lang.Runtime.toString(checkResult.@params[0]);
 										// As with lookup failures, a check error returns before
 										// any write-back.
-										this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Error(checkError));
+										this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(checkError));
 										return default(object);
 									}
 									

@@ -24,23 +24,23 @@ namespace model.system {
 			unchecked {
 				// The result may arrive in the float slot when the dynamic slot is undefined; both
 				// paths give the same Result.
-				global::haxe.root.Result result = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ( ((global::haxe.root.Result) (((object) (__fn_float1) )) ) ) : ( global::haxe.lang.Runtime.genericCast<global::haxe.root.Result>(__fn_dyn1) ) );
+				global::model.Result result = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ( ((global::model.Result) (((object) (__fn_float1) )) ) ) : ( global::haxe.lang.Runtime.genericCast<global::model.Result>(__fn_dyn1) ) );
 				switch (result.index) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Error(error));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(error));
 						break;
 					}
 					
 					
 					case 1:
 					{
-						global::model.entities.Nothing nothing = ((global::model.entities.Nothing) (result.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (result.@params[0]) );
 						// An empty active quest can occur when no candidate passed its
 						// requirements, so it is reported as an error rather than as a success.
 						if (string.Equals(this.gdqCom[0].activeQuestID, default(string))) {
-							this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Error("No active quest"));
+							this.__return.__hx_invoke1_o(default(double), global::model.Result.Error("No active quest"));
 						}
 						else {
 							// Day number since the epoch; for example now = 129600000 ms (1.5
@@ -50,7 +50,7 @@ namespace model.system {
 							// Start of the next day in milliseconds: tomorrow = 2 gives 2 *
 							// 86400000 = 172800000.
 							double expiration = ( ( ( ( tomorrow * 1000 ) * 60 ) * 60 ) * 24 );
-							this.__return.__hx_invoke1_o(default(double), global::haxe.root.Result.Success(new global::haxe.lang.DynamicObject(new int[]{1010707093, 1303321147}, new object[]{this.gdqCom[0].activeQuestID, this.gdqCom[0].activeQuestUUID}, new int[]{42740551, 384374492}, new double[]{8, expiration})));
+							this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(new global::haxe.lang.DynamicObject(new int[]{1010707093, 1303321147}, new object[]{this.gdqCom[0].activeQuestID, this.gdqCom[0].activeQuestUUID}, new int[]{42740551, 384374492}, new double[]{8, expiration})));
 						}
 						
 						break;

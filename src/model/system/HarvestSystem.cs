@@ -44,9 +44,9 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	
 	public global::hsl.Signaler<object> signaler;
 	
-	public virtual global::Result getHarvestableFromInstanceID(string instID) {
+	public virtual global::model.Result getHarvestableFromInstanceID(string instID) {
 		global::model.entity.ModelEntity player = null;
-		global::Result player1 = default(global::Result);
+		global::model.Result player1 = default(global::model.Result);
 		global::model.system.PlayerSystem playerSystem = ((global::model.system.PlayerSystem) (null) );
 		// Systems are lazily created singletons held in m_instance. The first use creates them and
 		// later uses share them.
@@ -63,7 +63,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			{
 				object error = ((object) (player1.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -98,11 +98,11 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	}
 	
 	
-	public virtual global::Result meetsRequirements(global::model.entity.ModelEntity player, string harvestableID) {
+	public virtual global::model.Result meetsRequirements(global::model.entity.ModelEntity player, string harvestableID) {
 		{
 			bool harvestableID1 = ( harvestableID == default(string) );
 			if (harvestableID1) {
-				return global::Result.Error("passed null harvestableID");
+				return global::model.Result.Error("passed null harvestableID");
 			}
 		}
 		
@@ -110,13 +110,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		global::model.component.harvestable.HarvestableComponent harvestable = default(global::model.component.harvestable.HarvestableComponent);
 		// This reads the template-level HarvestableComponent by ID, not a placed site. This lets
 		// requirements be checked before any site exists.
-		global::Result result = global::model.entity.ModelEntity.getSingletonComponent<object>(harvestableID, default(string), typeof(global::model.component.harvestable.HarvestableComponent));
+		global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>(harvestableID, default(string), typeof(global::model.component.harvestable.HarvestableComponent));
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -139,13 +139,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		requirementSystem = global::model.system.RequirementSystem.m_instance;
-		global::Result result1 = requirementSystem.checkForPlayerEntity(player, harvestable.requirements);
+		global::model.Result result1 = requirementSystem.checkForPlayerEntity(player, harvestable.requirements);
 		switch (result1.index) {
 			case 0:
 			{
 				object error1 = ((object) (result1.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
 			}
 			
 			
@@ -172,16 +172,16 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		
 		// Success(false) means the requirements failed. Errors mean the check itself could not
 		// run.
-		return global::Result.Success(value);
+		return global::model.Result.Success(value);
 	}
 	
 	
-	public virtual global::Result start(global::model.entity.ModelEntity harvestable, global::haxe.lang.Null<double> startTime) {
+	public virtual global::model.Result start(global::model.entity.ModelEntity harvestable, global::haxe.lang.Null<double> startTime) {
 		// A missing start time is passed on as -1. The value is forwarded to startCollecting,
 		// whose return value becomes the recorded start.
 		double startTime1 = ( (!(startTime.hasValue)) ? (-1) : (startTime.@value) );
 		global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-		global::Result player1 = default(global::Result);
+		global::model.Result player1 = default(global::model.Result);
 		global::model.system.PlayerSystem playerSystem = ((global::model.system.PlayerSystem) (null) );
 		if (global::model.system.PlayerSystem.m_instance == null) {
 			global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
@@ -194,7 +194,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			{
 				object error = ((object) (player1.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -218,11 +218,11 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	/// Starts a site as if it had been collecting long enough to reach its reward cap, using the
 	/// units already in its slots.
 	/// </summary>
-	public virtual global::Result startFullForPlayer(global::model.entity.ModelEntity player, global::model.entity.ModelEntity harvestable) {
+	public virtual global::model.Result startFullForPlayer(global::model.entity.ModelEntity player, global::model.entity.ModelEntity harvestable) {
 		{
 			bool harvestable1 = ( harvestable == default(global::model.entity.ModelEntity) );
 			if (harvestable1) {
-				return global::Result.Error("passed null harvestable");
+				return global::model.Result.Error("passed null harvestable");
 			}
 		}
 		
@@ -241,13 +241,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		
 		global::haxe.root.Array<object> units = ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) );
 		// The units are looked up in the given player's inventory, not the session player's.
-		global::Result result = this.getUnitsFromInventoryForPlayer(player, harvestableCom);
+		global::model.Result result = this.getUnitsFromInventoryForPlayer(player, harvestableCom);
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -264,13 +264,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		double rewardCap = ((double) (0) );
-		global::Result result1 = harvestableCom.calculateRewardCap(units);
+		global::model.Result result1 = harvestableCom.calculateRewardCap(units);
 		switch (result1.index) {
 			case 0:
 			{
 				object error1 = ((object) (result1.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
 			}
 			
 			
@@ -287,13 +287,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		double rewardPerMin = ((double) (0) );
-		global::Result result2 = harvestableCom.calculateRewardPerMin(units);
+		global::model.Result result2 = harvestableCom.calculateRewardPerMin(units);
 		switch (result2.index) {
 			case 0:
 			{
 				object error2 = ((object) (result2.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error2));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error2));
 			}
 			
 			
@@ -312,7 +312,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// This guard keeps the division below from producing Infinity, NaN or a negative duration.
 		// A zero or negative rate is reported as an error and the site is not started.
 		if (( rewardPerMin <= 0 )) {
-			return global::Result.Error(global::haxe.lang.Runtime.concat("invalid reward per min ", global::haxe.lang.Runtime.toString(rewardPerMin)));
+			return global::model.Result.Error(global::haxe.lang.Runtime.concat("invalid reward per min ", global::haxe.lang.Runtime.toString(rewardPerMin)));
 		}
 		
 		// rewardCap is not checked here. A cap of 0 gives 0 minutes, and the start time is then
@@ -326,11 +326,11 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	}
 	
 	
-	public virtual global::Result start_(global::model.entity.ModelEntity player, global::model.entity.ModelEntity harvestable, double startTime) {
+	public virtual global::model.Result start_(global::model.entity.ModelEntity player, global::model.entity.ModelEntity harvestable, double startTime) {
 		{
 			bool harvestable1 = ( harvestable == default(global::model.entity.ModelEntity) );
 			if (harvestable1) {
-				return global::Result.Error("passed null harvestable");
+				return global::model.Result.Error("passed null harvestable");
 			}
 		}
 		
@@ -350,7 +350,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// A site that is already collecting cannot be restarted. Without this check a second start
 		// would reset its accrual.
 		if (harvestableCom.isCollecting) {
-			return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("cannot start harvestable ", harvestable.templateID), " because it has already started"));
+			return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("cannot start harvestable ", harvestable.templateID), " because it has already started"));
 		}
 		
 		RequirementCheck failReason = ((RequirementCheck) (default(RequirementCheck)) );
@@ -360,13 +360,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		requirementSystem = global::model.system.RequirementSystem.m_instance;
-		global::Result result = requirementSystem.checkForPlayerEntity(player, harvestableCom.requirements);
+		global::model.Result result = requirementSystem.checkForPlayerEntity(player, harvestableCom.requirements);
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -394,7 +394,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		if ((! (canStart) )) {
-			return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("harvestable ", harvestable.templateID), " failed requirements: "), global::haxe.root.Std.@string(failReason)));
+			return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("harvestable ", harvestable.templateID), " failed requirements: "), global::haxe.root.Std.@string(failReason)));
 		}
 		
 		// startCollecting may replace the requested time, so the value it returns overwrites
@@ -426,13 +426,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.HarvestEvent.HarvestableStarted(harvestable), true), default(object));
 		}
 		
-		return global::Nothing.Success;
+		return global::model.Nothing.Success;
 	}
 	
 	
-	public virtual global::Result getUnitsFromInventory(global::model.component.harvestable.HarvestableComponent harvestableCom) {
+	public virtual global::model.Result getUnitsFromInventory(global::model.component.harvestable.HarvestableComponent harvestableCom) {
 		global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-		global::Result player1 = default(global::Result);
+		global::model.Result player1 = default(global::model.Result);
 		global::model.system.PlayerSystem playerSystem = ((global::model.system.PlayerSystem) (null) );
 		if (global::model.system.PlayerSystem.m_instance == null) {
 			global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
@@ -445,7 +445,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			{
 				object error = ((object) (player1.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -465,7 +465,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	}
 	
 	
-	public virtual global::Result getUnitsFromInventoryForPlayer(global::model.entity.ModelEntity player, global::model.component.harvestable.HarvestableComponent harvestableCom) {
+	public virtual global::model.Result getUnitsFromInventoryForPlayer(global::model.entity.ModelEntity player, global::model.component.harvestable.HarvestableComponent harvestableCom) {
 		global::haxe.root.Array<object> units = new global::haxe.root.Array<object>(new object[]{});
 		{
 			int _g = 0;
@@ -488,13 +488,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 					inventorySystem = global::model.system.InventorySystem.m_instance;
 					// One missing unit fails the whole lookup. Units already gathered are
 					// discarded.
-					global::Result result = inventorySystem.getItemByInstanceIDForPlayer(player, unitID);
+					global::model.Result result = inventorySystem.getItemByInstanceIDForPlayer(player, unitID);
 					switch (result.index) {
 						case 0:
 						{
 							object error = ((object) (result.@params[0]) );
 							
-							return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+							return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 						}
 						
 						
@@ -517,15 +517,15 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			
 		}
 		
-		return global::Result.Success(units);
+		return global::model.Result.Success(units);
 	}
 	
 	
-	public virtual global::Result getProgress(global::model.entity.ModelEntity harvestable) {
+	public virtual global::model.Result getProgress(global::model.entity.ModelEntity harvestable) {
 		{
 			bool harvestable1 = ( harvestable == default(global::model.entity.ModelEntity) );
 			if (harvestable1) {
-				return global::Result.Error("passed null harvestable");
+				return global::model.Result.Error("passed null harvestable");
 			}
 		}
 		
@@ -545,19 +545,19 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		{
 			bool harvestableCom1 = harvestableCom.isCollecting;
 			if ((! (harvestableCom1) )) {
-				return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("getProgress: harvestable ", harvestable.templateID), " has not been started"));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("getProgress: harvestable ", harvestable.templateID), " has not been started"));
 			}
 		}
 		
 		global::haxe.root.Array<object> units = ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) );
 		// Units are looked up in the session player's inventory.
-		global::Result result = this.getUnitsFromInventory(harvestableCom);
+		global::model.Result result = this.getUnitsFromInventory(harvestableCom);
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -574,13 +574,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		double rewardCap = ((double) (0) );
-		global::Result result1 = harvestableCom.calculateRewardCap(units);
+		global::model.Result result1 = harvestableCom.calculateRewardCap(units);
 		switch (result1.index) {
 			case 0:
 			{
 				object error1 = ((object) (result1.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
 			}
 			
 			
@@ -599,17 +599,17 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// Rejecting a zero or negative cap keeps the division below finite and keeps the sign of
 		// the progress meaningful.
 		if (( rewardCap <= 0 )) {
-			return global::Result.Error(global::haxe.lang.Runtime.concat("invalid reward cap ", global::haxe.lang.Runtime.toString(rewardCap)));
+			return global::model.Result.Error(global::haxe.lang.Runtime.concat("invalid reward cap ", global::haxe.lang.Runtime.toString(rewardCap)));
 		}
 		
 		double rewardMultiplier = ((double) (0) );
-		global::Result result2 = harvestableCom.getRewardMultiplier(units);
+		global::model.Result result2 = harvestableCom.getRewardMultiplier(units);
 		switch (result2.index) {
 			case 0:
 			{
 				object error2 = ((object) (result2.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error2));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error2));
 			}
 			
 			
@@ -627,19 +627,19 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		
 		// Progress is the accrued multiplier as a fraction of the cap. For example, a multiplier
 		// of 300 against a cap of 600 gives 0.5. Values above 1 are not clamped.
-		return global::Result.Success(( rewardMultiplier / rewardCap ));
+		return global::model.Result.Success(( rewardMultiplier / rewardCap ));
 	}
 	
 	
-	public virtual global::Result isFull(global::model.entity.ModelEntity harvestable) {
+	public virtual global::model.Result isFull(global::model.entity.ModelEntity harvestable) {
 		double progress = ((double) (0) );
-		global::Result result = this.getProgress(harvestable);
+		global::model.Result result = this.getProgress(harvestable);
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -658,15 +658,15 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// A site counts as full once progress reaches 1, so an overshoot such as 1.2 is also full.
 		// Errors from getProgress, including a site that has not started, are passed through
 		// rather than reported as false.
-		return global::Result.Success(( progress >= 1 ));
+		return global::model.Result.Success(( progress >= 1 ));
 	}
 	
 	
-	public virtual global::Result getRewardMultiplier(global::model.entity.ModelEntity harvestable) {
+	public virtual global::model.Result getRewardMultiplier(global::model.entity.ModelEntity harvestable) {
 		{
 			bool harvestable1 = ( harvestable == default(global::model.entity.ModelEntity) );
 			if (harvestable1) {
-				return global::Result.Error("passed null harvestable");
+				return global::model.Result.Error("passed null harvestable");
 			}
 		}
 		
@@ -687,23 +687,23 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	}
 	
 	
-	public virtual global::Result getRewardMultiplierFromHarvestable(global::model.component.harvestable.HarvestableComponent harvestableCom) {
+	public virtual global::model.Result getRewardMultiplierFromHarvestable(global::model.component.harvestable.HarvestableComponent harvestableCom) {
 		{
 			bool harvestableCom1 = ( harvestableCom == default(global::model.component.harvestable.HarvestableComponent) );
 			if (harvestableCom1) {
-				return global::Result.Error("null harvestableCom passed in");
+				return global::model.Result.Error("null harvestableCom passed in");
 			}
 		}
 		
 		
 		global::haxe.root.Array<object> units = ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) );
-		global::Result result = this.getUnitsFromInventory(harvestableCom);
+		global::model.Result result = this.getUnitsFromInventory(harvestableCom);
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -720,13 +720,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		double rewardMultiplier = ((double) (0) );
-		global::Result result1 = harvestableCom.getRewardMultiplier(units);
+		global::model.Result result1 = harvestableCom.getRewardMultiplier(units);
 		switch (result1.index) {
 			case 0:
 			{
 				object error1 = ((object) (result1.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
 			}
 			
 			
@@ -742,14 +742,14 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			
 		}
 		
-		return global::Result.Success(rewardMultiplier);
+		return global::model.Result.Success(rewardMultiplier);
 	}
 	
 	
 	/// <summary>
 	/// Returns whether the unit's level meets the slot's minimum, without changing anything.
 	/// </summary>
-	public virtual global::Result checkUnitForSlot(global::model.entity.ModelEntity harvestable, int slotIdx, global::model.entity.ModelEntity unit) {
+	public virtual global::model.Result checkUnitForSlot(global::model.entity.ModelEntity harvestable, int slotIdx, global::model.entity.ModelEntity unit) {
 		global::model.component.harvestable.HarvestableComponent harvestableCom = default(global::model.component.harvestable.HarvestableComponent);
 		global::System.Type class1 = typeof(global::model.component.harvestable.HarvestableComponent);
 		if (( harvestable.m_componentTypeMap.exists(class1) == true )) {
@@ -766,7 +766,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// than a false result.
 		global::model.component.harvestable.HarvestableSlot slot = harvestableCom.getSlot(slotIdx);
 		if (( slot == default(global::model.component.harvestable.HarvestableSlot) )) {
-			return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("could not find slot ", global::haxe.lang.Runtime.toString(slotIdx)), " for "), harvestable.templateID));
+			return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("could not find slot ", global::haxe.lang.Runtime.toString(slotIdx)), " for "), harvestable.templateID));
 		}
 		
 		global::model.component.unitadvancement.UnitAdvancementComponent unitAdvancementCom = default(global::model.component.unitadvancement.UnitAdvancementComponent);
@@ -784,7 +784,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		int unitLevel = unitAdvancementCom.getLevel();
 		// true means the unit meets the slot's level floor. Equal levels pass: level 3 fits a slot
 		// whose minimum is 3.
-		return global::Result.Success(( slot.minUnitLevel <= unitLevel ));
+		return global::model.Result.Success(( slot.minUnitLevel <= unitLevel ));
 	}
 	
 	
@@ -792,7 +792,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	/// Puts a unit into a slot, or clears the slot when unitID is null. It releases the previous
 	/// unit, updates both units' stamps and queues the change for the server.
 	/// </summary>
-	public virtual global::Result setUnit(global::model.entity.ModelEntity harvestable, int slotIdx, string unitID) {
+	public virtual global::model.Result setUnit(global::model.entity.ModelEntity harvestable, int slotIdx, string unitID) {
 		global::model.component.harvestable.HarvestableComponent harvestableCom = default(global::model.component.harvestable.HarvestableComponent);
 		global::System.Type class1 = typeof(global::model.component.harvestable.HarvestableComponent);
 		if (( harvestable.m_componentTypeMap.exists(class1) == true )) {
@@ -810,7 +810,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			// anything is read or changed.
 			bool slotIdx1 = ( slotIdx < 0 );
 			if ((  ( slotIdx1 || ( slotIdx >= harvestableCom.slotUnitIDs.length ) ) == true)) {
-				return global::Result.Error(global::haxe.lang.Runtime.concat("invalid slot index ", global::haxe.lang.Runtime.toString(slotIdx)));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat("invalid slot index ", global::haxe.lang.Runtime.toString(slotIdx)));
 			}
 		}
 		
@@ -819,7 +819,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			// bounds check and before any unit lookups.
 			bool harvestableCom3 = harvestableCom.isCollecting;
 			if ((! (harvestableCom3) )) {
-				return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("cannot set unit because harvestable ", harvestable.templateID), " isn't collecting"));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("cannot set unit because harvestable ", harvestable.templateID), " isn't collecting"));
 			}
 		}
 		
@@ -832,7 +832,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			// no-op. No request is sent and no event is fired.
 			bool unitID1 = ( currentUnitID == unitID );
 			if (unitID1) {
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -850,13 +850,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				}
 				
 				inventorySystem = global::model.system.InventorySystem.m_instance;
-				global::Result result = inventorySystem.getItemByInstanceID(unitID, default(string));
+				global::model.Result result = inventorySystem.getItemByInstanceID(unitID, default(string));
 				switch (result.index) {
 					case 0:
 					{
 						object error = ((object) (result.@params[0]) );
 						
-						return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+						return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 					}
 					
 					
@@ -890,7 +890,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 					// harvestableID is refused rather than silently moved.
 					bool notHarvesting = ( newUnitCom.harvestableID == default(string) );
 					if ((! (notHarvesting) )) {
-						return global::Result.Error("cannot set unit because new unit is already harvesting for another site and/or slot");
+						return global::model.Result.Error("cannot set unit because new unit is already harvesting for another site and/or slot");
 					}
 				}
 				
@@ -912,7 +912,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				// callers cannot skip it. slotIdx has already been bounds-checked against
 				// slotUnitIDs; this line reads slots at the same index.
 				if (( unitLevel < slot.minUnitLevel )) {
-					return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("unit level is ", global::haxe.lang.Runtime.toString(unitLevel)), ", which is less than required minimum of "), global::haxe.lang.Runtime.toString(slot.minUnitLevel)));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("unit level is ", global::haxe.lang.Runtime.toString(unitLevel)), ", which is less than required minimum of "), global::haxe.lang.Runtime.toString(slot.minUnitLevel)));
 				}
 				
 			}
@@ -932,13 +932,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				}
 				
 				inventorySystem = global::model.system.InventorySystem.m_instance;
-				global::Result result = inventorySystem.getItemByInstanceID(currentUnitID, default(string));
+				global::model.Result result = inventorySystem.getItemByInstanceID(currentUnitID, default(string));
 				switch (result.index) {
 					case 0:
 					{
 						object error = ((object) (result.@params[0]) );
 						
-						return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+						return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 					}
 					
 					
@@ -1046,11 +1046,11 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		serverDispatcher.dispatch(setUnitRequest, new global::haxe.lang.Null<bool>(useBatch, true));
 		// This fires for clears too, with a null unitID.
 		this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.HarvestEvent.HarvestableUnitAdded(harvestable.instanceID, unitID), true), default(object));
-		return global::Nothing.Success;
+		return global::model.Nothing.Success;
 	}
 	
 	
-	public virtual global::Result getUnit(global::model.entity.ModelEntity harvestable, int slotIdx) {
+	public virtual global::model.Result getUnit(global::model.entity.ModelEntity harvestable, int slotIdx) {
 		global::model.component.harvestable.HarvestableComponent harvestableCom = default(global::model.component.harvestable.HarvestableComponent);
 		global::System.Type class1 = typeof(global::model.component.harvestable.HarvestableComponent);
 		if (( harvestable.m_componentTypeMap.exists(class1) == true )) {
@@ -1066,7 +1066,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		{
 			bool slotIdx1 = ( slotIdx < 0 );
 			if ((  ( slotIdx1 || ( slotIdx >= harvestableCom.slotUnitIDs.length ) ) == true)) {
-				return global::Result.Error(global::haxe.lang.Runtime.concat("invalid slot index ", global::haxe.lang.Runtime.toString(slotIdx)));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat("invalid slot index ", global::haxe.lang.Runtime.toString(slotIdx)));
 			}
 		}
 		
@@ -1077,7 +1077,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// An empty slot is a success with a null unit, not an error, so callers must null-check
 		// the result.
 		if (( unitID == default(string) )) {
-			return global::Result.Success(default(object));
+			return global::model.Result.Success(default(object));
 		}
 		
 		global::model.entity.ModelEntity unit = default(global::model.entity.ModelEntity);
@@ -1087,13 +1087,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		inventorySystem = global::model.system.InventorySystem.m_instance;
-		global::Result result = inventorySystem.getItemByInstanceID(unitID, default(string));
+		global::model.Result result = inventorySystem.getItemByInstanceID(unitID, default(string));
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -1109,15 +1109,15 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			
 		}
 		
-		return global::Result.Success(unit);
+		return global::model.Result.Success(unit);
 	}
 	
 	
-	public virtual global::Result canCollect(global::model.entity.ModelEntity harvestable) {
+	public virtual global::model.Result canCollect(global::model.entity.ModelEntity harvestable) {
 		{
 			bool harvestable1 = ( harvestable == default(global::model.entity.ModelEntity) );
 			if (harvestable1) {
-				return global::Result.Error("passed null harvestable");
+				return global::model.Result.Error("passed null harvestable");
 			}
 		}
 		
@@ -1138,17 +1138,17 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// Errors if the site has not started, so collectReward's own check before calling this is
 		// repeated here.
 		if ((! (collecting) )) {
-			return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("getProgress: harvestable ", harvestable.templateID), " has not been started"));
+			return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("getProgress: harvestable ", harvestable.templateID), " has not been started"));
 		}
 		
 		double effectiveMin = ((double) (0) );
-		global::Result result = this.getRewardMultiplierFromHarvestable(harvestableCom);
+		global::model.Result result = this.getRewardMultiplierFromHarvestable(harvestableCom);
 		switch (result.index) {
 			case 0:
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+				return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 			}
 			
 			
@@ -1166,11 +1166,11 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		
 		// Collection is allowed once the value from getRewardMultiplierFromHarvestable reaches 1.
 		// A value of 1 passes.
-		return global::Result.Success(( effectiveMin >= 1 ));
+		return global::model.Result.Success(( effectiveMin >= 1 ));
 	}
 	
 	
-	public virtual global::Result isCollecting(global::model.entity.ModelEntity harvestable) {
+	public virtual global::model.Result isCollecting(global::model.entity.ModelEntity harvestable) {
 		global::model.component.harvestable.HarvestableComponent harvestableCom = default(global::model.component.harvestable.HarvestableComponent);
 		global::System.Type class1 = typeof(global::model.component.harvestable.HarvestableComponent);
 		if (( harvestable.m_componentTypeMap.exists(class1) == true )) {
@@ -1183,7 +1183,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			harvestableCom = harvestableCom2;
 		}
 		
-		return global::Result.Success(harvestableCom.isCollecting);
+		return global::model.Result.Success(harvestableCom.isCollecting);
 	}
 	
 	
@@ -1197,7 +1197,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			if (harvestable1) {
 				// Every exit reports through __return with 0 as its first argument. The Result
 				// travels as the second argument.
-				__return.__hx_invoke1_o(((double) (0) ), global::Result.Error("passed null harvestable"));
+				__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error("passed null harvestable"));
 				return;
 			}
 		}
@@ -1218,13 +1218,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		{
 			bool harvestableCom3 = harvestableCom.isCollecting;
 			if ((! (harvestableCom3) )) {
-				__return.__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("collectReward: harvestable ", harvestable.templateID), " has not been started")));
+				__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("collectReward: harvestable ", harvestable.templateID), " has not been started")));
 				return;
 			}
 		}
 		
 		bool canCollect = false;
-		global::Result result = this.canCollect(harvestable);
+		global::model.Result result = this.canCollect(harvestable);
 		switch (result.index) {
 			case 0:
 			{
@@ -1232,7 +1232,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				
 				// After an error here the switch breaks and the method ends, so the callback fires
 				// exactly once on every path.
-				__return.__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+				__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
 				break;
 			}
 			
@@ -1246,7 +1246,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				{
 					bool canCollect2 = ( !(canCollect) );
 					if (canCollect2) {
-						__return.__hx_invoke1_o(((double) (0) ), global::Result.Error("cannot collect: not enough reward yet accrued"));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error("cannot collect: not enough reward yet accrued"));
 						return;
 					}
 				}
@@ -1266,7 +1266,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				
 				serverDispatcher = global::model.network.ServerDispatcher.m_instance;
 				serverDispatcher.dispatch(collectReward1, new global::haxe.lang.Null<bool>(useBatch, true));
-				__return.__hx_invoke1_o(((double) (0) ), global::Nothing.Success);
+				__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 				break;
 			}
 			
@@ -1284,14 +1284,14 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		{
 			bool harvestable1 = ( harvestable == default(global::model.entity.ModelEntity) );
 			if (harvestable1) {
-				__return.__hx_invoke1_o(((double) (0) ), global::Result.Error("removeHarvestable passed null harvestable"));
+				__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error("removeHarvestable passed null harvestable"));
 				return;
 			}
 		}
 		
 		
 		global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-		global::Result result = default(global::Result);
+		global::model.Result result = default(global::model.Result);
 		global::model.system.PlayerSystem playerSystem = ((global::model.system.PlayerSystem) (null) );
 		if (global::model.system.PlayerSystem.m_instance == null) {
 			global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
@@ -1304,7 +1304,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			{
 				object error = ((object) (result.@params[0]) );
 				
-				__return.__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+				__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
 				
 				break;
 			}
@@ -1331,13 +1331,13 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				bool hasHarvestable = false;
 				// Only sites listed in the session player's PlayerHarvestablesComponent can be
 				// removed. Any other site is reported as not found.
-				global::Result result1 = playerHarvestablesComponent.hasEntityInstanceID(harvestable.instanceID);
+				global::model.Result result1 = playerHarvestablesComponent.hasEntityInstanceID(harvestable.instanceID);
 				switch (result1.index) {
 					case 0:
 					{
 						object error1 = ((object) (result1.@params[0]) );
 						
-						__return.__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error1)));
+						__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error1)));
 						break;
 					}
 					
@@ -1351,7 +1351,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 						{
 							bool hasHarvestable2 = ( !(hasHarvestable) );
 							if (hasHarvestable2) {
-								__return.__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("harvestable ", harvestable.templateID), " not found in PlayerHarvestablesComponent")));
+								__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("harvestable ", harvestable.templateID), " not found in PlayerHarvestablesComponent")));
 								return;
 							}
 						}
@@ -1410,7 +1410,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 						
 						
 						inventorySystem = global::model.system.InventorySystem.m_instance;
-						global::Result result = inventorySystem.getItemByInstanceIDForPlayer(player, unitID);
+						global::model.Result result = inventorySystem.getItemByInstanceIDForPlayer(player, unitID);
 						switch (result.index) {
 							case 0:
 							{
@@ -1418,7 +1418,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 								// A failed unit lookup stops the removal partway. Slots cleared
 								// before it stay cleared, and the site is not removed from the
 								// player.
-								__return.__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+								__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
 								return;
 							}
 							
@@ -1518,9 +1518,9 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	/// Empties any slot whose unit is missing from the player's inventory, so later lookups do not
 	/// fail on it.
 	/// </summary>
-	public virtual global::Result validateHarvestingUnits(global::model.entity.ModelEntity player, global::model.entity.ModelEntity harvestable) {
+	public virtual global::model.Result validateHarvestingUnits(global::model.entity.ModelEntity player, global::model.entity.ModelEntity harvestable) {
 		if (( player == default(global::model.entity.ModelEntity) )) {
-			return global::Result.Error("Cannot validate harvesting units without a player");
+			return global::model.Result.Error("Cannot validate harvesting units without a player");
 		}
 		
 		// A null harvestable is not an error: with nothing to check, the result is success.
@@ -1555,14 +1555,14 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 							
 							
 							inventorySystem = global::model.system.InventorySystem.m_instance;
-							global::Result result = inventorySystem.hasItemByInstanceIDForPlayer(player, unitID);
+							global::model.Result result = inventorySystem.hasItemByInstanceIDForPlayer(player, unitID);
 							switch (result.index) {
 								case 0:
 								{
 									object error = ((object) (result.@params[0]) );
 									// An inventory error stops validation. Slots already cleared
 									// stay cleared.
-									return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+									return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
 								}
 								
 								
@@ -1602,7 +1602,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 			
 		}
 		
-		return global::Nothing.Success;
+		return global::model.Nothing.Success;
 	}
 	
 	

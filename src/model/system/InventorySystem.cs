@@ -35,8 +35,8 @@ namespace model.system {
         /// Returns three template ids: two that depend on faction, then cash, which every faction
         /// shares. Any faction other than Human gets the zombie pair.
         /// </summary>
-        public static global::haxe.root.Array<object> getCurrencies(global::Faction faction) {
-            return new global::haxe.root.Array<object>(new object[]{((faction == global::Faction.Human) ? "item_currency_human_rations" : "item_currency_zombie_brains"), ((faction == global::Faction.Human) ? "item_currency_human_supplies" : "item_currency_zombie_dna"), "item_currency_cash"});
+        public static global::haxe.root.Array<object> getCurrencies(global::model.Faction faction) {
+            return new global::haxe.root.Array<object>(new object[]{((faction == global::model.Faction.Human) ? "item_currency_human_rations" : "item_currency_zombie_brains"), ((faction == global::model.Faction.Human) ? "item_currency_human_supplies" : "item_currency_zombie_dna"), "item_currency_cash"});
         }
         
         
@@ -57,7 +57,7 @@ namespace model.system {
         
         public global::hsl.Signaler<object> signaler;
         
-        public virtual void addItem(global::model.entity.ModelEntity itemInstance, global::haxe.lang.Null<int> amount, global::InventoryOwner owner, global::haxe.lang.Function __return) {
+        public virtual void addItem(global::model.entity.ModelEntity itemInstance, global::haxe.lang.Null<int> amount, global::model.system.InventoryOwner owner, global::haxe.lang.Function __return) {
             // Unlike the remove paths, an omitted amount here becomes 0, not 1; what 0 means is
             // decided by addAndStackItem.
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(0, true)) : amount );
@@ -76,11 +76,11 @@ namespace model.system {
         /// entity must carry an InventoryComponent; each missing piece returns an Error before
         /// anything changes.
         /// </summary>
-        public virtual global::Result _addItem(global::model.entity.ModelEntity inventoryEntity, global::model.entity.ModelEntity itemInstance, global::haxe.lang.Null<int> amount, global::InventoryOwner owner) {
+        public virtual global::model.Result _addItem(global::model.entity.ModelEntity inventoryEntity, global::model.entity.ModelEntity itemInstance, global::haxe.lang.Null<int> amount, global::model.system.InventoryOwner owner) {
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(0, true)) : amount );
             // A null owner is treated as Player, the same default getInventory applies.
-            if ((owner == default(global::InventoryOwner))) {
-                owner = global::InventoryOwner.Player;
+            if ((owner == default(global::model.system.InventoryOwner))) {
+                owner = global::model.system.InventoryOwner.Player;
             }
             global::model.component.item.ItemComponent item_component = default(global::model.component.item.ItemComponent);
             global::System.Type mapKey = typeof(global::model.component.item.ItemComponent);
@@ -97,7 +97,7 @@ namespace model.system {
             }
             item_component = ret;
             if ((item_component == default(global::model.component.item.ItemComponent))) {
-                return global::Result.Error((("Cannot add item " + itemInstance.templateID) + " because it has no ItemComponent"));
+                return global::model.Result.Error((("Cannot add item " + itemInstance.templateID) + " because it has no ItemComponent"));
             }
             bool isValidOwner = false;
             global::haxe.root.Array<object> p = item_component.allowedInventoryOwners;
@@ -108,14 +108,14 @@ namespace model.system {
                 int i = _g1++;
                 // Owners are compared as objects, so this relies on enum values being shared
                 // instances; an empty allowedInventoryOwners rejects every owner.
-                if ((((object) (((global::InventoryOwner) (p[i]) )) ) == ((object) (owner) ))) {
+                if ((((object) (((global::model.system.InventoryOwner) (p[i]) )) ) == ((object) (owner) ))) {
                     r = true;
                     break;
                 }
             }
             isValidOwner = r;
             if ( ! (isValidOwner) ) {
-                return global::Result.Error(((("Item type " + itemInstance.templateID) + " can not be added to inventory owner ") + global::haxe.root.Std.@string(((object) (owner) ))));
+                return global::model.Result.Error(((("Item type " + itemInstance.templateID) + " can not be added to inventory owner ") + global::haxe.root.Std.@string(((object) (owner) ))));
             }
             global::model.component.inventory.InventoryComponent inventory_component = default(global::model.component.inventory.InventoryComponent);
             global::System.Type mapKey1 = typeof(global::model.component.inventory.InventoryComponent);
@@ -129,19 +129,19 @@ namespace model.system {
             }
             inventory_component = ret1;
             if ((inventory_component == default(global::model.component.inventory.InventoryComponent))) {
-                return global::Result.Error("Inventory does not have an inventory component");
+                return global::model.Result.Error("Inventory does not have an inventory component");
             }
             object added_items = default(object);
             // addAndStackItem decides how the amount is split between existing stacks and new
             // entities; its Error is passed through unchanged.
-            global::Result _g2 = inventory_component.addAndStackItem(itemInstance, final_amount);
+            global::model.Result _g2 = inventory_component.addAndStackItem(itemInstance, final_amount);
             // Result index 0 is Error and 1 is Success throughout this class; any other index
             // falls through with added_items still null.
             switch (((int) (_g2.index) )) {
                 case 0:
                 {
                     object item = ((object) (_g2.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(item));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(item));
                 }
                 
                 case 1:
@@ -225,40 +225,40 @@ namespace model.system {
             // The best-unit refresh runs once after the loop rather than per unit, so adding
             // several units costs a single updateBestUnitsForPlayer call.
             if (dirtyUnitAggregates) {
-                global::PlayerSystem inst = default(global::PlayerSystem);
-                if ((global::PlayerSystem.m_instance == default(global::PlayerSystem))) {
-                    global::PlayerSystem.m_instance = new global::PlayerSystem();
+                global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
+                    global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                 }
-                inst = global::PlayerSystem.m_instance;
+                inst = global::model.system.PlayerSystem.m_instance;
                 // This refresh runs after the items are already in the inventory and the events
                 // are out, so an error here reports failure for an add that has still taken
                 // effect.
-                global::Result _g3 = inst.updateBestUnitsForPlayer(inventoryEntity.parent);
+                global::model.Result _g3 = inst.updateBestUnitsForPlayer(inventoryEntity.parent);
                 switch (((int) (_g3.index) )) {
                     case 0:
                     {
                         object error = ((object) (_g3.@params[0]) );
-                        return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                        return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                     }
                     
                     case 1:
                     {
                         object nothing = ((object) (_g3.@params[0]) );
-                        global::Nothing _g13 = ((global::Nothing) (nothing) );
-                        global::Nothing nothing1 = _g13;
+                        global::model.Nothing _g13 = ((global::model.Nothing) (nothing) );
+                        global::model.Nothing nothing1 = _g13;
                         break;
                     }
                     
                 }
             }
-            return global::Result.Success(itemInstance);
+            return global::model.Result.Success(itemInstance);
         }
         
         
         /// <summary>
         /// Defaults the amount to 1 and runs the removal inside the locked inventory for the owner.
         /// </summary>
-        public virtual void removeItemByID(string templateID, global::haxe.lang.Null<int> amount, global::InventoryOwner owner, global::haxe.lang.Function __return) {
+        public virtual void removeItemByID(string templateID, global::haxe.lang.Null<int> amount, global::model.system.InventoryOwner owner, global::haxe.lang.Function __return) {
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(1, true)) : amount );
             global::model.system.InventorySystem _hx_local_1 = this;
             global::model.entity.ModelEntity[] inventory = new global::model.entity.ModelEntity[1];
@@ -270,15 +270,15 @@ namespace model.system {
         /// Removes by template across as many stacks as needed, asynchronously. A negative amount
         /// is an error and 0 succeeds at once with an empty array, without touching any component.
         /// </summary>
-        public virtual void _removeItemByID(global::model.entity.ModelEntity inventory, string templateID, global::haxe.lang.Null<int> amount, global::InventoryOwner owner, global::haxe.lang.Function __return) {
+        public virtual void _removeItemByID(global::model.entity.ModelEntity inventory, string templateID, global::haxe.lang.Null<int> amount, global::model.system.InventoryOwner owner, global::haxe.lang.Function __return) {
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(1, true)) : amount );
             global::model.system.InventorySystem _hx_local_1 = this;
             if ((final_amount.value < 0)) {
-                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error((((("Tried to remove a negative amount (" + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + ")")))));
+                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error((((("Tried to remove a negative amount (" + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + ")")))));
             }
             else {
                 if (global::haxe.lang.Runtime.eq(final_amount.toDynamic(), ((object) (((int) (0) )) ))) {
-                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Success(new global::haxe.root.Array<object>(new object[]{})));
+                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Success(new global::haxe.root.Array<object>(new object[]{})));
                 }
                 else {
                     global::model.component.container.ContainerComponent container_component = default(global::model.component.container.ContainerComponent);
@@ -293,7 +293,7 @@ namespace model.system {
                     }
                     container_component = ret;
                     if ((container_component == default(global::model.component.container.ContainerComponent))) {
-                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error("Inventory does not have container component"));
+                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error("Inventory does not have container component"));
                     }
                     else {
                         global::model.component.inventory.InventoryComponent inventory_component = default(global::model.component.inventory.InventoryComponent);
@@ -308,18 +308,18 @@ namespace model.system {
                         }
                         inventory_component = ret1;
                         if ((inventory_component == default(global::model.component.inventory.InventoryComponent))) {
-                            ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error("Inventory does not have an inventory component"));
+                            ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error("Inventory does not have an inventory component"));
                         }
                         else {
                             // The available total is read through getAmountByTemplateID for the
                             // owner, which resolves the owner's inventory again instead of using
                             // the inventory argument.
-                            global::Result _g = _hx_local_1.getAmountByTemplateID(templateID, owner);
+                            global::model.Result _g = _hx_local_1.getAmountByTemplateID(templateID, owner);
                             switch (((int) (_g.index) )) {
                                 case 0:
                                 {
                                     object item = ((object) (_g.@params[0]) );
-                                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(item)));
+                                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(item)));
                                     break;
                                 }
                                 
@@ -332,16 +332,16 @@ namespace model.system {
                                     // Example: 3 + 2 on hand, asking for 6, returns an error and
                                     // removes nothing.
                                     if ((item_amount < final_amount.value)) {
-                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(((((("Tried to remove " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " ") + templateID) + " but only found ") + global::haxe.lang.Runtime.toString(((object) (item_amount) )))));
+                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((((("Tried to remove " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " ") + templateID) + " but only found ") + global::haxe.lang.Runtime.toString(((object) (item_amount) )))));
                                     }
                                     else {
-                                        global::Result _g1 = container_component.getEntitiesByTemplateID(templateID);
+                                        global::model.Result _g1 = container_component.getEntitiesByTemplateID(templateID);
                                         global::haxe.root.Array<object> entities = default(global::haxe.root.Array<object>);
                                         switch (((int) (_g1.index) )) {
                                             case 0:
                                             {
                                                 object error = ((object) (_g1.@params[0]) );
-                                                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+                                                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
                                                 break;
                                             }
                                             
@@ -392,7 +392,7 @@ namespace model.system {
         /// <summary>
         /// Same lock-and-delegate shape as removeItemByID, but the id here is an instance id.
         /// </summary>
-        public virtual void removeItem(string itemID, global::haxe.lang.Null<int> amount, global::InventoryOwner owner, global::haxe.lang.Function __return) {
+        public virtual void removeItem(string itemID, global::haxe.lang.Null<int> amount, global::model.system.InventoryOwner owner, global::haxe.lang.Function __return) {
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(1, true)) : amount );
             global::model.system.InventorySystem _hx_local_1 = this;
             global::model.entity.ModelEntity[] inventory = new global::model.entity.ModelEntity[1];
@@ -404,12 +404,12 @@ namespace model.system {
         /// Removes an amount from one entity identified by instance id. A stack shrinks in place;
         /// the entity itself is removed only when its stack reaches zero or it is not stackable.
         /// </summary>
-        public virtual void _removeItem(global::model.entity.ModelEntity inventoryEntity, string itemID, global::haxe.lang.Null<int> amount, global::InventoryOwner owner, global::haxe.lang.Function __return) {
+        public virtual void _removeItem(global::model.entity.ModelEntity inventoryEntity, string itemID, global::haxe.lang.Null<int> amount, global::model.system.InventoryOwner owner, global::haxe.lang.Function __return) {
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(1, true)) : amount );
             // Any amount of 0 or below is refused here, including 0, which removeItemByID accepts
             // as a no-op.
             if ((final_amount.value <= 0)) {
-                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error((((("Tried to remove a negative amount (" + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + ")")))));
+                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error((((("Tried to remove a negative amount (" + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + ")")))));
             }
             else {
                 global::model.component.container.ContainerComponent container_component = default(global::model.component.container.ContainerComponent);
@@ -424,7 +424,7 @@ namespace model.system {
                 }
                 container_component = ret;
                 if ((container_component == default(global::model.component.container.ContainerComponent))) {
-                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error("Inventory does not have container component"));
+                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error("Inventory does not have container component"));
                 }
                 else {
                     global::model.component.inventory.InventoryComponent inventory_component = default(global::model.component.inventory.InventoryComponent);
@@ -439,16 +439,16 @@ namespace model.system {
                     }
                     inventory_component = ret1;
                     if ((inventory_component == default(global::model.component.inventory.InventoryComponent))) {
-                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error("Inventory does not have an inventory component"));
+                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error("Inventory does not have an inventory component"));
                     }
                     else {
                         global::model.entity.ModelEntity item = default(global::model.entity.ModelEntity);
-                        global::Result _g = container_component.getEntityByInstanceID(itemID);
+                        global::model.Result _g = container_component.getEntityByInstanceID(itemID);
                         switch (((int) (_g.index) )) {
                             case 0:
                             {
                                 object error = ((object) (_g.@params[0]) );
-                                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+                                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
                                 break;
                             }
                             
@@ -472,7 +472,7 @@ namespace model.system {
                                     // currentStackSize fails without changing it. Example: stack
                                     // 5, remove 7, returns an error and the stack stays 5.
                                     if ((itemStackableCmp.currentStackSize < final_amount.value)) {
-                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(((((("Tried to remove " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " from ") + item.instanceID) + " but only found ") + global::haxe.lang.Runtime.toString(((object) (itemStackableCmp.currentStackSize) )))));
+                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((((("Tried to remove " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " from ") + item.instanceID) + " but only found ") + global::haxe.lang.Runtime.toString(((object) (itemStackableCmp.currentStackSize) )))));
                                     }
                                     else {
                                         itemStackableCmp.currentStackSize = (itemStackableCmp.currentStackSize - final_amount.value);
@@ -480,7 +480,7 @@ namespace model.system {
                                         // returned item is that same entity with the reduced size.
                                         if ((itemStackableCmp.currentStackSize > 0)) {
                                             this.dispatchItemRemove(item, final_amount.value);
-                                            ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Success(item));
+                                            ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Success(item));
                                         }
                                         else {
                                             // The remove event goes out before the entity leaves
@@ -502,26 +502,26 @@ namespace model.system {
                                             // entity is removed; if the refresh fails the caller
                                             // gets an Error and removeEntity is never called,
                                             // leaving the emptied stack in the container.
-                                            if (( item_component.inventoryType == global::InventoryType.Unit )) {
-                                                global::PlayerSystem inst = default(global::PlayerSystem);
-                                                if ((global::PlayerSystem.m_instance == default(global::PlayerSystem))) {
-                                                    global::PlayerSystem.m_instance = new global::PlayerSystem();
+                                            if (( item_component.inventoryType == global::model.system.InventoryType.Unit )) {
+                                                global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                                                if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
+                                                    global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                                                 }
-                                                inst = global::PlayerSystem.m_instance;
-                                                global::Result _g1 = inst.updateBestUnits();
+                                                inst = global::model.system.PlayerSystem.m_instance;
+                                                global::model.Result _g1 = inst.updateBestUnits();
                                                 switch (((int) (_g1.index) )) {
                                                     case 0:
                                                     {
                                                         object error1 = ((object) (_g1.@params[0]) );
-                                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error1)));
+                                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error1)));
                                                         break;
                                                     }
                                                     
                                                     case 1:
                                                     {
                                                         object nothing = ((object) (_g1.@params[0]) );
-                                                        global::Nothing _g11 = ((global::Nothing) (nothing) );
-                                                        global::Nothing nothing1 = _g11;
+                                                        global::model.Nothing _g11 = ((global::model.Nothing) (nothing) );
+                                                        global::model.Nothing nothing1 = _g11;
                                                         container_component.removeEntity(item.instanceID, default(global::haxe.lang.Null<bool>), new global::model.system.InventorySystem__removeItem_330__Fun_2(item, __return));
                                                         break;
                                                     }
@@ -538,7 +538,7 @@ namespace model.system {
                                     // A non-stackable item counts as exactly one, so any amount
                                     // above 1 is refused.
                                     if ((final_amount.value > 1)) {
-                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error((((("Tried to remove " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " from ") + item.instanceID) + " but only found 1")));
+                                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error((((("Tried to remove " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " from ") + item.instanceID) + " but only found 1")));
                                     }
                                     else {
                                         global::model.component.unit.UnitComponent unitCmp = default(global::model.component.unit.UnitComponent);
@@ -588,26 +588,26 @@ namespace model.system {
                                         item_component1 = ret6;
                                         // As in the stackable branch, a failed best-unit refresh
                                         // reports an error and leaves the entity in place.
-                                        if (( item_component1.inventoryType == global::InventoryType.Unit )) {
-                                            global::PlayerSystem inst1 = default(global::PlayerSystem);
-                                            if ((global::PlayerSystem.m_instance == default(global::PlayerSystem))) {
-                                                global::PlayerSystem.m_instance = new global::PlayerSystem();
+                                        if (( item_component1.inventoryType == global::model.system.InventoryType.Unit )) {
+                                            global::model.system.PlayerSystem inst1 = default(global::model.system.PlayerSystem);
+                                            if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
+                                                global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                                             }
-                                            inst1 = global::PlayerSystem.m_instance;
-                                            global::Result _g2 = inst1.updateBestUnits();
+                                            inst1 = global::model.system.PlayerSystem.m_instance;
+                                            global::model.Result _g2 = inst1.updateBestUnits();
                                             switch (((int) (_g2.index) )) {
                                                 case 0:
                                                 {
                                                     object error2 = ((object) (_g2.@params[0]) );
-                                                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error2)));
+                                                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error2)));
                                                     break;
                                                 }
                                                 
                                                 case 1:
                                                 {
                                                     object nothing1 = ((object) (_g2.@params[0]) );
-                                                    global::Nothing _g12 = ((global::Nothing) (nothing1) );
-                                                    global::Nothing nothing2 = _g12;
+                                                    global::model.Nothing _g12 = ((global::model.Nothing) (nothing1) );
+                                                    global::model.Nothing nothing2 = _g12;
                                                     container_component.removeEntity(item.instanceID, default(global::haxe.lang.Null<bool>), new global::model.system.InventorySystem__removeItem_330__Fun_0(item, __return));
                                                     break;
                                                 }
@@ -633,15 +633,15 @@ namespace model.system {
         /// Looks up the owner's inventory without taking a lock, so for guild inventories the
         /// answer may already be stale.
         /// </summary>
-        public virtual global::Result hasItem(string templateID, global::haxe.lang.Null<int> amount, global::InventoryOwner owner) {
+        public virtual global::model.Result hasItem(string templateID, global::haxe.lang.Null<int> amount, global::model.system.InventoryOwner owner) {
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(1, true)) : amount );
             global::model.entity.ModelEntity inventory = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -660,21 +660,21 @@ namespace model.system {
         /// Amount 0 is always true without reading the inventory; a negative amount is an Error
         /// rather than false.
         /// </summary>
-        public virtual global::Result _hasItem(global::model.entity.ModelEntity inventory, string templateID, global::haxe.lang.Null<int> amount) {
+        public virtual global::model.Result _hasItem(global::model.entity.ModelEntity inventory, string templateID, global::haxe.lang.Null<int> amount) {
             global::haxe.lang.Null<int> final_amount = ( ( ! (amount.hasValue) ) ? (new global::haxe.lang.Null<int>(1, true)) : amount );
             if ((final_amount.value < 0)) {
-                return global::Result.Error(((("hasItem takes amount >= 0, " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " ") + templateID));
+                return global::model.Result.Error(((("hasItem takes amount >= 0, " + global::haxe.lang.Runtime.toString(final_amount.toDynamic())) + " ") + templateID));
             }
             if (global::haxe.lang.Runtime.eq(final_amount.toDynamic(), ((object) (((int) (0) )) ))) {
-                return global::Result.Success(((object) (true) ));
+                return global::model.Result.Success(((object) (true) ));
             }
             int item_amount = 0;
-            global::Result _g = this.getAmountByTemplateIDFromInventory(inventory, templateID);
+            global::model.Result _g = this.getAmountByTemplateIDFromInventory(inventory, templateID);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -687,18 +687,18 @@ namespace model.system {
                 
             }
             // Example: 4 on hand and asking for 4 gives true, asking for 5 gives false.
-            return global::Result.Success(((object) ((item_amount >= final_amount.value)) ));
+            return global::model.Result.Success(((object) ((item_amount >= final_amount.value)) ));
         }
         
         
-        public virtual global::Result getAmountByTemplateID(string templateID, global::InventoryOwner owner) {
+        public virtual global::model.Result getAmountByTemplateID(string templateID, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventory = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -717,14 +717,14 @@ namespace model.system {
         /// Counts through InventoryUtils.getCount over all entities of the template, so stacks of
         /// the same template add up.
         /// </summary>
-        public virtual global::Result getAmountByTemplateIDFromInventory(global::model.entity.ModelEntity inventory, string templateID) {
+        public virtual global::model.Result getAmountByTemplateIDFromInventory(global::model.entity.ModelEntity inventory, string templateID) {
             global::haxe.root.Array<object> byTemplateID = default(global::haxe.root.Array<object>);
-            global::Result _g = this._getItemsByTemplateID(inventory, templateID);
+            global::model.Result _g = this._getItemsByTemplateID(inventory, templateID);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -736,21 +736,21 @@ namespace model.system {
                 
             }
             int amount = global::utils.InventoryUtils.getCount(byTemplateID);
-            return global::Result.Success(((object) (amount) ));
+            return global::model.Result.Success(((object) (amount) ));
         }
         
         
         /// <summary>
         /// Count by inventory category for the owner's inventory, resolved without a lock.
         /// </summary>
-        public virtual global::Result getAmountByType(global::InventoryType type, global::InventoryOwner owner) {
+        public virtual global::model.Result getAmountByType(global::model.system.InventoryType type, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventory = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -765,14 +765,14 @@ namespace model.system {
         }
         
         
-        public virtual global::Result _getAmountByType(global::model.entity.ModelEntity inventory, global::InventoryType type) {
+        public virtual global::model.Result _getAmountByType(global::model.entity.ModelEntity inventory, global::model.system.InventoryType type) {
             global::haxe.root.Array<object> byType = default(global::haxe.root.Array<object>);
-            global::Result _g = this._getItemsByType(inventory, type);
+            global::model.Result _g = this._getItemsByType(inventory, type);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -784,21 +784,21 @@ namespace model.system {
                 
             }
             int count = global::utils.InventoryUtils.getCount(byType);
-            return global::Result.Success(((object) (count) ));
+            return global::model.Result.Success(((object) (count) ));
         }
         
         
         /// <summary>
         /// Always reads the current player's inventory component; there is no guild variant.
         /// </summary>
-        public virtual global::Result getNextUpgradeByType(global::InventoryType type) {
+        public virtual global::model.Result getNextUpgradeByType(global::model.system.InventoryType type) {
             global::model.component.inventory.InventoryComponent inventoryComponent = default(global::model.component.inventory.InventoryComponent);
-            global::Result _g = this.getInventoryComponentForCurrentPlayer();
+            global::model.Result _g = this.getInventoryComponentForCurrentPlayer();
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -812,12 +812,12 @@ namespace model.system {
             global::model.component.inventory.InventoryUpgradeEntry upgradeEntry = default(global::model.component.inventory.InventoryUpgradeEntry);
             // An entry found to be null is turned into an Error below, so callers only see Success
             // with a real entry.
-            global::Result _g1 = inventoryComponent.getNextUpgradeByType(type);
+            global::model.Result _g1 = inventoryComponent.getNextUpgradeByType(type);
             switch (((int) (_g1.index) )) {
                 case 0:
                 {
                     object error1 = ((object) (_g1.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
                 }
                 
                 case 1:
@@ -830,9 +830,9 @@ namespace model.system {
             }
             // A null success value from the component is treated the same as no upgrade.
             if ((upgradeEntry == default(global::model.component.inventory.InventoryUpgradeEntry))) {
-                return global::Result.Error(("Upgrade could not be found for type " + global::haxe.root.Std.@string(((object) (type) ))));
+                return global::model.Result.Error(("Upgrade could not be found for type " + global::haxe.root.Std.@string(((object) (type) ))));
             }
-            return global::Result.Success(upgradeEntry);
+            return global::model.Result.Success(upgradeEntry);
         }
         
         
@@ -840,14 +840,14 @@ namespace model.system {
         /// Types without a soft limit report false rather than an Error, so callers can treat "no
         /// limit" as "not reached".
         /// </summary>
-        public virtual global::Result hasReachedSoftLimit(global::InventoryType type, global::InventoryOwner owner) {
+        public virtual global::model.Result hasReachedSoftLimit(global::model.system.InventoryType type, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -871,18 +871,18 @@ namespace model.system {
             inventoryComponent = ret;
             if ((inventoryComponent == default(global::model.component.inventory.InventoryComponent))) {
                 // The text inside this message is literal; nothing is substituted into it.
-                return global::Result.Error("Inventory ${inventory.instanceID} has no InventoryComponent");
+                return global::model.Result.Error("Inventory ${inventory.instanceID} has no InventoryComponent");
             }
             if (inventoryComponent.hasSoftLimitByType(type)) {
                 int amount = 0;
                 // The count is taken again through getAmountByType, which resolves the owner's
                 // inventory a second time instead of reusing inventoryEntity.
-                global::Result _g1 = this.getAmountByType(type, owner);
+                global::model.Result _g1 = this.getAmountByType(type, owner);
                 switch (((int) (_g1.index) )) {
                     case 0:
                     {
                         object error1 = ((object) (_g1.@params[0]) );
-                        return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+                        return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
                     }
                     
                     case 1:
@@ -896,9 +896,9 @@ namespace model.system {
                 }
                 // The limit counts as reached when the count equals it. Example: limit 20 with 20
                 // held gives true, 19 gives false.
-                return global::Result.Success(((object) ((amount >= inventoryComponent.getSoftLimitByType(type))) ));
+                return global::model.Result.Success(((object) ((amount >= inventoryComponent.getSoftLimitByType(type))) ));
             }
-            return global::Result.Success(((object) (false) ));
+            return global::model.Result.Success(((object) (false) ));
         }
         
         
@@ -906,14 +906,14 @@ namespace model.system {
         /// Unlike hasReachedSoftLimit, a type with no soft limit is an Error here, since there is
         /// no number to return.
         /// </summary>
-        public virtual global::Result getSoftLimitByType(global::InventoryType type, global::InventoryOwner owner) {
+        public virtual global::model.Result getSoftLimitByType(global::model.system.InventoryType type, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -936,26 +936,26 @@ namespace model.system {
             }
             inventoryComponent = ret;
             if ((inventoryComponent == default(global::model.component.inventory.InventoryComponent))) {
-                return global::Result.Error("Inventory ${inventory.instanceID} has no InventoryComponent");
+                return global::model.Result.Error("Inventory ${inventory.instanceID} has no InventoryComponent");
             }
             if ( ! (inventoryComponent.hasSoftLimitByType(type)) ) {
-                return global::Result.Error(("inventory has no soft limit for InventoryType " + global::haxe.root.Std.@string(((object) (type) ))));
+                return global::model.Result.Error(("inventory has no soft limit for InventoryType " + global::haxe.root.Std.@string(((object) (type) ))));
             }
-            return global::Result.Success(((object) (inventoryComponent.getSoftLimitByType(type)) ));
+            return global::model.Result.Success(((object) (inventoryComponent.getSoftLimitByType(type)) ));
         }
         
         
         /// <summary>
         /// Checks a given player's inventory rather than the session player's.
         /// </summary>
-        public virtual global::Result hasItemByInstanceIDForPlayer(global::model.entity.ModelEntity player, string instanceID) {
+        public virtual global::model.Result hasItemByInstanceIDForPlayer(global::model.entity.ModelEntity player, string instanceID) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventoryForPlayer(player);
+            global::model.Result _g = this.getInventoryForPlayer(player);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -982,14 +982,14 @@ namespace model.system {
         }
         
         
-        public virtual global::Result hasItemByInstanceID(string instanceID, global::InventoryOwner owner) {
+        public virtual global::model.Result hasItemByInstanceID(string instanceID, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1016,14 +1016,14 @@ namespace model.system {
         }
         
         
-        public virtual global::Result getItemByInstanceID(string instanceID, global::InventoryOwner owner) {
+        public virtual global::model.Result getItemByInstanceID(string instanceID, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1049,14 +1049,14 @@ namespace model.system {
         }
         
         
-        public virtual global::Result getItemByInstanceIDForPlayer(global::model.entity.ModelEntity player, string instanceID) {
+        public virtual global::model.Result getItemByInstanceIDForPlayer(global::model.entity.ModelEntity player, string instanceID) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventoryForPlayer(player);
+            global::model.Result _g = this.getInventoryForPlayer(player);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1082,14 +1082,14 @@ namespace model.system {
         }
         
         
-        public virtual global::Result getItemsByTemplateID(string templateID, global::InventoryOwner owner) {
+        public virtual global::model.Result getItemsByTemplateID(string templateID, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1108,7 +1108,7 @@ namespace model.system {
         /// Template lookup goes through the container, while type lookups go through the
         /// InventoryComponent.
         /// </summary>
-        public virtual global::Result _getItemsByTemplateID(global::model.entity.ModelEntity inventory, string templateID) {
+        public virtual global::model.Result _getItemsByTemplateID(global::model.entity.ModelEntity inventory, string templateID) {
             global::model.component.container.ContainerComponent containerComponent = default(global::model.component.container.ContainerComponent);
             global::System.Type mapKey = typeof(global::model.component.container.ContainerComponent);
             global::model.component.container.ContainerComponent ret = default(global::model.component.container.ContainerComponent);
@@ -1124,14 +1124,14 @@ namespace model.system {
         }
         
         
-        public virtual global::Result getItemsByType(global::InventoryType inventoryType, global::InventoryOwner owner) {
+        public virtual global::model.Result getItemsByType(global::model.system.InventoryType inventoryType, global::model.system.InventoryOwner owner) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(owner);
+            global::model.Result _g = this.getInventory(owner);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1146,14 +1146,14 @@ namespace model.system {
         }
         
         
-        public virtual global::Result getItemsByTypeForPlayer(global::model.entity.ModelEntity playerEntity, global::InventoryType inventoryType) {
+        public virtual global::model.Result getItemsByTypeForPlayer(global::model.entity.ModelEntity playerEntity, global::model.system.InventoryType inventoryType) {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventoryForPlayer(playerEntity);
+            global::model.Result _g = this.getInventoryForPlayer(playerEntity);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1171,7 +1171,7 @@ namespace model.system {
         /// <summary>
         /// Category lookup goes through the InventoryComponent; it is used without a null check.
         /// </summary>
-        public virtual global::Result _getItemsByType(global::model.entity.ModelEntity inventory, global::InventoryType inventoryType) {
+        public virtual global::model.Result _getItemsByType(global::model.entity.ModelEntity inventory, global::model.system.InventoryType inventoryType) {
             global::model.component.inventory.InventoryComponent inventoryComponent = default(global::model.component.inventory.InventoryComponent);
             global::System.Type mapKey = typeof(global::model.component.inventory.InventoryComponent);
             global::model.component.inventory.InventoryComponent ret = default(global::model.component.inventory.InventoryComponent);
@@ -1191,22 +1191,22 @@ namespace model.system {
         /// Resolves without any lock: a null owner means Player, enum index 0 is Player and 1 is
         /// Guild.
         /// </summary>
-        public virtual global::Result getInventory(global::InventoryOwner owner) {
-            if ((owner == default(global::InventoryOwner))) {
-                owner = global::InventoryOwner.Player;
+        public virtual global::model.Result getInventory(global::model.system.InventoryOwner owner) {
+            if ((owner == default(global::model.system.InventoryOwner))) {
+                owner = global::model.system.InventoryOwner.Player;
             }
-            global::Result result = default(global::Result);
-            if ((owner != default(global::InventoryOwner))) {
-                switch (((int) (((global::InventoryOwner) (owner) ).index) )) {
+            global::model.Result result = default(global::model.Result);
+            if ((owner != default(global::model.system.InventoryOwner))) {
+                switch (((int) (((global::model.system.InventoryOwner) (owner) ).index) )) {
                     case 0:
                     {
                         global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-                        global::Result _g = default(global::Result);
-                        global::PlayerSystem inst = default(global::PlayerSystem);
-                        if ((global::PlayerSystem.m_instance == default(global::PlayerSystem))) {
-                            global::PlayerSystem.m_instance = new global::PlayerSystem();
+                        global::model.Result _g = default(global::model.Result);
+                        global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                        if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
+                            global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                         }
-                        inst = global::PlayerSystem.m_instance;
+                        inst = global::model.system.PlayerSystem.m_instance;
                         // The player always comes from the session service, so this resolves the
                         // logged-in player only.
                         _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
@@ -1214,7 +1214,7 @@ namespace model.system {
                             case 0:
                             {
                                 object error = ((object) (_g.@params[0]) );
-                                return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                                return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                             }
                             
                             case 1:
@@ -1232,19 +1232,19 @@ namespace model.system {
                     case 1:
                     {
                         global::model.entity.ModelEntity guild = default(global::model.entity.ModelEntity);
-                        global::GuildSystem inst1 = default(global::GuildSystem);
-                        if ((global::GuildSystem.m_instance == default(global::GuildSystem))) {
-                            global::GuildSystem.m_instance = new global::GuildSystem();
+                        global::model.system.GuildSystem inst1 = default(global::model.system.GuildSystem);
+                        if ((global::model.system.GuildSystem.m_instance == default(global::model.system.GuildSystem))) {
+                            global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
                         }
-                        inst1 = global::GuildSystem.m_instance;
+                        inst1 = global::model.system.GuildSystem.m_instance;
                         // The guild is whatever getPlayerGuild returns for the current player; its
                         // Error is passed through.
-                        global::Result _g1 = inst1.getPlayerGuild();
+                        global::model.Result _g1 = inst1.getPlayerGuild();
                         switch (((int) (_g1.index) )) {
                             case 0:
                             {
                                 object error1 = ((object) (_g1.@params[0]) );
-                                return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+                                return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
                             }
                             
                             case 1:
@@ -1270,35 +1270,35 @@ namespace model.system {
         /// Player inventories are returned straight away with no lock; guild inventories are
         /// returned only after the session service grants the guild lock.
         /// </summary>
-        public virtual void getLockedInventory(global::InventoryOwner owner, global::haxe.lang.Function __return) {
+        public virtual void getLockedInventory(global::model.system.InventoryOwner owner, global::haxe.lang.Function __return) {
             global::model.system.InventorySystem _hx_local_0 = this;
-            global::InventoryOwner owner1 = owner;
-            if ((owner1 == default(global::InventoryOwner))) {
-                owner1 = global::InventoryOwner.Player;
+            global::model.system.InventoryOwner owner1 = owner;
+            if ((owner1 == default(global::model.system.InventoryOwner))) {
+                owner1 = global::model.system.InventoryOwner.Player;
             }
-            if ((owner1 != default(global::InventoryOwner))) {
-                switch (((int) (((global::InventoryOwner) (owner1) ).index) )) {
+            if ((owner1 != default(global::model.system.InventoryOwner))) {
+                switch (((int) (((global::model.system.InventoryOwner) (owner1) ).index) )) {
                     case 0:
                     {
-                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), _hx_local_0.getInventory(global::InventoryOwner.Player));
+                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), _hx_local_0.getInventory(global::model.system.InventoryOwner.Player));
                         break;
                     }
                     
                     case 1:
                     {
                         global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-                        global::Result _g = default(global::Result);
-                        global::PlayerSystem inst = default(global::PlayerSystem);
-                        if ((global::PlayerSystem.m_instance == default(global::PlayerSystem))) {
-                            global::PlayerSystem.m_instance = new global::PlayerSystem();
+                        global::model.Result _g = default(global::model.Result);
+                        global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                        if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
+                            global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                         }
-                        inst = global::PlayerSystem.m_instance;
+                        inst = global::model.system.PlayerSystem.m_instance;
                         _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
                         switch (((int) (_g.index) )) {
                             case 0:
                             {
                                 object error = ((object) (_g.@params[0]) );
-                                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+                                ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
                                 break;
                             }
                             
@@ -1320,7 +1320,7 @@ namespace model.system {
                                 // A player with a null guildID gets an Error through the callback
                                 // and no lock is requested.
                                 if (global::haxe.lang.Runtime.eq(((object) ((playerComponent.guildID == default(string)))) , ((object) (true) ))) {
-                                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error("Player is not in a guild"));
+                                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error("Player is not in a guild"));
                                 }
                                 else {
                                     global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
@@ -1345,15 +1345,15 @@ namespace model.system {
         /// Must pair with getLockedInventory for the same owner: the Player case releases nothing
         /// and reports success at once, the Guild case releases through the session service.
         /// </summary>
-        public virtual void releaseLockedInventory(global::model.entity.ModelEntity inventory, global::InventoryOwner owner, global::haxe.lang.Function __return) {
-            if ((owner == default(global::InventoryOwner))) {
-                owner = global::InventoryOwner.Player;
+        public virtual void releaseLockedInventory(global::model.entity.ModelEntity inventory, global::model.system.InventoryOwner owner, global::haxe.lang.Function __return) {
+            if ((owner == default(global::model.system.InventoryOwner))) {
+                owner = global::model.system.InventoryOwner.Player;
             }
-            if ((owner != default(global::InventoryOwner))) {
-                switch (((int) (((global::InventoryOwner) (owner) ).index) )) {
+            if ((owner != default(global::model.system.InventoryOwner))) {
+                switch (((int) (((global::model.system.InventoryOwner) (owner) ).index) )) {
                     case 0:
                     {
-                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Nothing.Success);
+                        ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
                         break;
                     }
                     
@@ -1375,7 +1375,7 @@ namespace model.system {
         /// The inventory is looked up through the player component by the stored inventory id, and
         /// must carry a ContainerComponent; otherwise this is an Error.
         /// </summary>
-        public virtual global::Result getInventoryForPlayer(global::model.entity.ModelEntity playerEntity) {
+        public virtual global::model.Result getInventoryForPlayer(global::model.entity.ModelEntity playerEntity) {
             global::model.component.player.PlayerComponent playerComponent = default(global::model.component.player.PlayerComponent);
             global::System.Type mapKey = typeof(global::model.component.player.PlayerComponent);
             global::model.component.player.PlayerComponent ret = default(global::model.component.player.PlayerComponent);
@@ -1388,12 +1388,12 @@ namespace model.system {
             }
             playerComponent = ret;
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = playerComponent.getEntityByInstanceID(playerComponent.get_inventoryID());
+            global::model.Result _g = playerComponent.getEntityByInstanceID(playerComponent.get_inventoryID());
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1405,17 +1405,17 @@ namespace model.system {
                 
             }
             if ( ! (inventoryEntity.hasComponent(typeof(global::model.component.container.ContainerComponent))) ) {
-                return global::Result.Error("Inventory does not have container component");
+                return global::model.Result.Error("Inventory does not have container component");
             }
-            return global::Result.Success(inventoryEntity);
+            return global::model.Result.Success(inventoryEntity);
         }
         
         
         /// <summary>
         /// Returns its argument unchanged, so a null guild gives Success with null.
         /// </summary>
-        public virtual global::Result getInventoryForGuild(global::model.entity.ModelEntity guildEntity) {
-            return global::Result.Success(guildEntity);
+        public virtual global::model.Result getInventoryForGuild(global::model.entity.ModelEntity guildEntity) {
+            return global::model.Result.Success(guildEntity);
         }
         
         
@@ -1423,14 +1423,14 @@ namespace model.system {
         /// Returns Success even when the inventory entity has no InventoryComponent; callers then
         /// get a null component.
         /// </summary>
-        public virtual global::Result getInventoryComponentForCurrentPlayer() {
+        public virtual global::model.Result getInventoryComponentForCurrentPlayer() {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(global::InventoryOwner.Player);
+            global::model.Result _g = this.getInventory(global::model.system.InventoryOwner.Player);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1452,22 +1452,22 @@ namespace model.system {
                 ret = ((global::model.component.inventory.InventoryComponent) (inventoryEntity.getComponent_<object>(mapKey)) );
             }
             inventoryComponent = ret;
-            return global::Result.Success(inventoryComponent);
+            return global::model.Result.Success(inventoryComponent);
         }
         
         
         /// <summary>
         /// Buys the next upgrade of the given type for the current player only, one unit at a time.
         /// </summary>
-        public virtual void buyInventoryUpgradeOfType(global::InventoryType type, global::haxe.lang.Function __return) {
+        public virtual void buyInventoryUpgradeOfType(global::model.system.InventoryType type, global::haxe.lang.Function __return) {
             global::model.system.InventorySystem _hx_local_0 = this;
             global::model.component.inventory.InventoryComponent inventoryComponent = default(global::model.component.inventory.InventoryComponent);
-            global::Result _g = this.getInventoryComponentForCurrentPlayer();
+            global::model.Result _g = this.getInventoryComponentForCurrentPlayer();
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+                    ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
                     break;
                 }
                 
@@ -1476,12 +1476,12 @@ namespace model.system {
                     object new_inventoryComponent = ((object) (_g.@params[0]) );
                     inventoryComponent = ((global::model.component.inventory.InventoryComponent) (new_inventoryComponent) );
                     global::model.component.inventory.InventoryUpgradeEntry upgradeEntry = default(global::model.component.inventory.InventoryUpgradeEntry);
-                    global::Result _g1 = _hx_local_0.getNextUpgradeByType(type);
+                    global::model.Result _g1 = _hx_local_0.getNextUpgradeByType(type);
                     switch (((int) (_g1.index) )) {
                         case 0:
                         {
                             object error1 = ((object) (_g1.@params[0]) );
-                            ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::Result.Error(global::haxe.lang.Runtime.toString(error1)));
+                            ((global::haxe.lang.Function) (__return) ).__hx_invoke1_o(((double) (0) ), global::model.Result.Error(global::haxe.lang.Runtime.toString(error1)));
                             break;
                         }
                         
@@ -1536,14 +1536,14 @@ namespace model.system {
         /// Returns the highest UnitAdvancementComponent level among the player's units, never below
         /// 1.
         /// </summary>
-        public virtual global::Result getMaxUnitLevel() {
+        public virtual global::model.Result getMaxUnitLevel() {
             global::model.entity.ModelEntity inventoryEntity = default(global::model.entity.ModelEntity);
-            global::Result _g = this.getInventory(global::InventoryOwner.Player);
+            global::model.Result _g = this.getInventory(global::model.system.InventoryOwner.Player);
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1555,12 +1555,12 @@ namespace model.system {
                 
             }
             global::haxe.root.Array<object> units = default(global::haxe.root.Array<object>);
-            global::Result _g1 = this._getItemsByType(inventoryEntity, global::InventoryType.Unit);
+            global::model.Result _g1 = this._getItemsByType(inventoryEntity, global::model.system.InventoryType.Unit);
             switch (((int) (_g1.index) )) {
                 case 0:
                 {
                     object error1 = ((object) (_g1.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error1));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error1));
                 }
                 
                 case 1:
@@ -1598,7 +1598,7 @@ namespace model.system {
                     }
                 }
             }
-            return global::Result.Success(((object) (highest_level) ));
+            return global::model.Result.Success(((object) (highest_level) ));
         }
         
         
@@ -1606,14 +1606,14 @@ namespace model.system {
         /// Reads the item template's ItemComponent through the singleton component lookup with the
         /// default local data service.
         /// </summary>
-        public virtual global::Result getDefaultOwnerForItemType(string type) {
+        public virtual global::model.Result getDefaultOwnerForItemType(string type) {
             global::model.component.item.ItemComponent item_component = default(global::model.component.item.ItemComponent);
-            global::Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(type, default(global::model.service.data.local.ILocalDataService), typeof(global::model.component.item.ItemComponent));
+            global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(type, null, typeof(global::model.component.item.ItemComponent));
             switch (((int) (_g.index) )) {
                 case 0:
                 {
                     object error = ((object) (_g.@params[0]) );
-                    return global::Result.Error(global::haxe.lang.Runtime.toString(error));
+                    return global::model.Result.Error(global::haxe.lang.Runtime.toString(error));
                 }
                 
                 case 1:
@@ -1624,16 +1624,16 @@ namespace model.system {
                 }
                 
             }
-            global::InventoryOwner inventory_owner = default(global::InventoryOwner);
+            global::model.system.InventoryOwner inventory_owner = default(global::model.system.InventoryOwner);
             bool isValidOwner = false;
             global::haxe.root.Array<object> a = item_component.allowedInventoryOwners;
-            global::InventoryOwner player_inventory_owner = global::InventoryOwner.Player;
+            global::model.system.InventoryOwner player_inventory_owner = global::model.system.InventoryOwner.Player;
             int _g2 = a.length;
             bool r = false;
             int _g1 = 0;
             while ((_g1 < _g2)) {
                 int i = _g1++;
-                if ((((object) (((global::InventoryOwner) (a[i]) )) ) == ((object) (player_inventory_owner) ))) {
+                if ((((object) (((global::model.system.InventoryOwner) (a[i]) )) ) == ((object) (player_inventory_owner) ))) {
                     r = true;
                     break;
                 }
@@ -1642,12 +1642,12 @@ namespace model.system {
             // Player wins whenever it is allowed; anything else falls back to Guild, even if Guild
             // is not in the allowed list.
             if (isValidOwner) {
-                inventory_owner = global::InventoryOwner.Player;
+                inventory_owner = global::model.system.InventoryOwner.Player;
             }
             else {
-                inventory_owner = global::InventoryOwner.Guild;
+                inventory_owner = global::model.system.InventoryOwner.Guild;
             }
-            return global::Result.Success(inventory_owner);
+            return global::model.Result.Success(inventory_owner);
         }
         
         
@@ -1896,18 +1896,18 @@ namespace model.system {
                 switch (_hx_local_0) {
                     case 33359828:
                     {
-                        this.addItem(((global::model.entity.ModelEntity) (dynargs[0]) ), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::InventoryOwner) (dynargs[2]) ), ((global::haxe.lang.Function) (dynargs[3]) ));
+                        this.addItem(((global::model.entity.ModelEntity) (dynargs[0]) ), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::model.system.InventoryOwner) (dynargs[2]) ), ((global::haxe.lang.Function) (dynargs[3]) ));
                         break;
                     }
                     
                     case 352576909:
                     {
-                        return this.hasItem(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::InventoryOwner) (dynargs[2]) ));
+                        return this.hasItem(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::model.system.InventoryOwner) (dynargs[2]) ));
                     }
                     
                     case 359189654:
                     {
-                        this._removeItem(((global::model.entity.ModelEntity) (dynargs[0]) ), global::haxe.lang.Runtime.toString(dynargs[1]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[2]), ((global::InventoryOwner) (dynargs[3]) ), ((global::haxe.lang.Function) (dynargs[4]) ));
+                        this._removeItem(((global::model.entity.ModelEntity) (dynargs[0]) ), global::haxe.lang.Runtime.toString(dynargs[1]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[2]), ((global::model.system.InventoryOwner) (dynargs[3]) ), ((global::haxe.lang.Function) (dynargs[4]) ));
                         break;
                     }
                     
@@ -1930,7 +1930,7 @@ namespace model.system {
                     
                     case 605596940:
                     {
-                        return this.getSoftLimitByType(((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.getSoftLimitByType(((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 631347888:
@@ -1945,17 +1945,17 @@ namespace model.system {
                     
                     case 792593910:
                     {
-                        return this.getItemsByTemplateID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.getItemsByTemplateID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 797386192:
                     {
-                        return this.getItemByInstanceID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.getItemByInstanceID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 836105512:
                     {
-                        this._removeItemByID(((global::model.entity.ModelEntity) (dynargs[0]) ), global::haxe.lang.Runtime.toString(dynargs[1]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[2]), ((global::InventoryOwner) (dynargs[3]) ), ((global::haxe.lang.Function) (dynargs[4]) ));
+                        this._removeItemByID(((global::model.entity.ModelEntity) (dynargs[0]) ), global::haxe.lang.Runtime.toString(dynargs[1]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[2]), ((global::model.system.InventoryOwner) (dynargs[3]) ), ((global::haxe.lang.Function) (dynargs[4]) ));
                         break;
                     }
                     
@@ -1966,7 +1966,7 @@ namespace model.system {
                     
                     case 1001742677:
                     {
-                        return this._addItem(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.entity.ModelEntity) (dynargs[1]) ), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[2]), ((global::InventoryOwner) (dynargs[3]) ));
+                        return this._addItem(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.entity.ModelEntity) (dynargs[1]) ), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[2]), ((global::model.system.InventoryOwner) (dynargs[3]) ));
                     }
                     
                     case 1006947140:
@@ -1976,7 +1976,7 @@ namespace model.system {
                     
                     case 1121910647:
                     {
-                        this.removeItem(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::InventoryOwner) (dynargs[2]) ), ((global::haxe.lang.Function) (dynargs[3]) ));
+                        this.removeItem(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::model.system.InventoryOwner) (dynargs[2]) ), ((global::haxe.lang.Function) (dynargs[3]) ));
                         break;
                     }
                     
@@ -1992,13 +1992,13 @@ namespace model.system {
                     
                     case 1239941180:
                     {
-                        this.getLockedInventory(((global::InventoryOwner) (dynargs[0]) ), ((global::haxe.lang.Function) (dynargs[1]) ));
+                        this.getLockedInventory(((global::model.system.InventoryOwner) (dynargs[0]) ), ((global::haxe.lang.Function) (dynargs[1]) ));
                         break;
                     }
                     
                     case 221149739:
                     {
-                        this.releaseLockedInventory(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::InventoryOwner) (dynargs[1]) ), ((global::haxe.lang.Function) (dynargs[2]) ));
+                        this.releaseLockedInventory(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.system.InventoryOwner) (dynargs[1]) ), ((global::haxe.lang.Function) (dynargs[2]) ));
                         break;
                     }
                     
@@ -2009,12 +2009,12 @@ namespace model.system {
                     
                     case 1358412896:
                     {
-                        return this._getAmountByType(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
+                        return this._getAmountByType(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
                     }
                     
                     case 1455450106:
                     {
-                        return this._getItemsByType(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
+                        return this._getItemsByType(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
                     }
                     
                     case 1460645680:
@@ -2024,18 +2024,18 @@ namespace model.system {
                     
                     case 1477251878:
                     {
-                        return this.getInventory(((global::InventoryOwner) (dynargs[0]) ));
+                        return this.getInventory(((global::model.system.InventoryOwner) (dynargs[0]) ));
                     }
                     
                     case 1540186327:
                     {
-                        this.buyInventoryUpgradeOfType(((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::haxe.lang.Function) (dynargs[1]) ));
+                        this.buyInventoryUpgradeOfType(((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::haxe.lang.Function) (dynargs[1]) ));
                         break;
                     }
                     
                     case 1590107002:
                     {
-                        return this.getAmountByTemplateID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.getAmountByTemplateID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 1600795918:
@@ -2045,38 +2045,38 @@ namespace model.system {
                     
                     case 1712880095:
                     {
-                        return this.getAmountByType(((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.getAmountByType(((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 1745923220:
                     {
-                        return this.hasItemByInstanceID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.hasItemByInstanceID(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 1752542345:
                     {
-                        this.removeItemByID(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::InventoryOwner) (dynargs[2]) ), ((global::haxe.lang.Function) (dynargs[3]) ));
+                        this.removeItemByID(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Null<object>.ofDynamic<int>(dynargs[1]), ((global::model.system.InventoryOwner) (dynargs[2]) ), ((global::haxe.lang.Function) (dynargs[3]) ));
                         break;
                     }
                     
                     case 1779947396:
                     {
-                        return this.getNextUpgradeByType(((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ));
+                        return this.getNextUpgradeByType(((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ));
                     }
                     
                     case 23549049:
                     {
-                        return this.hasReachedSoftLimit(((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.hasReachedSoftLimit(((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 224403291:
                     {
-                        return this.getItemsByType(((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::InventoryOwner) (dynargs[1]) ));
+                        return this.getItemsByType(((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::model.system.InventoryOwner) (dynargs[1]) ));
                     }
                     
                     case 291180655:
                     {
-                        return this.getItemsByTypeForPlayer(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
+                        return this.getItemsByTypeForPlayer(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.system.InventoryType) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
                     }
                     
                     case 321655642:

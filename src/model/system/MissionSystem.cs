@@ -1,6 +1,5 @@
 using System;
 using model.entity;
-using model.util;
 using model.component.player;
 using hsl;
 using model.component.mission;
@@ -43,9 +42,9 @@ namespace model.system {
 		/// mission. This is a precondition for getMission and deployUnit. PlayerSystem is created
 		/// lazily here if it has no instance yet.
 		/// </summary>
-		public virtual global::model.util.Result getPlayer() {
+		public virtual global::model.Result getPlayer() {
 			global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-			global::model.util.Result playerResult = default(global::model.util.Result);
+			global::model.Result playerResult = default(global::model.Result);
 			global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 			if (( global::model.system.PlayerSystem.m_instance == null )) {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
@@ -60,7 +59,7 @@ namespace model.system {
 				case 0:
 				{
 					string reason = global::haxe.lang.Runtime.toString(((object) (playerResult.@params[0]) ));
-					return global::model.util.Result.Error(reason);
+					return global::model.Result.Error(reason);
 				}
 
 				case 1:
@@ -90,12 +89,12 @@ namespace model.system {
 			bool onMission = false;
 			// The current mission ID must be one of the player's own entity instance IDs. If the
 			// ID is not found, "Player not on a mission." is returned.
-			global::model.util.Result missionResult = playerComponent.hasEntityInstanceID(((string) (playerComponent.get_currentMissionID()) ));
+			global::model.Result missionResult = playerComponent.hasEntityInstanceID(((string) (playerComponent.get_currentMissionID()) ));
 			switch (((int) (missionResult.index) )) {
 				case 0:
 				{
 					string reason1 = global::haxe.lang.Runtime.toString(((object) (missionResult.@params[0]) ));
-					return global::model.util.Result.Error(reason1);
+					return global::model.Result.Error(reason1);
 				}
 
 				case 1:
@@ -107,24 +106,24 @@ namespace model.system {
 			}
 
 			if (!(onMission)) {
-				return global::model.util.Result.Error(((string) ("Player not on a mission.") ));
+				return global::model.Result.Error(((string) ("Player not on a mission.") ));
 			}
 
-			return global::model.util.Result.Success<global::model.component.player.PlayerComponent>(((global::model.component.player.PlayerComponent) (playerComponent) ));
+			return global::model.Result.Success<global::model.component.player.PlayerComponent>(((global::model.component.player.PlayerComponent) (playerComponent) ));
 		}
 
 		/// <summary>
 		/// Same as getMissionFromPlayer, but it first requires the session player to be on a
 		/// mission.
 		/// </summary>
-		public virtual global::model.util.Result getMission() {
+		public virtual global::model.Result getMission() {
 			global::model.component.player.PlayerComponent playerComponent = default(global::model.component.player.PlayerComponent);
-			global::model.util.Result playerResult = this.getPlayer();
+			global::model.Result playerResult = this.getPlayer();
 			switch (((int) (playerResult.index) )) {
 				case 0:
 				{
 					string reason = global::haxe.lang.Runtime.toString(((object) (playerResult.@params[0]) ));
-					return global::model.util.Result.Error(reason);
+					return global::model.Result.Error(reason);
 				}
 
 				case 1:
@@ -142,14 +141,14 @@ namespace model.system {
 		/// Resolves the MissionComponent of the player's current mission entity. A failed entity
 		/// lookup returns that lookup's error.
 		/// </summary>
-		public virtual global::model.util.Result getMissionFromPlayer(global::model.component.player.PlayerComponent player) {
+		public virtual global::model.Result getMissionFromPlayer(global::model.component.player.PlayerComponent player) {
 			global::model.entity.ModelEntity missionEntity = default(global::model.entity.ModelEntity);
-			global::model.util.Result entityResult = player.getEntityByInstanceID(((string) (player.get_currentMissionID()) ));
+			global::model.Result entityResult = player.getEntityByInstanceID(((string) (player.get_currentMissionID()) ));
 			switch (((int) (entityResult.index) )) {
 				case 0:
 				{
 					string reason = global::haxe.lang.Runtime.toString(((object) (entityResult.@params[0]) ));
-					return global::model.util.Result.Error(reason);
+					return global::model.Result.Error(reason);
 				}
 
 				case 1:
@@ -176,10 +175,10 @@ namespace model.system {
 			// When the mission entity exists but has no MissionComponent, the error names the
 			// mission ID.
 			if (( missionComponent == null )) {
-				return global::model.util.Result.Error(global::haxe.lang.Runtime.concat(((object) ("Cannot mission entity. No MissionComponent for ") ), ((string) (player.get_currentMissionID()) )));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(((object) ("Cannot mission entity. No MissionComponent for ") ), ((string) (player.get_currentMissionID()) )));
 			}
 
-			return global::model.util.Result.Success<global::model.component.mission.MissionComponent>(((global::model.component.mission.MissionComponent) (missionComponent) ));
+			return global::model.Result.Success<global::model.component.mission.MissionComponent>(((global::model.component.mission.MissionComponent) (missionComponent) ));
 		}
 
 		/// <summary>
@@ -188,14 +187,14 @@ namespace model.system {
 		/// selected, the unit entity resolves, and the cooldown has expired. Only after all of
 		/// these does onDeploy record the deployment. Every failure is returned as a Result.Error.
 		/// </summary>
-		public virtual global::model.util.Result deployUnit(string unitID, double gameTime) {
+		public virtual global::model.Result deployUnit(string unitID, double gameTime) {
 			global::model.component.player.PlayerComponent playerComponent = default(global::model.component.player.PlayerComponent);
-			global::model.util.Result playerResult = this.getPlayer();
+			global::model.Result playerResult = this.getPlayer();
 			switch (((int) (playerResult.index) )) {
 				case 0:
 				{
 					string reason = global::haxe.lang.Runtime.toString(((object) (playerResult.@params[0]) ));
-					return global::model.util.Result.Error(reason);
+					return global::model.Result.Error(reason);
 				}
 
 				case 1:
@@ -207,12 +206,12 @@ namespace model.system {
 			}
 
 			global::model.component.mission.MissionComponent mission = default(global::model.component.mission.MissionComponent);
-			global::model.util.Result missionResult = this.getMissionFromPlayer(((global::model.component.player.PlayerComponent) (playerComponent) ));
+			global::model.Result missionResult = this.getMissionFromPlayer(((global::model.component.player.PlayerComponent) (playerComponent) ));
 			switch (((int) (missionResult.index) )) {
 				case 0:
 				{
 					string reason1 = global::haxe.lang.Runtime.toString(((object) (missionResult.@params[0]) ));
-					return global::model.util.Result.Error(reason1);
+					return global::model.Result.Error(reason1);
 				}
 
 				case 1:
@@ -243,12 +242,12 @@ namespace model.system {
 			// This lookup runs before the selection check, so an error from BorrowedUnitsComponent
 			// is returned even for a unit that was never selected. A true result means the unit
 			// entity is read from the borrowed component and not from the inventory.
-			global::model.util.Result borrowedResult = borrowedUnitsComponent.hasEntityInstanceID(((string) (unitID) ));
+			global::model.Result borrowedResult = borrowedUnitsComponent.hasEntityInstanceID(((string) (unitID) ));
 			switch (((int) (borrowedResult.index) )) {
 				case 0:
 				{
 					string reason2 = global::haxe.lang.Runtime.toString(((object) (borrowedResult.@params[0]) ));
-					return global::model.util.Result.Error(reason2);
+					return global::model.Result.Error(reason2);
 				}
 
 				case 1:
@@ -262,17 +261,17 @@ namespace model.system {
 			// The unit must be in the mission's selected units, whether it is borrowed or owned.
 			// Otherwise an error naming the unit ID is returned and no state changes.
 			if (!(( (( global::model.component.mission.MissionComponent )(mission) )).units.exists(unitID))) {
-				return global::model.util.Result.Error(global::haxe.lang.Runtime.concat(((object) (global::haxe.lang.Runtime.concat(((object) ("Cannot deploy unit. ") ), ((string) (unitID) ))) ), ((string) (" not selected for current mission.") )));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(((object) (global::haxe.lang.Runtime.concat(((object) ("Cannot deploy unit. ") ), ((string) (unitID) ))) ), ((string) (" not selected for current mission.") )));
 			}
 
 			global::model.entity.ModelEntity unitEntity = default(global::model.entity.ModelEntity);
 			if (isBorrowed) {
-				global::model.util.Result unitResult = borrowedUnitsComponent.getEntityByInstanceID(((string) (unitID) ));
+				global::model.Result unitResult = borrowedUnitsComponent.getEntityByInstanceID(((string) (unitID) ));
 				switch (((int) (unitResult.index) )) {
 					case 0:
 					{
 						string reason3 = global::haxe.lang.Runtime.toString(((object) (unitResult.@params[0]) ));
-						return global::model.util.Result.Error(reason3);
+						return global::model.Result.Error(reason3);
 					}
 
 					case 1:
@@ -295,12 +294,12 @@ namespace model.system {
 
 				// A null type is passed, so the item is looked up by instance ID alone and its
 				// kind is not checked at this step.
-				global::model.util.Result itemResult = inventorySystem.getItemByInstanceID(((string) (unitID) ), ((global::System.Type) (null) ));
+				global::model.Result itemResult = inventorySystem.getItemByInstanceID(((string) (unitID) ), ((global::System.Type) (null) ));
 				switch (((int) (itemResult.index) )) {
 					case 0:
 					{
 						string reason4 = global::haxe.lang.Runtime.toString(((object) (itemResult.@params[0]) ));
-						return global::model.util.Result.Error(reason4);
+						return global::model.Result.Error(reason4);
 					}
 
 					case 1:
@@ -329,14 +328,14 @@ namespace model.system {
 			// Zero or a negative value allows deployment.
 			double cooldown = ((double) (((global::model.component.mission.MissionComponent) (mission) ).getDeployCooldown(((string) (unitID) ), ((double) (gameTime) ))) );
 			if (( cooldown > 0 )) {
-				return global::model.util.Result.Error(global::haxe.lang.Runtime.concat(((object) (global::haxe.lang.Runtime.concat(((object) ("Cannot deploy unit. ") ), global::haxe.lang.Runtime.toString(((object) (cooldown) )))) ), ((string) (" seconds left on cooldown.") )));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(((object) (global::haxe.lang.Runtime.concat(((object) ("Cannot deploy unit. ") ), global::haxe.lang.Runtime.toString(((object) (cooldown) )))) ), ((string) (" seconds left on cooldown.") )));
 			}
 
 			((global::model.component.mission.MissionComponent) (mission) ).onDeploy(((string) (unitID) ), ((double) (gameTime) ));
 			// Borrowed units stop here. The deployment is only recorded on the mission, so nothing
 			// is taken from the inventory and UnitSystem.deploy is never called for them.
 			if (isBorrowed) {
-				return global::model.util.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 
 			global::model.system.UnitSystem unitSystem = default(global::model.system.UnitSystem);

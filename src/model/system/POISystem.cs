@@ -56,25 +56,25 @@ namespace model.system
 		/// Answers Success(bool) or Error. Errors from the world, player, completion or reward
 		/// lookups are passed through unchanged.
 		/// </summary>
-		public virtual global::Result hasRewardsToCollect(string locationIID)
+		public virtual global::model.Result hasRewardsToCollect(string locationIID)
 		{
 			#line 53 "src/model/system/POISystem.hx"
 			global::model.entity.ModelEntity world = default(global::model.entity.ModelEntity);
 			// System singletons are created lazily on first use through their static m_instance
 			// field.
-			if (global::WorldSystem.m_instance == null)
+			if (global::model.system.WorldSystem.m_instance == null)
 			{
-				global::WorldSystem.m_instance = new global::WorldSystem();
+				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			global::Result worldResult = ((global::WorldSystem) (global::WorldSystem.m_instance) ).getWorldLocation(locationIID);
+			global::model.Result worldResult = ((global::model.system.WorldSystem) (global::model.system.WorldSystem.m_instance) ).getWorldLocation(locationIID);
 			switch (((int) (worldResult.index) ))
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(worldResult.@params[0]);
 					#line 55 "src/model/system/POISystem.hx"
-					return global::Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
@@ -128,19 +128,19 @@ namespace model.system
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				// PlayerSystem is created if missing, but the player itself is fetched from the
 				// session service.
-				if (global::PlayerSystem.m_instance == null)
+				if (global::model.system.PlayerSystem.m_instance == null)
 				{
-					global::PlayerSystem.m_instance = new global::PlayerSystem();
+					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (((int) (playerResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
 						#line 66 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -174,14 +174,14 @@ namespace model.system
 				bool vIsComplete = false;
 				
 				#line 73 "src/model/system/POISystem.hx"
-				global::Result completedResult = this.isCompleted(locationIID);
+				global::model.Result completedResult = this.isCompleted(locationIID);
 				switch (((int) (completedResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(completedResult.@params[0]);
 						#line 75 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -208,14 +208,14 @@ namespace model.system
 				global::haxe.root.Array<object> rewards = default(global::haxe.root.Array<object>);
 				// Raid rewards are looked up with no player rank. That is allowed here because
 				// getRewardsToCollect needs a rank only for the non-raid branch.
-				global::Result rewardsResult = this.getRewardsToCollect(locationIID, default(global::haxe.lang.Null<int>));
+				global::model.Result rewardsResult = this.getRewardsToCollect(locationIID, default(global::haxe.lang.Null<int>));
 				switch (((int) (rewardsResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(rewardsResult.@params[0]);
 						#line 83 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -243,7 +243,7 @@ namespace model.system
 			}
 			
 			#line 90 "src/model/system/POISystem.hx"
-			return global::Result.Success(((object) (result) ));
+			return global::model.Result.Success(((object) (result) ));
 		}
 		
 		
@@ -251,7 +251,7 @@ namespace model.system
 		/// Returns Success(null) when there is nothing to collect and Error when any lookup fails
 		/// or a world event is queried without a rank.
 		/// </summary>
-		public virtual global::Result getRewardsToCollect(string locationIID, global::haxe.lang.Null<int> playerRank)
+		public virtual global::model.Result getRewardsToCollect(string locationIID, global::haxe.lang.Null<int> playerRank)
 		{
 			#line 92 "src/model/system/POISystem.hx"
 			// A missing rank resolves to 0. The world event branch rejects any rank of 0 or below,
@@ -263,19 +263,19 @@ namespace model.system
 			
 			#line 96 "src/model/system/POISystem.hx"
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-			if (global::PlayerSystem.m_instance == null)
+			if (global::model.system.PlayerSystem.m_instance == null)
 			{
-				global::PlayerSystem.m_instance = new global::PlayerSystem();
+				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			global::Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+			global::model.Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 			switch (((int) (playerResult.index) ))
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
 					#line 98 "src/model/system/POISystem.hx"
-					return global::Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
@@ -309,19 +309,19 @@ namespace model.system
 			{
 				#line 105 "src/model/system/POISystem.hx"
 				global::model.entity.ModelEntity world = default(global::model.entity.ModelEntity);
-				if (global::WorldSystem.m_instance == null)
+				if (global::model.system.WorldSystem.m_instance == null)
 				{
-					global::WorldSystem.m_instance = new global::WorldSystem();
+					global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 				}
 				
-				global::Result worldResult = ((global::WorldSystem) (global::WorldSystem.m_instance) ).getWorldLocation(locationIID);
+				global::model.Result worldResult = ((global::model.system.WorldSystem) (global::model.system.WorldSystem.m_instance) ).getWorldLocation(locationIID);
 				switch (((int) (worldResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(worldResult.@params[0]);
 						#line 107 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -383,14 +383,14 @@ namespace model.system
 						// The raid definition is resolved from the template id stored in
 						// progression, so the reward table follows the raid the reward was earned
 						// in.
-						global::Result raidResult = global::model.entity.ModelEntity.getSingletonComponent<object>(lookupTemplateID, null, typeof(global::model.component.poi.RaidComponent));
+						global::model.Result raidResult = global::model.entity.ModelEntity.getSingletonComponent<object>(lookupTemplateID, null, typeof(global::model.component.poi.RaidComponent));
 						switch (((int) (raidResult.index) ))
 						{
 							case 0:
 							{
 								string error = global::haxe.lang.Runtime.toString(raidResult.@params[0]);
 								#line 122 "src/model/system/POISystem.hx"
-								return global::Result.Error(error);
+								return global::model.Result.Error(error);
 							}
 							
 							
@@ -406,14 +406,14 @@ namespace model.system
 						}
 						
 						#line 125 "src/model/system/POISystem.hx"
-						global::Result rewardResult = raid.getReward(rank);
+						global::model.Result rewardResult = raid.getReward(rank);
 						switch (((int) (rewardResult.index) ))
 						{
 							case 0:
 							{
 								string error = global::haxe.lang.Runtime.toString(rewardResult.@params[0]);
 								#line 127 "src/model/system/POISystem.hx"
-								return global::Result.Error(error);
+								return global::model.Result.Error(error);
 							}
 							
 							
@@ -440,7 +440,7 @@ namespace model.system
 					if (playerRankResolved <= 0)
 					{
 						#line 137 "src/model/system/POISystem.hx"
-						return global::Result.Error("Cannot call getRewardsToCollect for WorldEvent poi type without specifying player rank");
+						return global::model.Result.Error("Cannot call getRewardsToCollect for WorldEvent poi type without specifying player rank");
 						#line 135 "src/model/system/POISystem.hx"
 					}
 					
@@ -450,14 +450,14 @@ namespace model.system
 					if (!(((bool) (progression.getRewardCollected(locationIID)) )))
 					{
 						#line 141 "src/model/system/POISystem.hx"
-						global::Result rewardResult = poiComponent.getReward(new global::haxe.lang.Null<int>(((int) (playerRankResolved) ), true));
+						global::model.Result rewardResult = poiComponent.getReward(new global::haxe.lang.Null<int>(((int) (playerRankResolved) ), true));
 						switch (((int) (rewardResult.index) ))
 						{
 							case 0:
 							{
 								string error = global::haxe.lang.Runtime.toString(rewardResult.@params[0]);
 								#line 143 "src/model/system/POISystem.hx"
-								return global::Result.Error(error);
+								return global::model.Result.Error(error);
 							}
 							
 							
@@ -481,7 +481,7 @@ namespace model.system
 			}
 			
 			#line 153 "src/model/system/POISystem.hx"
-			return global::Result.Success(((object) (result) ));
+			return global::model.Result.Success(((object) (result) ));
 		}
 		
 		
@@ -489,23 +489,23 @@ namespace model.system
 		/// For a plain POI, completion is read from the component's state. For a raid, the location
 		/// is complete once the guild's active raid for it is no longer active.
 		/// </summary>
-		public virtual global::Result isCompleted(string locationIID)
+		public virtual global::model.Result isCompleted(string locationIID)
 		{
 			#line 155 "src/model/system/POISystem.hx"
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-			if (global::PlayerSystem.m_instance == null)
+			if (global::model.system.PlayerSystem.m_instance == null)
 			{
-				global::PlayerSystem.m_instance = new global::PlayerSystem();
+				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			global::Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+			global::model.Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 			switch (((int) (playerResult.index) ))
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
 					#line 157 "src/model/system/POISystem.hx"
-					return global::Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
@@ -522,19 +522,19 @@ namespace model.system
 			
 			#line 159 "src/model/system/POISystem.hx"
 			global::model.entity.ModelEntity world = default(global::model.entity.ModelEntity);
-			if (global::WorldSystem.m_instance == null)
+			if (global::model.system.WorldSystem.m_instance == null)
 			{
-				global::WorldSystem.m_instance = new global::WorldSystem();
+				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			global::Result worldResult = ((global::WorldSystem) (global::WorldSystem.m_instance) ).getWorldLocation(locationIID);
+			global::model.Result worldResult = ((global::model.system.WorldSystem) (global::model.system.WorldSystem.m_instance) ).getWorldLocation(locationIID);
 			switch (((int) (worldResult.index) ))
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(worldResult.@params[0]);
 					#line 161 "src/model/system/POISystem.hx"
-					return global::Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
@@ -608,19 +608,19 @@ namespace model.system
 			{
 				#line 179 "src/model/system/POISystem.hx"
 				global::model.entity.ModelEntity guild = default(global::model.entity.ModelEntity);
-				if (global::GuildSystem.m_instance == null)
+				if (global::model.system.GuildSystem.m_instance == null)
 				{
-					global::GuildSystem.m_instance = new global::GuildSystem();
+					global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
 				}
 				
-				global::Result guildResult = ((global::GuildSystem) (global::GuildSystem.m_instance) ).getPlayerGuild();
+				global::model.Result guildResult = ((global::model.system.GuildSystem) (global::model.system.GuildSystem.m_instance) ).getPlayerGuild();
 				switch (((int) (guildResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(guildResult.@params[0]);
 						#line 181 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -641,7 +641,7 @@ namespace model.system
 				if (guild == null)
 				{
 					#line 183 "src/model/system/POISystem.hx"
-					return global::Result.Success(((object) (false) ));
+					return global::model.Result.Success(((object) (false) ));
 				}
 				
 				#line 185 "src/model/system/POISystem.hx"
@@ -665,24 +665,24 @@ namespace model.system
 				if (string.Equals(((string) (raidID) ), ((string) (null) )))
 				{
 					#line 189 "src/model/system/POISystem.hx"
-					return global::Result.Success(((object) (false) ));
+					return global::model.Result.Success(((object) (false) ));
 				}
 				
 				#line 191 "src/model/system/POISystem.hx"
 				bool vIsActive = false;
-				if (global::RaidSystem.m_instance == null)
+				if (global::model.system.RaidSystem.m_instance == null)
 				{
-					global::RaidSystem.m_instance = new global::RaidSystem();
+					global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
 				}
 				
-				global::Result activeResult = ((global::RaidSystem) (global::RaidSystem.m_instance) ).checkRaidStillActive(((global::model.entity.ModelEntity) (guild) ), ((string) (raidID) ));
+				global::model.Result activeResult = ((global::model.system.RaidSystem) (global::model.system.RaidSystem.m_instance) ).checkRaidStillActive(((global::model.entity.ModelEntity) (guild) ), ((string) (raidID) ));
 				switch (((int) (activeResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(activeResult.@params[0]);
 						#line 193 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -710,7 +710,7 @@ namespace model.system
 			}
 			
 			#line 201 "src/model/system/POISystem.hx"
-			return global::Result.Success(((object) (result) ));
+			return global::model.Result.Success(((object) (result) ));
 		}
 		
 		
@@ -719,23 +719,23 @@ namespace model.system
 		/// alwaysHidden. The requirement check runs first, so its errors surface even for
 		/// always-hidden locations.
 		/// </summary>
-		public virtual global::Result isHidden(string locationIID)
+		public virtual global::model.Result isHidden(string locationIID)
 		{
 			#line 203 "src/model/system/POISystem.hx"
 			global::model.entity.ModelEntity world = default(global::model.entity.ModelEntity);
-			if (global::WorldSystem.m_instance == null)
+			if (global::model.system.WorldSystem.m_instance == null)
 			{
-				global::WorldSystem.m_instance = new global::WorldSystem();
+				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			global::Result worldResult = ((global::WorldSystem) (global::WorldSystem.m_instance) ).getWorldLocation(locationIID);
+			global::model.Result worldResult = ((global::model.system.WorldSystem) (global::model.system.WorldSystem.m_instance) ).getWorldLocation(locationIID);
 			switch (((int) (worldResult.index) ))
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(worldResult.@params[0]);
 					#line 205 "src/model/system/POISystem.hx"
-					return global::Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
@@ -768,33 +768,33 @@ namespace model.system
 			if (locationComponent == null)
 			{
 				#line 212 "src/model/system/POISystem.hx"
-				return global::Result.Error(global::haxe.lang.Runtime.concat("No WorldLocationComponent on location ", world.templateID));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat("No WorldLocationComponent on location ", world.templateID));
 				#line 210 "src/model/system/POISystem.hx"
 			}
 			
 			#line 216 "src/model/system/POISystem.hx"
-			global::RequirementCheck visibilityReq = default(global::RequirementCheck);
-			if (global::RequirementSystem.m_instance == null)
+			global::model.system.RequirementCheck visibilityReq = default(global::model.system.RequirementCheck);
+			if (global::model.system.RequirementSystem.m_instance == null)
 			{
-				global::RequirementSystem.m_instance = new global::RequirementSystem();
+				global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
 			}
 			
-			global::Result checkResult = ((global::RequirementSystem) (global::RequirementSystem.m_instance) ).check(locationComponent.visibilityRequirements);
+			global::model.Result checkResult = ((global::model.system.RequirementSystem) (global::model.system.RequirementSystem.m_instance) ).check(locationComponent.visibilityRequirements);
 			switch (((int) (checkResult.index) ))
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(checkResult.@params[0]);
 					#line 218 "src/model/system/POISystem.hx"
-					return global::Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
 				case 1:
 				{
-					global::RequirementCheck req = ((global::RequirementCheck) (checkResult.@params[0]) );
+					global::model.system.RequirementCheck req = ((global::model.system.RequirementCheck) (checkResult.@params[0]) );
 					#line 216 "src/model/system/POISystem.hx"
-					visibilityReq = ((global::RequirementCheck) (req) );
+					visibilityReq = ((global::model.system.RequirementCheck) (req) );
 					break;
 				}
 				
@@ -829,7 +829,7 @@ namespace model.system
 			if (!(((bool) (passedVisibilityReq) )))
 			{
 				#line 227 "src/model/system/POISystem.hx"
-				return global::Result.Success(((object) (true) ));
+				return global::model.Result.Success(((object) (true) ));
 				#line 225 "src/model/system/POISystem.hx"
 			}
 			
@@ -837,12 +837,12 @@ namespace model.system
 			if (((bool) (locationComponent.alwaysHidden) ))
 			{
 				#line 233 "src/model/system/POISystem.hx"
-				return global::Result.Success(((object) (true) ));
+				return global::model.Result.Success(((object) (true) ));
 				#line 231 "src/model/system/POISystem.hx"
 			}
 			
 			#line 237 "src/model/system/POISystem.hx"
-			return global::Result.Success(((object) (false) ));
+			return global::model.Result.Success(((object) (false) ));
 		}
 		
 		
@@ -850,23 +850,23 @@ namespace model.system
 		/// Raid locations get a per-guild, per-raid key. Any other location gets a key built from
 		/// its own id, for example "wz:leaderboard:poi:" + id + ":leaderboard".
 		/// </summary>
-		public virtual global::Result getLeaderboardID(string locationIID)
+		public virtual global::model.Result getLeaderboardID(string locationIID)
 		{
 			#line 239 "src/model/system/POISystem.hx"
 			global::model.entity.ModelEntity world = default(global::model.entity.ModelEntity);
-			if (global::WorldSystem.m_instance == null)
+			if (global::model.system.WorldSystem.m_instance == null)
 			{
-				global::WorldSystem.m_instance = new global::WorldSystem();
+				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			global::Result worldResult = ((global::WorldSystem) (global::WorldSystem.m_instance) ).getWorldLocation(locationIID);
+			global::model.Result worldResult = ((global::model.system.WorldSystem) (global::model.system.WorldSystem.m_instance) ).getWorldLocation(locationIID);
 			switch (((int) (worldResult.index) ))
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(worldResult.@params[0]);
 					#line 241 "src/model/system/POISystem.hx"
-					return global::Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
@@ -898,19 +898,19 @@ namespace model.system
 			{
 				#line 249 "src/model/system/POISystem.hx"
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-				if (global::PlayerSystem.m_instance == null)
+				if (global::model.system.PlayerSystem.m_instance == null)
 				{
-					global::PlayerSystem.m_instance = new global::PlayerSystem();
+					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (((int) (playerResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
 						#line 251 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -945,19 +945,19 @@ namespace model.system
 				
 				#line 257 "src/model/system/POISystem.hx"
 				global::model.entity.ModelEntity guild = default(global::model.entity.ModelEntity);
-				if (global::GuildSystem.m_instance == null)
+				if (global::model.system.GuildSystem.m_instance == null)
 				{
-					global::GuildSystem.m_instance = new global::GuildSystem();
+					global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
 				}
 				
-				global::Result guildResult = ((global::GuildSystem) (global::GuildSystem.m_instance) ).getPlayerGuild();
+				global::model.Result guildResult = ((global::model.system.GuildSystem) (global::model.system.GuildSystem.m_instance) ).getPlayerGuild();
 				switch (((int) (guildResult.index) ))
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(guildResult.@params[0]);
 						#line 259 "src/model/system/POISystem.hx"
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -989,12 +989,12 @@ namespace model.system
 				string raidID = progression.getActiveRaidIDForPOI(locationIID);
 				
 				#line 264 "src/model/system/POISystem.hx"
-				return global::Result.Success(((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("wz:{guild:id:", guildID), "}:raid:"), raidID), ":leaderboard")) ));
+				return global::model.Result.Success(((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("wz:{guild:id:", guildID), "}:raid:"), raidID), ":leaderboard")) ));
 				#line 247 "src/model/system/POISystem.hx"
 			}
 			
 			#line 267 "src/model/system/POISystem.hx"
-			return global::Result.Success(((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("wz:leaderboard:poi:", locationIID), ":leaderboard")) ));
+			return global::model.Result.Success(((object) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("wz:leaderboard:poi:", locationIID), ":leaderboard")) ));
 		}
 		
 		

@@ -70,21 +70,21 @@ namespace model.system
 		/// <summary>
 		/// Returns the world's current season ID, not the player's active season ID.
 		/// </summary>
-		public virtual   global::Result getSeason()
+		public virtual   global::model.Result getSeason()
 		{
 			unchecked 
 			{
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 				// The system singleton is created before the session service is queried. Keep this
 				// order when moving or copying these lookups.
-				if (( global::WorldSystem.m_instance == null ))
+				if (( global::model.system.WorldSystem.m_instance == null ))
 				{
-					global::WorldSystem.m_instance = new global::WorldSystem();
+					global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 				}
 				
-				global::Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
+				global::model.Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
 				{
-					global::Result _g1 = ((global::Result) (wrappedPlayer) );
+					global::model.Result _g1 = ((global::model.Result) (wrappedPlayer) );
 					
 					switch (_g1.index)
 					{
@@ -92,7 +92,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g1.@params[0]);
 							
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -112,7 +112,7 @@ namespace model.system
 				// used only when the type is not cached.
 				global::model.component.pvp.PVPSeasonComponent pvpComp = (( player.m_componentTypeMap.exists(seasonComponentType) )) ? ((global::model.component.pvp.PVPSeasonComponent) (((object) (player.m_componentTypeMap.@get(seasonComponentType).value) )) ) : ((global::model.component.pvp.PVPSeasonComponent) (player.getComponent_<object>(seasonComponentType)) );
 				
-				return global::Result.Success(((object) (pvpComp.getSeasonID()) ));
+				return global::model.Result.Success(((object) (pvpComp.getSeasonID()) ));
 			}
 		}
 		
@@ -124,7 +124,7 @@ namespace model.system
 								containing their corresponding new ratings.
 		*/
 		
-		public virtual   global::Result calculateRating(int attackerRating, int defenderRating, double percentComplete, bool didWin, global::model.component.pvp.PVPRatingComponent pvpRatingComponent)
+		public virtual   global::model.Result calculateRating(int attackerRating, int defenderRating, double percentComplete, bool didWin, global::model.component.pvp.PVPRatingComponent pvpRatingComponent)
 		{
 			// Expected score uses Elo-style strengths of 10^(rating/400). With equal ratings of
 			// 1200 each strength is 1000 and the attacker's expected share is 0.5.
@@ -193,7 +193,7 @@ namespace model.system
 				// The first value is the attacker's change and the second is the defender's. Both
 				// are stored as doubles under fixed field hashes, and readers look them up by
 				// those hashes.
-				return global::Result.Success(new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{1188393528, 1647380390}, new double[]{((double) (rating) ), ((double) (ratingMagOppositeSign) )}));
+				return global::model.Result.Success(new global::haxe.lang.DynamicObject(new int[]{}, new object[]{}, new int[]{1188393528, 1647380390}, new double[]{((double) (rating) ), ((double) (ratingMagOppositeSign) )}));
 			}
 		}
 		
@@ -202,19 +202,19 @@ namespace model.system
 		/// Compares the player's active season with the world's current season. Both the player and
 		/// the world must load, or the error from whichever failed is returned.
 		/// </summary>
-		public virtual   global::Result hasCompletedSeason()
+		public virtual   global::model.Result hasCompletedSeason()
 		{
 			unchecked 
 			{
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-				if (( global::PlayerSystem.m_instance == null ))
+				if (( global::model.system.PlayerSystem.m_instance == null ))
 				{
-					global::PlayerSystem.m_instance = new global::PlayerSystem();
+					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				{
-					global::Result _g1 = ((global::Result) (wrappedPlayer) );
+					global::model.Result _g1 = ((global::model.Result) (wrappedPlayer) );
 					
 					switch (_g1.index)
 					{
@@ -222,7 +222,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g1.@params[0]);
 							
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -244,16 +244,16 @@ namespace model.system
 				
 				playerSeason = pvpComp.activeSeasonID;
 				
-				if (( global::WorldSystem.m_instance == null ))
+				if (( global::model.system.WorldSystem.m_instance == null ))
 				{
-					global::WorldSystem.m_instance = new global::WorldSystem();
+					global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 				}
 				
-				global::Result wrappedCurrentSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
+				global::model.Result wrappedCurrentSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
 				
 				global::model.entity.ModelEntity currentSeason = default(global::model.entity.ModelEntity);
 				{
-					global::Result _g11 = ((global::Result) (wrappedCurrentSeason) );
+					global::model.Result _g11 = ((global::model.Result) (wrappedCurrentSeason) );
 					
 					switch (_g11.index)
 					{
@@ -261,7 +261,7 @@ namespace model.system
 						{
 							string msg1 = global::haxe.lang.Runtime.toString(_g11.@params[0]);
 							
-							return global::Result.Error(msg1);
+							return global::model.Result.Error(msg1);
 						}
 						
 						
@@ -282,7 +282,7 @@ namespace model.system
 				// activeSeasonID of -1 means the player has no open season, and is reported as not
 				// completed. Otherwise the season is completed only once the world's season ID has
 				// moved past the player's.
-				return global::Result.Success(((object) (( ( playerSeason != -1 ) && ( seasonComp.getSeasonID() > playerSeason ) )) ));
+				return global::model.Result.Success(((object) (( ( playerSeason != -1 ) && ( seasonComp.getSeasonID() > playerSeason ) )) ));
 			}
 		}
 		
@@ -298,9 +298,9 @@ namespace model.system
 			{
 				bool complete = default(bool);
 				
-				global::Result wrappedComplete = ((global::Result) (this.hasCompletedSeason()) );
+				global::model.Result wrappedComplete = ((global::model.Result) (this.hasCompletedSeason()) );
 				{
-					global::Result _g = ((global::Result) (wrappedComplete) );
+					global::model.Result _g = ((global::model.Result) (wrappedComplete) );
 					
 					switch (_g.index)
 					{
@@ -308,7 +308,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							
-							__return.__hx_invoke1_o(default(double), ((global::Result) (global::Result.Error(msg)) ));
+							__return.__hx_invoke1_o(default(double), ((global::model.Result) (global::model.Result.Error(msg)) ));
 							return ;
 						}
 						
@@ -323,27 +323,27 @@ namespace model.system
 							// to -1.
 							if (( ! (complete) ))
 							{
-								__return.__hx_invoke1_o(default(double), ((global::Result) (global::Result.Error("No complete season found for player")) ));
+								__return.__hx_invoke1_o(default(double), ((global::model.Result) (global::model.Result.Error("No complete season found for player")) ));
 								return ;
 							}
 							
-							if (( global::PlayerSystem.m_instance == null ))
+							if (( global::model.system.PlayerSystem.m_instance == null ))
 							{
-								global::PlayerSystem.m_instance = new global::PlayerSystem();
+								global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 							}
 							
 							string playerID = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).get_playerID();
 							
-							if (( global::PlayerSystem.m_instance == null ))
+							if (( global::model.system.PlayerSystem.m_instance == null ))
 							{
-								global::PlayerSystem.m_instance = new global::PlayerSystem();
+								global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 							}
 							
-							global::Result wrappedPlayer1 = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+							global::model.Result wrappedPlayer1 = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 							
 							global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 							{
-								global::Result _g1 = ((global::Result) (wrappedPlayer1) );
+								global::model.Result _g1 = ((global::model.Result) (wrappedPlayer1) );
 								
 								switch (_g1.index)
 								{
@@ -351,7 +351,7 @@ namespace model.system
 									{
 										string msg1 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
 										
-										__return.__hx_invoke1_o(default(double), ((global::Result) (global::Result.Error(msg1)) ));
+										__return.__hx_invoke1_o(default(double), ((global::model.Result) (global::model.Result.Error(msg1)) ));
 										return ;
 									}
 									
@@ -368,16 +368,16 @@ namespace model.system
 										
 										int playerSeasonID = playerPVPComponent.activeSeasonID;
 										
-										if (( global::WorldSystem.m_instance == null ))
+										if (( global::model.system.WorldSystem.m_instance == null ))
 										{
-											global::WorldSystem.m_instance = new global::WorldSystem();
+											global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 										}
 										
-										global::Result wrappedCurrentSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
+										global::model.Result wrappedCurrentSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
 										
 										global::model.entity.ModelEntity currentSeasonEntity = default(global::model.entity.ModelEntity);
 										{
-											global::Result _g11 = ((global::Result) (wrappedCurrentSeason) );
+											global::model.Result _g11 = ((global::model.Result) (wrappedCurrentSeason) );
 											
 											switch (_g11.index)
 											{
@@ -385,7 +385,7 @@ namespace model.system
 												{
 													string msg2 = global::haxe.lang.Runtime.toString(_g11.@params[0]);
 													
-													__return.__hx_invoke1_o(default(double), ((global::Result) (global::Result.Error(msg2)) ));
+													__return.__hx_invoke1_o(default(double), ((global::model.Result) (global::model.Result.Error(msg2)) ));
 													return ;
 												}
 												
@@ -412,11 +412,11 @@ namespace model.system
 													
 													global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.PVPSeasonComplete, new global::haxe.lang.Null<bool>(local, true));
 													
-													global::Result wrappedPlayerRatingComponent = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(global::model.component.pvp.PVPRatingComponent))) );
+													global::model.Result wrappedPlayerRatingComponent = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(global::model.component.pvp.PVPRatingComponent))) );
 													
 													global::model.component.pvp.PVPRatingComponent pvpRatingComponent = default(global::model.component.pvp.PVPRatingComponent);
 													{
-														global::Result _g2 = ((global::Result) (wrappedPlayerRatingComponent) );
+														global::model.Result _g2 = ((global::model.Result) (wrappedPlayerRatingComponent) );
 														
 														switch (_g2.index)
 														{
@@ -424,7 +424,7 @@ namespace model.system
 															{
 																string msg3 = global::haxe.lang.Runtime.toString(_g2.@params[0]);
 																
-																__return.__hx_invoke1_o(default(double), ((global::Result) (global::Result.Error(msg3)) ));
+																__return.__hx_invoke1_o(default(double), ((global::model.Result) (global::model.Result.Error(msg3)) ));
 																return ;
 															}
 															
@@ -438,9 +438,9 @@ namespace model.system
 																
 																// The league is derived from the arena points held
 																// at closing time.
-																global::Result wrappedLeague = ((global::Result) (pvpRatingComponent.getLeague(playerPVPComponent.arenaPoints)) );
+																global::model.Result wrappedLeague = ((global::model.Result) (pvpRatingComponent.getLeague(playerPVPComponent.arenaPoints)) );
 																{
-																	global::Result _g21 = ((global::Result) (wrappedLeague) );
+																	global::model.Result _g21 = ((global::model.Result) (wrappedLeague) );
 																	
 																	switch (_g21.index)
 																	{
@@ -448,7 +448,7 @@ namespace model.system
 																		{
 																			string msg4 = global::haxe.lang.Runtime.toString(_g21.@params[0]);
 																			
-																			__return.__hx_invoke1_o(default(double), ((global::Result) (global::Result.Error(msg4)) ));
+																			__return.__hx_invoke1_o(default(double), ((global::model.Result) (global::model.Result.Error(msg4)) ));
 																			return ;
 																		}
 																		
@@ -471,7 +471,7 @@ namespace model.system
 																				playerPVPComponent.highestAchievedLeague = league;
 																			}
 																			
-																			__return.__hx_invoke1_o(default(double), ((global::Result) (global::Nothing.Success) ));
+																			__return.__hx_invoke1_o(default(double), ((global::model.Result) (global::model.Nothing.Success) ));
 																			return ;
 																		}
 																		
@@ -508,19 +508,19 @@ namespace model.system
 		/// <summary>
 		/// The result is in milliseconds, as a double.
 		/// </summary>
-		public virtual   global::Result getSeasonTimeLeft()
+		public virtual   global::model.Result getSeasonTimeLeft()
 		{
 			unchecked 
 			{
 				global::model.entity.ModelEntity season = default(global::model.entity.ModelEntity);
-				if (( global::WorldSystem.m_instance == null ))
+				if (( global::model.system.WorldSystem.m_instance == null ))
 				{
-					global::WorldSystem.m_instance = new global::WorldSystem();
+					global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 				}
 				
-				global::Result wrappedSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
+				global::model.Result wrappedSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
 				{
-					global::Result _g = ((global::Result) (wrappedSeason) );
+					global::model.Result _g = ((global::model.Result) (wrappedSeason) );
 					
 					switch (_g.index)
 					{
@@ -528,7 +528,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -547,14 +547,14 @@ namespace model.system
 				global::model.component.pvp.PVPSeasonComponent seasonComponent = (( season.m_componentTypeMap.exists(seasonComponentType) )) ? ((global::model.component.pvp.PVPSeasonComponent) (((object) (season.m_componentTypeMap.@get(seasonComponentType).value) )) ) : ((global::model.component.pvp.PVPSeasonComponent) (season.getComponent_<object>(seasonComponentType)) );
 				
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-				if (( global::PlayerSystem.m_instance == null ))
+				if (( global::model.system.PlayerSystem.m_instance == null ))
 				{
-					global::PlayerSystem.m_instance = new global::PlayerSystem();
+					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				{
-					global::Result _g1 = ((global::Result) (wrappedPlayer) );
+					global::model.Result _g1 = ((global::model.Result) (wrappedPlayer) );
 					
 					switch (_g1.index)
 					{
@@ -562,7 +562,7 @@ namespace model.system
 						{
 							string msg1 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
 							
-							return global::Result.Error(msg1);
+							return global::model.Result.Error(msg1);
 						}
 						
 						
@@ -591,7 +591,7 @@ namespace model.system
 				
 				double timeLeft = seasonComponent.getSeasonTimeRemainingMs(new global::haxe.lang.Null<int>(fetchSeasonID, true));
 				
-				return global::Result.Success(((object) (timeLeft) ));
+				return global::model.Result.Success(((object) (timeLeft) ));
 			}
 		}
 		
@@ -599,19 +599,19 @@ namespace model.system
 		/// <summary>
 		/// Returns the configured season length in milliseconds. It does not depend on the player.
 		/// </summary>
-		public virtual   global::Result getSeasonDuration()
+		public virtual   global::model.Result getSeasonDuration()
 		{
 			unchecked 
 			{
 				global::model.entity.ModelEntity season = default(global::model.entity.ModelEntity);
-				if (( global::WorldSystem.m_instance == null ))
+				if (( global::model.system.WorldSystem.m_instance == null ))
 				{
-					global::WorldSystem.m_instance = new global::WorldSystem();
+					global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 				}
 				
-				global::Result wrappedSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
+				global::model.Result wrappedSeason = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
 				{
-					global::Result _g = ((global::Result) (wrappedSeason) );
+					global::model.Result _g = ((global::model.Result) (wrappedSeason) );
 					
 					switch (_g.index)
 					{
@@ -619,7 +619,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -643,7 +643,7 @@ namespace model.system
 				// 3,600,000. For example, 24 hours becomes 86,400,000 ms.
 				double durationInMilliseconds = ((double) (((double) (((double) (((double) (durationInHours) ) * 60.0) ) ) * 60.0) ) * 1000.0 );
 				
-				return global::Result.Success(((object) (durationInMilliseconds) ));
+				return global::model.Result.Success(((object) (durationInMilliseconds) ));
 			}
 		}
 		
@@ -652,19 +652,19 @@ namespace model.system
 		/// Resets the count of unseen defence log entries and tells the server and listeners. It
 		/// returns Nothing.Success even when there was nothing to clear.
 		/// </summary>
-		public virtual   global::Result clearDefenseLogNewFlag()
+		public virtual   global::model.Result clearDefenseLogNewFlag()
 		{
 			unchecked 
 			{
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-				if (( global::PlayerSystem.m_instance == null ))
+				if (( global::model.system.PlayerSystem.m_instance == null ))
 				{
-					global::PlayerSystem.m_instance = new global::PlayerSystem();
+					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				global::Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result wrappedPlayer = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				{
-					global::Result _g = ((global::Result) (wrappedPlayer) );
+					global::model.Result _g = ((global::model.Result) (wrappedPlayer) );
 					
 					switch (_g.index)
 					{
@@ -672,7 +672,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -711,7 +711,7 @@ namespace model.system
 					this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.PVPEvent.PVPNewDefenseLogFlagUpdated, true), null);
 				}
 				
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -719,14 +719,14 @@ namespace model.system
 		/// <summary>
 		/// Both league names are ranked using the order in the shared rating template.
 		/// </summary>
-		public virtual   global::Result compareLeagues(string league1, string league2)
+		public virtual   global::model.Result compareLeagues(string league1, string league2)
 		{
 			unchecked 
 			{
 				global::model.component.pvp.PVPRatingComponent pvpRatingComponent = default(global::model.component.pvp.PVPRatingComponent);
-				global::Result wrappedPlayerRatingComponent = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(global::model.component.pvp.PVPRatingComponent))) );
+				global::model.Result wrappedPlayerRatingComponent = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(global::model.component.pvp.PVPRatingComponent))) );
 				{
-					global::Result _g = ((global::Result) (wrappedPlayerRatingComponent) );
+					global::model.Result _g = ((global::model.Result) (wrappedPlayerRatingComponent) );
 					
 					switch (_g.index)
 					{
@@ -734,7 +734,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -757,7 +757,7 @@ namespace model.system
 				
 				// The result is negative, zero or positive as league1 ranks below, equal to or
 				// above league2.
-				return global::Result.Success(((object) (global::haxe.root.Reflect.compare<int>(league1Value, league2Value)) ));
+				return global::model.Result.Success(((object) (global::haxe.root.Reflect.compare<int>(league1Value, league2Value)) ));
 			}
 		}
 		
@@ -766,14 +766,14 @@ namespace model.system
 		/// Builds a display string of the points needed for a league. Both the league and the next
 		/// league must exist as singleton templates, or an error is returned.
 		/// </summary>
-		public virtual   global::Result getLeaguePointRange(string league)
+		public virtual   global::model.Result getLeaguePointRange(string league)
 		{
 			unchecked 
 			{
 				global::model.component.pvp.PVPLeagueComponent cLeague = default(global::model.component.pvp.PVPLeagueComponent);
-				global::Result wrappedPlayerLeagueComponent = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(league, null, typeof(global::model.component.pvp.PVPLeagueComponent))) );
+				global::model.Result wrappedPlayerLeagueComponent = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(league, null, typeof(global::model.component.pvp.PVPLeagueComponent))) );
 				{
-					global::Result _g = ((global::Result) (wrappedPlayerLeagueComponent) );
+					global::model.Result _g = ((global::model.Result) (wrappedPlayerLeagueComponent) );
 					
 					switch (_g.index)
 					{
@@ -781,7 +781,7 @@ namespace model.system
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -797,9 +797,9 @@ namespace model.system
 				}
 				
 				global::model.component.pvp.PVPRatingComponent pvpRatingComponent = default(global::model.component.pvp.PVPRatingComponent);
-				global::Result wrappedPlayerRatingComponent = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(global::model.component.pvp.PVPRatingComponent))) );
+				global::model.Result wrappedPlayerRatingComponent = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(global::model.component.pvp.PVPRatingComponent))) );
 				{
-					global::Result _g1 = ((global::Result) (wrappedPlayerRatingComponent) );
+					global::model.Result _g1 = ((global::model.Result) (wrappedPlayerRatingComponent) );
 					
 					switch (_g1.index)
 					{
@@ -807,7 +807,7 @@ namespace model.system
 						{
 							string msg1 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
 							
-							return global::Result.Error(msg1);
+							return global::model.Result.Error(msg1);
 						}
 						
 						
@@ -832,9 +832,9 @@ namespace model.system
 					string nextLeague = global::haxe.lang.Runtime.toString(pvpRatingComponent.leagues[nextLeagueIndex]);
 					
 					global::model.component.pvp.PVPLeagueComponent nextLeagueComponent = default(global::model.component.pvp.PVPLeagueComponent);
-					global::Result wrappedPlayerLeagueComponent1 = ((global::Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(nextLeague, null, typeof(global::model.component.pvp.PVPLeagueComponent))) );
+					global::model.Result wrappedPlayerLeagueComponent1 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(nextLeague, null, typeof(global::model.component.pvp.PVPLeagueComponent))) );
 					{
-						global::Result _g2 = ((global::Result) (wrappedPlayerLeagueComponent1) );
+						global::model.Result _g2 = ((global::model.Result) (wrappedPlayerLeagueComponent1) );
 						
 						switch (_g2.index)
 						{
@@ -842,7 +842,7 @@ namespace model.system
 							{
 								string msg2 = global::haxe.lang.Runtime.toString(_g2.@params[0]);
 								
-								return global::Result.Error(msg2);
+								return global::model.Result.Error(msg2);
 							}
 							
 							
@@ -867,13 +867,13 @@ namespace model.system
 				{
 					string result = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(string.Empty, global::haxe.lang.Runtime.toString(cLeague.minPointsRequired)), " - "), global::haxe.lang.Runtime.toString((nextLeaguePointReq - 1)));
 					
-					return global::Result.Success(((object) (result) ));
+					return global::model.Result.Success(((object) (result) ));
 				}
 				else
 				{
 					string result1 = global::haxe.lang.Runtime.concat(string.Empty, global::haxe.lang.Runtime.toString(cLeague.minPointsRequired));
 					
-					return global::Result.Success(((object) (result1) ));
+					return global::model.Result.Success(((object) (result1) ));
 				}
 			}
 		}

@@ -6,9 +6,7 @@ using model.component;
 using model.component.item;
 using model.component.perk;
 using model.component.player;
-using model.component.task;
 using model.entity;
-using model.task;
 using utils;
 
 namespace model.system
@@ -92,7 +90,7 @@ namespace model.system
                 // next perk.
                 ++perkIndex;
                 ModelEntity perkEntity = null;
-                haxe.root.Result forEachElementResult = ModelEntity.getSingleton(perk.perk, null);
+                model.Result forEachElementResult = ModelEntity.getSingleton(perk.perk, null);
                 switch (forEachElementResult.index)
                 {
                     // One unresolvable perk aborts the whole search with its error, even if a
@@ -100,7 +98,7 @@ namespace model.system
                     case 0:
                     {
                         string s = Runtime.toString(forEachElementResult.@params[0]);
-                        return haxe.root.Result.Error(s);
+                        return model.Result.Error(s);
                     }
 
                     case 1:
@@ -140,11 +138,11 @@ namespace model.system
                         }
                     }
 
-                    return haxe.root.Result.Success(perkComponent);
+                    return model.Result.Success(perkComponent);
                 }
             }
 
-            return haxe.root.Result.Success(null);
+            return model.Result.Success(null);
         }
 
         /// <summary>
@@ -160,7 +158,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -186,7 +184,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(regenTime);
+            return model.Result.Success(regenTime);
         }
 
         /// <summary>
@@ -204,7 +202,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -238,7 +236,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(borrow);
+            return model.Result.Success(borrow);
         }
 
         /// <summary>
@@ -253,7 +251,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -277,7 +275,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(maxLevelMult);
+            return model.Result.Success(maxLevelMult);
         }
 
         /// <summary>
@@ -294,7 +292,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -318,7 +316,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(vps);
+            return model.Result.Success(vps);
         }
 
         /// <summary>
@@ -334,7 +332,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -358,7 +356,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(xp);
+            return model.Result.Success(xp);
         }
 
         /// <summary>
@@ -384,7 +382,7 @@ namespace model.system
             itemComponent = foundItem;
             if (amount == -1 || itemComponent.inventoryType != InventoryType.Currency)
             {
-                return haxe.root.Result.Success(amount);
+                return model.Result.Success(amount);
             }
 
             PerkComponent perkComponent = null;
@@ -397,7 +395,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -423,7 +421,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(amount);
+            return model.Result.Success(amount);
         }
 
         /// <summary>
@@ -440,7 +438,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -464,7 +462,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(duration);
+            return model.Result.Success(duration);
         }
 
         /// <summary>
@@ -481,7 +479,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -505,7 +503,7 @@ namespace model.system
                 }
             }
 
-            return haxe.root.Result.Success(duration);
+            return model.Result.Success(duration);
         }
 
         /// <summary>
@@ -521,7 +519,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -539,12 +537,12 @@ namespace model.system
                 {
                     case 7:
                     {
-                        return haxe.root.Result.Success(Runtime.toDouble(perkType.@params[0]));
+                        return model.Result.Success(Runtime.toDouble(perkType.@params[0]));
                     }
                 }
             }
 
-            return haxe.root.Result.Success(1d);
+            return model.Result.Success(1d);
         }
 
         public virtual Result getStorePackPriceMultiplier(ModelEntity player)
@@ -556,7 +554,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -574,12 +572,12 @@ namespace model.system
                 {
                     case 5:
                     {
-                        return haxe.root.Result.Success(Runtime.toDouble(perkType.@params[0]));
+                        return model.Result.Success(Runtime.toDouble(perkType.@params[0]));
                     }
                 }
             }
 
-            return haxe.root.Result.Success(1d);
+            return model.Result.Success(1d);
         }
 
         public virtual Result getUnitLevelPriceMultiplier(ModelEntity player)
@@ -591,7 +589,7 @@ namespace model.system
                 case 0:
                 {
                     string s = Runtime.toString(forEachElementResult.@params[0]);
-                    return haxe.root.Result.Error(s);
+                    return model.Result.Error(s);
                 }
 
                 case 1:
@@ -609,12 +607,12 @@ namespace model.system
                 {
                     case 6:
                     {
-                        return haxe.root.Result.Success(Runtime.toDouble(perkType.@params[0]));
+                        return model.Result.Success(Runtime.toDouble(perkType.@params[0]));
                     }
                 }
             }
 
-            return haxe.root.Result.Success(1d);
+            return model.Result.Success(1d);
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace model.system
 				{
 					// A player without an upgrade component fails through the callback, with 0 as
 					// the first argument, and never calls upgrade.
-					__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) ("No PlayerUpgradeComponent found")) )) ));
+					__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) ("No PlayerUpgradeComponent found")) )) ));
 				}
 				
 			}
@@ -137,18 +137,18 @@ namespace model.system
 		}
 		
 		
-		public virtual   global::model.system.Result getUserName()
+		public virtual   global::model.Result getUserName()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -181,23 +181,23 @@ namespace model.system
 				}
 				
 				tmp = tmp2;
-				return global::model.system.Result.Success(((object) (tmp.displayName) ));
+				return global::model.Result.Success(((object) (tmp.displayName) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getFaction()
+		public virtual   global::model.Result getFaction()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -230,23 +230,23 @@ namespace model.system
 				}
 				
 				tmp = tmp2;
-				return global::model.system.Result.Success(((object) (tmp.faction) ));
+				return global::model.Result.Success(((object) (tmp.faction) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getFlag(string name)
+		public virtual   global::model.Result getFlag(string name)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -282,12 +282,12 @@ namespace model.system
 				// A missing flag reads as false, so a stored false and an absent flag look the
 				// same to callers.
 				bool value = ( (tmp.flags.exists(name)) ? (((bool) (((global::haxe.lang.Null<bool>) (tmp.flags.get(name)) ).value) )) : (false) );
-				return global::model.system.Result.Success(((object) (value) ));
+				return global::model.Result.Success(((object) (value) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result setFlag(string name, bool value)
+		public virtual   global::model.Result setFlag(string name, bool value)
 		{
 			unchecked
 			{
@@ -296,13 +296,13 @@ namespace model.system
 				if ( ! (string.Equals(name, ((string) (null) ))) )
 				{
 					bool shouldSendRequest = false;
-					global::model.system.Result result = this.setFlagFromMessage(name, value);
+					global::model.Result result = this.setFlagFromMessage(name, value);
 					switch (result.index)
 					{
 						case 0:
 						{
 							string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-							return global::model.system.Result.Error(((string) (message) ));
+							return global::model.Result.Error(((string) (message) ));
 						}
 						
 						
@@ -340,7 +340,7 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -349,18 +349,18 @@ namespace model.system
 		/// This variant changes local state and signals listeners without sending a request. It is
 		/// the entry point for changes the server has already made.
 		/// </summary>
-		public virtual   global::model.system.Result setFlagFromMessage(string name, bool value)
+		public virtual   global::model.Result setFlagFromMessage(string name, bool value)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -402,26 +402,26 @@ namespace model.system
 					tmp.flags.set(name, new global::haxe.lang.Null<bool>(value, true));
 					bool changed = value;
 					this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.PlayerEvent.PlayerFlagChanged(name, value), true), default(object));
-					return global::model.system.Result.Success(((object) (true) ));
+					return global::model.Result.Success(((object) (true) ));
 				}
 				
-				return global::model.system.Result.Success(((object) (false) ));
+				return global::model.Result.Success(((object) (false) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getFTUETooltipShown(global::model.component.player.FTUETooltipType type)
+		public virtual   global::model.Result getFTUETooltipShown(global::model.component.player.FTUETooltipType type)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -454,23 +454,23 @@ namespace model.system
 				}
 				
 				tmp = tmp2;
-				return global::model.system.Result.Success(((object) (tmp.getTooltipShownFlag(type)) ));
+				return global::model.Result.Success(((object) (tmp.getTooltipShownFlag(type)) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result setFTUETooltipShown(global::model.component.player.FTUETooltipType type)
+		public virtual   global::model.Result setFTUETooltipShown(global::model.component.player.FTUETooltipType type)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -516,23 +516,23 @@ namespace model.system
 				
 				tmp3 = global::model.network.ServerDispatcher.m_instance;
 				tmp3.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result setGuild(string guildID)
+		public virtual   global::model.Result setGuild(string guildID)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -567,23 +567,23 @@ namespace model.system
 				tmp = tmp2;
 				// The guild is changed locally only. No request or signal is sent from here.
 				tmp.setGuildID(guildID);
-				return global::model.system.Result.Success(((object) (true) ));
+				return global::model.Result.Success(((object) (true) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result setRequestedGuild(string guildID)
+		public virtual   global::model.Result setRequestedGuild(string guildID)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity activeEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -618,13 +618,13 @@ namespace model.system
 				tmp = tmp2;
 				// A refused join request returns its error before listeners are signalled.
 				// Listeners hear PlayerUpdated only after a successful request.
-				global::model.system.Result result2 = tmp.requestToJoinGuild(guildID);
+				global::model.Result result2 = tmp.requestToJoinGuild(guildID);
 				switch (result2.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -644,23 +644,23 @@ namespace model.system
 				}
 				
 				this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.PlayerEvent.PlayerUpdated(activeEntity), true), default(object));
-				return global::model.system.Result.Success(((object) (true) ));
+				return global::model.Result.Success(((object) (true) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result clearNewUnits()
+		public virtual   global::model.Result clearNewUnits()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -708,17 +708,17 @@ namespace model.system
 					tmp3.dispatch(((global::model.network.ServerRequest) (global::model.network.ServerRequest.PlayerClearNewUnits) ), new global::haxe.lang.Null<bool>(false, true));
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result updateBestUnits()
+		public virtual   global::model.Result updateBestUnits()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = default(global::model.system.Result);
+				global::model.Result result = default(global::model.Result);
 				global::model.system.PlayerSystem tmp = default(global::model.system.PlayerSystem);
 				// This lazily creates the shared instance. The local copy is not used afterwards.
 				if (global::model.system.PlayerSystem.m_instance == null)
@@ -733,7 +733,7 @@ namespace model.system
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -759,7 +759,7 @@ namespace model.system
 		}
 		
 		
-		public virtual   global::model.system.Result updateBestUnitsForPlayer(global::model.entity.ModelEntity playerEntity)
+		public virtual   global::model.Result updateBestUnitsForPlayer(global::model.entity.ModelEntity playerEntity)
 		{
 			unchecked
 			{
@@ -780,20 +780,20 @@ namespace model.system
 				string activeGuildId = playerComponent.guildID;
 				// Despite its name, this method currently only refreshes team power, and returns
 				// any error from that refresh.
-				global::model.system.Result result = this.updateTeamPowerForPlayer(playerEntity);
+				global::model.Result result = this.updateTeamPowerForPlayer(playerEntity);
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing updateResult = ((global::model.system.Nothing) (result.@params[0]) );
-						global::model.system.Nothing ignoredRawValue = updateResult;
+						global::model.Nothing updateResult = ((global::model.Nothing) (result.@params[0]) );
+						global::model.Nothing ignoredRawValue = updateResult;
 						break;
 					}
 					
@@ -805,23 +805,23 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result addPerk(string perk, global::model.component.perk.PerkAttribution attrib, double when)
+		public virtual   global::model.Result addPerk(string perk, global::model.component.perk.PerkAttribution attrib, double when)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -854,20 +854,20 @@ namespace model.system
 				}
 				
 				playerPerksComponent = tmp1;
-				global::model.system.Result result2 = playerPerksComponent.addPerk(perk, attrib, when);
+				global::model.Result result2 = playerPerksComponent.addPerk(perk, attrib, when);
 				switch (result2.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing addResult = ((global::model.system.Nothing) (result2.@params[0]) );
-						global::model.system.Nothing ignoredRawValue = addResult;
+						global::model.Nothing addResult = ((global::model.Nothing) (result2.@params[0]) );
+						global::model.Nothing ignoredRawValue = addResult;
 						break;
 					}
 					
@@ -881,23 +881,23 @@ namespace model.system
 				
 				global::model.network.ServerEvent raw = global::model.network.ServerEvent.PlayerAddPerk(perk, attrib, when);
 				object data = default(object);
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result removePerk(string perk)
+		public virtual   global::model.Result removePerk(string perk)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -930,20 +930,20 @@ namespace model.system
 				}
 				
 				playerPerksComponent = tmp1;
-				global::model.system.Result result2 = playerPerksComponent.removePerk(perk);
+				global::model.Result result2 = playerPerksComponent.removePerk(perk);
 				switch (result2.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing removeResult = ((global::model.system.Nothing) (result2.@params[0]) );
-						global::model.system.Nothing ignoredRawValue = removeResult;
+						global::model.Nothing removeResult = ((global::model.Nothing) (result2.@params[0]) );
+						global::model.Nothing ignoredRawValue = removeResult;
 						break;
 					}
 					
@@ -957,23 +957,23 @@ namespace model.system
 				
 				global::model.network.ServerEvent raw = global::model.network.ServerEvent.PlayerRemovePerk(perk);
 				object data = default(object);
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result setFTUEStep(global::model.component.player.FTUEStepType step)
+		public virtual   global::model.Result setFTUEStep(global::model.component.player.FTUEStepType step)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1019,23 +1019,23 @@ namespace model.system
 				
 				tmp3 = global::model.network.ServerDispatcher.m_instance;
 				tmp3.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getFTUEStep()
+		public virtual   global::model.Result getFTUEStep()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1068,23 +1068,23 @@ namespace model.system
 				}
 				
 				tmp = tmp2;
-				return global::model.system.Result.Success(((object) (tmp.get_ftueStep()) ));
+				return global::model.Result.Success(((object) (tmp.get_ftueStep()) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result hasReachedFTUEStep(global::model.component.player.FTUEStepType step)
+		public virtual   global::model.Result hasReachedFTUEStep(global::model.component.player.FTUEStepType step)
 		{
 			unchecked
 			{
 				global::model.component.player.FTUEStepType ftueStep = default(global::model.component.player.FTUEStepType);
-				global::model.system.Result result = this.getFTUEStep();
+				global::model.Result result = this.getFTUEStep();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1105,23 +1105,23 @@ namespace model.system
 				
 				// Reached means the current step is at or after the given one, e.g. current index
 				// 3 against step 3 gives true.
-				return global::model.system.Result.Success(((object) (( ( ((int) (ftueStep.index) ) >= ((int) (step.index) ) )) )) );
+				return global::model.Result.Success(((object) (( ( ((int) (ftueStep.index) ) >= ((int) (step.index) ) )) )) );
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result pastFTUEStep(global::model.component.player.FTUEStepType step)
+		public virtual   global::model.Result pastFTUEStep(global::model.component.player.FTUEStepType step)
 		{
 			unchecked
 			{
 				global::model.component.player.FTUEStepType ftueStep = default(global::model.component.player.FTUEStepType);
-				global::model.system.Result result = this.getFTUEStep();
+				global::model.Result result = this.getFTUEStep();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1142,23 +1142,23 @@ namespace model.system
 				
 				// Past is strictly after, so current index 3 against step 3 gives false. Both
 				// checks depend on the declaration order of FTUEStepType.
-				return global::model.system.Result.Success(((object) (( ( ((int) (ftueStep.index) ) > ((int) (step.index) ) )) )) );
+				return global::model.Result.Success(((object) (( ( ((int) (ftueStep.index) ) > ((int) (step.index) ) )) )) );
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getTeamPower(global::model.component.unit.UnitPowerType type)
+		public virtual   global::model.Result getTeamPower(global::model.component.unit.UnitPowerType type)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1182,7 +1182,7 @@ namespace model.system
 		}
 		
 		
-		public virtual   global::model.system.Result getTeamPowerForPlayer(global::model.entity.ModelEntity player, global::model.component.unit.UnitPowerType type)
+		public virtual   global::model.Result getTeamPowerForPlayer(global::model.entity.ModelEntity player, global::model.component.unit.UnitPowerType type)
 		{
 			unchecked
 			{
@@ -1204,19 +1204,19 @@ namespace model.system
 				// team, so it is only as fresh as the last updateTeamPowerForPlayer call.
 				if (type == default(global::model.component.unit.UnitPowerType))
 				{
-					return global::model.system.Result.Success(((object) (playerComponent.cachedTeamPower) ));
+					return global::model.Result.Success(((object) (playerComponent.cachedTeamPower) ));
 				}
 				
 				global::haxe.root.Array<object> team = default(global::haxe.root.Array<object>);
 				// The team is read with populate false so that asking for power never auto-fills
 				// the back row.
-				global::model.system.Result result = this.getTeamForPlayer(player, new global::haxe.lang.Null<bool>(false, true));
+				global::model.Result result = this.getTeamForPlayer(player, new global::haxe.lang.Null<bool>(false, true));
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1250,13 +1250,13 @@ namespace model.system
 						}
 						
 						tmp2 = global::model.system.InventorySystem.m_instance;
-						global::model.system.Result result2 = tmp2.getItemByInstanceIDForPlayer(player, instanceID);
+						global::model.Result result2 = tmp2.getItemByInstanceIDForPlayer(player, instanceID);
 						switch (result2.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -1300,23 +1300,23 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Result.Success(((object) (teamPower) ));
+				return global::model.Result.Success(((object) (teamPower) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getAchievedTeamPower()
+		public virtual   global::model.Result getAchievedTeamPower()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1340,7 +1340,7 @@ namespace model.system
 		}
 		
 		
-		public virtual   global::model.system.Result getAchievedTeamPowerForPlayer(global::model.entity.ModelEntity player)
+		public virtual   global::model.Result getAchievedTeamPowerForPlayer(global::model.entity.ModelEntity player)
 		{
 			unchecked
 			{
@@ -1358,7 +1358,7 @@ namespace model.system
 				}
 				
 				playerComponent = tmp1;
-				return global::model.system.Result.Success(((object) (playerComponent.achievedTeamPower) ));
+				return global::model.Result.Success(((object) (playerComponent.achievedTeamPower) ));
 			}
 		}
 		
@@ -1367,7 +1367,7 @@ namespace model.system
 		/// This recomputes cachedTeamPower from the current team and raises achievedTeamPower to
 		/// the UnitSystem maximum when that is higher.
 		/// </summary>
-		public virtual   global::model.system.Result updateTeamPowerForPlayer(global::model.entity.ModelEntity playerEntity)
+		public virtual   global::model.Result updateTeamPowerForPlayer(global::model.entity.ModelEntity playerEntity)
 		{
 			unchecked
 			{
@@ -1386,13 +1386,13 @@ namespace model.system
 				
 				playerComponent = tmp1;
 				global::haxe.root.Array<object> team = default(global::haxe.root.Array<object>);
-				global::model.system.Result result = this.getTeamForPlayer(playerEntity, new global::haxe.lang.Null<bool>(false, true));
+				global::model.Result result = this.getTeamForPlayer(playerEntity, new global::haxe.lang.Null<bool>(false, true));
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1426,13 +1426,13 @@ namespace model.system
 						}
 						
 						tmp2 = global::model.system.InventorySystem.m_instance;
-						global::model.system.Result result3 = tmp2.getItemByInstanceIDForPlayer(playerEntity, instanceID);
+						global::model.Result result3 = tmp2.getItemByInstanceIDForPlayer(playerEntity, instanceID);
 						switch (result3.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -1481,13 +1481,13 @@ namespace model.system
 				}
 				
 				tmp5 = global::model.system.UnitSystem.m_instance;
-				global::model.system.Result result5 = tmp5.calculateMaximumTeamPowerForPlayer(playerEntity);
+				global::model.Result result5 = tmp5.calculateMaximumTeamPowerForPlayer(playerEntity);
 				switch (result5.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result5.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1519,24 +1519,24 @@ namespace model.system
 					playerComponent.achievedTeamPower = maxTeamPower;
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getTeam(global::haxe.lang.Null<bool> populate)
+		public virtual   global::model.Result getTeam(global::haxe.lang.Null<bool> populate)
 		{
 			unchecked
 			{
 				bool populateBackRow = ( ( ! (populate.hasValue ) ) ? (true) : ((bool) (populate.value) ) );
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1564,7 +1564,7 @@ namespace model.system
 		/// This returns the player's team with missing or harvestable units removed, optionally
 		/// filled up to 7, and saved back if anything changed.
 		/// </summary>
-		public virtual   global::model.system.Result getTeamForPlayer(global::model.entity.ModelEntity playerEntity, global::haxe.lang.Null<bool> populate)
+		public virtual   global::model.Result getTeamForPlayer(global::model.entity.ModelEntity playerEntity, global::haxe.lang.Null<bool> populate)
 		{
 			unchecked
 			{
@@ -1602,13 +1602,13 @@ namespace model.system
 						}
 						
 						tmp2 = global::model.system.InventorySystem.m_instance;
-						global::model.system.Result result = tmp2.hasItemByInstanceIDForPlayer(playerEntity, resultID);
+						global::model.Result result = tmp2.hasItemByInstanceIDForPlayer(playerEntity, resultID);
 						switch (result.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -1637,13 +1637,13 @@ namespace model.system
 							}
 							
 							tmp3 = global::model.system.InventorySystem.m_instance;
-							global::model.system.Result result3 = tmp3.getItemByInstanceIDForPlayer(playerEntity, resultID);
+							global::model.Result result3 = tmp3.getItemByInstanceIDForPlayer(playerEntity, resultID);
 							switch (result3.index)
 							{
 								case 0:
 								{
 									string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-									return global::model.system.Result.Error(((string) (message) ));
+									return global::model.Result.Error(((string) (message) ));
 								}
 								
 								
@@ -1707,13 +1707,13 @@ namespace model.system
 					// The candidates come from getValidUnitsNotOnTeamForPlayer, which itself calls
 					// getTeamForPlayer with populate false. That keeps the recursion one level
 					// deep.
-					global::model.system.Result result = this.getValidUnitsNotOnTeamForPlayer(playerEntity);
+					global::model.Result result = this.getValidUnitsNotOnTeamForPlayer(playerEntity);
 					switch (result.index)
 					{
 						case 0:
 						{
 							string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-							return global::model.system.Result.Error(((string) (message) ));
+							return global::model.Result.Error(((string) (message) ));
 						}
 						
 						
@@ -1762,20 +1762,20 @@ namespace model.system
 				// actually removed, added or trimmed, so a read with no changes sends no request.
 				if (hasChanged)
 				{
-					global::model.system.Result result = this._setTeam(playerEntity, team);
+					global::model.Result result = this._setTeam(playerEntity, team);
 					switch (result.index)
 					{
 						case 0:
 						{
 							string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-							return global::model.system.Result.Error(((string) (message) ));
+							return global::model.Result.Error(((string) (message) ));
 						}
 						
 						
 						case 1:
 						{
-							global::model.system.Nothing updateResult = ((global::model.system.Nothing) (result.@params[0]) );
-							global::model.system.Nothing ignoredRawValue = updateResult;
+							global::model.Nothing updateResult = ((global::model.Nothing) (result.@params[0]) );
+							global::model.Nothing ignoredRawValue = updateResult;
 							break;
 						}
 						
@@ -1807,23 +1807,23 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Result.Success(((object) (team) ));
+				return global::model.Result.Success(((object) (team) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getValidUnitsNotOnTeam()
+		public virtual   global::model.Result getValidUnitsNotOnTeam()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1847,18 +1847,18 @@ namespace model.system
 		}
 		
 		
-		public virtual   global::model.system.Result getValidUnitsNotOnTeamForPlayer(global::model.entity.ModelEntity playerEntity)
+		public virtual   global::model.Result getValidUnitsNotOnTeamForPlayer(global::model.entity.ModelEntity playerEntity)
 		{
 			unchecked
 			{
 				global::haxe.root.Array<object> currentTeam = default(global::haxe.root.Array<object>);
-				global::model.system.Result result = this.getTeamForPlayer(playerEntity, new global::haxe.lang.Null<bool>(false, true));
+				global::model.Result result = this.getTeamForPlayer(playerEntity, new global::haxe.lang.Null<bool>(false, true));
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1885,13 +1885,13 @@ namespace model.system
 				}
 				
 				tmp = global::model.system.InventorySystem.m_instance;
-				global::model.system.Result result2 = tmp.getItemsByTypeForPlayer(playerEntity, global::model.system.InventoryType.Unit);
+				global::model.Result result2 = tmp.getItemsByTypeForPlayer(playerEntity, global::model.system.InventoryType.Unit);
 				switch (result2.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1913,13 +1913,13 @@ namespace model.system
 				// Units already on the current team are filtered out before sorting. The order of
 				// the result is the one UnitSort returns.
 				global::haxe.root.Array<object> validUnits = allUnits.filter(new global::model.system.PlayerSystem_getValidUnitsNotOnTeamForPlayer_766__Fun(currentTeam));
-				global::model.system.Result result3 = global::model.component.unit.UnitSort.sortForPlayer(playerEntity, validUnits, default(global::haxe.root.Array<object>), default(global::haxe.lang.Null<bool>));
+				global::model.Result result3 = global::model.component.unit.UnitSort.sortForPlayer(playerEntity, validUnits, default(global::haxe.root.Array<object>), default(global::haxe.lang.Null<bool>));
 				switch (result3.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1938,25 +1938,25 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Result.Success(((object) (validUnits) ));
+				return global::model.Result.Success(((object) (validUnits) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result checkTeamStaminaForMission(global::model.component.mission.MissionComponent mission)
+		public virtual   global::model.Result checkTeamStaminaForMission(global::model.component.mission.MissionComponent mission)
 		{
 			unchecked
 			{
 				global::haxe.root.Array<object> team = default(global::haxe.root.Array<object>);
 				// getTeam is called with no populate value, which defaults to true, so this check
 				// may fill and save the back row before it looks at stamina.
-				global::model.system.Result result = this.getTeam(default(global::haxe.lang.Null<bool>));
+				global::model.Result result = this.getTeam(default(global::haxe.lang.Null<bool>));
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -1989,13 +1989,13 @@ namespace model.system
 						}
 						
 						tmp = global::model.system.InventorySystem.m_instance;
-						global::model.system.Result result3 = tmp.getItemByInstanceID(unitID, null);
+						global::model.Result result3 = tmp.getItemByInstanceID(unitID, null);
 						switch (result3.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -2037,30 +2037,30 @@ namespace model.system
 						// cost. The first unit below it returns false at once.
 						if (usedStamina < mission.staminaCost)
 						{
-							return global::model.system.Result.Success(((object) (false) ));
+							return global::model.Result.Success(((object) (false) ));
 						}
 						
 					}
 					
 				}
 				
-				return global::model.system.Result.Success(((object) (true) ));
+				return global::model.Result.Success(((object) (true) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getNumTeamExhausted()
+		public virtual   global::model.Result getNumTeamExhausted()
 		{
 			unchecked
 			{
 				global::haxe.root.Array<object> team = default(global::haxe.root.Array<object>);
-				global::model.system.Result result = this.getTeam(default(global::haxe.lang.Null<bool>));
+				global::model.Result result = this.getTeam(default(global::haxe.lang.Null<bool>));
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -2094,13 +2094,13 @@ namespace model.system
 						}
 						
 						tmp = global::model.system.InventorySystem.m_instance;
-						global::model.system.Result result3 = tmp.getItemByInstanceID(unitID, null);
+						global::model.Result result3 = tmp.getItemByInstanceID(unitID, null);
 						switch (result3.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -2147,7 +2147,7 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Result.Success(((object) (numExhausted) ));
+				return global::model.Result.Success(((object) (numExhausted) ));
 			}
 		}
 		
@@ -2155,18 +2155,18 @@ namespace model.system
 		/// <summary>
 		/// This is the player-initiated team change. It stores, marks seen and then sends the team.
 		/// </summary>
-		public virtual   global::model.system.Result setTeam(global::haxe.root.Array<object> teammates)
+		public virtual   global::model.Result setTeam(global::haxe.root.Array<object> teammates)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -2187,20 +2187,20 @@ namespace model.system
 				
 				// The loadout is stored before the units are marked seen and before the server
 				// request, so a failure while marking leaves the new team stored but unsent.
-				global::model.system.Result result2 = this._setTeam(playerEntity, teammates);
+				global::model.Result result2 = this._setTeam(playerEntity, teammates);
 				switch (result2.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing updateResult = ((global::model.system.Nothing) (result2.@params[0]) );
-						global::model.system.Nothing ignoredRawValue = updateResult;
+						global::model.Nothing updateResult = ((global::model.Nothing) (result2.@params[0]) );
+						global::model.Nothing ignoredRawValue = updateResult;
 						break;
 					}
 					
@@ -2225,20 +2225,20 @@ namespace model.system
 						}
 						
 						tmp = global::model.system.UnitSystem.m_instance;
-						global::model.system.Result result3 = tmp.markUnitInstanceSeen(teammate);
+						global::model.Result result3 = tmp.markUnitInstanceSeen(teammate);
 						switch (result3.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
 							case 1:
 							{
-								global::model.system.Nothing updateResult = ((global::model.system.Nothing) (result3.@params[0]) );
-								global::model.system.Nothing ignoredRawValue = updateResult;
+								global::model.Nothing updateResult = ((global::model.Nothing) (result3.@params[0]) );
+								global::model.Nothing ignoredRawValue = updateResult;
 								break;
 							}
 							
@@ -2266,7 +2266,7 @@ namespace model.system
 				dispatcher.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
 				global::model.network.ServerEvent raw1 = global::model.network.ServerEvent.PlayerTeamChanged(teammates);
 				object data = default(object);
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -2274,18 +2274,18 @@ namespace model.system
 		/// <summary>
 		/// This is the handler for team changes that come from the server.
 		/// </summary>
-		public virtual   global::model.system.Result onServerChangedTeam(global::haxe.root.Array<object> teammates)
+		public virtual   global::model.Result onServerChangedTeam(global::haxe.root.Array<object> teammates)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -2306,20 +2306,20 @@ namespace model.system
 				
 				// A team pushed by the server is only stored locally, with no request back and no
 				// seen marking.
-				global::model.system.Result result2 = this._setTeam(playerEntity, teammates);
+				global::model.Result result2 = this._setTeam(playerEntity, teammates);
 				switch (result2.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing updateResult = ((global::model.system.Nothing) (result2.@params[0]) );
-						global::model.system.Nothing ignoredRawValue = updateResult;
+						global::model.Nothing updateResult = ((global::model.Nothing) (result2.@params[0]) );
+						global::model.Nothing ignoredRawValue = updateResult;
 						break;
 					}
 					
@@ -2331,7 +2331,7 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -2341,7 +2341,7 @@ namespace model.system
 		/// getTeamForPlayer. It validates the size, tracks membership changes, stores the team and
 		/// refreshes power.
 		/// </summary>
-		public virtual   global::model.system.Result _setTeam(global::model.entity.ModelEntity player, global::haxe.root.Array<object> teammates)
+		public virtual   global::model.Result _setTeam(global::model.entity.ModelEntity player, global::haxe.root.Array<object> teammates)
 		{
 			unchecked
 			{
@@ -2349,7 +2349,7 @@ namespace model.system
 				// leaves the loadout and tracking untouched.
 				if (teammates.length > 7)
 				{
-					return global::model.system.Result.Error(((string) ("Too many units on team") ));
+					return global::model.Result.Error(((string) ("Too many units on team") ));
 				}
 				
 				global::model.component.player.PlayerComponent playerComponent = default(global::model.component.player.PlayerComponent);
@@ -2401,13 +2401,13 @@ namespace model.system
 							}
 							
 							tmp2 = global::model.system.InventorySystem.m_instance;
-							global::model.system.Result result = tmp2.hasItemByInstanceIDForPlayer(player, unitID);
+							global::model.Result result = tmp2.hasItemByInstanceIDForPlayer(player, unitID);
 							switch (result.index)
 							{
 								case 0:
 								{
 									string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-									return global::model.system.Result.Error(((string) (message) ));
+									return global::model.Result.Error(((string) (message) ));
 								}
 								
 								
@@ -2436,13 +2436,13 @@ namespace model.system
 								}
 								
 								tmp3 = global::model.system.InventorySystem.m_instance;
-								global::model.system.Result result3 = tmp3.getItemByInstanceIDForPlayer(player, unitID);
+								global::model.Result result3 = tmp3.getItemByInstanceIDForPlayer(player, unitID);
 								switch (result3.index)
 								{
 									case 0:
 									{
 										string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-										return global::model.system.Result.Error(((string) (message) ));
+										return global::model.Result.Error(((string) (message) ));
 									}
 									
 									
@@ -2507,13 +2507,13 @@ namespace model.system
 							}
 							
 							tmp4 = global::model.system.InventorySystem.m_instance;
-							global::model.system.Result result = tmp4.hasItemByInstanceIDForPlayer(player, prevTeammate);
+							global::model.Result result = tmp4.hasItemByInstanceIDForPlayer(player, prevTeammate);
 							switch (result.index)
 							{
 								case 0:
 								{
 									string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-									return global::model.system.Result.Error(((string) (message) ));
+									return global::model.Result.Error(((string) (message) ));
 								}
 								
 								
@@ -2542,13 +2542,13 @@ namespace model.system
 								}
 								
 								tmp5 = global::model.system.InventorySystem.m_instance;
-								global::model.system.Result result7 = tmp5.getItemByInstanceIDForPlayer(player, prevTeammate);
+								global::model.Result result7 = tmp5.getItemByInstanceIDForPlayer(player, prevTeammate);
 								switch (result7.index)
 								{
 									case 0:
 									{
 										string message = global::haxe.lang.Runtime.toString(((object) (result7.@params[0]) ));
-										return global::model.system.Result.Error(((string) (message) ));
+										return global::model.Result.Error(((string) (message) ));
 									}
 									
 									
@@ -2583,20 +2583,20 @@ namespace model.system
 				playerComponent.currentLoadout = teammates;
 				// Power is recomputed after the swap so that cachedTeamPower and achievedTeamPower
 				// reflect the new team before listeners hear PlayerTeamChanged.
-				global::model.system.Result result9 = this.updateTeamPowerForPlayer(player);
+				global::model.Result result9 = this.updateTeamPowerForPlayer(player);
 				switch (result9.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result9.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing updateResult = ((global::model.system.Nothing) (result9.@params[0]) );
-						global::model.system.Nothing ignoredRawValue = updateResult;
+						global::model.Nothing updateResult = ((global::model.Nothing) (result9.@params[0]) );
+						global::model.Nothing ignoredRawValue = updateResult;
 						break;
 					}
 					
@@ -2609,7 +2609,7 @@ namespace model.system
 				}
 				
 				this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.PlayerEvent.PlayerTeamChanged(player), true), default(object));
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -2618,18 +2618,18 @@ namespace model.system
 		/// This collects the highest-priority popups whose requirements pass and whose view cap and
 		/// cooldown allow them to show.
 		/// </summary>
-		public virtual   global::model.system.Result getReadyPopups()
+		public virtual   global::model.Result getReadyPopups()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -2673,13 +2673,13 @@ namespace model.system
 						global::model.component.ui.PopupComponent popup = default(global::model.component.ui.PopupComponent);
 						// Each popup TID from validPopups is looked up as a singleton component. A
 						// failed lookup aborts the whole call instead of skipping that popup.
-						global::model.system.Result result2 = global::model.entity.ModelEntity.getSingletonComponent<object>(popupTID, default(global::haxe.root.Array<object>), typeof(global::model.component.ui.PopupComponent));
+						global::model.Result result2 = global::model.entity.ModelEntity.getSingletonComponent<object>(popupTID, default(global::haxe.root.Array<object>), typeof(global::model.component.ui.PopupComponent));
 						switch (result2.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result2.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -2706,13 +2706,13 @@ namespace model.system
 						}
 						
 						tmp2 = global::model.system.RequirementSystem.m_instance;
-						global::model.system.Result result3 = tmp2.check(popup.requirements);
+						global::model.Result result3 = tmp2.check(popup.requirements);
 						switch (result3.index)
 						{
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(((object) (result3.@params[0]) ));
-								return global::model.system.Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -2790,23 +2790,23 @@ namespace model.system
 					
 				}
 				
-				return global::model.system.Result.Success(((object) (readyPopups) ));
+				return global::model.Result.Success(((object) (readyPopups) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getReadyPopup(global::utils.RNG rng)
+		public virtual   global::model.Result getReadyPopup(global::utils.RNG rng)
 		{
 			unchecked
 			{
 				global::haxe.root.Array<object> readyPopups = default(global::haxe.root.Array<object>);
-				global::model.system.Result result = this.getReadyPopups();
+				global::model.Result result = this.getReadyPopups();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -2829,7 +2829,7 @@ namespace model.system
 				// treat null as "nothing to show".
 				if (readyPopups.length < 1)
 				{
-					return global::model.system.Result.Success(((object) (null) ));
+					return global::model.Result.Success(((object) (null) ));
 				}
 				
 				int rand = default(int);
@@ -2846,12 +2846,12 @@ namespace model.system
 					rand = ((int) (idx) );
 				}
 				
-				return global::model.system.Result.Success(((object) (((global::model.component.ui.PopupComponent) (readyPopups[rand]) )) ));
+				return global::model.Result.Success(((object) (((global::model.component.ui.PopupComponent) (readyPopups[rand]) )) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result setPopupSeen(string popupTID, global::haxe.lang.Null<double> time)
+		public virtual   global::model.Result setPopupSeen(string popupTID, global::haxe.lang.Null<double> time)
 		{
 			unchecked
 			{
@@ -2859,13 +2859,13 @@ namespace model.system
 				// passing an explicit 0 also means now.
 				double unixTime = ( ( ! (time.hasValue ) ) ? 0 : ((double) (time.value) ) );
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -2914,23 +2914,23 @@ namespace model.system
 				
 				tmp2 = global::model.network.ServerDispatcher.m_instance;
 				tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result setPromoLoadingSeen(global::model.component.player.PromotionType promoType)
+		public virtual   global::model.Result setPromoLoadingSeen(global::model.component.player.PromotionType promoType)
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -2976,23 +2976,23 @@ namespace model.system
 				
 				tmp2 = global::model.network.ServerDispatcher.m_instance;
 				tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result hasOutstandingRewardsToCollect()
+		public virtual   global::model.Result hasOutstandingRewardsToCollect()
 		{
 			unchecked
 			{
 				global::haxe.root.Array<object> rewardsToCollect = default(global::haxe.root.Array<object>);
-				global::model.system.Result result = this.getOutstandingRewardsToCollect();
+				global::model.Result result = this.getOutstandingRewardsToCollect();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -3013,23 +3013,23 @@ namespace model.system
 				
 				// This returns true when at least one outstanding reward exists. An empty list
 				// gives false.
-				return global::model.system.Result.Success(((object) (((rewardsToCollect.length > 0))) ));
+				return global::model.Result.Success(((object) (((rewardsToCollect.length > 0))) ));
 			}
 		}
 		
 		
-		public virtual   global::model.system.Result getOutstandingRewardsToCollect()
+		public virtual   global::model.Result getOutstandingRewardsToCollect()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -3065,7 +3065,7 @@ namespace model.system
 				// The live array from the component is returned, so a caller that changes it
 				// changes the player's state.
 				global::haxe.root.Array<object> outstandingRewards = rewardComponent.outstandingRewards;
-				return global::model.system.Result.Success(((object) (outstandingRewards) ));
+				return global::model.Result.Success(((object) (outstandingRewards) ));
 			}
 		}
 		
@@ -3076,7 +3076,7 @@ namespace model.system
 			{
 				global::model.system.PlayerSystem _gthis = this;
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+				global::model.Result result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				switch (result.index)
 				{
 					case 0:
@@ -3084,7 +3084,7 @@ namespace model.system
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
 						// A missing session player is reported through the callback, not a return
 						// value, because this method is asynchronous.
-						__return.__hx_invoke1_o(((double) (0) ), ((global::model.system.Result) (global::model.system.Result.Error(((string) (message) ))) ));
+						__return.__hx_invoke1_o(((double) (0) ), ((global::model.Result) (global::model.Result.Error(((string) (message) ))) ));
 						break;
 					}
 					
@@ -3132,12 +3132,12 @@ namespace model.system
 		}
 		
 		
-		public virtual   global::model.system.Result getCurrentSoloCampaignType()
+		public virtual   global::model.Result getCurrentSoloCampaignType()
 		{
 			unchecked
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-				global::model.system.Result result = default(global::model.system.Result);
+				global::model.Result result = default(global::model.Result);
 				global::model.system.PlayerSystem tmp = default(global::model.system.PlayerSystem);
 				if (global::model.system.PlayerSystem.m_instance == null)
 				{
@@ -3151,7 +3151,7 @@ namespace model.system
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ));
-						return global::model.system.Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -3184,8 +3184,8 @@ namespace model.system
 				}
 				
 				playerScores = tmp2;
-				global::model.system.SoloCampaignType mode = playerScores.getCurrentCampaign();
-				return global::model.system.Result.Success(((object) (mode) ));
+				global::model.SoloCampaignType mode = playerScores.getCurrentCampaign();
+				return global::model.Result.Success(((object) (mode) ));
 			}
 		}
 		

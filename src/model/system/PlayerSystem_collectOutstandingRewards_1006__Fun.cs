@@ -27,12 +27,12 @@ namespace model.system {
 		public  global::haxe.lang.Function[] __continue_144;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			model.system.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.system.Result) (((object) (__fn_float1) )) ) : ((model.system.Result) (__fn_dyn1) ));
+			model.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) ));
 			switch (_g.index) {
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(((object[]) (_g.@params) )[0]);
-					this.__return.__hx_invoke1_o(0, new model.system.Result(0, new object[]{err}));
+					this.__return.__hx_invoke1_o(0, new model.Result(0, new object[]{err}));
 					return null;
 				}
 				

@@ -32,7 +32,7 @@ namespace model.system {
 			object tmp = default(object);
 			// Success is reported straight after dispatch. This step does not wait for a server
 			// reply.
-			this.__return.__hx_invoke1_o(default(double), model.system.Nothing.Success);
+			this.__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 			return null;
 		}
 		

@@ -24,12 +24,12 @@ namespace model.system {
 		public  global::haxe.lang.Function __return;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			model.system.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.system.Result) (((object) (__fn_float1) )) ) : ((model.system.Result) (__fn_dyn1) ));
+			model.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) ));
 			switch (_g.index) {
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(((object[]) (_g.@params) )[0]);
-					this.__return.__hx_invoke1_o(default(double), new model.system.Result(0, new object[]{err}));
+					this.__return.__hx_invoke1_o(default(double), new model.Result(0, new object[]{err}));
 					break;
 				}
 				
@@ -41,7 +41,7 @@ namespace model.system {
 					// same entity.
 					this.entity[0] = entity;
 					if (object.ReferenceEquals(this.entity[0], default(object))) {
-						this.__return.__hx_invoke1_o(default(double), new model.system.Result(0, new object[]{global::haxe.lang.Runtime.concat("Player not found: ", this.playerID)}));
+						this.__return.__hx_invoke1_o(default(double), new model.Result(0, new object[]{global::haxe.lang.Runtime.concat("Player not found: ", this.playerID)}));
 						return null;
 					}
 					
@@ -56,7 +56,7 @@ namespace model.system {
 					}
 					
 					if (object.ReferenceEquals(playerComponent, default(object))) {
-						this.__return.__hx_invoke1_o(default(double), new model.system.Result(0, new object[]{"Player has no player component."}));
+						this.__return.__hx_invoke1_o(default(double), new model.Result(0, new object[]{"Player has no player component."}));
 						return null;
 					}
 					

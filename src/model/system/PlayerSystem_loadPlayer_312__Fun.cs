@@ -30,20 +30,20 @@ namespace model.system {
 		public  global::haxe.lang.Function __return;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			model.system.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.system.Result) (((object) (__fn_float1) )) ) : ((model.system.Result) (__fn_dyn1) ));
+			model.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) ));
 			switch (_g.index) {
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(((object[]) (_g.@params) )[0]);
-					this.__return.__hx_invoke1_o(0, new model.system.Result(0, new object[]{err}));
+					this.__return.__hx_invoke1_o(0, new model.Result(0, new object[]{err}));
 					return null;
 				}
 				
 				
 				case 1:
 				{
-					model.system.Nothing nothing = ((model.system.Nothing) (((object[]) (_g.@params) )[0]) );
-					model.system.Nothing n = nothing;
+					model.Nothing nothing = ((model.Nothing) (((object[]) (_g.@params) )[0]) );
+					model.Nothing n = nothing;
 					// Reads .value without checking for null. The flag must be set by whoever
 					// builds this step.
 					if (this.__temp_lockPlayer983.value) {
@@ -52,7 +52,7 @@ namespace model.system {
 					else {
 						// When not locked, the harvestable update and guild sync are skipped, but
 						// messages have already been processed.
-						this.__return.__hx_invoke1_o(0, new model.system.Result(1, new object[]{this.entity[0]}));
+						this.__return.__hx_invoke1_o(0, new model.Result(1, new object[]{this.entity[0]}));
 					}
 					
 					return null;

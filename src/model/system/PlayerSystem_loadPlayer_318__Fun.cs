@@ -25,25 +25,25 @@ namespace model.system {
 		public  global::haxe.lang.Function __return;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			model.system.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.system.Result) (((object) (__fn_float1) )) ) : ((model.system.Result) (__fn_dyn1) ));
+			model.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) ));
 			switch (_g.index) {
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(((object[]) (_g.@params) )[0]);
-					this.__return.__hx_invoke1_o(0, new model.system.Result(0, new object[]{err}));
+					this.__return.__hx_invoke1_o(0, new model.Result(0, new object[]{err}));
 					return null;
 				}
 				
 				
 				case 1:
 				{
-					model.system.Nothing nothing = ((model.system.Nothing) (((object[]) (_g.@params) )[0]) );
-					model.system.Nothing n = nothing;
+					model.Nothing nothing = ((model.Nothing) (((object[]) (_g.@params) )[0]) );
+					model.Nothing n = nothing;
 					// Guild events are sent only for the local session player. Other players
 					// loaded here skip the guild sync entirely.
 					if (global::System.String.Equals(((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).get_playerID(), this.playerID)) {
 						if (global::System.String.Equals(this.oldGuildID, this.playerComponent.guildID)) {
-							this.__return.__hx_invoke1_o(0, new model.system.Result(1, new object[]{this.entity[0]}));
+							this.__return.__hx_invoke1_o(0, new model.Result(1, new object[]{this.entity[0]}));
 						}
 						else {
 							// A null guild ID after a change means the player left, so only the
@@ -51,7 +51,7 @@ namespace model.system {
 							if (global::System.String.Equals(this.playerComponent.guildID, default(string))) {
 								model.network.ServerEvent.GuildLeave(this.oldGuildID);
 								object tmp = default(object);
-								this.__return.__hx_invoke1_o(0, new model.system.Result(1, new object[]{this.entity[0]}));
+								this.__return.__hx_invoke1_o(0, new model.Result(1, new object[]{this.entity[0]}));
 							}
 							else {
 								// A new, non-null guild ID means the guild must be fetched first.
@@ -71,7 +71,7 @@ namespace model.system {
 						
 					}
 					else {
-						this.__return.__hx_invoke1_o(0, new model.system.Result(1, new object[]{this.entity[0]}));
+						this.__return.__hx_invoke1_o(0, new model.Result(1, new object[]{this.entity[0]}));
 					}
 					
 					return null;

@@ -18,12 +18,12 @@ namespace model.system {
 		public  global::haxe.lang.Function __return;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			model.system.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.system.Result) (((object) (__fn_float1) )) ) : ((model.system.Result) (__fn_dyn1) ));
+			model.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) ));
 			switch (_g.index) {
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(((object[]) (_g.@params) )[0]);
-					this.__return.__hx_invoke1_o(0, new model.system.Result(0, new object[]{err}));
+					this.__return.__hx_invoke1_o(0, new model.Result(0, new object[]{err}));
 					return null;
 				}
 				
@@ -38,7 +38,7 @@ namespace model.system {
 					// join event.
 					model.network.ServerEvent.GuildJoin(this.playerComponent.guildID);
 					object tmp = default(object);
-					this.__return.__hx_invoke1_o(0, model.system.Result.Success(this.entity[0]));
+					this.__return.__hx_invoke1_o(0, model.Result.Success(this.entity[0]));
 					return null;
 				}
 				

@@ -14,21 +14,21 @@ namespace model.system {
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// An undefined dynamic argument means the value arrived in the float slot, so it is
 			// boxed from there instead.
-			model.system.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.system.Result) (((object) (__fn_float1) )) ) : ((model.system.Result) (__fn_dyn1) ));
+			model.Result _g = (((__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ) ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) ));
 			switch (_g.index) {
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(((object[]) (_g.@params) )[0]);
-					this.__return.__hx_invoke1_o(0, new model.system.Result(0, new object[]{err}));
+					this.__return.__hx_invoke1_o(0, new model.Result(0, new object[]{err}));
 					return null;
 				}
 				
 				
 				case 1:
 				{
-					model.system.Nothing nothing = ((model.system.Nothing) (((object[]) (_g.@params) )[0]) );
-					model.system.Nothing n = nothing;
-					this.__return.__hx_invoke1_o(0, model.system.Nothing.Success);
+					model.Nothing nothing = ((model.Nothing) (((object[]) (_g.@params) )[0]) );
+					model.Nothing n = nothing;
+					this.__return.__hx_invoke1_o(0, model.Nothing.Success);
 					return null;
 				}
 				

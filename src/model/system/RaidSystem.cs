@@ -26,15 +26,15 @@ namespace model.system {
         /// </summary>
         public static global::model.system.RaidSystem m_instance;
         
-        public virtual global::Result getActiveRaidID() {
+        public virtual global::model.Result getActiveRaidID() {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -52,22 +52,22 @@ namespace model.system {
             
             // Having no guild is reported as no active raid, not as an error.
             if (guild == null) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             return this.getActiveRaidIDForGuild(guild);
         }
         
         
-        public virtual global::Result getActiveRaidDuration() {
+        public virtual global::model.Result getActiveRaidDuration() {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -85,22 +85,22 @@ namespace model.system {
             
             // Duration needs a guild, so no guild is an error here.
             if (guild == null) {
-                return global::Result.Error("not in guild");
+                return global::model.Result.Error("not in guild");
             }
             
             return this.getActiveRaidDurationForGuild(guild);
         }
         
         
-        public virtual global::Result getActiveRaidPOI() {
+        public virtual global::model.Result getActiveRaidPOI() {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -118,22 +118,22 @@ namespace model.system {
             
             // No guild is reported as having no active POI.
             if (guild == null) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             return this.getActiveRaidPOIForGuild(guild);
         }
         
         
-        public virtual global::Result getActiveRaidDifficulty() {
+        public virtual global::model.Result getActiveRaidDifficulty() {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -151,22 +151,22 @@ namespace model.system {
             
             // Difficulty needs a guild, so no guild is an error here.
             if (guild == null) {
-                return global::Result.Error("not in guild");
+                return global::model.Result.Error("not in guild");
             }
             
             return this.getActiveRaidDifficultyForGuild(guild);
         }
         
         
-        public virtual global::Result getActiveRaid() {
+        public virtual global::model.Result getActiveRaid() {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -184,7 +184,7 @@ namespace model.system {
             
             // No guild is reported as having no active raid entity.
             if (guild == null) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             return this.getActiveRaidForGuild(guild);
@@ -195,21 +195,21 @@ namespace model.system {
         /// Returns the guild's active raid ID only while checkRaidStillActive confirms it;
         /// otherwise empty success.
         /// </summary>
-        public virtual global::Result getActiveRaidIDForGuild(global::model.entity.ModelEntity guild) {
+        public virtual global::model.Result getActiveRaidIDForGuild(global::model.entity.ModelEntity guild) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             // An unset active ID means the guild has no raid, reported as empty success.
             if (object.Equals(raidProgression.activeRaidID, default(string))) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             bool stillActive = false;
             {
-                global::Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
+                global::model.Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -228,10 +228,10 @@ namespace model.system {
             // A recorded ID whose raid has ended or reached its threshold is reported the same as
             // having no raid.
             if ( !(stillActive) ) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
-            return global::Result.Success(raidProgression.activeRaidID);
+            return global::model.Result.Success(raidProgression.activeRaidID);
         }
         
         
@@ -239,15 +239,15 @@ namespace model.system {
         /// Total allowed raid time in milliseconds, including extensions; it does not count time
         /// already used.
         /// </summary>
-        public virtual global::Result getActiveRaidDurationForGuild(global::model.entity.ModelEntity guild) {
+        public virtual global::model.Result getActiveRaidDurationForGuild(global::model.entity.ModelEntity guild) {
             global::model.entity.ModelEntity activeRaid = null;
             {
-                global::Result _g = this.getActiveRaidForGuild(guild);
+                global::model.Result _g = this.getActiveRaidForGuild(guild);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -266,7 +266,7 @@ namespace model.system {
             // No live raid is an error for duration, because there is no meaningful default
             // length.
             if (activeRaid == null) {
-                return global::Result.Error("No active raid");
+                return global::model.Result.Error("No active raid");
             }
             
             global::model.component.poi.RaidComponent raidTemplate = global::model.component.poi.RaidComponent.getComponentFromEntity(activeRaid);
@@ -274,7 +274,7 @@ namespace model.system {
             // A live raid is expected to have a progress record; its absence is reported rather
             // than read as zero extension.
             if (raidProgression.get_activeRaidProgress() == null) {
-                return global::Result.Error("Raid is active but no progress??");
+                return global::model.Result.Error("Raid is active but no progress??");
             }
             
             double raidProgressOffsetMs = raidProgression.get_activeRaidProgress().extensionMs;
@@ -282,24 +282,24 @@ namespace model.system {
             // minutes with no extension gives 2,700,000 ms.
             double ret = (((raidTemplate.duration * 60)) * 1000);
             ret = (ret + raidProgressOffsetMs);
-            return global::Result.Success(ret);
+            return global::model.Result.Success(ret);
         }
         
         
-        public virtual global::Result getActiveRaidPOIForGuild(global::model.entity.ModelEntity guild) {
+        public virtual global::model.Result getActiveRaidPOIForGuild(global::model.entity.ModelEntity guild) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             if (object.Equals(raidProgression.activeRaidID, default(string))) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             bool stillActive = false;
             {
-                global::Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
+                global::model.Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -316,12 +316,12 @@ namespace model.system {
             }
             
             if ( !(stillActive) ) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             // The POI ID comes from the progress record, read only after the raid is confirmed
             // active.
-            return global::Result.Success(raidProgression.get_activeRaidProgress().poiID);
+            return global::model.Result.Success(raidProgression.get_activeRaidProgress().poiID);
         }
         
         
@@ -329,20 +329,20 @@ namespace model.system {
         /// Unlike the other active-raid getters, this one returns Error rather than empty success
         /// when there is no live raid.
         /// </summary>
-        public virtual global::Result getActiveRaidDifficultyForGuild(global::model.entity.ModelEntity guild) {
+        public virtual global::model.Result getActiveRaidDifficultyForGuild(global::model.entity.ModelEntity guild) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             if (object.Equals(raidProgression.activeRaidID, default(string))) {
-                return global::Result.Error("No active raid");
+                return global::model.Result.Error("No active raid");
             }
             
             bool stillActive = false;
             {
-                global::Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
+                global::model.Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -359,7 +359,7 @@ namespace model.system {
             }
             
             if ( !(stillActive) ) {
-                return global::Result.Error("No active raid");
+                return global::model.Result.Error("No active raid");
             }
             
             global::model.entity.ModelEntity raidPOI = null;
@@ -374,12 +374,12 @@ namespace model.system {
             
             global::model.system.WorldSystem _g2 = global::model.system.WorldSystem.m_instance;
             {
-                global::Result _g3 = _g2.getWorldLocation(raidPOIIID);
+                global::model.Result _g3 = _g2.getWorldLocation(raidPOIIID);
                 switch (((int) (_g3.index) )) {
                     case 0:
                     {
                         string message2 = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-                        return global::Result.Error(message2);
+                        return global::model.Result.Error(message2);
                     }
                     
                     
@@ -400,10 +400,10 @@ namespace model.system {
             // a template missing from the list gives an error instead of -1.
             int difficultyIndex = raidLocationTemplate.raids.indexOf(raidProgression.get_activeRaidProgress().raidTemplate, default(global::haxe.lang.Null<int>));
             if (difficultyIndex < 0) {
-                return global::Result.Error(global::haxe.lang.Runtime.concat("No difficulty for ", raidProgression.get_activeRaidProgress().raidTemplate));
+                return global::model.Result.Error(global::haxe.lang.Runtime.concat("No difficulty for ", raidProgression.get_activeRaidProgress().raidTemplate));
             }
             
-            return global::Result.Success(difficultyIndex);
+            return global::model.Result.Success(difficultyIndex);
         }
         
         
@@ -411,20 +411,20 @@ namespace model.system {
         /// Returns the template entity of the guild's live raid, or empty success when none is
         /// running.
         /// </summary>
-        public virtual global::Result getActiveRaidForGuild(global::model.entity.ModelEntity guild) {
+        public virtual global::model.Result getActiveRaidForGuild(global::model.entity.ModelEntity guild) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             if (object.Equals(raidProgression.activeRaidID, default(string))) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             bool stillActive = false;
             {
-                global::Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
+                global::model.Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -441,7 +441,7 @@ namespace model.system {
             }
             
             if ( !(stillActive) ) {
-                return global::Result.Success(null);
+                return global::model.Result.Success(null);
             }
             
             // Returns the raid template entity, not the guild's progress record.
@@ -453,7 +453,7 @@ namespace model.system {
         /// Resolves the RaidComponent template for a location and difficulty tier, passing on
         /// lookup errors.
         /// </summary>
-        public virtual global::Result getDataForRaid(string locationIID, int tier) {
+        public virtual global::model.Result getDataForRaid(string locationIID, int tier) {
             global::model.entity.ModelEntity poi = null;
             if (global::model.system.WorldSystem.m_instance == null) {
                 global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
@@ -461,12 +461,12 @@ namespace model.system {
             
             global::model.system.WorldSystem _g = global::model.system.WorldSystem.m_instance;
             {
-                global::Result _g2 = _g.getWorldLocation(locationIID);
+                global::model.Result _g2 = _g.getWorldLocation(locationIID);
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -486,17 +486,17 @@ namespace model.system {
             // A location without a RaidPOIComponent is rejected, so this only works for raid
             // locations.
             if (poiComponent == null) {
-                return global::Result.Error("Location is not a raid");
+                return global::model.Result.Error("Location is not a raid");
             }
             
             string raid = null;
             {
-                global::Result _g2 = poiComponent.getTemplateForDifficulty(tier);
+                global::model.Result _g2 = poiComponent.getTemplateForDifficulty(tier);
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -521,23 +521,23 @@ namespace model.system {
         /// raid, be under its victory threshold and have time left. Template lookup and start-time
         /// errors come back as Error, not false.
         /// </summary>
-        public virtual global::Result checkRaidStillActive(global::model.entity.ModelEntity guild, string raidID) {
+        public virtual global::model.Result checkRaidStillActive(global::model.entity.ModelEntity guild, string raidID) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             // A raid ID that is not the guild's current active raid is never active, so callers
             // can pass stale IDs and get false rather than an error.
             if ( ! (object.Equals(raidProgression.activeRaidID, raidID))) {
-                return global::Result.Success(false);
+                return global::model.Result.Success(false);
             }
             
             global::model.component.guild.GuildPOIProgression activeProgression = raidProgression.get_activeRaidProgress();
             global::model.component.poi.RaidComponent raidTemplate = null;
             {
-                global::Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(activeProgression.raidTemplate, default(string), typeof(global::model.component.poi.RaidComponent));
+                global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(activeProgression.raidTemplate, default(string), typeof(global::model.component.poi.RaidComponent));
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -556,7 +556,7 @@ namespace model.system {
             // A raid counts as over once its victory points reach the template threshold, whatever
             // time is left, so this check runs before any clock math.
             if ( ! (( ((double) (activeProgression.victoryPoints) ) < ((double) (raidTemplate.threshold) ) ))) {
-                return global::Result.Success(false);
+                return global::model.Result.Success(false);
             }
             
             double raidProgressOffsetMs = activeProgression.extensionMs;
@@ -567,12 +567,12 @@ namespace model.system {
             ret = (ret + raidProgressOffsetMs);
             double raidStartTime = 0;
             {
-                global::Result _g = raidProgression.getStartTime(raidID);
+                global::model.Result _g = raidProgression.getStartTime(raidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -594,22 +594,22 @@ namespace model.system {
             // Zero remaining counts as finished, so a raid is active only while strictly more than
             // 0 ms are left.
             if ( ((double) (raidRemainingDuration) ) <= ((double) (0) ) ) {
-                return global::Result.Success(false);
+                return global::model.Result.Success(false);
             }
             
-            return global::Result.Success(true);
+            return global::model.Result.Success(true);
         }
         
         
-        public virtual global::Result getRaidDifficultyUnlocked(string poiID) {
+        public virtual global::model.Result getRaidDifficultyUnlocked(string poiID) {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -631,7 +631,7 @@ namespace model.system {
         }
         
         
-        public virtual global::Result getRaidDifficultyUnlockedForGuild(global::model.entity.ModelEntity guild, string poiID) {
+        public virtual global::model.Result getRaidDifficultyUnlockedForGuild(global::model.entity.ModelEntity guild, string poiID) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             global::model.entity.ModelEntity poiLocation = null;
             if (global::model.system.WorldSystem.m_instance == null) {
@@ -640,12 +640,12 @@ namespace model.system {
             
             global::model.system.WorldSystem _g = global::model.system.WorldSystem.m_instance;
             {
-                global::Result _g2 = _g.getWorldLocation(poiID);
+                global::model.Result _g2 = _g.getWorldLocation(poiID);
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -662,7 +662,7 @@ namespace model.system {
             }
             
             // The unlocked difficulty is keyed by the location's template ID, not its instance ID.
-            return global::Result.Success(raidProgression.getUnlockedDifficulty(poiLocation.templateID));
+            return global::model.Result.Success(raidProgression.getUnlockedDifficulty(poiLocation.templateID));
         }
         
         
@@ -670,15 +670,15 @@ namespace model.system {
         /// Returns milliseconds of cooldown left, never below 0, for the given location and
         /// difficulty of the player's guild.
         /// </summary>
-        public virtual global::Result getRaidCooldownRemaining(string poiID, int difficulty) {
+        public virtual global::model.Result getRaidCooldownRemaining(string poiID, int difficulty) {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -699,12 +699,12 @@ namespace model.system {
             // change the cooldown returned below.
             if ( ! (object.Equals(raidProgression.activeRaidID, default(string)))) {
                 {
-                    global::Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
+                    global::model.Result _g = this.checkRaidStillActive(guild, raidProgression.activeRaidID);
                     switch (((int) (_g.index) )) {
                         case 0:
                         {
                             string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                            return global::Result.Error(message);
+                            return global::model.Result.Error(message);
                         }
                         
                         
@@ -727,12 +727,12 @@ namespace model.system {
             
             global::model.system.WorldSystem _g1 = global::model.system.WorldSystem.m_instance;
             {
-                global::Result _g2 = _g1.getWorldLocation(poiID);
+                global::model.Result _g2 = _g1.getWorldLocation(poiID);
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message1 = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-                        return global::Result.Error(message1);
+                        return global::model.Result.Error(message1);
                     }
                     
                     
@@ -756,12 +756,12 @@ namespace model.system {
             double elapsedSinceCompletion = (now - lastCompletion);
             string raid = null;
             {
-                global::Result _g2 = raidComponent.getTemplateForDifficulty(difficulty);
+                global::model.Result _g2 = raidComponent.getTemplateForDifficulty(difficulty);
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message2 = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-                        return global::Result.Error(message2);
+                        return global::model.Result.Error(message2);
                     }
                     
                     
@@ -779,12 +779,12 @@ namespace model.system {
             
             global::model.component.poi.RaidComponent raidTemplate = null;
             {
-                global::Result _g2 = global::model.entity.ModelEntity.getSingletonComponent<object>(raid, default(string), typeof(global::model.component.poi.RaidComponent));
+                global::model.Result _g2 = global::model.entity.ModelEntity.getSingletonComponent<object>(raid, default(string), typeof(global::model.component.poi.RaidComponent));
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message3 = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-                        return global::Result.Error(message3);
+                        return global::model.Result.Error(message3);
                     }
                     
                     
@@ -812,7 +812,7 @@ namespace model.system {
                 cooldownRemaining = cooldownMS;
             }
             
-            return global::Result.Success(cooldownRemaining);
+            return global::model.Result.Success(cooldownRemaining);
         }
         
         
@@ -836,13 +836,13 @@ namespace model.system {
             
             global::model.system.WorldSystem _g1 = global::model.system.WorldSystem.m_instance;
             {
-                global::Result _g2 = _g1.getWorldLocation(poiID);
+                global::model.Result _g2 = _g1.getWorldLocation(poiID);
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
                         // Callback failures pass the underlying message through unchanged.
-                        __return.__hx_invoke1_o(0d, global::Result.Error(message));
+                        __return.__hx_invoke1_o(0d, global::model.Result.Error(message));
                         break;
                     }
                     
@@ -853,12 +853,12 @@ namespace model.system {
                         raidLocation = result;
                         global::model.entity.ModelEntity guild = null;
                         {
-                            global::Result _g3 = this.getPlayerGuild();
+                            global::model.Result _g3 = this.getPlayerGuild();
                             switch (((int) (_g3.index) )) {
                                 case 0:
                                 {
                                     string message1 = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-                                    __return.__hx_invoke1_o(0d, global::Result.Error(message1));
+                                    __return.__hx_invoke1_o(0d, global::model.Result.Error(message1));
                                     break;
                                 }
                                 
@@ -871,7 +871,7 @@ namespace model.system {
                                     // getters earlier in this class treat the same case as an
                                     // empty success.
                                     if (guild == null) {
-                                        __return.__hx_invoke1_o(0d, global::Result.Error("Player is not in a guild"));
+                                        __return.__hx_invoke1_o(0d, global::model.Result.Error("Player is not in a guild"));
                                     }
                                     else {
                                         global::model.component.poi.RaidPOIComponent poiData = global::model.component.poi.RaidPOIComponent.getComponentFromEntity(raidLocation);
@@ -879,19 +879,19 @@ namespace model.system {
                                         // location and is rejected before the difficulty is looked
                                         // up.
                                         if (poiData == null) {
-                                            __return.__hx_invoke1_o(0d, global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("poi ", poiID), " is not a raid")));
+                                            __return.__hx_invoke1_o(0d, global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("poi ", poiID), " is not a raid")));
                                         }
                                         else {
                                             {
                                                 // The difficulty must map to a template at this
                                                 // location; an invalid difficulty ends the request
                                                 // with that lookup's error.
-                                                global::Result _g4 = poiData.getTemplateForDifficulty(difficulty);
+                                                global::model.Result _g4 = poiData.getTemplateForDifficulty(difficulty);
                                                 switch (((int) (_g4.index) )) {
                                                     case 0:
                                                     {
                                                         string message2 = ((string) (global::haxe.lang.Runtime.toString(_g4.@params[0])) );
-                                                        __return.__hx_invoke1_o(0d, global::Result.Error(message2));
+                                                        __return.__hx_invoke1_o(0d, global::model.Result.Error(message2));
                                                         break;
                                                     }
                                                     
@@ -901,12 +901,12 @@ namespace model.system {
                                                         string result2 = ((string) (global::haxe.lang.Runtime.toString(_g4.@params[0])) );
                                                         string raid = result2;
                                                         {
-                                                            global::Result _g5 = this.getActiveRaidIDForGuild(guild);
+                                                            global::model.Result _g5 = this.getActiveRaidIDForGuild(guild);
                                                             switch (((int) (_g5.index) )) {
                                                                 case 0:
                                                                 {
                                                                     string message3 = ((string) (global::haxe.lang.Runtime.toString(_g5.@params[0])) );
-                                                                    __return.__hx_invoke1_o(0d, global::Result.Error(message3));
+                                                                    __return.__hx_invoke1_o(0d, global::model.Result.Error(message3));
                                                                     break;
                                                                 }
                                                                 
@@ -919,17 +919,17 @@ namespace model.system {
                                                                     // cannot tell this case apart from a sent request by
                                                                     // the result alone.
                                                                     if ( ! (object.Equals(result3, default(string)))) {
-                                                                        __return.__hx_invoke1_o(0d, global::Nothing.Success);
+                                                                        __return.__hx_invoke1_o(0d, global::model.Nothing.Success);
                                                                     }
                                                                     else {
                                                                         bool canSendRequest = false;
                                                                         {
-                                                                            global::Result _g6 = this.canSendRaidRequest();
+                                                                            global::model.Result _g6 = this.canSendRaidRequest();
                                                                             switch (((int) (_g6.index) )) {
                                                                                 case 0:
                                                                                 {
                                                                                     string message4 = ((string) (global::haxe.lang.Runtime.toString(_g6.@params[0])) );
-                                                                                    __return.__hx_invoke1_o(0d, global::Result.Error(message4));
+                                                                                    __return.__hx_invoke1_o(0d, global::model.Result.Error(message4));
                                                                                     break;
                                                                                 }
                                                                                 
@@ -942,12 +942,12 @@ namespace model.system {
                                                                                     // callback still receives Success, and nothing is
                                                                                     // sent or stamped.
                                                                                     if ( ! (canSendRequest)) {
-                                                                                        __return.__hx_invoke1_o(0d, global::Nothing.Success);
+                                                                                        __return.__hx_invoke1_o(0d, global::model.Nothing.Success);
                                                                                     }
                                                                                     else {
                                                                                         {
                                                                                             global::model.entity.ModelEntity player = null;
-                                                                                            global::Result _g7 = null;
+                                                                                            global::model.Result _g7 = null;
                                                                                             if (global::model.system.PlayerSystem.m_instance == null) {
                                                                                                 global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                                                                                             }
@@ -957,7 +957,7 @@ namespace model.system {
                                                                                                 case 0:
                                                                                                 {
                                                                                                     string message5 = ((string) (global::haxe.lang.Runtime.toString(_g7.@params[0])) );
-                                                                                                    __return.__hx_invoke1_o(0d, global::Result.Error(message5));
+                                                                                                    __return.__hx_invoke1_o(0d, global::model.Result.Error(message5));
                                                                                                     break;
                                                                                                 }
                                                                                                 
@@ -985,7 +985,7 @@ namespace model.system {
                                                                                                     // actually sent are logged.
                                                                                                     global::model.service.tracking.RequestRaidMissionTracker tracker = new global::model.service.tracking.RequestRaidMissionTracker(raidLocation, guildComponent.guildID);
                                                                                                     tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOrServer, default(global::haxe.lang.Null<double>), null, null);
-                                                                                                    __return.__hx_invoke1_o(0d, global::Nothing.Success);
+                                                                                                    __return.__hx_invoke1_o(0d, global::model.Nothing.Success);
                                                                                                     break;
                                                                                                 }
                                                                                                 
@@ -1050,7 +1050,7 @@ namespace model.system {
         /// officer rank, raid still active, and remaining time within the template's extension
         /// window.
         /// </summary>
-        public virtual global::Result canExtendRaid(string raidID) {
+        public virtual global::model.Result canExtendRaid(string raidID) {
             if (global::model.system.PlayerSystem.m_instance == null) {
                 global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
             }
@@ -1059,12 +1059,12 @@ namespace model.system {
             string playerID = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).get_playerID();
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g1 = this.getPlayerGuild();
+                global::model.Result _g1 = this.getPlayerGuild();
                 switch (((int) (_g1.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1081,23 +1081,23 @@ namespace model.system {
             }
             
             if (guild == null) {
-                return global::Result.Error("Player is not in guild");
+                return global::model.Result.Error("Player is not in guild");
             }
             
             global::model.component.guild.GuildComponent guildComponent = global::model.component.guild.GuildComponent.getComponentFromEntity(guild);
             // Only officers may extend; a lower rank gets false rather than an error.
             if ( ! (guildComponent.checkRank(playerID, global::model.component.guild.GuildRank.Officer, new global::haxe.lang.Null<bool>(true, true)))) {
-                return global::Result.Success(false);
+                return global::model.Result.Success(false);
             }
             
             string currentRaidID = null;
             {
-                global::Result _g2 = this.getActiveRaidIDForGuild(guild);
+                global::model.Result _g2 = this.getActiveRaidIDForGuild(guild);
                 switch (((int) (_g2.index) )) {
                     case 0:
                     {
                         string message1 = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-                        return global::Result.Error(message1);
+                        return global::model.Result.Error(message1);
                     }
                     
                     
@@ -1115,17 +1115,17 @@ namespace model.system {
             
             // The raid ID must be the guild's live raid; an ended or different raid gives false.
             if ( ! (object.Equals(currentRaidID, raidID))) {
-                return global::Result.Success(false);
+                return global::model.Result.Success(false);
             }
             
             global::model.entity.ModelEntity currentEntity = null;
             {
-                global::Result _g3 = this.getActiveRaidForGuild(guild);
+                global::model.Result _g3 = this.getActiveRaidForGuild(guild);
                 switch (((int) (_g3.index) )) {
                     case 0:
                     {
                         string message2 = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-                        return global::Result.Error(message2);
+                        return global::model.Result.Error(message2);
                     }
                     
                     
@@ -1144,12 +1144,12 @@ namespace model.system {
             global::model.component.poi.RaidComponent raidTemplate = global::model.component.poi.RaidComponent.getComponentFromEntity(currentEntity);
             double remainingMS = 0;
             {
-                global::Result _g3 = this.getActiveRaidTimeRemainingForGuild(guild);
+                global::model.Result _g3 = this.getActiveRaidTimeRemainingForGuild(guild);
                 switch (((int) (_g3.index) )) {
                     case 0:
                     {
                         string message3 = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-                        return global::Result.Error(message3);
+                        return global::model.Result.Error(message3);
                     }
                     
                     
@@ -1169,22 +1169,22 @@ namespace model.system {
             // timeExtensionMinutes 15 (900,000 ms), 900,000 ms left still qualifies but 900,001
             // does not.
             if ( ! (( ((double) (remainingMS) ) <= ((double) ((((raidTemplate.timeExtensionMinutes * 60)) * 1000)) ) ))) {
-                return global::Result.Success(false);
+                return global::model.Result.Success(false);
             }
             
-            return global::Result.Success(true);
+            return global::model.Result.Success(true);
         }
         
         
-        public virtual global::Result getActiveRaidTimeRemaining() {
+        public virtual global::model.Result getActiveRaidTimeRemaining() {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1202,7 +1202,7 @@ namespace model.system {
             
             // Remaining time needs a guild, so no guild is an error.
             if (guild == null) {
-                return global::Result.Error("Player is not in guild");
+                return global::model.Result.Error("Player is not in guild");
             }
             
             return this.getActiveRaidTimeRemainingForGuild(guild);
@@ -1213,17 +1213,17 @@ namespace model.system {
         /// Returns the active raid's remaining milliseconds; having no active raid is an error
         /// here, not a zero.
         /// </summary>
-        public virtual global::Result getActiveRaidTimeRemainingForGuild(global::model.entity.ModelEntity guild) {
+        public virtual global::model.Result getActiveRaidTimeRemainingForGuild(global::model.entity.ModelEntity guild) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             if (raidProgression != null) {
                 string raidID = null;
                 {
-                    global::Result _g = this.getActiveRaidIDForGuild(guild);
+                    global::model.Result _g = this.getActiveRaidIDForGuild(guild);
                     switch (((int) (_g.index) )) {
                         case 0:
                         {
                             string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                            return global::Result.Error(message);
+                            return global::model.Result.Error(message);
                         }
                         
                         
@@ -1240,17 +1240,17 @@ namespace model.system {
                 }
                 
                 if (object.Equals(raidID, default(string))) {
-                    return global::Result.Error("No active raid for guild");
+                    return global::model.Result.Error("No active raid for guild");
                 }
                 
                 double raidStartTime = 0;
                 {
-                    global::Result _g = raidProgression.getStartTime(raidID);
+                    global::model.Result _g = raidProgression.getStartTime(raidID);
                     switch (((int) (_g.index) )) {
                         case 0:
                         {
                             string message1 = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                            return global::Result.Error(message1);
+                            return global::model.Result.Error(message1);
                         }
                         
                         
@@ -1268,12 +1268,12 @@ namespace model.system {
                 
                 double raidDuration = 0;
                 {
-                    global::Result _g = this.getActiveRaidDurationForGuild(guild);
+                    global::model.Result _g = this.getActiveRaidDurationForGuild(guild);
                     switch (((int) (_g.index) )) {
                         case 0:
                         {
                             string message2 = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                            return global::Result.Error(message2);
+                            return global::model.Result.Error(message2);
                         }
                         
                         
@@ -1292,10 +1292,10 @@ namespace model.system {
                 double remainingDuration = ((double) ((raidDuration - ((global::utils.DateUtils.now() - raidStartTime)))) );
                 // Remaining time is clamped at 0 so callers never see a negative value.
                 remainingDuration = (( ((double) (0) ) > ((double) (remainingDuration) )) ? 0 : remainingDuration);
-                return global::Result.Success(remainingDuration);
+                return global::model.Result.Success(remainingDuration);
             }
             
-            return global::Result.Error("no GuildPOIProgressionComponent");
+            return global::model.Result.Error("no GuildPOIProgressionComponent");
         }
         
         
@@ -1303,19 +1303,19 @@ namespace model.system {
         /// Rate limit for raid requests: a player may send one at most once per hour, measured from
         /// PlayerComponent.lastRaidRequest.
         /// </summary>
-        public virtual global::Result canSendRaidRequest() {
+        public virtual global::model.Result canSendRaidRequest() {
             global::model.entity.ModelEntity player = null;
             {
                 if (global::model.system.PlayerSystem.m_instance == null) {
                     global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                 }
                 
-                global::Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+                global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1348,19 +1348,19 @@ namespace model.system {
             // the request.
             hours = days / 3600000;
             // Exactly one hour since the last request is enough; the comparison includes equality.
-            return global::Result.Success(hours >= 1);
+            return global::model.Result.Success(hours >= 1);
         }
         
         
-        public virtual global::Result getRaidPercentComplete(string raidID) {
+        public virtual global::model.Result getRaidPercentComplete(string raidID) {
             global::model.entity.ModelEntity playerGuild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1377,22 +1377,22 @@ namespace model.system {
             }
             
             if (playerGuild == null) {
-                return global::Result.Error("Player is not in guild");
+                return global::model.Result.Error("Player is not in guild");
             }
             
             return this.getRaidPercentCompleteForGuild(playerGuild, raidID);
         }
         
         
-        public virtual global::Result getRaidPercentCompleteForGuild(global::model.entity.ModelEntity guild, string raidID) {
+        public virtual global::model.Result getRaidPercentCompleteForGuild(global::model.entity.ModelEntity guild, string raidID) {
             int vps = 0;
             {
-                global::Result _g = this.getRaidVictoryPointsForGuild(guild, raidID);
+                global::model.Result _g = this.getRaidVictoryPointsForGuild(guild, raidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1412,15 +1412,15 @@ namespace model.system {
         }
         
         
-        public virtual global::Result getRaidVictoryPoints(string raidID) {
+        public virtual global::model.Result getRaidVictoryPoints(string raidID) {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1437,30 +1437,30 @@ namespace model.system {
             }
             
             if (guild == null) {
-                return global::Result.Error("Player is not in guild");
+                return global::model.Result.Error("Player is not in guild");
             }
             
             return this.getRaidVictoryPointsForGuild(guild, raidID);
         }
         
         
-        public virtual global::Result getRaidVictoryPointsForGuild(global::model.entity.ModelEntity guild, string raidID) {
+        public virtual global::model.Result getRaidVictoryPointsForGuild(global::model.entity.ModelEntity guild, string raidID) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             // Points come straight from the guild's progression record for this raid ID, whether
             // or not the raid is still active.
-            return global::Result.Success(raidProgression.getVictoryPoints(raidID));
+            return global::model.Result.Success(raidProgression.getVictoryPoints(raidID));
         }
         
         
-        public virtual global::Result getRaidThreshold(string raidID) {
+        public virtual global::model.Result getRaidThreshold(string raidID) {
             global::model.entity.ModelEntity guild = null;
             {
-                global::Result _g = this.getPlayerGuild();
+                global::model.Result _g = this.getPlayerGuild();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1477,25 +1477,25 @@ namespace model.system {
             }
             
             if (guild == null) {
-                return global::Result.Error("Player is not in guild");
+                return global::model.Result.Error("Player is not in guild");
             }
             
             return this.getRaidThresholdForGuild(guild, raidID);
         }
         
         
-        public virtual global::Result getRaidThresholdForGuild(global::model.entity.ModelEntity guild, string raidID) {
+        public virtual global::model.Result getRaidThresholdForGuild(global::model.entity.ModelEntity guild, string raidID) {
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
             string raidTemplateIID = null;
             {
                 // The raid template is read from the guild's progression record for this raid ID,
                 // so the ID must be known to that record.
-                global::Result _g = raidProgression.getRaidTemplate(raidID);
+                global::model.Result _g = raidProgression.getRaidTemplate(raidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1513,12 +1513,12 @@ namespace model.system {
             
             global::model.component.poi.RaidComponent raidTemplate = null;
             {
-                global::Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(raidTemplateIID, default(string), typeof(global::model.component.poi.RaidComponent));
+                global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(raidTemplateIID, default(string), typeof(global::model.component.poi.RaidComponent));
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1534,7 +1534,7 @@ namespace model.system {
                 
             }
             
-            return global::Result.Success(raidTemplate.threshold);
+            return global::model.Result.Success(raidTemplate.threshold);
         }
         
         
@@ -1542,15 +1542,15 @@ namespace model.system {
         /// Converts victory points into a completion fraction between 0 and 1 against the raid
         /// template's threshold.
         /// </summary>
-        public virtual global::Result calculateRaidPercentComplete(global::model.entity.ModelEntity guild, string raidID, int vps) {
+        public virtual global::model.Result calculateRaidPercentComplete(global::model.entity.ModelEntity guild, string raidID, int vps) {
             double threshold = 0;
             {
-                global::Result _g = this.getRaidThresholdForGuild(guild, raidID);
+                global::model.Result _g = this.getRaidThresholdForGuild(guild, raidID);
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1571,7 +1571,7 @@ namespace model.system {
             // The fraction is capped at 1, so 150 of 200 points gives 0.75 and 300 of 200 still
             // gives 1. A threshold of 0 divides by zero in double arithmetic: positive points give
             // infinity, capped to 1, and zero points give NaN.
-            return global::Result.Success(global::System.Math.Min(1, ((double) (vps) / threshold)));
+            return global::model.Result.Success(global::System.Math.Min(1, ((double) (vps) / threshold)));
         }
         
         
@@ -1579,19 +1579,19 @@ namespace model.system {
         /// Resolves the current player's guild entity through GuildSystem, or empty success when
         /// the player has no guild.
         /// </summary>
-        public virtual global::Result getPlayerGuild() {
+        public virtual global::model.Result getPlayerGuild() {
             global::model.entity.ModelEntity player = null;
             {
                 if (global::model.system.PlayerSystem.m_instance == null) {
                     global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                 }
                 
-                global::Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+                global::model.Result _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
                 switch (((int) (_g.index) )) {
                     case 0:
                     {
                         string message = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-                        return global::Result.Error(message);
+                        return global::model.Result.Error(message);
                     }
                     
                     
@@ -1619,7 +1619,7 @@ namespace model.system {
                 return _g.getPlayerGuild();
             }
             
-            return global::Result.Success(null);
+            return global::model.Result.Success(null);
         }
         
         

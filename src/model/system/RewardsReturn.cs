@@ -137,17 +137,17 @@ namespace model.system {
 		/// Returns the createByID error message unchanged and adds nothing on failure. On success
 		/// one entry is added, with the amount defaulting to one.
 		/// </summary>
-		public virtual global::Result addRewardItemFromID(string itemID, global::haxe.lang.Null<int> amount) {
+		public virtual global::model.Result addRewardItemFromID(string itemID, global::haxe.lang.Null<int> amount) {
             unchecked {
             	int _amount = ( (  ! (amount.hasValue) ) ? (1) : (amount).@value );
 				global::model.entity.ModelEntity item = default(global::model.entity.ModelEntity);
 				{
-					global::Result _g = global::model.entity.ModelEntity.createByID(itemID, null, default(global::haxe.lang.Null<int>));
+					global::model.Result _g = global::model.entity.ModelEntity.createByID(itemID, null, default(global::haxe.lang.Null<int>));
 					switch (_g.index) {
 						case 0:
 						{
 							string message = global::haxe.lang.Runtime.toString(_g.@params[0]);
-							return global::Result.Error(message);
+							return global::model.Result.Error(message);
 						}
 					
 						
@@ -173,7 +173,7 @@ namespace model.system {
 				}
 				
 				this.items.push(new global::model.system.RewardsReturnItemEntry(item, _amount, _amount));
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -184,7 +184,7 @@ namespace model.system {
 		/// returned after the other fields were already merged, so this record is not rolled back
 		/// on failure.
 		/// </summary>
-		public virtual global::Result combineWith(global::model.system.RewardsReturn other, global::haxe.lang.Null<bool> stack) {
+		public virtual global::model.Result combineWith(global::model.system.RewardsReturn other, global::haxe.lang.Null<bool> stack) {
             unchecked {
             	// Stacking is off when the caller passes no value.
             	global::haxe.lang.Null<bool> _stack = ( (  ! (stack.hasValue) ) ? (new global::haxe.lang.Null<bool>(false, true)) : (stack));
@@ -243,7 +243,7 @@ namespace model.system {
 				}
 				else {
 					if (( ( ( this.isEmpty != true ) && ( other.isEmpty != true ) ) && ( this.bypassPerk != other.bypassPerk ) )) {
-						return global::Result.Error("Cannot have conflicting bypassPerk settings in combined rewards.");
+						return global::model.Result.Error("Cannot have conflicting bypassPerk settings in combined rewards.");
 					}
 					
 				}
@@ -254,7 +254,7 @@ namespace model.system {
 					this.isEmpty = false;
 				}
 				
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

@@ -460,7 +460,7 @@ namespace model.system
 				}
 				
 			}
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -622,7 +622,7 @@ namespace model.system
 			}
 			global::model.network.ServerDispatcher serverDispatcher = global::model.network.ServerDispatcher.m_instance;
 			serverDispatcher.dispatch(request, ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(dispatchImmediately, true)) ));
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -1557,7 +1557,7 @@ namespace model.system
 			// This writes into the mission data object returned for the skill. The cooldown check
 			// reads this same field back.
 			global::haxe.lang.Runtime.setField_f(skillMissionData, "lastActivatedTime", 788176328, gameTime);
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		

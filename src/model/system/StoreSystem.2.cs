@@ -46,7 +46,7 @@ namespace model.system
 				
 				case 1:
 				{
-					model.system.Nothing messageSent = ((model.system.Nothing) (e.@params[0]) );
+					model.Nothing messageSent = ((model.Nothing) (e.@params[0]) );
 					// A new transaction ID is generated for each purchase. Only the exchange event
 					// receives it; the buy-pack event does not.
 					string transactionID = utils.UUID.generate();
@@ -56,7 +56,7 @@ namespace model.system
 					model.service.tracking.BuyPackEconomyTracker economyTracker = new model.service.tracking.BuyPackEconomyTracker(rewards3[0], @storeEntryID, @totalCost1, this.storeComponent.costItemID, default(haxe.lang.Null<bool>));
 					economyTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
 					model.entity.ModelEntity currency = null;
-					model.Result __temp_stmt1024 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(model.system.SystemDependencyHelper));
+					model.Result __temp_stmt1024 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, null);
 					switch (__temp_stmt1024.index)
 					{
 						case 0:
@@ -275,7 +275,7 @@ namespace model.system
 						model.service.tracking.BuyPackEconomyTracker economyTracker = new model.service.tracking.BuyPackEconomyTracker(rewards3[0], @storeEntryID, @totalCost1, this.storeComponent.costItemID, default(haxe.lang.Null<bool>));
 						economyTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
 						model.entity.ModelEntity currency = null;
-						model.Result __temp_stmt1033 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(model.system.SystemDependencyHelper));
+						model.Result __temp_stmt1033 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, null);
 						switch (__temp_stmt1033.index)
 						{
 							case 0:
@@ -624,7 +624,7 @@ namespace model.system
 					__temp_stmt1093 = model.network.ServerDispatcher.m_instance;
 					// The request is dispatched with waitForRefTimeout set to true.
 					__temp_stmt1093.dispatch(req, new haxe.lang.Null<bool>(__temp_waitForRefTimeout1092, true));
-					this.__return.__hx_invoke1_o(0.0, model.system.Nothing.Success);
+					this.__return.__hx_invoke1_o(0.0, model.Nothing.Success);
 					
 					break;
 				}
@@ -794,7 +794,7 @@ namespace model.system
 							
 							case 1:
 							{
-								model.system.Nothing success = ((model.system.Nothing) (__temp_stmt1055.@params[0]) );
+								model.Nothing success = ((model.Nothing) (__temp_stmt1055.@params[0]) );
 								model.Result __temp_stmt1056 = this.unitAC.startUpgrade();
 								switch (__temp_stmt1056.index)
 								{
@@ -809,10 +809,10 @@ namespace model.system
 									
 									case 1:
 									{
-										model.system.Nothing success1 = ((model.system.Nothing) (__temp_stmt1056.@params[0]) );
+										model.Nothing success1 = ((model.Nothing) (__temp_stmt1056.@params[0]) );
 										// storeEntryID is looked up as an entity here so the cost
 										// tracker can read it.
-										model.Result __temp_stmt1057 = model.entity.ModelEntity.getSingleton(@storeEntryID, default(model.system.SystemDependencyHelper));
+										model.Result __temp_stmt1057 = model.entity.ModelEntity.getSingleton(@storeEntryID, null);
 										switch (__temp_stmt1057.index)
 										{
 											case 0:
@@ -866,7 +866,7 @@ namespace model.system
 												__temp_stmt1063 = model.network.ServerDispatcher.m_instance;
 												__temp_stmt1063.dispatch(req, new haxe.lang.Null<bool>(__temp_waitForRefTimeout1062, true));
 												this._g3.signaler.dispatch(new haxe.lang.Null<object>(UnitAdvancementEvent.UpgradeStarted(@unitID), true), default(haxe.lang.Null<double>));
-												this.__return.__hx_invoke1_o(0.0, model.system.Nothing.Success);
+												this.__return.__hx_invoke1_o(0.0, model.Nothing.Success);
 												
 												break;
 											}
@@ -1180,7 +1180,7 @@ namespace model.system
 						// The store component is fetched after the buy only so the tracker can use
 						// it. If this lookup fails, the purchase has already gone through but the
 						// perk is not respecced.
-						model.Result __temp_stmt1095 = model.entity.ModelEntity.getSingletonComponent<object>("store_unit_perk_respec", default(model.system.SystemDependencyHelper), typeof(model.component.store.StoreComponent));
+						model.Result __temp_stmt1095 = model.entity.ModelEntity.getSingletonComponent<object>("store_unit_perk_respec", null, typeof(model.component.store.StoreComponent));
 						switch (__temp_stmt1095.index)
 						{
 							case 0:
@@ -1209,7 +1209,7 @@ namespace model.system
 								
 								__temp_stmt1097 = model.network.ServerDispatcher.m_instance;
 								__temp_stmt1097.dispatch(req, new haxe.lang.Null<bool>(__temp_waitForRefTimeout1096, true));
-								this.__return.__hx_invoke1_o(0.0, model.system.Nothing.Success);
+								this.__return.__hx_invoke1_o(0.0, model.Nothing.Success);
 								
 								break;
 							}

@@ -1,7 +1,6 @@
 using haxe.lang;
 using haxe.root;
 using model;
-using model.services;
 using model.entity;
 using utils;
 using model.component.store;

@@ -460,14 +460,14 @@ using haxe.root;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
-				model.system.Result rewardsReturn = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.system.Result) (((object) (__fn_float1) )) )) : (((model.system.Result) (__fn_dyn1) )) );
+				model.Result rewardsReturn = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.Result) (((object) (__fn_float1) )) )) : (((model.Result) (__fn_dyn1) )) );
 				{
 					int resultIndex = rewardsReturn.index;
 					switch (resultIndex) {
 						case 0:
 						{
 							string e = global::haxe.lang.Runtime.toString(rewardsReturn.@params[0]);
-							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e) ))) ));
+							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e) ))) ));
 							break;
 						}
 						
@@ -483,7 +483,7 @@ using haxe.root;
 								// The server event is built here but is never sent or stored in
 								// this method.
 								model.network.ServerEvent serverEvent = ((model.network.ServerEvent) (model.network.ServerEvent.PurchaseComplete(this.storeEntryID, ((model.system.PurchaseCompleteReturn) (model.system.PurchaseCompleteReturn.Purchased(((model.system.RewardsReturn) (this.rewards[0]) ))) ))) );
-								this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Success(((model.system.RewardsReturn) (this.rewards[0]) ))) ));
+								this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Success(((model.system.RewardsReturn) (this.rewards[0]) ))) ));
 							}
 							
 							break;
@@ -552,14 +552,14 @@ using haxe.root;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
-				model.system.Result entities = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.system.Result) (((object) (__fn_float1) )) )) : (((model.system.Result) (__fn_dyn1) )) );
+				model.Result entities = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.Result) (((object) (__fn_float1) )) )) : (((model.Result) (__fn_dyn1) )) );
 				{
 					int entitiesIndex = entities.index;
 					switch (entitiesIndex) {
 						case 0:
 						{
 							string e = global::haxe.lang.Runtime.toString(entities.@params[0]);
-							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e) ))) ));
+							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e) ))) ));
 							break;
 						}
 						
@@ -577,7 +577,7 @@ using haxe.root;
 									this.sessionService.releaseGuildLock(new model.system.StoreSystem_buy_230__Fun(this.__return));
 								}
 								else {
-									this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) ("Cannot buy item, removeItemByID removed no items")) )) ));
+									this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) ("Cannot buy item, removeItemByID removed no items")) )) ));
 								}
 								
 							}
@@ -589,14 +589,14 @@ using haxe.root;
 									PlayerSystem.m_instance = new PlayerSystem();
 								}
 								
-								model.system.Result playerEntityResult = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
+								model.Result playerEntityResult = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
 								{
 									int playerIndex = playerEntityResult.index;
 									switch (playerIndex) {
 										case 0:
 										{
 											string e1 = global::haxe.lang.Runtime.toString(playerEntityResult.@params[0]);
-											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e1) ))) ));
+											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e1) ))) ));
 											break;
 										}
 										
@@ -695,14 +695,14 @@ using haxe.root;
 		
 		public override   object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
-				model.system.Result rewardsReturn = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.system.Result) (((object) (__fn_float1) )) )) : (((model.system.Result) (__fn_dyn1) )) );
+				model.Result rewardsReturn = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.Result) (((object) (__fn_float1) )) )) : (((model.Result) (__fn_dyn1) )) );
 				{
 					int rewardsIndex = rewardsReturn.index;
 					switch (rewardsIndex) {
 						case 0:
 						{
 							string e = global::haxe.lang.Runtime.toString(rewardsReturn.@params[0]);
-							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e) ))) ));
+							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e) ))) ));
 							break;
 						}
 						
@@ -736,14 +736,14 @@ using haxe.root;
 										PlayerSystem.m_instance = new PlayerSystem();
 									}
 									
-									model.system.Result guard2 = PlayerSystem.m_instance.getUserName();
+									model.Result guard2 = PlayerSystem.m_instance.getUserName();
 									{
 										int userNameIndex = guard2.index;
 										switch (userNameIndex) {
 											case 0:
 											{
 												string e1 = global::haxe.lang.Runtime.toString(guard2.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e1) ))) ));
+												this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e1) ))) ));
 												break;
 											}
 											
@@ -757,14 +757,14 @@ using haxe.root;
 													GuildSystem.m_instance = new GuildSystem();
 												}
 												
-												model.system.Result guard3 = GuildSystem.m_instance.getPlayerGuildID();
+												model.Result guard3 = GuildSystem.m_instance.getPlayerGuildID();
 												{
 													int guildIDIndex = guard3.index;
 													switch (guildIDIndex) {
 														case 0:
 														{
 															string e2 = global::haxe.lang.Runtime.toString(guard3.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e2) ))) ));
+															this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e2) ))) ));
 															break;
 														}
 														
@@ -803,14 +803,14 @@ using haxe.root;
 									// buy-pack event is sent. A failed lookup reports an error,
 									// even though the rewards and the buy-pack tracking already
 									// went through.
-									model.system.Result paidWithItemResult = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(string));
+									model.Result paidWithItemResult = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(string));
 									{
 										int paidWithIndex = paidWithItemResult.index;
 										switch (paidWithIndex) {
 											case 0:
 											{
 												string e3 = global::haxe.lang.Runtime.toString(paidWithItemResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e3) ))) ));
+												this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e3) ))) ));
 												break;
 											}
 											
@@ -834,7 +834,7 @@ using haxe.root;
 												model.service.tracking.ExchangeEconomyTracker exchangeTracker = new model.service.tracking.ExchangeEconomyTracker(this.rewards3[0], this.storeEntryID, transactionUID, this.totalCost1, paidWithItem, itemComponent, default(haxe.lang.Null<bool>));
 												exchangeTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), null, null);
 												// Success carries true here, not the rewards.
-												this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Success(((bool) (true) ))) ));
+												this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Success(((bool) (true) ))) ));
 												break;
 											}
 											
@@ -899,14 +899,14 @@ using haxe.root;
 			unchecked {
 				// The lock release failing ends the purchase with that error, after the rewards
 				// have already been granted.
-				model.system.Result guildLockReleased = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.system.Result) (((object) (__fn_float1) )) )) : (((model.system.Result) (__fn_dyn1) )) );
+				model.Result guildLockReleased = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.Result) (((object) (__fn_float1) )) )) : (((model.Result) (__fn_dyn1) )) );
 				{
 					int lockIndex = guildLockReleased.index;
 					switch (lockIndex) {
 						case 0:
 						{
 							string e = global::haxe.lang.Runtime.toString(guildLockReleased.@params[0]);
-							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e) ))) ));
+							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e) ))) ));
 							break;
 						}
 						
@@ -926,14 +926,14 @@ using haxe.root;
 									PlayerSystem.m_instance = new PlayerSystem();
 								}
 								
-								model.system.Result guard2 = PlayerSystem.m_instance.getUserName();
+								model.Result guard2 = PlayerSystem.m_instance.getUserName();
 								{
 									int userNameIndex = guard2.index;
 									switch (userNameIndex) {
 										case 0:
 										{
 											string e1 = global::haxe.lang.Runtime.toString(guard2.@params[0]);
-											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e1) ))) ));
+											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e1) ))) ));
 											break;
 										}
 										
@@ -947,14 +947,14 @@ using haxe.root;
 												GuildSystem.m_instance = new GuildSystem();
 											}
 											
-											model.system.Result guard3 = GuildSystem.m_instance.getPlayerGuildID();
+											model.Result guard3 = GuildSystem.m_instance.getPlayerGuildID();
 											{
 												int guildIDIndex = guard3.index;
 												switch (guildIDIndex) {
 													case 0:
 													{
 														string e2 = global::haxe.lang.Runtime.toString(guard3.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e2) ))) ));
+														this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e2) ))) ));
 														break;
 													}
 													
@@ -987,14 +987,14 @@ using haxe.root;
 								model.service.tracking.BuyPackEconomyTracker buyPackTracker = new model.service.tracking.BuyPackEconomyTracker(this.rewards3[0], this.storeEntryID, this.totalCost1, this.storeComponent.costItemID, default(haxe.lang.Null<bool>));
 								buyPackTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), null, null);
 								model.entity.ModelEntity paidWithItem = default(model.entity.ModelEntity);
-								model.system.Result paidWithItemResult = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(string));
+								model.Result paidWithItemResult = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(string));
 								{
 									int paidWithIndex = paidWithItemResult.index;
 									switch (paidWithIndex) {
 										case 0:
 										{
 											string e3 = global::haxe.lang.Runtime.toString(paidWithItemResult.@params[0]);
-											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e3) ))) ));
+											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e3) ))) ));
 											break;
 										}
 										
@@ -1014,7 +1014,7 @@ using haxe.root;
 											
 											model.service.tracking.ExchangeEconomyTracker exchangeTracker = new model.service.tracking.ExchangeEconomyTracker(this.rewards3[0], this.storeEntryID, transactionUID, this.totalCost1, paidWithItem, itemComponent, default(haxe.lang.Null<bool>));
 											exchangeTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), null, null);
-											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Success(((bool) (true) ))) ));
+											this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Success(((bool) (true) ))) ));
 											break;
 										}
 										
@@ -1078,14 +1078,14 @@ using haxe.root;
 			unchecked {
 				// A chat send failure ends the purchase with an error and no tracking is sent,
 				// though the items were paid for and the rewards granted.
-				model.system.Result messageSent = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.system.Result) (((object) (__fn_float1) )) )) : (((model.system.Result) (__fn_dyn1) )) );
+				model.Result messageSent = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((model.Result) (((object) (__fn_float1) )) )) : (((model.Result) (__fn_dyn1) )) );
 				{
 					int messageIndex = messageSent.index;
 					switch (messageIndex) {
 						case 0:
 						{
 							string e = global::haxe.lang.Runtime.toString(messageSent.@params[0]);
-							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e) ))) ));
+							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e) ))) ));
 							break;
 						}
 						
@@ -1098,14 +1098,14 @@ using haxe.root;
 							model.service.tracking.BuyPackEconomyTracker buyPackTracker = new model.service.tracking.BuyPackEconomyTracker(this.rewards3[0], this.storeEntryID, this.totalCost1, this.storeComponent.costItemID, default(haxe.lang.Null<bool>));
 							buyPackTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), null, null);
 							model.entity.ModelEntity paidWithItem = default(model.entity.ModelEntity);
-							model.system.Result paidWithItemResult = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(string));
+							model.Result paidWithItemResult = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(string));
 							{
 								int paidWithIndex = paidWithItemResult.index;
 								switch (paidWithIndex) {
 									case 0:
 									{
 										string e1 = global::haxe.lang.Runtime.toString(paidWithItemResult.@params[0]);
-										this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Error(((string) (e1) ))) ));
+										this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e1) ))) ));
 										break;
 									}
 									
@@ -1125,7 +1125,7 @@ using haxe.root;
 										
 										model.service.tracking.ExchangeEconomyTracker exchangeTracker = new model.service.tracking.ExchangeEconomyTracker(this.rewards3[0], this.storeEntryID, transactionUID, this.totalCost1, paidWithItem, itemComponent, default(haxe.lang.Null<bool>));
 										exchangeTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), null, null);
-										this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.system.Result.Success(((bool) (true) ))) ));
+										this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Success(((bool) (true) ))) ));
 										break;
 									}
 									

@@ -1,5 +1,5 @@
 namespace model.system {
-	using System;
+	using global::System;
 	using utils;
 	/// <summary>
 	/// Handles the reward grant result. It stores the rewards, then releases the guild lock if one
@@ -25,7 +25,7 @@ namespace model.system {
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// The argument comes boxed in __fn_dyn1, or as __fn_float1 when __fn_dyn1 is
 			// undefined.
-			global::Result result = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( global::Result )((object)(__fn_float1)) ) : ((global::Result) (__fn_dyn1) ));
+			global::model.Result result = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( global::model.Result )((object)(__fn_float1)) ) : ((global::model.Result) (__fn_dyn1) ));
 			switch (result.index) {
 				case 0:
 				{
@@ -68,7 +68,7 @@ namespace model.system {
 							}
 							
 							playerSystem = PlayerSystem.m_instance;
-							global::Result userNameResult = playerSystem.getUserName();
+							global::model.Result userNameResult = playerSystem.getUserName();
 							switch (userNameResult.index) {
 								case 0:
 								{
@@ -89,7 +89,7 @@ namespace model.system {
 									}
 									
 									guildSystem = GuildSystem.m_instance;
-									global::Result guildIDResult = guildSystem.getPlayerGuildID();
+									global::model.Result guildIDResult = guildSystem.getPlayerGuildID();
 									switch (guildIDResult.index) {
 										case 0:
 										{
@@ -137,8 +137,8 @@ namespace model.system {
 							// The pack event is dispatched before the cost-item lookup, so it is
 							// sent even if that lookup fails.
 							tracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double> ), null, null);
-							global::Result result5 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(haxe.lang.Null<int> ));
-							global::Result result6 = ((global::Result) (result5) );
+							global::model.Result result5 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(haxe.lang.Null<int> ));
+							global::model.Result result6 = ((global::model.Result) (result5) );
 							switch (result6.index) {
 								case 0:
 								{

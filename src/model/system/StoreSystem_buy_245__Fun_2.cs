@@ -1,5 +1,5 @@
 namespace model.system {
-	using System;
+	using global::System;
 	using utils;
 	/// <summary>
 	/// Runs once the guild lock is released. For guild-currency purchases it posts a chat notice
@@ -21,8 +21,8 @@ namespace model.system {
 		/// __fn_dyn1 is undefined. A Result always arrives boxed.
 		/// </summary>
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result result = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( global::Result )((object)(__fn_float1)) ) : ((global::Result) (__fn_dyn1) ));
-			global::Result result1 = ((global::Result) (result) );
+			global::model.Result result = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( global::model.Result )((object)(__fn_float1)) ) : ((global::model.Result) (__fn_dyn1) ));
+			global::model.Result result1 = ((global::model.Result) (result) );
 			// Result index 0 is Error and index 1 is Success. Other indices fall to default, and
 			// __return is then never called.
 			switch (result1.index) {
@@ -60,7 +60,7 @@ namespace model.system {
 						}
 						
 						playerSystem = PlayerSystem.m_instance;
-						global::Result userNameResult = playerSystem.getUserName();
+						global::model.Result userNameResult = playerSystem.getUserName();
 						switch (userNameResult.index) {
 							case 0:
 							{
@@ -81,7 +81,7 @@ namespace model.system {
 								}
 								
 								guildSystem = GuildSystem.m_instance;
-								global::Result guildIDResult = guildSystem.getPlayerGuildID();
+								global::model.Result guildIDResult = guildSystem.getPlayerGuildID();
 								switch (guildIDResult.index) {
 									case 0:
 									{
@@ -131,8 +131,8 @@ namespace model.system {
 						// The pack event is dispatched before the currency lookup, so it is sent
 						// even if that lookup fails.
 						tracker2.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double> ), null, null);
-						global::Result result8 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(haxe.lang.Null<int> ));
-						global::Result result9 = ((global::Result) (result8) );
+						global::model.Result result8 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(haxe.lang.Null<int> ));
+						global::model.Result result9 = ((global::model.Result) (result8) );
 						switch (result9.index) {
 							case 0:
 							{

@@ -1,5 +1,5 @@
 namespace model.system {
-	using System;
+	using global::System;
 	using utils;
 	/// <summary>
 	/// This is the chat-post callback used by StoreSystem_buy_245__Fun_1. It runs tracking after
@@ -17,8 +17,8 @@ namespace model.system {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result result = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( global::Result )((object)(__fn_float1)) ) : ((global::Result) (__fn_dyn1) ));
-			global::Result result1 = ((global::Result) (result) );
+			global::model.Result result = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( global::model.Result )((object)(__fn_float1)) ) : ((global::model.Result) (__fn_dyn1) ));
+			global::model.Result result1 = ((global::model.Result) (result) );
 			// Index 0 is Error and index 1 is Success. On any other index, __return is never
 			// called.
 			switch (result1.index) {
@@ -42,8 +42,8 @@ namespace model.system {
 					// The pack event is sent before the cost-item lookup, so a lookup failure
 					// still leaves it dispatched.
 					tracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double> ), null, null);
-					global::Result result2 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(haxe.lang.Null<int> ));
-					global::Result result3 = ((global::Result) (result2) );
+					global::model.Result result2 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, default(haxe.lang.Null<int> ));
+					global::model.Result result3 = ((global::model.Result) (result2) );
 					switch (result3.index) {
 						case 0:
 						{

@@ -70,7 +70,7 @@ namespace model.system {
 		/// was already combined is dropped. An empty list still goes through perkModify with the
 		/// empty starting value.
 		/// </summary>
-		public virtual global::model.system.Result generate(global::haxe.root.Array<object> rewardsOrTreasureIDs, global::haxe.lang.Null<double> mult, global::utils.RNG rng) {
+		public virtual global::model.Result generate(global::haxe.root.Array<object> rewardsOrTreasureIDs, global::haxe.lang.Null<double> mult, global::utils.RNG rng) {
 			unchecked {
 			#line 22 "src/model/system/TreasureSystem.hx"
 			// A missing multiplier means 1.0, so amounts come out as the template defines them. A
@@ -121,21 +121,21 @@ namespace model.system {
 					#line 38 "src/model/system/TreasureSystem.hx"
 					{
 						#line 38 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj) )) ).index) {
 							case 0:
 							{
 								#line 38 "src/model/system/TreasureSystem.hx"
-								string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj) ).@params[0]);
+								string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj) ).@params[0]);
 								
 								#line 38 "src/model/system/TreasureSystem.hx"
-								return global::model.system.Result.Error(((string) (msg) ));
+								return global::model.Result.Error(((string) (msg) ));
 							}
 							
 							
 							case 1:
 							{
 								#line 38 "src/model/system/TreasureSystem.hx"
-								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.system.Result) (obj) ).@params[0]) );
+								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.Result) (obj) ).@params[0]) );
 								
 								#line 38 "src/model/system/TreasureSystem.hx"
 								template = result;
@@ -151,7 +151,7 @@ namespace model.system {
 					if (( ( ! (template.hasComponent(typeof(global::model.component.reward.RewardComponent))) ) && ( ! (template.hasComponent(typeof(global::model.component.treasure.TreasureComponent))) ) )) {
 						unchecked {
 						#line 40 "src/model/system/TreasureSystem.hx"
-						return global::model.system.Result.Error(((string) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Template ", ((object) (templateID) )), " is not a reward or a treasure template.")) ));
+						return global::model.Result.Error(((string) (global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Template ", ((object) (templateID) )), " is not a reward or a treasure template.")) ));
 						}
 						
 					}
@@ -178,21 +178,21 @@ namespace model.system {
 						#line 49 "src/model/system/TreasureSystem.hx"
 						{
 							#line 49 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 								case 0:
 								{
 									#line 49 "src/model/system/TreasureSystem.hx"
-									string msg1 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+									string msg1 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 									
 									#line 49 "src/model/system/TreasureSystem.hx"
-									return global::model.system.Result.Error(((string) (msg1) ));
+									return global::model.Result.Error(((string) (msg1) ));
 								}
 								
 								
 								case 1:
 								{
 									#line 49 "src/model/system/TreasureSystem.hx"
-									global::model.system.RewardsReturn result1 = ((global::model.system.RewardsReturn) (((global::model.system.Result) (obj1) ).@params[0]) );
+									global::model.system.RewardsReturn result1 = ((global::model.system.RewardsReturn) (((global::model.Result) (obj1) ).@params[0]) );
 									
 									#line 49 "src/model/system/TreasureSystem.hx"
 									r = result1;
@@ -215,21 +215,21 @@ namespace model.system {
 						#line 54 "src/model/system/TreasureSystem.hx"
 						{
 							#line 54 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj2) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj2) )) ).index) {
 								case 0:
 								{
 									#line 54 "src/model/system/TreasureSystem.hx"
-									string msg2 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj2) ).@params[0]);
+									string msg2 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj2) ).@params[0]);
 									
 									#line 54 "src/model/system/TreasureSystem.hx"
-									return global::model.system.Result.Error(((string) (msg2) ));
+									return global::model.Result.Error(((string) (msg2) ));
 								}
 								
 								
 								case 1:
 								{
 									#line 54 "src/model/system/TreasureSystem.hx"
-									global::model.system.RewardsReturn result2 = ((global::model.system.RewardsReturn) (((global::model.system.Result) (obj2) ).@params[0]) );
+									global::model.system.RewardsReturn result2 = ((global::model.system.RewardsReturn) (((global::model.Result) (obj2) ).@params[0]) );
 									
 									#line 54 "src/model/system/TreasureSystem.hx"
 									r = result2;
@@ -249,24 +249,24 @@ namespace model.system {
 					#line 58 "src/model/system/TreasureSystem.hx"
 					{
 						#line 58 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj3) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj3) )) ).index) {
 							case 0:
 							{
 								#line 58 "src/model/system/TreasureSystem.hx"
-								string msg3 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj3) ).@params[0]);
+								string msg3 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj3) ).@params[0]);
 								
 								#line 58 "src/model/system/TreasureSystem.hx"
-								return global::model.system.Result.Error(((string) (msg3) ));
+								return global::model.Result.Error(((string) (msg3) ));
 							}
 							
 							
 							case 1:
 							{
 								#line 58 "src/model/system/TreasureSystem.hx"
-								global::model.system.Nothing result3 = ((global::model.system.Nothing) (((global::model.system.Result) (obj3) ).@params[0]) );
+								global::model.Nothing result3 = ((global::model.Nothing) (((global::model.Result) (obj3) ).@params[0]) );
 								
 								#line 58 "src/model/system/TreasureSystem.hx"
-								global::model.system.Nothing _ = result3;
+								global::model.Nothing _ = result3;
 							}
 							break;
 						}
@@ -286,21 +286,21 @@ namespace model.system {
 			#line 67 "src/model/system/TreasureSystem.hx"
 			{
 				#line 67 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (((global::model.system.Result) (modifyObj) )) ).index) {
+				switch (((global::model.Result) (((global::model.Result) (modifyObj) )) ).index) {
 					case 0:
 					{
 						#line 67 "src/model/system/TreasureSystem.hx"
-						string msg4 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (modifyObj) ).@params[0]);
+						string msg4 = global::haxe.lang.Runtime.toString(((global::model.Result) (modifyObj) ).@params[0]);
 						
 						#line 67 "src/model/system/TreasureSystem.hx"
-						return global::model.system.Result.Error(((string) (msg4) ));
+						return global::model.Result.Error(((string) (msg4) ));
 					}
 					
 					
 					case 1:
 					{
 						#line 67 "src/model/system/TreasureSystem.hx"
-						global::model.system.RewardsReturn modified = ((global::model.system.RewardsReturn) (((global::model.system.Result) (modifyObj) ).@params[0]) );
+						global::model.system.RewardsReturn modified = ((global::model.system.RewardsReturn) (((global::model.Result) (modifyObj) ).@params[0]) );
 						
 						#line 67 "src/model/system/TreasureSystem.hx"
 						combined = modified;
@@ -311,7 +311,7 @@ namespace model.system {
 			}
 			
 			#line 69 "src/model/system/TreasureSystem.hx"
-			return global::model.system.Result.Success(combined);
+			return global::model.Result.Success(combined);
 			}
 			
 		}
@@ -338,14 +338,14 @@ namespace model.system {
 			#line 76 "src/model/system/TreasureSystem.hx"
 			{
 				#line 76 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (((global::model.system.Result) (obj) )) ).index) {
+				switch (((global::model.Result) (((global::model.Result) (obj) )) ).index) {
 					case 0:
 					{
 						#line 76 "src/model/system/TreasureSystem.hx"
-						string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj) ).@params[0]);
+						string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj) ).@params[0]);
 						
 						#line 76 "src/model/system/TreasureSystem.hx"
-						__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg) ))) )) ));
+						__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg) ))) )) ));
 					}
 					break;
 					
@@ -353,7 +353,7 @@ namespace model.system {
 					case 1:
 					{
 						#line 76 "src/model/system/TreasureSystem.hx"
-						global::model.system.RewardsReturn generated = ((global::model.system.RewardsReturn) (((global::model.system.Result) (obj) ).@params[0]) );
+						global::model.system.RewardsReturn generated = ((global::model.system.RewardsReturn) (((global::model.Result) (obj) ).@params[0]) );
 						
 						#line 76 "src/model/system/TreasureSystem.hx"
 						result = generated;
@@ -376,7 +376,7 @@ namespace model.system {
 		/// Fills earnedXPModded and each item's modded amount from the perk system. It changes the
 		/// passed object in place and returns it wrapped.
 		/// </summary>
-		public virtual global::model.system.Result perkModify(global::model.system.RewardsReturn result) {
+		public virtual global::model.Result perkModify(global::model.system.RewardsReturn result) {
 			unchecked {
 			#line 79 "src/model/system/TreasureSystem.hx"
 			// The perk bypass only counts for a non-empty result. An empty result always goes
@@ -387,7 +387,7 @@ namespace model.system {
 				if (result.bypassPerk) {
 					unchecked {
 					#line 80 "src/model/system/TreasureSystem.hx"
-					return global::model.system.Result.Success(result);
+					return global::model.Result.Success(result);
 					}
 					
 				}
@@ -424,21 +424,21 @@ namespace model.system {
 			#line 88 "src/model/system/TreasureSystem.hx"
 			{
 				#line 88 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+				switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 					case 0:
 					{
 						#line 88 "src/model/system/TreasureSystem.hx"
-						string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+						string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 						
 						#line 88 "src/model/system/TreasureSystem.hx"
-						return global::model.system.Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
 					case 1:
 					{
 						#line 88 "src/model/system/TreasureSystem.hx"
-						global::model.entity.ModelEntity result1 = ((global::model.entity.ModelEntity) (((global::model.system.Result) (obj1) ).@params[0]) );
+						global::model.entity.ModelEntity result1 = ((global::model.entity.ModelEntity) (((global::model.Result) (obj1) ).@params[0]) );
 						
 						#line 88 "src/model/system/TreasureSystem.hx"
 						player = result1;
@@ -471,21 +471,21 @@ namespace model.system {
 			#line 93 "src/model/system/TreasureSystem.hx"
 			{
 				#line 93 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (((global::model.system.Result) (obj3) )) ).index) {
+				switch (((global::model.Result) (((global::model.Result) (obj3) )) ).index) {
 					case 0:
 					{
 						#line 93 "src/model/system/TreasureSystem.hx"
-						string msg1 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj3) ).@params[0]);
+						string msg1 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj3) ).@params[0]);
 						
 						#line 93 "src/model/system/TreasureSystem.hx"
-						return global::model.system.Result.Error(((string) (msg1) ));
+						return global::model.Result.Error(((string) (msg1) ));
 					}
 					
 					
 					case 1:
 					{
 						#line 93 "src/model/system/TreasureSystem.hx"
-						int modXP = ((int) (global::haxe.lang.Runtime.toInt(((global::model.system.Result) (obj3) ).@params[0])) );
+						int modXP = ((int) (global::haxe.lang.Runtime.toInt(((global::model.Result) (obj3) ).@params[0])) );
 						
 						#line 95 "src/model/system/TreasureSystem.hx"
 						// apply grants player XP only when this value is above zero, so a perk
@@ -541,21 +541,21 @@ namespace model.system {
 					#line 106 "src/model/system/TreasureSystem.hx"
 					{
 						#line 106 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj5) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj5) )) ).index) {
 							case 0:
 							{
 								#line 106 "src/model/system/TreasureSystem.hx"
-								string msg2 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj5) ).@params[0]);
+								string msg2 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj5) ).@params[0]);
 								
 								#line 106 "src/model/system/TreasureSystem.hx"
-								return global::model.system.Result.Error(((string) (msg2) ));
+								return global::model.Result.Error(((string) (msg2) ));
 							}
 							
 							
 							case 1:
 							{
 								#line 106 "src/model/system/TreasureSystem.hx"
-								int result1 = ((int) (global::haxe.lang.Runtime.toInt(((global::model.system.Result) (obj5) ).@params[0])) );
+								int result1 = ((int) (global::haxe.lang.Runtime.toInt(((global::model.Result) (obj5) ).@params[0])) );
 								
 								#line 106 "src/model/system/TreasureSystem.hx"
 								modifiedAmount = result1;
@@ -576,7 +576,7 @@ namespace model.system {
 			}
 			
 			#line 111 "src/model/system/TreasureSystem.hx"
-			return global::model.system.Result.Success(result);
+			return global::model.Result.Success(result);
 			}
 			
 		}
@@ -663,14 +663,14 @@ namespace model.system {
 						#line 134 "src/model/system/TreasureSystem.hx"
 						{
 							#line 134 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 								case 0:
 								{
 									#line 134 "src/model/system/TreasureSystem.hx"
-									string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+									string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 									
 									#line 134 "src/model/system/TreasureSystem.hx"
-									__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg) ))) )) ));
+									__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg) ))) )) ));
 									
 									#line 134 "src/model/system/TreasureSystem.hx"
 									// Returning here ends apply after the error callback. Flags
@@ -682,10 +682,10 @@ namespace model.system {
 								case 1:
 								{
 									#line 134 "src/model/system/TreasureSystem.hx"
-									global::model.system.Nothing result1 = ((global::model.system.Nothing) (((global::model.system.Result) (obj1) ).@params[0]) );
+									global::model.Nothing result1 = ((global::model.Nothing) (((global::model.Result) (obj1) ).@params[0]) );
 									
 									#line 134 "src/model/system/TreasureSystem.hx"
-									global::model.system.Nothing _ = result1;
+									global::model.Nothing _ = result1;
 								}
 								break;
 							}
@@ -751,7 +751,7 @@ namespace model.system {
 		/// Reports whether every listed template yields fixed loot. The loop stops at the first
 		/// template that does not, and an empty list counts as deterministic.
 		/// </summary>
-		public virtual global::model.system.Result isDeterministic(global::haxe.root.Array<object> rewardsOrTreasureIDs) {
+		public virtual global::model.Result isDeterministic(global::haxe.root.Array<object> rewardsOrTreasureIDs) {
 			unchecked {
 			#line 239 "src/model/system/TreasureSystem.hx"
 			bool _isDeterministic = true;
@@ -782,21 +782,21 @@ namespace model.system {
 					#line 246 "src/model/system/TreasureSystem.hx"
 					{
 						#line 246 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj) )) ).index) {
 							case 0:
 							{
 								#line 246 "src/model/system/TreasureSystem.hx"
-								string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj) ).@params[0]);
+								string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj) ).@params[0]);
 								
 								#line 246 "src/model/system/TreasureSystem.hx"
-								return global::model.system.Result.Error(((string) (msg) ));
+								return global::model.Result.Error(((string) (msg) ));
 							}
 							
 							
 							case 1:
 							{
 								#line 246 "src/model/system/TreasureSystem.hx"
-								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.system.Result) (obj) ).@params[0]) );
+								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.Result) (obj) ).@params[0]) );
 								
 								#line 246 "src/model/system/TreasureSystem.hx"
 								template = result;
@@ -833,21 +833,21 @@ namespace model.system {
 						#line 259 "src/model/system/TreasureSystem.hx"
 						{
 							#line 259 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 								case 0:
 								{
 									#line 259 "src/model/system/TreasureSystem.hx"
-									string msg1 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+									string msg1 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 									
 									#line 259 "src/model/system/TreasureSystem.hx"
-									return global::model.system.Result.Error(((string) (msg1) ));
+									return global::model.Result.Error(((string) (msg1) ));
 								}
 								
 								
 								case 1:
 								{
 									#line 259 "src/model/system/TreasureSystem.hx"
-									bool result1 = global::haxe.lang.Runtime.toBool(((global::model.system.Result) (obj1) ).@params[0]);
+									bool result1 = global::haxe.lang.Runtime.toBool(((global::model.Result) (obj1) ).@params[0]);
 									
 									#line 259 "src/model/system/TreasureSystem.hx"
 									_isDeterministic = result1;
@@ -874,7 +874,7 @@ namespace model.system {
 			}
 			
 			#line 266 "src/model/system/TreasureSystem.hx"
-			return global::model.system.Result.Success(((object) (_isDeterministic) ));
+			return global::model.Result.Success(((object) (_isDeterministic) ));
 			}
 			
 		}
@@ -884,7 +884,7 @@ namespace model.system {
 		/// Builds the fixed part of the rewards without an RNG and applies perks, the same way
 		/// generate does. The result can be shown before anything is granted.
 		/// </summary>
-		public virtual global::model.system.Result getDeterministicRewards(global::haxe.root.Array<object> rewardsOrTreasureIDs, global::haxe.lang.Null<double> mult) {
+		public virtual global::model.Result getDeterministicRewards(global::haxe.root.Array<object> rewardsOrTreasureIDs, global::haxe.lang.Null<double> mult) {
 			unchecked {
 			#line 270 "src/model/system/TreasureSystem.hx"
 			// As in generate, a missing multiplier defaults to 1.0 and is forwarded to each
@@ -920,21 +920,21 @@ namespace model.system {
 					#line 282 "src/model/system/TreasureSystem.hx"
 					{
 						#line 282 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj) )) ).index) {
 							case 0:
 							{
 								#line 282 "src/model/system/TreasureSystem.hx"
-								string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj) ).@params[0]);
+								string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj) ).@params[0]);
 								
 								#line 282 "src/model/system/TreasureSystem.hx"
-								return global::model.system.Result.Error(((string) (msg) ));
+								return global::model.Result.Error(((string) (msg) ));
 							}
 							
 							
 							case 1:
 							{
 								#line 282 "src/model/system/TreasureSystem.hx"
-								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.system.Result) (obj) ).@params[0]) );
+								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.Result) (obj) ).@params[0]) );
 								
 								#line 282 "src/model/system/TreasureSystem.hx"
 								template = result;
@@ -959,21 +959,21 @@ namespace model.system {
 						#line 289 "src/model/system/TreasureSystem.hx"
 						{
 							#line 289 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 								case 0:
 								{
 									#line 289 "src/model/system/TreasureSystem.hx"
-									string msg1 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+									string msg1 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 									
 									#line 289 "src/model/system/TreasureSystem.hx"
-									return global::model.system.Result.Error(((string) (msg1) ));
+									return global::model.Result.Error(((string) (msg1) ));
 								}
 								
 								
 								case 1:
 								{
 									#line 289 "src/model/system/TreasureSystem.hx"
-									global::model.system.RewardsReturn result1 = ((global::model.system.RewardsReturn) (((global::model.system.Result) (obj1) ).@params[0]) );
+									global::model.system.RewardsReturn result1 = ((global::model.system.RewardsReturn) (((global::model.Result) (obj1) ).@params[0]) );
 									
 									#line 289 "src/model/system/TreasureSystem.hx"
 									r = result1;
@@ -996,21 +996,21 @@ namespace model.system {
 						#line 295 "src/model/system/TreasureSystem.hx"
 						{
 							#line 295 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj2) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj2) )) ).index) {
 								case 0:
 								{
 									#line 295 "src/model/system/TreasureSystem.hx"
-									string msg2 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj2) ).@params[0]);
+									string msg2 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj2) ).@params[0]);
 									
 									#line 295 "src/model/system/TreasureSystem.hx"
-									return global::model.system.Result.Error(((string) (msg2) ));
+									return global::model.Result.Error(((string) (msg2) ));
 								}
 								
 								
 								case 1:
 								{
 									#line 295 "src/model/system/TreasureSystem.hx"
-									global::model.system.RewardsReturn result2 = ((global::model.system.RewardsReturn) (((global::model.system.Result) (obj2) ).@params[0]) );
+									global::model.system.RewardsReturn result2 = ((global::model.system.RewardsReturn) (((global::model.Result) (obj2) ).@params[0]) );
 									
 									#line 295 "src/model/system/TreasureSystem.hx"
 									r = result2;
@@ -1031,24 +1031,24 @@ namespace model.system {
 					#line 298 "src/model/system/TreasureSystem.hx"
 					{
 						#line 298 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj3) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj3) )) ).index) {
 							case 0:
 							{
 								#line 298 "src/model/system/TreasureSystem.hx"
-								string msg3 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj3) ).@params[0]);
+								string msg3 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj3) ).@params[0]);
 								
 								#line 298 "src/model/system/TreasureSystem.hx"
-								return global::model.system.Result.Error(((string) (msg3) ));
+								return global::model.Result.Error(((string) (msg3) ));
 							}
 							
 							
 							case 1:
 							{
 								#line 298 "src/model/system/TreasureSystem.hx"
-								global::model.system.Nothing result3 = ((global::model.system.Nothing) (((global::model.system.Result) (obj3) ).@params[0]) );
+								global::model.Nothing result3 = ((global::model.Nothing) (((global::model.Result) (obj3) ).@params[0]) );
 								
 								#line 298 "src/model/system/TreasureSystem.hx"
-								global::model.system.Nothing _ = result3;
+								global::model.Nothing _ = result3;
 							}
 							break;
 						}
@@ -1066,21 +1066,21 @@ namespace model.system {
 			#line 307 "src/model/system/TreasureSystem.hx"
 			{
 				#line 307 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (((global::model.system.Result) (modifyObj) )) ).index) {
+				switch (((global::model.Result) (((global::model.Result) (modifyObj) )) ).index) {
 					case 0:
 					{
 						#line 307 "src/model/system/TreasureSystem.hx"
-						string msg4 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (modifyObj) ).@params[0]);
+						string msg4 = global::haxe.lang.Runtime.toString(((global::model.Result) (modifyObj) ).@params[0]);
 						
 						#line 307 "src/model/system/TreasureSystem.hx"
-						return global::model.system.Result.Error(((string) (msg4) ));
+						return global::model.Result.Error(((string) (msg4) ));
 					}
 					
 					
 					case 1:
 					{
 						#line 307 "src/model/system/TreasureSystem.hx"
-						global::model.system.RewardsReturn modified = ((global::model.system.RewardsReturn) (((global::model.system.Result) (modifyObj) ).@params[0]) );
+						global::model.system.RewardsReturn modified = ((global::model.system.RewardsReturn) (((global::model.Result) (modifyObj) ).@params[0]) );
 						
 						#line 307 "src/model/system/TreasureSystem.hx"
 						combined = modified;
@@ -1091,7 +1091,7 @@ namespace model.system {
 			}
 			
 			#line 309 "src/model/system/TreasureSystem.hx"
-			return global::model.system.Result.Success(combined);
+			return global::model.Result.Success(combined);
 			}
 			
 		}
@@ -1102,7 +1102,7 @@ namespace model.system {
 		/// treasure entries first, then its reward entries. A template with neither adds nothing
 		/// and raises no error.
 		/// </summary>
-		public virtual global::model.system.Result getRewardDisplayData(global::haxe.root.Array<object> rewards) {
+		public virtual global::model.Result getRewardDisplayData(global::haxe.root.Array<object> rewards) {
 			unchecked {
 			#line 312 "src/model/system/TreasureSystem.hx"
 			global::haxe.root.Array<object> displayData = new global::haxe.root.Array<object>(new object[]{});
@@ -1130,21 +1130,21 @@ namespace model.system {
 					#line 322 "src/model/system/TreasureSystem.hx"
 					{
 						#line 322 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj) )) ).index) {
 							case 0:
 							{
 								#line 322 "src/model/system/TreasureSystem.hx"
-								string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj) ).@params[0]);
+								string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj) ).@params[0]);
 								
 								#line 322 "src/model/system/TreasureSystem.hx"
-								return global::model.system.Result.Error(((string) (msg) ));
+								return global::model.Result.Error(((string) (msg) ));
 							}
 							
 							
 							case 1:
 							{
 								#line 322 "src/model/system/TreasureSystem.hx"
-								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.system.Result) (obj) ).@params[0]) );
+								global::model.entity.ModelEntity result = ((global::model.entity.ModelEntity) (((global::model.Result) (obj) ).@params[0]) );
 								
 								#line 322 "src/model/system/TreasureSystem.hx"
 								template = result;
@@ -1171,21 +1171,21 @@ namespace model.system {
 						#line 332 "src/model/system/TreasureSystem.hx"
 						{
 							#line 332 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 								case 0:
 								{
 									#line 332 "src/model/system/TreasureSystem.hx"
-									string msg1 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+									string msg1 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 									
 									#line 332 "src/model/system/TreasureSystem.hx"
-									return global::model.system.Result.Error(((string) (msg1) ));
+									return global::model.Result.Error(((string) (msg1) ));
 								}
 								
 								
 								case 1:
 								{
 									#line 332 "src/model/system/TreasureSystem.hx"
-									global::haxe.root.Array<object> result1 = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (((global::model.system.Result) (obj1) ).@params[0]) ))) );
+									global::haxe.root.Array<object> result1 = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (((global::model.Result) (obj1) ).@params[0]) ))) );
 									
 									#line 332 "src/model/system/TreasureSystem.hx"
 									treasureDisplayData = result1;
@@ -1218,21 +1218,21 @@ namespace model.system {
 						#line 343 "src/model/system/TreasureSystem.hx"
 						{
 							#line 343 "src/model/system/TreasureSystem.hx"
-							switch (((global::model.system.Result) (((global::model.system.Result) (obj2) )) ).index) {
+							switch (((global::model.Result) (((global::model.Result) (obj2) )) ).index) {
 								case 0:
 								{
 									#line 343 "src/model/system/TreasureSystem.hx"
-									string msg2 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj2) ).@params[0]);
+									string msg2 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj2) ).@params[0]);
 									
 									#line 343 "src/model/system/TreasureSystem.hx"
-									return global::model.system.Result.Error(((string) (msg2) ));
+									return global::model.Result.Error(((string) (msg2) ));
 								}
 								
 								
 								case 1:
 								{
 									#line 343 "src/model/system/TreasureSystem.hx"
-									global::haxe.root.Array<object> result2 = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (((global::model.system.Result) (obj2) ).@params[0]) ))) );
+									global::haxe.root.Array<object> result2 = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (((global::model.Result) (obj2) ).@params[0]) ))) );
 									
 									#line 343 "src/model/system/TreasureSystem.hx"
 									rewardDisplayData = result2;
@@ -1254,7 +1254,7 @@ namespace model.system {
 			}
 			
 			#line 348 "src/model/system/TreasureSystem.hx"
-			return global::model.system.Result.Success(displayData);
+			return global::model.Result.Success(displayData);
 			}
 			
 		}
@@ -1508,16 +1508,16 @@ namespace model.system {
 				#line 145 "src/model/system/TreasureSystem.hx"
 				{
 					#line 145 "src/model/system/TreasureSystem.hx"
-					switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+					switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 						case 0:
 						{
 							#line 145 "src/model/system/TreasureSystem.hx"
-							string msg1 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+							string msg1 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 							
 							#line 145 "src/model/system/TreasureSystem.hx"
 							// After a guild XP failure the error is reported and no unit levels
 							// are forced. Items and player XP granted earlier stay granted.
-							this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg1) ))) )) ));
+							this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg1) ))) )) ));
 						}
 						break;
 						
@@ -1525,7 +1525,7 @@ namespace model.system {
 						case 1:
 						{
 							#line 145 "src/model/system/TreasureSystem.hx"
-							int guildXPModded = ((int) (global::haxe.lang.Runtime.toInt(((global::model.system.Result) (obj1) ).@params[0])) );
+							int guildXPModded = ((int) (global::haxe.lang.Runtime.toInt(((global::model.Result) (obj1) ).@params[0])) );
 							
 							#line 147 "src/model/system/TreasureSystem.hx"
 							this.result.guildXP = guildXPModded;
@@ -1579,14 +1579,14 @@ namespace model.system {
 										#line 157 "src/model/system/TreasureSystem.hx"
 										{
 											#line 157 "src/model/system/TreasureSystem.hx"
-											switch (((global::model.system.Result) (((global::model.system.Result) (obj2) )) ).index) {
+											switch (((global::model.Result) (((global::model.Result) (obj2) )) ).index) {
 												case 0:
 												{
 													#line 157 "src/model/system/TreasureSystem.hx"
-													string msg2 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj2) ).@params[0]);
+													string msg2 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj2) ).@params[0]);
 													
 													#line 157 "src/model/system/TreasureSystem.hx"
-													this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg2) ))) )) ));
+													this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg2) ))) )) ));
 													
 													#line 157 "src/model/system/TreasureSystem.hx"
 													// A failing unit stops the loop after its error is
@@ -1599,10 +1599,10 @@ namespace model.system {
 												case 1:
 												{
 													#line 157 "src/model/system/TreasureSystem.hx"
-													global::model.system.Nothing result3 = ((global::model.system.Nothing) (((global::model.system.Result) (obj2) ).@params[0]) );
+													global::model.Nothing result3 = ((global::model.Nothing) (((global::model.Result) (obj2) ).@params[0]) );
 													
 													#line 157 "src/model/system/TreasureSystem.hx"
-													global::model.system.Nothing _ = result3;
+													global::model.Nothing _ = result3;
 												}
 												break;
 											}
@@ -1615,14 +1615,14 @@ namespace model.system {
 								}
 								
 								#line 160 "src/model/system/TreasureSystem.hx"
-								this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
+								this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
 								}
 								
 							}
 							else {
 								unchecked {
 								#line 162 "src/model/system/TreasureSystem.hx"
-								this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
+								this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
 								}
 								
 							}
@@ -1679,14 +1679,14 @@ namespace model.system {
 							#line 173 "src/model/system/TreasureSystem.hx"
 							{
 								#line 173 "src/model/system/TreasureSystem.hx"
-								switch (((global::model.system.Result) (((global::model.system.Result) (obj3) )) ).index) {
+								switch (((global::model.Result) (((global::model.Result) (obj3) )) ).index) {
 									case 0:
 									{
 										#line 173 "src/model/system/TreasureSystem.hx"
-										string msg3 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj3) ).@params[0]);
+										string msg3 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj3) ).@params[0]);
 										
 										#line 173 "src/model/system/TreasureSystem.hx"
-										this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg3) ))) )) ));
+										this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg3) ))) )) ));
 										
 										#line 173 "src/model/system/TreasureSystem.hx"
 										return default(object);
@@ -1696,10 +1696,10 @@ namespace model.system {
 									case 1:
 									{
 										#line 173 "src/model/system/TreasureSystem.hx"
-										global::model.system.Nothing result5 = ((global::model.system.Nothing) (((global::model.system.Result) (obj3) ).@params[0]) );
+										global::model.Nothing result5 = ((global::model.Nothing) (((global::model.Result) (obj3) ).@params[0]) );
 										
 										#line 173 "src/model/system/TreasureSystem.hx"
-										global::model.system.Nothing _1 = result5;
+										global::model.Nothing _1 = result5;
 									}
 									break;
 								}
@@ -1712,14 +1712,14 @@ namespace model.system {
 					}
 					
 					#line 176 "src/model/system/TreasureSystem.hx"
-					this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
+					this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
 					}
 					
 				}
 				else {
 					unchecked {
 					#line 178 "src/model/system/TreasureSystem.hx"
-					this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
+					this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Success(((object) (((global::model.system.RewardsReturn) (this.result) )) ))) )) ));
 					}
 					
 				}
@@ -1759,19 +1759,19 @@ namespace model.system {
 			#line 237 "src/model/system/TreasureSystem.hx"
 			// The runtime may hand the argument through either the float or the dynamic slot. It
 			// is read from the float slot only when the dynamic one is undefined.
-			global::model.system.Result result3 = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.system.Result) (((object) (__fn_float1) )) )) : (((global::model.system.Result) (__fn_dyn1) )) );
+			global::model.Result result3 = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) (((object) (__fn_float1) )) )) : (((global::model.Result) (__fn_dyn1) )) );
 			
 			#line 237 "src/model/system/TreasureSystem.hx"
 			{
 				#line 237 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (result3) ).index) {
+				switch (((global::model.Result) (result3) ).index) {
 					case 0:
 					{
 						#line 237 "src/model/system/TreasureSystem.hx"
-						string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (result3) ).@params[0]);
+						string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (result3) ).@params[0]);
 						
 						#line 237 "src/model/system/TreasureSystem.hx"
-						this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg) ))) )) ));
+						this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg) ))) )) ));
 					}
 					break;
 					
@@ -1779,7 +1779,7 @@ namespace model.system {
 					case 1:
 					{
 						#line 237 "src/model/system/TreasureSystem.hx"
-						global::model.entity.ModelEntity result4 = ((global::model.entity.ModelEntity) (((global::model.system.Result) (result3) ).@params[0]) );
+						global::model.entity.ModelEntity result4 = ((global::model.entity.ModelEntity) (((global::model.Result) (result3) ).@params[0]) );
 						
 						#line 237 "src/model/system/TreasureSystem.hx"
 						global::model.entity.ModelEntity _2 = result4;
@@ -1822,21 +1822,21 @@ namespace model.system {
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
 			#line 237 "src/model/system/TreasureSystem.hx"
-			global::model.system.Result result1 = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.system.Result) (((object) (__fn_float1) )) )) : (((global::model.system.Result) (__fn_dyn1) )) );
+			global::model.Result result1 = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) (((object) (__fn_float1) )) )) : (((global::model.Result) (__fn_dyn1) )) );
 			
 			#line 237 "src/model/system/TreasureSystem.hx"
 			{
 				#line 237 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (result1) ).index) {
+				switch (((global::model.Result) (result1) ).index) {
 					case 0:
 					{
 						#line 237 "src/model/system/TreasureSystem.hx"
-						string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (result1) ).@params[0]);
+						string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (result1) ).@params[0]);
 						
 						#line 237 "src/model/system/TreasureSystem.hx"
 						// After an error the continuation is not called again, so remaining items,
 						// guild XP and unit levels are all skipped.
-						this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg) ))) )) ));
+						this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg) ))) )) ));
 					}
 					break;
 					
@@ -1844,7 +1844,7 @@ namespace model.system {
 					case 1:
 					{
 						#line 237 "src/model/system/TreasureSystem.hx"
-						global::model.entity.ModelEntity result2 = ((global::model.entity.ModelEntity) (((global::model.system.Result) (result1) ).@params[0]) );
+						global::model.entity.ModelEntity result2 = ((global::model.entity.ModelEntity) (((global::model.Result) (result1) ).@params[0]) );
 						
 						#line 237 "src/model/system/TreasureSystem.hx"
 						global::model.entity.ModelEntity _1 = result2;
@@ -1923,16 +1923,16 @@ namespace model.system {
 					#line 185 "src/model/system/TreasureSystem.hx"
 					{
 						#line 185 "src/model/system/TreasureSystem.hx"
-						switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+						switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 							case 0:
 							{
 								#line 185 "src/model/system/TreasureSystem.hx"
-								string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+								string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 								
 								#line 185 "src/model/system/TreasureSystem.hx"
 								// If no default owner is found, the error is reported and the
 								// chain stops without adding this item.
-								this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg) ))) )) ));
+								this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg) ))) )) ));
 							}
 							break;
 							
@@ -1940,7 +1940,7 @@ namespace model.system {
 							case 1:
 							{
 								#line 185 "src/model/system/TreasureSystem.hx"
-								global::model.system.InventoryOwner result2 = ((global::model.system.InventoryOwner) (((global::model.system.Result) (obj1) ).@params[0]) );
+								global::model.system.InventoryOwner result2 = ((global::model.system.InventoryOwner) (((global::model.Result) (obj1) ).@params[0]) );
 								
 								#line 186 "src/model/system/TreasureSystem.hx"
 								this.owner1[0] = result2;
@@ -2031,21 +2031,21 @@ namespace model.system {
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
 			#line 117 "src/model/system/TreasureSystem.hx"
-			global::model.system.Result result5 = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.system.Result) (((object) (__fn_float1) )) )) : (((global::model.system.Result) (__fn_dyn1) )) );
+			global::model.Result result5 = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::model.Result) (((object) (__fn_float1) )) )) : (((global::model.Result) (__fn_dyn1) )) );
 			
 			#line 117 "src/model/system/TreasureSystem.hx"
 			{
 				#line 117 "src/model/system/TreasureSystem.hx"
-				switch (((global::model.system.Result) (result5) ).index) {
+				switch (((global::model.Result) (result5) ).index) {
 					case 0:
 					{
 						#line 117 "src/model/system/TreasureSystem.hx"
-						string msg = global::haxe.lang.Runtime.toString(((global::model.system.Result) (result5) ).@params[0]);
+						string msg = global::haxe.lang.Runtime.toString(((global::model.Result) (result5) ).@params[0]);
 						
 						#line 117 "src/model/system/TreasureSystem.hx"
 						// If the XP grant failed, no flags, items, guild XP or unit levels are
 						// applied.
-						this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg) ))) )) ));
+						this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg) ))) )) ));
 					}
 					break;
 					
@@ -2055,7 +2055,7 @@ namespace model.system {
 						#line 117 "src/model/system/TreasureSystem.hx"
 						// The value addXP reports is read but not used. The flags and items that
 						// follow do not depend on it.
-						int res = ((int) (global::haxe.lang.Runtime.toInt(((global::model.system.Result) (result5) ).@params[0])) );
+						int res = ((int) (global::haxe.lang.Runtime.toInt(((global::model.Result) (result5) ).@params[0])) );
 						
 						#line 123 "src/model/system/TreasureSystem.hx"
 						{
@@ -2095,14 +2095,14 @@ namespace model.system {
 								#line 127 "src/model/system/TreasureSystem.hx"
 								{
 									#line 127 "src/model/system/TreasureSystem.hx"
-									switch (((global::model.system.Result) (((global::model.system.Result) (obj1) )) ).index) {
+									switch (((global::model.Result) (((global::model.Result) (obj1) )) ).index) {
 										case 0:
 										{
 											#line 127 "src/model/system/TreasureSystem.hx"
-											string msg1 = global::haxe.lang.Runtime.toString(((global::model.system.Result) (obj1) ).@params[0]);
+											string msg1 = global::haxe.lang.Runtime.toString(((global::model.Result) (obj1) ).@params[0]);
 											
 											#line 127 "src/model/system/TreasureSystem.hx"
-											this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.system.Result) (global::model.system.Result.Error(((string) (msg1) ))) )) ));
+											this.__return.__hx_invoke1_o(0.0, ((object) (((global::model.Result) (global::model.Result.Error(((string) (msg1) ))) )) ));
 											
 											#line 127 "src/model/system/TreasureSystem.hx"
 											// A failing flag reports its error and stops here,
@@ -2115,10 +2115,10 @@ namespace model.system {
 										case 1:
 										{
 											#line 127 "src/model/system/TreasureSystem.hx"
-											global::model.system.Nothing result6 = ((global::model.system.Nothing) (((global::model.system.Result) (obj1) ).@params[0]) );
+											global::model.Nothing result6 = ((global::model.Nothing) (((global::model.Result) (obj1) ).@params[0]) );
 											
 											#line 127 "src/model/system/TreasureSystem.hx"
-											global::model.system.Nothing _ = result6;
+											global::model.Nothing _ = result6;
 										}
 										break;
 									}

@@ -85,7 +85,7 @@ namespace model.system
 									case 1:
 									{
 										 object _g1_params_0 = _g11.@params[0];
-										global::model.system.Nothing _nothing = ((global::model.system.Nothing) (_g1_params_0) );
+										global::model.Nothing _nothing = ((global::model.Nothing) (_g1_params_0) );
 										break;
 									}
 									
@@ -145,7 +145,7 @@ namespace model.system
 							case 1:
 							{
 								 object _g1_params_01 = _g12.@params[0];
-								global::model.system.Nothing _nothing1 = ((global::model.system.Nothing) (_g1_params_01) );
+								global::model.Nothing _nothing1 = ((global::model.Nothing) (_g1_params_01) );
 								break;
 							}
 							

@@ -42,7 +42,7 @@ namespace model.system {
                         // The server request is sent only after the local removal succeeds, so the
                         // server is never told about a unit the client still holds.
                         ServerRequest request = ServerRequest.UnitConsume(this.unitID);
-                        ServerDispatcher.getInstance().dispatch(request, new Null<bool>(true, true));
+                        ServerDispatcher.get_instance().dispatch(request, new Null<bool>(true, true));
                         this.__return.__hx_invoke1_o(0.0, Nothing.Success);
                         break;
                     }
@@ -235,7 +235,7 @@ namespace model.system {
                                                                         // bumped, so the request is built from the
                                                                         // incremented state.
                                                                         ServerRequest request = ServerRequest.UnitLevelStart(this.unitSlotIndex, this.unitID, UnitSystem.getInstance().makeUpdateStamps(this.unit), this.storeEntryID);
-                                                                        ServerDispatcher.getInstance().dispatch(request, new Null<bool>(true, true));
+                                                                        ServerDispatcher.get_instance().dispatch(request, new Null<bool>(true, true));
                                                                         // UpgradeStarted is signalled only after the server
                                                                         // request has been queued, and just before success
                                                                         // is returned.
@@ -377,7 +377,7 @@ namespace model.system {
                                                         // request, so the server sees the same set that was
                                                         // removed locally.
                                                         ServerRequest request = ServerRequest.UnitEvolveStart(this.unitSlotIndex, this.evolvingUnitID, UnitSystem.getInstance().makeUpdateStamps(this.evolvingUnit), this.consumedUnitIDs, this.storeEntryID);
-                                                        ServerDispatcher.getInstance().dispatch(request, new Null<bool>(true, true));
+                                                        ServerDispatcher.get_instance().dispatch(request, new Null<bool>(true, true));
                                                         this._g5.signaler.dispatch(new Null<object>(UnitAdvancementEvent.EvolveStarted(this.evolvingUnitID), true), null);
                                                         this.__return.__hx_invoke1_o(0.0, Nothing.Success);
                                                         break;

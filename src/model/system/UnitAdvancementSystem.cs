@@ -11,7 +11,6 @@ using model.service;
 using model.service.session;
 using model.service.tracking;
 using model.system.@event;
-using model.types;
 
 namespace model.system {
 	/// <summary>

@@ -46,7 +46,7 @@ namespace model.system{
 				dispatcher.dispatch(unitHealRequest, new global::haxe.lang.Null<bool>(value1, true));
 			}
 			
-			this.__return.__hx_invoke1_o(default(double), global::Nothing.Success);
+			this.__return.__hx_invoke1_o(default(double), global::model.Nothing.Success);
 			return default(object);
 		}
 		

@@ -67,7 +67,7 @@ namespace model.tpl {
 			if (this.m_sortedComponents == default(global::haxe.root.Array<object>)) {
 				// Requires an ITemplateDataStore registered with the service locator before first
 				// access.
-				global::model.ITemplateDataStore store = ((global::model.ITemplateDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.ITemplateDataStore))) );
+				global::model.tpl.ITemplateDataStore store = ((global::model.tpl.ITemplateDataStore) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.tpl.ITemplateDataStore))) );
 				global::haxe.ds.StringMap<int> priorityMap = store.getComponentPriorities();
 				this.m_sortedComponents = this.sortComponents(priorityMap);
 			}

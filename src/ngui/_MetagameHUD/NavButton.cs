@@ -94,7 +94,7 @@ namespace ngui._MetagameHUD {
                 #line 18 "src/ngui/_MetagameHUD/NavButton.hx"
                 // ButtonToggleType.Tab makes this a tab-style toggle. Pressed state is driven
                 // through setTabPressed, not toggled locally.
-                this.m_button = new ngui._MetagameHUD.Button(this.gameObject, default(string), onClickCallback, ngui._MetagameHUD.ButtonToggleType.Tab(((int) (11) )));
+                this.m_button = new ngui.Button(this.gameObject, default(string), onClickCallback, ngui.ButtonToggleType.Tab(((int) (11) )));
                 #line 19 "src/ngui/_MetagameHUD/NavButton.hx"
                 this.m_button.soundEvent = "sound_ui_tab_select";
                 #line 20 "src/ngui/_MetagameHUD/NavButton.hx"
@@ -135,7 +135,7 @@ namespace ngui._MetagameHUD {
                 #line 29 "src/ngui/_MetagameHUD/NavButton.hx"
                 hideNotificationJewel.SetActive(false);
                 #line 33 "src/ngui/_MetagameHUD/NavButton.hx"
-                model.Result jewelResult = ngui._MetagameHUD.JewelNotification.create(utils.UnityUtils.findGameObject(this.gameObject, "notificationJewel"));
+                model.Result jewelResult = ngui.JewelNotification.create(utils.UnityUtils.findGameObject(this.gameObject, "notificationJewel"));
                 #line 33 "src/ngui/_MetagameHUD/NavButton.hx"
                 // On Error, init returns before m_attackNotification is looked up and before
                 // showNotification runs. The instance is then left with a null m_jewel, and create
@@ -155,7 +155,7 @@ namespace ngui._MetagameHUD {
                     {
                         object jewel = ((object) (jewelResult.@params[0]) );
                         #line 36 "src/ngui/_MetagameHUD/NavButton.hx"
-                        ngui._MetagameHUD.JewelNotification jewel1 = ((ngui._MetagameHUD.JewelNotification) (jewel) );
+                        ngui.JewelNotification jewel1 = ((ngui.JewelNotification) (jewel) );
                         #line 33 "src/ngui/_MetagameHUD/NavButton.hx"
                         this.m_jewel = jewel1;
                         break;
@@ -315,7 +315,7 @@ namespace ngui._MetagameHUD {
         /// button is disabled, neither setType nor any badge is applied, and both badges end up
         /// hidden.
         /// </summary>
-        public virtual void showNotification(ngui._MetagameHUD.NotificationType type) {
+        public virtual void showNotification(ngui.NotificationType type) {
             unchecked {
                 #line 85 "src/ngui/_MetagameHUD/NavButton.hx"
                 this.m_notificationType = type;
@@ -431,7 +431,7 @@ namespace ngui._MetagameHUD {
                     case 802294423:
                     {
                         #line 7 "src/ngui/_MetagameHUD/NavButton.hx"
-                        this.m_notificationType = ((ngui._MetagameHUD.NotificationType) (value) );
+                        this.m_notificationType = ((ngui.NotificationType) (value) );
                         return value;
                     }
                     
@@ -447,7 +447,7 @@ namespace ngui._MetagameHUD {
                     case 2082571825:
                     {
                         #line 7 "src/ngui/_MetagameHUD/NavButton.hx"
-                        this.m_jewel = ((ngui._MetagameHUD.JewelNotification) (value) );
+                        this.m_jewel = ((ngui.JewelNotification) (value) );
                         return value;
                     }
                     
@@ -481,7 +481,7 @@ namespace ngui._MetagameHUD {
                     case 584190660:
                     {
                         #line 7 "src/ngui/_MetagameHUD/NavButton.hx"
-                        this.m_button = ((ngui._MetagameHUD.Button) (value) );
+                        this.m_button = ((ngui.Button) (value) );
                         return value;
                     }
                     
@@ -639,7 +639,7 @@ namespace ngui._MetagameHUD {
                     case 2056920968:
                     {
                         #line 10 "src/ngui/_MetagameHUD/NavButton.hx"
-                        this.showNotification(((ngui._MetagameHUD.NotificationType) (((object) (dynargs[0]) )) ));
+                        this.showNotification(((ngui.NotificationType) (((object) (dynargs[0]) )) ));
                         break;
                     }
                     

@@ -110,7 +110,7 @@ namespace ngui.guild
 				
 			}
 			
-			global::Button btnClose = new global::Button(((UnityEngine.GameObject) (this.gameObject) ), "btnClose", new global::haxe.lang.Closure(this, "onClose", 1587590681), null);
+			global::ngui.Button btnClose = new global::ngui.Button(((UnityEngine.GameObject) (this.gameObject) ), "btnClose", new global::haxe.lang.Closure(this, "onClose", 1587590681), null);
 			UnityEngine.GameObject mainGroup = ( (UnityEngine.Component) (this.gameObject.transform.Find("mainGroup")) ).gameObject;
 			int localeStr = 0;
 			global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
@@ -496,7 +496,7 @@ namespace ngui.guild
 			global::ui.ActivityIndicator.show();
 			global::model.network.ServerRequest request = global::model.network.ServerRequest.GuildDisplay(guildID);
 			
-			global::model.network.ServerDispatcher.getInstance();
+			global::model.network.ServerDispatcher.get_instance();
 			global::model.network.ServerDispatcher.m_instance.dispatch(request, default(global::haxe.lang.Null<bool>));
 			global::haxe.lang.Function guardFn = new global::ngui.guild.Guild__reloadGuild_250__Fun_0(_gthis);
 			global::haxe.lang.Function handlerFn = new global::ngui.guild.Guild__reloadGuild_250__Fun(__return);
@@ -515,7 +515,7 @@ namespace ngui.guild
 			global::ui.ActivityIndicator.show();
 			global::model.network.ServerRequest request = global::model.network.ServerRequest.GuildRecommend(global::model.db.GuildRecommendType.Default);
 			
-			global::model.network.ServerDispatcher.getInstance();
+			global::model.network.ServerDispatcher.get_instance();
 			global::model.network.ServerDispatcher.m_instance.dispatch(request, default(global::haxe.lang.Null<bool>));
 			global::haxe.lang.Function guardFn = new global::ngui.guild.Guild_recommendGuilds_271__Fun_0(_gthis);
 			global::ngui.guild.Guild_recommendGuilds_271__Fun handlerFn = default(global::ngui.guild.Guild_recommendGuilds_271__Fun);
@@ -546,7 +546,7 @@ namespace ngui.guild
 			global::ui.ActivityIndicator.show();
 			global::model.network.ServerRequest request = global::model.network.ServerRequest.GuildSearch(searchStr);
 			
-			global::model.network.ServerDispatcher.getInstance();
+			global::model.network.ServerDispatcher.get_instance();
 			global::model.network.ServerDispatcher.m_instance.dispatch(request, default(global::haxe.lang.Null<bool>));
 			global::haxe.lang.Function guardFn = new global::ngui.guild.Guild_searchGuilds_312__Fun_0(searchStr, _gthis);
 			global::ngui.guild.Guild_searchGuilds_312__Fun handlerFn = default(global::ngui.guild.Guild_searchGuilds_312__Fun);
@@ -575,7 +575,7 @@ namespace ngui.guild
 			global::ui.ActivityIndicator.show();
 			global::model.network.ServerRequest request = global::model.network.ServerRequest.GuildDisplay(guildID);
 			
-			global::model.network.ServerDispatcher.getInstance();
+			global::model.network.ServerDispatcher.get_instance();
 			global::model.network.ServerDispatcher.m_instance.dispatch(request, default(global::haxe.lang.Null<bool>));
 			global::haxe.lang.Function guardFn = new global::ngui.guild.Guild_showNonMemberGuild_334__Fun_0(_gthis);
 			global::ngui.guild.Guild_showNonMemberGuild_334__Fun handlerFn = default(global::ngui.guild.Guild_showNonMemberGuild_334__Fun);
@@ -671,8 +671,8 @@ namespace ngui.guild
 				global::haxe.lang.Function onContinue = continueFn;
 				global::haxe.lang.Function onResult = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 				
-				global::PopupManager.getInstance();
-				global::PopupManager.s_instance.show<object>(new global::Notification(localeTemplate.guild_settings_error_title, default(global::haxe.root.Array<object>), errors, default(global::haxe.root.Array<object>), presets.button_continue, onContinue, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType)), default(global::haxe.lang.Null<bool>), onResult);
+				global::ngui.PopupManager.get_instance();
+				global::ngui.PopupManager.s_instance.show<object>(new global::ngui.Notification(localeTemplate.guild_settings_error_title, default(global::haxe.root.Array<object>), errors, default(global::haxe.root.Array<object>), presets.button_continue, onContinue, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), default(global::haxe.lang.Null<bool>), onResult);
 			}
 			
 			return global::model.Nothing.Success;
@@ -716,7 +716,7 @@ namespace ngui.guild
 				// One cost entry is built for the creation ID, with both of its numeric fields set
 				// to 1; the creation callback runs only when CurrencyPrompt finds the cost
 				// affordable.
-				global::CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{guildCreationID}, new int[]{1331084153, 1829661742}, new double[]{((double) (1) ), ((double) (1) )})}), new global::ngui.guild.Guild_createGuild_388__Fun(_gthis));
+				global::ngui.CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{guildCreationID}, new int[]{1331084153, 1829661742}, new double[]{((double) (1) ), ((double) (1) )})}), new global::ngui.guild.Guild_createGuild_388__Fun(_gthis));
 			}
 			else
 			{
@@ -760,8 +760,8 @@ namespace ngui.guild
 				global::haxe.lang.Function onContinue = continueFn;
 				global::haxe.lang.Function onResult = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 				
-				global::PopupManager.getInstance();
-				global::PopupManager.s_instance.show<object>(new global::Notification(localeTemplate.guild_settings_error_title, default(global::haxe.root.Array<object>), errors, default(global::haxe.root.Array<object>), presets.button_continue, onContinue, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType)), default(global::haxe.lang.Null<bool>), onResult);
+				global::ngui.PopupManager.get_instance();
+				global::ngui.PopupManager.s_instance.show<object>(new global::ngui.Notification(localeTemplate.guild_settings_error_title, default(global::haxe.root.Array<object>), errors, default(global::haxe.root.Array<object>), presets.button_continue, onContinue, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), default(global::haxe.lang.Null<bool>), onResult);
 			}
 			
 			return global::model.Nothing.Success;
@@ -839,10 +839,10 @@ namespace ngui.guild
 			global::haxe.lang.Function onCancel = cancelFn;
 			global::haxe.lang.Function onResult = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 			
-			global::PopupManager.getInstance();
+			global::ngui.PopupManager.get_instance();
 			// This popup alone adds a cancel button and passes true for the flag that the error
 			// popups leave unset.
-			global::PopupManager.s_instance.show<object>(new global::Notification(localeTemplate.guild_leave_title, default(global::haxe.root.Array<object>), localeTemplate1.guild_leave_warning, default(global::haxe.root.Array<object>), presets.button_continue, onContinue, new global::haxe.lang.Null<int>(presets1.button_cancel, true), onCancel, default(global::haxe.lang.Function), default(global::NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), onResult);
+			global::ngui.PopupManager.s_instance.show<object>(new global::ngui.Notification(localeTemplate.guild_leave_title, default(global::haxe.root.Array<object>), localeTemplate1.guild_leave_warning, default(global::haxe.root.Array<object>), presets.button_continue, onContinue, new global::haxe.lang.Null<int>(presets1.button_cancel, true), onCancel, default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), onResult);
 		}
 		
 		
@@ -893,8 +893,8 @@ namespace ngui.guild
 		/// </summary>
 		public virtual  global::model.Result onClose()
 		{
-			global::PopupManager.getInstance();
-			global::PopupManager.s_instance.removeModal();
+			global::ngui.PopupManager.get_instance();
+			global::ngui.PopupManager.s_instance.removeModal();
 			// The notification prompt is offered only when the screen was opened from a group
 			// invite and the player now belongs to a group.
 			if (this.m_pushPromptOnClose)
@@ -946,7 +946,7 @@ namespace ngui.guild
 				// A null guildID means the player did not join, so no prompt is shown.
 				if (!string.Equals(playerCmp.guildID, default(string)))
 				{
-					global::PushNotificationPrompt.onGuildJoinInvite();
+					global::ngui.PushNotificationPrompt.onGuildJoinInvite();
 				}
 				
 			}

@@ -10,7 +10,7 @@ namespace ngui.guild {
 		
 		public global::UnityEngine.GameObject m_searchHeader;
 		
-		public global::ngui.guild.Button createButton;
+		public global::ngui.Button createButton;
 		
 		public global::haxe.lang.Function createCallback;
 		
@@ -18,13 +18,13 @@ namespace ngui.guild {
 		
 		public global::haxe.lang.Function selectCallback;
 		
-		public global::ngui.guild.Button searchButton;
+		public global::ngui.Button searchButton;
 		
 		public UILabel searchResultsField;
 		
 		public TextField searchTextEntry;
 		
-		public global::ngui.guild.Button backButton;
+		public global::ngui.Button backButton;
 		
 		public GuildFindGroup(global::haxe.lang.EmptyObject empty) {
 		}
@@ -42,15 +42,15 @@ namespace ngui.guild {
 		/// </summary>
 		private static global::model.component.locale.LocaleComponent getLocaleTemplate() {
 			unchecked {
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof (global::model.component.locale.LocaleComponent));
 					if (result.index == 1) {
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
 					}
 					
 				}
 				
-				return global::Locale.m_template;
+				return global::ngui.Locale.m_template;
 			}
 		}
 		
@@ -63,7 +63,7 @@ namespace ngui.guild {
 			unchecked {
 				__temp_me1149.m_shared = shared;
 				global::UnityEngine.Transform recommendationGroup = ((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ).transform;
-				__temp_me1149.createButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "btnCreateGuild", new global::haxe.lang.Closure(__temp_me1149, "onCreate", 1539071355), default(global::ngui.guild.ButtonToggleType));
+				__temp_me1149.createButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "btnCreateGuild", new global::haxe.lang.Closure(__temp_me1149, "onCreate", 1539071355), default(global::ngui.ButtonToggleType));
 				__temp_me1149.createButton.setLabel(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_create, null);
 				((UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "searchField", typeof (UILabel))) ).text = global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toInt(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_message), null);
 				((UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "guildNameField", typeof (UILabel))) ).text = global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toInt(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_join), null);
@@ -72,7 +72,7 @@ namespace ngui.guild {
 				global::UnityEngine.GameObject textEntry = ((global::UnityEngine.Component) (((global::UnityEngine.Transform) (((global::UnityEngine.Transform) (recommendationGroup.Find("textEntry"))) )) )).gameObject;
 				__temp_me1149.searchTextEntry = new TextField(textEntry, 32, global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_default_search_text, default(global::haxe.lang.Null<TextFieldType>), default(global::ngui.UI));
 				__temp_me1149.searchTextEntry.addSubmitListener(new global::haxe.lang.Closure(__temp_me1149, "onSearch", 1118082535));
-				__temp_me1149.searchButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "btnSearch", new global::haxe.lang.Closure(__temp_me1149, "onSearch", 1118082535), default(global::ngui.guild.ButtonToggleType));
+				__temp_me1149.searchButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "btnSearch", new global::haxe.lang.Closure(__temp_me1149, "onSearch", 1118082535), default(global::ngui.ButtonToggleType));
 				__temp_me1149.searchButton.setLabel(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_search, null);
 				((UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "instructionField", typeof (UILabel))) ).text = global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toInt(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_instructions), null);
 				((UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "tabGroup/levelField", typeof (UILabel))) ).text = global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toInt(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_tab_level), null);
@@ -81,7 +81,7 @@ namespace ngui.guild {
 				((UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "tabGroup/languageField", typeof (UILabel))) ).text = global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toInt(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_tab_recruitment), null);
 				((UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(__temp_me1149.m_shared, "mainGroup", 865631302, true)) ), "tabGroup/typeField", typeof (UILabel))) ).text = global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toInt(global::ngui.guild.GuildFindGroup.getLocaleTemplate().guild_find_tab_language), null);
 				__temp_me1149.m_searchHeader = ((global::UnityEngine.Component) (((global::UnityEngine.Transform) (((global::UnityEngine.Transform) (recommendationGroup.Find("backBtnGroup"))) )) )).gameObject;
-				__temp_me1149.backButton = new global::ngui.guild.Button(__temp_me1149.m_searchHeader, "btnBack", new global::haxe.lang.Closure(__temp_me1149, "onRecommendMode", 333043680), default(global::ngui.guild.ButtonToggleType));
+				__temp_me1149.backButton = new global::ngui.Button(__temp_me1149.m_searchHeader, "btnBack", new global::haxe.lang.Closure(__temp_me1149, "onRecommendMode", 333043680), default(global::ngui.ButtonToggleType));
 				__temp_me1149.setMode(global::ngui.guild.GuildSearchMode.Recommend, new global::haxe.lang.Null<bool>(true, true));
 			}
 		}
@@ -236,7 +236,7 @@ namespace ngui.guild {
 					guilds = new global::haxe.root.Array<object>(new object[]{});
 				}
 				
-				global::haxe.root.Array<object> list = ((global::haxe.root.Array<object>) (global::ngui.guild.UIUtils.setupList(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(this.m_shared, "mainGroup", 865631302, true)) ).gameObject, "guildList", "guildEntry", guilds.length, global::ngui.guild.UIListMovement.Vertical, default(global::haxe.lang.Null<bool>))) );
+				global::haxe.root.Array<object> list = ((global::haxe.root.Array<object>) (global::ngui.guild.UIUtils.setupList(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(this.m_shared, "mainGroup", 865631302, true)) ).gameObject, "guildList", "guildEntry", guilds.length, global::ngui.UIListMovement.Vertical, default(global::haxe.lang.Null<bool>))) );
 				int i = 0;
 				int _g1 = guilds.length;
 				while (( i < _g1 )) {
@@ -286,7 +286,7 @@ namespace ngui.guild {
 				switch (__temp_hash1156) {
 					case 409618297:
 					{
-						this.backButton = ((global::ngui.guild.Button) (__temp_value1157) );
+						this.backButton = ((global::ngui.Button) (__temp_value1157) );
 						return __temp_value1157;
 					}
 					
@@ -307,7 +307,7 @@ namespace ngui.guild {
 					
 					case 1042674554:
 					{
-						this.searchButton = ((global::ngui.guild.Button) (__temp_value1157) );
+						this.searchButton = ((global::ngui.Button) (__temp_value1157) );
 						return __temp_value1157;
 					}
 					
@@ -335,7 +335,7 @@ namespace ngui.guild {
 					
 					case 2083889678:
 					{
-						this.createButton = ((global::ngui.guild.Button) (__temp_value1157) );
+						this.createButton = ((global::ngui.Button) (__temp_value1157) );
 						return __temp_value1157;
 					}
 					

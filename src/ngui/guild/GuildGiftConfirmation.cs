@@ -5,7 +5,6 @@ using model.component;
 using model.system.@event;
 using utils;
 using ui;
-using ui.tooltip;
 using haxe.root;
 using haxe.lang;
 using model.component.locale;

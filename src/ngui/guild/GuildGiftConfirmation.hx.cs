@@ -65,14 +65,14 @@ namespace ngui.guild
 						// The locale template is loaded lazily and cached in Locale.m_template. If
 						// the lookup does not return index 1, the cache stays null and the field
 						// reads below would throw.
-						if (( global::Locale.m_template == null )) 
+						if (( global::ngui.Locale.m_template == null )) 
 						{
 							global::model.Result titleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<long>), typeof(global::model.component.locale.LocaleComponent));
 							switch (titleResult.index)
 							{
 								case 1:
 								{
-									global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (titleResult.@params[0]) );
+									global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (titleResult.@params[0]) );
 									break;
 								}
 							
@@ -80,18 +80,18 @@ namespace ngui.guild
 							
 						}
 						
-						global::model.component.locale.LocaleComponent titleLocale = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent titleLocale = global::ngui.Locale.m_template;
 						// Repeats the same lazy load. Once the first block has filled the cache,
 						// this check is a no-op, so titleLocale and messageLocale end up as the
 						// same object.
-						if (( global::Locale.m_template == null )) 
+						if (( global::ngui.Locale.m_template == null )) 
 						{
 							global::model.Result messageResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<long>), typeof(global::model.component.locale.LocaleComponent));
 							switch (messageResult.index)
 							{
 								case 1:
 								{
-									global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (messageResult.@params[0]) );
+									global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (messageResult.@params[0]) );
 									break;
 								}
 							
@@ -99,17 +99,17 @@ namespace ngui.guild
 							
 						}
 						
-						global::model.component.locale.LocaleComponent messageLocale = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent messageLocale = global::ngui.Locale.m_template;
 						// The button label comes from the preload locale, which is cached
 						// separately in Locale.m_preload.
-						if (( global::Locale.m_preload == null )) 
+						if (( global::ngui.Locale.m_preload == null )) 
 						{
 							global::model.Result buttonResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::haxe.lang.Null<long>), typeof(global::model.component.locale.PreloadLocaleComponent));
 							switch (buttonResult.index)
 							{
 								case 1:
 								{
-									global::Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (buttonResult.@params[0]) );
+									global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (buttonResult.@params[0]) );
 									break;
 								}
 							
@@ -117,21 +117,21 @@ namespace ngui.guild
 							
 						}
 						
-						global::model.component.locale.PreloadLocaleComponent buttonLocale = global::Locale.m_preload;
+						global::model.component.locale.PreloadLocaleComponent buttonLocale = global::ngui.Locale.m_preload;
 						// Pressing OK on the notice calls onGive, so the give is completed from
 						// the popup rather than right away as in case 0.
 						global::haxe.lang.Function successCallback = new global::haxe.lang.Closure(this._g, "onGive", 1726944912);
-						global::Notification popup = new global::Notification(titleLocale.guild_gift_success_title, default(global::haxe.root.Array<object>), messageLocale.guild_gift_success_some_not_in_guild, default(global::haxe.root.Array<object>), buttonLocale.button_ok, successCallback, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType));
+						global::ngui.Notification popup = new global::ngui.Notification(titleLocale.guild_gift_success_title, default(global::haxe.root.Array<object>), messageLocale.guild_gift_success_some_not_in_guild, default(global::haxe.root.Array<object>), buttonLocale.button_ok, successCallback, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 						// The popup's close result goes to ErrorGameMode.onResult, which lets
 						// errors raised from the popup surface globally instead of being dropped.
 						global::haxe.lang.Function closeCallback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-						global::PopupManager popupManager = null;
-						if (( global::PopupManager.s_instance == null )) 
+						global::ngui.PopupManager popupManager = null;
+						if (( global::ngui.PopupManager.s_instance == null )) 
 						{
-							global::PopupManager.s_instance = new global::PopupManager();
+							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
-						popupManager = global::PopupManager.s_instance;
+						popupManager = global::ngui.PopupManager.s_instance;
 						popupManager.show<object>(popup, new global::haxe.lang.Null<bool>(true, true), closeCallback);
 						// The flow reports Success as soon as the popup is shown, without waiting
 						// for the player to press OK.
@@ -317,13 +317,13 @@ namespace ngui.guild
 			{
 				case 2:
 				{
-					global::PopupManager popupManager = null;
-					if (( global::PopupManager.s_instance == null )) 
+					global::ngui.PopupManager popupManager = null;
+					if (( global::ngui.PopupManager.s_instance == null )) 
 					{
-						global::PopupManager.s_instance = new global::PopupManager();
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					popupManager = global::PopupManager.s_instance;
+					popupManager = global::ngui.PopupManager.s_instance;
 					popupManager.clear();
 					break;
 				}

@@ -61,14 +61,14 @@ namespace ngui.guild
 						// The gift button starts disabled further down. Its handle is kept because
 						// the packs branch reuses it as m_confirmButton.
 						this._g2.m_giftButton = new global::ngui.Button(((global::UnityEngine.GameObject) (this._g2.m_memberGroup) ), "btnConfirm", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g2) ), "onGift", ((int) (1726941359) ))) ), default(global::ngui.ButtonToggleType));
-						global::model.component.locale.LocaleComponent confirmCache = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent confirmCache = global::ngui.Locale.m_template;
 						// Locale.m_template is filled lazily. If the singleton lookup fails, the
 						// error is dropped and m_template stays null, so the field read after the
 						// lookup would throw. Every template lookup in this method follows this
 						// same pattern.
 						if (( ((global::model.component.locale.LocaleComponent) (confirmCache) ) == default(global::model.component.locale.LocaleComponent) ))
 						{
-							global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+							global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 							switch (lookup.index)
 							{
 								case 0:
@@ -82,7 +82,7 @@ namespace ngui.guild
 								{
 									global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 									{
-										global::Locale.m_template = loadedTemplate;
+										global::ngui.Locale.m_template = loadedTemplate;
 									}
 									break;
 								}
@@ -94,7 +94,7 @@ namespace ngui.guild
 						}
 						
 						
-						global::model.component.locale.LocaleComponent confirmTemplate = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent confirmTemplate = global::ngui.Locale.m_template;
 						this._g2.m_giftButton.setLabel(confirmTemplate.guild_gift_btn_confirm, default(global::haxe.lang.Null<int>));
 						// Disabled until a recipient is chosen. No code here enables it again.
 						this._g2.m_giftButton.enable(false);
@@ -104,10 +104,10 @@ namespace ngui.guild
 							// overwrites it with guild_gift_packs. The result sets titleField
 							// after the switch.
 							int currencyLabel = 0;
-							global::model.component.locale.LocaleComponent currencyCache = global::Locale.m_template;
+							global::model.component.locale.LocaleComponent currencyCache = global::ngui.Locale.m_template;
 							if (( ((global::model.component.locale.LocaleComponent) (currencyCache) ) == default(global::model.component.locale.LocaleComponent) ))
 							{
-								global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+								global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 								switch (lookup.index)
 								{
 									case 0:
@@ -121,7 +121,7 @@ namespace ngui.guild
 									{
 										global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 										{
-											global::Locale.m_template = loadedTemplate;
+											global::ngui.Locale.m_template = loadedTemplate;
 										}
 										break;
 									}
@@ -133,7 +133,7 @@ namespace ngui.guild
 							}
 							
 							
-							global::model.component.locale.LocaleComponent currencyTemplate = global::Locale.m_template;
+							global::model.component.locale.LocaleComponent currencyTemplate = global::ngui.Locale.m_template;
 							currencyLabel = currencyTemplate.guild_gift_currency;
 							// This is the recipient-selection callback for the currency mode. The
 							// packs branch replaces it with onPackSelect before the member list is
@@ -157,10 +157,10 @@ namespace ngui.guild
 									((global::UnityEngine.Component) (this._g2.m_remainingLabel) ).gameObject.SetActive(true);
 									this._g2.m_currencyDialsGroup = global::utils.UnityUtils.findGameObject(((global::UnityEngine.Object) (this._g2.gameObject) ), "currencyDialsGroup");
 									int levelLabel = 0;
-									global::model.component.locale.LocaleComponent levelCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent levelCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (levelCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -174,7 +174,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -186,14 +186,14 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent levelTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent levelTemplate = global::ngui.Locale.m_template;
 									levelLabel = levelTemplate.guild_members_tab_level;
 									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/levelField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(levelLabel, default(global::haxe.lang.Null<int>));
 									int nameLabel = 0;
-									global::model.component.locale.LocaleComponent nameCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent nameCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (nameCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -207,7 +207,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -219,14 +219,14 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent nameTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent nameTemplate = global::ngui.Locale.m_template;
 									nameLabel = nameTemplate.guild_members_tab_name;
 									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/nameField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(nameLabel, default(global::haxe.lang.Null<int>));
 									int titleLabel = 0;
-									global::model.component.locale.LocaleComponent titleCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent titleCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (titleCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -240,7 +240,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -252,14 +252,14 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent titleTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent titleTemplate = global::ngui.Locale.m_template;
 									titleLabel = titleTemplate.guild_members_tab_title;
 									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/titleField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(titleLabel, default(global::haxe.lang.Null<int>));
 									int xpLabel = 0;
-									global::model.component.locale.LocaleComponent xpCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent xpCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (xpCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -273,7 +273,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -285,14 +285,14 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent xpTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent xpTemplate = global::ngui.Locale.m_template;
 									xpLabel = xpTemplate.guild_members_tab_xp;
 									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/guldXPField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(xpLabel, default(global::haxe.lang.Null<int>));
 									int amountLabel = 0;
-									global::model.component.locale.LocaleComponent amountCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent amountCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (amountCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -306,7 +306,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -318,7 +318,7 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent amountTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent amountTemplate = global::ngui.Locale.m_template;
 									amountLabel = amountTemplate.guild_gift_tab_amount;
 									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/receivingField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(amountLabel, default(global::haxe.lang.Null<int>));
 									// Switches the template list entry from its default view to
@@ -330,10 +330,10 @@ namespace ngui.guild
 									// The Cancel label comes from the preload locale
 									// ("preload_locale"), not the guild template. That singleton
 									// is cached lazily in the same way.
-									global::model.component.locale.PreloadLocaleComponent cancelCache = global::Locale.m_preload;
+									global::model.component.locale.PreloadLocaleComponent cancelCache = global::ngui.Locale.m_preload;
 									if (( ((global::model.component.locale.PreloadLocaleComponent) (cancelCache) ) == default(global::model.component.locale.PreloadLocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.PreloadLocaleComponent>("preload_locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.PreloadLocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.PreloadLocaleComponent>("preload_locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.PreloadLocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -347,7 +347,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_preload = loadedPreload;
+													global::ngui.Locale.m_preload = loadedPreload;
 												}
 												break;
 											}
@@ -359,13 +359,13 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.PreloadLocaleComponent cancelTemplate = global::Locale.m_preload;
+									global::model.component.locale.PreloadLocaleComponent cancelTemplate = global::ngui.Locale.m_preload;
 									cancelButton.setLabel(cancelTemplate.button_cancel, default(global::haxe.lang.Null<int>));
 									global::ngui.Button clearButton = new global::ngui.Button(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "btnClear", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g2) ), "onClearCurrencySelect", ((int) (2102383035) ))) ), default(global::ngui.ButtonToggleType));
-									global::model.component.locale.LocaleComponent clearCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent clearCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (clearCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -379,7 +379,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -391,16 +391,16 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent clearTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent clearTemplate = global::ngui.Locale.m_template;
 									clearButton.setLabel(clearTemplate.guild_gift_btn_clear, default(global::haxe.lang.Null<int>));
 									// In currency mode the dial panel gets its own confirm button,
 									// which ends the amount selection. The main gift button stays
 									// a separate control.
 									this._g2.m_confirmButton = new global::ngui.Button(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "btnConfirm", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g2) ), "onEndCurrencySelect", ((int) (284956233) ))) ), default(global::ngui.ButtonToggleType));
-									global::model.component.locale.LocaleComponent dialConfirmCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent dialConfirmCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (dialConfirmCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -414,7 +414,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -426,7 +426,7 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent dialConfirmTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent dialConfirmTemplate = global::ngui.Locale.m_template;
 									this._g2.m_confirmButton.setLabel(dialConfirmTemplate.guild_gift_btn_confirm, default(global::haxe.lang.Null<int>));
 									break;
 								}
@@ -437,10 +437,10 @@ namespace ngui.guild
 								// button as the confirm button.
 								case 0:
 								{
-									global::model.component.locale.LocaleComponent packsCache = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent packsCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (packsCache) ) == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::Type.ValueType>), typeof(global::model.component.locale.LocaleComponent));
+										global::model.Result lookup = global::model.entity.ModelEntity.getSingletonComponent<global::model.component.locale.LocaleComponent>("locale", default(global::haxe.lang.Null<global::haxe.root.ValueType>), typeof(global::model.component.locale.LocaleComponent));
 										switch (lookup.index)
 										{
 											case 0:
@@ -454,7 +454,7 @@ namespace ngui.guild
 											{
 												global::model.component.locale.LocaleComponent loadedTemplate = ((global::model.component.locale.LocaleComponent) (lookup.@params[0]) );
 												{
-													global::Locale.m_template = loadedTemplate;
+													global::ngui.Locale.m_template = loadedTemplate;
 												}
 												break;
 											}
@@ -466,7 +466,7 @@ namespace ngui.guild
 									}
 									
 									
-									global::model.component.locale.LocaleComponent packsTemplate = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent packsTemplate = global::ngui.Locale.m_template;
 									currencyLabel = packsTemplate.guild_gift_packs;
 									global::System.Type packType = typeof(global::model.component.pack.PackComponent);
 									global::model.component.pack.PackComponent pack = null;
@@ -557,7 +557,7 @@ namespace ngui.guild
 												// The list is built with the final selectRecipient,
 												// so the chosen mode decides which handler fires
 												// when a member is picked.
-												this._g2.m_memberList = new global::ngui.guild.GuildMemberList(((global::UI) (this._g2) ), ((global::UnityEngine.GameObject) (this._g2.m_memberGroup) ), playerFaction, global::ngui.guild.ListEntryMode.Gift(this._g2.m_state), selectRecipient);
+												this._g2.m_memberList = new global::ngui.guild.GuildMemberList(((global::ngui.UI) (this._g2) ), ((global::UnityEngine.GameObject) (this._g2.m_memberGroup) ), playerFaction, global::ngui.guild.ListEntryMode.Gift(this._g2.m_state), selectRecipient);
 												global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
 												global::model.system.GuildSystem cachedGuildSystem = global::model.system.GuildSystem.m_instance;
 												// GuildSystem is also created lazily, in the same

@@ -4,7 +4,7 @@ namespace ngui.guild
 	/// Guild inventory window. It reuses the store prefab, hides the pack store group and shows the
 	/// guild group, and feeds a horizontal scroll list as its item generator.
 	/// </summary>
-	public sealed class GuildInventory : global::ngui.UI, global::haxe.lang.IHxObject, global::IScrollViewItemGenerator
+	public sealed class GuildInventory : global::ngui.UI, global::haxe.lang.IHxObject, global::ngui.IScrollViewItemGenerator
 	{
 		/// <summary>
 		/// Haxe empty constructor. It skips field initialisation, so the two arrays stay null until
@@ -70,7 +70,7 @@ namespace ngui.guild
 				{
 					// The locale template is loaded lazily. If the lookup fails, locale stays null
 					// and reading the title key throws.
-					if (( global::Locale.m_template == null ))
+					if (( global::ngui.Locale.m_template == null ))
 					{
 						global::model.Result currResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<long>), typeof(global::model.component.locale.LocaleComponent));
 						switch (currResult.index)
@@ -78,7 +78,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent currValue = ((global::model.component.locale.LocaleComponent) (currResult.@params[0]) );
-								global::Locale.m_template = currValue;
+								global::ngui.Locale.m_template = currValue;
 								break;
 							}
 						
@@ -86,7 +86,7 @@ namespace ngui.guild
 						
 					}
 					
-					global::model.component.locale.LocaleComponent locale = global::Locale.m_template;
+					global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
 					titleKey = locale.guild_inventory_title;
 				}
 				
@@ -96,7 +96,7 @@ namespace ngui.guild
 			{
 				int descriptionKey = default(int);
 				{
-					if (( global::Locale.m_template == null ))
+					if (( global::ngui.Locale.m_template == null ))
 					{
 						global::model.Result currResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<long>), typeof(global::model.component.locale.LocaleComponent));
 						switch (currResult1.index)
@@ -104,7 +104,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent currValue1 = ((global::model.component.locale.LocaleComponent) (currResult1.@params[0]) );
-								global::Locale.m_template = currValue1;
+								global::ngui.Locale.m_template = currValue1;
 								break;
 							}
 						
@@ -112,7 +112,7 @@ namespace ngui.guild
 						
 					}
 					
-					global::model.component.locale.LocaleComponent locale1 = global::Locale.m_template;
+					global::model.component.locale.LocaleComponent locale1 = global::ngui.Locale.m_template;
 					descriptionKey = locale1.guild_inventory_description;
 				}
 				
@@ -481,7 +481,7 @@ namespace ngui.guild
 			this.m_inventoryData.sort(new global::ngui.guild.GuildInventory_refresh_117__Fun(currencies));
 			// The list is rebuilt only after sorting, so the generator callbacks see the final
 			// order.
-			global::UIUtils.setupGeneratorList(this.m_guildGroup, "list", "btn_storeCurrency", this, global::UIListMovement.Horizontal);
+			global::UIUtils.setupGeneratorList(this.m_guildGroup, "list", "btn_storeCurrency", this, global::ngui.UIListMovement.Horizontal);
 			return global::model.Nothing.Success;
 		}
 		
@@ -590,15 +590,15 @@ namespace ngui.guild
 			}
 			
 			string guildID = playerComponent.guildID;
-			global::Guild guildAPIPopup = new global::Guild(guildID, new global::haxe.lang.Null<bool>(true, true));
+			global::ngui.guild.Guild guildAPIPopup = new global::ngui.guild.Guild(guildID, new global::haxe.lang.Null<bool>(true, true));
 			global::haxe.lang.Function closeCallback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-			global::PopupManager popupManager = null;
-			if (( global::PopupManager.s_instance == null )) 
+			global::ngui.PopupManager popupManager = null;
+			if (( global::ngui.PopupManager.s_instance == null )) 
 			{
-				global::PopupManager.s_instance = new global::PopupManager();
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			popupManager = global::PopupManager.s_instance;
+			popupManager = global::ngui.PopupManager.s_instance;
 			popupManager.showModal(guildAPIPopup, default(global::haxe.lang.Null<bool>), closeCallback);
 			return global::model.Nothing.Success;
 		}

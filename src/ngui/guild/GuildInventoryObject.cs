@@ -30,12 +30,12 @@ namespace ngui.guild {
 				// This row reuses a layout that has a buy button; the inventory only gives, so the
 				// button is switched off here.
 				global::utils.UnityUtils.findGameObject(__temp_me1153.gameObject, "btnBuy").SetActive(false);
-				__temp_me1153.m_giveButton = new global::Button(__temp_me1153.gameObject, "btnGive", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1153, "onClickGive", 1168596250)) ), ((global::ButtonToggleType) (null) ));
+				__temp_me1153.m_giveButton = new global::ngui.Button(__temp_me1153.gameObject, "btnGive", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1153, "onClickGive", 1168596250)) ), ((global::ngui.ButtonToggleType) (null) ));
 				global::model.component.locale.LocaleComponent templateToLocalize = default(global::model.component.locale.LocaleComponent);
 				// Loads the locale template on first use and caches it in Locale.m_template. Only
 				// a success result (index 1) fills it; on failure the cache stays empty and the
 				// label read below would hit a null template.
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					{
 						global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g.index) {
@@ -43,7 +43,7 @@ namespace ngui.guild {
 							{
 								global::model.component.locale.LocaleComponent comp = ((global::model.component.locale.LocaleComponent) (_g.@params[0]) );
 								{
-									global::Locale.m_template = comp;
+									global::ngui.Locale.m_template = comp;
 								}
 								break;
 							}
@@ -52,7 +52,7 @@ namespace ngui.guild {
 						}
 					}
 				}
-				templateToLocalize = global::Locale.m_template;
+				templateToLocalize = global::ngui.Locale.m_template;
 				__temp_me1153.m_giveButton.setLabel(templateToLocalize.guild_gift_btn_give, default(haxe.lang.Null<haxe.root.Array<object>>));
 				__temp_me1153.m_giveButton.setShowing(true);
 			}
@@ -155,7 +155,7 @@ namespace ngui.guild {
 				int countTemplate = default(int);
 				if (hasPack) {
 					global::model.component.locale.LocaleComponent packLocale = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 						{
 							global::model.Result _g6 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (_g6.index) {
@@ -163,7 +163,7 @@ namespace ngui.guild {
 								{
 									global::model.component.locale.LocaleComponent comp = ((global::model.component.locale.LocaleComponent) (_g6.@params[0]) );
 									{
-										global::Locale.m_template = comp;
+										global::ngui.Locale.m_template = comp;
 									}
 									break;
 								}
@@ -172,12 +172,12 @@ namespace ngui.guild {
 							}
 						}
 					}
-					packLocale = global::Locale.m_template;
+					packLocale = global::ngui.Locale.m_template;
 					countTemplate = packLocale.guild_inventory_pack_count;
 				}
 				else {
 					global::model.component.locale.LocaleComponent currencyLocale = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 						{
 							global::model.Result _g7 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (_g7.index) {
@@ -185,7 +185,7 @@ namespace ngui.guild {
 								{
 									global::model.component.locale.LocaleComponent comp1 = ((global::model.component.locale.LocaleComponent) (_g7.@params[0]) );
 									{
-										global::Locale.m_template = comp1;
+										global::ngui.Locale.m_template = comp1;
 									}
 									break;
 								}
@@ -194,7 +194,7 @@ namespace ngui.guild {
 							}
 						}
 					}
-					currencyLocale = global::Locale.m_template;
+					currencyLocale = global::ngui.Locale.m_template;
 					countTemplate = currencyLocale.guild_inventory_currency_count;
 				}
 				if (hasPack) {
@@ -296,7 +296,7 @@ namespace ngui.guild {
 					// The title and message both come from the same cached template, fetched
 					// twice; the OK label comes from the preload locale.
 					global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 						{
 							global::model.Result _g2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (_g2.index) {
@@ -304,7 +304,7 @@ namespace ngui.guild {
 								{
 									global::model.component.locale.LocaleComponent comp = ((global::model.component.locale.LocaleComponent) (_g2.@params[0]) );
 									{
-										global::Locale.m_template = comp;
+										global::ngui.Locale.m_template = comp;
 									}
 									break;
 								}
@@ -313,9 +313,9 @@ namespace ngui.guild {
 							}
 						}
 					}
-					locale = global::Locale.m_template;
+					locale = global::ngui.Locale.m_template;
 					global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
-					if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 						{
 							global::model.Result _g4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 							switch (_g4.index) {
@@ -323,7 +323,7 @@ namespace ngui.guild {
 								{
 									global::model.component.locale.LocaleComponent comp1 = ((global::model.component.locale.LocaleComponent) (_g4.@params[0]) );
 									{
-										global::Locale.m_template = comp1;
+										global::ngui.Locale.m_template = comp1;
 									}
 									break;
 								}
@@ -332,9 +332,9 @@ namespace ngui.guild {
 							}
 						}
 					}
-					localeTemplate = global::Locale.m_template;
+					localeTemplate = global::ngui.Locale.m_template;
 					global::model.component.locale.PreloadLocaleComponent templatePreload = default(global::model.component.locale.PreloadLocaleComponent);
-					if (( global::Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
+					if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
 						{
 							global::model.Result _g6 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(string), typeof(global::model.component.locale.PreloadLocaleComponent));
 							switch (_g6.index) {
@@ -342,7 +342,7 @@ namespace ngui.guild {
 								{
 									global::model.component.locale.PreloadLocaleComponent comp2 = ((global::model.component.locale.PreloadLocaleComponent) (_g6.@params[0]) );
 									{
-										global::Locale.m_preload = comp2;
+										global::ngui.Locale.m_preload = comp2;
 									}
 									break;
 								}
@@ -351,27 +351,27 @@ namespace ngui.guild {
 							}
 						}
 					}
-					templatePreload = global::Locale.m_preload;
+					templatePreload = global::ngui.Locale.m_preload;
 					// A no-op handler for OK, created once and reused from __hx_current on later
 					// clicks.
 					global::ngui.guild.GuildInventoryObject_onClickGive_244__Fun doNothing = ( ( global::ngui.guild.GuildInventoryObject_onClickGive_244__Fun.__hx_current != null ) ? (global::ngui.guild.GuildInventoryObject_onClickGive_244__Fun.__hx_current) : (global::ngui.guild.GuildInventoryObject_onClickGive_244__Fun.__hx_current = ((global::ngui.guild.GuildInventoryObject_onClickGive_244__Fun) (new global::ngui.guild.GuildInventoryObject_onClickGive_244__Fun()) )) );
-					if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					// The closing result goes to ErrorGameMode.onResult so that any error is
 					// reported.
-					global::PopupManager.s_instance.@show<object>(((global::ngui.PopupWidget) (new global::ngui.Notification(locale.guild_gift_bad_rank_title, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), localeTemplate.guild_gift_bad_rank, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), templatePreload.button_ok, ((haxe.lang.Function) (doNothing) ), ((haxe.lang.Null<int>) (default(haxe.lang.Null<int>)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((global::ngui.NotificationUIType) (default(global::ngui.NotificationUIType)) ))) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
+					global::ngui.PopupManager.s_instance.@show<object>(((global::ngui.PopupWidget) (new global::ngui.Notification(locale.guild_gift_bad_rank_title, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), localeTemplate.guild_gift_bad_rank, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), templatePreload.button_ok, ((haxe.lang.Function) (doNothing) ), ((haxe.lang.Null<int>) (default(haxe.lang.Null<int>)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((global::ngui.NotificationUIType) (default(global::ngui.NotificationUIType)) ))) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
 				}
 				else {
 					// The gift popup calls the inventory's refresh, so after a gift the amounts
 					// are reloaded.
 					global::ngui.guild.GuildGift gift = new global::ngui.guild.GuildGift(((string) (this.m_data.templateID) ), ((haxe.lang.Function) (new haxe.lang.Closure(this.m_guildInventory, "refresh", 1830869467)) ));
-					if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					// The gift popup is recorded on the inventory only when it opens without an
 					// error.
-					global::PopupManager.s_instance.@show<object>(((global::ngui.PopupWidget) (gift) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new global::ngui.guild.GuildInventoryObject_onClickGive_248__Fun(((global::ngui.guild.GuildGift) (gift) ), ((global::ngui.guild.GuildInventoryObject) (_gthis) ))) ));
+					global::ngui.PopupManager.s_instance.@show<object>(((global::ngui.PopupWidget) (gift) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new global::ngui.guild.GuildInventoryObject_onClickGive_248__Fun(((global::ngui.guild.GuildGift) (gift) ), ((global::ngui.guild.GuildInventoryObject) (_gthis) ))) ));
 				}
 				return global::model.Nothing.Success;
 			}
@@ -394,7 +394,7 @@ namespace ngui.guild {
 					
 					case 129175669:
 					{
-						this.m_giveButton = ((global::Button) (value) );
+						this.m_giveButton = ((global::ngui.Button) (value) );
 						return value;
 					}
 					
@@ -524,7 +524,7 @@ namespace ngui.guild {
 		
 		public global::model.entity.ModelEntity m_data;
 		
-		public global::Button m_giveButton;
+		public global::ngui.Button m_giveButton;
 		
 		public UnityEngine.GameObject gameObject;
 	}

@@ -62,14 +62,14 @@ namespace ngui.guild {
 				// The notification manager is told before any UI work, so it learns the popup
 				// showed even if a later step throws.
 				global::notification.GuildInviteNotificationManager.m_instance.onShowPopup();
-				global::Button confirmButton = new global::Button(this.gameObject, "btnConfirm", ((haxe.lang.Function) (new haxe.lang.Closure(this, "onClickConfirm", 743653719)) ), ((global::ButtonToggleType) (null) ));
-				global::Button cancelButton = new global::Button(this.gameObject, "btnCancel", ((haxe.lang.Function) (new haxe.lang.Closure(this, "onClickCancel", 1243570435)) ), ((global::ButtonToggleType) (null) ));
+				global::ngui.Button confirmButton = new global::ngui.Button(this.gameObject, "btnConfirm", ((haxe.lang.Function) (new haxe.lang.Closure(this, "onClickConfirm", 743653719)) ), ((global::ngui.ButtonToggleType) (null) ));
+				global::ngui.Button cancelButton = new global::ngui.Button(this.gameObject, "btnCancel", ((haxe.lang.Function) (new haxe.lang.Closure(this, "onClickCancel", 1243570435)) ), ((global::ngui.ButtonToggleType) (null) ));
 				cancelButton.soundEvent = "sound_ui_negative";
 				// The close button uses the same handler as cancel, so closing is also recorded as
 				// a refusal.
-				global::Button closeButton = new global::Button(this.gameObject, "btnClose", ((haxe.lang.Function) (new haxe.lang.Closure(this, "onClickCancel", 1243570435)) ), ((global::ButtonToggleType) (null) ));
+				global::ngui.Button closeButton = new global::ngui.Button(this.gameObject, "btnClose", ((haxe.lang.Function) (new haxe.lang.Closure(this, "onClickCancel", 1243570435)) ), ((global::ngui.ButtonToggleType) (null) ));
 				closeButton.soundEvent = "sound_ui_negative";
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					{
 						global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g.index) {
@@ -77,7 +77,7 @@ namespace ngui.guild {
 							{
 								global::model.component.locale.LocaleComponent comp = ((global::model.component.locale.LocaleComponent) (_g.@params[0]) );
 								{
-									global::Locale.m_template = comp;
+									global::ngui.Locale.m_template = comp;
 								}
 								break;
 							}
@@ -88,11 +88,11 @@ namespace ngui.guild {
 				}
 				// Each text block reloads the locale template if it is missing; if the load fails,
 				// the read throws.
-				int titleStr = ( global::Locale.m_template ).guild_invite_title;
+				int titleStr = ( global::ngui.Locale.m_template ).guild_invite_title;
 				{
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(titleStr, default(haxe.lang.Null<haxe.root.Array<object>>));
 				}
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					{
 						global::model.Result _g1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g1.index) {
@@ -100,7 +100,7 @@ namespace ngui.guild {
 							{
 								global::model.component.locale.LocaleComponent comp1 = ((global::model.component.locale.LocaleComponent) (_g1.@params[0]) );
 								{
-									global::Locale.m_template = comp1;
+									global::ngui.Locale.m_template = comp1;
 								}
 								break;
 							}
@@ -109,11 +109,11 @@ namespace ngui.guild {
 						}
 					}
 				}
-				int messageStr = ( global::Locale.m_template ).guild_invite_message;
+				int messageStr = ( global::ngui.Locale.m_template ).guild_invite_message;
 				{
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "labelMessage", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(messageStr, new haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.m_guildInfo.name)}));
 				}
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					{
 						global::model.Result _g2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 						switch (_g2.index) {
@@ -121,7 +121,7 @@ namespace ngui.guild {
 							{
 								global::model.component.locale.LocaleComponent comp2 = ((global::model.component.locale.LocaleComponent) (_g2.@params[0]) );
 								{
-									global::Locale.m_template = comp2;
+									global::ngui.Locale.m_template = comp2;
 								}
 								break;
 							}
@@ -130,8 +130,8 @@ namespace ngui.guild {
 						}
 					}
 				}
-				confirmButton.setLabel(( global::Locale.m_template ).guild_invite_button_confirm, default(haxe.lang.Null<haxe.root.Array<object>>));
-				if (( global::Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
+				confirmButton.setLabel(( global::ngui.Locale.m_template ).guild_invite_button_confirm, default(haxe.lang.Null<haxe.root.Array<object>>));
+				if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
 					{
 						global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(string), typeof(global::model.component.locale.PreloadLocaleComponent));
 						switch (_g3.index) {
@@ -139,7 +139,7 @@ namespace ngui.guild {
 							{
 								global::model.component.locale.PreloadLocaleComponent comp3 = ((global::model.component.locale.PreloadLocaleComponent) (_g3.@params[0]) );
 								{
-									global::Locale.m_preload = comp3;
+									global::ngui.Locale.m_preload = comp3;
 								}
 								break;
 							}
@@ -148,7 +148,7 @@ namespace ngui.guild {
 						}
 					}
 				}
-				cancelButton.setLabel(( global::Locale.m_preload ).button_cancel, default(haxe.lang.Null<haxe.root.Array<object>>));
+				cancelButton.setLabel(( global::ngui.Locale.m_preload ).button_cancel, default(haxe.lang.Null<haxe.root.Array<object>>));
 				UnityEngine.GameObject guildEntryObject = global::utils.UnityUtils.findGameObject(this.gameObject, "guildEntry");
 				// There is no click handler here; the entry only displays the guild.
 				this.m_guildListEntry = new global::ngui.guild.GuildListEntry(guildEntryObject, ((haxe.lang.Function) (default(haxe.lang.Function)) ));
@@ -199,11 +199,11 @@ namespace ngui.guild {
 		
 		public virtual global::model.Result onClose() {
 			unchecked {
-				if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				// Closes the modal on top of the stack, which is taken to be this popup.
-				global::PopupManager.s_instance.removeModal();
+				global::ngui.PopupManager.s_instance.removeModal();
 				return global::model.Nothing.Success;
 			}
 		}
@@ -372,17 +372,17 @@ namespace ngui.guild {
 		
 		public override object __hx_invoke0_o() {
 			unchecked {
-				if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				// Clears the popup stack first so the guild screen doesn't open on top of the
 				// invite.
-				global::PopupManager.s_instance.clear();
+				global::ngui.PopupManager.s_instance.clear();
 				global::ngui.guild.Guild instance = new global::ngui.guild.Guild(((string) (default(string)) ), ((haxe.lang.Null<bool>) (default(haxe.lang.Null<bool>)) ));
-				if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
-				global::PopupManager.s_instance.showModal(((global::ngui.PopupWidget) (instance) ), ((haxe.lang.Null<bool>) (default(haxe.lang.Null<bool>)) ), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
+				global::ngui.PopupManager.s_instance.showModal(((global::ngui.PopupWidget) (instance) ), ((haxe.lang.Null<bool>) (default(haxe.lang.Null<bool>)) ), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
 				return global::model.Nothing.Success;
 			}
 		}
@@ -404,10 +404,10 @@ namespace ngui.guild {
 		
 		public override object __hx_invoke0_o() {
 			unchecked {
-				if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
-				global::PopupManager.s_instance.clear();
+				global::ngui.PopupManager.s_instance.clear();
 				return global::model.Nothing.Success;
 			}
 		}

@@ -24,15 +24,15 @@ namespace ngui.guild {
 		/// </summary>
 		private static global::model.component.locale.LocaleComponent getLocaleTemplate() {
 			unchecked {
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					if (( result.index == 1 )) {
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
 					}
 					
 				}
 				
-				return global::Locale.m_template;
+				return global::ngui.Locale.m_template;
 			}
 		}
 		
@@ -54,12 +54,12 @@ namespace ngui.guild {
 				g = global::model.system.GuildSystem.m_instance;
 				bool isPlayerInGuild = g.isPlayerInGuild(player1, default(global::haxe.lang.Null<int>));
 				if (isPlayerInGuild) {
-					global::PopupManager this2 = default(global::PopupManager);
-					if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager this2 = default(global::ngui.PopupManager);
+					if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					this2 = global::PopupManager.s_instance;
+					this2 = global::ngui.PopupManager.s_instance;
 					// The modal already on screen is closed before the guild window is shown, so
 					// the two are never open at once.
 					this2.removeModal();
@@ -85,12 +85,12 @@ namespace ngui.guild {
 					Guild modal = new Guild(guildID, new global::haxe.lang.Null<bool>(true, true));
 					// Both branches pass ErrorGameMode.onResult as the dismiss handler.
 					global::haxe.lang.Function dismissHandler = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-					global::PopupManager this3 = default(global::PopupManager);
-					if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager this3 = default(global::ngui.PopupManager);
+					if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					this3 = global::PopupManager.s_instance;
+					this3 = global::ngui.PopupManager.s_instance;
 					this3.showModal(modal, ( (default(global::haxe.lang.Null<bool>)) ), dismissHandler);
 				}
 				else {
@@ -110,12 +110,12 @@ namespace ngui.guild {
 					// label; the title, message and confirm values are passed as they are.
 					Notification confirmError = new Notification(localeComponent.guild_invite_fail_dialog_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), localeComponent1.guild_invite_fail_dialog_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), localeComponent2.guild_invite_fail_dialog_confirm, onConfirm, ( ( global::haxe.lang.Null<int> ) ( new global::haxe.lang.Null<int>(localeComponent3.guild_invite_fail_dialog_cancel, true) ) ), onCancel, ((global::haxe.lang.Function) (default(global::haxe.lang.Function)) ), ((NotificationUIType) (default(NotificationUIType)) ));
 					global::haxe.lang.Function dismissHandler1 = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-					global::PopupManager this21 = default(global::PopupManager);
-					if (( global::PopupManager.s_instance == default(global::PopupManager) )) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager this21 = default(global::ngui.PopupManager);
+					if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					this21 = global::PopupManager.s_instance;
+					this21 = global::ngui.PopupManager.s_instance;
 					// show is called with true, unlike the showModal call in the in-guild branch.
 					this21.show<object>(confirmError, new global::haxe.lang.Null<bool>(true, true), dismissHandler1);
 				}

@@ -73,15 +73,15 @@ namespace ngui.guild {
 		/// </summary>
 		private static global::model.component.locale.LocaleComponent getLocaleTemplate() {
 			unchecked {
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					if (( result.index == 1 )) {
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
 					}
 					
 				}
 				
-				return global::Locale.m_template;
+				return global::ngui.Locale.m_template;
 			}
 		}
 		
@@ -163,7 +163,7 @@ namespace ngui.guild {
 				this.minLevelField.text = global::haxe.root.Std.@string(((object) (info.minLevel) ));
 				// Survivor faction gets the survivor icon; every other faction value gets the
 				// infected icon.
-				this.banner.spriteName = ( ( ( info.faction == global::model.db.FactionEnum.Survivor ) ) ? (((string) ("icon_missonControlSurvivors") )) : (((string) ("icon_missonControlInfected") )) );
+				this.banner.spriteName = ( ( ( info.faction == global::model.Faction.Human ) ) ? (((string) ("icon_missonControlSurvivors") )) : (((string) ("icon_missonControlInfected") )) );
 				// Stays 0 if info.recruitment matches none of the three cases, and key 0 is what
 				// gets translated then.
 				int recruitment = default(int);

@@ -9,7 +9,7 @@ namespace ngui.guild {
         /// The parent UI is kept so it can be passed to the member list, which is created later in
         /// setGuild.
         /// </summary>
-        public GuildMemberGroup(global::UI parent, object shared) {
+        public GuildMemberGroup(global::ngui.UI parent, object shared) {
             global::ngui.guild.GuildMemberGroup.__hx_ctor_ngui_guild_GuildMemberGroup(this, parent, shared);
         }
         
@@ -18,16 +18,16 @@ namespace ngui.guild {
         /// The shared object must provide the infoGroup and memberGroup GameObjects before
         /// construction. The buttons look up their children by path under these.
         /// </summary>
-        public static void __hx_ctor_ngui_guild_GuildMemberGroup(global::ngui.guild.GuildMemberGroup self, global::UI parent, object shared) {
+        public static void __hx_ctor_ngui_guild_GuildMemberGroup(global::ngui.guild.GuildMemberGroup self, global::ngui.UI parent, object shared) {
             self.m_parentUI = parent;
             self.m_shared = shared;
             self.header = new global::ngui.guild.GuildUIHeader(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "infoGroup", 956144625, true)) ));
-            self.leaveButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnLeave", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onLeave", 143709016)) ), default(global::ngui.guild.ButtonToggleType));
+            self.leaveButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnLeave", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onLeave", 143709016)) ), default(global::ngui.ButtonToggleType));
             global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
             // The locale component is fetched once and cached in a static field. If the lookup
             // fails, the cache stays null and localeTemplate is read as null on the next line, so
             // the label access will throw.
-            if (( global::ngui.guild.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+            if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
                 global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.locale.LocaleComponent), typeof(global::model.component.locale.LocaleComponent));
                 // Result index 0 is the error case and index 1 is the success case. The same
                 // layout is used for every Result in this file.
@@ -43,7 +43,7 @@ namespace ngui.guild {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent localeComponent = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-                        global::ngui.guild.Locale.m_template = localeComponent;
+                        global::ngui.Locale.m_template = localeComponent;
                         break;
                     }
                     
@@ -52,22 +52,22 @@ namespace ngui.guild {
                 
             }
             
-            localeTemplate = global::ngui.guild.Locale.m_template;
+            localeTemplate = global::ngui.Locale.m_template;
             self.leaveButton.setLabel(localeTemplate.guild_members_leave, default(global::haxe.lang.Null<object>));
-            self.settingsButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnSettings", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onSettings", 1760842018)) ), default(global::ngui.guild.ButtonToggleType));
+            self.settingsButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnSettings", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onSettings", 1760842018)) ), default(global::ngui.ButtonToggleType));
             self.settingsButton.setIcon("icon_settings");
             // The MOTD edit button and the settings button both call onSettings. Their visibility
             // is set together in setGuild.
-            self.motdSettingsButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "infoGroup", 956144625, true)) ), "motdGroup/btnEdit", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onSettings", 1760842018)) ), default(global::ngui.guild.ButtonToggleType));
+            self.motdSettingsButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "infoGroup", 956144625, true)) ), "motdGroup/btnEdit", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onSettings", 1760842018)) ), default(global::ngui.ButtonToggleType));
             self.motdSettingsButton.setIcon("icon_settings");
-            self.guildCurrencyButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "infoGroup", 956144625, true)) ), "guildBankGroup/btnBuy", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildCurrency", 2052872069)) ), default(global::ngui.guild.ButtonToggleType));
+            self.guildCurrencyButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "infoGroup", 956144625, true)) ), "guildBankGroup/btnBuy", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildCurrency", 2052872069)) ), default(global::ngui.ButtonToggleType));
             self.guildCurrencyButton.setIcon("icon_stats_health");
             // The whole bank group is also clickable and shares onGuildCurrency with the buy
             // button. No field keeps a reference to it.
-            new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "infoGroup", 956144625, true)) ), "guildBankGroup", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildCurrency", 2052872069)) ), default(global::ngui.guild.ButtonToggleType));
-            self.guildStoreButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnGuildStore", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildStore", 843143981)) ), default(global::ngui.guild.ButtonToggleType));
+            new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "infoGroup", 956144625, true)) ), "guildBankGroup", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildCurrency", 2052872069)) ), default(global::ngui.ButtonToggleType));
+            self.guildStoreButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnGuildStore", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildStore", 843143981)) ), default(global::ngui.ButtonToggleType));
             global::model.component.locale.LocaleComponent localeTemplate1 = default(global::model.component.locale.LocaleComponent);
-            if (( global::ngui.guild.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+            if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
                 global::model.Result result1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.locale.LocaleComponent), typeof(global::model.component.locale.LocaleComponent));
                 switch (result1.index) {
                     case 0:
@@ -81,7 +81,7 @@ namespace ngui.guild {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent localeComponent1 = ((global::model.component.locale.LocaleComponent) (result1.@params[0]) );
-                        global::ngui.guild.Locale.m_template = localeComponent1;
+                        global::ngui.Locale.m_template = localeComponent1;
                         break;
                     }
                     
@@ -90,11 +90,11 @@ namespace ngui.guild {
                 
             }
             
-            localeTemplate1 = global::ngui.guild.Locale.m_template;
+            localeTemplate1 = global::ngui.Locale.m_template;
             self.guildStoreButton.setLabel(localeTemplate1.store_title, default(global::haxe.lang.Null<object>));
-            self.perksButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnPerks", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onPerks", 1446511142)) ), default(global::ngui.guild.ButtonToggleType));
+            self.perksButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnPerks", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onPerks", 1446511142)) ), default(global::ngui.ButtonToggleType));
             global::model.component.locale.LocaleComponent localeTemplate2 = default(global::model.component.locale.LocaleComponent);
-            if (( global::ngui.guild.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+            if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
                 global::model.Result result2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.locale.LocaleComponent), typeof(global::model.component.locale.LocaleComponent));
                 switch (result2.index) {
                     case 0:
@@ -108,7 +108,7 @@ namespace ngui.guild {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent localeComponent2 = ((global::model.component.locale.LocaleComponent) (result2.@params[0]) );
-                        global::ngui.guild.Locale.m_template = localeComponent2;
+                        global::ngui.Locale.m_template = localeComponent2;
                         break;
                     }
                     
@@ -117,11 +117,11 @@ namespace ngui.guild {
                 
             }
             
-            localeTemplate2 = global::ngui.guild.Locale.m_template;
+            localeTemplate2 = global::ngui.Locale.m_template;
             self.perksButton.setLabel(localeTemplate2.guild_nonmembers_perks, default(global::haxe.lang.Null<object>));
-            self.guildInventoryButton = new global::ngui.guild.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnGuildInventory", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildInventory", 503665640)) ), default(global::ngui.guild.ButtonToggleType));
+            self.guildInventoryButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnGuildInventory", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildInventory", 503665640)) ), default(global::ngui.ButtonToggleType));
             global::model.component.locale.LocaleComponent localeTemplate3 = default(global::model.component.locale.LocaleComponent);
-            if (( global::ngui.guild.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+            if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
                 global::model.Result result3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.locale.LocaleComponent), typeof(global::model.component.locale.LocaleComponent));
                 switch (result3.index) {
                     case 0:
@@ -135,7 +135,7 @@ namespace ngui.guild {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent localeComponent3 = ((global::model.component.locale.LocaleComponent) (result3.@params[0]) );
-                        global::ngui.guild.Locale.m_template = localeComponent3;
+                        global::ngui.Locale.m_template = localeComponent3;
                         break;
                     }
                     
@@ -144,7 +144,7 @@ namespace ngui.guild {
                 
             }
             
-            localeTemplate3 = global::ngui.guild.Locale.m_template;
+            localeTemplate3 = global::ngui.Locale.m_template;
             self.guildInventoryButton.setLabel(localeTemplate3.guild_inventory_button, default(global::haxe.lang.Null<object>));
         }
         
@@ -155,7 +155,7 @@ namespace ngui.guild {
         
         
         public new static object __hx_create(global::haxe.root.Array arr) {
-            return new global::ngui.guild.GuildMemberGroup(((global::UI) (arr[0]) ), ((object) (arr[1]) ));
+            return new global::ngui.guild.GuildMemberGroup(((global::ngui.UI) (arr[0]) ), ((object) (arr[1]) ));
         }
         
         
@@ -320,7 +320,7 @@ namespace ngui.guild {
             // until setGuild has succeeded, so the check depends on setGuild having run first.
             if (( isOfficer == default(bool) )) {
                 global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
-                if (( global::ngui.guild.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+                if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
                     global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.locale.LocaleComponent), typeof(global::model.component.locale.LocaleComponent));
                     switch (result.index) {
                         case 0:
@@ -334,7 +334,7 @@ namespace ngui.guild {
                         case 1:
                         {
                             global::model.component.locale.LocaleComponent localeComponent = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-                            global::ngui.guild.Locale.m_template = localeComponent;
+                            global::ngui.Locale.m_template = localeComponent;
                             break;
                         }
                         
@@ -343,9 +343,9 @@ namespace ngui.guild {
                     
                 }
                 
-                localeTemplate = global::ngui.guild.Locale.m_template;
+                localeTemplate = global::ngui.Locale.m_template;
                 global::model.component.locale.LocaleComponent localeTemplate1 = default(global::model.component.locale.LocaleComponent);
-                if (( global::ngui.guild.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+                if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
                     global::model.Result result1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.locale.LocaleComponent), typeof(global::model.component.locale.LocaleComponent));
                     switch (result1.index) {
                         case 0:
@@ -359,7 +359,7 @@ namespace ngui.guild {
                         case 1:
                         {
                             global::model.component.locale.LocaleComponent localeComponent1 = ((global::model.component.locale.LocaleComponent) (result1.@params[0]) );
-                            global::ngui.guild.Locale.m_template = localeComponent1;
+                            global::ngui.Locale.m_template = localeComponent1;
                             break;
                         }
                         
@@ -368,9 +368,9 @@ namespace ngui.guild {
                     
                 }
                 
-                localeTemplate1 = global::ngui.guild.Locale.m_template;
+                localeTemplate1 = global::ngui.Locale.m_template;
                 global::model.component.locale.PreloadLocaleComponent preloadLocaleTemplate = default(global::model.component.locale.PreloadLocaleComponent);
-                if (( global::ngui.guild.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
+                if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
                     global::model.Result result2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::model.component.locale.PreloadLocaleComponent), typeof(global::model.component.locale.PreloadLocaleComponent));
                     switch (result2.index) {
                         case 0:
@@ -384,7 +384,7 @@ namespace ngui.guild {
                         case 1:
                         {
                             global::model.component.locale.PreloadLocaleComponent preloadLocaleComponent = ((global::model.component.locale.PreloadLocaleComponent) (result2.@params[0]) );
-                            global::ngui.guild.Locale.m_preload = preloadLocaleComponent;
+                            global::ngui.Locale.m_preload = preloadLocaleComponent;
                             break;
                         }
                         
@@ -393,7 +393,7 @@ namespace ngui.guild {
                     
                 }
                 
-                preloadLocaleTemplate = global::ngui.guild.Locale.m_preload;
+                preloadLocaleTemplate = global::ngui.Locale.m_preload;
                 // The confirm handler is a shared singleton cached in __hx_current. Every instance
                 // of this panel uses the same function object.
                 global::ngui.guild.GuildMemberGroup_onGuildCurrency_124__Fun confirmFun = default(global::ngui.guild.GuildMemberGroup_onGuildCurrency_124__Fun);
@@ -407,7 +407,7 @@ namespace ngui.guild {
                 
                 global::haxe.lang.Function onConfirm = confirmFun;
                 global::model.component.locale.PreloadLocaleComponent preloadLocaleTemplate1 = default(global::model.component.locale.PreloadLocaleComponent);
-                if (( global::ngui.guild.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
+                if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
                     global::model.Result result3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::model.component.locale.PreloadLocaleComponent), typeof(global::model.component.locale.PreloadLocaleComponent));
                     switch (result3.index) {
                         case 0:
@@ -421,7 +421,7 @@ namespace ngui.guild {
                         case 1:
                         {
                             global::model.component.locale.PreloadLocaleComponent preloadLocaleComponent1 = ((global::model.component.locale.PreloadLocaleComponent) (result3.@params[0]) );
-                            global::ngui.guild.Locale.m_preload = preloadLocaleComponent1;
+                            global::ngui.Locale.m_preload = preloadLocaleComponent1;
                             break;
                         }
                         
@@ -430,7 +430,7 @@ namespace ngui.guild {
                     
                 }
                 
-                preloadLocaleTemplate1 = global::ngui.guild.Locale.m_preload;
+                preloadLocaleTemplate1 = global::ngui.Locale.m_preload;
                 global::ngui.guild.GuildMemberGroup_onGuildCurrency_129__Fun cancelFun = default(global::ngui.guild.GuildMemberGroup_onGuildCurrency_129__Fun);
                 if (( global::ngui.guild.GuildMemberGroup_onGuildCurrency_129__Fun.__hx_current != default(global::ngui.guild.GuildMemberGroup_onGuildCurrency_129__Fun) )) {
                     cancelFun = global::ngui.guild.GuildMemberGroup_onGuildCurrency_129__Fun.__hx_current;
@@ -444,24 +444,24 @@ namespace ngui.guild {
                 global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
                 // The PopupManager is created lazily on first use here and in every other handler
                 // in this file.
-                if (( global::ngui.popups.PopupManager.s_instance == default(global::ngui.popups.PopupManager) )) {
-                    global::ngui.popups.PopupManager.s_instance = new global::ngui.popups.PopupManager();
+                if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+                    global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                 }
                 
-                global::ngui.popups.PopupManager instance = global::ngui.popups.PopupManager.s_instance;
+                global::ngui.PopupManager instance = global::ngui.PopupManager.s_instance;
                 // Continue runs the confirm handler, which clears the popups and opens the
                 // currency store. Cancel does nothing. Results from the popup go to
                 // ErrorGameMode.onResult.
-                instance.show<object>(new global::ngui.popups.display.Notification(localeTemplate.store_guild_error_officer_currency_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), localeTemplate1.store_guild_error_officer_currency_description, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), preloadLocaleTemplate.button_continue, onConfirm, new global::haxe.lang.Null<int>(preloadLocaleTemplate1.button_cancel, true), onCancel, default(global::haxe.lang.Function), default(global::ngui.popups.display.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), onResult);
+                instance.show<object>(new global::ngui.Notification(localeTemplate.store_guild_error_officer_currency_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), localeTemplate1.store_guild_error_officer_currency_description, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), preloadLocaleTemplate.button_continue, onConfirm, new global::haxe.lang.Null<int>(preloadLocaleTemplate1.button_cancel, true), onCancel, default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), onResult);
             }
             else {
                 global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildCurrency, default(global::ngui.store.MetaTabData));
                 global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-                if (( global::ngui.popups.PopupManager.s_instance == default(global::ngui.popups.PopupManager) )) {
-                    global::ngui.popups.PopupManager.s_instance = new global::ngui.popups.PopupManager();
+                if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+                    global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                 }
                 
-                global::ngui.popups.PopupManager instance1 = global::ngui.popups.PopupManager.s_instance;
+                global::ngui.PopupManager instance1 = global::ngui.PopupManager.s_instance;
                 instance1.showModal(store, default(global::haxe.lang.Null<bool>), onResult);
             }
             
@@ -475,11 +475,11 @@ namespace ngui.guild {
         public virtual global::model.Result onGuildStore() {
             global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildStore, default(global::ngui.store.MetaTabData));
             global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-            if (( global::ngui.popups.PopupManager.s_instance == default(global::ngui.popups.PopupManager) )) {
-                global::ngui.popups.PopupManager.s_instance = new global::ngui.popups.PopupManager();
+            if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            global::ngui.popups.PopupManager instance = global::ngui.popups.PopupManager.s_instance;
+            global::ngui.PopupManager instance = global::ngui.PopupManager.s_instance;
             instance.showModal(store, default(global::haxe.lang.Null<bool>), onResult);
             return global::model.Nothing.Success;
         }
@@ -491,11 +491,11 @@ namespace ngui.guild {
         public virtual global::model.Result onGuildInventory() {
             global::ngui.guild.GuildInventory inventory = new global::ngui.guild.GuildInventory();
             global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-            if (( global::ngui.popups.PopupManager.s_instance == default(global::ngui.popups.PopupManager) )) {
-                global::ngui.popups.PopupManager.s_instance = new global::ngui.popups.PopupManager();
+            if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            global::ngui.popups.PopupManager instance = global::ngui.popups.PopupManager.s_instance;
+            global::ngui.PopupManager instance = global::ngui.PopupManager.s_instance;
             instance.showModal(inventory, default(global::haxe.lang.Null<bool>), onResult);
             return global::model.Nothing.Success;
         }
@@ -574,49 +574,49 @@ namespace ngui.guild {
                 
                 case 2049593659:
                 {
-                    this.guildInventoryButton = ((global::ngui.guild.Button) (value) );
+                    this.guildInventoryButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 
                 
                 case 2145297856:
                 {
-                    this.guildStoreButton = ((global::ngui.guild.Button) (value) );
+                    this.guildStoreButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 
                 
                 case 887454006:
                 {
-                    this.guildCurrencyButton = ((global::ngui.guild.Button) (value) );
+                    this.guildCurrencyButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 
                 
                 case 1390402455:
                 {
-                    this.perksButton = ((global::ngui.guild.Button) (value) );
+                    this.perksButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 
                 
                 case 624361511:
                 {
-                    this.motdSettingsButton = ((global::ngui.guild.Button) (value) );
+                    this.motdSettingsButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 
                 
                 case 1786748725:
                 {
-                    this.settingsButton = ((global::ngui.guild.Button) (value) );
+                    this.settingsButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 
                 
                 case 2086444617:
                 {
-                    this.leaveButton = ((global::ngui.guild.Button) (value) );
+                    this.leaveButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 
@@ -651,7 +651,7 @@ namespace ngui.guild {
                 
                 case 1949593424:
                 {
-                    this.m_parentUI = ((global::UI) (value) );
+                    this.m_parentUI = ((global::ngui.UI) (value) );
                     return value;
                 }
                 
@@ -934,7 +934,7 @@ namespace ngui.guild {
         }
         
         
-        public global::UI m_parentUI;
+        public global::ngui.UI m_parentUI;
         
         public object m_shared;
         
@@ -944,19 +944,19 @@ namespace ngui.guild {
         
         public global::ngui.guild.GuildUIHeader header;
         
-        public global::ngui.guild.Button leaveButton;
+        public global::ngui.Button leaveButton;
         
-        public global::ngui.guild.Button settingsButton;
+        public global::ngui.Button settingsButton;
         
-        public global::ngui.guild.Button motdSettingsButton;
+        public global::ngui.Button motdSettingsButton;
         
-        public global::ngui.guild.Button perksButton;
+        public global::ngui.Button perksButton;
         
-        public global::ngui.guild.Button guildCurrencyButton;
+        public global::ngui.Button guildCurrencyButton;
         
-        public global::ngui.guild.Button guildStoreButton;
+        public global::ngui.Button guildStoreButton;
         
-        public global::ngui.guild.Button guildInventoryButton;
+        public global::ngui.Button guildInventoryButton;
         
         public global::haxe.lang.Function leaveCallback;
         
@@ -984,23 +984,23 @@ namespace ngui.guild {
         /// appears first.
         /// </summary>
         public override object __hx_invoke0_o() {
-            global::ngui.popups.PopupManager popupManager = default(global::ngui.popups.PopupManager);
-            if (( global::ngui.popups.PopupManager.s_instance == default(global::ngui.popups.PopupManager) )) {
-                global::ngui.popups.PopupManager.s_instance = new global::ngui.popups.PopupManager();
+            global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
+            if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            popupManager = global::ngui.popups.PopupManager.s_instance;
+            popupManager = global::ngui.PopupManager.s_instance;
             // Clearing first closes the notice before the store opens, so the store is not stacked
             // on top of it.
             popupManager.clear();
             global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildCurrency, default(global::ngui.store.MetaTabData));
             global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-            global::ngui.popups.PopupManager popupManager1 = default(global::ngui.popups.PopupManager);
-            if (( global::ngui.popups.PopupManager.s_instance == default(global::ngui.popups.PopupManager) )) {
-                global::ngui.popups.PopupManager.s_instance = new global::ngui.popups.PopupManager();
+            global::ngui.PopupManager popupManager1 = default(global::ngui.PopupManager);
+            if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            popupManager1 = global::ngui.popups.PopupManager.s_instance;
+            popupManager1 = global::ngui.PopupManager.s_instance;
             popupManager1.showModal(store, default(global::haxe.lang.Null<bool>), onResult);
             return global::model.Nothing.Success;
         }

@@ -43,7 +43,7 @@ namespace ngui.guild
 			__temp_me1157.m_titleButton = new global::ngui.guild.MemberSortButton(global::utils.UnityUtils.findGameObject(gameObject, "tabGroup/tabTitle"), faction, global::ngui.guild.MemberSortType.Title, new global::haxe.lang.Closure(__temp_me1157, "onSort", 1860317213));
 			__temp_me1157.m_xpButton = new global::ngui.guild.MemberSortButton(global::utils.UnityUtils.findGameObject(gameObject, "tabGroup/tabGuildXP"), faction, global::ngui.guild.MemberSortType.GuildXP, new global::haxe.lang.Closure(__temp_me1157, "onSort", 1860317213));
 			global::ngui.guild.ListEntryMode __temp_stmt1182 = __temp_me1157.m_state;
-			global::model.GiftState __temp_stmt1188;
+			global::ngui.guild.GiftState __temp_stmt1188;
 			// Gift mode (index 3) creates only the receiving tab. The other modes create status,
 			// PvP and quest instead. The buttons that are not created stay null, so calling
 			// setPlayerInGuild in gift mode would dereference a null m_questButton.
@@ -51,7 +51,7 @@ namespace ngui.guild
 			{
 				case 3:
 				{
-					__temp_stmt1188 = ((global::model.GiftState) (__temp_stmt1182.@params[0]) );
+					__temp_stmt1188 = ((global::ngui.guild.GiftState) (__temp_stmt1182.@params[0]) );
 					// The receiving sort carries the gift state from the mode, so the tab label
 					// and the sort both use the same GiftState.
 					__temp_me1157.m_receivingButton = new global::ngui.guild.MemberSortButton(global::utils.UnityUtils.findGameObject(gameObject, "tabGroup/tabReceiving"), faction, global::ngui.guild.MemberSortType.Receiving(__temp_stmt1188), new global::haxe.lang.Closure(__temp_me1157, "onSort", 1860317213));
@@ -218,7 +218,7 @@ namespace ngui.guild
 			global::model.component.locale.LocaleComponent locale = null;
 			// The locale component is looked up once and cached in a static field. If the lookup
 			// fails (Result index 0), the cache stays null and the dereference below would fail.
-			if (global::Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result __temp_switch1193 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (__temp_switch1193.index)
@@ -232,7 +232,7 @@ namespace ngui.guild
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (__temp_switch1193.@params[0]) );
-						global::Locale.m_template = c;
+						global::ngui.Locale.m_template = c;
 						break;
 					}
 				
@@ -240,7 +240,7 @@ namespace ngui.guild
 				
 			}
 			
-			locale = global::Locale.m_template;
+			locale = global::ngui.Locale.m_template;
 			((global::ngui.guild.GuildMemberListEntry) (this.m_entries[index]) ).amountButton.setLabel(locale.guild_gift_currency_amount, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(currencyAmount)}));
 			((global::ngui.guild.GuildMemberListEntry) (this.m_entries[index]) ).amountButton.setShowing(amount > 0);
 			((global::ngui.guild.GuildMemberListEntry) (this.m_entries[index]) ).giftButton.setShowing(amount <= 0);
@@ -798,7 +798,7 @@ namespace ngui.guild
 				case 1:
 				{
 					global::model.component.locale.LocaleComponent locale = null;
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_switch1196 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_switch1196.index)
@@ -812,7 +812,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (__temp_switch1196.@params[0]) );
-								global::Locale.m_template = c;
+								global::ngui.Locale.m_template = c;
 								break;
 							}
 						
@@ -820,7 +820,7 @@ namespace ngui.guild
 						
 					}
 					
-					locale = global::Locale.m_template;
+					locale = global::ngui.Locale.m_template;
 					label = locale.guild_members_tab_xp;
 					break;
 				}
@@ -829,7 +829,7 @@ namespace ngui.guild
 				case 2:
 				{
 					global::model.component.locale.LocaleComponent locale1 = null;
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_switch1198 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_switch1198.index)
@@ -843,7 +843,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent c1 = ((global::model.component.locale.LocaleComponent) (__temp_switch1198.@params[0]) );
-								global::Locale.m_template = c1;
+								global::ngui.Locale.m_template = c1;
 								break;
 							}
 						
@@ -851,7 +851,7 @@ namespace ngui.guild
 						
 					}
 					
-					locale1 = global::Locale.m_template;
+					locale1 = global::ngui.Locale.m_template;
 					label = locale1.guild_members_tab_title;
 					break;
 				}
@@ -860,7 +860,7 @@ namespace ngui.guild
 				case 3:
 				{
 					global::model.component.locale.LocaleComponent locale2 = null;
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_switch1200 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_switch1200.index)
@@ -874,7 +874,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent c2 = ((global::model.component.locale.LocaleComponent) (__temp_switch1200.@params[0]) );
-								global::Locale.m_template = c2;
+								global::ngui.Locale.m_template = c2;
 								break;
 							}
 						
@@ -882,7 +882,7 @@ namespace ngui.guild
 						
 					}
 					
-					locale2 = global::Locale.m_template;
+					locale2 = global::ngui.Locale.m_template;
 					label = locale2.guild_members_tab_name;
 					break;
 				}
@@ -891,7 +891,7 @@ namespace ngui.guild
 				case 4:
 				{
 					global::model.component.locale.LocaleComponent locale3 = null;
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_switch1202 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_switch1202.index)
@@ -905,7 +905,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent c3 = ((global::model.component.locale.LocaleComponent) (__temp_switch1202.@params[0]) );
-								global::Locale.m_template = c3;
+								global::ngui.Locale.m_template = c3;
 								break;
 							}
 						
@@ -913,7 +913,7 @@ namespace ngui.guild
 						
 					}
 					
-					locale3 = global::Locale.m_template;
+					locale3 = global::ngui.Locale.m_template;
 					label = locale3.guild_members_tab_level;
 					break;
 				}
@@ -922,7 +922,7 @@ namespace ngui.guild
 				case 5:
 				{
 					global::model.component.locale.LocaleComponent locale4 = null;
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_switch1204 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_switch1204.index)
@@ -936,7 +936,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent c4 = ((global::model.component.locale.LocaleComponent) (__temp_switch1204.@params[0]) );
-								global::Locale.m_template = c4;
+								global::ngui.Locale.m_template = c4;
 								break;
 							}
 						
@@ -944,7 +944,7 @@ namespace ngui.guild
 						
 					}
 					
-					locale4 = global::Locale.m_template;
+					locale4 = global::ngui.Locale.m_template;
 					label = locale4.guild_members_tab_status;
 					break;
 				}
@@ -953,7 +953,7 @@ namespace ngui.guild
 				case 6:
 				{
 					global::model.component.locale.LocaleComponent locale5 = null;
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_switch1206 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (__temp_switch1206.index)
@@ -967,7 +967,7 @@ namespace ngui.guild
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent c5 = ((global::model.component.locale.LocaleComponent) (__temp_switch1206.@params[0]) );
-								global::Locale.m_template = c5;
+								global::ngui.Locale.m_template = c5;
 								break;
 							}
 						
@@ -975,7 +975,7 @@ namespace ngui.guild
 						
 					}
 					
-					locale5 = global::Locale.m_template;
+					locale5 = global::ngui.Locale.m_template;
 					label = locale5.guild_members_tab_pvp;
 					break;
 				}
@@ -988,7 +988,7 @@ namespace ngui.guild
 					if (__temp_me1158.m_faction == global::model.Faction.Vikings)
 					{
 						global::model.component.locale.LocaleComponent locale6 = null;
-						if (global::Locale.m_template == null)
+						if (global::ngui.Locale.m_template == null)
 						{
 							global::model.Result __temp_switch1210 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (__temp_switch1210.index)
@@ -1002,7 +1002,7 @@ namespace ngui.guild
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent c6 = ((global::model.component.locale.LocaleComponent) (__temp_switch1210.@params[0]) );
-									global::Locale.m_template = c6;
+									global::ngui.Locale.m_template = c6;
 									break;
 								}
 							
@@ -1010,13 +1010,13 @@ namespace ngui.guild
 							
 						}
 						
-						locale6 = global::Locale.m_template;
+						locale6 = global::ngui.Locale.m_template;
 						label = locale6.guild_members_tab_quest_h;
 					}
 					else
 					{
 						global::model.component.locale.LocaleComponent locale7 = null;
-						if (global::Locale.m_template == null)
+						if (global::ngui.Locale.m_template == null)
 						{
 							global::model.Result __temp_switch1216 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (__temp_switch1216.index)
@@ -1030,7 +1030,7 @@ namespace ngui.guild
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent c7 = ((global::model.component.locale.LocaleComponent) (__temp_switch1216.@params[0]) );
-									global::Locale.m_template = c7;
+									global::ngui.Locale.m_template = c7;
 									break;
 								}
 							
@@ -1038,7 +1038,7 @@ namespace ngui.guild
 							
 						}
 						
-						locale7 = global::Locale.m_template;
+						locale7 = global::ngui.Locale.m_template;
 						label = locale7.guild_members_tab_quest_z;
 					}
 					
@@ -1053,12 +1053,12 @@ namespace ngui.guild
 					// The receiving tab label depends on the gift state: state 1 uses the amount
 					// text and state 0 uses the receiving text. For any other index, the label
 					// conversion below receives null.
-					switch (((global::model.GiftState) (__temp_stmt1220.@params[0]) ).index)
+					switch (((global::ngui.guild.GiftState) (__temp_stmt1220.@params[0]) ).index)
 					{
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent locale8 = null;
-							if (global::Locale.m_template == null)
+							if (global::ngui.Locale.m_template == null)
 							{
 								global::model.Result __temp_switch1218 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 								switch (__temp_switch1218.index)
@@ -1072,7 +1072,7 @@ namespace ngui.guild
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent c8 = ((global::model.component.locale.LocaleComponent) (__temp_switch1218.@params[0]) );
-										global::Locale.m_template = c8;
+										global::ngui.Locale.m_template = c8;
 										break;
 									}
 								
@@ -1080,7 +1080,7 @@ namespace ngui.guild
 								
 							}
 							
-							locale8 = global::Locale.m_template;
+							locale8 = global::ngui.Locale.m_template;
 							__temp_stmt1219 = locale8.guild_gift_tab_amount;
 							break;
 						}
@@ -1089,7 +1089,7 @@ namespace ngui.guild
 						case 0:
 						{
 							global::model.component.locale.LocaleComponent locale9 = null;
-							if (global::Locale.m_template == null)
+							if (global::ngui.Locale.m_template == null)
 							{
 								global::model.Result __temp_switch1221 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 								switch (__temp_switch1221.index)
@@ -1103,7 +1103,7 @@ namespace ngui.guild
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent c9 = ((global::model.component.locale.LocaleComponent) (__temp_switch1221.@params[0]) );
-										global::Locale.m_template = c9;
+										global::ngui.Locale.m_template = c9;
 										break;
 									}
 								
@@ -1111,7 +1111,7 @@ namespace ngui.guild
 								
 							}
 							
-							locale9 = global::Locale.m_template;
+							locale9 = global::ngui.Locale.m_template;
 							__temp_stmt1219 = locale9.guild_gift_tab_receiving;
 							break;
 						}
@@ -1456,7 +1456,7 @@ namespace ngui.guild
 		
 		public static readonly global::ngui.guild.ListEntryMode Applicant = new global::ngui.guild.ListEntryMode(1, null);
 		
-		public static global::ngui.guild.ListEntryMode Gift(global::model.GiftState state)
+		public static global::ngui.guild.ListEntryMode Gift(global::ngui.guild.GiftState state)
 		{
 			return new global::ngui.guild.ListEntryMode(3, new object[]{state});
 		}

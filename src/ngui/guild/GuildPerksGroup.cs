@@ -15,7 +15,7 @@ namespace ngui.guild {
             model.component.locale.LocaleComponent titleLocale = null;
             // The locale template is fetched once and kept in a static field. If the lookup fails,
             // m_template stays null and the read of guild_perks_title below fails on it.
-            if ((global::Locale.m_template == null)) {
+            if ((global::ngui.Locale.m_template == null)) {
                 model.Result titleResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
                 switch (((int) (titleResult.index) )) {
                     case 0:
@@ -27,7 +27,7 @@ namespace ngui.guild {
                     case 1:
                     {
                         model.component.locale.LocaleComponent titleTemplate = ((model.component.locale.LocaleComponent) (titleResult.@params[0]) );
-                        global::Locale.m_template = titleTemplate;
+                        global::ngui.Locale.m_template = titleTemplate;
                         break;
                     }
                     
@@ -35,15 +35,15 @@ namespace ngui.guild {
                 
             }
             
-            titleLocale = global::Locale.m_template;
+            titleLocale = global::ngui.Locale.m_template;
             titleKey = titleLocale.guild_perks_title;
             ((UILabel) (global::utils.UnityUtils.findComponent<object>(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "achievementsTitleField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (titleKey) ), default(haxe.lang.Null<int>));
             self.perksCount = ((UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ).transform.Find("achievementsCountField"), typeof(UILabel))) );
-            self.backButton = new global::ngui.guild.Button(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "btnBack", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onBack", ((int) (1671095014) ))) ), default(global::ngui.guild.ButtonToggleType));
+            self.backButton = new global::ngui.Button(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "btnBack", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onBack", ((int) (1671095014) ))) ), default(global::ngui.ButtonToggleType));
             model.component.locale.LocaleComponent backLocale = null;
             // The template is checked again before each label. Usually the first check has already
             // filled it, so this lookup is skipped.
-            if ((global::Locale.m_template == null)) {
+            if ((global::ngui.Locale.m_template == null)) {
                 model.Result backResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
                 switch (((int) (backResult.index) )) {
                     case 0:
@@ -55,7 +55,7 @@ namespace ngui.guild {
                     case 1:
                     {
                         model.component.locale.LocaleComponent backTemplate = ((model.component.locale.LocaleComponent) (backResult.@params[0]) );
-                        global::Locale.m_template = backTemplate;
+                        global::ngui.Locale.m_template = backTemplate;
                         break;
                     }
                     
@@ -63,11 +63,11 @@ namespace ngui.guild {
                 
             }
             
-            backLocale = global::Locale.m_template;
+            backLocale = global::ngui.Locale.m_template;
             self.backButton.setLabel(backLocale.guild_nonmembers_back, default(haxe.lang.Null<int>));
-            self.donateButton = new global::ngui.guild.Button(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "btnDonate", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onDonate", ((int) (232187886) ))) ), default(global::ngui.guild.ButtonToggleType));
+            self.donateButton = new global::ngui.Button(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "btnDonate", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onDonate", ((int) (232187886) ))) ), default(global::ngui.ButtonToggleType));
             model.component.locale.LocaleComponent donateLocale = null;
-            if ((global::Locale.m_template == null)) {
+            if ((global::ngui.Locale.m_template == null)) {
                 model.Result donateResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
                 switch (((int) (donateResult.index) )) {
                     case 0:
@@ -79,7 +79,7 @@ namespace ngui.guild {
                     case 1:
                     {
                         model.component.locale.LocaleComponent donateTemplate = ((model.component.locale.LocaleComponent) (donateResult.@params[0]) );
-                        global::Locale.m_template = donateTemplate;
+                        global::ngui.Locale.m_template = donateTemplate;
                         break;
                     }
                     
@@ -87,7 +87,7 @@ namespace ngui.guild {
                 
             }
             
-            donateLocale = global::Locale.m_template;
+            donateLocale = global::ngui.Locale.m_template;
             self.donateButton.setLabel(donateLocale.guild_members_donate, default(haxe.lang.Null<int>));
             // The donate button is built and labelled but starts hidden. Nothing in this class
             // shows it again.
@@ -113,9 +113,9 @@ namespace ngui.guild {
         
         public UILabel perksCount;
         
-        public ngui.guild.Button backButton;
+        public ngui.Button backButton;
         
-        public ngui.guild.Button donateButton;
+        public ngui.Button donateButton;
         
         public haxe.lang.Function backCallback;
         
@@ -270,7 +270,7 @@ namespace ngui.guild {
             // The list is sized to the number of perks gathered, and row i is filled from
             // guildPerks[i]. The order rows appear in is therefore the order of the level entries
             // and of the perks within each entry.
-            global::haxe.root.Array<object> list = global::ngui.guild.UIUtils.setupList(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "achievementsListGroup", "listAchievements", ((int) (guildPerks.length) ), global::ngui.guild.UIListMovement.Vertical, default(haxe.lang.Null<bool>));
+            global::haxe.root.Array<object> list = global::ngui.guild.UIUtils.setupList(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "achievementsListGroup", "listAchievements", ((int) (guildPerks.length) ), global::ngui.UIListMovement.Vertical, default(haxe.lang.Null<bool>));
             {
                 int listIndex = 0;
                 int listLength = list.length;
@@ -391,14 +391,14 @@ namespace ngui.guild {
                 
                 case 2113406145:
                 {
-                    this.donateButton = ((ngui.guild.Button) (value) );
+                    this.donateButton = ((ngui.Button) (value) );
                     return value;
                 }
                 
                 
                 case 409618297:
                 {
-                    this.backButton = ((ngui.guild.Button) (value) );
+                    this.backButton = ((ngui.Button) (value) );
                     return value;
                 }
                 

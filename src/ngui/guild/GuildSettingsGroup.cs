@@ -34,7 +34,7 @@ namespace ngui.guild {
 				// Lazy fetch of the locale singleton, repeated before each string key. Case 0 is
 				// the error branch: it only reads the message and leaves Locale.m_template null,
 				// so the field access after the block throws if the locale component is missing.
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g253 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g253.index) {
 						case 0:
@@ -47,20 +47,20 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale = ((model.component.locale.LocaleComponent) (_g253.@params[0]) );
-							global::Locale.m_template = locale;
+							global::ngui.Locale.m_template = locale;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3002 = global::Locale.m_template;
+				___temp_stmt3002 = global::ngui.Locale.m_template;
 				// The locale fields are integer string keys. LocaleUtils.translate turns them into
 				// display text; the label itself is never given the key.
 				___temp_stmt3001 = ___temp_stmt3002.guild_settings_name;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3001, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3004 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3005 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g254 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g254.index) {
 						case 0:
@@ -73,18 +73,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale1 = ((model.component.locale.LocaleComponent) (_g254.@params[0]) );
-							global::Locale.m_template = locale1;
+							global::ngui.Locale.m_template = locale1;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3005 = global::Locale.m_template;
+				___temp_stmt3005 = global::ngui.Locale.m_template;
 				___temp_stmt3004 = ___temp_stmt3005.guild_settings_description;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "descriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3004, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3007 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3008 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g255 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g255.index) {
 						case 0:
@@ -97,18 +97,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale2 = ((model.component.locale.LocaleComponent) (_g255.@params[0]) );
-							global::Locale.m_template = locale2;
+							global::ngui.Locale.m_template = locale2;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3008 = global::Locale.m_template;
+				___temp_stmt3008 = global::ngui.Locale.m_template;
 				___temp_stmt3007 = ___temp_stmt3008.guild_settings_level;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "minLevelField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3007, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3010 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3011 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g256 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g256.index) {
 						case 0:
@@ -121,18 +121,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale3 = ((model.component.locale.LocaleComponent) (_g256.@params[0]) );
-							global::Locale.m_template = locale3;
+							global::ngui.Locale.m_template = locale3;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3011 = global::Locale.m_template;
+				___temp_stmt3011 = global::ngui.Locale.m_template;
 				___temp_stmt3010 = ___temp_stmt3011.guild_settings_motd;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "motdField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3010, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3013 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3014 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g257 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g257.index) {
 						case 0:
@@ -145,18 +145,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale4 = ((model.component.locale.LocaleComponent) (_g257.@params[0]) );
-							global::Locale.m_template = locale4;
+							global::ngui.Locale.m_template = locale4;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3014 = global::Locale.m_template;
+				___temp_stmt3014 = global::ngui.Locale.m_template;
 				___temp_stmt3013 = ___temp_stmt3014.guild_settings_type;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "typeField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3013, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3016 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3017 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g258 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g258.index) {
 						case 0:
@@ -169,18 +169,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale5 = ((model.component.locale.LocaleComponent) (_g258.@params[0]) );
-							global::Locale.m_template = locale5;
+							global::ngui.Locale.m_template = locale5;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3017 = global::Locale.m_template;
+				___temp_stmt3017 = global::ngui.Locale.m_template;
 				___temp_stmt3016 = ___temp_stmt3017.guild_settings_language;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3016, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3019 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3020 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g259 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g259.index) {
 						case 0:
@@ -193,18 +193,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale6 = ((model.component.locale.LocaleComponent) (_g259.@params[0]) );
-							global::Locale.m_template = locale6;
+							global::ngui.Locale.m_template = locale6;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3020 = global::Locale.m_template;
+				___temp_stmt3020 = global::ngui.Locale.m_template;
 				___temp_stmt3019 = ___temp_stmt3020.guild_settings_type_open_desc;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "openDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3019, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3022 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3023 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g260 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g260.index) {
 						case 0:
@@ -217,18 +217,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale7 = ((model.component.locale.LocaleComponent) (_g260.@params[0]) );
-							global::Locale.m_template = locale7;
+							global::ngui.Locale.m_template = locale7;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3023 = global::Locale.m_template;
+				___temp_stmt3023 = global::ngui.Locale.m_template;
 				___temp_stmt3022 = ___temp_stmt3023.guild_settings_type_application_desc;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "applicationOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3022, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3025 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3026 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g261 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g261.index) {
 						case 0:
@@ -241,18 +241,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale8 = ((model.component.locale.LocaleComponent) (_g261.@params[0]) );
-							global::Locale.m_template = locale8;
+							global::ngui.Locale.m_template = locale8;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3026 = global::Locale.m_template;
+				___temp_stmt3026 = global::ngui.Locale.m_template;
 				___temp_stmt3025 = ___temp_stmt3026.guild_settings_type_invite_desc;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "inviteOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3025, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3028 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3029 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g262 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g262.index) {
 						case 0:
@@ -265,18 +265,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale9 = ((model.component.locale.LocaleComponent) (_g262.@params[0]) );
-							global::Locale.m_template = locale9;
+							global::ngui.Locale.m_template = locale9;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3029 = global::Locale.m_template;
+				___temp_stmt3029 = global::ngui.Locale.m_template;
 				___temp_stmt3028 = ___temp_stmt3029.guild_settings_type_open;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnOpen/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3028, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3031 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3032 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g263 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g263.index) {
 						case 0:
@@ -289,18 +289,18 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale10 = ((model.component.locale.LocaleComponent) (_g263.@params[0]) );
-							global::Locale.m_template = locale10;
+							global::ngui.Locale.m_template = locale10;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3032 = global::Locale.m_template;
+				___temp_stmt3032 = global::ngui.Locale.m_template;
 				___temp_stmt3031 = ___temp_stmt3032.guild_settings_type_application;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnApplicationOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3031, default(haxe.lang.Null<bool>));
 				int ___temp_stmt3034 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3035 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g264 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g264.index) {
 						case 0:
@@ -313,13 +313,13 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale11 = ((model.component.locale.LocaleComponent) (_g264.@params[0]) );
-							global::Locale.m_template = locale11;
+							global::ngui.Locale.m_template = locale11;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3035 = global::Locale.m_template;
+				___temp_stmt3035 = global::ngui.Locale.m_template;
 				___temp_stmt3034 = ___temp_stmt3035.guild_settings_type_invite;
 				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnInviteOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3034, default(haxe.lang.Null<bool>));
 				// root is the settingsGroup transform. The text entries and toggles below are
@@ -327,7 +327,7 @@ namespace ngui.guild {
 				global::UnityEngine.Transform root = ((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ).transform;
 				global::UnityEngine.GameObject ___temp_stmt3037 = ((global::UnityEngine.Component) (root.Find("nameTextEntry")) ).gameObject;
 				model.component.locale.LocaleComponent ___temp_stmt3038 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g265 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g265.index) {
 						case 0:
@@ -340,19 +340,19 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale12 = ((model.component.locale.LocaleComponent) (_g265.@params[0]) );
-							global::Locale.m_template = locale12;
+							global::ngui.Locale.m_template = locale12;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3038 = global::Locale.m_template;
+				___temp_stmt3038 = global::ngui.Locale.m_template;
 				// The guild name entry is capped at 32 characters. validationErrors also requires
 				// at least 6, so a valid name has 6 to 32 characters.
-				__temp_me1165.nameTextEntry = new ngui.guild.widget.TextField(___temp_stmt3037, ((int) (32) ), ___temp_stmt3038.guild_create_name_display_text, default(haxe.lang.Null<ngui.guild.widget.TextFieldType>), default(ngui.guild.widget.UI));
+				__temp_me1165.nameTextEntry = new ngui.TextField(___temp_stmt3037, ((int) (32) ), ___temp_stmt3038.guild_create_name_display_text, default(haxe.lang.Null<ngui.TextFieldType>), default(ngui.UI));
 				global::UnityEngine.GameObject ___temp_stmt3040 = ((global::UnityEngine.Component) (root.Find("descriptionTextEntry")) ).gameObject;
 				model.component.locale.LocaleComponent ___temp_stmt3041 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g266 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g266.index) {
 						case 0:
@@ -365,22 +365,22 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale13 = ((model.component.locale.LocaleComponent) (_g266.@params[0]) );
-							global::Locale.m_template = locale13;
+							global::ngui.Locale.m_template = locale13;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3041 = global::Locale.m_template;
+				___temp_stmt3041 = global::ngui.Locale.m_template;
 				// The description entry is capped at 100 characters.
-				__temp_me1165.descriptionTextEntry = new ngui.guild.widget.TextField(___temp_stmt3040, ((int) (100) ), ___temp_stmt3041.guild_settings_description_display_text, default(haxe.lang.Null<ngui.guild.widget.TextFieldType>), default(ngui.guild.widget.UI));
+				__temp_me1165.descriptionTextEntry = new ngui.TextField(___temp_stmt3040, ((int) (100) ), ___temp_stmt3041.guild_settings_description_display_text, default(haxe.lang.Null<ngui.TextFieldType>), default(ngui.UI));
 				// The minimum level entry takes 2 integer digits (0–99). validationErrors narrows
 				// this to 1–50, so a typed value such as 75 fits in the field but is rejected on
 				// save.
-				__temp_me1165.minLevelTextEntry = new ngui.guild.widget.TextField(((global::UnityEngine.Component) (root.Find("minLevelTextEntry")) ).gameObject, ((int) (2) ), ((int) (0) ), new haxe.lang.Null<ngui.guild.widget.TextFieldType>(ngui.guild.widget.TextFieldType.Integer, true), default(ngui.guild.widget.UI));
+				__temp_me1165.minLevelTextEntry = new ngui.TextField(((global::UnityEngine.Component) (root.Find("minLevelTextEntry")) ).gameObject, ((int) (2) ), ((int) (0) ), new haxe.lang.Null<ngui.TextFieldType>(ngui.TextFieldType.Integer, true), default(ngui.UI));
 				global::UnityEngine.GameObject ___temp_stmt3043 = ((global::UnityEngine.Component) (root.Find("motdTextEntry")) ).gameObject;
 				model.component.locale.LocaleComponent ___temp_stmt3044 = default(model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					model.Result _g267 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 					switch (_g267.index) {
 						case 0:
@@ -393,16 +393,16 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent locale14 = ((model.component.locale.LocaleComponent) (_g267.@params[0]) );
-							global::Locale.m_template = locale14;
+							global::ngui.Locale.m_template = locale14;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3044 = global::Locale.m_template;
+				___temp_stmt3044 = global::ngui.Locale.m_template;
 				// The message-of-the-day entry is capped at 200 characters. Its placeholder is
 				// replaced in setGuild by a requirement description.
-				__temp_me1165.motdTextEntry = new ngui.guild.widget.TextField(___temp_stmt3043, ((int) (200) ), ___temp_stmt3044.guild_settings_motd_display_text, default(haxe.lang.Null<ngui.guild.widget.TextFieldType>), default(ngui.guild.widget.UI));
+				__temp_me1165.motdTextEntry = new ngui.TextField(___temp_stmt3043, ((int) (200) ), ___temp_stmt3044.guild_settings_motd_display_text, default(haxe.lang.Null<ngui.TextFieldType>), default(ngui.UI));
 				__temp_me1165.openButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnOpen"), typeof(global::UIToggle), default(object), default(object), default(object), default(object), default(object))) );
 				__temp_me1165.applicationOnlyButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnApplicationOnly"), typeof(global::UIToggle), default(object), default(object), default(object), default(object), default(object))) );
 				__temp_me1165.inviteOnlyButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnInviteOnly"), typeof(global::UIToggle), default(object), default(object), default(object), default(object), default(object))) );
@@ -421,14 +421,14 @@ namespace ngui.guild {
 				_g268.group = ___temp_stmt3060;
 				((global::UnityEngine.Component) (__temp_me1165.inviteOnlyButton) ).gameObject.SetActive(((bool) (false) ));
 				((global::UnityEngine.Component) (((global::UILabel) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("inviteOnlyDescriptionField"), typeof(global::UILabel), default(object), default(object), default(object), default(object), default(object))) )) ).gameObject.SetActive(((bool) (false) ));
-				__temp_me1165.saveButton = new ngui.guild.widget.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnSave", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onSave", (int) (1859621884))) ), default(ngui.guild.widget.ButtonToggleType));
-				__temp_me1165.cancelButton = new ngui.guild.widget.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnCancel", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onCancel", (int) (400614393))) ), default(ngui.guild.widget.ButtonToggleType));
+				__temp_me1165.saveButton = new ngui.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnSave", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onSave", (int) (1859621884))) ), default(ngui.ButtonToggleType));
+				__temp_me1165.cancelButton = new ngui.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnCancel", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onCancel", (int) (400614393))) ), default(ngui.ButtonToggleType));
 				// Create and Save both call onSave. setGuild shows only one of them, and
 				// saveCallback decides what a save means.
-				__temp_me1165.createButton = new ngui.guild.widget.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnCreate", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onSave", (int) (1859621884))) ), default(ngui.guild.widget.ButtonToggleType));
+				__temp_me1165.createButton = new ngui.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnCreate", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onSave", (int) (1859621884))) ), default(ngui.ButtonToggleType));
 				__temp_me1165.cancelButton.soundEvent = "sound_ui_negative";
 				model.component.locale.PreloadLocaleComponent ___temp_stmt3063 = default(model.component.locale.PreloadLocaleComponent);
-				if (global::Locale.m_preload == null) {
+				if (global::ngui.Locale.m_preload == null) {
 					model.Result _g270 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.PreloadLocaleComponent));
 					switch (_g270.index) {
 						case 0:
@@ -441,17 +441,17 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.PreloadLocaleComponent locale16 = ((model.component.locale.PreloadLocaleComponent) (_g270.@params[0]) );
-							global::Locale.m_preload = locale16;
+							global::ngui.Locale.m_preload = locale16;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3063 = global::Locale.m_preload;
+				___temp_stmt3063 = global::ngui.Locale.m_preload;
 				__temp_me1165.cancelButton.setLabel(___temp_stmt3063.button_cancel, default(haxe.lang.Null<bool>));
-				__temp_me1165.languageButton = new ngui.guild.widget.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageGroup/btnChange", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onLanguage", (int) (1472746647))) ), default(ngui.guild.widget.ButtonToggleType));
+				__temp_me1165.languageButton = new ngui.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageGroup/btnChange", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onLanguage", (int) (1472746647))) ), default(ngui.ButtonToggleType));
 				model.component.locale.PreloadLocaleComponent ___temp_stmt3065 = default(model.component.locale.PreloadLocaleComponent);
-				if (global::Locale.m_preload == null) {
+				if (global::ngui.Locale.m_preload == null) {
 					model.Result _g271 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.PreloadLocaleComponent));
 					switch (_g271.index) {
 						case 0:
@@ -464,13 +464,13 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.PreloadLocaleComponent locale17 = ((model.component.locale.PreloadLocaleComponent) (_g271.@params[0]) );
-							global::Locale.m_preload = locale17;
+							global::ngui.Locale.m_preload = locale17;
 						}
 						break;
 					}
 				}
 				
-				___temp_stmt3065 = global::Locale.m_preload;
+				___temp_stmt3065 = global::ngui.Locale.m_preload;
 				__temp_me1165.languageButton.setLabel(___temp_stmt3065.button_change, default(haxe.lang.Null<bool>));
 				__temp_me1165.languageText = ((global::UILabel) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("languageGroup/languageNameField"), typeof(global::UILabel), default(object), default(object), default(object), default(object), default(object))) );
 			}
@@ -502,7 +502,7 @@ namespace ngui.guild {
 					this.saveButton.setShowing(((bool) (false) ));
 					this.createButton.setShowing(((bool) (true) ));
 					model.component.locale.LocaleComponent ___temp_stmt3069 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						model.Result _g273 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 						switch (_g273.index) {
 							case 0:
@@ -515,13 +515,13 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent locale = ((model.component.locale.LocaleComponent) (_g273.@params[0]) );
-								global::Locale.m_template = locale;
+								global::ngui.Locale.m_template = locale;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3069 = global::Locale.m_template;
+					___temp_stmt3069 = global::ngui.Locale.m_template;
 					this.createButton.setLabel(___temp_stmt3069.guild_settings_create, default(haxe.lang.Null<bool>));
 					string id = default(string);
 					model.system.GuildSystem ___temp_stmt3072 = default(model.system.GuildSystem);
@@ -577,7 +577,7 @@ namespace ngui.guild {
 					this.createButton.setCost(sum.currencyID, sum.originalAmount);
 					int ___temp_stmt3075 = (int) (0);
 					model.component.locale.LocaleComponent ___temp_stmt3076 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						model.Result _g277 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 						switch (_g277.index) {
 							case 0:
@@ -590,13 +590,13 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent locale1 = ((model.component.locale.LocaleComponent) (_g277.@params[0]) );
-								global::Locale.m_template = locale1;
+								global::ngui.Locale.m_template = locale1;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3076 = global::Locale.m_template;
+					___temp_stmt3076 = global::ngui.Locale.m_template;
 					___temp_stmt3075 = ___temp_stmt3076.guild_find_create;
 					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3075, default(haxe.lang.Null<bool>));
 					// In create mode the name is typed, so the read-only name label group is
@@ -654,7 +654,7 @@ namespace ngui.guild {
 					
 					if (_g279) {
 						model.component.locale.LocaleComponent ___temp_stmt3081 = default(model.component.locale.LocaleComponent);
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							model.Result _g2710 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 							switch (_g2710.index) {
 								case 0:
@@ -667,17 +667,17 @@ namespace ngui.guild {
 								case 1:
 								{
 									model.component.locale.LocaleComponent locale2 = ((model.component.locale.LocaleComponent) (_g2710.@params[0]) );
-									global::Locale.m_template = locale2;
+									global::ngui.Locale.m_template = locale2;
 								}
 								break;
 							}
 						}
 						
-						___temp_stmt3081 = global::Locale.m_template;
+						___temp_stmt3081 = global::ngui.Locale.m_template;
 						reqDescription = utils.LocaleUtils.translate(___temp_stmt3081.guild_settings_motd_display_text, default(haxe.lang.Null<bool>));
 					}
 					else {
-						reqDescription = global::Locale.translateRequirement(rc);
+						reqDescription = global::ngui.Locale.translateRequirement(rc);
 					}
 					
 					this.motdTextEntry.setDisplayText(reqDescription);
@@ -735,7 +735,7 @@ namespace ngui.guild {
 							case 0:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3090 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g282 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g282.index) {
 										case 0:
@@ -748,13 +748,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale3 = ((model.component.locale.LocaleComponent) (_g282.@params[0]) );
-											global::Locale.m_template = locale3;
+											global::ngui.Locale.m_template = locale3;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3090 = global::Locale.m_template;
+								___temp_stmt3090 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3090.settings_english;
 							}
 							break;
@@ -762,7 +762,7 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3092 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g283 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g283.index) {
 										case 0:
@@ -775,13 +775,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale4 = ((model.component.locale.LocaleComponent) (_g283.@params[0]) );
-											global::Locale.m_template = locale4;
+											global::ngui.Locale.m_template = locale4;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3092 = global::Locale.m_template;
+								___temp_stmt3092 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3092.settings_french;
 							}
 							break;
@@ -789,7 +789,7 @@ namespace ngui.guild {
 							case 2:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3094 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g284 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g284.index) {
 										case 0:
@@ -802,13 +802,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale5 = ((model.component.locale.LocaleComponent) (_g284.@params[0]) );
-											global::Locale.m_template = locale5;
+											global::ngui.Locale.m_template = locale5;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3094 = global::Locale.m_template;
+								___temp_stmt3094 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3094.settings_italian;
 							}
 							break;
@@ -816,7 +816,7 @@ namespace ngui.guild {
 							case 3:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3096 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g285 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g285.index) {
 										case 0:
@@ -829,13 +829,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale6 = ((model.component.locale.LocaleComponent) (_g285.@params[0]) );
-											global::Locale.m_template = locale6;
+											global::ngui.Locale.m_template = locale6;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3096 = global::Locale.m_template;
+								___temp_stmt3096 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3096.settings_german;
 							}
 							break;
@@ -843,7 +843,7 @@ namespace ngui.guild {
 							case 4:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3098 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g286 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g286.index) {
 										case 0:
@@ -856,13 +856,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale7 = ((model.component.locale.LocaleComponent) (_g286.@params[0]) );
-											global::Locale.m_template = locale7;
+											global::ngui.Locale.m_template = locale7;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3098 = global::Locale.m_template;
+								___temp_stmt3098 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3098.settings_spanish;
 							}
 							break;
@@ -870,7 +870,7 @@ namespace ngui.guild {
 							case 5:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3100 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g287 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g287.index) {
 										case 0:
@@ -883,13 +883,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale8 = ((model.component.locale.LocaleComponent) (_g287.@params[0]) );
-											global::Locale.m_template = locale8;
+											global::ngui.Locale.m_template = locale8;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3100 = global::Locale.m_template;
+								___temp_stmt3100 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3100.settings_chinese_simplified;
 							}
 							break;
@@ -897,7 +897,7 @@ namespace ngui.guild {
 							case 6:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3102 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g288 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g288.index) {
 										case 0:
@@ -910,13 +910,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale9 = ((model.component.locale.LocaleComponent) (_g288.@params[0]) );
-											global::Locale.m_template = locale9;
+											global::ngui.Locale.m_template = locale9;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3102 = global::Locale.m_template;
+								___temp_stmt3102 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3102.settings_chinese_traditional;
 							}
 							break;
@@ -924,7 +924,7 @@ namespace ngui.guild {
 							case 7:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3104 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g289 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g289.index) {
 										case 0:
@@ -937,13 +937,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale10 = ((model.component.locale.LocaleComponent) (_g289.@params[0]) );
-											global::Locale.m_template = locale10;
+											global::ngui.Locale.m_template = locale10;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3104 = global::Locale.m_template;
+								___temp_stmt3104 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3104.settings_russian;
 							}
 							break;
@@ -951,7 +951,7 @@ namespace ngui.guild {
 							case 8:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3106 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2810 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2810.index) {
 										case 0:
@@ -964,13 +964,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale11 = ((model.component.locale.LocaleComponent) (_g2810.@params[0]) );
-											global::Locale.m_template = locale11;
+											global::ngui.Locale.m_template = locale11;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3106 = global::Locale.m_template;
+								___temp_stmt3106 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3106.settings_japanese;
 							}
 							break;
@@ -978,7 +978,7 @@ namespace ngui.guild {
 							case 9:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3108 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2811 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2811.index) {
 										case 0:
@@ -991,13 +991,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale12 = ((model.component.locale.LocaleComponent) (_g2811.@params[0]) );
-											global::Locale.m_template = locale12;
+											global::ngui.Locale.m_template = locale12;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3108 = global::Locale.m_template;
+								___temp_stmt3108 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3108.settings_korean;
 							}
 							break;
@@ -1005,7 +1005,7 @@ namespace ngui.guild {
 							case 10:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3110 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2812 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2812.index) {
 										case 0:
@@ -1018,13 +1018,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale13 = ((model.component.locale.LocaleComponent) (_g2812.@params[0]) );
-											global::Locale.m_template = locale13;
+											global::ngui.Locale.m_template = locale13;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3110 = global::Locale.m_template;
+								___temp_stmt3110 = global::ngui.Locale.m_template;
 								___temp_stmt3089 = ___temp_stmt3110.settings_portuguese_brazil;
 							}
 							break;
@@ -1041,7 +1041,7 @@ namespace ngui.guild {
 				}
 				else {
 					model.component.locale.LocaleComponent ___temp_stmt3113 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						model.Result _g2712 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 						switch (_g2712.index) {
 							case 0:
@@ -1054,17 +1054,17 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent locale14 = ((model.component.locale.LocaleComponent) (_g2712.@params[0]) );
-								global::Locale.m_template = locale14;
+								global::ngui.Locale.m_template = locale14;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3113 = global::Locale.m_template;
+					___temp_stmt3113 = global::ngui.Locale.m_template;
 					this.saveButton.setLabel(___temp_stmt3113.guild_settings_save, default(haxe.lang.Null<bool>));
 					int ___temp_stmt3115 = (int) (0);
 					model.component.locale.LocaleComponent ___temp_stmt3116 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						model.Result _g2713 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 						switch (_g2713.index) {
 							case 0:
@@ -1077,13 +1077,13 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent locale15 = ((model.component.locale.LocaleComponent) (_g2713.@params[0]) );
-								global::Locale.m_template = locale15;
+								global::ngui.Locale.m_template = locale15;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3116 = global::Locale.m_template;
+					___temp_stmt3116 = global::ngui.Locale.m_template;
 					___temp_stmt3115 = ___temp_stmt3116.guild_settings_sub_title;
 					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3115, default(haxe.lang.Null<bool>));
 					model.component.guild.GuildComponent guildComponent = default(model.component.guild.GuildComponent);
@@ -1148,7 +1148,7 @@ namespace ngui.guild {
 					
 					if (_g2716) {
 						model.component.locale.LocaleComponent ___temp_stmt3125 = default(model.component.locale.LocaleComponent);
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							model.Result _g2717 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 							switch (_g2717.index) {
 								case 0:
@@ -1161,17 +1161,17 @@ namespace ngui.guild {
 								case 1:
 								{
 									model.component.locale.LocaleComponent locale16 = ((model.component.locale.LocaleComponent) (_g2717.@params[0]) );
-									global::Locale.m_template = locale16;
+									global::ngui.Locale.m_template = locale16;
 								}
 								break;
 							}
 						}
 						
-						___temp_stmt3125 = global::Locale.m_template;
+						___temp_stmt3125 = global::ngui.Locale.m_template;
 						reqDescription1 = utils.LocaleUtils.translate(___temp_stmt3125.guild_settings_motd_display_text, default(haxe.lang.Null<bool>));
 					}
 					else {
-						reqDescription1 = global::Locale.translateRequirement(rc1);
+						reqDescription1 = global::ngui.Locale.translateRequirement(rc1);
 					}
 					
 					this.motdTextEntry.setDisplayText(reqDescription1);
@@ -1183,7 +1183,7 @@ namespace ngui.guild {
 							case 0:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3128 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2719 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2719.index) {
 										case 0:
@@ -1196,13 +1196,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale17 = ((model.component.locale.LocaleComponent) (_g2719.@params[0]) );
-											global::Locale.m_template = locale17;
+											global::ngui.Locale.m_template = locale17;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3128 = global::Locale.m_template;
+								___temp_stmt3128 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3128.settings_english;
 							}
 							break;
@@ -1210,7 +1210,7 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3130 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2720 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2720.index) {
 										case 0:
@@ -1223,13 +1223,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale18 = ((model.component.locale.LocaleComponent) (_g2720.@params[0]) );
-											global::Locale.m_template = locale18;
+											global::ngui.Locale.m_template = locale18;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3130 = global::Locale.m_template;
+								___temp_stmt3130 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3130.settings_french;
 							}
 							break;
@@ -1237,7 +1237,7 @@ namespace ngui.guild {
 							case 2:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3132 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2721 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2721.index) {
 										case 0:
@@ -1250,13 +1250,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale19 = ((model.component.locale.LocaleComponent) (_g2721.@params[0]) );
-											global::Locale.m_template = locale19;
+											global::ngui.Locale.m_template = locale19;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3132 = global::Locale.m_template;
+								___temp_stmt3132 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3132.settings_italian;
 							}
 							break;
@@ -1264,7 +1264,7 @@ namespace ngui.guild {
 							case 3:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3134 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2722 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2722.index) {
 										case 0:
@@ -1277,13 +1277,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale20 = ((model.component.locale.LocaleComponent) (_g2722.@params[0]) );
-											global::Locale.m_template = locale20;
+											global::ngui.Locale.m_template = locale20;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3134 = global::Locale.m_template;
+								___temp_stmt3134 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3134.settings_german;
 							}
 							break;
@@ -1291,7 +1291,7 @@ namespace ngui.guild {
 							case 4:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3136 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2723 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2723.index) {
 										case 0:
@@ -1304,13 +1304,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale21 = ((model.component.locale.LocaleComponent) (_g2723.@params[0]) );
-											global::Locale.m_template = locale21;
+											global::ngui.Locale.m_template = locale21;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3136 = global::Locale.m_template;
+								___temp_stmt3136 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3136.settings_spanish;
 							}
 							break;
@@ -1318,7 +1318,7 @@ namespace ngui.guild {
 							case 5:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3138 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2724 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2724.index) {
 										case 0:
@@ -1331,13 +1331,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale22 = ((model.component.locale.LocaleComponent) (_g2724.@params[0]) );
-											global::Locale.m_template = locale22;
+											global::ngui.Locale.m_template = locale22;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3138 = global::Locale.m_template;
+								___temp_stmt3138 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3138.settings_chinese_simplified;
 							}
 							break;
@@ -1345,7 +1345,7 @@ namespace ngui.guild {
 							case 6:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3140 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2725 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2725.index) {
 										case 0:
@@ -1358,13 +1358,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale23 = ((model.component.locale.LocaleComponent) (_g2725.@params[0]) );
-											global::Locale.m_template = locale23;
+											global::ngui.Locale.m_template = locale23;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3140 = global::Locale.m_template;
+								___temp_stmt3140 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3140.settings_chinese_traditional;
 							}
 							break;
@@ -1372,7 +1372,7 @@ namespace ngui.guild {
 							case 7:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3142 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2726 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2726.index) {
 										case 0:
@@ -1385,13 +1385,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale24 = ((model.component.locale.LocaleComponent) (_g2726.@params[0]) );
-											global::Locale.m_template = locale24;
+											global::ngui.Locale.m_template = locale24;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3142 = global::Locale.m_template;
+								___temp_stmt3142 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3142.settings_russian;
 							}
 							break;
@@ -1399,7 +1399,7 @@ namespace ngui.guild {
 							case 8:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3144 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2727 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2727.index) {
 										case 0:
@@ -1412,13 +1412,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale25 = ((model.component.locale.LocaleComponent) (_g2727.@params[0]) );
-											global::Locale.m_template = locale25;
+											global::ngui.Locale.m_template = locale25;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3144 = global::Locale.m_template;
+								___temp_stmt3144 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3144.settings_japanese;
 							}
 							break;
@@ -1426,7 +1426,7 @@ namespace ngui.guild {
 							case 9:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3146 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2728 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2728.index) {
 										case 0:
@@ -1439,13 +1439,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale26 = ((model.component.locale.LocaleComponent) (_g2728.@params[0]) );
-											global::Locale.m_template = locale26;
+											global::ngui.Locale.m_template = locale26;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3146 = global::Locale.m_template;
+								___temp_stmt3146 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3146.settings_korean;
 							}
 							break;
@@ -1453,7 +1453,7 @@ namespace ngui.guild {
 							case 10:
 							{
 								model.component.locale.LocaleComponent ___temp_stmt3148 = default(model.component.locale.LocaleComponent);
-								if (global::Locale.m_template == null) {
+								if (global::ngui.Locale.m_template == null) {
 									model.Result _g2729 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 									switch (_g2729.index) {
 										case 0:
@@ -1466,13 +1466,13 @@ namespace ngui.guild {
 										case 1:
 										{
 											model.component.locale.LocaleComponent locale27 = ((model.component.locale.LocaleComponent) (_g2729.@params[0]) );
-											global::Locale.m_template = locale27;
+											global::ngui.Locale.m_template = locale27;
 										}
 										break;
 									}
 								}
 								
-								___temp_stmt3148 = global::Locale.m_template;
+								___temp_stmt3148 = global::ngui.Locale.m_template;
 								___temp_stmt3127 = ___temp_stmt3148.settings_portuguese_brazil;
 							}
 							break;
@@ -1558,7 +1558,7 @@ namespace ngui.guild {
 				int cancelKey = ((int) (0) );
 				if (((bool) (enable) )) {
 					model.component.locale.PreloadLocaleComponent ___temp_stmt3153 = default(model.component.locale.PreloadLocaleComponent);
-					if (global::Locale.m_preload == null) {
+					if (global::ngui.Locale.m_preload == null) {
 						model.Result _g274 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.PreloadLocaleComponent));
 						switch (_g274.index) {
 							case 0:
@@ -1571,18 +1571,18 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.PreloadLocaleComponent locale = ((model.component.locale.PreloadLocaleComponent) (_g274.@params[0]) );
-								global::Locale.m_preload = locale;
+								global::ngui.Locale.m_preload = locale;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3153 = global::Locale.m_preload;
+					___temp_stmt3153 = global::ngui.Locale.m_preload;
 					cancelKey = ___temp_stmt3153.button_cancel;
 				}
 				else {
 					model.component.locale.PreloadLocaleComponent ___temp_stmt3155 = default(model.component.locale.PreloadLocaleComponent);
-					if (global::Locale.m_preload == null) {
+					if (global::ngui.Locale.m_preload == null) {
 						model.Result _g275 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.PreloadLocaleComponent));
 						switch (_g275.index) {
 							case 0:
@@ -1595,13 +1595,13 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.PreloadLocaleComponent locale1 = ((model.component.locale.PreloadLocaleComponent) (_g275.@params[0]) );
-								global::Locale.m_preload = locale1;
+								global::ngui.Locale.m_preload = locale1;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3155 = global::Locale.m_preload;
+					___temp_stmt3155 = global::ngui.Locale.m_preload;
 					cancelKey = ___temp_stmt3155.button_back;
 				}
 				
@@ -1621,7 +1621,7 @@ namespace ngui.guild {
 				// example, "Guild" (5) fails and "Guilds" (6) passes.
 				if ((global::haxe.lang.Runtime.eq(((object) (this.nameTextEntry.getText()) ), ((object) (default(string)) )) || (this.nameTextEntry.getText()).Length < global::haxe.lang.Runtime.toInt(((object) (6) )))) {
 					model.component.locale.LocaleComponent ___temp_stmt3159 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						model.Result _g274 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 						switch (_g274.index) {
 							case 0:
@@ -1634,13 +1634,13 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent locale = ((model.component.locale.LocaleComponent) (_g274.@params[0]) );
-								global::Locale.m_template = locale;
+								global::ngui.Locale.m_template = locale;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3159 = global::Locale.m_template;
+					___temp_stmt3159 = global::ngui.Locale.m_template;
 					return ___temp_stmt3159.guild_settings_error_name;
 				}
 				
@@ -1649,7 +1649,7 @@ namespace ngui.guild {
 				// and so does 51.
 				if ((level < global::haxe.lang.Runtime.toInt(((object) (1) )) || level > global::haxe.lang.Runtime.toInt(((object) (50) )))) {
 					model.component.locale.LocaleComponent ___temp_stmt3161 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						model.Result _g275 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 						switch (_g275.index) {
 							case 0:
@@ -1662,13 +1662,13 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent locale1 = ((model.component.locale.LocaleComponent) (_g275.@params[0]) );
-								global::Locale.m_template = locale1;
+								global::ngui.Locale.m_template = locale1;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3161 = global::Locale.m_template;
+					___temp_stmt3161 = global::ngui.Locale.m_template;
 					return ___temp_stmt3161.guild_settings_error_min_level;
 				}
 				
@@ -1676,7 +1676,7 @@ namespace ngui.guild {
 				// none was set. This check catches that.
 				if ((!this.openButton.value && !this.applicationOnlyButton.value && !this.inviteOnlyButton.value)) {
 					model.component.locale.LocaleComponent ___temp_stmt3163 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null) {
+					if (global::ngui.Locale.m_template == null) {
 						model.Result _g281 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 						switch (_g281.index) {
 							case 0:
@@ -1689,13 +1689,13 @@ namespace ngui.guild {
 							case 1:
 							{
 								model.component.locale.LocaleComponent locale2 = ((model.component.locale.LocaleComponent) (_g281.@params[0]) );
-								global::Locale.m_template = locale2;
+								global::ngui.Locale.m_template = locale2;
 							}
 							break;
 						}
 					}
 					
-					___temp_stmt3163 = global::Locale.m_template;
+					___temp_stmt3163 = global::ngui.Locale.m_template;
 					return ___temp_stmt3163.guild_settings_error_recruitment;
 				}
 				
@@ -1738,14 +1738,14 @@ namespace ngui.guild {
 				// The popup starts at the current language and calls back onChangeLanguage, which
 				// also closes it. The ErrorGameMode.onResult closure is passed as the popup's
 				// result handler.
-				this.m_languageSettingsUI = new ngui.guild.LanguageSettings(this.language, ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), "onChangeLanguage", (int) (1604504423))) ));
+				this.m_languageSettingsUI = new ngui.LanguageSettings(this.language, ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (this) ), "onChangeLanguage", (int) (1604504423))) ));
 				global::haxe.lang.Function result = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", (int) (1748066140))) );
-				ngui.common.PopupManager ___temp_stmt3165 = default(ngui.common.PopupManager);
-				if (ngui.common.PopupManager.s_instance == null) {
-					ngui.common.PopupManager.s_instance = new ngui.common.PopupManager();
+				ngui.PopupManager ___temp_stmt3165 = default(ngui.PopupManager);
+				if (ngui.PopupManager.s_instance == null) {
+					ngui.PopupManager.s_instance = new ngui.PopupManager();
 				}
 				
-				___temp_stmt3165 = ngui.common.PopupManager.s_instance;
+				___temp_stmt3165 = ngui.PopupManager.s_instance;
 				___temp_stmt3165.show<object>(this.m_languageSettingsUI, new haxe.lang.Null<bool>(true, true), result);
 				return ((model.Result) (model.Nothing.Success) );
 			}
@@ -1766,7 +1766,7 @@ namespace ngui.guild {
 						case 0:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3166 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g274 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g274.index) {
 									case 0:
@@ -1779,13 +1779,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale = ((model.component.locale.LocaleComponent) (_g274.@params[0]) );
-										global::Locale.m_template = locale;
+										global::ngui.Locale.m_template = locale;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3166 = global::Locale.m_template;
+							___temp_stmt3166 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3166.settings_english;
 						}
 						break;
@@ -1793,7 +1793,7 @@ namespace ngui.guild {
 						case 1:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3168 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g275 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g275.index) {
 									case 0:
@@ -1806,13 +1806,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale1 = ((model.component.locale.LocaleComponent) (_g275.@params[0]) );
-										global::Locale.m_template = locale1;
+										global::ngui.Locale.m_template = locale1;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3168 = global::Locale.m_template;
+							___temp_stmt3168 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3168.settings_french;
 						}
 						break;
@@ -1820,7 +1820,7 @@ namespace ngui.guild {
 						case 2:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3170 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g276 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g276.index) {
 									case 0:
@@ -1833,13 +1833,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale2 = ((model.component.locale.LocaleComponent) (_g276.@params[0]) );
-										global::Locale.m_template = locale2;
+										global::ngui.Locale.m_template = locale2;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3170 = global::Locale.m_template;
+							___temp_stmt3170 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3170.settings_italian;
 						}
 						break;
@@ -1847,7 +1847,7 @@ namespace ngui.guild {
 						case 3:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3172 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g277 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g277.index) {
 									case 0:
@@ -1860,13 +1860,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale3 = ((model.component.locale.LocaleComponent) (_g277.@params[0]) );
-										global::Locale.m_template = locale3;
+										global::ngui.Locale.m_template = locale3;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3172 = global::Locale.m_template;
+							___temp_stmt3172 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3172.settings_german;
 						}
 						break;
@@ -1874,7 +1874,7 @@ namespace ngui.guild {
 						case 4:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3174 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g278 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g278.index) {
 									case 0:
@@ -1887,13 +1887,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale4 = ((model.component.locale.LocaleComponent) (_g278.@params[0]) );
-										global::Locale.m_template = locale4;
+										global::ngui.Locale.m_template = locale4;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3174 = global::Locale.m_template;
+							___temp_stmt3174 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3174.settings_spanish;
 						}
 						break;
@@ -1901,7 +1901,7 @@ namespace ngui.guild {
 						case 5:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3176 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g279 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g279.index) {
 									case 0:
@@ -1914,13 +1914,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale5 = ((model.component.locale.LocaleComponent) (_g279.@params[0]) );
-										global::Locale.m_template = locale5;
+										global::ngui.Locale.m_template = locale5;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3176 = global::Locale.m_template;
+							___temp_stmt3176 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3176.settings_chinese_simplified;
 						}
 						break;
@@ -1928,7 +1928,7 @@ namespace ngui.guild {
 						case 6:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3178 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g280 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g280.index) {
 									case 0:
@@ -1941,13 +1941,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale6 = ((model.component.locale.LocaleComponent) (_g280.@params[0]) );
-										global::Locale.m_template = locale6;
+										global::ngui.Locale.m_template = locale6;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3178 = global::Locale.m_template;
+							___temp_stmt3178 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3178.settings_chinese_traditional;
 						}
 						break;
@@ -1955,7 +1955,7 @@ namespace ngui.guild {
 						case 7:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3180 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g281 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g281.index) {
 									case 0:
@@ -1968,13 +1968,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale7 = ((model.component.locale.LocaleComponent) (_g281.@params[0]) );
-										global::Locale.m_template = locale7;
+										global::ngui.Locale.m_template = locale7;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3180 = global::Locale.m_template;
+							___temp_stmt3180 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3180.settings_russian;
 						}
 						break;
@@ -1982,7 +1982,7 @@ namespace ngui.guild {
 						case 8:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3182 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g282 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g282.index) {
 									case 0:
@@ -1995,13 +1995,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale8 = ((model.component.locale.LocaleComponent) (_g282.@params[0]) );
-										global::Locale.m_template = locale8;
+										global::ngui.Locale.m_template = locale8;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3182 = global::Locale.m_template;
+							___temp_stmt3182 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3182.settings_japanese;
 						}
 						break;
@@ -2009,7 +2009,7 @@ namespace ngui.guild {
 						case 9:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3184 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g283 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g283.index) {
 									case 0:
@@ -2022,13 +2022,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale9 = ((model.component.locale.LocaleComponent) (_g283.@params[0]) );
-										global::Locale.m_template = locale9;
+										global::ngui.Locale.m_template = locale9;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3184 = global::Locale.m_template;
+							___temp_stmt3184 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3184.settings_korean;
 						}
 						break;
@@ -2036,7 +2036,7 @@ namespace ngui.guild {
 						case 10:
 						{
 							model.component.locale.LocaleComponent ___temp_stmt3186 = default(model.component.locale.LocaleComponent);
-							if (global::Locale.m_template == null) {
+							if (global::ngui.Locale.m_template == null) {
 								model.Result _g284 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
 								switch (_g284.index) {
 									case 0:
@@ -2049,13 +2049,13 @@ namespace ngui.guild {
 									case 1:
 									{
 										model.component.locale.LocaleComponent locale10 = ((model.component.locale.LocaleComponent) (_g284.@params[0]) );
-										global::Locale.m_template = locale10;
+										global::ngui.Locale.m_template = locale10;
 									}
 									break;
 								}
 							}
 							
-							___temp_stmt3186 = global::Locale.m_template;
+							___temp_stmt3186 = global::ngui.Locale.m_template;
 							languageText = ___temp_stmt3186.settings_portuguese_brazil;
 						}
 						break;
@@ -2063,12 +2063,12 @@ namespace ngui.guild {
 				}
 				
 				this.languageText.text = utils.LocaleUtils.translate(languageText, default(haxe.lang.Null<bool>));
-				ngui.common.PopupManager ___temp_stmt3188 = default(ngui.common.PopupManager);
-				if (ngui.common.PopupManager.s_instance == null) {
-					ngui.common.PopupManager.s_instance = new ngui.common.PopupManager();
+				ngui.PopupManager ___temp_stmt3188 = default(ngui.PopupManager);
+				if (ngui.PopupManager.s_instance == null) {
+					ngui.PopupManager.s_instance = new ngui.PopupManager();
 				}
 				
-				___temp_stmt3188 = ngui.common.PopupManager.s_instance;
+				___temp_stmt3188 = ngui.PopupManager.s_instance;
 				___temp_stmt3188.@remove(this.m_languageSettingsUI);
 				return ((model.Result) (model.Nothing.Success) );
 			}
@@ -2208,7 +2208,7 @@ namespace ngui.guild {
 					
 					case 2083889678:
 					{
-						this.createButton = ((ngui.guild.widget.Button) (value) );
+						this.createButton = ((ngui.Button) (value) );
 						return value;
 					}
 					
@@ -2220,7 +2220,7 @@ namespace ngui.guild {
 					
 					case 1913071722:
 					{
-						this.languageButton = ((ngui.guild.widget.Button) (value) );
+						this.languageButton = ((ngui.Button) (value) );
 						return value;
 					}
 					
@@ -2238,7 +2238,7 @@ namespace ngui.guild {
 					
 					case 521345804:
 					{
-						this.cancelButton = ((ngui.guild.widget.Button) (value) );
+						this.cancelButton = ((ngui.Button) (value) );
 						return value;
 					}
 					
@@ -2250,7 +2250,7 @@ namespace ngui.guild {
 					
 					case 580513039:
 					{
-						this.saveButton = ((ngui.guild.widget.Button) (value) );
+						this.saveButton = ((ngui.Button) (value) );
 						return value;
 					}
 					
@@ -2274,31 +2274,31 @@ namespace ngui.guild {
 					
 					case 1646021843:
 					{
-						this.motdTextEntry = ((ngui.guild.widget.TextField) (value) );
+						this.motdTextEntry = ((ngui.TextField) (value) );
 						return value;
 					}
 					
 					case 969180051:
 					{
-						this.minLevelTextEntry = ((ngui.guild.widget.TextField) (value) );
+						this.minLevelTextEntry = ((ngui.TextField) (value) );
 						return value;
 					}
 					
 					case 496426985:
 					{
-						this.descriptionTextEntry = ((ngui.guild.widget.TextField) (value) );
+						this.descriptionTextEntry = ((ngui.TextField) (value) );
 						return value;
 					}
 					
 					case 1234851002:
 					{
-						this.nameTextEntry = ((ngui.guild.widget.TextField) (value) );
+						this.nameTextEntry = ((ngui.TextField) (value) );
 						return value;
 					}
 					
 					case 2114782273:
 					{
-						this.m_languageSettingsUI = ((ngui.guild.LanguageSettings) (value) );
+						this.m_languageSettingsUI = ((ngui.LanguageSettings) (value) );
 						return value;
 					}
 					
@@ -2635,15 +2635,15 @@ namespace ngui.guild {
 		/// </summary>
 		public    object m_shared;
 		
-		public    ngui.guild.LanguageSettings m_languageSettingsUI;
+		public    ngui.LanguageSettings m_languageSettingsUI;
 		
-		public    ngui.guild.widget.TextField nameTextEntry;
+		public    ngui.TextField nameTextEntry;
 		
-		public    ngui.guild.widget.TextField descriptionTextEntry;
+		public    ngui.TextField descriptionTextEntry;
 		
-		public    ngui.guild.widget.TextField minLevelTextEntry;
+		public    ngui.TextField minLevelTextEntry;
 		
-		public    ngui.guild.widget.TextField motdTextEntry;
+		public    ngui.TextField motdTextEntry;
 		
 		public    global::UIToggle openButton;
 		
@@ -2651,21 +2651,21 @@ namespace ngui.guild {
 		
 		public    global::UIToggle inviteOnlyButton;
 		
-		public    ngui.guild.widget.Button saveButton;
+		public    ngui.Button saveButton;
 		
 		public    global::haxe.lang.Function saveCallback;
 		
-		public    ngui.guild.widget.Button cancelButton;
+		public    ngui.Button cancelButton;
 		
 		public    global::haxe.lang.Function cancelCallback;
 		
 		public    global::UILabel languageText;
 		
-		public    ngui.guild.widget.Button languageButton;
+		public    ngui.Button languageButton;
 		
 		public    model.Language language;
 		
-		public    ngui.guild.widget.Button createButton;
+		public    ngui.Button createButton;
 		
 		/// <summary>
 		/// Set when any field or toggle changes after addChangeListeners has run.

@@ -57,13 +57,13 @@ namespace ngui.hud {
 		public static void __hx_ctor_ngui_hud_SkillSlot(global::ngui.hud.SkillSlot me, global::UnityEngine.GameObject obj, string name, global::haxe.lang.Function clickCallback) {
 			unchecked {
 				me.m_reminderTime = 0.0;
-				me.m_slotButton = default(global::ngui.hud.Button);
+				me.m_slotButton = default(global::ngui.Button);
 				global::ngui.hud.SlotBase.__hx_ctor_ngui_hud_SlotBase(me, obj, name);
 				me.m_clickCallback = clickCallback;
 				// A button is created only when a click callback is given. Without one, onClick is
 				// never wired and onPreEnabled skips the button.
 				if (me.m_clickCallback != default(global::haxe.lang.Function)) {
-					me.m_slotButton = new global::ngui.hud.Button(obj, name, ((global::haxe.lang.Function) (new global::haxe.lang.Closure(me, "onClick", 1587288745)) ), default(global::ngui.hud.ButtonToggleType));
+					me.m_slotButton = new global::ngui.Button(obj, name, ((global::haxe.lang.Function) (new global::haxe.lang.Closure(me, "onClick", 1587288745)) ), default(global::ngui.ButtonToggleType));
 				}
 				global::UnityEngine.GameObject reminderObj = global::utils.UnityUtils.findGameObject(obj, name);
 				me.m_reminderAnim = global::ngui.common.UIAnimation.findAndCreateAnim(reminderObj, "new_pulse_loop");
@@ -220,7 +220,7 @@ namespace ngui.hud {
 		public override void onPreEnabled(bool enabled) {
 			unchecked {
 				base.onPreEnabled(enabled);
-				if (this.m_slotButton != default(global::ngui.hud.Button)) {
+				if (this.m_slotButton != default(global::ngui.Button)) {
 					this.m_slotButton.enable(enabled);
 				}
 			}
@@ -400,7 +400,7 @@ namespace ngui.hud {
 					
 					case 1667612770:
 					{
-						return this.m_slotButton = ((global::ngui.hud.Button) (value) );
+						return this.m_slotButton = ((global::ngui.Button) (value) );
 					}
 					
 					

@@ -60,7 +60,7 @@ namespace ngui.poi
 		
 		public global::ngui.poi._MissionInfoGroup.GuildRaidStartMode m_guildStartMode;
 		
-		public global::Button m_continueButton;
+		public global::ngui.Button m_continueButton;
 		
 		public global::UnityEngine.GameObject m_gameObject;
 		
@@ -88,15 +88,15 @@ namespace ngui.poi
 		
 		public global::model.SoloCampaignType m_campaignType;
 		
-		public global::Button m_easyButton;
+		public global::ngui.Button m_easyButton;
 		
-		public global::Button m_mediumButton;
+		public global::ngui.Button m_mediumButton;
 		
-		public global::Button m_hardButton;
+		public global::ngui.Button m_hardButton;
 		
-		public global::Button m_insaneButton;
+		public global::ngui.Button m_insaneButton;
 		
-		public global::RewardCard m_card;
+		public global::ngui.RewardCard m_card;
 		
 		public int m_selectedRaidTier;
 		
@@ -188,7 +188,7 @@ namespace ngui.poi
 						this.m_soloDayGroup.SetActive(true);
 						// Solo-day uses the cost-bearing attack button. Its label, enable state
 						// and cost are updated later by updateSoloInfo and setSelectedMission.
-						this.m_continueButton = new global::Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ButtonToggleType));
+						this.m_continueButton = new global::ngui.Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ngui.ButtonToggleType));
 						global::model.component.locale.LocaleComponent _g = default(global::model.component.locale.LocaleComponent);
 						if (object.ReferenceEquals(Locale.m_template, default(global::model.component.locale.LocaleComponent)))
 						{
@@ -301,7 +301,7 @@ namespace ngui.poi
 						}
 						
 						this.initDifficultyButtons(this.m_soloPatrolInfoGroup);
-						this.m_continueButton = new global::Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ButtonToggleType));
+						this.m_continueButton = new global::ngui.Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ngui.ButtonToggleType));
 						global::model.component.locale.LocaleComponent _g9 = default(global::model.component.locale.LocaleComponent);
 						if (object.ReferenceEquals(Locale.m_template, default(global::model.component.locale.LocaleComponent)))
 						{
@@ -462,7 +462,7 @@ namespace ngui.poi
 							this.m_soloPatrolInfoGroup.SetActive(true);
 							global::utils.UnityUtils.findGameObject(this.m_soloPatrolInfoGroup, "guildRewardReminder").SetActive(false);
 							this.initDifficultyButtons(this.m_soloPatrolInfoGroup);
-							this.m_continueButton = new global::Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ButtonToggleType));
+							this.m_continueButton = new global::ngui.Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ngui.ButtonToggleType));
 							global::model.component.locale.LocaleComponent _g20 = default(global::model.component.locale.LocaleComponent);
 							if (object.ReferenceEquals(Locale.m_template, default(global::model.component.locale.LocaleComponent)))
 							{
@@ -663,21 +663,21 @@ namespace ngui.poi
 								// Find-guild and request actions use the plain attack button,
 								// since they have no cost. Only starting a raid uses the cost
 								// variant.
-								this.m_continueButton = new global::Button(btnAttack, default(string), new global::haxe.lang.Closure(this, "onClickFindGuild", 468687569), default(global::ButtonToggleType));
+								this.m_continueButton = new global::ngui.Button(btnAttack, default(string), new global::haxe.lang.Closure(this, "onClickFindGuild", 468687569), default(global::ngui.ButtonToggleType));
 								break;
 							}
 							
 							
 							case global::ngui.poi._MissionInfoGroup.GuildRaidStartMode.RequestRaid:
 							{
-								this.m_continueButton = new global::Button(btnAttack, default(string), new global::haxe.lang.Closure(this, "onClickRequestRaid", 1352516624), default(global::ButtonToggleType));
+								this.m_continueButton = new global::ngui.Button(btnAttack, default(string), new global::haxe.lang.Closure(this, "onClickRequestRaid", 1352516624), default(global::ngui.ButtonToggleType));
 								break;
 							}
 							
 							
 							case global::ngui.poi._MissionInfoGroup.GuildRaidStartMode.StartRaid:
 							{
-								this.m_continueButton = new global::Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClickStartRaid", 363096803), default(global::ButtonToggleType));
+								this.m_continueButton = new global::ngui.Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClickStartRaid", 363096803), default(global::ngui.ButtonToggleType));
 								break;
 							}
 							
@@ -731,7 +731,7 @@ namespace ngui.poi
 						
 						global::model.component.player.PlayerPVPComponent playerPVPCom = ((global::model.component.player.PlayerPVPComponent) (((global::model.component.player.PlayerPVPComponent) (player.getComponent_<object>(typeof(global::model.component.player.PlayerPVPComponent)))) ) );
 						pvpInfoGroup.SetActive(true);
-						this.m_continueButton = new global::Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ButtonToggleType));
+						this.m_continueButton = new global::ngui.Button(btnAttackCost, default(string), new global::haxe.lang.Closure(this, "onClick", 1587288745), default(global::ngui.ButtonToggleType));
 						global::model.component.locale.LocaleComponent _g35 = default(global::model.component.locale.LocaleComponent);
 						if (object.ReferenceEquals(Locale.m_template, default(global::model.component.locale.LocaleComponent)))
 						{
@@ -835,7 +835,7 @@ namespace ngui.poi
 						_g43 = Locale.m_template;
 						_g42 = _g43.poi_info_pvp_description;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(pvpInfoGroup, "descriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(_g42, default(global::haxe.root.Array<object>));
-						global::Button btnDefenseLog = new global::Button(pvpInfoGroup, "btnDefenseLog", new global::haxe.lang.Closure(this, "onClickDefenseLog", 1472200429), default(global::ButtonToggleType));
+						global::ngui.Button btnDefenseLog = new global::ngui.Button(pvpInfoGroup, "btnDefenseLog", new global::haxe.lang.Closure(this, "onClickDefenseLog", 1472200429), default(global::ngui.ButtonToggleType));
 						global::model.component.locale.LocaleComponent _g46 = default(global::model.component.locale.LocaleComponent);
 						if (object.ReferenceEquals(Locale.m_template, default(global::model.component.locale.LocaleComponent)))
 						{
@@ -1262,11 +1262,11 @@ namespace ngui.poi
 				global::UISprite enabledIcon = default(global::UISprite);
 				global::UISprite pressedIcon = default(global::UISprite);
 				btnGameObject = global::utils.UnityUtils.findGameObject(infoGroup, "btnEasy");
-				this.m_easyButton = new global::Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ButtonToggleType.Tab(9));
+				this.m_easyButton = new global::ngui.Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ngui.ButtonToggleType.Tab(9));
 				enabledIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(btnGameObject, "difficultyIcon", typeof(global::UISprite))) );
 				enabledIcon.spriteName = "icon_difficultyEasy_enabled";
 				btnGameObject = global::utils.UnityUtils.findGameObject(infoGroup, "btnMedium");
-				this.m_mediumButton = new global::Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ButtonToggleType.Tab(9));
+				this.m_mediumButton = new global::ngui.Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ngui.ButtonToggleType.Tab(9));
 				enabledIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(btnGameObject, "difficultyIcon", typeof(global::UISprite))) );
 				pressedIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(btnGameObject, "disabledGroup/difficultyIcon", typeof(global::UISprite))) );
 				global::UISprite _g = enabledIcon;
@@ -1277,7 +1277,7 @@ namespace ngui.poi
 				_g1.spriteName = ( (( (o) )) + string.Empty ) ;
 				_g.spriteName = ( (( (o) )) + string.Empty ) ;
 				btnGameObject = global::utils.UnityUtils.findGameObject(infoGroup, "btnHard");
-				this.m_hardButton = new global::Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ButtonToggleType.Tab(9));
+				this.m_hardButton = new global::ngui.Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ngui.ButtonToggleType.Tab(9));
 				enabledIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(btnGameObject, "difficultyIcon", typeof(global::UISprite))) );
 				pressedIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(btnGameObject, "disabledGroup/difficultyIcon", typeof(global::UISprite))) );
 				global::UISprite _g2 = enabledIcon;
@@ -1335,7 +1335,7 @@ namespace ngui.poi
 				if (shouldShowInsaneButton)
 				{
 					btnGameObject = global::utils.UnityUtils.findGameObject(infoGroup, "btnInsane");
-					this.m_insaneButton = new global::Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ButtonToggleType.Tab(9));
+					this.m_insaneButton = new global::ngui.Button(btnGameObject, default(string), new global::haxe.lang.Closure(this, "onDifficultyButton", 1815588300), global::ngui.ButtonToggleType.Tab(9));
 					enabledIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(btnGameObject, "difficultyIcon", typeof(global::UISprite))) );
 					pressedIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(btnGameObject, "disabledGroup/difficultyIcon", typeof(global::UISprite))) );
 					global::UISprite _g6 = enabledIcon;
@@ -2327,7 +2327,7 @@ namespace ngui.poi
 					global::ngui.poi.MissionInfoGroup_setSelectedMission_447__Fun.__hx_current = _g37;
 				}
 				
-				_g36.m_card = new global::RewardCard(parent, unitFaction, unitDomain, ((global::haxe.lang.Function) (_g37) ), new global::haxe.lang.Null<bool>(true, true));
+				_g36.m_card = new global::ngui.RewardCard(parent, unitFaction, unitDomain, ((global::haxe.lang.Function) (_g37) ), new global::haxe.lang.Null<bool>(true, true));
 				this.m_card.setRewardDisplayInfo(singleRewardData);
 				return global::model.Nothing.Success;
 			}
@@ -3320,7 +3320,7 @@ namespace ngui.poi
 		/// <summary>
 		/// Returns null until init has assigned a button for the current display mode.
 		/// </summary>
-		public virtual global::Button getContinueButton()
+		public virtual global::ngui.Button getContinueButton()
 		{
 			unchecked
 			{
@@ -3373,16 +3373,16 @@ namespace ngui.poi
 			{
 				// Records the funnel event on the client side before the guild popup opens.
 				global::model.service.tracking.GuildMenuFromPOIFunnelTracker eventTracker = new global::model.service.tracking.GuildMenuFromPOIFunnelTracker(this.m_poi);
-				eventTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.root.Array<object>), default(global::model.service.tracking.IExecutable));
+				eventTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 				global::ngui.guild.Guild guildPopup = new global::ngui.guild.Guild(default(global::System.String), default(global::haxe.lang.Null<bool>));
 				global::haxe.lang.Function callback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-				global::PopupManager popupManager = default(global::PopupManager);
-				if (object.ReferenceEquals(global::PopupManager.s_instance, default(global::PopupManager)))
+				global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
+				if (object.ReferenceEquals(global::ngui.PopupManager.s_instance, default(global::ngui.PopupManager)))
 				{
-					global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				popupManager = global::PopupManager.s_instance;
+				popupManager = global::ngui.PopupManager.s_instance;
 				popupManager.showModal(guildPopup, default(global::haxe.lang.Null<bool>), callback);
 				return global::model.Nothing.Success;
 			}
@@ -3673,13 +3673,13 @@ namespace ngui.poi
 											// the popup.
 											confirmation[0] = new GuildCurrencyConfirmation(raidCom.unlockStoreEntry, new global::haxe.lang.Null<double>(((double) (1) ), true), _g6.poi_info_guild_raid_unlock_title, default(global::haxe.root.Array<object>), _g9.poi_info_guild_raid_unlock_message, default(global::haxe.root.Array<object>), _g12.poi_info_guild_raid_unlock_confirm, onConfirm);
 											global::haxe.lang.Function onResponse = new global::ngui.poi.MissionInfoGroup_unlockRaid_707__Fun(__return);
-											global::PopupManager _g15 = default(global::PopupManager);
-											if (object.ReferenceEquals(global::PopupManager.s_instance, default(global::PopupManager)))
+											global::ngui.PopupManager _g15 = default(global::ngui.PopupManager);
+											if (object.ReferenceEquals(global::ngui.PopupManager.s_instance, default(global::ngui.PopupManager)))
 											{
-												global::PopupManager.s_instance = new global::PopupManager();
+												global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 											}
 											
-											_g15 = global::PopupManager.s_instance;
+											_g15 = global::ngui.PopupManager.s_instance;
 											_g15.show<object>(confirmation[0], new global::haxe.lang.Null<bool>(true, true), onResponse);
 											break;
 										}
@@ -3807,13 +3807,13 @@ namespace ngui.poi
 								
 								global::haxe.lang.Function onConfirm = _g26;
 								global::haxe.lang.Function onResponse = new global::ngui.poi.MissionInfoGroup_unlockRaid_709__Fun(__return);
-								global::PopupManager _g25 = default(global::PopupManager);
-								if (object.ReferenceEquals(global::PopupManager.s_instance, default(global::PopupManager)))
+								global::ngui.PopupManager _g25 = default(global::ngui.PopupManager);
+								if (object.ReferenceEquals(global::ngui.PopupManager.s_instance, default(global::ngui.PopupManager)))
 								{
-									global::PopupManager.s_instance = new global::PopupManager();
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
-								_g25 = global::PopupManager.s_instance;
+								_g25 = global::ngui.PopupManager.s_instance;
 								_g25.show<object>(new Notification(_g17.poi_info_guild_not_an_officer_title, default(global::haxe.root.Array<object>), _g20.poi_info_guild_unlock_not_an_officer_message, default(global::haxe.root.Array<object>), preloadLocaleCom.button_ok, onConfirm, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), onResponse);
 							}
 							
@@ -3929,13 +3929,13 @@ namespace ngui.poi
 		{
 			unchecked
 			{
-				global::PopupManager _g = default(global::PopupManager);
-				if (object.ReferenceEquals(global::PopupManager.s_instance, default(global::PopupManager)))
+				global::ngui.PopupManager _g = default(global::ngui.PopupManager);
+				if (object.ReferenceEquals(global::ngui.PopupManager.s_instance, default(global::ngui.PopupManager)))
 				{
-					global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				_g = global::PopupManager.s_instance;
+				_g = global::ngui.PopupManager.s_instance;
 				_g.clear();
 				return global::model.Nothing.Success;
 			}
@@ -3950,7 +3950,7 @@ namespace ngui.poi
 				// reload callback is passed along so the POI info can be rebuilt after a revenge
 				// action.
 				global::model.service.tracking.DefenseLogFunnelTracker eventTracker = new global::model.service.tracking.DefenseLogFunnelTracker(this.m_poi, false);
-				eventTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.root.Array<object>), default(global::model.service.tracking.IExecutable));
+				eventTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 				global::controller.gamemode.GameModeController _g = default(global::controller.gamemode.GameModeController);
 				if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, default(global::controller.gamemode.GameModeController)))
 				{
@@ -3961,13 +3961,13 @@ namespace ngui.poi
 				global::controller.gamemode.MetaGameMode metaGameMode = ((global::controller.gamemode.MetaGameMode) (((global::controller.gamemode.MetaGameMode) (_g.getCurrentModeOfType<object>(typeof(global::controller.gamemode.MetaGameMode)))) ) );
 				global::ngui.pvp.DefenseLog defenseLogPopup = new global::ngui.pvp.DefenseLog(metaGameMode.pvpViewModel, this.m_reloadPOIInfoCallback);
 				global::haxe.lang.Function callback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-				global::PopupManager _g1 = default(global::PopupManager);
-				if (object.ReferenceEquals(global::PopupManager.s_instance, default(global::PopupManager)))
+				global::ngui.PopupManager _g1 = default(global::ngui.PopupManager);
+				if (object.ReferenceEquals(global::ngui.PopupManager.s_instance, default(global::ngui.PopupManager)))
 				{
-					global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				_g1 = global::PopupManager.s_instance;
+				_g1 = global::ngui.PopupManager.s_instance;
 				_g1.showModal(defenseLogPopup, default(global::haxe.lang.Null<bool>), callback);
 				return global::model.Nothing.Success;
 			}
@@ -4190,7 +4190,7 @@ namespace ngui.poi
 		{
 			unchecked
 			{
-				if (!(object.ReferenceEquals(this.m_card, default(global::RewardCard))))
+				if (!(object.ReferenceEquals(this.m_card, default(global::ngui.RewardCard))))
 				{
 					this.m_card.onUpdate(deltaTime);
 				}
@@ -4308,35 +4308,35 @@ namespace ngui.poi
 					
 					case 162631202:
 					{
-						this.m_card = ((global::RewardCard) (value) );
+						this.m_card = ((global::ngui.RewardCard) (value) );
 						return value;
 					}
 					
 					
 					case 1985444494:
 					{
-						this.m_insaneButton = ((global::Button) (value) );
+						this.m_insaneButton = ((global::ngui.Button) (value) );
 						return value;
 					}
 					
 					
 					case 571670799:
 					{
-						this.m_hardButton = ((global::Button) (value) );
+						this.m_hardButton = ((global::ngui.Button) (value) );
 						return value;
 					}
 					
 					
 					case 633242265:
 					{
-						this.m_mediumButton = ((global::Button) (value) );
+						this.m_mediumButton = ((global::ngui.Button) (value) );
 						return value;
 					}
 					
 					
 					case 61393254:
 					{
-						this.m_easyButton = ((global::Button) (value) );
+						this.m_easyButton = ((global::ngui.Button) (value) );
 						return value;
 					}
 					
@@ -4434,7 +4434,7 @@ namespace ngui.poi
 					
 					case 1646938251:
 					{
-						this.m_continueButton = ((global::Button) (value) );
+						this.m_continueButton = ((global::ngui.Button) (value) );
 						return value;
 					}
 					

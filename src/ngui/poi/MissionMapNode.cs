@@ -402,7 +402,7 @@ namespace ngui.poi
 				// Loads the locale template on first use. If that lookup fails the error is
 				// dropped, and the field read below depends on Locale.m_template already being
 				// set.
-				if (global::Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					model.Result _g10 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 					switch (_g10.@index)
@@ -416,12 +416,12 @@ namespace ngui.poi
 						case 1:
 						{
 							model.component.locale.LocaleComponent model3 = ((model.component.locale.LocaleComponent)(_g10.@params[0]));
-							global::Locale.m_template = model3;
+							global::ngui.Locale.m_template = model3;
 							break;
 						}
 					}
 				}
-				_g9 = global::Locale.m_template;
+				_g9 = global::ngui.Locale.m_template;
 				tapToOpenChestStrId = _g9.poi_info_pack_reward;
 				// The pack caption is always written into the current-mission group, even when
 				// that group is hidden, so it is ready if the node is reused.
@@ -589,7 +589,7 @@ namespace ngui.poi
 					cashCurrency.SetActive(((bool)((Runtime.eq(currencyType, "item_currency_cash")))));
 					int stringId = 0;
 					model.component.locale.LocaleComponent _g16 = default(model.component.locale.LocaleComponent);
-					if (global::Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						model.Result _g17 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 						switch (_g17.@index)
@@ -603,12 +603,12 @@ namespace ngui.poi
 							case 1:
 							{
 								model.component.locale.LocaleComponent model4 = ((model.component.locale.LocaleComponent)(_g17.@params[0]));
-								global::Locale.m_template = model4;
+								global::ngui.Locale.m_template = model4;
 								break;
 							}
 						}
 					}
-					_g16 = global::Locale.m_template;
+					_g16 = global::ngui.Locale.m_template;
 					stringId = _g16.poi_info_currency_reward;
 					haxe.root.Array<object> strParams = new haxe.root.Array<object>(new object[]{utils.StringParams.Integer(currencyAmount)});
 					UILabel currencyTextField = ((UILabel)(utils.UnityUtils.findComponent<object>(((UnityEngine.GameObject)(currencyEffect)), "mission_float/floatField", typeof(UILabel))));

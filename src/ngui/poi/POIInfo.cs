@@ -116,7 +116,7 @@ namespace ngui.poi {
 				
 				case 1:
 				{
-					global::Notification value = ((global::Notification) (_g.@params[0]) );
+					global::ngui.Notification value = ((global::ngui.Notification) (_g.@params[0]) );
 					this.__return.__hx_invoke1_o(0, global::model.Nothing.Success);
 					break;
 				}
@@ -160,7 +160,7 @@ namespace ngui.poi {
 				// The locale template is loaded lazily and cached in Locale.m_template. On a
 				// lookup error the cache stays null, and the field reads on line 228 would then
 				// dereference null.
-				if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+				if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
 					global::model.Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					switch (templateResult.index) {
 						case 0:
@@ -173,7 +173,7 @@ namespace ngui.poi {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent value = ((global::model.component.locale.LocaleComponent) (templateResult.@params[0]) );
-							global::Locale.m_template = value;
+							global::ngui.Locale.m_template = value;
 							break;
 						}
 						
@@ -181,11 +181,11 @@ namespace ngui.poi {
 					
 				}
 				
-				titleLocale = global::Locale.m_template;
+				titleLocale = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent messageLocale = default(global::model.component.locale.LocaleComponent);
 				// This repeats the template lookup, so messageLocale is always the same object as
 				// titleLocale. The second lookup only runs if the first one failed.
-				if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+				if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
 					global::model.Result messageResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					switch (messageResult.index) {
 						case 0:
@@ -198,7 +198,7 @@ namespace ngui.poi {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent value1 = ((global::model.component.locale.LocaleComponent) (messageResult.@params[0]) );
-							global::Locale.m_template = value1;
+							global::ngui.Locale.m_template = value1;
 							break;
 						}
 						
@@ -206,11 +206,11 @@ namespace ngui.poi {
 					
 				}
 				
-				messageLocale = global::Locale.m_template;
+				messageLocale = global::ngui.Locale.m_template;
 				global::model.component.locale.PreloadLocaleComponent preloadLocale = default(global::model.component.locale.PreloadLocaleComponent);
 				// Button labels come from the separate preload locale, cached in Locale.m_preload
 				// in the same lazy way.
-				if (global::Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent)) {
+				if (global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent)) {
 					global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(string), typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (preloadResult.index) {
 						case 0:
@@ -223,7 +223,7 @@ namespace ngui.poi {
 						case 1:
 						{
 							global::model.component.locale.PreloadLocaleComponent value2 = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
-							global::Locale.m_preload = value2;
+							global::ngui.Locale.m_preload = value2;
 							break;
 						}
 						
@@ -231,7 +231,7 @@ namespace ngui.poi {
 					
 				}
 				
-				preloadLocale = global::Locale.m_preload;
+				preloadLocale = global::ngui.Locale.m_preload;
 				// The OK-button callback holds no state, so one instance is cached in __hx_current
 				// and reused for every notice.
 				global::ngui.poi.POIInfo_cancelRaid_457__Fun_0 current = default(global::ngui.poi.POIInfo_cancelRaid_457__Fun_0);
@@ -247,15 +247,15 @@ namespace ngui.poi {
 				haxe.lang.Function f1 = new global::ngui.poi.POIInfo_cancelRaid_457__Fun(this.__return);
 				// PopupManager is created on first use. Every path that shows or removes a popup
 				// repeats this check, so no call order can find it missing.
-				if (global::PopupManager.s_instance == null) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (global::ngui.PopupManager.s_instance == null) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				global::PopupManager popupManager = global::PopupManager.s_instance;
+				global::ngui.PopupManager popupManager = global::ngui.PopupManager.s_instance;
 				// f1 runs when the popup finishes and reports to __return. An Error result becomes
 				// Result.Error, and a Notification becomes success. The caller is only told the
 				// outcome after the notice is dismissed.
-				popupManager.show<object>(new global::Notification(titleLocale.poi_info_guild_not_an_officer_title, null, messageLocale.poi_info_guild_not_an_officer_message, null, preloadLocale.button_ok, f, default(global::haxe.lang.Null<int>), null, null, null), default(global::haxe.lang.Null<bool>), f1);
+				popupManager.show<object>(new global::ngui.Notification(titleLocale.poi_info_guild_not_an_officer_title, null, messageLocale.poi_info_guild_not_an_officer_message, null, preloadLocale.button_ok, f, default(global::haxe.lang.Null<int>), null, null, null), default(global::haxe.lang.Null<bool>), f1);
 			}
 			else {
 				this._g1.returnToPOIInfo();
@@ -281,18 +281,18 @@ namespace ngui.poi {
 		/// dialog is a one-element array, so the dialog can be put in after this closure is built
 		/// and the closure still sees it.
 		/// </summary>
-		public POIInfo_onExtendRaid_493__Fun(global::ngui.poi.GuildCurrencyConfirmation[] dialog, global::ngui.poi.POIInfo _g) : base(0, 0) {
+		public POIInfo_onExtendRaid_493__Fun(global::ngui.GuildCurrencyConfirmation[] dialog, global::ngui.poi.POIInfo _g) : base(0, 0) {
 			this.dialog = dialog;
 			this._g = _g;
 		}
 		
 		
 		public override object __hx_invoke0_o() {
-			if (global::PopupManager.s_instance == null) {
-				global::PopupManager.s_instance = new global::PopupManager();
+			if (global::ngui.PopupManager.s_instance == null) {
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			global::PopupManager _g = global::PopupManager.s_instance;
+			global::ngui.PopupManager _g = global::ngui.PopupManager.s_instance;
 			// The confirmation dialog is removed before extendRaid starts, so it cannot be
 			// confirmed a second time while the request runs.
 			_g.@remove(this.dialog[0]);
@@ -301,7 +301,7 @@ namespace ngui.poi {
 		}
 		
 		
-		public global::ngui.poi.GuildCurrencyConfirmation[] dialog;
+		public global::ngui.GuildCurrencyConfirmation[] dialog;
 		
 		public global::ngui.poi.POIInfo _g;
 		
@@ -310,7 +310,7 @@ namespace ngui.poi {
 	
 	public class POIInfo_onExtendRaid_489__Fun : haxe.lang.Function {
 		
-		public POIInfo_onExtendRaid_489__Fun(global::model.component.poi.RaidComponent raidData, double multiplier, global::ngui.poi.GuildCurrencyConfirmation[] dialog, global::ngui.poi.POIInfo _g) : base(1, 0) {
+		public POIInfo_onExtendRaid_489__Fun(global::model.component.poi.RaidComponent raidData, double multiplier, global::ngui.GuildCurrencyConfirmation[] dialog, global::ngui.poi.POIInfo _g) : base(1, 0) {
 			this.raidData = raidData;
 			this.multiplier = multiplier;
 			this.dialog = dialog;
@@ -326,14 +326,14 @@ namespace ngui.poi {
 				// The purchase is one store entry with quantity 1 and price multiplier
 				// `multiplier`. For example, a multiplier of 2 asks for twice the entry's listed
 				// cost. The continuation runs only if the player can afford it.
-				global::CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{this.raidData.extensionStoreEntry}, new int[]{1331084153, 1829661742}, new double[]{1, this.multiplier})}), ((haxe.lang.Function) (new global::ngui.poi.POIInfo_onExtendRaid_493__Fun(this.dialog, this._g)) ));
+				global::ngui.CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{this.raidData.extensionStoreEntry}, new int[]{1331084153, 1829661742}, new double[]{1, this.multiplier})}), ((haxe.lang.Function) (new global::ngui.poi.POIInfo_onExtendRaid_493__Fun(this.dialog, this._g)) ));
 			}
 			else {
-				if (global::PopupManager.s_instance == null) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (global::ngui.PopupManager.s_instance == null) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				global::PopupManager _g = global::PopupManager.s_instance;
+				global::ngui.PopupManager _g = global::ngui.PopupManager.s_instance;
 				_g.@remove(this.dialog[0]);
 			}
 			
@@ -345,7 +345,7 @@ namespace ngui.poi {
 		
 		public double multiplier;
 		
-		public global::ngui.poi.GuildCurrencyConfirmation[] dialog;
+		public global::ngui.GuildCurrencyConfirmation[] dialog;
 		
 		public global::ngui.poi.POIInfo _g;
 		
@@ -423,7 +423,7 @@ namespace ngui.poi {
 				
 				case 1:
 				{
-					global::Notification value = ((global::Notification) (_g.@params[0]) );
+					global::ngui.Notification value = ((global::ngui.Notification) (_g.@params[0]) );
 					this.__return.__hx_invoke1_o(0, global::model.Nothing.Success);
 					break;
 				}
@@ -460,7 +460,7 @@ namespace ngui.poi {
 			global::model.system.RaidExtendReturn _g = this.response[0];
 			if (_g == global::model.system.RaidExtendReturn.NotAnOfficer) {
 				global::model.component.locale.LocaleComponent titleLocale = default(global::model.component.locale.LocaleComponent);
-				if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+				if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
 					global::model.Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					switch (templateResult.index) {
 						case 0:
@@ -473,7 +473,7 @@ namespace ngui.poi {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent value = ((global::model.component.locale.LocaleComponent) (templateResult.@params[0]) );
-							global::Locale.m_template = value;
+							global::ngui.Locale.m_template = value;
 							break;
 						}
 						
@@ -481,11 +481,11 @@ namespace ngui.poi {
 					
 				}
 				
-				titleLocale = global::Locale.m_template;
+				titleLocale = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent messageLocale = default(global::model.component.locale.LocaleComponent);
 				// The second lookup can only run when the first failed, so titleLocale and
 				// messageLocale end up as the same template.
-				if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+				if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
 					global::model.Result messageResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					switch (messageResult.index) {
 						case 0:
@@ -498,7 +498,7 @@ namespace ngui.poi {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent value1 = ((global::model.component.locale.LocaleComponent) (messageResult.@params[0]) );
-							global::Locale.m_template = value1;
+							global::ngui.Locale.m_template = value1;
 							break;
 						}
 						
@@ -506,9 +506,9 @@ namespace ngui.poi {
 					
 				}
 				
-				messageLocale = global::Locale.m_template;
+				messageLocale = global::ngui.Locale.m_template;
 				global::model.component.locale.PreloadLocaleComponent preloadLocale = default(global::model.component.locale.PreloadLocaleComponent);
-				if (global::Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent)) {
+				if (global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent)) {
 					global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(string), typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (preloadResult.index) {
 						case 0:
@@ -521,7 +521,7 @@ namespace ngui.poi {
 						case 1:
 						{
 							global::model.component.locale.PreloadLocaleComponent value2 = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
-							global::Locale.m_preload = value2;
+							global::ngui.Locale.m_preload = value2;
 							break;
 						}
 						
@@ -529,7 +529,7 @@ namespace ngui.poi {
 					
 				}
 				
-				preloadLocale = global::Locale.m_preload;
+				preloadLocale = global::ngui.Locale.m_preload;
 				global::ngui.poi.POIInfo_extendRaid_530__Fun_0 current = default(global::ngui.poi.POIInfo_extendRaid_530__Fun_0);
 				if (global::ngui.poi.POIInfo_extendRaid_530__Fun_0.__hx_current != null) {
 					current = global::ngui.poi.POIInfo_extendRaid_530__Fun_0.__hx_current;
@@ -541,12 +541,12 @@ namespace ngui.poi {
 				
 				haxe.lang.Function f = current;
 				haxe.lang.Function f1 = new global::ngui.poi.POIInfo_extendRaid_530__Fun(this.__return);
-				if (global::PopupManager.s_instance == null) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (global::ngui.PopupManager.s_instance == null) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				global::PopupManager popupManager = global::PopupManager.s_instance;
-				popupManager.show<object>(new global::Notification(titleLocale.poi_info_guild_not_an_officer_title, null, messageLocale.poi_info_guild_not_an_officer_message, null, preloadLocale.button_ok, f, default(global::haxe.lang.Null<int>), null, null, null), default(global::haxe.lang.Null<bool>), f1);
+				global::ngui.PopupManager popupManager = global::ngui.PopupManager.s_instance;
+				popupManager.show<object>(new global::ngui.Notification(titleLocale.poi_info_guild_not_an_officer_title, null, messageLocale.poi_info_guild_not_an_officer_message, null, preloadLocale.button_ok, f, default(global::haxe.lang.Null<int>), null, null, null), default(global::haxe.lang.Null<bool>), f1);
 			}
 			else {
 				this._g1.returnToPOIInfo();
@@ -674,7 +674,7 @@ namespace ngui.poi {
 				haxe.lang.Function retry = ((haxe.lang.Function) (new global::ngui.poi.POIInfo_gotoTeamManagement_824__Fun(((haxe.lang.Function) (new global::haxe.lang.Closure(this.teamManagement[0], "startChangingTeam", 2004173164)) ))) );
 				// This uses the screen's own combat type. The auto-battle path on line 692 picks
 				// its type from the instant flag instead.
-				return global::ngui.poi.StartMissionHelper.attemptStartMission(this._g.m_combatType, this._g.m_poi, this.mission, borrowableUnitForMission, this._g.m_seasonID, retry);
+				return global::ngui.StartMissionHelper.attemptStartMission(this._g.m_combatType, this._g.m_poi, this.mission, borrowableUnitForMission, this._g.m_seasonID, retry);
 			}
 			else {
 				global::model.Result _g = this._g.returnToPOIInfo();
@@ -747,7 +747,7 @@ namespace ngui.poi {
 			haxe.lang.Function retry = ((haxe.lang.Function) (new global::ngui.poi.POIInfo_gotoTeamManagement_835__Fun(((haxe.lang.Function) (new global::haxe.lang.Closure(this.teamManagement[0], "startChangingTeam", 2004173164)) ))) );
 			// instant chooses AutoresolveFullStamina. Otherwise a plain Autoresolve is used.
 			global::model.CombatType combatType = ((instant) ? (model.CombatType.AutoresolveFullStamina) : (model.CombatType.Autoresolve));
-			return global::ngui.poi.StartMissionHelper.attemptStartMission(combatType, this._g.m_poi, this.mission, borrowableUnitForMission, this._g.m_seasonID, retry);
+			return global::ngui.StartMissionHelper.attemptStartMission(combatType, this._g.m_poi, this.mission, borrowableUnitForMission, this._g.m_seasonID, retry);
 		}
 		
 		

@@ -8,7 +8,7 @@ namespace ngui.poi {
     /// while waiting, then fills a scroll list and a "next reward" or "next league" box. It serves
     /// as the list's item generator, so it also creates and releases the row objects.
     /// </summary>
-    public sealed class POIInfoLeaderboard : global::haxe.lang.HxObject, global::continuation.Async, global::haxe.lang.IHxObject, global::IScrollViewItemGenerator {
+    public sealed class POIInfoLeaderboard : global::haxe.lang.HxObject, global::continuation.Async, global::haxe.lang.IHxObject, global::ngui.IScrollViewItemGenerator {
         
         /// <summary>
         /// Haxe empty constructor used by __hx_createEmpty. It sets no fields, so every member
@@ -18,7 +18,7 @@ namespace ngui.poi {
         }
         
         
-        public POIInfoLeaderboard(global::UI parent, global::UnityEngine.GameObject leaderboardGroup, global::haxe.root.Array<object> rewardAtlases) {
+        public POIInfoLeaderboard(global::ngui.UI parent, global::UnityEngine.GameObject leaderboardGroup, global::haxe.root.Array<object> rewardAtlases) {
             global::ngui.poi.POIInfoLeaderboard.__hx_ctor_ngui_poi_POIInfoLeaderboard(this, parent, leaderboardGroup, rewardAtlases);
         }
         
@@ -28,7 +28,7 @@ namespace ngui.poi {
         /// texts once, because later updates only toggle these groups and never rewrite the
         /// headers.
         /// </summary>
-        public static void __hx_ctor_ngui_poi_POIInfoLeaderboard(global::ngui.poi.POIInfoLeaderboard __temp_me1175, global::UI parent, global::UnityEngine.GameObject leaderboardGroup, global::haxe.root.Array<object> rewardAtlases) {
+        public static void __hx_ctor_ngui_poi_POIInfoLeaderboard(global::ngui.poi.POIInfoLeaderboard __temp_me1175, global::ngui.UI parent, global::UnityEngine.GameObject leaderboardGroup, global::haxe.root.Array<object> rewardAtlases) {
             __temp_me1175.m_parent = parent;
             __temp_me1175.m_leaderboardID = default(string);
             __temp_me1175.m_viewModel = new global::ngui.leaderboard.LeaderboardViewModel();
@@ -44,7 +44,7 @@ namespace ngui.poi {
             global::model.component.locale.LocaleComponent tmp16550 = default(global::model.component.locale.LocaleComponent);
             // The locale template is loaded lazily into a static field. An error result is
             // dropped, so the template can still be null after this block.
-            if (global::Locale.m_template == null) {
+            if (global::ngui.Locale.m_template == null) {
                 global::model.Result _g1662 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                 switch (_g1662.index) {
                     case 0:
@@ -56,7 +56,7 @@ namespace ngui.poi {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (_g1662.@params[0]) );
-                        global::Locale.m_template = component;
+                        global::ngui.Locale.m_template = component;
                         break;
                     }
                     
@@ -64,7 +64,7 @@ namespace ngui.poi {
                 
             }
             
-            tmp16550 = global::Locale.m_template;
+            tmp16550 = global::ngui.Locale.m_template;
             _g16549 = tmp16550.poi_info_next_reward_title;
             header.text = global::utils.LocaleUtils.translate(_g16549, null);
             // Both the default group and the next-reward group have their own header label with
@@ -73,7 +73,7 @@ namespace ngui.poi {
             global::UILabel nextRewardHeader = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1175.m_nextRewardGroup, "leaderboardHeaderGroup/nextRewardTitle", typeof(global::UILabel))) );
             int _g26552 = default(int);
             global::model.component.locale.LocaleComponent tmp26553 = default(global::model.component.locale.LocaleComponent);
-            if (global::Locale.m_template == null) {
+            if (global::ngui.Locale.m_template == null) {
                 global::model.Result _g8 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                 switch (_g8.index) {
                     case 0:
@@ -85,7 +85,7 @@ namespace ngui.poi {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent component1 = ((global::model.component.locale.LocaleComponent) (_g8.@params[0]) );
-                        global::Locale.m_template = component1;
+                        global::ngui.Locale.m_template = component1;
                         break;
                     }
                     
@@ -93,7 +93,7 @@ namespace ngui.poi {
                 
             }
             
-            tmp26553 = global::Locale.m_template;
+            tmp26553 = global::ngui.Locale.m_template;
             _g26552 = tmp26553.poi_info_next_reward_title;
             nextRewardHeader.text = global::utils.LocaleUtils.translate(_g26552, null);
             // Despite the shared label name, this one lives under nextRewardGroup and gets the
@@ -101,7 +101,7 @@ namespace ngui.poi {
             global::UILabel nextRewardTitle = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1175.m_nextRewardGroup, "nextRewardGroup/nextRewardTitle", typeof(global::UILabel))) );
             int _g36555 = default(int);
             global::model.component.locale.LocaleComponent tmp36556 = default(global::model.component.locale.LocaleComponent);
-            if (global::Locale.m_template == null) {
+            if (global::ngui.Locale.m_template == null) {
                 global::model.Result _g18 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                 switch (_g18.index) {
                     case 0:
@@ -113,7 +113,7 @@ namespace ngui.poi {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent component2 = ((global::model.component.locale.LocaleComponent) (_g18.@params[0]) );
-                        global::Locale.m_template = component2;
+                        global::ngui.Locale.m_template = component2;
                         break;
                     }
                     
@@ -121,7 +121,7 @@ namespace ngui.poi {
                 
             }
             
-            tmp36556 = global::Locale.m_template;
+            tmp36556 = global::ngui.Locale.m_template;
             _g36555 = tmp36556.poi_info_next_reward_rank;
             nextRewardTitle.text = global::utils.LocaleUtils.translate(_g36555, null);
             // Label for the PvP next-league box. updateLeaderboard shows that box instead of the
@@ -129,7 +129,7 @@ namespace ngui.poi {
             global::UILabel nextLeagueTitle = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1175.m_nextRewardGroup, "nextLeagueGroup/nextRewardTitle", typeof(global::UILabel))) );
             int _g46558 = default(int);
             global::model.component.locale.LocaleComponent tmp46559 = default(global::model.component.locale.LocaleComponent);
-            if (global::Locale.m_template == null) {
+            if (global::ngui.Locale.m_template == null) {
                 global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                 switch (_g.index) {
                     case 0:
@@ -141,7 +141,7 @@ namespace ngui.poi {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent component3 = ((global::model.component.locale.LocaleComponent) (_g.@params[0]) );
-                        global::Locale.m_template = component3;
+                        global::ngui.Locale.m_template = component3;
                         break;
                     }
                     
@@ -149,7 +149,7 @@ namespace ngui.poi {
                 
             }
             
-            tmp46559 = global::Locale.m_template;
+            tmp46559 = global::ngui.Locale.m_template;
             _g46558 = tmp46559.poi_info_next_league;
             nextLeagueTitle.text = global::utils.LocaleUtils.translate(_g46558, null);
             // This stays null until the first updateLeaderboard call picks either the default
@@ -172,11 +172,11 @@ namespace ngui.poi {
         /// atlases.
         /// </summary>
         public static object __hx_create(global::haxe.root.Array arr) {
-            return new global::ngui.poi.POIInfoLeaderboard(((global::UI) (arr[0]) ), ((global::UnityEngine.GameObject) (arr[1]) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[2]) ))) ));
+            return new global::ngui.poi.POIInfoLeaderboard(((global::ngui.UI) (arr[0]) ), ((global::UnityEngine.GameObject) (arr[1]) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[2]) ))) ));
         }
         
         
-        public global::UI m_parent;
+        public global::ngui.UI m_parent;
         
         public string m_playerID;
         
@@ -198,7 +198,7 @@ namespace ngui.poi {
         
         public global::UnityEngine.GameObject m_spinner;
         
-        public global::LeaderboardType m_type;
+        public global::ngui.LeaderboardType m_type;
         
         public global::haxe.root.Array<object> m_rankRewards;
         
@@ -272,7 +272,7 @@ namespace ngui.poi {
             }
             
             global::model.Result _g211 = default(global::model.Result);
-            _g211 = this.requestLeaderboard(global::LeaderboardType.GuildRaid, leaderboardID, raid.rewards.rewardEntries, raid.rewards.rewardsDefault, raid.guildRewards);
+            _g211 = this.requestLeaderboard(global::ngui.LeaderboardType.GuildRaid, leaderboardID, raid.rewards.rewardEntries, raid.rewards.rewardsDefault, raid.guildRewards);
             switch (_g211.index) {
                 case 0:
                 {
@@ -341,7 +341,7 @@ namespace ngui.poi {
             }
             
             global::model.Result _g35 = default(global::model.Result);
-            _g35 = this.requestLeaderboard(global::LeaderboardType.WorldEvent, leaderboardID, poiComponent.rewards.rewardEntries, poiComponent.rewards.rewardsDefault, null);
+            _g35 = this.requestLeaderboard(global::ngui.LeaderboardType.WorldEvent, leaderboardID, poiComponent.rewards.rewardEntries, poiComponent.rewards.rewardsDefault, null);
             switch (_g35.index) {
                 case 0:
                 {
@@ -438,7 +438,7 @@ namespace ngui.poi {
             global::model.Result _g107 = default(global::model.Result);
             // LeaderboardType.PVP carries the league name, which updateLeaderboard reads back from
             // params[0].
-            _g107 = this.requestLeaderboard(global::LeaderboardType.PVP(league), leaderboardID, leagueComponent.rankRewardEntries, leagueComponent.defaultRewards, null);
+            _g107 = this.requestLeaderboard(global::ngui.LeaderboardType.PVP(league), leaderboardID, leagueComponent.rankRewardEntries, leagueComponent.defaultRewards, null);
             switch (_g107.index) {
                 case 0:
                 {
@@ -464,7 +464,7 @@ namespace ngui.poi {
         /// leaderboard events and starts the load. Success here only means the request was sent.
         /// The data arrives later through onLeaderboardEvent.
         /// </summary>
-        public global::model.Result requestLeaderboard(global::LeaderboardType type, string leaderboardID, global::haxe.root.Array<object> rankRewards, global::haxe.root.Array<object> defaultRewards, global::haxe.root.Array<object> guildRewards) {
+        public global::model.Result requestLeaderboard(global::ngui.LeaderboardType type, string leaderboardID, global::haxe.root.Array<object> rankRewards, global::haxe.root.Array<object> defaultRewards, global::haxe.root.Array<object> guildRewards) {
             this.m_type = type;
             this.m_leaderboardID = leaderboardID;
             global::model.system.PlayerSystem tmp1150 = default(global::model.system.PlayerSystem);
@@ -495,7 +495,7 @@ namespace ngui.poi {
             tmp1179 = global::model.system.LeaderboardSystem.m_instance;
             // Bind before sending the request, so a reply that comes back quickly is not missed.
             tmp1179.signaler.bind(leaderboardReadyCallback);
-            global::LeaderboardType _g21 = type;
+            global::ngui.LeaderboardType _g21 = type;
             switch (_g21.index) {
                 // Variant index 1 is the one updateLeaderboard shows with the guild inventory box.
                 // It loads the whole board by ID, with no rank range, and does not need rank
@@ -691,7 +691,7 @@ namespace ngui.poi {
             string trophieSpriteName = default(string);
             // A trophy count of 0 means "unknown". The trophy icon is hidden for it further down.
             int trophies = (int) (0);
-            global::LeaderboardType _g16 = this.m_type;
+            global::ngui.LeaderboardType _g16 = this.m_type;
             switch (_g16.index) {
                 // Variant 0 (map event). A box is shown only when the player is found below rank
                 // 1. Rank 1, or not being on the board, keeps the default group with no reward
@@ -737,7 +737,7 @@ namespace ngui.poi {
                         }
                         
                         global::UILabel rankTitle = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(subGroup, "rank", typeof(global::UILabel))) );
-                        rankTitle.text = global::Locale.getRankRangeText(((int) (nextRankReward.maxRank) ), new global::haxe.lang.Null<int>(((int) (nextRankReward.minRank) ), true));
+                        rankTitle.text = global::ngui.Locale.getRankRangeText(((int) (nextRankReward.maxRank) ), new global::haxe.lang.Null<int>(((int) (nextRankReward.minRank) ), true));
                         rewardsGroup = nextRankReward.rewards;
                     }
                     
@@ -754,7 +754,7 @@ namespace ngui.poi {
                     global::UILabel rewardGroupTitle = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(subGroup, "nextRewardTitle", typeof(global::UILabel))) );
                     int _g41 = default(int);
                     global::model.component.locale.LocaleComponent tmp421 = default(global::model.component.locale.LocaleComponent);
-                    if (global::Locale.m_template == null) {
+                    if (global::ngui.Locale.m_template == null) {
                         global::model.Result _g10 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                         switch (_g10.index) {
                             case 0:
@@ -766,7 +766,7 @@ namespace ngui.poi {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (_g10.@params[0]) );
-                                global::Locale.m_template = component;
+                                global::ngui.Locale.m_template = component;
                                 break;
                             }
                             
@@ -774,7 +774,7 @@ namespace ngui.poi {
                         
                     }
                     
-                    tmp421 = global::Locale.m_template;
+                    tmp421 = global::ngui.Locale.m_template;
                     _g41 = tmp421.poi_info_guild_rewards;
                     rewardGroupTitle.text = global::utils.LocaleUtils.translate(_g41, null);
                     nextRewardGroup.SetActive(false);
@@ -841,7 +841,7 @@ namespace ngui.poi {
                         global::UITexture leagueIconTexture = ((global::UITexture) (global::utils.UnityUtils.findComponent<object>(subGroup, "leagueIcon", typeof(global::UITexture))) );
                         // The league icon loads asynchronously into the texture, so the icon may
                         // appear after the box is already visible.
-                        global::UIResourceLoader leagueLoader = new global::UIResourceLoader(this.m_parent, this.m_parent.getUIDomain(), leagueIconTexture, default(global::UnityEngine.GameObject));
+                        global::ngui.UIResourceLoader leagueLoader = new global::ngui.UIResourceLoader(this.m_parent, this.m_parent.getUIDomain(), leagueIconTexture, default(global::UnityEngine.GameObject));
                         leagueLoader.startLoad(league.image);
                         // For PvP the trophy figure is the point threshold of the next league, not
                         // a score from the board.
@@ -958,7 +958,7 @@ namespace ngui.poi {
             // The view model is rebuilt from the rank rewards and the rows. The PvP league rows
             // are added after this call, which assumes update rebuilds m_data.
             this.m_viewModel.update(this.m_rankRewards, leaderboard);
-            global::LeaderboardType _g59 = this.m_type;
+            global::ngui.LeaderboardType _g59 = this.m_type;
             switch (_g59.index) {
                 case 2:
                 {
@@ -994,7 +994,7 @@ namespace ngui.poi {
             
             // This wires this object as the generator, so the scroll list calls
             // getNumItemsForView, applyDataToViewItem and releaseDataForViewItem.
-            global::UIUtils.setupGeneratorList(this.m_leaderboardGroup, "leaderboardGroup", "leaderboardEntry", ((global::IScrollViewItemGenerator) (this) ), global::UIListMovement.Vertical);
+            global::UIUtils.setupGeneratorList(this.m_leaderboardGroup, "leaderboardGroup", "leaderboardEntry", ((global::ngui.IScrollViewItemGenerator) (this) ), global::ngui.UIListMovement.Vertical);
             global::UnityEngine.GameObject gameObject = global::utils.UnityUtils.findGameObject(this.m_leaderboardGroup, "leaderboardGroup");
             global::UIScrollView scrollView = ((global::UIScrollView) (global::hugs.GameObjectMethods.getTypedComponent<object>(gameObject, typeof(global::UIScrollView))) );
             // Scrolling only happens when the content is taller than the view.
@@ -1115,7 +1115,7 @@ namespace ngui.poi {
                 
                 case 352346892:
                 {
-                    this.m_type = ((global::LeaderboardType) (value) );
+                    this.m_type = ((global::ngui.LeaderboardType) (value) );
                     return value;
                 }
                 
@@ -1181,7 +1181,7 @@ namespace ngui.poi {
                 
                 case 913288700:
                 {
-                    this.m_parent = ((global::UI) (value) );
+                    this.m_parent = ((global::ngui.UI) (value) );
                     return value;
                 }
                 
@@ -1398,7 +1398,7 @@ namespace ngui.poi {
                 
                 case 1689737198:
                 {
-                    return this.requestLeaderboard(((global::LeaderboardType) (dynargs[0]) ), global::haxe.lang.Runtime.toString(dynargs[1]), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[2]) ))) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[3]) ))) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[4]) ))) ));
+                    return this.requestLeaderboard(((global::ngui.LeaderboardType) (dynargs[0]) ), global::haxe.lang.Runtime.toString(dynargs[1]), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[2]) ))) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[3]) ))) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[4]) ))) ));
                 }
                 
                 case 639781666:

@@ -24,7 +24,7 @@ namespace ngui.poi {
 		/// Returns the new instance only after init succeeds. If init fails, the Error is passed on
 		/// and the instance is dropped.
 		/// </summary>
-		public static global::model.Result create(global::UnityEngine.GameObject group, global::UI ui) {
+		public static global::model.Result create(global::UnityEngine.GameObject group, global::ngui.UI ui) {
 			global::ngui.poi.PVPLeagueInfo comp = new global::ngui.poi.PVPLeagueInfo(group);
 			{
 				global::model.Result __temp_t1216 = comp.init(ui);
@@ -64,7 +64,7 @@ namespace ngui.poi {
 		/// The group is activated before any lookup, so a later Error still leaves it visible with
 		/// its earlier content.
 		/// </summary>
-		public virtual global::model.Result init(global::UI ownerUI) {
+		public virtual global::model.Result init(global::ngui.UI ownerUI) {
 			this.m_pvpGroup.SetActive(true);
 			global::model.entity.ModelEntity player = null;
 			{
@@ -104,7 +104,7 @@ namespace ngui.poi {
 			{
 				// The league data is a singleton component keyed by the league ID, and it is
 				// looked up here without an observer.
-				global::model.Result __temp_t1225 = global::model.entity.ModelEntity.getSingletonComponent<object>(this.league, default(global::model.entity.ModelEntity.ObserverDelegate), typeof(global::model.component.pvp.PVPLeagueComponent));
+				global::model.Result __temp_t1225 = global::model.entity.ModelEntity.getSingletonComponent<object>(this.league, null, typeof(global::model.component.pvp.PVPLeagueComponent));
 				if (( __temp_t1225.index == 0 )) {
 					string msg3 = global::haxe.lang.Runtime.toString(__temp_t1225.@params[0]);
 					return global::model.Result.Error(msg3);
@@ -189,7 +189,7 @@ namespace ngui.poi {
 			switch (hash) {
 				case 1169898256:
 				{
-					return this.init(( (global::UI) (dynargs[0]) ));
+					return this.init(( (global::ngui.UI) (dynargs[0]) ));
 				}
 				
 				

@@ -493,7 +493,7 @@ namespace ngui.poi {
                                 // Loads the preload locale singleton once and caches it in
                                 // Locale.m_preload. On error the cache stays null and the setLabel
                                 // below would dereference null.
-                                if ((model.component.locale.Locale.m_preload == default(model.component.locale.PreloadLocaleComponent))) {
+                                if ((ngui.Locale.m_preload == default(model.component.locale.PreloadLocaleComponent))) {
                                     model.Result __temp_switchtmp1149 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                                     switch (__temp_switchtmp1149.index) {
                                         case 0:
@@ -507,7 +507,7 @@ namespace ngui.poi {
                                         case 1:
                                         {
                                             model.component.locale.PreloadLocaleComponent templateComponent = ((model.component.locale.PreloadLocaleComponent) (__temp_switchtmp1149.@params[0]) );
-                                            model.component.locale.Locale.m_preload = templateComponent;
+                                            ngui.Locale.m_preload = templateComponent;
                                             break;
                                         }
                                         
@@ -515,7 +515,7 @@ namespace ngui.poi {
                                     
                                 }
                                 
-                                preload = model.component.locale.Locale.m_preload;
+                                preload = ngui.Locale.m_preload;
                                 this._g.m_acceptButton.setLabel(preload.button_continue, null);
                                 // The leaderboard is shown only for event POIs, and the rank group
                                 // only for raid rewards, so both flags can be false at once.
@@ -559,7 +559,7 @@ namespace ngui.poi {
                                 // Same lazy caching of the locale template as above; it is
                                 // repeated for the leaderboard title and is a no-op once
                                 // m_template is set.
-                                if ((model.component.locale.Locale.m_template == default(model.component.locale.LocaleComponent))) {
+                                if ((ngui.Locale.m_template == default(model.component.locale.LocaleComponent))) {
                                     model.Result __temp_switchtmp1150 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                                     switch (__temp_switchtmp1150.index) {
                                         case 0:
@@ -573,7 +573,7 @@ namespace ngui.poi {
                                         case 1:
                                         {
                                             model.component.locale.LocaleComponent templateComponent2 = ((model.component.locale.LocaleComponent) (__temp_switchtmp1150.@params[0]) );
-                                            model.component.locale.Locale.m_template = templateComponent2;
+                                            ngui.Locale.m_template = templateComponent2;
                                             break;
                                         }
                                         
@@ -581,12 +581,12 @@ namespace ngui.poi {
                                     
                                 }
                                 
-                                templateComponent1 = model.component.locale.Locale.m_template;
+                                templateComponent1 = ngui.Locale.m_template;
                                 completedLocaleKey = templateComponent1.postcard_rewards_results_completed;
                                 ((UILabel) (utils.UnityUtils.findComponent<object>(this._g.gameObject, "POIGroup/completedField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(completedLocaleKey, null);
                                 int leaderboardTitleLocaleKey = 0;
                                 model.component.locale.LocaleComponent templateComponent3 = default(model.component.locale.LocaleComponent);
-                                if ((model.component.locale.Locale.m_template == default(model.component.locale.LocaleComponent))) {
+                                if ((ngui.Locale.m_template == default(model.component.locale.LocaleComponent))) {
                                     model.Result __temp_switchtmp1151 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                                     switch (__temp_switchtmp1151.index) {
                                         case 0:
@@ -600,7 +600,7 @@ namespace ngui.poi {
                                         case 1:
                                         {
                                             model.component.locale.LocaleComponent templateComponent4 = ((model.component.locale.LocaleComponent) (__temp_switchtmp1151.@params[0]) );
-                                            model.component.locale.Locale.m_template = templateComponent4;
+                                            ngui.Locale.m_template = templateComponent4;
                                             break;
                                         }
                                         
@@ -608,7 +608,7 @@ namespace ngui.poi {
                                     
                                 }
                                 
-                                templateComponent3 = model.component.locale.Locale.m_template;
+                                templateComponent3 = ngui.Locale.m_template;
                                 leaderboardTitleLocaleKey = templateComponent3.postcard_rewards_results_leaderboard_title;
                                 ((UILabel) (utils.UnityUtils.findComponent<object>(this._g.gameObject, "POIGroup/leaderboardGroup/leaderboardLabel", typeof(UILabel))) ).text = utils.LocaleUtils.translate(leaderboardTitleLocaleKey, null);
                                 // A null m_predeterminedRewards means the rewards must come from
@@ -820,7 +820,7 @@ namespace ngui.poi {
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            ngui.poi.RewardCard a = ((ngui.poi.RewardCard) (__fn_dyn1 == haxe.lang.Runtime.undefined ? ((object) (__fn_float1)) : __fn_dyn1) );
+            ngui.RewardCard a = ((ngui.RewardCard) (__fn_dyn1 == haxe.lang.Runtime.undefined ? ((object) (__fn_float1)) : __fn_dyn1) );
             return a.showInfo();
         }
         
@@ -842,7 +842,7 @@ namespace ngui.poi {
         
         
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-            ngui.poi.RewardCard a = ((ngui.poi.RewardCard) (__fn_dyn1 == haxe.lang.Runtime.undefined ? ((object) (__fn_float1)) : __fn_dyn1) );
+            ngui.RewardCard a = ((ngui.RewardCard) (__fn_dyn1 == haxe.lang.Runtime.undefined ? ((object) (__fn_float1)) : __fn_dyn1) );
             return a.showInfo();
         }
         

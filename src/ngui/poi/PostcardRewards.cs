@@ -203,7 +203,7 @@ namespace ngui.poi {
                 int cardIndex = 0;
                 Array<object> cards = this.m_unitCards;
                 while (cardIndex < cards.length) {
-                    global::ngui.poi.RewardCard card = ((global::ngui.poi.RewardCard) (cards[cardIndex]) );
+                    global::ngui.RewardCard card = ((global::ngui.RewardCard) (cards[cardIndex]) );
                     cardIndex++;
                     if ((!card.flipped && card.hasRewardSet())) {
                         global::model.Result showResult = (global::model.Result) (card.showInfo());
@@ -230,11 +230,11 @@ namespace ngui.poi {
                 return global::model.Nothing.Success;
             }
             
-            global::PopupManager popupManager;
-            if (global::PopupManager.s_instance == null) {
-                global::PopupManager.s_instance = new global::PopupManager();
+            global::ngui.PopupManager popupManager;
+            if (global::ngui.PopupManager.s_instance == null) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
-            popupManager = global::PopupManager.s_instance;
+            popupManager = global::ngui.PopupManager.s_instance;
             // All popups are cleared before the next step, so the reopened rewards screen or the
             // world load starts from an empty modal stack.
             popupManager.clear();
@@ -269,11 +269,11 @@ namespace ngui.poi {
                 // repeats until nothing is left to collect.
                 global::ngui.poi.PostcardRewards rewards = new global::ngui.poi.PostcardRewards(this.m_faction, this.m_poi, null, null);
                 Function callback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-                global::PopupManager modalManager;
-                if (global::PopupManager.s_instance == null) {
-                    global::PopupManager.s_instance = new global::PopupManager();
+                global::ngui.PopupManager modalManager;
+                if (global::ngui.PopupManager.s_instance == null) {
+                    global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                 }
-                modalManager = global::PopupManager.s_instance;
+                modalManager = global::ngui.PopupManager.s_instance;
                 modalManager.showModal(((global::ngui.UI) (rewards) ), default(global::haxe.lang.Null<bool>), callback);
                 return global::model.Nothing.Success;
             }
@@ -281,7 +281,7 @@ namespace ngui.poi {
             if (this.m_raidCom != null) {
                 // The raid-complete prompt is shown only on the final exit, before the world
                 // reload, and never when another rewards screen is reopened.
-                global::PushNotificationPrompt.onRaidComplete();
+                global::ngui.PushNotificationPrompt.onRaidComplete();
             }
             
             global::model.network.ServerDispatcher dispatcher;
@@ -389,7 +389,7 @@ namespace ngui.poi {
                                         cardCallback = new global::ngui.poi.PostcardRewards_playPostServerAnim_300__Fun_0();
                                         global::ngui.poi.PostcardRewards_playPostServerAnim_300__Fun_0.__hx_current = cardCallback;
                                     }
-                                    global::ngui.poi.RewardCard unitCard = new global::ngui.poi.RewardCard(cardObj, faction, domain, ((Function) (cardCallback) ), default(global::haxe.lang.Null<bool>));
+                                    global::ngui.RewardCard unitCard = new global::ngui.RewardCard(cardObj, faction, domain, ((Function) (cardCallback) ), default(global::haxe.lang.Null<bool>));
                                     this.m_unitCards.push(unitCard);
                                 }
                                 
@@ -445,7 +445,7 @@ namespace ngui.poi {
                                 cardCallback = new global::ngui.poi.PostcardRewards_playPostServerAnim_300__Fun();
                                 global::ngui.poi.PostcardRewards_playPostServerAnim_300__Fun.__hx_current = cardCallback;
                             }
-                            global::ngui.poi.RewardCard unitCard = new global::ngui.poi.RewardCard(cardObj, faction, domain, ((Function) (cardCallback) ), default(global::haxe.lang.Null<bool>));
+                            global::ngui.RewardCard unitCard = new global::ngui.RewardCard(cardObj, faction, domain, ((Function) (cardCallback) ), default(global::haxe.lang.Null<bool>));
                             this.m_unitCards.push(unitCard);
                         }
                         
@@ -494,7 +494,7 @@ namespace ngui.poi {
             int cardIndex = 0;
             Array<object> cards = this.m_unitCards;
             while (cardIndex < cards.length) {
-                global::ngui.poi.RewardCard unitCard = ((global::ngui.poi.RewardCard) (cards[cardIndex]) );
+                global::ngui.RewardCard unitCard = ((global::ngui.RewardCard) (cards[cardIndex]) );
                 cardIndex++;
                 if ((unitRewardIndex < this.m_rewardReturnsEntries.length)) {
                     unitCard.setRewardsReturnItemEntry(((global::model.system.RewardsReturnItemEntry) (this.m_rewardReturnsEntries[unitRewardIndex]) ));
@@ -561,7 +561,7 @@ namespace ngui.poi {
                 int cardIndex = 0;
                 Array<object> cards = this.m_unitCards;
                 while (cardIndex < cards.length) {
-                    global::ngui.poi.RewardCard card = ((global::ngui.poi.RewardCard) (cards[cardIndex]) );
+                    global::ngui.RewardCard card = ((global::ngui.RewardCard) (cards[cardIndex]) );
                     cardIndex++;
                     // Cards with no reward, such as hidden empty slots, never block "all flipped".
                     if ((!card.flipped && card.hasRewardSet())) {
@@ -585,7 +585,7 @@ namespace ngui.poi {
                 int cardIndex = 0;
                 Array<object> cards = this.m_unitCards;
                 while (cardIndex < cards.length) {
-                    global::ngui.poi.RewardCard card = ((global::ngui.poi.RewardCard) (cards[cardIndex]) );
+                    global::ngui.RewardCard card = ((global::ngui.RewardCard) (cards[cardIndex]) );
                     cardIndex++;
                     card.onUpdate(deltaTime);
                 }
@@ -595,7 +595,7 @@ namespace ngui.poi {
             int label = 0;
             if (flippedAll) {
                 global::model.component.locale.PreloadLocaleComponent locale = null;
-                if (global::Locale.m_preload == null) {
+                if (global::ngui.Locale.m_preload == null) {
                     // The locale is loaded on first use and cached in Locale. If the lookup fails,
                     // the cache stays null and the label read below fails too.
                     global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
@@ -603,7 +603,7 @@ namespace ngui.poi {
                         case 1:
                         {
                             global::model.component.locale.PreloadLocaleComponent success = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
-                            global::Locale.m_preload = success;
+                            global::ngui.Locale.m_preload = success;
                             break;
                         }
                         
@@ -611,18 +611,18 @@ namespace ngui.poi {
                     
                 }
                 
-                locale = global::Locale.m_preload;
+                locale = global::ngui.Locale.m_preload;
                 label = locale.button_continue;
             }
             else {
                 global::model.component.locale.LocaleComponent locale = null;
-                if (global::Locale.m_template == null) {
+                if (global::ngui.Locale.m_template == null) {
                     global::model.Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                     switch (templateResult.index) {
                         case 1:
                         {
                             global::model.component.locale.LocaleComponent success = ((global::model.component.locale.LocaleComponent) (templateResult.@params[0]) );
-                            global::Locale.m_template = success;
+                            global::ngui.Locale.m_template = success;
                             break;
                         }
                         
@@ -630,7 +630,7 @@ namespace ngui.poi {
                     
                 }
                 
-                locale = global::Locale.m_template;
+                locale = global::ngui.Locale.m_template;
                 label = locale.mission_results_view_rewards;
             }
             

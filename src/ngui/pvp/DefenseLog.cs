@@ -337,21 +337,21 @@ namespace ngui.pvp
                 
                 case 1509164592:
                 {
-                    this.releaseDataForViewItem(((global::ngui.UIScrollView) (dynargs[0]) ), ((global::UnityEngine.GameObject) (dynargs[1]) ));
+                    this.releaseDataForViewItem(((global::UIScrollView) (dynargs[0]) ), ((global::UnityEngine.GameObject) (dynargs[1]) ));
                     break;
                 }
                 
                 
                 case 1648770955:
                 {
-                    this.applyDataToViewItem(((global::ngui.UIScrollView) (dynargs[0]) ), ((global::UnityEngine.GameObject) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
+                    this.applyDataToViewItem(((global::UIScrollView) (dynargs[0]) ), ((global::UnityEngine.GameObject) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
                     break;
                 }
                 
                 
                 case 76936542:
                 {
-                    return this.getNumItemsForView(((global::ngui.UIScrollView) (dynargs[0]) ));
+                    return this.getNumItemsForView(((global::UIScrollView) (dynargs[0]) ));
                 }
                 
                 
@@ -517,7 +517,7 @@ namespace ngui.pvp
         }
         
         
-        public virtual int getNumItemsForView(global::ngui.UIScrollView scrollView)
+        public virtual int getNumItemsForView(global::UIScrollView scrollView)
         {
             return this.m_log.length;
         }
@@ -528,7 +528,7 @@ namespace ngui.pvp
         /// so later player-info events can update it. Odd indices get the alternate background, so
         /// rows alternate.
         /// </summary>
-        public virtual void applyDataToViewItem(global::ngui.UIScrollView scrollView, global::UnityEngine.GameObject viewItem, int dataIndex)
+        public virtual void applyDataToViewItem(global::UIScrollView scrollView, global::UnityEngine.GameObject viewItem, int dataIndex)
         {
             ngui.pvp.DefenseLogObject viewItemObj = new global::ngui.pvp.DefenseLogObject(viewItem, ((model.component.player.DefenseLogEntry) (this.m_log[dataIndex]) ), new haxe.lang.Closure(this, "onClickRevenge", 923978241));
             string playerID = ((model.component.player.DefenseLogEntry) (this.m_log[dataIndex]) ).attackerPID;
@@ -549,7 +549,7 @@ namespace ngui.pvp
         /// the slot and i stays put, so the moved element is checked too. Order is not kept, which
         /// is fine because rows are matched by gameObject, not by position.
         /// </summary>
-        public virtual void releaseDataForViewItem(global::ngui.UIScrollView scrollView, global::UnityEngine.GameObject viewItem)
+        public virtual void releaseDataForViewItem(global::UIScrollView scrollView, global::UnityEngine.GameObject viewItem)
         {
             int i = 0;
             while (i < this.m_visibleLogObjs.length)
@@ -714,12 +714,12 @@ namespace ngui.pvp
                     
                     haxe.lang.Function onAccept = acceptFun;
                     haxe.lang.Function onNotificationResult = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-                    if (global::PopupManager.s_instance == null)
+                    if (global::ngui.PopupManager.s_instance == null)
                     {
-                        global::PopupManager.s_instance = new global::PopupManager();
+                        global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                     }
                     
-                    global::PopupManager.s_instance.show<object>(new global::ngui.Notification(localeTemplate.pvp_revenge_fail_title, default(haxe.root.Array<object>), localeTemplateMessages.pvp_revenge_fail_message, default(haxe.root.Array<object>), preloadLocaleTemplate.button_ok, onAccept, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType)), new haxe.lang.Null<bool>(true, true), onNotificationResult);
+                    global::ngui.PopupManager.s_instance.show<object>(new global::ngui.Notification(localeTemplate.pvp_revenge_fail_title, default(haxe.root.Array<object>), localeTemplateMessages.pvp_revenge_fail_message, default(haxe.root.Array<object>), preloadLocaleTemplate.button_ok, onAccept, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType)), new haxe.lang.Null<bool>(true, true), onNotificationResult);
                     return model.Nothing.Success;
                 }
                 
@@ -837,12 +837,12 @@ namespace ngui.pvp
                 
                 haxe.lang.Function onAccept = acceptFun;
                 haxe.lang.Function onNotificationResult = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-                if (global::PopupManager.s_instance == null)
+                if (global::ngui.PopupManager.s_instance == null)
                 {
-                    global::PopupManager.s_instance = new global::PopupManager();
+                    global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                 }
                 
-                global::PopupManager.s_instance.show<object>(new global::ngui.Notification(localeTemplate1.pvp_stamina_fail_title, default(haxe.root.Array<object>), localeTemplateMessages.pvp_stamina_fail_message, default(haxe.root.Array<object>), preloadLocaleTemplate.button_ok, onAccept, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType)), new haxe.lang.Null<bool>(true, true), onNotificationResult);
+                global::ngui.PopupManager.s_instance.show<object>(new global::ngui.Notification(localeTemplate1.pvp_stamina_fail_title, default(haxe.root.Array<object>), localeTemplateMessages.pvp_stamina_fail_message, default(haxe.root.Array<object>), preloadLocaleTemplate.button_ok, onAccept, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType)), new haxe.lang.Null<bool>(true, true), onNotificationResult);
                 return model.Nothing.Success;
             }
             
@@ -922,7 +922,7 @@ namespace ngui.pvp
             }
             
             model.component.mission.MissionComponent missionComponent = null;
-            model.Result missionResult = global::ngui.team.StartMissionHelper.findBestPVPMissionComponent(arenaComponent);
+            model.Result missionResult = global::ngui.StartMissionHelper.findBestPVPMissionComponent(arenaComponent);
             switch (missionResult.index)
             {
                 case 0:
@@ -969,12 +969,12 @@ namespace ngui.pvp
             // the modal's close path calls showBackgroundElements, so the two must stay paired.
             this.hideBackgroundElements();
             haxe.lang.Function onClose = new ngui.pvp.DefenseLog_gotoTeamManagement_217__Fun(self);
-            if (global::PopupManager.s_instance == null)
+            if (global::ngui.PopupManager.s_instance == null)
             {
-                global::PopupManager.s_instance = new global::PopupManager();
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            global::PopupManager.s_instance.showModal(teamManagement[0], default(haxe.lang.Null<bool>), onClose);
+            global::ngui.PopupManager.s_instance.showModal(teamManagement[0], default(haxe.lang.Null<bool>), onClose);
             return global::model.Nothing.Success;
         }
         

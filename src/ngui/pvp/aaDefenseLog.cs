@@ -164,19 +164,19 @@ namespace ngui.pvp {
 				// returns to the same log. This assumes a MetaGameMode is currently active.
 				global::ngui.pvp.DefenseLog @__temp_popup207 = new global::ngui.pvp.DefenseLog(@__temp_varCurrentMode206.pvpViewModel, this._g.m_closeCallback);
 				haxe.lang.Function @__temp_resultCallback208 = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-				global::PopupManager @__temp_varPopupManager209 = default(global::PopupManager);
-				global::PopupManager @__temp_varPopupManager210 = default(global::PopupManager);
+				global::ngui.PopupManager @__temp_varPopupManager209 = default(global::ngui.PopupManager);
+				global::ngui.PopupManager @__temp_varPopupManager210 = default(global::ngui.PopupManager);
 				{
-					if (( global::PopupManager.s_instance == null )) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					if (( global::ngui.PopupManager.s_instance == null )) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
 				}
 				
-				@__temp_varPopupManager210 = global::PopupManager.s_instance;
+				@__temp_varPopupManager210 = global::ngui.PopupManager.s_instance;
 				@__temp_varPopupManager209 = @__temp_varPopupManager210;
 				// The popup is shown modally, with ErrorGameMode.onResult handling its result.
-				@__temp_varPopupManager209.showModal(((global::UI) (@__temp_popup207) ), default(global::haxe.lang.Null<bool>), @__temp_resultCallback208);
+				@__temp_varPopupManager209.showModal(((global::ngui.UI) (@__temp_popup207) ), default(global::haxe.lang.Null<bool>), @__temp_resultCallback208);
 				return global::model.@Nothing.Success;
 			}
 			
@@ -287,7 +287,7 @@ namespace ngui.pvp {
 						// The locale component is looked up lazily and cached in
 						// Locale.m_template. If the lookup fails, the cache stays unset and the
 						// field read below runs on a missing component.
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.@Result @__temp_result82 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (@__temp_result82.index) {
 								case 0:
@@ -300,7 +300,7 @@ namespace ngui.pvp {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent @__temp_component84 = ( (global::model.component.locale.LocaleComponent) (@__temp_result82.@params[0]) );
-									global::Locale.m_template = @__temp_component84;
+									global::ngui.Locale.m_template = @__temp_component84;
 									break;
 								}
 								
@@ -311,7 +311,7 @@ namespace ngui.pvp {
 						
 					}
 					
-					@__temp_varLocaleComponent80 = global::Locale.m_template;
+					@__temp_varLocaleComponent80 = global::ngui.Locale.m_template;
 					@__temp_varLocaleComponent79 = @__temp_varLocaleComponent80;
 					int @__temp_varKey81 = (@__temp_varLocaleComponent79.defense_log_revenge);
 					// The button gets the locale key, not translated text, while the labels below
@@ -328,7 +328,7 @@ namespace ngui.pvp {
 					global::model.component.locale.LocaleComponent @__temp_varLocaleComponent86 = default(global::model.component.locale.LocaleComponent);
 					global::model.component.locale.LocaleComponent @__temp_varLocaleComponent87 = default(global::model.component.locale.LocaleComponent);
 					{
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.@Result @__temp_result89 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (@__temp_result89.index) {
 								case 0:
@@ -341,7 +341,7 @@ namespace ngui.pvp {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent @__temp_component91 = ( (global::model.component.locale.LocaleComponent) (@__temp_result89.@params[0]) );
-									global::Locale.m_template = @__temp_component91;
+									global::ngui.Locale.m_template = @__temp_component91;
 									break;
 								}
 								
@@ -352,7 +352,7 @@ namespace ngui.pvp {
 						
 					}
 					
-					@__temp_varLocaleComponent87 = global::Locale.m_template;
+					@__temp_varLocaleComponent87 = global::ngui.Locale.m_template;
 					@__temp_varLocaleComponent86 = @__temp_varLocaleComponent87;
 					@__temp_varKey85 = @__temp_varLocaleComponent86.defense_log_avenged;
 					int @__temp_avengedTranslated92 = @__temp_varKey85;
@@ -368,7 +368,7 @@ namespace ngui.pvp {
 					global::model.component.locale.LocaleComponent @__temp_varLocaleComponent94 = default(global::model.component.locale.LocaleComponent);
 					global::model.component.locale.LocaleComponent @__temp_varLocaleComponent95 = default(global::model.component.locale.LocaleComponent);
 					{
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.@Result @__temp_result97 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (@__temp_result97.index) {
 								case 0:
@@ -381,7 +381,7 @@ namespace ngui.pvp {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent @__temp_component99 = ( (global::model.component.locale.LocaleComponent) (@__temp_result97.@params[0]) );
-									global::Locale.m_template = @__temp_component99;
+									global::ngui.Locale.m_template = @__temp_component99;
 									break;
 								}
 								
@@ -392,7 +392,7 @@ namespace ngui.pvp {
 						
 					}
 					
-					@__temp_varLocaleComponent95 = global::Locale.m_template;
+					@__temp_varLocaleComponent95 = global::ngui.Locale.m_template;
 					@__temp_varLocaleComponent94 = @__temp_varLocaleComponent95;
 					@__temp_varKey93 = @__temp_varLocaleComponent94.defense_log_cannot_avenge;
 					int @__temp_cannotRevengeTranslated100 = @__temp_varKey93;
@@ -680,7 +680,7 @@ namespace ngui.pvp {
 	/// Season-end popup. It plays an intro, then a promotion or demotion animation, and then
 	/// reveals the reward cards. While it is open, the HUD and world are hidden behind a blur.
 	/// </summary>
-	public class PVPLeagueTurnover : global::UI {
+	public class PVPLeagueTurnover : global::ngui.UI {
 		public PVPLeagueTurnover(haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		
@@ -695,7 +695,7 @@ namespace ngui.pvp {
 			// the defaults.
 			__temp_me1183.m_didRankUp = false;
 			__temp_me1183.m_isBackgroundClear = false;
-			global::UI.__hx_ctor_ngui_UI(__temp_me1183);
+			global::ngui.UI.__hx_ctor_ngui_UI(__temp_me1183);
 			__temp_me1183.m_oldLeague = oldLeague;
 			__temp_me1183.m_newLeague = newLeague;
 			__temp_me1183.m_rewards = rewards;
@@ -803,7 +803,7 @@ namespace ngui.pvp {
 				
 			}
 			
-			global::UIResourceLoader @__temp_loader179 = new global::UIResourceLoader(((global::UI) (this) ), @__temp_varDomain178, @__temp_leagueIcon177, ((global::UnityEngine.GameObject) (default(global::UnityEngine.GameObject)) ));
+			global::ngui.UIResourceLoader @__temp_loader179 = new global::ngui.UIResourceLoader(((global::ngui.UI) (this) ), @__temp_varDomain178, @__temp_leagueIcon177, ((global::UnityEngine.GameObject) (default(global::UnityEngine.GameObject)) ));
 			@__temp_loader179.startLoad(leagueComponent.image);
 			return global::model.@Nothing.Success;
 		}
@@ -856,7 +856,7 @@ namespace ngui.pvp {
 				global::model.component.locale.PreloadLocaleComponent @__temp_varPreloadLocaleComponent169 = default(global::model.component.locale.PreloadLocaleComponent);
 				global::model.component.locale.PreloadLocaleComponent @__temp_varPreloadLocaleComponent170 = default(global::model.component.locale.PreloadLocaleComponent);
 				{
-					if (( global::Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
+					if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
 						global::model.@Result @__temp_result181 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 						switch (@__temp_result181.index) {
 							case 0:
@@ -869,7 +869,7 @@ namespace ngui.pvp {
 							case 1:
 							{
 								global::model.component.locale.PreloadLocaleComponent @__temp_component183 = ( (global::model.component.locale.PreloadLocaleComponent) (@__temp_result181.@params[0]) );
-								global::Locale.m_preload = @__temp_component183;
+								global::ngui.Locale.m_preload = @__temp_component183;
 								break;
 							}
 							
@@ -880,7 +880,7 @@ namespace ngui.pvp {
 					
 				}
 				
-				@__temp_varPreloadLocaleComponent170 = global::Locale.m_preload;
+				@__temp_varPreloadLocaleComponent170 = global::ngui.Locale.m_preload;
 				@__temp_varPreloadLocaleComponent169 = @__temp_varPreloadLocaleComponent170;
 				@__temp_varKey168 = @__temp_varPreloadLocaleComponent169.button_continue;
 			}
@@ -888,7 +888,7 @@ namespace ngui.pvp {
 				global::model.component.locale.LocaleComponent @__temp_varLocaleComponent185 = default(global::model.component.locale.LocaleComponent);
 				global::model.component.locale.LocaleComponent @__temp_varLocaleComponent186 = default(global::model.component.locale.LocaleComponent);
 				{
-					if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 						global::model.@Result @__temp_result188 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (@__temp_result188.index) {
 							case 0:
@@ -901,7 +901,7 @@ namespace ngui.pvp {
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent @__temp_component190 = ( (global::model.component.locale.LocaleComponent) (@__temp_result188.@params[0]) );
-								global::Locale.m_template = @__temp_component190;
+								global::ngui.Locale.m_template = @__temp_component190;
 								break;
 							}
 							
@@ -912,7 +912,7 @@ namespace ngui.pvp {
 					
 				}
 				
-				@__temp_varLocaleComponent186 = global::Locale.m_template;
+				@__temp_varLocaleComponent186 = global::ngui.Locale.m_template;
 				@__temp_varLocaleComponent185 = @__temp_varLocaleComponent186;
 				@__temp_varKey168 = @__temp_varLocaleComponent185.mission_results_view_rewards;
 			}
@@ -933,16 +933,16 @@ namespace ngui.pvp {
 			// The first close or outside click flips every remaining card. Only a close after all
 			// cards are flipped removes the modal.
 			if (this.m_cardRewards.isDoneFlipping()) {
-				global::PopupManager @__temp_varPopupManager164 = default(global::PopupManager);
-				global::PopupManager @__temp_varPopupManager165 = default(global::PopupManager);
+				global::ngui.PopupManager @__temp_varPopupManager164 = default(global::ngui.PopupManager);
+				global::ngui.PopupManager @__temp_varPopupManager165 = default(global::ngui.PopupManager);
 				{
-					if (( global::PopupManager.s_instance == null )) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					if (( global::ngui.PopupManager.s_instance == null )) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
 				}
 				
-				@__temp_varPopupManager165 = global::PopupManager.s_instance;
+				@__temp_varPopupManager165 = global::ngui.PopupManager.s_instance;
 				@__temp_varPopupManager164 = @__temp_varPopupManager165;
 				@__temp_varPopupManager164.removeModal();
 			}

@@ -23,7 +23,7 @@ namespace ngui.quest
 		}
 		
 		
-		public QuestEntry(global::ngui.quest.UI parentUI, global::UnityEngine.GameObject gameObject, global::haxe.root.Array<object> rewardAtlases, global::haxe.lang.Function dismissCallback)
+		public QuestEntry(global::ngui.UI parentUI, global::UnityEngine.GameObject gameObject, global::haxe.root.Array<object> rewardAtlases, global::haxe.lang.Function dismissCallback)
 		{
 			unchecked
 			{
@@ -38,13 +38,13 @@ namespace ngui.quest
 		/// to onDismiss even if dismissCallback is null. onDismiss checks the callback itself, so a
 		/// button press with no callback does nothing.
 		/// </summary>
-		public static void __hx_ctor_ngui_quest_QuestEntry(global::ngui.quest.QuestEntry __temp_me1185, global::ngui.quest.UI parentUI, global::UnityEngine.GameObject gameObject, global::haxe.root.Array<object> rewardAtlases, global::haxe.lang.Function dismissCallback)
+		public static void __hx_ctor_ngui_quest_QuestEntry(global::ngui.quest.QuestEntry __temp_me1185, global::ngui.UI parentUI, global::UnityEngine.GameObject gameObject, global::haxe.root.Array<object> rewardAtlases, global::haxe.lang.Function dismissCallback)
 		{
 			unchecked
 			{
 				global::UnityEngine.GameObject gameObject2 = gameObject;
 				__temp_me1185.gameObject = gameObject2;
-				global::ngui.quest.UI parentUI2 = parentUI;
+				global::ngui.UI parentUI2 = parentUI;
 				__temp_me1185.ui = parentUI2;
 				global::haxe.lang.Function dismissCallback2 = dismissCallback;
 				__temp_me1185.m_dismissCallback = dismissCallback2;
@@ -75,7 +75,7 @@ namespace ngui.quest
 				// 284624875 is the same hash that __hx_getField and __hx_invokeField map to
 				// onDismiss. The two must stay equal or the button stops reaching the handler.
 				global::haxe.lang.Function callback = new global::haxe.lang.Closure(__temp_me1185, "onDismiss", 284624875);
-				global::ngui.quest.Button button = new global::ngui.quest.Button(activeGroup, "btnDismiss", callback, default(global::ngui.quest.ButtonToggleType));
+				global::ngui.Button button = new global::ngui.Button(activeGroup, "btnDismiss", callback, default(global::ngui.ButtonToggleType));
 				__temp_me1185.m_dismissButton = button;
 				// Every entry starts in the inactive state with 0, which blanks the timer and
 				// shows the inactive group. This holds until the owner calls setType with real
@@ -103,7 +103,7 @@ namespace ngui.quest
 		{
 			unchecked
 			{
-				return new global::ngui.quest.QuestEntry(((global::ngui.quest.UI) (arr[0]) ), ((global::UnityEngine.GameObject) (arr[1]) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[2]) ))) ), ((global::haxe.lang.Function) (arr[3]) ));
+				return new global::ngui.quest.QuestEntry(((global::ngui.UI) (arr[0]) ), ((global::UnityEngine.GameObject) (arr[1]) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[2]) ))) ), ((global::haxe.lang.Function) (arr[3]) ));
 			}
 		}
 		
@@ -114,7 +114,7 @@ namespace ngui.quest
 		
 		public global::UnityEngine.GameObject gameObject;
 		
-		public global::ngui.quest.UI ui;
+		public global::ngui.UI ui;
 		
 		public global::ngui.quest.QuestEntryType type;
 		
@@ -126,7 +126,7 @@ namespace ngui.quest
 		
 		public global::haxe.root.Array<object> m_rewardsAtlases;
 		
-		public global::ngui.quest.Button m_dismissButton;
+		public global::ngui.Button m_dismissButton;
 		
 		public global::haxe.lang.Function m_dismissCallback;
 		
@@ -226,10 +226,10 @@ namespace ngui.quest
 								// Uses the cached locale template, or loads the "locale" singleton
 								// and caches it. If that load fails, the template stays null and
 								// reading the id below throws.
-								global::model.component.locale.LocaleComponent i2 = global::Locale.m_template;
+								global::model.component.locale.LocaleComponent i2 = global::ngui.Locale.m_template;
 								if (!(i2 == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t1 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent t1 = global::ngui.Locale.m_template;
 									this3 = t1;
 								}
 								else
@@ -248,13 +248,13 @@ namespace ngui.quest
 										{
 											object obj8 = ( return1.@params[0] );
 											global::model.component.locale.LocaleComponent t = ((global::model.component.locale.LocaleComponent) (obj8) );
-											global::Locale.m_template = t;
+											global::ngui.Locale.m_template = t;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a3 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent a3 = global::ngui.Locale.m_template;
 									this3 = a3;
 								}
 								
@@ -263,10 +263,10 @@ namespace ngui.quest
 							else
 							{
 								global::model.component.locale.LocaleComponent this5 = default(global::model.component.locale.LocaleComponent);
-								global::model.component.locale.LocaleComponent i3 = global::Locale.m_template;
+								global::model.component.locale.LocaleComponent i3 = global::ngui.Locale.m_template;
 								if (!(i3 == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t2 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent t2 = global::ngui.Locale.m_template;
 									this5 = t2;
 								}
 								else
@@ -285,13 +285,13 @@ namespace ngui.quest
 										{
 											object obj10 = ( return2.@params[0] );
 											global::model.component.locale.LocaleComponent t3 = ((global::model.component.locale.LocaleComponent) (obj10) );
-											global::Locale.m_template = t3;
+											global::ngui.Locale.m_template = t3;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a4 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent a4 = global::ngui.Locale.m_template;
 									this5 = a4;
 								}
 								
@@ -307,10 +307,10 @@ namespace ngui.quest
 							if (faction == global::model.Faction.Human)
 							{
 								global::model.component.locale.LocaleComponent this7 = default(global::model.component.locale.LocaleComponent);
-								global::model.component.locale.LocaleComponent i5 = global::Locale.m_template;
+								global::model.component.locale.LocaleComponent i5 = global::ngui.Locale.m_template;
 								if (!(i5 == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t4 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent t4 = global::ngui.Locale.m_template;
 									this7 = t4;
 								}
 								else
@@ -329,13 +329,13 @@ namespace ngui.quest
 										{
 											object obj13 = ( return3.@params[0] );
 											global::model.component.locale.LocaleComponent t5 = ((global::model.component.locale.LocaleComponent) (obj13) );
-											global::Locale.m_template = t5;
+											global::ngui.Locale.m_template = t5;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a6 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent a6 = global::ngui.Locale.m_template;
 									this7 = a6;
 								}
 								
@@ -344,10 +344,10 @@ namespace ngui.quest
 							else
 							{
 								global::model.component.locale.LocaleComponent this9 = default(global::model.component.locale.LocaleComponent);
-								global::model.component.locale.LocaleComponent i6 = global::Locale.m_template;
+								global::model.component.locale.LocaleComponent i6 = global::ngui.Locale.m_template;
 								if (!(i6 == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t6 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent t6 = global::ngui.Locale.m_template;
 									this9 = t6;
 								}
 								else
@@ -366,13 +366,13 @@ namespace ngui.quest
 										{
 											object obj15 = ( return4.@params[0] );
 											global::model.component.locale.LocaleComponent t7 = ((global::model.component.locale.LocaleComponent) (obj15) );
-											global::Locale.m_template = t7;
+											global::ngui.Locale.m_template = t7;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a7 = global::Locale.m_template;
+									global::model.component.locale.LocaleComponent a7 = global::ngui.Locale.m_template;
 									this9 = a7;
 								}
 								
@@ -502,10 +502,10 @@ namespace ngui.quest
 				if (bool2)
 				{
 					global::model.component.locale.LocaleComponent this3 = default(global::model.component.locale.LocaleComponent);
-					global::model.component.locale.LocaleComponent i = global::Locale.m_template;
+					global::model.component.locale.LocaleComponent i = global::ngui.Locale.m_template;
 					if (!(i == default(global::model.component.locale.LocaleComponent)))
 					{
-						global::model.component.locale.LocaleComponent t = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent t = global::ngui.Locale.m_template;
 						this3 = t;
 					}
 					else
@@ -524,13 +524,13 @@ namespace ngui.quest
 							{
 								object obj4 = ( return4.@params[0] );
 								global::model.component.locale.LocaleComponent t2 = ((global::model.component.locale.LocaleComponent) (obj4) );
-								global::Locale.m_template = t2;
+								global::ngui.Locale.m_template = t2;
 								break;
 							}
 							
 						}
 						
-						global::model.component.locale.LocaleComponent a2 = global::Locale.m_template;
+						global::model.component.locale.LocaleComponent a2 = global::ngui.Locale.m_template;
 						this3 = a2;
 					}
 					
@@ -747,7 +747,7 @@ namespace ngui.quest
 				{
 					case 454012490:
 					{
-						global::ngui.quest.Button m_dismissButton = ((global::ngui.quest.Button) (value) );
+						global::ngui.Button m_dismissButton = ((global::ngui.Button) (value) );
 						this.m_dismissButton = m_dismissButton;
 						return value;
 					}
@@ -789,7 +789,7 @@ namespace ngui.quest
 					
 					case 26196:
 					{
-						global::ngui.quest.UI ui = ((global::ngui.quest.UI) (value) );
+						global::ngui.UI ui = ((global::ngui.UI) (value) );
 						this.ui = ui;
 						return value;
 					}
@@ -866,7 +866,7 @@ namespace ngui.quest
 				{
 					case 26196:
 					{
-						global::ngui.quest.UI ui = this.ui;
+						global::ngui.UI ui = this.ui;
 						return ui;
 					}
 					
@@ -933,7 +933,7 @@ namespace ngui.quest
 					
 					case 454012490:
 					{
-						global::ngui.quest.Button m_dismissButton = this.m_dismissButton;
+						global::ngui.Button m_dismissButton = this.m_dismissButton;
 						return m_dismissButton;
 					}
 					

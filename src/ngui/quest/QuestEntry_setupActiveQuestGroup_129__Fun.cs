@@ -30,7 +30,7 @@ namespace ngui.quest
 			unchecked
 			{
 				bool bool1 = default(bool);
-				global::ngui.quest.UI this1 = this._g.ui;
+				global::ngui.UI this1 = this._g.ui;
 				// The UI may be destroyed or its GameObject gone during the 0.5 second delay. In
 				// that case nothing plays, so the animations are never touched after teardown.
 				if (!(this1.m_destroyed))

@@ -329,11 +329,11 @@ namespace ngui.quest{
 			unchecked {
 				global::ngui.guild.Guild guild = new global::ngui.guild.Guild(((string) (null) ), default(global::haxe.lang.Null<bool>));
 				global::haxe.lang.Function listener = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-				if (global::PopupManager.s_instance == null) {
-					global::PopupManager.s_instance = new global::PopupManager();
+				if (global::ngui.PopupManager.s_instance == null) {
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				global::PopupManager popupManager = global::PopupManager.s_instance;
+				global::ngui.PopupManager popupManager = global::ngui.PopupManager.s_instance;
 				popupManager.showModal(guild, default(global::haxe.lang.Null<bool>), listener);
 				return global::model.Result.Success(global::model.Nothing.Success);
 			}

@@ -135,15 +135,15 @@ namespace ngui.quest {
 		/// the success case carrying the component in params[0].
 		/// </summary>
 		private static global::model.component.locale.LocaleComponent getTemplateLocale() {
-			if (( global::Locale.m_template == null )) {
+			if (( global::ngui.Locale.m_template == null )) {
 				global::model.Result res = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				if (( res.index == 1 )) {
-					global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (res.@params[0]) );
+					global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (res.@params[0]) );
 				}
 				
 			}
 			
-			return global::Locale.m_template;
+			return global::ngui.Locale.m_template;
 		}
 		
 		

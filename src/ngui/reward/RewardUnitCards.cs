@@ -56,11 +56,11 @@ namespace ngui.reward {
 				// then start hidden until updateVisibleCards decides whether paging is needed.
 				buttonGroup.SetActive(true);
 				#line 44 "rewards/ui/RewardUnitCards.hx"
-				this.m_leftCardButton = new global::Button(buttonGroup, "btnRewardLeft", new global::haxe.lang.Closure(this, "onMoveRewardsLeft", 2001836635), default(global::ButtonToggleType));
+				this.m_leftCardButton = new global::ngui.Button(buttonGroup, "btnRewardLeft", new global::haxe.lang.Closure(this, "onMoveRewardsLeft", 2001836635), default(global::ngui.ButtonToggleType));
 				#line 45 "rewards/ui/RewardUnitCards.hx"
 				this.m_leftCardButton.setShowing(false);
 				#line 46 "rewards/ui/RewardUnitCards.hx"
-				this.m_rightCardButton = new global::Button(buttonGroup, "btnRewardRight", new global::haxe.lang.Closure(this, "onMoveRewardsRight", 1730315016), default(global::ButtonToggleType));
+				this.m_rightCardButton = new global::ngui.Button(buttonGroup, "btnRewardRight", new global::haxe.lang.Closure(this, "onMoveRewardsRight", 1730315016), default(global::ngui.ButtonToggleType));
 				#line 47 "rewards/ui/RewardUnitCards.hx"
 				this.m_rightCardButton.setShowing(false);
 				#line 49 "rewards/ui/RewardUnitCards.hx"
@@ -124,7 +124,7 @@ namespace ngui.reward {
 								// rechecks whether every card is flipped. The player's faction is
 								// read once here, so a later faction change does not reach
 								// existing cards.
-								global::ngui.reward.RewardCard card = new global::ngui.reward.RewardCard(cardObj, playerFaction, _gthis.m_resourceDomain, new global::ngui.reward.RewardUnitCards_init_67__Fun(_gthis), default(global::haxe.lang.Null<bool>));
+								global::ngui.RewardCard card = new global::ngui.RewardCard(cardObj, playerFaction, _gthis.m_resourceDomain, new global::ngui.reward.RewardUnitCards_init_67__Fun(_gthis), default(global::haxe.lang.Null<bool>));
 								#line 67 "rewards/ui/RewardUnitCards.hx"
 								_gthis.m_unitCards.push(card);
 							}
@@ -280,7 +280,7 @@ namespace ngui.reward {
 					#line 129 "rewards/ui/RewardUnitCards.hx"
 					while (( _g1 < _g.length )) {
 						#line 129 "rewards/ui/RewardUnitCards.hx"
-						global::ngui.reward.RewardCard card = ((global::ngui.reward.RewardCard) (_g[_g1]) );
+						global::ngui.RewardCard card = ((global::ngui.RewardCard) (_g[_g1]) );
 						#line 129 "rewards/ui/RewardUnitCards.hx"
 						++_g1;
 						#line 131 "rewards/ui/RewardUnitCards.hx"
@@ -412,7 +412,7 @@ namespace ngui.reward {
 				#line 173 "rewards/ui/RewardUnitCards.hx"
 				while (( _g1 < _g.length )) {
 					#line 173 "rewards/ui/RewardUnitCards.hx"
-					global::ngui.reward.RewardCard unitCard = ((global::ngui.reward.RewardCard) (_g[_g1]) );
+					global::ngui.RewardCard unitCard = ((global::ngui.RewardCard) (_g[_g1]) );
 					#line 173 "rewards/ui/RewardUnitCards.hx"
 					++_g1;
 					#line 174 "rewards/ui/RewardUnitCards.hx"
@@ -483,7 +483,7 @@ namespace ngui.reward {
 						#line 196 "rewards/ui/RewardUnitCards.hx"
 						while (( _g1 < _g.length )) {
 							#line 196 "rewards/ui/RewardUnitCards.hx"
-							global::ngui.reward.RewardCard unitCard = ((global::ngui.reward.RewardCard) (_g[_g1]) );
+							global::ngui.RewardCard unitCard = ((global::ngui.RewardCard) (_g[_g1]) );
 							#line 196 "rewards/ui/RewardUnitCards.hx"
 							++_g1;
 							#line 197 "rewards/ui/RewardUnitCards.hx"
@@ -524,7 +524,7 @@ namespace ngui.reward {
 					#line 207 "rewards/ui/RewardUnitCards.hx"
 					while (( _g1 < _g.length )) {
 						#line 207 "rewards/ui/RewardUnitCards.hx"
-						global::ngui.reward.RewardCard unitCard = ((global::ngui.reward.RewardCard) (_g[_g1]) );
+						global::ngui.RewardCard unitCard = ((global::ngui.RewardCard) (_g[_g1]) );
 						#line 207 "rewards/ui/RewardUnitCards.hx"
 						++_g1;
 						#line 208 "rewards/ui/RewardUnitCards.hx"
@@ -549,10 +549,10 @@ namespace ngui.reward {
 		public global::haxe.lang.Function m_onAnimationDone;
 
 		#line 47 "rewards/ui/RewardUnitCards.hx"
-		public global::Button m_rightCardButton;
+		public global::ngui.Button m_rightCardButton;
 
 		#line 46 "rewards/ui/RewardUnitCards.hx"
-		public global::Button m_leftCardButton;
+		public global::ngui.Button m_leftCardButton;
 
 		#line 27 "rewards/ui/RewardUnitCards.hx"
 		public bool m_hasStarted;
@@ -629,7 +629,7 @@ namespace ngui.reward {
 					case 253220812:
 					{
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
-						this.m_rightCardButton = ((global::Button) (value) );
+						this.m_rightCardButton = ((global::ngui.Button) (value) );
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
 						return value;
 					}
@@ -638,7 +638,7 @@ namespace ngui.reward {
 					case 1548023195:
 					{
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
-						this.m_leftCardButton = ((global::Button) (value) );
+						this.m_leftCardButton = ((global::ngui.Button) (value) );
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
 						return value;
 					}
@@ -1016,7 +1016,7 @@ namespace ngui.reward {
 			#line 65 "rewards/ui/RewardUnitCards.hx"
 			unchecked {
 				#line 1570 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
-				global::ngui.reward.RewardCard cell = ((global::ngui.reward.RewardCard) (__fn_dyn1) );
+				global::ngui.RewardCard cell = ((global::ngui.RewardCard) (__fn_dyn1) );
 				#line 66 "rewards/ui/RewardUnitCards.hx"
 				global::model.Result res = cell.showInfo();
 				#line 67 "rewards/ui/RewardUnitCards.hx"

@@ -879,7 +879,7 @@ namespace ngui.store {
                         #line 325 "src/ngui/store/GuildStoreItem.hx"
                         // The locale template is loaded on first use and cached in
                         // Locale.m_template. A failed lookup is ignored and leaves the cache null.
-                        if (global::Locale.m_template == null) {
+                        if (global::ngui.Locale.m_template == null) {
                             #line 326 "src/ngui/store/GuildStoreItem.hx"
                             global::model.Result _g8 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                             #line 326 "src/ngui/store/GuildStoreItem.hx"
@@ -888,7 +888,7 @@ namespace ngui.store {
                                 {
                                     global::model.component.locale.LocaleComponent l = ((global::model.component.locale.LocaleComponent) (_g8.@params[0]) );
                                     #line 329 "src/ngui/store/GuildStoreItem.hx"
-                                    global::Locale.m_template = l;
+                                    global::ngui.Locale.m_template = l;
                                     #line 329 "src/ngui/store/GuildStoreItem.hx"
                                     break;
                                 }
@@ -898,7 +898,7 @@ namespace ngui.store {
                         }
                         
                         #line 331 "src/ngui/store/GuildStoreItem.hx"
-                        locale = global::Locale.m_template;
+                        locale = global::ngui.Locale.m_template;
                         #line 332 "src/ngui/store/GuildStoreItem.hx"
                         countPackText = locale.guild_inventory_pack_count;
                         #line 335 "src/ngui/store/GuildStoreItem.hx"
@@ -1051,7 +1051,7 @@ namespace ngui.store {
                 #line 365 "src/ngui/store/GuildStoreItem.hx"
                 global::model.component.locale.LocaleComponent locale = null;
                 #line 366 "src/ngui/store/GuildStoreItem.hx"
-                if (global::Locale.m_template == null) {
+                if (global::ngui.Locale.m_template == null) {
                     #line 367 "src/ngui/store/GuildStoreItem.hx"
                     global::model.Result _g9 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                     #line 367 "src/ngui/store/GuildStoreItem.hx"
@@ -1060,7 +1060,7 @@ namespace ngui.store {
                         {
                             global::model.component.locale.LocaleComponent l = ((global::model.component.locale.LocaleComponent) (_g9.@params[0]) );
                             #line 370 "src/ngui/store/GuildStoreItem.hx"
-                            global::Locale.m_template = l;
+                            global::ngui.Locale.m_template = l;
                             #line 370 "src/ngui/store/GuildStoreItem.hx"
                             break;
                         }
@@ -1070,11 +1070,11 @@ namespace ngui.store {
                 }
                 
                 #line 372 "src/ngui/store/GuildStoreItem.hx"
-                locale = global::Locale.m_template;
+                locale = global::ngui.Locale.m_template;
                 #line 373 "src/ngui/store/GuildStoreItem.hx"
                 global::model.component.locale.LocaleComponent locale1 = null;
                 #line 374 "src/ngui/store/GuildStoreItem.hx"
-                if (global::Locale.m_template == null) {
+                if (global::ngui.Locale.m_template == null) {
                     #line 375 "src/ngui/store/GuildStoreItem.hx"
                     global::model.Result _g10 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                     #line 375 "src/ngui/store/GuildStoreItem.hx"
@@ -1083,7 +1083,7 @@ namespace ngui.store {
                         {
                             global::model.component.locale.LocaleComponent l1 = ((global::model.component.locale.LocaleComponent) (_g10.@params[0]) );
                             #line 378 "src/ngui/store/GuildStoreItem.hx"
-                            global::Locale.m_template = l1;
+                            global::ngui.Locale.m_template = l1;
                             #line 378 "src/ngui/store/GuildStoreItem.hx"
                             break;
                         }
@@ -1093,11 +1093,11 @@ namespace ngui.store {
                 }
                 
                 #line 380 "src/ngui/store/GuildStoreItem.hx"
-                locale1 = global::Locale.m_template;
+                locale1 = global::ngui.Locale.m_template;
                 #line 382 "src/ngui/store/GuildStoreItem.hx"
                 global::model.component.locale.PreloadLocaleComponent preloadLocaleTemplate = null;
                 #line 383 "src/ngui/store/GuildStoreItem.hx"
-                if (global::Locale.m_preload == null) {
+                if (global::ngui.Locale.m_preload == null) {
                     #line 384 "src/ngui/store/GuildStoreItem.hx"
                     global::model.Result _g11 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.PreloadLocaleComponent));
                     #line 384 "src/ngui/store/GuildStoreItem.hx"
@@ -1106,7 +1106,7 @@ namespace ngui.store {
                         {
                             global::model.component.locale.PreloadLocaleComponent l2 = ((global::model.component.locale.PreloadLocaleComponent) (_g11.@params[0]) );
                             #line 387 "src/ngui/store/GuildStoreItem.hx"
-                            global::Locale.m_preload = l2;
+                            global::ngui.Locale.m_preload = l2;
                             #line 387 "src/ngui/store/GuildStoreItem.hx"
                             break;
                         }
@@ -1116,7 +1116,7 @@ namespace ngui.store {
                 }
                 
                 #line 389 "src/ngui/store/GuildStoreItem.hx"
-                preloadLocaleTemplate = global::Locale.m_preload;
+                preloadLocaleTemplate = global::ngui.Locale.m_preload;
                 #line 391 "src/ngui/store/GuildStoreItem.hx"
                 global::ngui.store.GuildStoreItem_onClickBuy_114__Fun continueCallback = null;
                 // The continue callback does no work and only returns Success. One shared instance
@@ -1137,19 +1137,19 @@ namespace ngui.store {
                     // The non-officer notice uses the title and description from the loaded locale
                     // template and the continue button text from the preload locale. The continue
                     // callback only closes the flow and never starts a purchase.
-                    global::ngui.store.Notification notification1 = new global::ngui.store.Notification(locale.store_guild_error_officer_title, default(global::haxe.root.Array<object>), locale1.store_guild_error_officer_description, default(global::haxe.root.Array<object>), preloadLocaleTemplate.button_continue, ((global::haxe.lang.Function) (callback2) ), default(global::haxe.lang.Null<int>), ((global::haxe.lang.Function) (default(global::haxe.lang.Function)) ), ((global::haxe.lang.Function) (default(global::haxe.lang.Function)) ), default(global::ngui.store.NotificationUIType));
+                    global::ngui.Notification notification1 = new global::ngui.Notification(locale.store_guild_error_officer_title, default(global::haxe.root.Array<object>), locale1.store_guild_error_officer_description, default(global::haxe.root.Array<object>), preloadLocaleTemplate.button_continue, ((global::haxe.lang.Function) (callback2) ), default(global::haxe.lang.Null<int>), ((global::haxe.lang.Function) (default(global::haxe.lang.Function)) ), ((global::haxe.lang.Function) (default(global::haxe.lang.Function)) ), default(global::ngui.NotificationUIType));
                     #line 394 "src/ngui/store/GuildStoreItem.hx"
-                    global::PopupManager _g10 = null;
+                    global::ngui.PopupManager _g10 = null;
                     #line 394 "src/ngui/store/GuildStoreItem.hx"
-                    if (global::PopupManager.s_instance == null) {
+                    if (global::ngui.PopupManager.s_instance == null) {
                         #line 394 "src/ngui/store/GuildStoreItem.hx"
-                        global::PopupManager.s_instance = new global::PopupManager();
+                        global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                     }
                     
                     #line 394 "src/ngui/store/GuildStoreItem.hx"
-                    _g10 = global::PopupManager.s_instance;
+                    _g10 = global::ngui.PopupManager.s_instance;
                     #line 394 "src/ngui/store/GuildStoreItem.hx"
-                    _g10.show<object>(((global::ngui.store.Notification) (notification1) ), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+                    _g10.show<object>(((global::ngui.Notification) (notification1) ), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                 }
             }
              else {
@@ -1160,7 +1160,7 @@ namespace ngui.store {
                 // this store entry ID with a quantity of 1 and the current cost multiplier. Its
                 // answer is handed to the callback built just above, which opens the confirmation
                 // dialog only when the check reports true.
-                global::ngui.store.CurrencyPrompt.checkCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{this.storeEntryID}, new int[]{1331084153, 1829661742}, new double[]{((double) (1) ), ((double) (this.costMult) )})}), new global::ngui.store.GuildStoreItem_onClickBuy_134__Fun(callback2));
+                global::ngui.CurrencyPrompt.checkCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{this.storeEntryID}, new int[]{1331084153, 1829661742}, new double[]{((double) (1) ), ((double) (this.costMult) )})}), new global::ngui.store.GuildStoreItem_onClickBuy_134__Fun(callback2));
             }
             
             #line 436 "src/ngui/store/GuildStoreItem.hx"
@@ -1454,15 +1454,15 @@ namespace ngui.store {
                         #line 416 "src/ngui/store/GuildStoreItem.hx"
                         {
                             #line 416 "src/ngui/store/GuildStoreItem.hx"
-                            global::PopupManager _g1 = null;
+                            global::ngui.PopupManager _g1 = null;
                             #line 416 "src/ngui/store/GuildStoreItem.hx"
-                            if (global::PopupManager.s_instance == null) {
+                            if (global::ngui.PopupManager.s_instance == null) {
                                 #line 416 "src/ngui/store/GuildStoreItem.hx"
-                                global::PopupManager.s_instance = new global::PopupManager();
+                                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
                             }
                             
                             #line 416 "src/ngui/store/GuildStoreItem.hx"
-                            _g1 = global::PopupManager.s_instance;
+                            _g1 = global::ngui.PopupManager.s_instance;
                             #line 416 "src/ngui/store/GuildStoreItem.hx"
                             _g1.show<object>(((global::ngui.store.ConfirmPurchaseDialog) (popup) ), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                         }

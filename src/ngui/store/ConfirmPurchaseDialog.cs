@@ -6,7 +6,7 @@ namespace ngui.store {
 	/// and currency icon, and the buy button is enabled only when StoreSystem says the item can be
 	/// bought.
 	/// </summary>
-	public class ConfirmPurchaseDialog : global::UI {
+	public class ConfirmPurchaseDialog : global::ngui.UI {
 		public ConfirmPurchaseDialog(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		#line default
 		}
@@ -24,7 +24,7 @@ namespace ngui.store {
 			// sees a defined value if it inspects it.
 			__temp_me1192.m_disableInput = false;
 			#line 31 "store/ui/ConfirmPurchaseDialog.hx"
-			global::UI.__hx_ctor_ngui_UI(__temp_me1192);
+			global::ngui.UI.__hx_ctor_ngui_UI(__temp_me1192);
 			#line 32 "store/ui/ConfirmPurchaseDialog.hx"
 			__temp_me1192.m_storeItem = storeItem;
 		#line default
@@ -60,13 +60,13 @@ namespace ngui.store {
 			#line 39 "store/ui/ConfirmPurchaseDialog.hx"
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "titleField", typeof(global::UILabel)) )).text = global::utils.LocaleUtils.translate(descriptionLocale, null);
 			#line 41 "store/ui/ConfirmPurchaseDialog.hx"
-			this.m_buyButton = new global::Button(this.gameObject, "btnBuy", new global::haxe.lang.Closure(this, "onConfirm", 1743017377), default(global::ButtonToggleType));
+			this.m_buyButton = new global::ngui.Button(this.gameObject, "btnBuy", new global::haxe.lang.Closure(this, "onConfirm", 1743017377), default(global::ngui.ButtonToggleType));
 			#line 42 "store/ui/ConfirmPurchaseDialog.hx"
 			this.m_buyButton.setLabel(global::ngui.store.ConfirmPurchaseDialog.getTemplateLocale().store_buy_button, null);
 			#line 43 "store/ui/ConfirmPurchaseDialog.hx"
 			this.m_buyButton.soundEvent = "sound_ui_store_purchase";
 			#line 45 "store/ui/ConfirmPurchaseDialog.hx"
-			this.m_cancelButton = new global::Button(this.gameObject, "btnCancel", new global::haxe.lang.Closure(this, "onClose", 1587590681), default(global::ButtonToggleType));
+			this.m_cancelButton = new global::ngui.Button(this.gameObject, "btnCancel", new global::haxe.lang.Closure(this, "onClose", 1587590681), default(global::ngui.ButtonToggleType));
 			#line 46 "store/ui/ConfirmPurchaseDialog.hx"
 			this.m_cancelButton.setLabel(global::ngui.store.ConfirmPurchaseDialog.getPreloadLocale().button_cancel, null);
 			#line 47 "store/ui/ConfirmPurchaseDialog.hx"
@@ -74,7 +74,7 @@ namespace ngui.store {
 			#line 49 "store/ui/ConfirmPurchaseDialog.hx"
 			// Close uses the same handler as cancel. It is not stored, so confirmPurchase never
 			// enables or disables it, and it stays usable even while input is disabled.
-			global::Button closeButton = new global::Button(this.gameObject, "btnClose", new global::haxe.lang.Closure(this, "onClose", 1587590681), default(global::ButtonToggleType));
+			global::ngui.Button closeButton = new global::ngui.Button(this.gameObject, "btnClose", new global::haxe.lang.Closure(this, "onClose", 1587590681), default(global::ngui.ButtonToggleType));
 			#line 52 "store/ui/ConfirmPurchaseDialog.hx"
 			int itemLabelLocale = global::ngui.store.ConfirmPurchaseDialog.getTemplateLocale().store_item_label;
 			#line 53 "store/ui/ConfirmPurchaseDialog.hx"
@@ -101,11 +101,11 @@ namespace ngui.store {
 		
 		
 		public virtual void hide() {
-			if (( global::PopupManager.s_instance == null )) {
-				global::PopupManager.s_instance = new global::PopupManager();
+			if (( global::ngui.PopupManager.s_instance == null )) {
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			global::PopupManager popupManager = global::PopupManager.s_instance;
+			global::ngui.PopupManager popupManager = global::ngui.PopupManager.s_instance;
 			popupManager.@remove(this);
 		}
 		
@@ -207,15 +207,15 @@ namespace ngui.store {
 		/// returns null and is retried on the next call.
 		/// </summary>
 		private static global::model.component.locale.LocaleComponent getTemplateLocale() {
-			if (( global::Locale.m_template == null )) {
+			if (( global::ngui.Locale.m_template == null )) {
 				global::model.Result res = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				if (( res.index == 1 )) {
-					global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (res.@params[0]) );
+					global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (res.@params[0]) );
 				}
 				
 			}
 			
-			return global::Locale.m_template;
+			return global::ngui.Locale.m_template;
 		}
 		
 		
@@ -224,15 +224,15 @@ namespace ngui.store {
 		/// "preload_locale" singleton.
 		/// </summary>
 		private static global::model.component.locale.PreloadLocaleComponent getPreloadLocale() {
-			if (( global::Locale.m_preload == null )) {
+			if (( global::ngui.Locale.m_preload == null )) {
 				global::model.Result res = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				if (( res.index == 1 )) {
-					global::Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (res.@params[0]) );
+					global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (res.@params[0]) );
 				}
 				
 			}
 			
-			return global::Locale.m_preload;
+			return global::ngui.Locale.m_preload;
 		}
 		
 		
@@ -254,10 +254,10 @@ namespace ngui.store {
 		
 		
 		#line 19 "store/ui/ConfirmPurchaseDialog.hx"
-		public global::Button m_buyButton;
+		public global::ngui.Button m_buyButton;
 
 		#line 21 "store/ui/ConfirmPurchaseDialog.hx"
-		public global::Button m_cancelButton;
+		public global::ngui.Button m_cancelButton;
 
 		#line 23 "store/ui/ConfirmPurchaseDialog.hx"
 		public global::UILabel m_itemName;
@@ -327,7 +327,7 @@ namespace ngui.store {
 					case 1699622238:
 					{
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
-						this.m_cancelButton = ((global::Button) (value) );
+						this.m_cancelButton = ((global::ngui.Button) (value) );
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
 						return value;
 					}
@@ -336,7 +336,7 @@ namespace ngui.store {
 					case 1424521286:
 					{
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
-						this.m_buyButton = ((global::Button) (value) );
+						this.m_buyButton = ((global::ngui.Button) (value) );
 						#line 1564 "https://raw.githubusercontent.com/HaxeFoundation/haxe/4.1.5/std/cs/internal/Function.hx"
 						return value;
 					}

@@ -116,7 +116,7 @@ namespace ngui.store
 								// Locale.m_template. If the lookup fails, the error is dropped and
 								// m_template stays null, so the field reads on the popup line
 								// would then throw.
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull.index)
@@ -131,7 +131,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x = ((global::model.component.locale.LocaleComponent) (enull.@params[0]) );
-											global::Locale.m_template = x;
+											global::ngui.Locale.m_template = x;
 											break;
 										}
 										
@@ -145,11 +145,11 @@ namespace ngui.store
 									
 								}
 								
-								locale = global::Locale.m_template;
+								locale = global::ngui.Locale.m_template;
 								global::model.component.locale.LocaleComponent locale1 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
 								// This repeats the check above. Once the first lookup succeeds,
 								// m_template is non-null and the block is skipped.
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull1.index)
@@ -164,7 +164,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x1 = ((global::model.component.locale.LocaleComponent) (enull1.@params[0]) );
-											global::Locale.m_template = x1;
+											global::ngui.Locale.m_template = x1;
 											break;
 										}
 										
@@ -178,11 +178,11 @@ namespace ngui.store
 									
 								}
 								
-								locale1 = global::Locale.m_template;
+								locale1 = global::ngui.Locale.m_template;
 								global::model.component.locale.PreloadLocaleComponent locale2 = ((global::model.component.locale.PreloadLocaleComponent) (default(global::model.component.locale.PreloadLocaleComponent)) );
 								// Button labels come from a separate preload locale, cached in
 								// Locale.m_preload and keyed "preload_locale".
-								if (global::Locale.m_preload == null)
+								if (global::ngui.Locale.m_preload == null)
 								{
 									global::model.Result enull2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (enull2.index)
@@ -197,7 +197,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent x2 = ((global::model.component.locale.PreloadLocaleComponent) (enull2.@params[0]) );
-											global::Locale.m_preload = x2;
+											global::ngui.Locale.m_preload = x2;
 											break;
 										}
 										
@@ -211,7 +211,7 @@ namespace ngui.store
 									
 								}
 								
-								locale2 = global::Locale.m_preload;
+								locale2 = global::ngui.Locale.m_preload;
 								// The button handler is stateless, so one shared instance is kept
 								// in __hx_current and reused by later popups.
 								global::ngui.store.GuildStoreItem_purchase_163__Fun onButtonFun = global::ngui.store.GuildStoreItem_purchase_163__Fun.__hx_current;
@@ -226,17 +226,17 @@ namespace ngui.store
 								// The number is the runtime's field hash for that name and has to
 								// match it.
 								global::haxe.lang.Function cb = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-								global::PopupManager pm = default(global::PopupManager);
+								global::ngui.PopupManager pm = default(global::ngui.PopupManager);
 								// The PopupManager singleton is created on first use.
-								if (global::PopupManager.s_instance == null)
+								if (global::ngui.PopupManager.s_instance == null)
 								{
-									global::PopupManager.s_instance = new global::PopupManager();
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
 								
 								
-								pm = global::PopupManager.s_instance;
-								global::Notification notif = new global::Notification(locale.store_guild_error_currency_title, default(global::haxe.root.Array<object>), locale1.store_guild_error_currency_description, default(global::haxe.root.Array<object>), locale2.button_ok, onButton, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType));
+								pm = global::ngui.PopupManager.s_instance;
+								global::ngui.Notification notif = new global::ngui.Notification(locale.store_guild_error_currency_title, default(global::haxe.root.Array<object>), locale1.store_guild_error_currency_description, default(global::haxe.root.Array<object>), locale2.button_ok, onButton, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 								// The nullable bool is built with hasValue true and value true, so
 								// the flag is explicitly set and not left at its default.
 								pm.show<object>(notif, new global::haxe.lang.Null<bool>(true, true), cb);
@@ -306,7 +306,7 @@ namespace ngui.store
 							case 3:
 							{
 								global::model.component.locale.LocaleComponent locale3 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull3.index)
@@ -321,7 +321,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x3 = ((global::model.component.locale.LocaleComponent) (enull3.@params[0]) );
-											global::Locale.m_template = x3;
+											global::ngui.Locale.m_template = x3;
 											break;
 										}
 										
@@ -335,9 +335,9 @@ namespace ngui.store
 									
 								}
 								
-								locale3 = global::Locale.m_template;
+								locale3 = global::ngui.Locale.m_template;
 								global::model.component.locale.LocaleComponent locale4 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull4.index)
@@ -352,7 +352,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x4 = ((global::model.component.locale.LocaleComponent) (enull4.@params[0]) );
-											global::Locale.m_template = x4;
+											global::ngui.Locale.m_template = x4;
 											break;
 										}
 										
@@ -366,9 +366,9 @@ namespace ngui.store
 									
 								}
 								
-								locale4 = global::Locale.m_template;
+								locale4 = global::ngui.Locale.m_template;
 								global::model.component.locale.PreloadLocaleComponent locale5 = ((global::model.component.locale.PreloadLocaleComponent) (default(global::model.component.locale.PreloadLocaleComponent)) );
-								if (global::Locale.m_preload == null)
+								if (global::ngui.Locale.m_preload == null)
 								{
 									global::model.Result enull5 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (enull5.index)
@@ -383,7 +383,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent x5 = ((global::model.component.locale.PreloadLocaleComponent) (enull5.@params[0]) );
-											global::Locale.m_preload = x5;
+											global::ngui.Locale.m_preload = x5;
 											break;
 										}
 										
@@ -397,7 +397,7 @@ namespace ngui.store
 									
 								}
 								
-								locale5 = global::Locale.m_preload;
+								locale5 = global::ngui.Locale.m_preload;
 								global::ngui.store.GuildStoreItem_purchase_174__Fun onButtonFun1 = global::ngui.store.GuildStoreItem_purchase_174__Fun.__hx_current;
 								if (onButtonFun1 == null)
 								{
@@ -407,16 +407,16 @@ namespace ngui.store
 								
 								global::haxe.lang.Function onButton1 = ((global::haxe.lang.Function) (onButtonFun1) );
 								global::haxe.lang.Function cb1 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-								global::PopupManager pm1 = default(global::PopupManager);
-								if (global::PopupManager.s_instance == null)
+								global::ngui.PopupManager pm1 = default(global::ngui.PopupManager);
+								if (global::ngui.PopupManager.s_instance == null)
 								{
-									global::PopupManager.s_instance = new global::PopupManager();
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
 								
 								
-								pm1 = global::PopupManager.s_instance;
-								global::Notification notif1 = new global::Notification(locale3.store_guild_error_officer_title, default(global::haxe.root.Array<object>), locale4.store_guild_error_officer_description, default(global::haxe.root.Array<object>), locale5.button_ok, onButton1, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType));
+								pm1 = global::ngui.PopupManager.s_instance;
+								global::ngui.Notification notif1 = new global::ngui.Notification(locale3.store_guild_error_officer_title, default(global::haxe.root.Array<object>), locale4.store_guild_error_officer_description, default(global::haxe.root.Array<object>), locale5.button_ok, onButton1, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 								pm1.show<object>(notif1, new global::haxe.lang.Null<bool>(true, true), cb1);
 								global::model.Result update2 = this._g.m_storeTab.updateBank();
 								switch (update2.index)
@@ -480,7 +480,7 @@ namespace ngui.store
 							case 0:
 							{
 								global::model.component.locale.LocaleComponent locale6 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull6 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull6.index)
@@ -495,7 +495,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x6 = ((global::model.component.locale.LocaleComponent) (enull6.@params[0]) );
-											global::Locale.m_template = x6;
+											global::ngui.Locale.m_template = x6;
 											break;
 										}
 										
@@ -509,9 +509,9 @@ namespace ngui.store
 									
 								}
 								
-								locale6 = global::Locale.m_template;
+								locale6 = global::ngui.Locale.m_template;
 								global::model.component.locale.LocaleComponent locale7 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull7 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull7.index)
@@ -526,7 +526,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x7 = ((global::model.component.locale.LocaleComponent) (enull7.@params[0]) );
-											global::Locale.m_template = x7;
+											global::ngui.Locale.m_template = x7;
 											break;
 										}
 										
@@ -540,9 +540,9 @@ namespace ngui.store
 									
 								}
 								
-								locale7 = global::Locale.m_template;
+								locale7 = global::ngui.Locale.m_template;
 								global::model.component.locale.PreloadLocaleComponent locale8 = ((global::model.component.locale.PreloadLocaleComponent) (default(global::model.component.locale.PreloadLocaleComponent)) );
-								if (global::Locale.m_preload == null)
+								if (global::ngui.Locale.m_preload == null)
 								{
 									global::model.Result enull8 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (enull8.index)
@@ -557,7 +557,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent x8 = ((global::model.component.locale.PreloadLocaleComponent) (enull8.@params[0]) );
-											global::Locale.m_preload = x8;
+											global::ngui.Locale.m_preload = x8;
 											break;
 										}
 										
@@ -571,7 +571,7 @@ namespace ngui.store
 									
 								}
 								
-								locale8 = global::Locale.m_preload;
+								locale8 = global::ngui.Locale.m_preload;
 								global::ngui.store.GuildStoreItem_purchase_185__Fun onButtonFun2 = global::ngui.store.GuildStoreItem_purchase_185__Fun.__hx_current;
 								if (onButtonFun2 == null)
 								{
@@ -581,18 +581,18 @@ namespace ngui.store
 								
 								global::haxe.lang.Function onButton2 = ((global::haxe.lang.Function) (onButtonFun2) );
 								global::haxe.lang.Function cb2 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-								global::PopupManager pm2 = default(global::PopupManager);
-								if (global::PopupManager.s_instance == null)
+								global::ngui.PopupManager pm2 = default(global::ngui.PopupManager);
+								if (global::ngui.PopupManager.s_instance == null)
 								{
-									global::PopupManager.s_instance = new global::PopupManager();
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
 								
 								
-								pm2 = global::PopupManager.s_instance;
+								pm2 = global::ngui.PopupManager.s_instance;
 								// The button text is button_continue, unlike the ok button used
 								// for the other failures.
-								global::Notification notif2 = new global::Notification(locale6.store_guild_error_purchase_title, default(global::haxe.root.Array<object>), locale7.store_guild_error_purchase_description, default(global::haxe.root.Array<object>), locale8.button_continue, onButton2, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType));
+								global::ngui.Notification notif2 = new global::ngui.Notification(locale6.store_guild_error_purchase_title, default(global::haxe.root.Array<object>), locale7.store_guild_error_purchase_description, default(global::haxe.root.Array<object>), locale8.button_continue, onButton2, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 								pm2.show<object>(notif2, new global::haxe.lang.Null<bool>(true, true), cb2);
 								global::model.Result update4 = this._g.m_storeTab.updateBank();
 								switch (update4.index)
@@ -655,7 +655,7 @@ namespace ngui.store
 							case 2:
 							{
 								global::model.component.locale.LocaleComponent locale9 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull9 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull9.index)
@@ -670,7 +670,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x9 = ((global::model.component.locale.LocaleComponent) (enull9.@params[0]) );
-											global::Locale.m_template = x9;
+											global::ngui.Locale.m_template = x9;
 											break;
 										}
 										
@@ -684,9 +684,9 @@ namespace ngui.store
 									
 								}
 								
-								locale9 = global::Locale.m_template;
+								locale9 = global::ngui.Locale.m_template;
 								global::model.component.locale.LocaleComponent locale10 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull10 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull10.index)
@@ -701,7 +701,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x10 = ((global::model.component.locale.LocaleComponent) (enull10.@params[0]) );
-											global::Locale.m_template = x10;
+											global::ngui.Locale.m_template = x10;
 											break;
 										}
 										
@@ -715,9 +715,9 @@ namespace ngui.store
 									
 								}
 								
-								locale10 = global::Locale.m_template;
+								locale10 = global::ngui.Locale.m_template;
 								global::model.component.locale.PreloadLocaleComponent locale11 = ((global::model.component.locale.PreloadLocaleComponent) (default(global::model.component.locale.PreloadLocaleComponent)) );
-								if (global::Locale.m_preload == null)
+								if (global::ngui.Locale.m_preload == null)
 								{
 									global::model.Result enull11 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (enull11.index)
@@ -732,7 +732,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent x11 = ((global::model.component.locale.PreloadLocaleComponent) (enull11.@params[0]) );
-											global::Locale.m_preload = x11;
+											global::ngui.Locale.m_preload = x11;
 											break;
 										}
 										
@@ -746,7 +746,7 @@ namespace ngui.store
 									
 								}
 								
-								locale11 = global::Locale.m_preload;
+								locale11 = global::ngui.Locale.m_preload;
 								global::ngui.store.GuildStoreItem_purchase_196__Fun onButtonFun3 = global::ngui.store.GuildStoreItem_purchase_196__Fun.__hx_current;
 								if (onButtonFun3 == null)
 								{
@@ -756,16 +756,16 @@ namespace ngui.store
 								
 								global::haxe.lang.Function onButton3 = ((global::haxe.lang.Function) (onButtonFun3) );
 								global::haxe.lang.Function cb3 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-								global::PopupManager pm3 = default(global::PopupManager);
-								if (global::PopupManager.s_instance == null)
+								global::ngui.PopupManager pm3 = default(global::ngui.PopupManager);
+								if (global::ngui.PopupManager.s_instance == null)
 								{
-									global::PopupManager.s_instance = new global::PopupManager();
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
 								
 								
-								pm3 = global::PopupManager.s_instance;
-								global::Notification notif3 = new global::Notification(locale9.store_guild_error_not_in_guild_title, default(global::haxe.root.Array<object>), locale10.store_guild_error_not_in_guild_description, default(global::haxe.root.Array<object>), locale11.button_ok, onButton3, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType));
+								pm3 = global::ngui.PopupManager.s_instance;
+								global::ngui.Notification notif3 = new global::ngui.Notification(locale9.store_guild_error_not_in_guild_title, default(global::haxe.root.Array<object>), locale10.store_guild_error_not_in_guild_description, default(global::haxe.root.Array<object>), locale11.button_ok, onButton3, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 								pm3.show<object>(notif3, new global::haxe.lang.Null<bool>(true, true), cb3);
 								global::model.Result update6 = this._g.m_storeTab.updateBank();
 								switch (update6.index)
@@ -828,7 +828,7 @@ namespace ngui.store
 							case 5:
 							{
 								global::model.component.locale.LocaleComponent locale12 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull12 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull12.index)
@@ -843,7 +843,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x12 = ((global::model.component.locale.LocaleComponent) (enull12.@params[0]) );
-											global::Locale.m_template = x12;
+											global::ngui.Locale.m_template = x12;
 											break;
 										}
 										
@@ -857,9 +857,9 @@ namespace ngui.store
 									
 								}
 								
-								locale12 = global::Locale.m_template;
+								locale12 = global::ngui.Locale.m_template;
 								global::model.component.locale.LocaleComponent locale13 = ((global::model.component.locale.LocaleComponent) (default(global::model.component.locale.LocaleComponent)) );
-								if (global::Locale.m_template == null)
+								if (global::ngui.Locale.m_template == null)
 								{
 									global::model.Result enull13 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 									switch (enull13.index)
@@ -874,7 +874,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent x13 = ((global::model.component.locale.LocaleComponent) (enull13.@params[0]) );
-											global::Locale.m_template = x13;
+											global::ngui.Locale.m_template = x13;
 											break;
 										}
 										
@@ -888,9 +888,9 @@ namespace ngui.store
 									
 								}
 								
-								locale13 = global::Locale.m_template;
+								locale13 = global::ngui.Locale.m_template;
 								global::model.component.locale.PreloadLocaleComponent locale14 = ((global::model.component.locale.PreloadLocaleComponent) (default(global::model.component.locale.PreloadLocaleComponent)) );
-								if (global::Locale.m_preload == null)
+								if (global::ngui.Locale.m_preload == null)
 								{
 									global::model.Result enull14 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (enull14.index)
@@ -905,7 +905,7 @@ namespace ngui.store
 										case 1:
 										{
 											global::model.component.locale.PreloadLocaleComponent x14 = ((global::model.component.locale.PreloadLocaleComponent) (enull14.@params[0]) );
-											global::Locale.m_preload = x14;
+											global::ngui.Locale.m_preload = x14;
 											break;
 										}
 										
@@ -919,7 +919,7 @@ namespace ngui.store
 									
 								}
 								
-								locale14 = global::Locale.m_preload;
+								locale14 = global::ngui.Locale.m_preload;
 								global::ngui.store.GuildStoreItem_purchase_207__Fun onButtonFun4 = global::ngui.store.GuildStoreItem_purchase_207__Fun.__hx_current;
 								if (onButtonFun4 == null)
 								{
@@ -929,16 +929,16 @@ namespace ngui.store
 								
 								global::haxe.lang.Function onButton4 = ((global::haxe.lang.Function) (onButtonFun4) );
 								global::haxe.lang.Function cb4 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-								global::PopupManager pm4 = default(global::PopupManager);
-								if (global::PopupManager.s_instance == null)
+								global::ngui.PopupManager pm4 = default(global::ngui.PopupManager);
+								if (global::ngui.PopupManager.s_instance == null)
 								{
-									global::PopupManager.s_instance = new global::PopupManager();
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
 								
 								
 								
-								pm4 = global::PopupManager.s_instance;
-								global::Notification notif4 = new global::Notification(locale12.store_guild_error_full_title, default(global::haxe.root.Array<object>), locale13.store_guild_error_full_description, default(global::haxe.root.Array<object>), locale14.button_ok, onButton4, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType));
+								pm4 = global::ngui.PopupManager.s_instance;
+								global::ngui.Notification notif4 = new global::ngui.Notification(locale12.store_guild_error_full_title, default(global::haxe.root.Array<object>), locale13.store_guild_error_full_description, default(global::haxe.root.Array<object>), locale14.button_ok, onButton4, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 								pm4.show<object>(notif4, new global::haxe.lang.Null<bool>(true, true), cb4);
 								global::model.Result update8 = this._g.m_storeTab.updateBank();
 								switch (update8.index)

@@ -106,7 +106,7 @@ namespace ngui.@store {
 					
 					itemComponent = itemLookup;
 					this.m_packInfo.push(((object) (global::ngui.@store.PackInfoDisplayData.Header(packEntity)) ));
-					new global::ngui.host.Button(((global::UnityEngine.GameObject) (this.gameObject) ), "windowGroup/btnClose", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "onClose", 1587590681)) ), default(global::ngui.host.ButtonToggleType));
+					new global::ngui.Button(((global::UnityEngine.GameObject) (this.gameObject) ), "windowGroup/btnClose", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "onClose", 1587590681)) ), default(global::ngui.ButtonToggleType));
 					((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.gameObject) ), "windowGroup/titleField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(itemComponent.name, null);
 					// The set keys on the entity, so a unit reached through several rewards or
 					// treasures is listed only once.
@@ -785,9 +785,9 @@ namespace ngui.@store {
 				}
 				
 				// Tapping the card opens that unit's details through the shared showInfo function.
-				global::ngui.@store.RewardCard card = new global::ngui.@store.RewardCard(((global::UnityEngine.GameObject) (cardObject) ), ((global::model.Faction) (faction) ), ((global::utils.ResourceDomain) (domain) ), ((global::haxe.lang.Function) (showInfo) ), new global::haxe.lang.Null<bool>(true, true));
-				((global::ngui.@store.RewardCard) (card) ).setRewardsReturnItemEntry(new global::model.system.RewardsReturnItemEntry(((global::model.entity.ModelEntity) (unit) ), ((int) (1) ), ((int) (1) )));
-				((global::ngui.@store.RewardCard) (card) ).hideUnitInstanceInformation();
+				global::ngui.RewardCard card = new global::ngui.RewardCard(((global::UnityEngine.GameObject) (cardObject) ), ((global::model.Faction) (faction) ), ((global::utils.ResourceDomain) (domain) ), ((global::haxe.lang.Function) (showInfo) ), new global::haxe.lang.Null<bool>(true, true));
+				((global::ngui.RewardCard) (card) ).setRewardsReturnItemEntry(new global::model.system.RewardsReturnItemEntry(((global::model.entity.ModelEntity) (unit) ), ((int) (1) ), ((int) (1) )));
+				((global::ngui.RewardCard) (card) ).hideUnitInstanceInformation();
 			}
 			
 			((global::UnityEngine.GameObject) (unitObject) ).SetActive(!(((global::model.entity.ModelEntity) (unit) ) == null));
@@ -948,8 +948,8 @@ namespace ngui.@store {
 		/// The tap handler receives the card that was tapped and opens that card's details.
 		/// </summary>
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::ngui.@store.RewardCard card = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::ngui.@store.RewardCard) (((object) (__fn_float1) )) )) : (((global::ngui.@store.RewardCard) (__fn_dyn1) )));
-			((global::ngui.@store.RewardCard) (card) ).showInfo();
+			global::ngui.RewardCard card = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((global::ngui.RewardCard) (((object) (__fn_float1) )) )) : (((global::ngui.RewardCard) (__fn_dyn1) )));
+			((global::ngui.RewardCard) (card) ).showInfo();
 			return global::model.Nothing.Success;
 		}
 	}

@@ -105,21 +105,21 @@ namespace ngui.store
 		/// Buy button under "infoGroup" whose click runs onClickBuy (inherited inventory-full
 		/// check) and plays the pack-open sound.
 		/// </summary>
-		public override global::ngui.store.Button createBuyButton()
+		public override global::ngui.Button createBuyButton()
 		{
 			#line 47 "src/ngui/store/PackStoreFeaturedItem.hx"
-			global::ngui.store.Button btnBuy = new global::ngui.store.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnBuy", new global::haxe.lang.Closure(this, "onClickBuy", 1247260701), default(global::ngui.store.ButtonToggleType));
+			global::ngui.Button btnBuy = new global::ngui.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnBuy", new global::haxe.lang.Closure(this, "onClickBuy", 1247260701), default(global::ngui.ButtonToggleType));
 			#line 48 "src/ngui/store/PackStoreFeaturedItem.hx"
 			global::model.component.locale.LocaleComponent template = null;
 			// Lazily caches the locale singleton. If the lookup fails the cache stays null and the
 			// next line throws on template access.
-			if (( global::Locale.m_template == null )) {
+			if (( global::ngui.Locale.m_template == null )) {
 				global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 				if (( _g.index == 1 )) {
-					global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g.@params[0]) );
+					global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g.@params[0]) );
 				}
 			}
-			template = global::Locale.m_template;
+			template = global::ngui.Locale.m_template;
 			#line 48 "src/ngui/store/PackStoreFeaturedItem.hx"
 			btnBuy.setLabel(template.store_buy_button, default(global::haxe.root.Array<object>));
 			#line 49 "src/ngui/store/PackStoreFeaturedItem.hx"
@@ -247,13 +247,13 @@ namespace ngui.store
 							global::UILabel chanceLabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "infoGroup/chanceField", typeof(global::UILabel))) );
 							#line 80 "src/ngui/store/PackStoreFeaturedItem.hx"
 							global::model.component.locale.LocaleComponent template = null;
-							if (( global::Locale.m_template == null )) {
+							if (( global::ngui.Locale.m_template == null )) {
 								global::model.Result _g5 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 								if (( _g5.index == 1 )) {
-									global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g5.@params[0]) );
+									global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g5.@params[0]) );
 								}
 							}
-							template = global::Locale.m_template;
+							template = global::ngui.Locale.m_template;
 							#line 80 "src/ngui/store/PackStoreFeaturedItem.hx"
 							// The pack's featuredText is translated and then substituted into the
 							// shared featured-odds template.
@@ -261,7 +261,7 @@ namespace ngui.store
 							#line 80 "src/ngui/store/PackStoreFeaturedItem.hx"
 							// The button wires itself to showPackInfo by name and hash; its
 							// reference is not kept.
-							global::ngui.store.Button button = new global::ngui.store.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnInfo", new global::haxe.lang.Closure(this, "showPackInfo", 1426747908), default(global::ngui.store.ButtonToggleType));
+							global::ngui.Button button = new global::ngui.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnInfo", new global::haxe.lang.Closure(this, "showPackInfo", 1426747908), default(global::ngui.ButtonToggleType));
 							#line 82 "src/ngui/store/PackStoreFeaturedItem.hx"
 							// With no featured unit, the name label and artwork are left unchanged
 							// and the refresh still succeeds.
@@ -287,13 +287,13 @@ namespace ngui.store
 												global::UILabel unitNameLabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "infoGroup/unitnameField", typeof(global::UILabel))) );
 												#line 87 "src/ngui/store/PackStoreFeaturedItem.hx"
 												global::model.component.locale.LocaleComponent template1 = null;
-												if (( global::Locale.m_template == null )) {
+												if (( global::ngui.Locale.m_template == null )) {
 													global::model.Result _g6 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 													if (( _g6.index == 1 )) {
-														global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g6.@params[0]) );
+														global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g6.@params[0]) );
 													}
 												}
-												template1 = global::Locale.m_template;
+												template1 = global::ngui.Locale.m_template;
 												#line 87 "src/ngui/store/PackStoreFeaturedItem.hx"
 												// The unit name is translated and uppercased before
 												// being placed in the template. For example, a

@@ -116,29 +116,29 @@ namespace ngui.store
 			// limit of 20 shows the popup.
 			if (( amountOfPacks >= softLimit )) {
 				global::model.component.locale.LocaleComponent titleTemplate = null;
-				if (( global::Locale.m_template == null )) {
+				if (( global::ngui.Locale.m_template == null )) {
 					global::model.Result _g5 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					if (( _g5.index == 1 )) {
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g5.@params[0]) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g5.@params[0]) );
 					}
 				}
-				titleTemplate = global::Locale.m_template;
+				titleTemplate = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent messageTemplate = null;
-				if (( global::Locale.m_template == null )) {
+				if (( global::ngui.Locale.m_template == null )) {
 					global::model.Result _g6 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
 					if (( _g6.index == 1 )) {
-						global::Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g6.@params[0]) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (_g6.@params[0]) );
 					}
 				}
-				messageTemplate = global::Locale.m_template;
+				messageTemplate = global::ngui.Locale.m_template;
 				global::model.component.locale.PreloadLocaleComponent preload = null;
-				if (( global::Locale.m_preload == null )) {
+				if (( global::ngui.Locale.m_preload == null )) {
 					global::model.Result _g7 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(string), typeof(global::model.component.locale.PreloadLocaleComponent));
 					if (( _g7.index == 1 )) {
-						global::Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (_g7.@params[0]) );
+						global::ngui.Locale.m_preload = ((global::model.component.locale.PreloadLocaleComponent) (_g7.@params[0]) );
 					}
 				}
-				preload = global::Locale.m_preload;
+				preload = global::ngui.Locale.m_preload;
 				#line 53 "src/ngui/store/PackStoreItem.hx"
 				global::ngui.store.PackStoreItem_onClickBuy_38__Fun leaveFun;
 				// One shared no-op closure instance is reused on every call instead of being
@@ -154,13 +154,13 @@ namespace ngui.store
 				#line 56 "src/ngui/store/PackStoreItem.hx"
 				global::haxe.lang.Function cb = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 				#line 57 "src/ngui/store/PackStoreItem.hx"
-				if (( global::PopupManager.s_instance == null )) {
+				if (( global::ngui.PopupManager.s_instance == null )) {
 					#line 57 "src/ngui/store/PackStoreItem.hx"
-					global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
-				global::PopupManager _g4 = global::PopupManager.s_instance;
+				global::ngui.PopupManager _g4 = global::ngui.PopupManager.s_instance;
 				#line 57 "src/ngui/store/PackStoreItem.hx"
-				_g4.show<object>(new global::Notification(titleTemplate.store_pack_buy_error_inventory_full_title, default(global::haxe.root.Array<object>), messageTemplate.store_pack_buy_error_inventory_full_message, default(global::haxe.root.Array<object>), preload.button_continue, leave, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), cb);
+				_g4.show<object>(new global::ngui.Notification(titleTemplate.store_pack_buy_error_inventory_full_title, default(global::haxe.root.Array<object>), messageTemplate.store_pack_buy_error_inventory_full_message, default(global::haxe.root.Array<object>), preload.button_continue, leave, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), cb);
 				#line 61 "src/ngui/store/PackStoreItem.hx"
 				// Success here means the popup was shown, not that a purchase happened.
 				return global::model.Nothing.Success;
@@ -184,7 +184,7 @@ namespace ngui.store
 				#line 68 "src/ngui/store/PackStoreItem.hx"
 				{
 					#line 70 "src/ngui/store/PackStoreItem.hx"
-					global::model.Result showResult = global::PackInfo.show(this.packTemplateID);
+					global::model.Result showResult = global::ngui.store.PackInfo.show(this.packTemplateID);
 					unchecked 
 					{
 						#line 70 "src/ngui/store/PackStoreItem.hx"

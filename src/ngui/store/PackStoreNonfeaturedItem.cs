@@ -77,11 +77,11 @@ namespace ngui.store {
 		#line default
 
 		#line 23 "ngui/store/PackStoreNonfeaturedItem.hx"
-		public override global::ngui.store.Button createBuyButton() {
+		public override global::ngui.Button createBuyButton() {
 			#line 23 "ngui/store/PackStoreNonfeaturedItem.hx"
 			unchecked {
 				#line 26 "ngui/store/PackStoreNonfeaturedItem.hx"
-				global::ngui.store.Button buyButton = new global::ngui.store.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnBuy", new global::haxe.lang.Closure(this, "onClickBuy", 1247260701), default(global::ngui.store.ButtonToggleType));
+				global::ngui.Button buyButton = new global::ngui.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnBuy", new global::haxe.lang.Closure(this, "onClickBuy", 1247260701), default(global::ngui.ButtonToggleType));
 				#line 27 "ngui/store/PackStoreNonfeaturedItem.hx"
 				global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
 				#line 27 "ngui/store/PackStoreNonfeaturedItem.hx"
@@ -288,7 +288,7 @@ namespace ngui.store {
 				#line 57 "ngui/store/PackStoreNonfeaturedItem.hx"
 				titleLabel.text = global::utils.LocaleUtils.translate(storeComponent.name, default(global::haxe.root.Array));
 				#line 59 "ngui/store/PackStoreNonfeaturedItem.hx"
-				global::ngui.store.Button infoButton = new global::ngui.store.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnInfo", new global::haxe.lang.Closure(this, "showPackInfo", 1426747908), default(global::ngui.store.ButtonToggleType));
+				global::ngui.Button infoButton = new global::ngui.Button(global::utils.UnityUtils.findGameObject(this.gameObject, "infoGroup"), "btnInfo", new global::haxe.lang.Closure(this, "showPackInfo", 1426747908), default(global::ngui.ButtonToggleType));
 				#line 61 "ngui/store/PackStoreNonfeaturedItem.hx"
 				if (!(string.Equals(packComponent2.featuredUnit, default(string)))) {
 					#line 62 "ngui/store/PackStoreNonfeaturedItem.hx"

@@ -111,17 +111,17 @@ namespace ngui.store {
 							artHolder.mainTexture = ((global::UnityEngine.Texture) (((global::UnityEngine.Texture2D) (((global::UnityEngine.Object) (this.images[0][i1]) )) )) );
 						}
 						
-						global::Button continueButton = new global::Button(unitGroupRoot, "btnContinue", null, null);
+						global::ngui.Button continueButton = new global::ngui.Button(unitGroupRoot, "btnContinue", null, null);
 						global::model.component.locale.LocaleComponent locale = null;
 						// The locale component is cached on first use; the label below assumes
 						// that lookup succeeded.
-						if (global::Locale.m_template == null) {
+						if (global::ngui.Locale.m_template == null) {
 							model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (localeResult.index) {
 								case 1:
 								{
 									model.component.locale.LocaleComponent val = ((model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-									global::Locale.m_template = val;
+									global::ngui.Locale.m_template = val;
 									break;
 								}
 								
@@ -130,7 +130,7 @@ namespace ngui.store {
 							
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						continueButton.setLabel(locale.store_done, null);
 						// Continue stays hidden until every card has been flipped.
 						continueButton.setShowing(false);

@@ -7,7 +7,7 @@ namespace ngui.store {
 	/// Takes the continuation, plays the pack intro for invObject, then the idle loop step.
 	/// </summary>
 	public class StoreInventory_openPack_324__Fun : haxe.lang.Function {
-		public StoreInventory_openPack_324__Fun(sound.PlaySoundState[] loopingSound, global::InventoryObject invObject, global::UIAnimation idlePackAnim, StoreInventory _g1) : base(1, 0) {
+		public StoreInventory_openPack_324__Fun(sound.PlaySoundState[] loopingSound, global::ngui.store.InventoryObject invObject, global::UIAnimation idlePackAnim, StoreInventory _g1) : base(1, 0) {
 			this.loopingSound = loopingSound;
 			this.invObject = invObject;
 			this.idlePackAnim = idlePackAnim;
@@ -26,7 +26,7 @@ namespace ngui.store {
 		
 		public sound.PlaySoundState[] loopingSound;
 		
-		public global::InventoryObject invObject;
+		public global::ngui.store.InventoryObject invObject;
 		
 		public global::UIAnimation idlePackAnim;
 		

@@ -12,7 +12,7 @@ namespace ngui.store {
 	/// sounds, then the open animation.
 	/// </summary>
 	public class StoreInventory_openPack_417__Fun_0 : haxe.lang.Function {
-		public StoreInventory_openPack_417__Fun_0(int packRarity, global::UIAnimation openPackAnim, haxe.root.Array<object> newUnits, PlaySoundState[] loopingSound, utils.ResourceDomain imageDomain, global::UIAnimation idlePackAnim, global::Button continueButton, global::UIAnimation closePackAnim, utils.Semaphore allClickedSemaphore, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
+		public StoreInventory_openPack_417__Fun_0(int packRarity, global::UIAnimation openPackAnim, haxe.root.Array<object> newUnits, PlaySoundState[] loopingSound, utils.ResourceDomain imageDomain, global::UIAnimation idlePackAnim, global::ngui.Button continueButton, global::UIAnimation closePackAnim, utils.Semaphore allClickedSemaphore, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
 			this.packRarity = packRarity;
 			this.openPackAnim = openPackAnim;
 			this.newUnits = newUnits;
@@ -93,7 +93,7 @@ namespace ngui.store {
 		
 		public global::UIAnimation idlePackAnim;
 		
-		public global::Button continueButton;
+		public global::ngui.Button continueButton;
 		
 		public global::UIAnimation closePackAnim;
 		

@@ -7,7 +7,7 @@ namespace ngui.store {
 	/// Once every card is flipped, shows the hidden Continue button and waits for its click.
 	/// </summary>
 	public class StoreInventory_openPack_434__Fun_0 : haxe.lang.Function {
-		public StoreInventory_openPack_434__Fun_0(utils.ResourceDomain imageDomain, global::Button continueButton, global::UIAnimation closePackAnim, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
+		public StoreInventory_openPack_434__Fun_0(utils.ResourceDomain imageDomain, global::ngui.Button continueButton, global::UIAnimation closePackAnim, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
 			this.imageDomain = imageDomain;
 			this.continueButton = continueButton;
 			this.closePackAnim = closePackAnim;
@@ -25,7 +25,7 @@ namespace ngui.store {
 		
 		public utils.ResourceDomain imageDomain;
 		
-		public global::Button continueButton;
+		public global::ngui.Button continueButton;
 		
 		public global::UIAnimation closePackAnim;
 		

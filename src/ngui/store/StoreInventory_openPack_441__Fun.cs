@@ -36,12 +36,12 @@ namespace ngui.store {
 					}
 					else {
 						// PopupManager is created lazily before removing its modal.
-						global::PopupManager closeContainerPopup = global::PopupManager.s_instance;
+						global::ngui.PopupManager closeContainerPopup = global::ngui.PopupManager.s_instance;
 						if (closeContainerPopup == null) {
-							global::PopupManager.s_instance = new global::PopupManager();
+							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
-						global::PopupManager.s_instance.removeModal();
+						global::ngui.PopupManager.s_instance.removeModal();
 						global::MetagameHUD.showAll();
 						// Disposed on both branches, so nothing may still show the unit textures.
 						this.imageDomain.dispose();

@@ -36,12 +36,12 @@ namespace ngui.store {
 					}
 					else {
 						// PopupManager is created lazily before its modal is removed.
-						global::PopupManager closeContainerPopup = global::PopupManager.s_instance;
+						global::ngui.PopupManager closeContainerPopup = global::ngui.PopupManager.s_instance;
 						if (closeContainerPopup == null) {
-							global::PopupManager.s_instance = new global::PopupManager();
+							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
-						global::PopupManager.s_instance.removeModal();
+						global::ngui.PopupManager.s_instance.removeModal();
 						global::MetagameHUD.showAll();
 						// The image domain is disposed on both branches, so the unit textures must
 						// no longer be on screen.

@@ -113,11 +113,11 @@ namespace ngui.team
 							// without a child name and one on "btnChoose"; both route clicks to
 							// onChangeBorrow through wrappers that pass the Haxe "no argument"
 							// pair (0, default).
-							new global::ngui.element.Button(((UnityEngine.GameObject) (this._g.m_chooseBorrowGroup) ), default(string), ((global::haxe.lang.Function) (clickCallback) ), default(global::ngui.element.ButtonToggleType));
+							new global::ngui.Button(((UnityEngine.GameObject) (this._g.m_chooseBorrowGroup) ), default(string), ((global::haxe.lang.Function) (clickCallback) ), default(global::ngui.ButtonToggleType));
 							global::haxe.lang.Function clickCallback1 = default(global::haxe.lang.Function);
 							global::haxe.lang.Function f2 = new global::haxe.lang.Closure(this._g, "onChangeBorrow", 1967263364);
 							clickCallback1 = new global::ngui.team.TeamGroup_load_126__Fun(((global::haxe.lang.Function) (f2) ));
-							global::ngui.element.Button btnChoose = new global::ngui.element.Button(((UnityEngine.GameObject) (this._g.m_chooseBorrowGroup) ), ((string) ("btnChoose") ), ((global::haxe.lang.Function) (clickCallback1) ), default(global::ngui.element.ButtonToggleType));
+							global::ngui.Button btnChoose = new global::ngui.Button(((UnityEngine.GameObject) (this._g.m_chooseBorrowGroup) ), ((string) ("btnChoose") ), ((global::haxe.lang.Function) (clickCallback1) ), default(global::ngui.ButtonToggleType));
 							global::model.component.locale.LocaleComponent cmp = default(global::model.component.locale.LocaleComponent);
 							// The locale component is fetched once and cached in
 							// Locale.m_template. If the lookup fails, the cache stays null and the
@@ -145,7 +145,7 @@ namespace ngui.team
 							cmp = Locale.m_template;
 							// The label text comes from the locale table, not from the prefab.
 							btnChoose.setLabel(((string) (cmp.team_group_choose_borrowable_button) ), default(global::ngui.element.IButtonStyle));
-							global::model.Result jewelCreateResult = ((global::model.Result) (global::ngui.element.JewelNotification.create(((UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(this._g.gameObject, "slotGroup/borrowedGroup/notification")) ))) );
+							global::model.Result jewelCreateResult = ((global::model.Result) (global::ngui.JewelNotification.create(((UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(this._g.gameObject, "slotGroup/borrowedGroup/notification")) ))) );
 							switch (jewelCreateResult.index) {
 								case 0:
 								{
@@ -157,7 +157,7 @@ namespace ngui.team
 								
 								case 1:
 								{
-									global::ngui.element.JewelNotification cmp1 = ((global::ngui.element.JewelNotification) (jewelCreateResult.@params[0]) );
+									global::ngui.JewelNotification cmp1 = ((global::ngui.JewelNotification) (jewelCreateResult.@params[0]) );
 									this._g.m_jewel = cmp1;
 									// The badge starts hidden; updateBorrowJewel decides its
 									// visibility after the borrow state is known.

@@ -370,7 +370,7 @@ namespace ngui.team
 				// Lazy locale lookup, repeated throughout the file. A failed lookup is swallowed
 				// and m_template is read anyway, so the locale singleton must exist before this
 				// screen runs.
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1328 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1328.index) ))
@@ -386,7 +386,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1328.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom;
+							global::ngui.Locale.m_template = localeCom;
 							break;
 						}
 						
@@ -395,7 +395,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_manage_team_autoresolve_fail_story1327 = global::model.component.locale.Locale.m_template;
+				__temp_manage_team_autoresolve_fail_story1327 = global::ngui.Locale.m_template;
 				power = __temp_manage_team_autoresolve_fail_story1327.manage_team_autoresolve_fail_story;
 				autoresolvePowerRequirementField.text = global::utils.LocaleUtils.translate(power, default(global::haxe.root.Array));
 			}
@@ -411,7 +411,7 @@ namespace ngui.team
 					((global::UnityEngine.Component) (autoresolvePowerRequirementField) ).gameObject.SetActive(true);
 					int requirementMessageStringID = ((int) (0) );
 					global::model.component.locale.LocaleComponent __temp_manage_team_autoresolve_fail_teampower1330 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1331 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1331.index) ))
@@ -427,7 +427,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom1 = ((global::model.component.locale.LocaleComponent) (__temp_result1331.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom1;
+								global::ngui.Locale.m_template = localeCom1;
 								break;
 							}
 							
@@ -436,7 +436,7 @@ namespace ngui.team
 						
 					}
 					
-					__temp_manage_team_autoresolve_fail_teampower1330 = global::model.component.locale.Locale.m_template;
+					__temp_manage_team_autoresolve_fail_teampower1330 = global::ngui.Locale.m_template;
 					requirementMessageStringID = __temp_manage_team_autoresolve_fail_teampower1330.manage_team_autoresolve_fail_teampower;
 					autoresolvePowerRequirementField.text = global::utils.LocaleUtils.translate(requirementMessageStringID, default(global::haxe.root.Array));
 					// The tooltip swap happens only in the Autoresolve tutorial state. In any
@@ -594,7 +594,7 @@ namespace ngui.team
 			if (this.m_faction == global::model.Faction.Player)
 			{
 				global::model.component.locale.LocaleComponent __temp_manage_team_ftue_intro_human1346 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1347 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1347.index) ))
@@ -610,7 +610,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1347.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom;
+							global::ngui.Locale.m_template = localeCom;
 							break;
 						}
 						
@@ -619,13 +619,13 @@ namespace ngui.team
 					
 				}
 				
-				__temp_manage_team_ftue_intro_human1346 = global::model.component.locale.Locale.m_template;
+				__temp_manage_team_ftue_intro_human1346 = global::ngui.Locale.m_template;
 				tutorialStoryID = __temp_manage_team_ftue_intro_human1346.manage_team_ftue_intro_human;
 			}
 			else
 			{
 				global::model.component.locale.LocaleComponent __temp_manage_team_ftue_intro_zombie1349 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1350 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1350.index) ))
@@ -641,7 +641,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom1 = ((global::model.component.locale.LocaleComponent) (__temp_result1350.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom1;
+							global::ngui.Locale.m_template = localeCom1;
 							break;
 						}
 						
@@ -650,7 +650,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_manage_team_ftue_intro_zombie1349 = global::model.component.locale.Locale.m_template;
+				__temp_manage_team_ftue_intro_zombie1349 = global::ngui.Locale.m_template;
 				tutorialStoryID = __temp_manage_team_ftue_intro_zombie1349.manage_team_ftue_intro_zombie;
 			}
 			
@@ -744,7 +744,7 @@ namespace ngui.team
 			object temp_var1356 = gameModeController.getCurrentModeOfType<object>(gameModeType);
 			global::controller.gamemode.MetaGameMode gameMode = ((global::controller.gamemode.MetaGameMode) (temp_var1356) );
 			global::model.component.locale.LocaleComponent __temp_manage_team_ftue_autoresolve_intro1357 = null;
-			if (global::model.component.locale.Locale.m_template == null)
+			if (global::ngui.Locale.m_template == null)
 			{
 				global::model.Result __temp_result1358 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (((int) (__temp_result1358.index) ))
@@ -760,7 +760,7 @@ namespace ngui.team
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1358.@params[0]) );
-						global::model.component.locale.Locale.m_template = localeCom;
+						global::ngui.Locale.m_template = localeCom;
 						break;
 					}
 					
@@ -769,7 +769,7 @@ namespace ngui.team
 				
 			}
 			
-			__temp_manage_team_ftue_autoresolve_intro1357 = global::model.component.locale.Locale.m_template;
+			__temp_manage_team_ftue_autoresolve_intro1357 = global::ngui.Locale.m_template;
 			global::haxe.lang.Function onTooltipClosed = new global::ngui.team.TeamManagement_startAutoresolveTutorial_326__Fun(gameMode, blockerObject, _gthis);
 			global::model.Result __temp_result1360 = global::ngui.UIUtils.addTalkingHeadTooltip(this.gameObject, __temp_manage_team_ftue_autoresolve_intro1357.manage_team_ftue_autoresolve_intro, global::model.TooltipArrowPosition.Center, this.m_faction, null, onTooltipClosed);
 			switch (((int) (__temp_result1360.index) ))
@@ -1075,7 +1075,7 @@ namespace ngui.team
 				case global::ngui.team._TeamManagement.TutorialState.TapUpdateTeam:
 				{
 					global::model.component.locale.LocaleComponent __temp_manage_team_ftue_change_team1383 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1384 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1384.index) ))
@@ -1091,7 +1091,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1384.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom;
+								global::ngui.Locale.m_template = localeCom;
 								break;
 							}
 							
@@ -1100,7 +1100,7 @@ namespace ngui.team
 						
 					}
 					
-					__temp_manage_team_ftue_change_team1383 = global::model.component.locale.Locale.m_template;
+					__temp_manage_team_ftue_change_team1383 = global::ngui.Locale.m_template;
 					global::model.Result __temp_result1386 = global::ngui.UIUtils.addSystemTooltip(this.gameObject, __temp_manage_team_ftue_change_team1383.manage_team_ftue_change_team, global::model.TooltipArrowPosition.LowerLeftPointer, "update_team_anchor", null);
 					switch (((int) (__temp_result1386.index) ))
 					{
@@ -1195,7 +1195,7 @@ namespace ngui.team
 					}
 					
 					global::model.component.locale.LocaleComponent __temp_manage_team_ftue_remove_unit1394 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1395 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1395.index) ))
@@ -1211,7 +1211,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom1 = ((global::model.component.locale.LocaleComponent) (__temp_result1395.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom1;
+								global::ngui.Locale.m_template = localeCom1;
 								break;
 							}
 							
@@ -1220,7 +1220,7 @@ namespace ngui.team
 						
 					}
 					
-					__temp_manage_team_ftue_remove_unit1394 = global::model.component.locale.Locale.m_template;
+					__temp_manage_team_ftue_remove_unit1394 = global::ngui.Locale.m_template;
 					global::model.Result __temp_result1397 = global::ngui.UIUtils.addSystemTooltip(this.gameObject, __temp_manage_team_ftue_remove_unit1394.manage_team_ftue_remove_unit, global::model.TooltipArrowPosition.Center, "remove_tooltip_anchor", null);
 					switch (((int) (__temp_result1397.index) ))
 					{
@@ -1315,7 +1315,7 @@ namespace ngui.team
 					if (this.m_faction == global::model.Faction.Player)
 					{
 						global::model.component.locale.LocaleComponent __temp_manage_team_ftue_add_unit_human1405 = null;
-						if (global::model.component.locale.Locale.m_template == null)
+						if (global::ngui.Locale.m_template == null)
 						{
 							global::model.Result __temp_result1406 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (((int) (__temp_result1406.index) ))
@@ -1331,7 +1331,7 @@ namespace ngui.team
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent localeCom2 = ((global::model.component.locale.LocaleComponent) (__temp_result1406.@params[0]) );
-									global::model.component.locale.Locale.m_template = localeCom2;
+									global::ngui.Locale.m_template = localeCom2;
 									break;
 								}
 								
@@ -1340,13 +1340,13 @@ namespace ngui.team
 							
 						}
 						
-						__temp_manage_team_ftue_add_unit_human1405 = global::model.component.locale.Locale.m_template;
+						__temp_manage_team_ftue_add_unit_human1405 = global::ngui.Locale.m_template;
 						tutorialStoryID = __temp_manage_team_ftue_add_unit_human1405.manage_team_ftue_add_unit_human;
 					}
 					else
 					{
 						global::model.component.locale.LocaleComponent __temp_manage_team_ftue_add_unit_zombie1408 = null;
-						if (global::model.component.locale.Locale.m_template == null)
+						if (global::ngui.Locale.m_template == null)
 						{
 							global::model.Result __temp_result1409 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (((int) (__temp_result1409.index) ))
@@ -1362,7 +1362,7 @@ namespace ngui.team
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent localeCom3 = ((global::model.component.locale.LocaleComponent) (__temp_result1409.@params[0]) );
-									global::model.component.locale.Locale.m_template = localeCom3;
+									global::ngui.Locale.m_template = localeCom3;
 									break;
 								}
 								
@@ -1371,7 +1371,7 @@ namespace ngui.team
 							
 						}
 						
-						__temp_manage_team_ftue_add_unit_zombie1408 = global::model.component.locale.Locale.m_template;
+						__temp_manage_team_ftue_add_unit_zombie1408 = global::ngui.Locale.m_template;
 						tutorialStoryID = __temp_manage_team_ftue_add_unit_zombie1408.manage_team_ftue_add_unit_zombie;
 					}
 					
@@ -1477,7 +1477,7 @@ namespace ngui.team
 					}
 					
 					global::model.component.locale.LocaleComponent __temp_manage_team_ftue_fill_team1419 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1420 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1420.index) ))
@@ -1493,7 +1493,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom4 = ((global::model.component.locale.LocaleComponent) (__temp_result1420.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom4;
+								global::ngui.Locale.m_template = localeCom4;
 								break;
 							}
 							
@@ -1502,7 +1502,7 @@ namespace ngui.team
 						
 					}
 					
-					__temp_manage_team_ftue_fill_team1419 = global::model.component.locale.Locale.m_template;
+					__temp_manage_team_ftue_fill_team1419 = global::ngui.Locale.m_template;
 					global::model.Result __temp_result1422 = global::ngui.UIUtils.addSystemTooltip(this.gameObject, __temp_manage_team_ftue_fill_team1419.manage_team_ftue_fill_team, global::model.TooltipArrowPosition.LowerRightPointer, "accept_anchor", null);
 					switch (((int) (__temp_result1422.index) ))
 					{
@@ -1564,7 +1564,7 @@ namespace ngui.team
 			if (show)
 			{
 				global::model.component.locale.LocaleComponent __temp_manage_team_ftue_autoresolve_start1424 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1425 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1425.index) ))
@@ -1580,7 +1580,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1425.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom;
+							global::ngui.Locale.m_template = localeCom;
 							break;
 						}
 						
@@ -1589,7 +1589,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_manage_team_ftue_autoresolve_start1424 = global::model.component.locale.Locale.m_template;
+				__temp_manage_team_ftue_autoresolve_start1424 = global::ngui.Locale.m_template;
 				global::model.Result __temp_result1427 = global::ngui.UIUtils.addSystemTooltip(this.gameObject, __temp_manage_team_ftue_autoresolve_start1424.manage_team_ftue_autoresolve_start, global::model.TooltipArrowPosition.LowerLeftPointer, "quick_fight_anchor", null);
 				switch (((int) (__temp_result1427.index) ))
 				{
@@ -1648,7 +1648,7 @@ namespace ngui.team
 			if (show)
 			{
 				global::model.component.locale.LocaleComponent __temp_manage_team_ftue_autoresolve_team_stats1431 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1432 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1432.index) ))
@@ -1664,7 +1664,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1432.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom;
+							global::ngui.Locale.m_template = localeCom;
 							break;
 						}
 						
@@ -1673,7 +1673,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_manage_team_ftue_autoresolve_team_stats1431 = global::model.component.locale.Locale.m_template;
+				__temp_manage_team_ftue_autoresolve_team_stats1431 = global::ngui.Locale.m_template;
 				global::model.Result __temp_result1434 = global::ngui.UIUtils.addSystemTooltip(this.gameObject, __temp_manage_team_ftue_autoresolve_team_stats1431.manage_team_ftue_autoresolve_team_stats, global::model.TooltipArrowPosition.LowerLeftPointer, "update_team_anchor", null);
 				switch (((int) (__temp_result1434.index) ))
 				{
@@ -2242,7 +2242,7 @@ namespace ngui.team
 				if (( this.m_missionCom != null ) && ( this.m_missionCom.allowAutoresolve || ( this.m_missionCom.requiredUnits.length > 0 ) ))
 				{
 					global::model.component.locale.LocaleComponent __temp_manage_team_autofill1476 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1477 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1477.index) ))
@@ -2258,7 +2258,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1477.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom;
+								global::ngui.Locale.m_template = localeCom;
 								break;
 							}
 							
@@ -2267,7 +2267,7 @@ namespace ngui.team
 						
 					}
 					
-					__temp_manage_team_autofill1476 = global::model.component.locale.Locale.m_template;
+					__temp_manage_team_autofill1476 = global::ngui.Locale.m_template;
 					this.m_autoFillButton.setLabel(__temp_manage_team_autofill1476.manage_team_autofill, default(global::haxe.lang.Null<int>));
 					this.m_autoFillButton.setClickCallback(new global::haxe.lang.Closure(this, "attemptToAutoFill", 466145690));
 					this.m_autoFillButton.setShowing(true);
@@ -2281,7 +2281,7 @@ namespace ngui.team
 			else
 			{
 				global::model.component.locale.LocaleComponent __temp_manage_team_change_team1479 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1480 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1480.index) ))
@@ -2297,7 +2297,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom1 = ((global::model.component.locale.LocaleComponent) (__temp_result1480.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom1;
+							global::ngui.Locale.m_template = localeCom1;
 							break;
 						}
 						
@@ -2306,7 +2306,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_manage_team_change_team1479 = global::model.component.locale.Locale.m_template;
+				__temp_manage_team_change_team1479 = global::ngui.Locale.m_template;
 				// In the summary view this button becomes "change team". The wrapper calls
 				// startChangingTeam(false).
 				this.m_autoFillButton.setLabel(__temp_manage_team_change_team1479.manage_team_change_team, default(global::haxe.lang.Null<int>));
@@ -2685,7 +2685,7 @@ namespace ngui.team
 			}
 			
 			global::haxe.root.Array<object> allUnitsUsed = temp_var1514.filter(( (global::haxe.lang.Function) (temp_var1516) ));
-			global::ngui.team.UnitHealPrompt.doAfterHealed(((global::haxe.root.Array<object>) (allUnitsUsed) ), new global::ngui.team.TeamManagement_onRechargeClicked_618__Fun(_gthis));
+			global::ngui.UnitHealPrompt.doAfterHealed(((global::haxe.root.Array<object>) (allUnitsUsed) ), new global::ngui.team.TeamManagement_onRechargeClicked_618__Fun(_gthis));
 			return global::model.Nothing.Success;
 		}
 		
@@ -2776,7 +2776,7 @@ namespace ngui.team
 				{
 					Notification notification = null;
 					global::model.component.locale.LocaleComponent __temp_team_management_empty_borrow_title1522 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1523 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1523.index) ))
@@ -2792,7 +2792,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1523.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom;
+								global::ngui.Locale.m_template = localeCom;
 								break;
 							}
 							
@@ -2801,9 +2801,9 @@ namespace ngui.team
 						
 					}
 					
-					__temp_team_management_empty_borrow_title1522 = global::model.component.locale.Locale.m_template;
+					__temp_team_management_empty_borrow_title1522 = global::ngui.Locale.m_template;
 					global::model.component.locale.LocaleComponent __temp_team_management_empty_borrow_message1525 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1526 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1526.index) ))
@@ -2819,7 +2819,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom1 = ((global::model.component.locale.LocaleComponent) (__temp_result1526.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom1;
+								global::ngui.Locale.m_template = localeCom1;
 								break;
 							}
 							
@@ -2828,9 +2828,9 @@ namespace ngui.team
 						
 					}
 					
-					__temp_team_management_empty_borrow_message1525 = global::model.component.locale.Locale.m_template;
+					__temp_team_management_empty_borrow_message1525 = global::ngui.Locale.m_template;
 					global::model.component.locale.LocaleComponent __temp_team_management_empty_borrow_button1528 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1529 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1529.index) ))
@@ -2846,7 +2846,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom2 = ((global::model.component.locale.LocaleComponent) (__temp_result1529.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom2;
+								global::ngui.Locale.m_template = localeCom2;
 								break;
 							}
 							
@@ -2855,10 +2855,10 @@ namespace ngui.team
 						
 					}
 					
-					__temp_team_management_empty_borrow_button1528 = global::model.component.locale.Locale.m_template;
+					__temp_team_management_empty_borrow_button1528 = global::ngui.Locale.m_template;
 					global::haxe.lang.Function __temp_onConfirm1532 = new global::ngui.team.TeamManagement_onAcceptClicked_641__Fun(_gthis);
 					global::model.component.locale.PreloadLocaleComponent __temp_button_cancel1533 = null;
-					if (global::model.component.locale.Locale.m_preload == null)
+					if (global::ngui.Locale.m_preload == null)
 					{
 						global::model.Result __temp_result1534 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 						switch (((int) (__temp_result1534.index) ))
@@ -2874,7 +2874,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.PreloadLocaleComponent preloadCom = ((global::model.component.locale.PreloadLocaleComponent) (__temp_result1534.@params[0]) );
-								global::model.component.locale.Locale.m_preload = preloadCom;
+								global::ngui.Locale.m_preload = preloadCom;
 								break;
 							}
 							
@@ -2883,7 +2883,7 @@ namespace ngui.team
 						
 					}
 					
-					__temp_button_cancel1533 = global::model.component.locale.Locale.m_preload;
+					__temp_button_cancel1533 = global::ngui.Locale.m_preload;
 					global::ngui.team.TeamManagement_onAcceptClicked_646__Fun temp_var1536;
 					if (( global::ngui.team.TeamManagement_onAcceptClicked_646__Fun.__hx_current != null ))
 					{
@@ -3058,7 +3058,7 @@ namespace ngui.team
 			if ( ! (isCampaign) && ( minStaminaCount > 1 ) )
 			{
 				global::model.component.locale.LocaleComponent __temp_quickfight_prompt_title1565 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1566 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1566.index) ))
@@ -3074,7 +3074,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1566.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom;
+							global::ngui.Locale.m_template = localeCom;
 							break;
 						}
 						
@@ -3083,9 +3083,9 @@ namespace ngui.team
 					
 				}
 				
-				__temp_quickfight_prompt_title1565 = global::model.component.locale.Locale.m_template;
+				__temp_quickfight_prompt_title1565 = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent __temp_quickfight_prompt_message1568 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1569 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1569.index) ))
@@ -3101,7 +3101,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom1 = ((global::model.component.locale.LocaleComponent) (__temp_result1569.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom1;
+							global::ngui.Locale.m_template = localeCom1;
 							break;
 						}
 						
@@ -3110,9 +3110,9 @@ namespace ngui.team
 					
 				}
 				
-				__temp_quickfight_prompt_message1568 = global::model.component.locale.Locale.m_template;
+				__temp_quickfight_prompt_message1568 = global::ngui.Locale.m_template;
 				global::model.component.locale.LocaleComponent __temp_quickfight_prompt_confirm1571 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1572 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1572.index) ))
@@ -3128,7 +3128,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom2 = ((global::model.component.locale.LocaleComponent) (__temp_result1572.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom2;
+							global::ngui.Locale.m_template = localeCom2;
 							break;
 						}
 						
@@ -3137,10 +3137,10 @@ namespace ngui.team
 					
 				}
 				
-				__temp_quickfight_prompt_confirm1571 = global::model.component.locale.Locale.m_template;
+				__temp_quickfight_prompt_confirm1571 = global::ngui.Locale.m_template;
 				global::haxe.lang.Function __temp_onConfirm1574 = new global::ngui.team.TeamManagement_onAutoresolveClicked_672__Fun(_gthis);
 				global::model.component.locale.LocaleComponent __temp_quickfight_prompt_cancel1575 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1576 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1576.index) ))
@@ -3156,7 +3156,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom3 = ((global::model.component.locale.LocaleComponent) (__temp_result1576.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom3;
+							global::ngui.Locale.m_template = localeCom3;
 							break;
 						}
 						
@@ -3165,7 +3165,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_quickfight_prompt_cancel1575 = global::model.component.locale.Locale.m_template;
+				__temp_quickfight_prompt_cancel1575 = global::ngui.Locale.m_template;
 				global::haxe.lang.Function __temp_onCancel1578 = new global::ngui.team.TeamManagement_onAutoresolveClicked_676__Fun(_gthis);
 				Notification notification = new Notification(__temp_quickfight_prompt_title1565.quickfight_prompt_title, ((global::haxe.root.Array<object>) (null) ), __temp_quickfight_prompt_message1568.quickfight_prompt_message, ((global::haxe.root.Array<object>) (null) ), __temp_quickfight_prompt_confirm1571.quickfight_prompt_confirm, ( (global::haxe.lang.Function) (__temp_onConfirm1574) ), new global::haxe.lang.Null<int>(__temp_quickfight_prompt_cancel1575.quickfight_prompt_cancel, true), ( (global::haxe.lang.Function) (__temp_onCancel1578) ), ((global::haxe.lang.Function) (null) ), ((NotificationUIType) (null) ));
 				global::haxe.lang.Function __temp_onResult1579 = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
@@ -3511,7 +3511,7 @@ namespace ngui.team
 				{
 					int teamPowerRecommendedStringID = ((int) (0) );
 					global::model.component.locale.LocaleComponent __temp_manage_team_power_range1612 = null;
-					if (global::model.component.locale.Locale.m_template == null)
+					if (global::ngui.Locale.m_template == null)
 					{
 						global::model.Result __temp_result1613 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 						switch (((int) (__temp_result1613.index) ))
@@ -3527,7 +3527,7 @@ namespace ngui.team
 							case 1:
 							{
 								global::model.component.locale.LocaleComponent localeCom = ((global::model.component.locale.LocaleComponent) (__temp_result1613.@params[0]) );
-								global::model.component.locale.Locale.m_template = localeCom;
+								global::ngui.Locale.m_template = localeCom;
 								break;
 							}
 							
@@ -3536,7 +3536,7 @@ namespace ngui.team
 						
 					}
 					
-					__temp_manage_team_power_range1612 = global::model.component.locale.Locale.m_template;
+					__temp_manage_team_power_range1612 = global::ngui.Locale.m_template;
 					teamPowerRecommendedStringID = __temp_manage_team_power_range1612.manage_team_power_range;
 					global::haxe.root.Array<object> teamPowerRecommendedParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(((int) (this.m_missionCom.minTeamPower) )), global::utils.StringParams.Integer(((int) (this.m_missionCom.maxTeamPower) ))});
 					UILabel recommendedField = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_slotContainerGroup, "totalGroup/recommendedField", typeof(UILabel))) );
@@ -3550,7 +3550,7 @@ namespace ngui.team
 				
 				int teamRecommendedStringID = ((int) (0) );
 				global::model.component.locale.LocaleComponent __temp_team_group_recommended_team1615 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1616 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1616.index) ))
@@ -3566,7 +3566,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom1 = ((global::model.component.locale.LocaleComponent) (__temp_result1616.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom1;
+							global::ngui.Locale.m_template = localeCom1;
 							break;
 						}
 						
@@ -3575,7 +3575,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_team_group_recommended_team1615 = global::model.component.locale.Locale.m_template;
+				__temp_team_group_recommended_team1615 = global::ngui.Locale.m_template;
 				teamRecommendedStringID = __temp_team_group_recommended_team1615.team_group_recommended_team;
 				UILabel recommendedTitleField = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_slotContainerGroup, "totalGroup/recommendedTitleField", typeof(UILabel))) );
 				recommendedTitleField.text = global::utils.LocaleUtils.translate(teamRecommendedStringID, default(global::haxe.root.Array));
@@ -3631,7 +3631,7 @@ namespace ngui.team
 						timerField.SetActive(true);
 						int dayStringID = ((int) (0) );
 						global::model.component.locale.LocaleComponent __temp_manage_team_campaign_day1619 = null;
-						if (global::model.component.locale.Locale.m_template == null)
+						if (global::ngui.Locale.m_template == null)
 						{
 							global::model.Result __temp_result1620 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (((int) (__temp_result1620.index) ))
@@ -3647,7 +3647,7 @@ namespace ngui.team
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent localeCom2 = ((global::model.component.locale.LocaleComponent) (__temp_result1620.@params[0]) );
-									global::model.component.locale.Locale.m_template = localeCom2;
+									global::ngui.Locale.m_template = localeCom2;
 									break;
 								}
 								
@@ -3656,7 +3656,7 @@ namespace ngui.team
 							
 						}
 						
-						__temp_manage_team_campaign_day1619 = global::model.component.locale.Locale.m_template;
+						__temp_manage_team_campaign_day1619 = global::ngui.Locale.m_template;
 						dayStringID = __temp_manage_team_campaign_day1619.manage_team_campaign_day;
 						global::haxe.root.Array<object> params1 = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(((int) (curDay) )), global::utils.StringParams.Integer(((int) (totalDays) ))});
 						UILabel timerField1 = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_missionHeaderGroup, "POIGroup/timerField", typeof(UILabel))) );
@@ -3671,7 +3671,7 @@ namespace ngui.team
 						timerField2.SetActive(true);
 						int patrolStringID = ((int) (0) );
 						global::model.component.locale.LocaleComponent __temp_manage_team_campaign_patrol1622 = null;
-						if (global::model.component.locale.Locale.m_template == null)
+						if (global::ngui.Locale.m_template == null)
 						{
 							global::model.Result __temp_result1623 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (((int) (__temp_result1623.index) ))
@@ -3687,7 +3687,7 @@ namespace ngui.team
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent localeCom3 = ((global::model.component.locale.LocaleComponent) (__temp_result1623.@params[0]) );
-									global::model.component.locale.Locale.m_template = localeCom3;
+									global::ngui.Locale.m_template = localeCom3;
 									break;
 								}
 								
@@ -3696,7 +3696,7 @@ namespace ngui.team
 							
 						}
 						
-						__temp_manage_team_campaign_patrol1622 = global::model.component.locale.Locale.m_template;
+						__temp_manage_team_campaign_patrol1622 = global::ngui.Locale.m_template;
 						patrolStringID = __temp_manage_team_campaign_patrol1622.manage_team_campaign_patrol;
 						UILabel timerField3 = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_missionHeaderGroup, "POIGroup/timerField", typeof(UILabel))) );
 						timerField3.text = global::utils.LocaleUtils.translate(patrolStringID, default(global::haxe.root.Array));
@@ -3908,7 +3908,7 @@ namespace ngui.team
 				global::ngui.UIUtils.setSliderValue(((UISlider) (this.m_statBars[index]) ), ((float) (truePercentVal) ));
 				int powerRatioStringID = ((int) (0) );
 				global::model.component.locale.LocaleComponent __temp_manage_team_power_ratio1630 = null;
-				if (global::model.component.locale.Locale.m_template == null)
+				if (global::ngui.Locale.m_template == null)
 				{
 					global::model.Result __temp_result1631 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (((int) (__temp_result1631.index) ))
@@ -3924,7 +3924,7 @@ namespace ngui.team
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent localeCom3 = ((global::model.component.locale.LocaleComponent) (__temp_result1631.@params[0]) );
-							global::model.component.locale.Locale.m_template = localeCom3;
+							global::ngui.Locale.m_template = localeCom3;
 							break;
 						}
 						
@@ -3933,7 +3933,7 @@ namespace ngui.team
 					
 				}
 				
-				__temp_manage_team_power_ratio1630 = global::model.component.locale.Locale.m_template;
+				__temp_manage_team_power_ratio1630 = global::ngui.Locale.m_template;
 				powerRatioStringID = __temp_manage_team_power_ratio1630.manage_team_power_ratio;
 				global::haxe.root.Array<object> powerRatioParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(((int) (requiredPower) )), global::utils.StringParams.Integer(((int) (targetPower) ))});
 				((UILabel) (this.m_statFields[index]) ).text = global::utils.LocaleUtils.translate(powerRatioStringID, powerRatioParams);

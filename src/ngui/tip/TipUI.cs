@@ -52,12 +52,12 @@ namespace ngui.tip{
       __temp_me1218.m_ui = ui;
       // All five buttons route to the same onClick closure, so adding a button needs no extra
       // handler but also carries no identity into the signal.
-      __temp_me1218.m_generalButton = new ngui.tip.Button(ui, "btn_tip_general", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.tip.ButtonToggleType) (null) ));
+      __temp_me1218.m_generalButton = new ngui.Button(ui, "btn_tip_general", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       // The general tip keeps a reference to its label because its text is supplied per tip in
       // setTipType, unlike the other buttons whose labels are fixed here from the locale.
       __temp_me1218.m_generalText = ((UILabel) (hugs.ComponentMethods.getTypedComponent<object>(ui.transform.Find("btn_tip_general/Label"), typeof(UILabel))) );
       __temp_me1218.m_generalButton.setShowing(false);
-      __temp_me1218.m_battleButton = new ngui.tip.Button(ui, "btn_tip_newBattle", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.tip.ButtonToggleType) (null) ));
+      __temp_me1218.m_battleButton = new ngui.Button(ui, "btn_tip_newBattle", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       // The three "new" buttons share the same top label and differ only in the bottom label,
       // which names the tip kind.
       int id = ngui.tip.TipUI.getLocaleTemplate().tip_new;
@@ -66,21 +66,21 @@ namespace ngui.tip{
       ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_battleButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid, default(haxe.lang.Null<int>));
       __temp_me1218.m_battleIcon = ((UISprite) (hugs.ComponentMethods.getTypedComponent<object>(ui.transform.Find("btn_tip_newBattle/Sprite"), typeof(UISprite))) );
       __temp_me1218.m_battleButton.setShowing(false);
-      __temp_me1218.m_enemyButton = new ngui.tip.Button(ui, "btn_tip_newEnemy", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.tip.ButtonToggleType) (null) ));
+      __temp_me1218.m_enemyButton = new ngui.Button(ui, "btn_tip_newEnemy", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       int id1 = ngui.tip.TipUI.getLocaleTemplate().tip_new;
       ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_enemyButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id1, default(haxe.lang.Null<int>));
       int subid1 = ngui.tip.TipUI.getLocaleTemplate().tip_enemy;
       ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_enemyButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid1, default(haxe.lang.Null<int>));
       __temp_me1218.m_enemyIcon = ((UISprite) (hugs.ComponentMethods.getTypedComponent<object>(ui.transform.Find("btn_tip_newEnemy/Sprite"), typeof(UISprite))) );
       __temp_me1218.m_enemyButton.setShowing(false);
-      __temp_me1218.m_unitButton = new ngui.tip.Button(ui, "btn_tip_newUnit", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.tip.ButtonToggleType) (null) ));
+      __temp_me1218.m_unitButton = new ngui.Button(ui, "btn_tip_newUnit", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       int id2 = ngui.tip.TipUI.getLocaleTemplate().tip_new;
       ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_unitButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id2, default(haxe.lang.Null<int>));
       int subid2 = ngui.tip.TipUI.getLocaleTemplate().tip_unit;
       ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_unitButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid2, default(haxe.lang.Null<int>));
       __temp_me1218.m_unitIcon = ((UISprite) (hugs.ComponentMethods.getTypedComponent<object>(ui.transform.Find("btn_tip_newUnit/Sprite"), typeof(UISprite))) );
       __temp_me1218.m_unitButton.setShowing(false);
-      __temp_me1218.m_calloutButton = new ngui.tip.Button(ui, "btnTipCallout", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.tip.ButtonToggleType) (null) ));
+      __temp_me1218.m_calloutButton = new ngui.Button(ui, "btnTipCallout", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       int id3 = ngui.tip.TipUI.getLocaleTemplate().tip_callout;
       ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_calloutButton.gameObject, "Label", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id3, default(haxe.lang.Null<int>));
       // The callout is hidden twice in a row; the second call has no further effect.
@@ -96,7 +96,7 @@ namespace ngui.tip{
     /// </summary>
     private static   model.component.locale.LocaleComponent getLocaleTemplate() {
       if (( Locale.m_template == null )) {
-        model.Result result = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(model.ModelObject), typeof(model.component.locale.LocaleComponent));
+        model.Result result = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
         switch (result.index) {
           case 1:
           {
@@ -139,7 +139,7 @@ namespace ngui.tip{
         this.m_ui.SetActive(false);
       }
       else {
-        ngui.tip.Button showingButton = default(ngui.tip.Button);
+        ngui.Button showingButton = default(ngui.Button);
         // Cases are matched by TipType constructor index: 0 general with text, 1 new enemy with
         // icon, 2 new unit with icon, 3 new battle whose icon comes from POIComponent rather than
         // the tip.
@@ -184,7 +184,7 @@ namespace ngui.tip{
         int index = 0;
         haxe.root.Array<object> allButtons = new haxe.root.Array<object>(new object[]{this.m_generalButton, this.m_battleButton, this.m_enemyButton, this.m_unitButton});
         while (( index < allButtons.length )) {
-        ngui.tip.Button button = ((ngui.tip.Button) (allButtons[index]) );
+        ngui.Button button = ((ngui.Button) (allButtons[index]) );
         index = ( index + 1 );
         button.setShowing(( ((object) (button) ) == ((object) (showingButton) )));
         }
@@ -241,31 +241,31 @@ namespace ngui.tip{
           
           case 244788784:
           {
-            return this.m_calloutButton = ((ngui.tip.Button) (value) );
+            return this.m_calloutButton = ((ngui.Button) (value) );
           }
           
           
           case 850318696:
           {
-            return this.m_unitButton = ((ngui.tip.Button) (value) );
+            return this.m_unitButton = ((ngui.Button) (value) );
           }
           
           
           case 1519512648:
           {
-            return this.m_enemyButton = ((ngui.tip.Button) (value) );
+            return this.m_enemyButton = ((ngui.Button) (value) );
           }
           
           
           case 346056604:
           {
-            return this.m_battleButton = ((ngui.tip.Button) (value) );
+            return this.m_battleButton = ((ngui.Button) (value) );
           }
           
           
           case 545391784:
           {
-            return this.m_generalButton = ((ngui.tip.Button) (value) );
+            return this.m_generalButton = ((ngui.Button) (value) );
           }
           
           

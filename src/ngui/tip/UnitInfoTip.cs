@@ -3,7 +3,6 @@ using haxe.lang;
 using UnityEngine;
 using model.entity;
 using controller.gamemode;
-using model.stateMachine;
 using model.component.locale;
 using model.system;
 using model;
@@ -307,7 +306,7 @@ namespace ngui.tip{
         if (( showState != ngui.tip.TipShowState.Hide )) {
           ModelEntity templateEntity = default(ModelEntity);
           {
-            model.Result entityResult = global::model.entity.ModelEntity.getSingleton(this.unitTemplateID, default(model.ModelObject));
+            model.Result entityResult = global::model.entity.ModelEntity.getSingleton(this.unitTemplateID, null);
             switch (entityResult.index) {
               case 0:
               {
@@ -352,7 +351,7 @@ namespace ngui.tip{
         ngui.tip.UnitInfoTip tip = this;
         ModelEntity unitEntity = default(ModelEntity);
         {
-          model.Result entityResult = global::model.entity.ModelEntity.getSingleton(tip.unitTemplateID, default(model.ModelObject));
+          model.Result entityResult = global::model.entity.ModelEntity.getSingleton(tip.unitTemplateID, null);
           switch (entityResult.index) {
             case 0:
             {

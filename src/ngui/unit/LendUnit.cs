@@ -18,11 +18,11 @@ namespace ngui.unit
 
 		public global::model.Faction m_faction;
 
-		public global::ngui.unit.Button m_closeButton;
+		public global::ngui.Button m_closeButton;
 
-		public global::ngui.unit.Button m_acceptButton;
+		public global::ngui.Button m_acceptButton;
 
-		public global::ngui.unit.UnitSelectionSlot m_unitSlot;
+		public global::ngui.UnitSelectionSlot m_unitSlot;
 
 		public global::ngui.unit.UnitList m_unitList;
 
@@ -140,11 +140,11 @@ namespace ngui.unit
 						 {
 							this.m_faction = resultFaction;
 							 UnityEngine.GameObject anchorGroup = global::utils.UnityUtils.findGameObject(this.gameObject, "anchorGroup");
-							this.m_closeButton = new global::ngui.unit.Button(anchorGroup, "btnCancel", new global::haxe.lang.Closure(this, "onCancelClicked", 1222646702), default(global::ngui.unit.ButtonToggleType));
+							this.m_closeButton = new global::ngui.Button(anchorGroup, "btnCancel", new global::haxe.lang.Closure(this, "onCancelClicked", 1222646702), default(global::ngui.ButtonToggleType));
 							// Buttons are created before the slot and list so updateButtonStates
 							// can run once the list is built.
 							this.m_closeButton.soundEvent = "sound_ui_negative";
-							this.m_acceptButton = new global::ngui.unit.Button(anchorGroup, "btnAccept", new global::haxe.lang.Closure(this, "onAcceptClicked", 299328480), default(global::ngui.unit.ButtonToggleType));
+							this.m_acceptButton = new global::ngui.Button(anchorGroup, "btnAccept", new global::haxe.lang.Closure(this, "onAcceptClicked", 299328480), default(global::ngui.ButtonToggleType));
 							this.m_acceptButton.setLabel(getLocaleTemplate().@lend_unit_accept_button, null);
 							this.m_acceptButton.setShowing(true);
 							((UILabel) (global::utils.UnityUtils.findComponent<object>(anchorGroup, "titleField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(getLocaleTemplate().@lend_unit_title, null);
@@ -154,7 +154,7 @@ namespace ngui.unit
 							 UIAtlas[] slotAtlas = new UIAtlas[1];
 							// Loading completes asynchronously: __return is invoked from
 							// LendUnit_onLoaded_82__Fun, not from this method.
-							global::ngui.unit.UnitSelectionSlot.loadAtlas(this.getUIDomain(), this.m_faction, new global::ngui.unit.LendUnit_onLoaded_82__Fun(slotAtlas, anchorGroup, self, __return));
+							global::ngui.UnitSelectionSlot.loadAtlas(this.getUIDomain(), this.m_faction, new global::ngui.unit.LendUnit_onLoaded_82__Fun(slotAtlas, anchorGroup, self, __return));
 						}
 						
 					}
@@ -273,7 +273,7 @@ namespace ngui.unit
 			 // The popup's button calls onCancelClicked, so dismissing any lend error also closes
 			 // this screen.
 			 global::ngui.Notification notification = new global::ngui.Notification(locale.@lend_unit_error_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), ((int) (message) ), ((global::haxe.root.Array<object>) (messageParams) ), ((int) (preloadLocale.@button_ok) ), new global::haxe.lang.Closure(this, "onCancelClicked", 1222646702), default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
-			global::ngui.PopupManager.getInstance().show<object>(notification, new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			global::ngui.PopupManager.get_instance().show<object>(notification, new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			return global::model.Nothing.Success;
 		}
 		
@@ -311,7 +311,7 @@ namespace ngui.unit
 		/// <summary>
 		/// Tapping a card places that unit in the slot, replacing any unit already there.
 		/// </summary>
-		public virtual  global::model.Result onUnitCardClicked(global::ngui.unit.UnitCard card)
+		public virtual  global::model.Result onUnitCardClicked(global::ngui.UnitCard card)
 		{
 			this.m_unitSlot.setUnit(card.m_unit);
 			 global::model.Result updateResult = this.onUnitChanged();
@@ -463,21 +463,21 @@ namespace ngui.unit
 				
 				case 649422836:
 				{
-					this.m_unitSlot = ((global::ngui.unit.UnitSelectionSlot) (value) );
+					this.m_unitSlot = ((global::ngui.UnitSelectionSlot) (value) );
 					return value;
 				}
 				
 				
 				case 135426412:
 				{
-					this.m_acceptButton = ((global::ngui.unit.Button) (value) );
+					this.m_acceptButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
 				
 				case 758097336:
 				{
-					this.m_closeButton = ((global::ngui.unit.Button) (value) );
+					this.m_closeButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -709,7 +709,7 @@ namespace ngui.unit
 				
 				case 138489908:
 				{
-					return ((object) (this.onUnitCardClicked(((global::ngui.unit.UnitCard) (dynargs[0]) ))) );
+					return ((object) (this.onUnitCardClicked(((global::ngui.UnitCard) (dynargs[0]) ))) );
 				}
 				
 				

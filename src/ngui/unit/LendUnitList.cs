@@ -67,7 +67,7 @@ namespace ngui.unit {
 		/// The dragged slot is parented to this list's grandparent, so it sits outside the list's
 		/// own transform while it follows the touch.
 		/// </summary>
-		public override global::UnityEngine.GameObject createDraggableForCard(global::ngui.unit.UnitCard card) {
+		public override global::UnityEngine.GameObject createDraggableForCard(global::ngui.UnitCard card) {
 			unchecked {
 				global::UnityEngine.GameObject root = default(global::UnityEngine.GameObject);
 				global::UnityEngine.GameObject @__temp_stmt1219 = ((global::UnityEngine.GameObject) (null) );
@@ -101,23 +101,23 @@ namespace ngui.unit {
 				// The slot is cloned from m_slotTemplate under the grandparent, which is null when
 				// the parent has no parent of its own.
 				root = global::NGUITools.AddChild(grand, this.m_slotTemplate);
-				global::ngui.unit.UnitSelectionSlot slotCom = default(global::ngui.unit.UnitSelectionSlot);
-				global::model.Result __temp_stmtVar1201 = global::ngui.unit.UnitSelectionSlot.create(root, this.m_slotAtlas, global::ngui.unit.UnitSlotButtonType.NoButton);
+				global::ngui.UnitSelectionSlot slotCom = default(global::ngui.UnitSelectionSlot);
+				global::model.Result __temp_stmtVar1201 = global::ngui.UnitSelectionSlot.create(root, this.m_slotAtlas, global::ngui.UnitSlotButtonType.NoButton);
 				{
 					// Result index 0 leaves slotCom null and index 1 carries the slot; the setUnit
 					// call below has no guard for the index 0 case.
 					switch (__temp_stmtVar1201.index) {
 						case 0:
 						{
-							slotCom = default(global::ngui.unit.UnitSelectionSlot);
+							slotCom = default(global::ngui.UnitSelectionSlot);
 							break;
 						}
 						
 						
 						case 1:
 						{
-							global::ngui.unit.UnitSelectionSlot __temp_slotVal1203 = ((global::ngui.unit.UnitSelectionSlot) (__temp_stmtVar1201.@params[0]) );
-							slotCom = ((global::ngui.unit.UnitSelectionSlot) (__temp_slotVal1203) );
+							global::ngui.UnitSelectionSlot __temp_slotVal1203 = ((global::ngui.UnitSelectionSlot) (__temp_stmtVar1201.@params[0]) );
+							slotCom = ((global::ngui.UnitSelectionSlot) (__temp_slotVal1203) );
 							break;
 						}
 						

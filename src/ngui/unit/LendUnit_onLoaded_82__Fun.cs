@@ -47,7 +47,7 @@ namespace ngui.unit
 						// use the same one.
 						this.slotAtlas[0] = atlas;
 						 UnityEngine.GameObject unitAnchor = global::utils.UnityUtils.findGameObject(this.anchorGroup, "unit");
-						 global::model.Result unitSlotResult = global::ngui.unit.UnitSelectionSlot.create(unitAnchor, this.slotAtlas[0], global::ngui.unit.UnitSlotButtonType.NoButton);
+						 global::model.Result unitSlotResult = global::ngui.UnitSelectionSlot.create(unitAnchor, this.slotAtlas[0], global::ngui.UnitSlotButtonType.NoButton);
 						switch (unitSlotResult.index) {
 							case 0:
 							{
@@ -61,7 +61,7 @@ namespace ngui.unit
 							
 							case 1:
 							{
-								 global::ngui.unit.UnitSelectionSlot unitSlot = ((global::ngui.unit.UnitSelectionSlot) (unitSlotResult.@params[0]) );
+								 global::ngui.UnitSelectionSlot unitSlot = ((global::ngui.UnitSelectionSlot) (unitSlotResult.@params[0]) );
 								 {
 									this.owner.m_unitSlot = unitSlot;
 									// The slot must exist before the list is built, because the

@@ -75,7 +75,7 @@ namespace ngui.unit {
                 // setMode(Stats) and does nothing when already in Stats.
                 Function onStats = new global::ngui.unit.UnitDetail___hx_ctor_ngui_unit_UnitDetail_70__Fun(new Closure(__temp_me1223, global::haxe.lang.Runtime.toString("setMode"), 233116709));
                 ButtonToggleType statsToggle = ((ButtonToggleType) (ButtonToggleType.Tab(1)) );
-                __temp_me1223.m_statsButton = new global::ngui.unit.Button(__temp_me1223.m_rootGroup, global::haxe.lang.Runtime.toString("tabStats"), onStats, statsToggle);
+                __temp_me1223.m_statsButton = new global::ngui.Button(__temp_me1223.m_rootGroup, global::haxe.lang.Runtime.toString("tabStats"), onStats, statsToggle);
                 global::model.component.locale.LocaleComponent loc1415 = default(global::model.component.locale.LocaleComponent);
                 // Locale.m_template is filled lazily from the singleton "locale" component; when
                 // that lookup fails the template stays null and the setLabel call below reads from
@@ -107,7 +107,7 @@ namespace ngui.unit {
                 __temp_me1223.m_statsButton.setLabel(loc1415.unit_detail_button_stats, null);
                 Function onPerks = new global::ngui.unit.UnitDetail___hx_ctor_ngui_unit_UnitDetail_72__Fun(new Closure(__temp_me1223, global::haxe.lang.Runtime.toString("setMode"), 233116709));
                 ButtonToggleType perksToggle = ((ButtonToggleType) (ButtonToggleType.Tab(1)) );
-                __temp_me1223.m_perksButton = new global::ngui.unit.Button(__temp_me1223.m_rootGroup, global::haxe.lang.Runtime.toString("tabPerks"), onPerks, perksToggle);
+                __temp_me1223.m_perksButton = new global::ngui.Button(__temp_me1223.m_rootGroup, global::haxe.lang.Runtime.toString("tabPerks"), onPerks, perksToggle);
                 global::model.component.locale.LocaleComponent loc1416 = default(global::model.component.locale.LocaleComponent);
                 // Same lazy locale lookup as for the stats button; by this point it normally finds
                 // the template already cached.
@@ -531,14 +531,14 @@ namespace ngui.unit {
                     
                     case 1809774981:
                     {
-                        this.m_perksButton = ((global::ngui.unit.Button) (value) );
+                        this.m_perksButton = ((global::ngui.Button) (value) );
                         return value;
                     }
                     
                     
                     case 865422175:
                     {
-                        this.m_statsButton = ((global::ngui.unit.Button) (value) );
+                        this.m_statsButton = ((global::ngui.Button) (value) );
                         return value;
                     }
                     
@@ -710,13 +710,13 @@ namespace ngui.unit {
                     
                     case 1809774981:
                     {
-                        return ((global::ngui.unit.Button) (this.m_perksButton) );
+                        return ((global::ngui.Button) (this.m_perksButton) );
                     }
                     
                     
                     case 865422175:
                     {
-                        return ((global::ngui.unit.Button) (this.m_statsButton) );
+                        return ((global::ngui.Button) (this.m_statsButton) );
                     }
                     
                     

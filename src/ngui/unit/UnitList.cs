@@ -1,17 +1,14 @@
 using System;
 using ui;
-using ui.component;
 using UnityEngine;
 using utils;
 using model;
 using ngui;
 using hugs;
-using ngui.controller;
 using model.component.unit;
 using model.component;
 using controller.gamemode;
 using model.entity;
-using model.loca;
 
 namespace ngui.unit {
 
@@ -160,7 +157,7 @@ namespace ngui.unit {
 						int index = 0;
 						haxe.root.Array<object> cards = this.m_visibleCards;
 						while (( index < cards.length )) {
-							global::ngui.unit.UnitCard c = ((global::ngui.unit.UnitCard) (cards[index]) );
+							global::ngui.UnitCard c = ((global::ngui.UnitCard) (cards[index]) );
 							 ++ index;
 							c.update();
 						}
@@ -185,7 +182,7 @@ namespace ngui.unit {
 						int index = 0;
 						haxe.root.Array<object> cards = this.m_visibleCards;
 						while (( index < cards.length )) {
-							global::ngui.unit.UnitCard c = ((global::ngui.unit.UnitCard) (cards[index]) );
+							global::ngui.UnitCard c = ((global::ngui.UnitCard) (cards[index]) );
 							 ++ index;
 							c.setUnit(c.m_unit);
 						}
@@ -259,7 +256,7 @@ namespace ngui.unit {
 		/// The tooltip is removed before the callback runs; if that removal fails, the click
 		/// callback is never called.
 		/// </summary>
-		public virtual model.Result onClick(ngui.unit.UnitCard card) {
+		public virtual model.Result onClick(ngui.UnitCard card) {
 			model.Result removeResult = ui.UIUtils.removeSystemTooltip(this.gameObject, this.m_clickTipAnchor);
 			switch (removeResult.index) {
 				case 0:
@@ -292,7 +289,7 @@ namespace ngui.unit {
 		/// Copies the card's object under the list root at the same world position, and raises its
 		/// depth by 1000 so the copy draws above the cards while dragged.
 		/// </summary>
-		public virtual UnityEngine.GameObject createDraggableForCard(ngui.unit.UnitCard card) {
+		public virtual UnityEngine.GameObject createDraggableForCard(ngui.UnitCard card) {
 			UnityEngine.GameObject dragger = NGUITools.AddChild(this.gameObject, card.m_gameObj);
 			dragger.transform.position = card.m_gameObj.transform.position;
 			NGUITools.AdjustDepth(dragger, 1000);
@@ -401,7 +398,7 @@ namespace ngui.unit {
 				int count = this.m_visibleCards.length;
 				while (( index < count )) {
 					int i = index++;
-					ngui.unit.UnitCard card = ((ngui.unit.UnitCard) (this.m_visibleCards[i]) );
+					ngui.UnitCard card = ((ngui.UnitCard) (this.m_visibleCards[i]) );
 					if (( (UnityEngine.Object) (card.m_gameObj) ) == ( (UnityEngine.Object) (viewItem) )) {
 						{
 							card.dispose();
@@ -870,13 +867,13 @@ namespace ngui.unit {
 				
 				case 1895770888:
 				{
-					return this.createDraggableForCard(((ngui.unit.UnitCard) (dynargs[0]) ));
+					return this.createDraggableForCard(((ngui.UnitCard) (dynargs[0]) ));
 				}
 			
 				
 				case 1587288745:
 				{
-					return this.onClick(((ngui.unit.UnitCard) (dynargs[0]) ));
+					return this.onClick(((ngui.UnitCard) (dynargs[0]) ));
 				}
 			
 				

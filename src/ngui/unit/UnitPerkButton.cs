@@ -34,7 +34,7 @@ namespace ngui.unit
 			__temp_me1225.m_onClickCallback = onClickCallback;
 			// The button only gets a click handler when a callback was supplied. With a null
 			// callback clicks do nothing, which also keeps onClick from invoking a null function.
-			__temp_me1225.m_button = new global::ngui.unit.Button(gameObject, default(string), ( (global::haxe.lang.Function) (( (__temp_me1225.m_onClickCallback != default(global::haxe.lang.Function) ) ? (new global::haxe.lang.Closure(__temp_me1225, global::haxe.lang.Runtime.toString("onClick"), 1587288745)) : (default(global::haxe.lang.Function)) )) ), default(global::ngui.unit.ButtonToggleType));
+			__temp_me1225.m_button = new global::ngui.Button(gameObject, default(string), ( (global::haxe.lang.Function) (( (__temp_me1225.m_onClickCallback != default(global::haxe.lang.Function) ) ? (new global::haxe.lang.Closure(__temp_me1225, global::haxe.lang.Runtime.toString("onClick"), 1587288745)) : (default(global::haxe.lang.Function)) )) ), default(global::ngui.ButtonToggleType));
 			__temp_me1225.m_activeGroup = global::utils.UnityUtils.findGameObject(gameObject, global::haxe.lang.Runtime.toString("activeGroup"));
 			__temp_me1225.m_inactiveGroup = global::utils.UnityUtils.findGameObject(gameObject, global::haxe.lang.Runtime.toString("inactiveGroup"));
 			__temp_me1225.m_lockedGroup = global::utils.UnityUtils.findGameObject(gameObject, global::haxe.lang.Runtime.toString("lockedGroup"));
@@ -182,7 +182,7 @@ namespace ngui.unit
 				
 				case (int) 584190660:
 				{
-					this.m_button = ((global::ngui.unit.Button) (value) );
+					this.m_button = ((global::ngui.Button) (value) );
 					return value;
 				}
 				
@@ -310,7 +310,7 @@ namespace ngui.unit
 		}
 		
 		
-		public  global::ngui.unit.Button m_button;
+		public  global::ngui.Button m_button;
 		
 		public  global::UnityEngine.GameObject m_activeGroup;
 		

@@ -129,7 +129,7 @@ namespace ngui.unit{
 				if (( unit == null )){
 					return model.Nothing.Success;
 				}
-				model.Result result = ngui.unit.UnitStatsUtils.getUnitStats(unit);
+				model.Result result = ngui.UnitStatsUtils.getUnitStats(unit);
 				switch (result.index){
 					case 0:
 					{

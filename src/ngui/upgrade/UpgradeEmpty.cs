@@ -121,12 +121,12 @@ namespace ngui.upgrade{
 			unchecked{
 				global::ngui.upgrade.UpgradeEmpty self = this;
 				global::haxe.lang.Function showReturn = new global::ngui.upgrade.UpgradeEmpty_show_145__Fun(slotIndex, callback, self, __return);
-				global::PopupManager popupManager = default(global::PopupManager);
+				global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 				{
-					if (global::PopupManager.s_instance == default(global::PopupManager)) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					if (global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager)) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
-					popupManager = global::PopupManager.s_instance;
+					popupManager = global::ngui.PopupManager.s_instance;
 				}
 				popupManager.show<object>(this, new global::haxe.lang.Null<bool>(true, true), showReturn);
 			}
@@ -165,7 +165,7 @@ namespace ngui.upgrade{
 					int cardIndex = 0;
 					global::haxe.root.Array<object> cards = this.m_visibleCards;
 					while (( cardIndex < cards.length )) {
-						global::ngui.upgrade.UnitCard card = ((global::ngui.upgrade.UnitCard) (cards[cardIndex]) );
+						global::ngui.UnitCard card = ((global::ngui.UnitCard) (cards[cardIndex]) );
 						 ++cardIndex;
 						card.update();
 					}
@@ -583,7 +583,7 @@ namespace ngui.upgrade{
 							{
 								// The locale template is loaded lazily. If loading fails,
 								// m_template stays null, and the next line would fail on it.
-								if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+								if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
 									global::model.Result result4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
 									switch (result4.index) {
 										case 0:
@@ -594,17 +594,17 @@ namespace ngui.upgrade{
 										case 1:
 										{
 											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (result4.@params[0]) );
-											global::Locale.m_template = loadedLocale;
+											global::ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
 									}
 									
 								}
-								localeComponent = global::Locale.m_template;
+								localeComponent = global::ngui.Locale.m_template;
 								key = localeComponent.upgrade_evolve_description;
 							}
-							global::haxe.root.Array<object> paramsAsObjects = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(unitItemComponent.name, default(global::haxe.root.Array)), global::utils.StringParams.Translated(global::Locale.getRarityText(unitItemComponent.rarity), default(global::haxe.root.Array))});
+							global::haxe.root.Array<object> paramsAsObjects = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(unitItemComponent.name, default(global::haxe.root.Array)), global::utils.StringParams.Translated(global::ngui.Locale.getRarityText(unitItemComponent.rarity), default(global::haxe.root.Array))});
 							global::UILabel descriptionField = ((global::UILabel) (((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_evolveGroup, "evolveDescription", typeof(global::UILabel)))) ));
 							descriptionField.text = global::utils.LocaleUtils.translate(key, paramsAsObjects);
 							// Example: an icon named "x" loads "UI/Layouts/characters/x_full".
@@ -739,7 +739,7 @@ namespace ngui.upgrade{
 						int cardIndex = 0;
 						global::haxe.root.Array<object> cards = this.m_visibleCards;
 						while (( cardIndex < cards.length )) {
-							global::ngui.upgrade.UnitCard visibleCard = ((global::ngui.upgrade.UnitCard) (cards[cardIndex]) );
+							global::ngui.UnitCard visibleCard = ((global::ngui.UnitCard) (cards[cardIndex]) );
 							 ++cardIndex;
 							visibleCard.setSelected(( ((object) (visibleCard.m_unit) ) == ((object) (this.m_selectedUnit) )));
 						}
@@ -1022,30 +1022,30 @@ namespace ngui.upgrade{
 						// The purchase only goes ahead if the player can afford the store entry at
 						// quantity 1.0 and the given multiplier. It must use the same multiplier
 						// refreshCost used, or the price shown will not match the price charged.
-						global::CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{storeEntryID}, new int[]{1331084153, 1829661742}, new double[]{1.0, priceMultiplier})}), new global::ngui.upgrade.UpgradeEmpty_onStartUpgrade_437__Fun(storeEntryID, self));
+						global::ngui.CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{storeEntryID}, new int[]{1331084153, 1829661742}, new double[]{1.0, priceMultiplier})}), new global::ngui.upgrade.UpgradeEmpty_onStartUpgrade_437__Fun(storeEntryID, self));
 					}
 					else {
 						if (advancementComponent.canEvolve()) {
 							global::model.service.tracking.UnitUpgradeEvolveFunnelTracker evolveTracker = new global::model.service.tracking.UnitUpgradeEvolveFunnelTracker(this.m_selectedUnit, global::model.service.tracking.UnitUpgradeEvolveFunnelTrackerType.Menu);
 							evolveTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.root.Array), default(global::haxe.root.Array));
-							global::PopupManager popupManager = default(global::PopupManager);
+							global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 							{
-								if (global::PopupManager.s_instance == default(global::PopupManager)) {
-									global::PopupManager.s_instance = new global::PopupManager();
+								if (global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager)) {
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
-								popupManager = global::PopupManager.s_instance;
+								popupManager = global::ngui.PopupManager.s_instance;
 							}
 							// This popup is removed before the evolve popup opens, so the two are
 							// never stacked. m_callback is passed on to the evolve popup.
 							popupManager.@remove(this);
 							global::ngui.upgrade.UpgradeEvolve evolvePopup = new global::ngui.upgrade.UpgradeEvolve(this.parent, this.m_slotIndex, this.m_selectedUnit, ((global::haxe.lang.Function) (new global::ngui.upgrade.UpgradeEmpty_onStartUpgrade_447__Fun(self)) ), this.m_callback);
 							global::haxe.lang.Function cb = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-							global::PopupManager evolvePopupManager = default(global::PopupManager);
+							global::ngui.PopupManager evolvePopupManager = default(global::ngui.PopupManager);
 							{
-								if (global::PopupManager.s_instance == default(global::PopupManager)) {
-									global::PopupManager.s_instance = new global::PopupManager();
+								if (global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager)) {
+									global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 								}
-								evolvePopupManager = global::PopupManager.s_instance;
+								evolvePopupManager = global::ngui.PopupManager.s_instance;
 							}
 							evolvePopupManager.show<object>(evolvePopup, new global::haxe.lang.Null<bool>(true, true), cb);
 						}
@@ -1075,7 +1075,7 @@ namespace ngui.upgrade{
 		/// During the tutorial, a card tap removes the list tooltip and puts an arrow on the
 		/// upgrade button before selecting. A tooltip error stops the selection.
 		/// </summary>
-		public virtual   global::model.Result onClickCard(global::ngui.upgrade.UnitCard card){
+		public virtual   global::model.Result onClickCard(global::ngui.UnitCard card){
 			unchecked{
 				if (this.m_showTutorial) {
 					global::model.Result result = global::ngui.UIUtils.removeTalkingHeadTooltip(global::utils.UnityUtils.findGameObject(this.gameObject, "swapList"), "second_anchor");
@@ -1151,7 +1151,7 @@ namespace ngui.upgrade{
 		public virtual   void applyDataToViewItem(global::UIScrollView scrollView, global::UnityEngine.GameObject viewItem, int dataIndex){
 			unchecked{
 				global::haxe.lang.Function cardCallback = new global::haxe.lang.Closure(this, "onClickCard", 1123839257);
-				global::ngui.upgrade.UnitCard card = new global::ngui.upgrade.UnitCard(viewItem, this.m_faction, this.getUIDomain(), cardCallback, default(global::haxe.lang.Function));
+				global::ngui.UnitCard card = new global::ngui.UnitCard(viewItem, this.m_faction, this.getUIDomain(), cardCallback, default(global::haxe.lang.Function));
 				card.setUnit(((global::model.entity.ModelEntity) (this.m_upgradableUnits[dataIndex]) ));
 				card.setHeroLock(true);
 				this.m_visibleCards.push(card);
@@ -1171,7 +1171,7 @@ namespace ngui.upgrade{
 					int count = this.m_visibleCards.length;
 					while (( position < count )) {
 						int i = position++;
-						global::ngui.upgrade.UnitCard card = ((global::ngui.upgrade.UnitCard) (this.m_visibleCards[i]) );
+						global::ngui.UnitCard card = ((global::ngui.UnitCard) (this.m_visibleCards[i]) );
 						if (( ((global::UnityEngine.Object) (card.m_gameObj) ) == ((global::UnityEngine.Object) (viewItem) ) )) {
 							card.dispose();
 							this.m_visibleCards.splice(i, 1);
@@ -1872,7 +1872,7 @@ namespace ngui.upgrade{
 					
 					case 1123839257:
 					{
-						return this.onClickCard(((global::ngui.upgrade.UnitCard) (dynargs[0]) ));
+						return this.onClickCard(((global::ngui.UnitCard) (dynargs[0]) ));
 					}
 					
 					

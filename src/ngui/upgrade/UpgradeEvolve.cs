@@ -68,7 +68,7 @@ namespace ngui.upgrade {
 
 		public global::ngui.upgrade.UpgradeEvolveEntry m_unitsBottom;
 
-		public global::Button m_startUpgradeButton;
+		public global::ngui.Button m_startUpgradeButton;
 
 		public global::UnityEngine.GameObject m_rarityGroup;
 
@@ -162,7 +162,7 @@ namespace ngui.upgrade {
 				int _g = 0;
 				global::haxe.root.Array<object> _g1 = this.m_visibleCards;
 				while (( _g < _g1.length )) {
-					global::ngui.upgrade.UnitCard card = ((global::ngui.upgrade.UnitCard) (_g1[_g]) );
+					global::ngui.UnitCard card = ((global::ngui.UnitCard) (_g1[_g]) );
 					 ++ _g;
 					card.update();
 				}
@@ -231,7 +231,7 @@ namespace ngui.upgrade {
 				
 				case 1:
 				{
-					( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setUnitTID(this.m_evolvingUnit.templateID);
+					( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setUnitTID(this.m_evolvingUnit.templateID);
 					// When the spotlight reports success, the callback moves the layout to "Top".
 					global::model.Result showSameUnitResult = metaCtrl.tipSpotlightManager.playSpotlight("sptl_evolve_same_unit", this.m_unitsTop.gameObject, new global::ngui.upgrade.UpgradeEvolve_setFTUEState_192__Fun(__temp_me1255));
 					switch (showSameUnitResult.index) {
@@ -665,24 +665,24 @@ namespace ngui.upgrade {
 		public virtual global::model.Result refreshSlots() {
 			if (( this.m_selectedUnits.length == 0 )) {
 				this.m_animator.setGoalState("Both");
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setUnitTID(this.m_evolvingUnit.templateID);
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).showAsHint();
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setButtonType(global::ngui.upgrade.UnitSlotButtonType.NoButton);
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).showEvolveFrame();
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).setUnit(default(global::model.entity.ModelEntity));
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).setRarity(this.m_rarity);
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).setButtonType(global::ngui.upgrade.UnitSlotButtonType.NoButton);
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).showEvolveFrame();
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).setUnit(default(global::model.entity.ModelEntity));
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).setRarity(this.m_rarity);
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).setButtonType(global::ngui.upgrade.UnitSlotButtonType.NoButton);
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).showEvolveFrame();
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setUnitTID(this.m_evolvingUnit.templateID);
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).showAsHint();
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setButtonType(global::ngui.UnitSlotButtonType.NoButton);
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).showEvolveFrame();
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).setUnit(default(global::model.entity.ModelEntity));
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).setRarity(this.m_rarity);
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).setButtonType(global::ngui.UnitSlotButtonType.NoButton);
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[0]) ).showEvolveFrame();
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).setUnit(default(global::model.entity.ModelEntity));
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).setRarity(this.m_rarity);
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).setButtonType(global::ngui.UnitSlotButtonType.NoButton);
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[1]) ).showEvolveFrame();
 			}
 			else if (( ( this.m_selectedUnits.length == 1 ) && global::System.String.Equals(((global::model.entity.ModelEntity) (this.m_selectedUnits[0]) ).templateID, this.m_evolvingUnit.templateID) )) {
 				this.m_animator.setGoalState("Top");
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setUnit(((global::model.entity.ModelEntity) (this.m_selectedUnits[0]) ));
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setButtonType(global::ngui.upgrade.UnitSlotButtonType.RemoveButton(new global::haxe.lang.Closure(this, "removeUnit", 1254687976)));
-				( (global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).showEvolveFrame();
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setUnit(((global::model.entity.ModelEntity) (this.m_selectedUnits[0]) ));
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).setButtonType(global::ngui.UnitSlotButtonType.RemoveButton(new global::haxe.lang.Closure(this, "removeUnit", 1254687976)));
+				( (global::ngui.UnitSelectionSlot) (this.m_unitsTop.slots[0]) ).showEvolveFrame();
 			}
 			else {
 				// The bottom layout holds two slots, so a larger selection is reported as an error
@@ -697,7 +697,7 @@ namespace ngui.upgrade {
 					int _g1 = this.m_unitsBottom.slots.length;
 					while (( _g < _g1 )) {
 						int index = _g++;
-						global::ngui.upgrade.UnitSelectionSlot slot = ((global::ngui.upgrade.UnitSelectionSlot) (this.m_unitsBottom.slots[index]) );
+						global::ngui.UnitSelectionSlot slot = ((global::ngui.UnitSelectionSlot) (this.m_unitsBottom.slots[index]) );
 						global::model.entity.ModelEntity unit = default(global::model.entity.ModelEntity);
 						if (( index < this.m_selectedUnits.length )) {
 							unit = ((global::model.entity.ModelEntity) (this.m_selectedUnits[index]) );
@@ -709,11 +709,11 @@ namespace ngui.upgrade {
 						if (( unit == default(global::model.entity.ModelEntity) )) {
 							slot.setUnit(default(global::model.entity.ModelEntity));
 							slot.setRarity(this.m_rarity);
-							slot.setButtonType(global::ngui.upgrade.UnitSlotButtonType.NoButton);
+							slot.setButtonType(global::ngui.UnitSlotButtonType.NoButton);
 						}
 						else {
 							slot.setUnit(unit);
-							slot.setButtonType(global::ngui.upgrade.UnitSlotButtonType.RemoveButton(new global::haxe.lang.Closure(this, "removeUnit", 1254687976)));
+							slot.setButtonType(global::ngui.UnitSlotButtonType.RemoveButton(new global::haxe.lang.Closure(this, "removeUnit", 1254687976)));
 						}
 						
 						slot.showEvolveFrame();
@@ -729,7 +729,7 @@ namespace ngui.upgrade {
 		}
 		
 		
-		public virtual global::model.Result removeUnit(global::ngui.upgrade.UnitSelectionSlot slot) {
+		public virtual global::model.Result removeUnit(global::ngui.UnitSelectionSlot slot) {
 			// Precondition: at most two selected units. A slot's remove button exists only for a
 			// unit shown from the selection.
 			if (( this.m_selectedUnits.length > 2 )) {
@@ -782,7 +782,7 @@ namespace ngui.upgrade {
 				int _g = 0;
 				global::haxe.root.Array<object> _g1 = this.m_visibleCards;
 				while (( _g < _g1.length )) {
-					global::ngui.upgrade.UnitCard card = ((global::ngui.upgrade.UnitCard) (_g1[_g]) );
+					global::ngui.UnitCard card = ((global::ngui.UnitCard) (_g1[_g]) );
 					 ++ _g;
 					bool selected = false;
 					{
@@ -893,7 +893,7 @@ namespace ngui.upgrade {
 					multiplierUnitLevelPrice = __temp_stmt1830;
 				}
 				
-				global::ngui.upgrade.CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{upgradeStoreID}, new int[]{1331084153, 1829661742}, new double[]{1, multiplierUnitLevelPrice})}), new global::ngui.upgrade.UpgradeEvolve_onStartUpgrade_390__Fun(upgradeStoreID, __temp_me1256));
+				global::ngui.CurrencyPrompt.doIfCanAfford(new global::haxe.root.Array<object>(new object[]{new global::haxe.lang.DynamicObject(new int[]{355793644}, new object[]{upgradeStoreID}, new int[]{1331084153, 1829661742}, new double[]{1, multiplierUnitLevelPrice})}), new global::ngui.upgrade.UpgradeEvolve_onStartUpgrade_390__Fun(upgradeStoreID, __temp_me1256));
 				return global::model.Nothing.Success;
 			}
 			
@@ -932,7 +932,7 @@ namespace ngui.upgrade {
 		/// A click first updates the selection, then re-lays the slots. If selecting fails, the
 		/// slots keep their previous layout.
 		/// </summary>
-		public virtual global::model.Result onClickCard(global::ngui.upgrade.UnitCard card) {
+		public virtual global::model.Result onClickCard(global::ngui.UnitCard card) {
 			global::model.Result selectUnitResult = this.selectUnit(card.m_unit);
 			switch (selectUnitResult.index) {
 				case 0:
@@ -988,7 +988,7 @@ namespace ngui.upgrade {
 		/// with the current selection state.
 		/// </summary>
 		public virtual void applyDataToViewItem(global::UIScrollView scrollView, global::UnityEngine.GameObject viewItem, int dataIndex) {
-			global::ngui.upgrade.UnitCard unitCard = new global::ngui.upgrade.UnitCard(viewItem, this.m_faction, this.getUIDomain(), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "onClickCard", 1123839257)) ), default(global::haxe.lang.Function));
+			global::ngui.UnitCard unitCard = new global::ngui.UnitCard(viewItem, this.m_faction, this.getUIDomain(), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, "onClickCard", 1123839257)) ), default(global::haxe.lang.Function));
 			global::model.entity.ModelEntity unit = ((global::model.entity.ModelEntity) (this.m_usableUnits[dataIndex]) );
 			unitCard.setUnit(unit);
 			unitCard.setHeroLock(true);
@@ -1030,7 +1030,7 @@ namespace ngui.upgrade {
 				int _g = this.m_visibleCards.length;
 				while (( _g1 < _g )) {
 					int index = _g1++;
-					global::ngui.upgrade.UnitCard item = ((global::ngui.upgrade.UnitCard) (this.m_visibleCards[index]) );
+					global::ngui.UnitCard item = ((global::ngui.UnitCard) (this.m_visibleCards[index]) );
 					if (object.ReferenceEquals(item.m_gameObj, viewItem)) {
 						item.dispose();
 						this.m_visibleCards.splice(index, 1);
@@ -1166,7 +1166,7 @@ namespace ngui.upgrade {
 				
 				case 1020578238:
 				{
-					this.m_startUpgradeButton = ((global::Button) (@value) );
+					this.m_startUpgradeButton = ((global::ngui.Button) (@value) );
 					return @value;
 				}
 				
@@ -1502,7 +1502,7 @@ namespace ngui.upgrade {
 				
 				case 1123839257:
 				{
-					return this.onClickCard(((global::ngui.upgrade.UnitCard) (dynargs[0]) ));
+					return this.onClickCard(((global::ngui.UnitCard) (dynargs[0]) ));
 				}
 				
 				
@@ -1527,7 +1527,7 @@ namespace ngui.upgrade {
 				
 				case 1254687976:
 				{
-					return this.removeUnit(((global::ngui.upgrade.UnitSelectionSlot) (dynargs[0]) ));
+					return this.removeUnit(((global::ngui.UnitSelectionSlot) (dynargs[0]) ));
 				}
 				
 				
@@ -1611,214 +1611,5 @@ namespace ngui.upgrade {
 		}
 		
 	}
-	
-}
-
-
-namespace ngui.upgrade {
-	
-	
-	public class UpgradeEvolve_onLoaded_92__Fun : global::haxe.lang.Function {
-		public UpgradeEvolve_onLoaded_92__Fun(global::ngui.upgrade.UpgradeEvolve __temp_me1241, global::haxe.lang.Function __return) : base(1, 0) {
-			this.__temp_me1241 = __temp_me1241;
-			this.__return = __return;
-		}
-		
-		
-		/// <summary>
-		/// Forwards the boolean load result from the base class unchanged to the caller's
-		/// continuation.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			bool result = ((bool) (__fn_dyn1) );
-			{
-				this.__return.__hx_invoke2_o(0.0, null, 1.0, result);
-				return null;
-			}
-			
-		}
-		
-		
-		public global::ngui.upgrade.UpgradeEvolve __temp_me1241;
-		
-		public global::haxe.lang.Function __return;
-		
-	}
-	
-	
-}
-
-
-namespace ngui.upgrade {
-	
-	
-	public class UpgradeEvolve_setFTUEState_192__Fun : global::haxe.lang.Function {
-		public UpgradeEvolve_setFTUEState_192__Fun(global::ngui.upgrade.UpgradeEvolve __temp_me1241) : base(1, 0) {
-			this.__temp_me1241 = __temp_me1241;
-		}
-		
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			// An error from the spotlight is passed back without changing the layout.
-			global::model.Result updateResult = ((global::model.Result) (__fn_dyn1) );
-			switch (updateResult.index) {
-				case 0:
-				{
-					string message = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
-					global::model.Result __temp_stmt1774 = global::model.Result.Error(message);
-					return __temp_stmt1774;
-				}
-				
-				
-				case 1:
-				{
-					global::model.Nothing success = ((global::model.Nothing) (updateResult.@params[0]) );
-					this.__temp_me1241.m_animator.setGoalState("Top");
-					global::model.Nothing __temp_stmt1778 = success;
-					break;
-				}
-				
-			}
-			
-			return default(object);
-		}
-		
-		
-		public global::ngui.upgrade.UpgradeEvolve __temp_me1241;
-		
-	}
-	
-	
-}
-
-
-namespace ngui.upgrade {
-	
-	
-	public class UpgradeEvolve_setFTUEState_198__Fun : global::haxe.lang.Function {
-		public UpgradeEvolve_setFTUEState_198__Fun(global::ngui.upgrade.UpgradeEvolve __temp_me1241) : base(1, 0) {
-			this.__temp_me1241 = __temp_me1241;
-		}
-		
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			// An error from the spotlight is passed back without changing the layout.
-			global::model.Result updateResult = ((global::model.Result) (__fn_dyn1) );
-			switch (updateResult.index) {
-				case 0:
-				{
-					string message = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
-					global::model.Result __temp_stmt1783 = global::model.Result.Error(message);
-					return __temp_stmt1783;
-				}
-				
-				
-				case 1:
-				{
-					global::model.Nothing success = ((global::model.Nothing) (updateResult.@params[0]) );
-					this.__temp_me1241.m_animator.setGoalState("Bottom");
-					global::model.Nothing __temp_stmt1787 = success;
-					break;
-				}
-				
-			}
-			
-			return default(object);
-		}
-		
-		
-		public global::ngui.upgrade.UpgradeEvolve __temp_me1241;
-		
-	}
-	
-	
-}
-
-
-namespace ngui.upgrade {
-	
-	
-	public class UpgradeEvolve_onStartUpgrade_390__Fun : global::haxe.lang.Function {
-		public UpgradeEvolve_onStartUpgrade_390__Fun(string upgradeStoreID, global::ngui.upgrade.UpgradeEvolve __temp_me1256) : base(1, 0) {
-			this.upgradeStoreID = upgradeStoreID;
-			this.__temp_me1256 = __temp_me1256;
-		}
-		
-		
-		/// <summary>
-		/// Receives whether the player can afford the price computed in onStartUpgrade.
-		/// </summary>
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			bool canAfford = ((bool) (__fn_dyn1) );
-			// When the player can't afford it, nothing happens and the screen stays open with its
-			// selection.
-			if (canAfford) {
-				// Only a two-unit selection starts the evolution directly from here. It records
-				// which units are consumed, updates the slot's status, then closes with isStarted
-				// true. A single same-type selection goes to the confirmation popup instead.
-				if (this.__temp_me1256.m_selectedUnits.length == 2) {
-					global::model.entity.ModelEntity newUnit = null;
-					global::model.Result newUnitResult = global::model.entity.ModelEntity.create(((global::model.entity.EntityType) (global::model.entity.EntityType.Unit) ), this.__temp_me1256.m_evolvingUnit.templateID, default(global::model.entity.ModelEntity), default(global::model.entity.ModelEntity));
-					switch (newUnitResult.index) {
-						case 0:
-						{
-							string message = global::haxe.lang.Runtime.toString(newUnitResult.@params[0]);
-							return global::model.Result.Error(message);
-						}
-						
-						
-						case 1:
-						{
-							global::model.entity.ModelEntity _g = ((global::model.entity.ModelEntity) (newUnitResult.@params[0]) );
-							newUnit = _g;
-							break;
-						}
-						
-					}
-					
-					global::model.system.ProgressionSystem __temp_assign538 = default(global::model.system.ProgressionSystem);
-					if (( global::model.system.ProgressionSystem.m_instance == default(global::model.system.ProgressionSystem) )) {
-						global::model.system.ProgressionSystem.m_instance = new global::model.system.ProgressionSystem();
-					}
-					
-					__temp_assign538 = global::model.system.ProgressionSystem.m_instance;
-					__temp_assign538.recordUnitEvolutionConsumptionInfo(this.__temp_me1256.m_selectedUnits);
-					global::model.Result statusResult = global::upgrade.UpgradeAction.updateStatus(this.__temp_me1256.m_slotIndex, this.__temp_me1256.m_selectedUnits);
-					switch (statusResult.index) {
-						case 0:
-						{
-							string message1 = global::haxe.lang.Runtime.toString(statusResult.@params[0]);
-							return global::model.Result.Error(message1);
-						}
-						
-						
-						case 1:
-						{
-							global::model.Nothing _g1 = ((global::model.Nothing) (statusResult.@params[0]) );
-							global::model.Nothing __temp_stmt1827 = _g1;
-							break;
-						}
-						
-					}
-					
-					this.__temp_me1256.onClose(true);
-				}
-				else {
-					this.__temp_me1256.showConfirmation();
-				}
-				
-				
-			}
-			
-			return default(object);
-		}
-		
-		
-		public string upgradeStoreID;
-		
-		public global::ngui.upgrade.UpgradeEvolve __temp_me1256;
-		
-	}
-	
 	
 }

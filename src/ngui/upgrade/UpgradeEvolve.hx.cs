@@ -75,7 +75,7 @@ namespace ngui.upgrade{
 								// Each success path reports to __return exactly once, after the
 								// unit list, the currency display and the ready animation are in
 								// place.
-								global::UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::UIListMovement.Vertical);
+								global::UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::ngui.UIListMovement.Vertical);
 								this._g.parent.setupCurrency(utils.UnityUtils.findGameObject(this._g.gameObject, "currencyDisplay"));
 								this._g.m_popAnimation = global::UIAnimation.findAndCreateAnim(this._g.gameObject, "evolve_ready");
 								this.__return.__hx_invoke1_o(0.0, Nothing.Success);
@@ -102,7 +102,7 @@ namespace ngui.upgrade{
 							
 							case 1:
 							{
-								global::UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::UIListMovement.Vertical);
+								global::UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::ngui.UIListMovement.Vertical);
 								this._g.parent.setupCurrency(utils.UnityUtils.findGameObject(this._g.gameObject, "currencyDisplay"));
 								this._g.m_popAnimation = global::UIAnimation.findAndCreateAnim(this._g.gameObject, "evolve_ready");
 								this.__return.__hx_invoke1_o(0.0, Nothing.Success);

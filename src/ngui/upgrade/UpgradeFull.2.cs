@@ -25,14 +25,14 @@ namespace ngui.upgrade {
 		/// </summary>
 		internal static global::model.component.locale.LocaleComponent getLocale() {
 			unchecked {
-				if (global::model.component.locale.Locale.m_template == null) {
+				if (global::ngui.Locale.m_template == null) {
 					global::model.Result singletonResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					if (singletonResult.index == 1) {
-						global::model.component.locale.Locale.m_template = ((global::model.component.locale.LocaleComponent) (singletonResult.@params[0]) );
+						global::ngui.Locale.m_template = ((global::model.component.locale.LocaleComponent) (singletonResult.@params[0]) );
 					}
 				}
 				
-				return global::model.component.locale.Locale.m_template;
+				return global::ngui.Locale.m_template;
 			}
 		}
 		
@@ -78,8 +78,8 @@ namespace ngui.upgrade {
 				
 				int statsTitleKey = getLocale().unit_detail_button_stats;
 				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "upgradeGroup/statsTitleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(statsTitleKey, null);
-				this._g.m_finishNowButton = new global::ngui.common.Button(this._g.gameObject, "btnFinishNow", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "checkIfAnimating", 449720985)) ), null);
-				this._g.m_slotButton = new global::ngui.common.Button(this._g.gameObject, "slotButton", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "checkIfAnimating", 449720985)) ), null);
+				this._g.m_finishNowButton = new global::ngui.Button(this._g.gameObject, "btnFinishNow", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "checkIfAnimating", 449720985)) ), null);
+				this._g.m_slotButton = new global::ngui.Button(this._g.gameObject, "slotButton", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "checkIfAnimating", 449720985)) ), null);
 				// The slot button only starts disabled here. Both buttons route through
 				// checkIfAnimating, so clicks during an animation can be filtered.
 				this._g.m_slotButton.enable(false);
@@ -93,7 +93,7 @@ namespace ngui.upgrade {
 				this._g.m_tapToSkip = global::utils.UnityUtils.findGameObject(this._g.gameObject, "tapToSkip");
 				int tapToSkipKey = getLocale().upgrade_tab_tap_to_skip;
 				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "tapToSkip", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tapToSkipKey, null);
-				this._g.m_backButton = new global::ngui.common.Button(this._g.gameObject, "btnCancel", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "onBackButtonClicked", 804541455)) ), null);
+				this._g.m_backButton = new global::ngui.Button(this._g.gameObject, "btnCancel", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this._g, "onBackButtonClicked", 804541455)) ), null);
 				this._g.m_backButton.soundEvent = "sound_ui_negative";
 				global::model.component.locale.LocaleComponent backLocale = getLocale();
 				this._g.m_backButton.setLabel(backLocale.upgrade_back, null);
@@ -578,12 +578,12 @@ namespace ngui.upgrade {
 				// close callback are skipped then, but m_playingCloseAnim is still cleared so
 				// later input checks do not stay blocked.
 				if (!this._g.m_destroyed && ((global::UnityEngine.Object) (this._g.gameObject) ) != null) {
-					global::PopupManager instance = default(global::PopupManager);
-					if (global::PopupManager.s_instance == null) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager instance = default(global::ngui.PopupManager);
+					if (global::ngui.PopupManager.s_instance == null) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					instance = global::PopupManager.s_instance;
+					instance = global::ngui.PopupManager.s_instance;
 					instance.@remove(this._g);
 					this._g.m_closeCallback.__hx_invoke0_o();
 				}
@@ -756,12 +756,12 @@ namespace ngui.upgrade {
 				// on top of the game-mode stack and the popup still exists. After a failure the
 				// error screen keeps control and the callback is never invoked.
 				if (!inErrorMode && !this._g.m_destroyed && ((global::UnityEngine.Object) (this._g.gameObject) ) != null) {
-					global::PopupManager instance = default(global::PopupManager);
-					if (global::PopupManager.s_instance == null) {
-						global::PopupManager.s_instance = new global::PopupManager();
+					global::ngui.PopupManager instance = default(global::ngui.PopupManager);
+					if (global::ngui.PopupManager.s_instance == null) {
+						global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 					}
 					
-					instance = global::PopupManager.s_instance;
+					instance = global::ngui.PopupManager.s_instance;
 					instance.@remove(this._g);
 					this._g.m_upgradeCallback.__hx_invoke1_o(0.0, this._g.m_unit);
 				}

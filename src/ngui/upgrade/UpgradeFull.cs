@@ -6,51 +6,15 @@ using haxe.lang;
 using sound;
 using model.component;
 using model.component.unitadvancement;
-using model.component.henchman.promotion.donate;
 using model.system;
 using model;
-using model.component.ability;
-using ngui.layout.hud;
-using model.@event;
-using Login2;
-using DecalSystem.MeshEmitters;
-using stream.service;
-using AssetBundles;
-using model.unitadvancement;
-using stream.json._UpgradeAdvancement;
-using model.entity.factory;
-using model.building;
-using stream.json.Faction;
-using model.upgrade;
-using model.entity.component;
-using stream.json.main;
-using model.rally;
-using stream._PatchManager;
 using view;
-using utils.net;
-using view.ability;
-using model.localmessage;
-using stream.json._UnitProgression;
-using model.module.thegreatfairy;
-using view.chat;
-using Galaxy;
-using model.quest;
 using model.entity;
-using stream.json.inboxchain;
 using Settings;
-using utils.net.async;
-using Props;
-using stream.json.inbox;
-using ngui.forge.ftue;
-using stream.json.locale;
-using loading;
-using model.component.param;
 using System;
 using UnityEngine;
-using ngui.forge.npc;
 using Facebook;
 using stream;
-using Extensions;
 using input;
 
 namespace ngui.upgrade {
@@ -263,7 +227,7 @@ namespace ngui.upgrade {
 					{
 						// The locale template is loaded on first use; a failed load is ignored and
 						// the template stays null.
-						if (( global::Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							Result ret = model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (default(object)) ), typeof(model.component.locale.LocaleComponent));
 							
 							switch (ret.index) {
@@ -280,7 +244,7 @@ namespace ngui.upgrade {
 								{
 									model.component.locale.LocaleComponent comp = ((model.component.locale.LocaleComponent) (((object[]) ret.@params)[0]) );
 									
-									global::Locale.m_template = ((model.component.locale.LocaleComponent) (comp) );
+									global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (comp) );
 									
 								}
 								
@@ -289,7 +253,7 @@ namespace ngui.upgrade {
 							}
 						}
 						
-						text = ((string) (global::Locale.m_template.upgrade_complete_h) );
+						text = ((string) (global::ngui.Locale.m_template.upgrade_complete_h) );
 						
 					}
 					
@@ -298,7 +262,7 @@ namespace ngui.upgrade {
 					
 					default:
 					{
-						if (( global::Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+						if (( global::ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							Result ret1 = model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (default(object)) ), typeof(model.component.locale.LocaleComponent));
 							
 							switch (ret1.index) {
@@ -315,7 +279,7 @@ namespace ngui.upgrade {
 								{
 									model.component.locale.LocaleComponent comp1 = ((model.component.locale.LocaleComponent) (((object[]) ret1.@params)[0]) );
 									
-									global::Locale.m_template = ((model.component.locale.LocaleComponent) (comp1) );
+									global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (comp1) );
 									
 								}
 								
@@ -324,7 +288,7 @@ namespace ngui.upgrade {
 							}
 						}
 						
-						text = ((string) (global::Locale.m_template.upgrade_complete_z) );
+						text = ((string) (global::ngui.Locale.m_template.upgrade_complete_z) );
 						
 					}
 					
@@ -672,7 +636,7 @@ namespace ngui.upgrade {
 				
 				model.component.locale.LocaleComponent comp2 = null;
 				
-				if (( global::Locale.m_template == default(model.component.locale.LocaleComponent) )) {
+				if (( global::ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 					Result ret2 = model.entity.ModelEntity.getSingletonComponent<object>("locale", ((object) (default(object)) ), typeof(model.component.locale.LocaleComponent));
 					
 					switch (ret2.index) {
@@ -689,7 +653,7 @@ namespace ngui.upgrade {
 						{
 							model.component.locale.LocaleComponent comp3 = ((model.component.locale.LocaleComponent) (((object[]) ret2.@params)[0]) );
 							
-							global::Locale.m_template = ((model.component.locale.LocaleComponent) (comp3) );
+							global::ngui.Locale.m_template = ((model.component.locale.LocaleComponent) (comp3) );
 							
 						}
 						
@@ -698,7 +662,7 @@ namespace ngui.upgrade {
 					}
 				}
 				
-				comp2 = ((model.component.locale.LocaleComponent) (global::Locale.m_template) );
+				comp2 = ((model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) );
 				
 				this.m_finishNowButton.setLabel(((string) (comp2.upgrade_finish_now) ), default(string));
 				

@@ -1327,7 +1327,7 @@ namespace ngui.upgrade {
 				#line 621 "UpgradeSlot.hx"
 				global::haxe.root.Array<object> currentStats = null;
 				#line 623 "UpgradeSlot.hx"
-				global::model.Result statsResult = global::ngui.upgrade.UnitStatsUtils.getUnitStats(unit);
+				global::model.Result statsResult = global::ngui.UnitStatsUtils.getUnitStats(unit);
 				#line 623 "UpgradeSlot.hx"
 				switch (statsResult.index) {
 					case 0:
@@ -1351,7 +1351,7 @@ namespace ngui.upgrade {
 				}
 				
 				#line 640 "UpgradeSlot.hx"
-				global::haxe.root.Array<object> nextStats = global::ngui.upgrade.UnitStatsUtils.getLevelUpStats(unit, currentStats, maxStats);
+				global::haxe.root.Array<object> nextStats = global::ngui.UnitStatsUtils.getLevelUpStats(unit, currentStats, maxStats);
 				#line 642 "UpgradeSlot.hx"
 				int upgradeMessageKey = 0;
 				#line 643 "UpgradeSlot.hx"
@@ -1404,7 +1404,7 @@ namespace ngui.upgrade {
 						#line 656 "UpgradeSlot.hx"
 						// The formatted value is not used; the messages below take the raw integer
 						// difference.
-						global::ngui.upgrade.UnitStatsUtils.formatValue(((object) (diffNextValue) ), unitStatComponent.format);
+						global::ngui.UnitStatsUtils.formatValue(((object) (diffNextValue) ), unitStatComponent.format);
 						#line 658 "UpgradeSlot.hx"
 						if ((i == 0)) {
 							#line 658 "UpgradeSlot.hx"

@@ -28,7 +28,7 @@ namespace ngui.upgrade {
                 __temp_me1240.m_slotsVisible = true;
                 __temp_me1240.m_metaTabData = data;
                 __temp_me1240.m_state = ngui.upgrade.UpgradeTabFTUEStepState.Default;
-                __temp_me1240.m_currencyDisplays = new ngui.upgrade.CurrencyDisplay[3];
+                __temp_me1240.m_currencyDisplays = new ngui.CurrencyDisplay[3];
             }
         }
         
@@ -1318,7 +1318,7 @@ namespace ngui.upgrade {
                         while (( __temp_iterator403 < 3 )) {
                             int i1 = ((int) (__temp_iterator403++) );
                             UnityEngine.GameObject currencyDisplayGameObject = ((UnityEngine.GameObject) (utils.UnityUtils.findGameObject(((UnityEngine.GameObject) (currencyDisplay) ), haxe.lang.Runtime.concat("currencyDisplay", haxe.lang.Runtime.toString(((int) (((int) (i1 + 1) )) ))))) );
-                            ngui.upgrade.CurrencyDisplay display = ((ngui.upgrade.CurrencyDisplay) (new ngui.upgrade.CurrencyDisplay(((UnityEngine.GameObject) (currencyDisplayGameObject) ), haxe.lang.Runtime.toString(currencies[((int) (i1) )]))) );
+                            ngui.CurrencyDisplay display = ((ngui.CurrencyDisplay) (new ngui.CurrencyDisplay(((UnityEngine.GameObject) (currencyDisplayGameObject) ), haxe.lang.Runtime.toString(currencies[((int) (i1) )]))) );
                             display.update();
                             ngui.upgrade.UpgradeTab __hx_local_12 = this;
                             string currency = ((string) (haxe.lang.Runtime.toString(currencies[((int) (i1) )])) );
@@ -1356,7 +1356,7 @@ namespace ngui.upgrade {
                             button.setShowing(((bool) (buyButtonShouldShow) ));
                             // A display is stored only after its button check succeeds, so
                             // refreshCurrencies updates only displays that are fully set up.
-                            this.m_currencyDisplays[i1] = ((ngui.upgrade.CurrencyDisplay) (display) );
+                            this.m_currencyDisplays[i1] = ((ngui.CurrencyDisplay) (display) );
                         }
                         
                     }
@@ -1474,11 +1474,11 @@ namespace ngui.upgrade {
             unchecked {
                 {
                     int __temp_iterator404 = (default(int));
-                    ngui.upgrade.CurrencyDisplay[] __temp_arr405 = ((ngui.upgrade.CurrencyDisplay[]) (this.m_currencyDisplays) );
+                    ngui.CurrencyDisplay[] __temp_arr405 = ((ngui.CurrencyDisplay[]) (this.m_currencyDisplays) );
                     while (( __temp_iterator404 < __temp_arr405.Length )) {
-                        ngui.upgrade.CurrencyDisplay display = ((ngui.upgrade.CurrencyDisplay) (__temp_arr405[__temp_iterator404]) );
+                        ngui.CurrencyDisplay display = ((ngui.CurrencyDisplay) (__temp_arr405[__temp_iterator404]) );
                         ++__temp_iterator404;
-                        if (( display != default(ngui.upgrade.CurrencyDisplay) )) {
+                        if (( display != default(ngui.CurrencyDisplay) )) {
                             model.Result __temp_discvar596_16 = ((model.Result) (display.update()) );
                             switch (__temp_discvar596_16.index) {
                                 case 0:
@@ -1532,7 +1532,7 @@ namespace ngui.upgrade {
                 switch (hash) {
                     case 752512948:
                     {
-                        this.m_currencyDisplays = ((ngui.upgrade.CurrencyDisplay[]) (value) );
+                        this.m_currencyDisplays = ((ngui.CurrencyDisplay[]) (value) );
                         return value;
                     }
                     
@@ -2066,6 +2066,6 @@ namespace ngui.upgrade {
         
         public sound.PlaySoundState m_ambientSound;
         
-        public ngui.upgrade.CurrencyDisplay[] m_currencyDisplays;
+        public ngui.CurrencyDisplay[] m_currencyDisplays;
     }
 }

@@ -13,12 +13,12 @@ namespace ngui.widget {
 		public TooltipWidget(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		
-		public TooltipWidget(global::UnityEngine.GameObject gameObject, global::IWidgetPool pool) : base(global::haxe.lang.EmptyObject.EMPTY) {
+		public TooltipWidget(global::UnityEngine.GameObject gameObject, global::ngui.widget.IWidgetPool pool) : base(global::haxe.lang.EmptyObject.EMPTY) {
 			unchecked {
 				global::ngui.widget.TooltipWidget.__hx_ctor_ngui_widget_TooltipWidget(this, gameObject, pool);
 			}
 		}
-		public static void __hx_ctor_ngui_widget_TooltipWidget(global::ngui.widget.TooltipWidget __temp_me1245, global::UnityEngine.GameObject gameObject, global::IWidgetPool pool) {
+		public static void __hx_ctor_ngui_widget_TooltipWidget(global::ngui.widget.TooltipWidget __temp_me1245, global::UnityEngine.GameObject gameObject, global::ngui.widget.IWidgetPool pool) {
 			unchecked {
 				global::ngui.widget.Widget.__hx_ctor_ngui_widget_Widget(((global::ngui.widget.Widget) (__temp_me1245) ), gameObject, pool);
 			}
@@ -32,7 +32,7 @@ namespace ngui.widget {
 		
 		public static new object __hx_create(global::haxe.root.Array arr) {
 			unchecked {
-				return new global::ngui.widget.TooltipWidget(((global::UnityEngine.GameObject) (arr[0]) ), ((global::IWidgetPool) (arr[1]) ));
+				return new global::ngui.widget.TooltipWidget(((global::UnityEngine.GameObject) (arr[0]) ), ((global::ngui.widget.IWidgetPool) (arr[1]) ));
 			}
 		}
 		
@@ -136,13 +136,13 @@ namespace ngui.widget {
 						// the lookup result is not case 1, m_template stays null, and the field
 						// read after this block then throws. This same pattern repeats in every
 						// case below.
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -156,7 +156,7 @@ namespace ngui.widget {
 						
 						// Reading a field on the cached template assumes the lookup above, or an
 						// earlier one, succeeded.
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_place_unit;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						// The offset is a world-space displacement from the controller transform.
@@ -171,13 +171,13 @@ namespace ngui.widget {
 					{
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -189,7 +189,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_use_skill;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 5.0, 0.0);
@@ -202,13 +202,13 @@ namespace ngui.widget {
 					{
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -220,7 +220,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_tap_hold;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowHold, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 5.0, 0.0);
@@ -233,13 +233,13 @@ namespace ngui.widget {
 					{
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -251,7 +251,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_spawn_all_drones;
 						this.m_centerText.text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						// The centered text sits much higher, at 30 units along y, than the arrow
@@ -268,13 +268,13 @@ namespace ngui.widget {
 					{
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -286,7 +286,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_spawn_all_drones;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowHold, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 5.0, 0.0);
@@ -302,13 +302,13 @@ namespace ngui.widget {
 						this.m_zombieArrowTap.SetActive(true);
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -320,7 +320,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_tap_a_drone;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowTap, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						// The tap arrow uses a smaller lift than the other arrows: 2 units instead
@@ -373,13 +373,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.DroneTip:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -391,7 +391,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						// Callout variants pass the locale id as an int. showCalloutGroup
 						// translates it itself.
 						this.showCalloutGroup("calloutBottomRight", locale.ftue_tooltip_drones, default(global::haxe.lang.Null<bool>));
@@ -403,13 +403,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.SpecialTip:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -421,7 +421,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutBottomRight", locale.ftue_tooltip_special, default(global::haxe.lang.Null<bool>));
 						this.m_offsetPos = new global::math.Vec3D(-5.0, 0.0, 0.0);
 						break;
@@ -431,13 +431,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.ZombieSkillTip:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -449,7 +449,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutBottomRight", locale.ftue_tooltip_zombie_skill, default(global::haxe.lang.Null<bool>));
 						this.m_offsetPos = new global::math.Vec3D(-5.0, 0.0, 0.0);
 						break;
@@ -459,13 +459,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.InfectorTip:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -477,7 +477,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutBottomLeft", locale.ftue_tooltip_infector, default(global::haxe.lang.Null<bool>));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, 5.0);
 						break;
@@ -492,13 +492,13 @@ namespace ngui.widget {
 						this.m_humanArrow.SetActive(true);
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -510,7 +510,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_tap;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, 0.0);
@@ -523,13 +523,13 @@ namespace ngui.widget {
 						this.m_humanArrow.SetActive(true);
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -541,7 +541,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_set;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						// A negative x and z offset places this arrow toward the rally target. For
@@ -556,13 +556,13 @@ namespace ngui.widget {
 						this.m_humanArrow.SetActive(true);
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -574,7 +574,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_tap;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, 0.0);
@@ -587,13 +587,13 @@ namespace ngui.widget {
 						this.m_humanArrow.SetActive(true);
 						int tip = 0;
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -605,7 +605,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_set;
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 						this.m_offsetPos = new global::math.Vec3D(6.0, 0.0, 15.0);
@@ -616,13 +616,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.HelpSquad1:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -634,7 +634,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutTopRight", locale.mission_tooltip_help_squad_1, default(global::haxe.lang.Null<bool>));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, -8.0);
 						break;
@@ -644,13 +644,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.HelpSquad2:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -662,7 +662,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutBottomRight", locale.mission_tooltip_help_squad_2, default(global::haxe.lang.Null<bool>));
 						this.m_offsetPos = new global::math.Vec3D(-5.0, 0.0, -3.0);
 						break;
@@ -672,13 +672,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.EnterTheFight:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -690,7 +690,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						// An explicit false hides the continue button, so this callout can only be
 						// dismissed by a different tutorial step.
 						this.showCalloutGroup("calloutTopRight", locale.ftue_tooltip_rallypoint, new global::haxe.lang.Null<bool>(false, true));
@@ -702,13 +702,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.EnterTheFight2:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -720,7 +720,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutTopRight", locale.ftue_tooltip_rallypoint, new global::haxe.lang.Null<bool>(false, true));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, -5.0);
 						break;
@@ -730,13 +730,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.SniperSF1:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -748,7 +748,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						// Several SF steps reuse the rally-point string. Only the callout corner
 						// and the offset change between them.
 						this.showCalloutGroup("calloutBottomRight", locale.ftue_tooltip_rallypoint, new global::haxe.lang.Null<bool>(false, true));
@@ -760,13 +760,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.GunfighterSF1:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -778,7 +778,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutTopLeft", locale.ftue_tooltip_rallypoint, new global::haxe.lang.Null<bool>(false, true));
 						this.m_offsetPos = new global::math.Vec3D(5.0, 0.0, 0.0);
 						break;
@@ -788,13 +788,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.LumberjackSF2:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -806,7 +806,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutBottomRight", locale.ftue_tooltip_rallypoint, new global::haxe.lang.Null<bool>(false, true));
 						this.m_offsetPos = new global::math.Vec3D(-5.0, 0.0, 0.0);
 						break;
@@ -816,13 +816,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.GunfighterSF2:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -834,7 +834,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutTopRight", locale.ftue_tooltip_rallypoint, new global::haxe.lang.Null<bool>(false, true));
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, -5.0);
 						break;
@@ -844,13 +844,13 @@ namespace ngui.widget {
 					case global::model.TooltipType.SquadIndicator:
 					{
 						global::model.component.locale.LocaleComponent locale = null;
-						if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+							global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 							switch (result.index) {
 								case 1:
 								{
 									global::model.component.locale.LocaleComponent loaded = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-									global::Locale.m_template = loaded;
+									global::ngui.Locale.m_template = loaded;
 									break;
 								}
 								
@@ -862,7 +862,7 @@ namespace ngui.widget {
 							}
 						}
 						
-						locale = global::Locale.m_template;
+						locale = global::ngui.Locale.m_template;
 						this.showCalloutGroup("calloutTopLeft", locale.ftue_tooltip_squad_indicator, default(global::haxe.lang.Null<bool>));
 						this.m_offsetPos = new global::math.Vec3D(1.0, 0.0, 11.0);
 						break;
@@ -897,16 +897,16 @@ namespace ngui.widget {
 				// A Button is created on each call and is not stored. Calling this again on the
 				// same group attaches a further handler to the same object, but m_clicking still
 				// limits the work to one continuation.
-				global::Button btnContinue = new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_calloutGroup.transform.Find(group)) ).gameObject) ), "btn_continue", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString("onContinue"), 260027558)) ), default(global::ButtonToggleType));
+				global::ngui.Button btnContinue = new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_calloutGroup.transform.Find(group)) ).gameObject) ), "btn_continue", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString("onContinue"), 260027558)) ), default(global::ngui.ButtonToggleType));
 				btnContinue.setShowing(btnShown.value);
 				global::model.component.locale.LocaleComponent locale = null;
-				if (( global::Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
-					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.LocaleComponent));
+				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
+					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (result.index) {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent component = ((global::model.component.locale.LocaleComponent) (result.@params[0]) );
-							global::Locale.m_template = component;
+							global::ngui.Locale.m_template = component;
 							break;
 						}
 						
@@ -918,13 +918,13 @@ namespace ngui.widget {
 					}
 				}
 				
-				locale = global::Locale.m_template;
+				locale = global::ngui.Locale.m_template;
 				btnContinue.setLabel(locale.tooltip_continue, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
 				// When the button is showing, tapping the callout sprite also continues, so the
 				// whole bubble acts as a button. With the button hidden, the sprite is left
 				// without a handler.
 				if (btnShown.value) {
-					global::Button btnContinueTap = new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_calloutGroup.transform.Find(global::haxe.lang.Runtime.concat(group, "/Container/Sprite")))).gameObject ) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString("onContinue"), 260027558)) ), default(global::ButtonToggleType));
+					global::ngui.Button btnContinueTap = new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_calloutGroup.transform.Find(global::haxe.lang.Runtime.concat(group, "/Container/Sprite")))).gameObject ) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString("onContinue"), 260027558)) ), default(global::ngui.ButtonToggleType));
 				}
 				
 				((global::UnityEngine.Component) (this.m_calloutGroup.transform.Find(group)) ).gameObject.SetActive(true);
@@ -962,15 +962,15 @@ namespace ngui.widget {
 				global::UnityEngine.GameObject parent = global::utils.UnityUtils.findGameObject(this.m_headGroup, group);
 				parent.SetActive(true);
 				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(parent, "calloutField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(text, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
-				global::Button btnContinue = new global::Button(global::utils.UnityUtils.findGameObject(parent, "bg/btnContinue"), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString("onContinue"), 260027558)) ), default(global::ButtonToggleType));
+				global::ngui.Button btnContinue = new global::ngui.Button(global::utils.UnityUtils.findGameObject(parent, "bg/btnContinue"), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString("onContinue"), 260027558)) ), default(global::ngui.ButtonToggleType));
 				global::model.component.locale.PreloadLocaleComponent preload = null;
-				if (( global::Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
-					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::model.component.entity.EntityIndex), typeof(global::model.component.locale.PreloadLocaleComponent));
+				if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
+					global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (result.index) {
 						case 1:
 						{
 							global::model.component.locale.PreloadLocaleComponent component = ((global::model.component.locale.PreloadLocaleComponent) (result.@params[0]) );
-							global::Locale.m_preload = component;
+							global::ngui.Locale.m_preload = component;
 							break;
 						}
 						
@@ -982,7 +982,7 @@ namespace ngui.widget {
 					}
 				}
 				
-				preload = global::Locale.m_preload;
+				preload = global::ngui.Locale.m_preload;
 				// This button's label comes from the preload locale, not the main locale. It
 				// follows the same lazy caching pattern, and if the lookup fails, m_preload stays
 				// null and this line throws.

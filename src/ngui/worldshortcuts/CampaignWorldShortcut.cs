@@ -19,25 +19,25 @@ namespace ngui.worldshortcuts {
         /// m_disabled is reset before the base constructor runs. The shortcut name comes from the
         /// shared locale template, which is fetched once and then cached in Locale.m_template.
         /// </summary>
-        public static void __hx_ctor_ngui_worldshortcuts_CampaignWorldShortcut(global::ngui.worldshortcuts.CampaignWorldShortcut __temp_me1254, global::ngui.worldshortcuts.WorldTab tab, UnityEngine.GameObject gameObject) {
+        public static void __hx_ctor_ngui_worldshortcuts_CampaignWorldShortcut(global::ngui.worldshortcuts.CampaignWorldShortcut __temp_me1254, global::ngui.WorldTab tab, UnityEngine.GameObject gameObject) {
             unchecked {
                 __temp_me1254.m_disabled = default(bool);
                 {
                     global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
-                    if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+                    if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
                         switch (localeResult.index) {
                             case 1:
                             {
                                 var locale = ((global::model.component.locale.LocaleComponent)(localeResult.@params[0]));
-                                global::Locale.m_template = locale;
+                                global::ngui.Locale.m_template = locale;
                                 break;
                             }
                             
                         }
                         
                     }
-                    localeTemplate = global::Locale.m_template;
+                    localeTemplate = global::ngui.Locale.m_template;
                     // The campaign shortcut label is handed to the base class as this tab's
                     // display name.
                     global::ngui.worldshortcuts.WorldShortcut.__hx_ctor_ngui_worldshortcuts_WorldShortcut(((global::ngui.worldshortcuts.WorldShortcut)(__temp_me1254)), tab, gameObject, localeTemplate.world_tab_shortcut_campaign);
@@ -49,9 +49,9 @@ namespace ngui.worldshortcuts {
         /// This is the factory callers should use. The constructor alone leaves the labels and
         /// campaign type unset until init runs. On failure, no shortcut is returned.
         /// </summary>
-        public static global::model.Result create(global::ngui.worldshortcuts.WorldTab tab, UnityEngine.GameObject gameObject) {
+        public static global::model.Result create(global::ngui.WorldTab tab, UnityEngine.GameObject gameObject) {
             unchecked {
-                global::ngui.worldshortcuts.CampaignWorldShortcut t = new global::ngui.worldshortcuts.CampaignWorldShortcut(((global::ngui.worldshortcuts.WorldTab)(tab)), ((UnityEngine.GameObject)(gameObject)));
+                global::ngui.worldshortcuts.CampaignWorldShortcut t = new global::ngui.worldshortcuts.CampaignWorldShortcut(((global::ngui.WorldTab)(tab)), ((UnityEngine.GameObject)(gameObject)));
                 global::model.Result initResult = t.init();
                 switch (initResult.index) {
                     case 0:
@@ -75,7 +75,7 @@ namespace ngui.worldshortcuts {
         
         public static object __hx_create(global::haxe.root.Array arr) {
             unchecked {
-                return new global::ngui.worldshortcuts.CampaignWorldShortcut(((global::ngui.worldshortcuts.WorldTab)(arr[0])), ((UnityEngine.GameObject)(arr[1])));
+                return new global::ngui.worldshortcuts.CampaignWorldShortcut(((global::ngui.WorldTab)(arr[0])), ((UnityEngine.GameObject)(arr[1])));
             }
         }
         
@@ -477,7 +477,7 @@ namespace ngui.worldshortcuts {
                         // The progress label is cleared so a previously shown location's text does
                         // not linger under the locked name.
                         this.m_disabledProgressField.text = string.Empty;
-                        ((UILabel)(global::utils.UnityUtils.findComponent<object>(this.gameObject, "Checkmark/disabled/dataField/requirementField", typeof(UILabel)))).text = global::Locale.translateRequirement(requirements);
+                        ((UILabel)(global::utils.UnityUtils.findComponent<object>(this.gameObject, "Checkmark/disabled/dataField/requirementField", typeof(UILabel)))).text = global::ngui.Locale.translateRequirement(requirements);
                         progressField = ((UILabel)(this.m_disabledProgressField));
                     }
                     else {
@@ -575,20 +575,20 @@ namespace ngui.worldshortcuts {
                         int locale = default(int);
                         {
                             global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
-                            if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+                            if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
                                 global::model.Result localeResult = ((global::model.Result)(global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent))));
                                 switch (localeResult.index) {
                                     case 1:
                                     {
                                         var locale1 = ((global::model.component.locale.LocaleComponent)(localeResult.@params[0]));
-                                        global::Locale.m_template = locale1;
+                                        global::ngui.Locale.m_template = locale1;
                                         break;
                                     }
                                     
                                 }
                                 
                             }
-                            localeTemplate = global::Locale.m_template;
+                            localeTemplate = global::ngui.Locale.m_template;
                             locale = localeTemplate.world_tab_campaign_patrol;
                         }
                         progressField.text = global::utils.LocaleUtils.translate(((int)(locale)), default(global::haxe.root.Array<object>));
@@ -649,20 +649,20 @@ namespace ngui.worldshortcuts {
                         int locale1 = default(int);
                         {
                             global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
-                            if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+                            if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
                                 global::model.Result localeResult = ((global::model.Result)(global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent))));
                                 switch (localeResult.index) {
                                     case 1:
                                     {
                                         var locale2 = ((global::model.component.locale.LocaleComponent)(localeResult.@params[0]));
-                                        global::Locale.m_template = locale2;
+                                        global::ngui.Locale.m_template = locale2;
                                         break;
                                     }
                                     
                                 }
                                 
                             }
-                            localeTemplate = global::Locale.m_template;
+                            localeTemplate = global::ngui.Locale.m_template;
                             locale1 = localeTemplate.world_tab_campaign_progress;
                         }
                         // The label reads wins + 1 so it shows the attempt in progress rather than
@@ -699,20 +699,20 @@ namespace ngui.worldshortcuts {
                     int locale2 = default(int);
                     {
                         global::model.component.locale.LocaleComponent localeTemplate = default(global::model.component.locale.LocaleComponent);
-                        if (global::Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
+                        if (global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent)) {
                             global::model.Result localeResult = ((global::model.Result)(global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent))));
                             switch (localeResult.index) {
                                 case 1:
                                 {
                                     var locale3 = ((global::model.component.locale.LocaleComponent)(localeResult.@params[0]));
-                                    global::Locale.m_template = locale3;
+                                    global::ngui.Locale.m_template = locale3;
                                     break;
                                 }
                                 
                             }
                             
                         }
-                        localeTemplate = global::Locale.m_template;
+                        localeTemplate = global::ngui.Locale.m_template;
                         locale2 = localeTemplate.poi_shortcut_campaign_complete;
                     }
                     this.m_disabledPOINameField.text = global::utils.LocaleUtils.translate(((int)(locale2)), default(global::haxe.root.Array<object>));

@@ -34,7 +34,7 @@ namespace ngui.worldshortcuts {
         
         public global::UILabel m_disabledUnguildedPOINameField;
         
-        public global::Button m_disabledUnguildedJoinButton;
+        public global::ngui.Button m_disabledUnguildedJoinButton;
         
         public global::UnityEngine.GameObject m_enabledGroup;
         
@@ -56,7 +56,7 @@ namespace ngui.worldshortcuts {
                 base(global::haxe.lang.EmptyObject.EMPTY) {
         }
         
-        public GuildWorldShortcut(global::WorldTab tab, global::UnityEngine.GameObject gameObject) : 
+        public GuildWorldShortcut(global::ngui.WorldTab tab, global::UnityEngine.GameObject gameObject) : 
                 base(global::haxe.lang.EmptyObject.EMPTY) {
             global::ngui.worldshortcuts.GuildWorldShortcut.__hx_ctor_ngui_worldshortcuts_GuildWorldShortcut(this, tab, gameObject);
         }
@@ -65,9 +65,9 @@ namespace ngui.worldshortcuts {
         /// The shared locale template is loaded lazily. If the load fails, FORLOOP stays null, and
         /// reading the tab title from it would then throw.
         /// </summary>
-        public static void __hx_ctor_ngui_worldshortcuts_GuildWorldShortcut(global::ngui.worldshortcuts.GuildWorldShortcut __temp_me1258, global::WorldTab tab, global::UnityEngine.GameObject gameObject) {
+        public static void __hx_ctor_ngui_worldshortcuts_GuildWorldShortcut(global::ngui.worldshortcuts.GuildWorldShortcut __temp_me1258, global::ngui.WorldTab tab, global::UnityEngine.GameObject gameObject) {
             global::model.component.locale.LocaleComponent FORLOOP;
-            if ((global::Locale.m_template == null)) {
+            if ((global::ngui.Locale.m_template == null)) {
                 global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                 switch (_g.index) {
                     case 0:
@@ -81,7 +81,7 @@ namespace ngui.worldshortcuts {
                     case 1:
                     {
                         global::model.component.locale.LocaleComponent result = ((global::model.component.locale.LocaleComponent) (_g.@params[((int) (0))]) );
-                        global::Locale.m_template = result;
+                        global::ngui.Locale.m_template = result;
                         break;
                     }
                     
@@ -89,7 +89,7 @@ namespace ngui.worldshortcuts {
                 
             }
             
-            FORLOOP = global::Locale.m_template;
+            FORLOOP = global::ngui.Locale.m_template;
             global::ngui.worldshortcuts.WorldShortcut.__hx_ctor_ngui_worldshortcuts_WorldShortcut(__temp_me1258, tab, gameObject, FORLOOP.world_tab_shortcut_guild_raid);
             __temp_me1258.m_jewel = global::utils.UnityUtils.findGameObject(gameObject, "notification");
             __temp_me1258.m_timerField = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(gameObject, "Checkmark/enabledGroup/dataGroup/timerField", typeof(global::UILabel))) );
@@ -104,7 +104,7 @@ namespace ngui.worldshortcuts {
             __temp_me1258.m_disabledUnguildedPOINameField = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(gameObject, "Checkmark/disabledGroup/unguildedGroup/dataGroup/POInameField", typeof(global::UILabel))) );
             // The join button calls joinOnClick through a closure. Its hash 16826335 must match
             // the cases in __hx_getField and __hx_invokeField.
-            __temp_me1258.m_disabledUnguildedJoinButton = new global::Button(global::utils.UnityUtils.findGameObject(gameObject, "Checkmark/disabledGroup/unguildedGroup/dataGroup/btnJoinAGuild"), default(string), new global::haxe.lang.Closure(__temp_me1258, "joinOnClick", 16826335), default(global::ButtonToggleType));
+            __temp_me1258.m_disabledUnguildedJoinButton = new global::ngui.Button(global::utils.UnityUtils.findGameObject(gameObject, "Checkmark/disabledGroup/unguildedGroup/dataGroup/btnJoinAGuild"), default(string), new global::haxe.lang.Closure(__temp_me1258, "joinOnClick", 16826335), default(global::ngui.ButtonToggleType));
             __temp_me1258.m_enabledGroup = global::utils.UnityUtils.findGameObject(gameObject, "Checkmark/enabledGroup");
             __temp_me1258.m_disabledGroup = global::utils.UnityUtils.findGameObject(gameObject, "Checkmark/disabledGroup");
             __temp_me1258.m_disabledUnavailableGroup = global::utils.UnityUtils.findGameObject(gameObject, "Checkmark/disabledGroup/unavailableGroup");
@@ -132,25 +132,25 @@ namespace ngui.worldshortcuts {
         }
         
         public static new object __hx_create(global::haxe.root.Array arr) {
-            return new global::ngui.worldshortcuts.GuildWorldShortcut(((global::WorldTab) (arr[0]) ), ((global::UnityEngine.GameObject) (arr[1]) ));
+            return new global::ngui.worldshortcuts.GuildWorldShortcut(((global::ngui.WorldTab) (arr[0]) ), ((global::UnityEngine.GameObject) (arr[1]) ));
         }
         
         public virtual global::model.Result joinOnClick() {
             global::model.service.tracking.GuildMenuRaidHudFunnelTracker tracker = new global::model.service.tracking.GuildMenuRaidHudFunnelTracker();
             {
-                tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::utils.ByteString), default(string));
+                tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
             }
             
             global::ngui.guild.Guild guild = new global::ngui.guild.Guild(default(string), default(global::haxe.lang.Null<bool>));
             // The guild popup reports its result to ErrorGameMode.onResult rather than back to
             // this tab.
             global::haxe.lang.Function modalCallback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-            global::PopupManager FORLOOP;
-            if ((global::PopupManager.s_instance == null)) {
-                global::PopupManager.s_instance = new global::PopupManager();
+            global::ngui.PopupManager FORLOOP;
+            if ((global::ngui.PopupManager.s_instance == null)) {
+                global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            FORLOOP = global::PopupManager.s_instance;
+            FORLOOP = global::ngui.PopupManager.s_instance;
             FORLOOP.showModal(guild, default(global::haxe.lang.Null<bool>), modalCallback);
             return global::model.Nothing.Success;
         }
@@ -860,7 +860,7 @@ namespace ngui.worldshortcuts {
                 POIField.text = global::utils.LocaleUtils.translate(geoComponent.name, default(global::haxe.root.Array<object>));
                 int actionTemplate = default(int);
                 global::model.component.locale.LocaleComponent FORLOOP7;
-                if ((global::Locale.m_template == null)) {
+                if ((global::ngui.Locale.m_template == null)) {
                     global::model.Result _g9 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                     switch (_g9.index) {
                         case 0:
@@ -874,7 +874,7 @@ namespace ngui.worldshortcuts {
                         case 1:
                         {
                             global::model.component.locale.LocaleComponent result10 = ((global::model.component.locale.LocaleComponent) (_g9.@params[((int) (0))]) );
-                            global::Locale.m_template = result10;
+                            global::ngui.Locale.m_template = result10;
                             break;
                         }
                         
@@ -882,7 +882,7 @@ namespace ngui.worldshortcuts {
                     
                 }
                 
-                FORLOOP7 = global::Locale.m_template;
+                FORLOOP7 = global::ngui.Locale.m_template;
                 actionTemplate = FORLOOP7.world_poi_collect;
                 global::UILabel actionField = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, "dataGroup/requirementField", typeof(global::UILabel))) );
                 actionField.text = global::utils.LocaleUtils.translate(actionTemplate, default(global::haxe.root.Array<object>));
@@ -921,7 +921,7 @@ namespace ngui.worldshortcuts {
                     if (!(guild.checkRank(playerID, global::model.component.guild.GuildRank.Officer, new global::haxe.lang.Null<bool>(true, true)))) {
                         int actionTemplate1 = default(int);
                         global::model.component.locale.LocaleComponent FORLOOP9;
-                        if ((global::Locale.m_template == null)) {
+                        if ((global::ngui.Locale.m_template == null)) {
                             global::model.Result _g10 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                             switch (_g10.index) {
                                 case 0:
@@ -935,7 +935,7 @@ namespace ngui.worldshortcuts {
                                 case 1:
                                 {
                                     global::model.component.locale.LocaleComponent result12 = ((global::model.component.locale.LocaleComponent) (_g10.@params[((int) (0))]) );
-                                    global::Locale.m_template = result12;
+                                    global::ngui.Locale.m_template = result12;
                                     break;
                                 }
                                 
@@ -943,14 +943,14 @@ namespace ngui.worldshortcuts {
                             
                         }
                         
-                        FORLOOP9 = global::Locale.m_template;
+                        FORLOOP9 = global::ngui.Locale.m_template;
                         actionTemplate1 = FORLOOP9.world_tab_guild_request;
                         this.m_startRaidActionField.text = global::utils.LocaleUtils.translate(actionTemplate1, default(global::haxe.root.Array<object>));
                     }
                     else {
                         int actionTemplate2 = default(int);
                         global::model.component.locale.LocaleComponent FORLOOP10;
-                        if ((global::Locale.m_template == null)) {
+                        if ((global::ngui.Locale.m_template == null)) {
                             global::model.Result _g11 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                             switch (_g11.index) {
                                 case 0:
@@ -964,7 +964,7 @@ namespace ngui.worldshortcuts {
                                 case 1:
                                 {
                                     global::model.component.locale.LocaleComponent result13 = ((global::model.component.locale.LocaleComponent) (_g11.@params[((int) (0))]) );
-                                    global::Locale.m_template = result13;
+                                    global::ngui.Locale.m_template = result13;
                                     break;
                                 }
                                 
@@ -972,7 +972,7 @@ namespace ngui.worldshortcuts {
                             
                         }
                         
-                        FORLOOP10 = global::Locale.m_template;
+                        FORLOOP10 = global::ngui.Locale.m_template;
                         actionTemplate2 = FORLOOP10.world_tab_guild_start;
                         this.m_startRaidActionField.text = global::utils.LocaleUtils.translate(actionTemplate2, default(global::haxe.root.Array<object>));
                     }
@@ -990,7 +990,7 @@ namespace ngui.worldshortcuts {
                         if ((query.@value > 0)) {
                             int rankTemplate = default(int);
                             global::model.component.locale.LocaleComponent FORLOOP11;
-                            if ((global::Locale.m_template == null)) {
+                            if ((global::ngui.Locale.m_template == null)) {
                                 global::model.Result _g12 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                                 switch (_g12.index) {
                                     case 0:
@@ -1004,7 +1004,7 @@ namespace ngui.worldshortcuts {
                                     case 1:
                                     {
                                         global::model.component.locale.LocaleComponent result14 = ((global::model.component.locale.LocaleComponent) (_g12.@params[((int) (0))]) );
-                                        global::Locale.m_template = result14;
+                                        global::ngui.Locale.m_template = result14;
                                         break;
                                     }
                                     
@@ -1012,14 +1012,14 @@ namespace ngui.worldshortcuts {
                                 
                             }
                             
-                            FORLOOP11 = global::Locale.m_template;
+                            FORLOOP11 = global::ngui.Locale.m_template;
                             rankTemplate = FORLOOP11.world_tab_event_rank;
                             this.m_rankField.text = global::utils.LocaleUtils.translate(rankTemplate, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(query.@value)}));
                         }
                         else {
                             int rankTemplate1 = default(int);
                             global::model.component.locale.LocaleComponent FORLOOP12;
-                            if ((global::Locale.m_template == null)) {
+                            if ((global::ngui.Locale.m_template == null)) {
                                 global::model.Result _g13 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                                 switch (_g13.index) {
                                     case 0:
@@ -1033,7 +1033,7 @@ namespace ngui.worldshortcuts {
                                     case 1:
                                     {
                                         global::model.component.locale.LocaleComponent result15 = ((global::model.component.locale.LocaleComponent) (_g13.@params[((int) (0))]) );
-                                        global::Locale.m_template = result15;
+                                        global::ngui.Locale.m_template = result15;
                                         break;
                                     }
                                     
@@ -1041,7 +1041,7 @@ namespace ngui.worldshortcuts {
                                 
                             }
                             
-                            FORLOOP12 = global::Locale.m_template;
+                            FORLOOP12 = global::ngui.Locale.m_template;
                             rankTemplate1 = FORLOOP12.world_tab_no_rank;
                             this.m_rankField.text = global::utils.LocaleUtils.translate(rankTemplate1, default(global::haxe.root.Array<object>));
                         }
@@ -1141,7 +1141,7 @@ namespace ngui.worldshortcuts {
                     this.m_disabledUnguildedPOINameField.text = global::utils.LocaleUtils.translate(geoComponent.name, default(global::haxe.root.Array<object>));
                     int actionTemplate3 = default(int);
                     global::model.component.locale.LocaleComponent FORLOOP15;
-                    if ((global::Locale.m_template == null)) {
+                    if ((global::ngui.Locale.m_template == null)) {
                         global::model.Result _g20 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                         switch (_g20.index) {
                             case 0:
@@ -1155,7 +1155,7 @@ namespace ngui.worldshortcuts {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent result18 = ((global::model.component.locale.LocaleComponent) (_g20.@params[((int) (0))]) );
-                                global::Locale.m_template = result18;
+                                global::ngui.Locale.m_template = result18;
                                 break;
                             }
                             
@@ -1163,7 +1163,7 @@ namespace ngui.worldshortcuts {
                         
                     }
                     
-                    FORLOOP15 = global::Locale.m_template;
+                    FORLOOP15 = global::ngui.Locale.m_template;
                     actionTemplate3 = FORLOOP15.meta_join_guild;
                     global::UILabel label = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, "unguildedGroup/dataGroup/btnJoinAGuild/Label", typeof(global::UILabel))) );
                     label.text = global::utils.LocaleUtils.translate(actionTemplate3, default(global::haxe.root.Array<object>));
@@ -1171,7 +1171,7 @@ namespace ngui.worldshortcuts {
                 else {
                     this.updateTimer(this.m_disabledUnavailableTimerField);
                     this.m_disabledUnavailablePOINameField.text = global::utils.LocaleUtils.translate(geoComponent.name, default(global::haxe.root.Array<object>));
-                    this.m_disabledUnavailableRequirementField.text = global::Locale.translateRequirement(reqCheck);
+                    this.m_disabledUnavailableRequirementField.text = global::ngui.Locale.translateRequirement(reqCheck);
                 }
                 
                 // Only one of the two disabled sub-groups is shown. The guild check decides which
@@ -1821,7 +1821,7 @@ namespace ngui.worldshortcuts {
                     
                     int endsInTemplate = default(int);
                     global::model.component.locale.LocaleComponent FORLOOP3;
-                    if ((global::Locale.m_template == null)) {
+                    if ((global::ngui.Locale.m_template == null)) {
                         global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                         switch (_g3.index) {
                             case 0:
@@ -1835,7 +1835,7 @@ namespace ngui.worldshortcuts {
                             case 1:
                             {
                                 global::model.component.locale.LocaleComponent result3 = ((global::model.component.locale.LocaleComponent) (_g3.@params[((int) (0))]) );
-                                global::Locale.m_template = result3;
+                                global::ngui.Locale.m_template = result3;
                                 break;
                             }
                             
@@ -1843,9 +1843,9 @@ namespace ngui.worldshortcuts {
                         
                     }
                     
-                    FORLOOP3 = global::Locale.m_template;
+                    FORLOOP3 = global::ngui.Locale.m_template;
                     endsInTemplate = FORLOOP3.world_tab_event_ends_in;
-                    timerField.text = global::utils.LocaleUtils.translate(endsInTemplate, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.TimeRemaining(timeRemaining, default(global::utils.ByteString), default(global::utils.ByteString))}));
+                    timerField.text = global::utils.LocaleUtils.translate(endsInTemplate, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.TimeRemaining(timeRemaining, default(global::utils.FormatTimeMinuteType), default(global::utils.FormatTimeSigFigsType))}));
                 }
                 else {
                     timerField.text = global::System.String.Empty;
@@ -1984,7 +1984,7 @@ namespace ngui.worldshortcuts {
                 
                 case 1617024071:
                 {
-                    this.m_disabledUnguildedJoinButton = ((global::Button) (value) );
+                    this.m_disabledUnguildedJoinButton = ((global::ngui.Button) (value) );
                     return value;
                 }
                 

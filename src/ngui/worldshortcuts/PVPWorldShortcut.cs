@@ -13,13 +13,13 @@ namespace ngui.worldshortcuts
 		}
 		
 		
-		public PVPWorldShortcut(ngui.worldshortcuts.WorldTab tab, UnityEngine.GameObject gameObject) : base(haxe.lang.EmptyObject.EMPTY)
+		public PVPWorldShortcut(ngui.WorldTab tab, UnityEngine.GameObject gameObject) : base(haxe.lang.EmptyObject.EMPTY)
 		{
 			ngui.worldshortcuts.PVPWorldShortcut.__hx_ctor_ngui_worldshortcuts_PVPWorldShortcut(this, tab, gameObject);
 		}
 		
 		
-		public static void __hx_ctor_ngui_worldshortcuts_PVPWorldShortcut(ngui.worldshortcuts.PVPWorldShortcut self, ngui.worldshortcuts.WorldTab tab, UnityEngine.GameObject gameObject)
+		public static void __hx_ctor_ngui_worldshortcuts_PVPWorldShortcut(ngui.worldshortcuts.PVPWorldShortcut self, ngui.WorldTab tab, UnityEngine.GameObject gameObject)
 		{
 			self.m_seasonCom = null;
 			self.m_location = null;
@@ -56,7 +56,7 @@ namespace ngui.worldshortcuts
 			self.m_ratingField = ((UILabel) (global::utils.UnityUtils.findComponent<object>(self.m_ratingGroup, "ratingField", typeof(UILabel))) );
 			// The click handler is bound by name and hash. Renaming onClickDefenseLog requires
 			// updating this closure and the dispatch tables below.
-			self.m_defenseLogButton = new global::Button(gameObject, "Checkmark/enabledGroup/dataGroup/btnDefenseLog", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onClickDefenseLog", 1472200429)) ), default(global::ButtonToggleType));
+			self.m_defenseLogButton = new global::ngui.Button(gameObject, "Checkmark/enabledGroup/dataGroup/btnDefenseLog", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onClickDefenseLog", 1472200429)) ), default(global::ngui.ButtonToggleType));
 			self.m_defenseLogField = ((UILabel) (global::utils.UnityUtils.findComponent<object>(gameObject, "Checkmark/enabledGroup/dataGroup/defenseLogField", typeof(UILabel))) );
 			self.m_disabledPOINameField = ((UILabel) (global::utils.UnityUtils.findComponent<object>(gameObject, "Checkmark/disabledGroup/dataGroup/POInameField", typeof(UILabel))) );
 			self.m_disabledRequirementField = ((UILabel) (global::utils.UnityUtils.findComponent<object>(gameObject, "Checkmark/disabledGroup/dataGroup/requirementField", typeof(UILabel))) );
@@ -86,7 +86,7 @@ namespace ngui.worldshortcuts
 		
 		public static new object __hx_create(global::haxe.root.Array arr)
 		{
-			return new global::ngui.worldshortcuts.PVPWorldShortcut(((global::ngui.worldshortcuts.WorldTab) (arr[0]) ), ((UnityEngine.GameObject) (arr[1]) ));
+			return new global::ngui.worldshortcuts.PVPWorldShortcut(((global::ngui.WorldTab) (arr[0]) ), ((UnityEngine.GameObject) (arr[1]) ));
 		}
 		
 		
@@ -100,7 +100,7 @@ namespace ngui.worldshortcuts
 		
 		public UILabel m_ratingField;
 		
-		public global::Button m_defenseLogButton;
+		public global::ngui.Button m_defenseLogButton;
 		
 		public UILabel m_defenseLogField;
 		
@@ -1057,12 +1057,12 @@ namespace ngui.worldshortcuts
 			global::ngui.pvp.DefenseLog defenseLogPopup = new global::ngui.pvp.DefenseLog(pvpMetaGameMode.pvpViewModel, onClose);
 			// Errors from showing the modal are routed to the shared ErrorGameMode result handler.
 			haxe.lang.Function onResult = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-			if (( global::PopupManager.s_instance == null ))
+			if (( global::ngui.PopupManager.s_instance == null ))
 			{
-				global::PopupManager.s_instance = new global::PopupManager();
+				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			global::PopupManager.s_instance.showModal(defenseLogPopup, default(global::haxe.lang.Null<bool>), onResult);
+			global::ngui.PopupManager.s_instance.showModal(defenseLogPopup, default(global::haxe.lang.Null<bool>), onResult);
 			return global::model.Nothing.Success;
 		}
 		
@@ -1221,7 +1221,7 @@ namespace ngui.worldshortcuts
 				
 				case 1355632456:
 				{
-					this.m_defenseLogButton = ((global::Button) (value) );
+					this.m_defenseLogButton = ((global::ngui.Button) (value) );
 					return value;
 				}
 				

@@ -14,7 +14,7 @@ namespace ngui.worldshortcuts
         }
 		
 		
-        public WorldShortcut(global::ngui.worldshortcuts.WorldTab tab, global::UnityEngine.GameObject gameObject, int label) 
+        public WorldShortcut(global::ngui.WorldTab tab, global::UnityEngine.GameObject gameObject, int label) 
         {
             global::ngui.worldshortcuts.WorldShortcut.__hx_ctor_ngui_worldshortcuts_WorldShortcut(this, tab, gameObject, label);
         }
@@ -24,7 +24,7 @@ namespace ngui.worldshortcuts
         /// Body shared by the constructor. The collapsed animation position starts at 0, and the
         /// button's click closure is bound by name to onClick.
         /// </summary>
-        public static void __hx_ctor_ngui_worldshortcuts_WorldShortcut(global::ngui.worldshortcuts.WorldShortcut __temp_me1253, global::ngui.worldshortcuts.WorldTab tab, global::UnityEngine.GameObject gameObject, int label)
+        public static void __hx_ctor_ngui_worldshortcuts_WorldShortcut(global::ngui.worldshortcuts.WorldShortcut __temp_me1253, global::ngui.WorldTab tab, global::UnityEngine.GameObject gameObject, int label)
         {
             unchecked 
             {
@@ -32,7 +32,7 @@ namespace ngui.worldshortcuts
                 __temp_me1253.tab = tab;
                 __temp_me1253.gameObject = gameObject;
                 __temp_me1253.lineAnchor = global::utils.UnityUtils.findGameObject(__temp_me1253.gameObject, "lineAnchor");
-                __temp_me1253.m_button = new global::ngui.worldshortcuts.Button(__temp_me1253.gameObject, null, new global::haxe.lang.Closure(__temp_me1253, "onClick", 1587288745), null);
+                __temp_me1253.m_button = new global::ngui.Button(__temp_me1253.gameObject, null, new global::haxe.lang.Closure(__temp_me1253, "onClick", 1587288745), null);
                 // The "Checkmark" widget is shown only while the expand animation position is
                 // above 0.
                 __temp_me1253.m_expandedWidget = ((global::UIWidget) (global::utils.UnityUtils.findComponent<object>(__temp_me1253.gameObject, "Checkmark", typeof(global::UIWidget))) );
@@ -64,7 +64,7 @@ namespace ngui.worldshortcuts
         {
             unchecked 
             {
-                return new global::ngui.worldshortcuts.WorldShortcut(((global::ngui.worldshortcuts.WorldTab) (((object) (arr[0]) )) ), ((global::UnityEngine.GameObject) (((object) (arr[1]) )) ), ((int) (global::haxe.lang.Runtime.toInt(arr[2])) ));
+                return new global::ngui.worldshortcuts.WorldShortcut(((global::ngui.WorldTab) (((object) (arr[0]) )) ), ((global::UnityEngine.GameObject) (((object) (arr[1]) )) ), ((int) (global::haxe.lang.Runtime.toInt(arr[2])) ));
             }
         }
         /// <summary>
@@ -552,9 +552,9 @@ namespace ngui.worldshortcuts
         {
             unchecked 
             {
-                this.tab = default(global::ngui.worldshortcuts.WorldTab);
+                this.tab = default(global::ngui.WorldTab);
                 this.gameObject = default(global::UnityEngine.GameObject);
-                this.m_button = default(global::ngui.worldshortcuts.Button);
+                this.m_button = default(global::ngui.Button);
             }
         }
 		
@@ -796,7 +796,7 @@ namespace ngui.worldshortcuts
                     
                     case 584190660:
                     {
-                        this.m_button = ((global::ngui.worldshortcuts.Button) (value) );
+                        this.m_button = ((global::ngui.Button) (value) );
                         return value;
                     }
                     
@@ -824,7 +824,7 @@ namespace ngui.worldshortcuts
                     
                     case 5790293:
                     {
-                        this.tab = ((global::ngui.worldshortcuts.WorldTab) (value) );
+                        this.tab = ((global::ngui.WorldTab) (value) );
                         return value;
                     }
                     
@@ -1235,7 +1235,7 @@ namespace ngui.worldshortcuts
 		
 		
 		
-        public global::ngui.worldshortcuts.WorldTab tab;
+        public global::ngui.WorldTab tab;
 		
 		
 		
@@ -1254,7 +1254,7 @@ namespace ngui.worldshortcuts
 		
 		
 		
-        public global::ngui.worldshortcuts.Button m_button;
+        public global::ngui.Button m_button;
 		
 		
 		

@@ -1,6 +1,6 @@
 namespace serialization.stream {
 	using System;
-	public class StringInflateStream : global::haxe.lang.HxObject, IInflateStream {
+	public class StringInflateStream : global::haxe.lang.HxObject, IInflateStream, InflateStream {
 		public    StringInflateStream(global::haxe.lang.EmptyObject empty) {
 		}
 		

@@ -106,7 +106,7 @@ namespace statemachine.predicates
 			int i = hash;
 			if (( ( i == 1247723233 ) ))
 			{
-				this.pred = ((global::statemachine.predicates.StateMTriggerPredicate_Dyn) (value) );
+				this.pred = ((global::statemachine.StateMTriggerPredicate_Dyn) (value) );
 				return value;
 			}
 			else 

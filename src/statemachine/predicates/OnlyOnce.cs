@@ -156,7 +156,7 @@ namespace statemachine.predicates
 				
 				case 1103411682:
 				{
-					this.cond = ((global::statemachine.predicates.StateMTriggerPredicate_Dyn) (value) );
+					this.cond = ((global::statemachine.StateMTriggerPredicate_Dyn) (value) );
 					return value;
 				}
 				

@@ -146,14 +146,14 @@ namespace statemachine.predicates
 			{
 				case 98:
 				{
-					this.b = ((global::statemachine.predicates.StateMTriggerPredicate_Dyn) (value) );
+					this.b = ((global::statemachine.StateMTriggerPredicate_Dyn) (value) );
 					return value;
 				}
 				
 				
 				case 97:
 				{
-					this.a = ((global::statemachine.predicates.StateMTriggerPredicate_Dyn) (value) );
+					this.a = ((global::statemachine.StateMTriggerPredicate_Dyn) (value) );
 					return value;
 				}
 				

@@ -13,12 +13,12 @@ namespace utils._ClientFXUtils{
 		/// <summary>
 		/// Stores the four values as given, without checking them or copying them.
 		/// </summary>
-		public ExpiringParticleSystem(global::UnityEngine.GameObject inst, global::haxe.root.Array<object> systems, global::GameObjectPool pool, double resetScale){
+		public ExpiringParticleSystem(global::UnityEngine.GameObject inst, global::haxe.root.Array<object> systems, global::utils.GameObjectPool pool, double resetScale){
 			global::utils._ClientFXUtils.ExpiringParticleSystem.__hx_ctor_utils__ClientFXUtils_ExpiringParticleSystem(this, inst, systems, pool, resetScale);
 		}
 		
 		
-		public static   void __hx_ctor_utils__ClientFXUtils_ExpiringParticleSystem(global::utils._ClientFXUtils.ExpiringParticleSystem __temp_me1333, global::UnityEngine.GameObject inst, global::haxe.root.Array<object> systems, global::GameObjectPool pool, double resetScale){
+		public static   void __hx_ctor_utils__ClientFXUtils_ExpiringParticleSystem(global::utils._ClientFXUtils.ExpiringParticleSystem __temp_me1333, global::UnityEngine.GameObject inst, global::haxe.root.Array<object> systems, global::utils.GameObjectPool pool, double resetScale){
 			__temp_me1333.instance = inst;
 			__temp_me1333.pool = pool;
 			__temp_me1333.systems = systems;
@@ -32,7 +32,7 @@ namespace utils._ClientFXUtils{
 		
 		
 		public static new object __hx_create(global::haxe.root.Array arr){
-			return new global::utils._ClientFXUtils.ExpiringParticleSystem(((global::UnityEngine.GameObject) (arr[0]) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[1]) ))) ), ((global::GameObjectPool) (arr[2]) ), global::haxe.lang.Runtime.toDouble(arr[3]));
+			return new global::utils._ClientFXUtils.ExpiringParticleSystem(((global::UnityEngine.GameObject) (arr[0]) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[1]) ))) ), ((global::utils.GameObjectPool) (arr[2]) ), global::haxe.lang.Runtime.toDouble(arr[3]));
 		}
 		
 		
@@ -40,7 +40,7 @@ namespace utils._ClientFXUtils{
 		
 		public global::haxe.root.Array<object> systems;
 		
-		public global::GameObjectPool pool;
+		public global::utils.GameObjectPool pool;
 		
 		public double resetScale;
 		
@@ -75,7 +75,7 @@ namespace utils._ClientFXUtils{
 				
 				case 1247576284:
 				{
-					this.pool = ((global::GameObjectPool) (value) );
+					this.pool = ((global::utils.GameObjectPool) (value) );
 					return value;
 				}
 				

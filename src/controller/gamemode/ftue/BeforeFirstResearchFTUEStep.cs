@@ -120,7 +120,7 @@ namespace controller.gamemode.ftue{
 					
 					case 644907718:
 					{
-						this.onGameModeEvent(((controller.GameModeEvent) (dynargs[0]) ));
+						this.onGameModeEvent(((controller.gamemode.GameModeEvent) (dynargs[0]) ));
 						break;
 					}
 					
@@ -188,13 +188,13 @@ namespace controller.gamemode.ftue{
 				// advances the step at once.
 				playerSystem.signaler.bind(onPlayerEventName);
 				haxe.lang.Function onGameModeEventName = new haxe.lang.Closure(this, "onGameModeEvent", ((int) (644907718) ));
-				controller.GameModeController _g3 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g3 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g3 = controller.GameModeController.s_instance;
+				_g3 = controller.gamemode.GameModeController.s_instance;
 				_g3.signaler.bind(onGameModeEventName);
 				// Checks the goal immediately, because the skill may already be unlocked when the
 				// step starts.
@@ -270,24 +270,24 @@ namespace controller.gamemode.ftue{
 				playerSystem = model.system.PlayerSystem.m_instance;
 				playerSystem.signaler.unbind(onPlayerEventName);
 				haxe.lang.Function onGameModeEventName = new haxe.lang.Closure(this, "onGameModeEvent", ((int) (644907718) ));
-				controller.GameModeController _g3 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g3 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g3 = controller.GameModeController.s_instance;
+				_g3 = controller.gamemode.GameModeController.s_instance;
 				_g3.signaler.unbind(onGameModeEventName);
 				// The HUD is restored to Default only when a MetaGameMode is currently active;
 				// otherwise this is a no-op.
 				global::System.Type cl = typeof(controller.gamemode.MetaGameMode);
-				controller.GameModeController _g4 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g4 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g4 = controller.GameModeController.s_instance;
+				_g4 = controller.gamemode.GameModeController.s_instance;
 				object metaGameModeRef = _g4.getCurrentModeOfType<object>(cl);
 				controller.gamemode.MetaGameMode metaGameMode = ((controller.gamemode.MetaGameMode) (metaGameModeRef) );
 				if (( metaGameMode != null ))
@@ -380,10 +380,10 @@ namespace controller.gamemode.ftue{
 		/// <summary>
 		/// Only game mode event index 1 triggers a recheck; other indexes are ignored.
 		/// </summary>
-		public virtual void onGameModeEvent(controller.GameModeEvent @event){
+		public virtual void onGameModeEvent(controller.gamemode.GameModeEvent @event){
 			unchecked 
 			{
-				controller.GameModeEvent _g21 = @event;
+				controller.gamemode.GameModeEvent _g21 = @event;
 				switch (((int) (_g21.index) ))
 				{
 					case 1:
@@ -519,13 +519,13 @@ namespace controller.gamemode.ftue{
 				}
 				
 				global::System.Type cl = typeof(controller.gamemode.MetaGameMode);
-				controller.GameModeController _g5 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g5 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g5 = controller.GameModeController.s_instance;
+				_g5 = controller.gamemode.GameModeController.s_instance;
 				object metaGameModeRef = _g5.getCurrentModeOfType<object>(cl);
 				controller.gamemode.MetaGameMode metaGameMode = ((controller.gamemode.MetaGameMode) (metaGameModeRef) );
 				if (( metaGameMode != null ))

@@ -16,7 +16,7 @@ namespace controller.gamemode.ftue{
 		/// overrideAction is stored as given and later passed to the world map both on entry and
 		/// when a tab mode is created.
 		/// </summary>
-		public CompleteSoloPOIFTUEStep(controller.MetagameAction overrideAction)
+		public CompleteSoloPOIFTUEStep(controller.gamemode.MetagameAction overrideAction)
 		{
 			unchecked 
 			{
@@ -25,7 +25,7 @@ namespace controller.gamemode.ftue{
 		}
 		
 		
-		public static void __hx_ctor_controller_gamemode_ftue_CompleteSoloPOIFTUEStep(controller.gamemode.ftue.CompleteSoloPOIFTUEStep __temp_me113, controller.MetagameAction overrideAction){
+		public static void __hx_ctor_controller_gamemode_ftue_CompleteSoloPOIFTUEStep(controller.gamemode.ftue.CompleteSoloPOIFTUEStep __temp_me113, controller.gamemode.MetagameAction overrideAction){
 			__temp_me113.m_overrideAction = overrideAction;
 		}
 		
@@ -42,7 +42,7 @@ namespace controller.gamemode.ftue{
 			unchecked 
 			{
 				// Dynamic creation expects the action as the first array element.
-				return new controller.gamemode.ftue.CompleteSoloPOIFTUEStep(((controller.MetagameAction) (arr[0]) ));
+				return new controller.gamemode.ftue.CompleteSoloPOIFTUEStep(((controller.gamemode.MetagameAction) (arr[0]) ));
 			}
 		}
 		
@@ -54,7 +54,7 @@ namespace controller.gamemode.ftue{
 				{
 					case 755588596:
 					{
-						this.m_overrideAction = ((controller.MetagameAction) (value) );
+						this.m_overrideAction = ((controller.gamemode.MetagameAction) (value) );
 						return value;
 					}
 					
@@ -131,7 +131,7 @@ namespace controller.gamemode.ftue{
 					
 					case 644907718:
 					{
-						this.onGameModeEvent(((controller.GameModeEvent) (dynargs[0]) ));
+						this.onGameModeEvent(((controller.gamemode.GameModeEvent) (dynargs[0]) ));
 						break;
 					}
 					
@@ -189,13 +189,13 @@ namespace controller.gamemode.ftue{
 				}
 				
 				haxe.lang.Function onGameModeEventName = new haxe.lang.Closure(this, "onGameModeEvent", ((int) (644907718) ));
-				controller.GameModeController _g3 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g3 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g3 = controller.GameModeController.s_instance;
+				_g3 = controller.gamemode.GameModeController.s_instance;
 				_g3.signaler.bind(onGameModeEventName);
 				return model.Nothing.Success;
 			}
@@ -231,13 +231,13 @@ namespace controller.gamemode.ftue{
 				}
 				
 				haxe.lang.Function onGameModeEventName = new haxe.lang.Closure(this, "onGameModeEvent", ((int) (644907718) ));
-				controller.GameModeController _g3 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g3 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g3 = controller.GameModeController.s_instance;
+				_g3 = controller.gamemode.GameModeController.s_instance;
 				_g3.signaler.unbind(onGameModeEventName);
 				return model.Nothing.Success;
 			}
@@ -248,10 +248,10 @@ namespace controller.gamemode.ftue{
 		/// Only index 0 carries an entered mode; a mode that is not a WorldMapGameMode leaves the
 		/// step waiting.
 		/// </summary>
-		public virtual void onGameModeEvent(controller.GameModeEvent @event){
+		public virtual void onGameModeEvent(controller.gamemode.GameModeEvent @event){
 			unchecked 
 			{
-				controller.GameModeEvent _g1 = @event;
+				controller.gamemode.GameModeEvent _g1 = @event;
 				switch (((int) (_g1.index) ))
 				{
 					case 0:
@@ -285,7 +285,7 @@ namespace controller.gamemode.ftue{
 		/// returnType and returningFromMission are ignored; this step always opens the world map
 		/// with its own action.
 		/// </summary>
-		public override controller.gamemode.MetaTabGameMode createTabMode(controller.MetagameAction returnType, bool returningFromMission){
+		public override controller.gamemode.MetaTabGameMode createTabMode(controller.gamemode.MetagameAction returnType, bool returningFromMission){
 			unchecked 
 			{
 				return new controller.gamemode.WorldMapGameMode(this.m_overrideAction, false);
@@ -293,7 +293,7 @@ namespace controller.gamemode.ftue{
 		}
 		
 		public static bool isInterruptible;
-		public controller.MetagameAction m_overrideAction;
+		public controller.gamemode.MetagameAction m_overrideAction;
 		
 		static CompleteSoloPOIFTUEStep()
 		{

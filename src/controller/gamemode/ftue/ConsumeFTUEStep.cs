@@ -153,7 +153,7 @@ namespace controller.gamemode.ftue{
 					
 					case 644907718:
 					{
-						this.onGameModeEvent(((controller.GameModeEvent) (dynargs[0]) ));
+						this.onGameModeEvent(((controller.gamemode.GameModeEvent) (dynargs[0]) ));
 						break;
 					}
 					
@@ -277,13 +277,13 @@ namespace controller.gamemode.ftue{
 				else
 				{
 					haxe.lang.Function onGameModeEventName = new haxe.lang.Closure(this, "onGameModeEvent", ((int) (644907718) ));
-					controller.GameModeController _g9 = null;
-					if (( controller.GameModeController.s_instance == null ))
+					controller.gamemode.GameModeController _g9 = null;
+					if (( controller.gamemode.GameModeController.s_instance == null ))
 					{
-						controller.GameModeController.s_instance = new controller.GameModeController();
+						controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 					}
 					
-					_g9 = controller.GameModeController.s_instance;
+					_g9 = controller.gamemode.GameModeController.s_instance;
 					_g9.signaler.bind(onGameModeEventName);
 					// Cleared again in case this instance is restarted after an earlier run.
 					this.m_enteredTeamTab = false;
@@ -348,22 +348,22 @@ namespace controller.gamemode.ftue{
 				}
 				
 				haxe.lang.Function onGameModeEventName = new haxe.lang.Closure(this, "onGameModeEvent", ((int) (644907718) ));
-				controller.GameModeController _g3 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g3 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g3 = controller.GameModeController.s_instance;
+				_g3 = controller.gamemode.GameModeController.s_instance;
 				_g3.signaler.unbind(onGameModeEventName);
 				global::System.Type cl = typeof(controller.gamemode.MetaGameMode);
-				controller.GameModeController _g4 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g4 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g4 = controller.GameModeController.s_instance;
+				_g4 = controller.gamemode.GameModeController.s_instance;
 				object metaGameModeRef = _g4.getCurrentModeOfType<object>(cl);
 				controller.gamemode.MetaGameMode metaGameMode = ((controller.gamemode.MetaGameMode) (metaGameModeRef) );
 				if (( metaGameMode != null ))
@@ -398,13 +398,13 @@ namespace controller.gamemode.ftue{
 				// end() also drops ForceConsume on an open team tab, since update sets it and
 				// nothing else here clears it.
 				global::System.Type cl1 = typeof(controller.gamemode.MetaTabGameMode<object>);
-				controller.GameModeController _g8 = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g8 = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g8 = controller.GameModeController.s_instance;
+				_g8 = controller.gamemode.GameModeController.s_instance;
 				object tabGameModeRef = _g8.getCurrentModeOfType<object>(cl1);
 				controller.gamemode.MetaTabGameMode tabGameMode = ((controller.gamemode.MetaTabGameMode) (tabGameModeRef) );
 				// tabUI is read dynamically because it is not typed on the non-generic
@@ -420,10 +420,10 @@ namespace controller.gamemode.ftue{
 		}
 		
 		
-		public virtual void onGameModeEvent(controller.GameModeEvent @event){
+		public virtual void onGameModeEvent(controller.gamemode.GameModeEvent @event){
 			unchecked 
 			{
-				controller.GameModeEvent _g1 = @event;
+				controller.gamemode.GameModeEvent _g1 = @event;
 				switch (((int) (_g1.index) ))
 				{
 					// Index 1 carries the exited mode; re-checking here catches the popup or tab
@@ -433,7 +433,7 @@ namespace controller.gamemode.ftue{
 						controller.gamemode.GameMode exitedMode = ((controller.gamemode.GameMode) (_g1.@params[0]) );
 						model.Result _g = this.update();
 						// Errors are routed to ErrorGameMode instead of being dropped.
-						controller.ErrorGameMode.onResult(_g);
+						controller.gamemode.ErrorGameMode.onResult(_g);
 						break;
 					}
 					
@@ -468,13 +468,13 @@ namespace controller.gamemode.ftue{
 			unchecked 
 			{
 				controller.gamemode.GameMode topMode = null;
-				controller.GameModeController _g = null;
-				if (( controller.GameModeController.s_instance == null ))
+				controller.gamemode.GameModeController _g = null;
+				if (( controller.gamemode.GameModeController.s_instance == null ))
 				{
-					controller.GameModeController.s_instance = new controller.GameModeController();
+					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				_g = controller.GameModeController.s_instance;
+				_g = controller.gamemode.GameModeController.s_instance;
 				// An empty mode stack yields a null topMode, which fails both checks below.
 				int _g1 = _g.m_modeStack.length;
 				if (( _g1 > 0 ))
@@ -500,13 +500,13 @@ namespace controller.gamemode.ftue{
 						this.m_enteredTeamTab = true;
 						teamTab.setState(ngui.TeamTabState.ForceConsume);
 						global::System.Type cl = typeof(controller.gamemode.MetaGameMode);
-						controller.GameModeController _g2 = null;
-						if (( controller.GameModeController.s_instance == null ))
+						controller.gamemode.GameModeController _g2 = null;
+						if (( controller.gamemode.GameModeController.s_instance == null ))
 						{
-							controller.GameModeController.s_instance = new controller.GameModeController();
+							controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 						}
 						
-						_g2 = controller.GameModeController.s_instance;
+						_g2 = controller.gamemode.GameModeController.s_instance;
 						object metaGameModeRef = _g2.getCurrentModeOfType<object>(cl);
 						controller.gamemode.MetaGameMode metaGameMode = ((controller.gamemode.MetaGameMode) (metaGameModeRef) );
 						// No null check here, unlike end(); a team tab on top is taken to mean a
@@ -556,7 +556,7 @@ namespace controller.gamemode.ftue{
 		/// <summary>
 		/// Opens the team page with default tab data, whatever the arguments.
 		/// </summary>
-		public override controller.gamemode.MetaTabGameMode createTabMode(controller.MetagameAction returnType, bool returningFromMission){
+		public override controller.gamemode.MetaTabGameMode createTabMode(controller.gamemode.MetagameAction returnType, bool returningFromMission){
 			unchecked 
 			{
 				return new controller.gamemode.TeamPageGameMode(((ngui.MetaTabData) (default(ngui.MetaTabData)) ));

@@ -90,13 +90,13 @@ namespace controller.gamemode.ftue
 			_g1 = global::model.system.CombatSystem.m_instance;
 			_g1.signaler.bind(handle);
 			haxe.lang.Function handle1 = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			global::controller.GameModeController _g2 = default(global::controller.GameModeController);
-			if (global::controller.GameModeController.s_instance == null)
+			global::controller.gamemode.GameModeController _g2 = default(global::controller.gamemode.GameModeController);
+			if (global::controller.gamemode.GameModeController.s_instance == null)
 			{
-				global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			_g2 = global::controller.GameModeController.s_instance;
+			_g2 = global::controller.gamemode.GameModeController.s_instance;
 			_g2.signaler.bind(handle1);
 			// This update runs after both binds. If it calls advanceFTUE, that happens while the
 			// handlers are bound, so end can unbind them.
@@ -163,13 +163,13 @@ namespace controller.gamemode.ftue
 			_g1 = global::model.system.CombatSystem.m_instance;
 			_g1.signaler.unbind(handle);
 			haxe.lang.Function handle1 = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			global::controller.GameModeController _g2 = default(global::controller.GameModeController);
-			if (global::controller.GameModeController.s_instance == null)
+			global::controller.gamemode.GameModeController _g2 = default(global::controller.gamemode.GameModeController);
+			if (global::controller.gamemode.GameModeController.s_instance == null)
 			{
-				global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			_g2 = global::controller.GameModeController.s_instance;
+			_g2 = global::controller.gamemode.GameModeController.s_instance;
 			_g2.signaler.unbind(handle1);
 			// Shown even if the nav bar was never hidden, so the step always ends with the nav bar
 			// visible.
@@ -183,13 +183,13 @@ namespace controller.gamemode.ftue
 		/// nav bar. Leaving the world map reopens its tutorial, and errors go to
 		/// ErrorGameMode.onResult.
 		/// </summary>
-		public virtual void onGameModeEvent(global::controller.GameModeEvent @event)
+		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
 		{
 			int index = @event.index;
 			
 			if (index == 1)
 			{
-				global::controller.GameMode previousMode = ((global::controller.GameMode) (@event.@params[0]) );
+				global::controller.gamemode.GameMode previousMode = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
 				if (( previousMode is global::controller.gamemode.MetaGameMode ))
 				{
 					global::ngui.MetagameHUD.hideNavBar();
@@ -425,7 +425,7 @@ namespace controller.gamemode.ftue
 				
 				case 644907718:
 				{
-					global::controller.GameModeEvent arg01 = ((global::controller.GameModeEvent) (dynargs[0]) );
+					global::controller.gamemode.GameModeEvent arg01 = ((global::controller.gamemode.GameModeEvent) (dynargs[0]) );
 					this.onGameModeEvent(arg01);
 					break;
 				}

@@ -109,13 +109,13 @@ namespace controller.gamemode.ftue
 			_g3 = global::model.system.HarvestSystem.m_instance;
 			_g3.signaler.bind(handle);
 			haxe.lang.Function handle1 = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			global::controller.GameModeController _g4 = default(global::controller.GameModeController);
-			if (global::controller.GameModeController.s_instance == null)
+			global::controller.gamemode.GameModeController _g4 = default(global::controller.gamemode.GameModeController);
+			if (global::controller.gamemode.GameModeController.s_instance == null)
 			{
-				global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			_g4 = global::controller.GameModeController.s_instance;
+			_g4 = global::controller.gamemode.GameModeController.s_instance;
 			_g4.signaler.bind(handle1);
 			// First update right after binding. This pushes the UI into the forced-tab state, or
 			// advances if both resources are already collected.
@@ -181,24 +181,24 @@ namespace controller.gamemode.ftue
 			_g1 = global::model.system.HarvestSystem.m_instance;
 			_g1.signaler.unbind(handle);
 			haxe.lang.Function handle1 = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			global::controller.GameModeController _g2 = default(global::controller.GameModeController);
-			if (global::controller.GameModeController.s_instance == null)
+			global::controller.gamemode.GameModeController _g2 = default(global::controller.gamemode.GameModeController);
+			if (global::controller.gamemode.GameModeController.s_instance == null)
 			{
-				global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			_g2 = global::controller.GameModeController.s_instance;
+			_g2 = global::controller.gamemode.GameModeController.s_instance;
 			_g2.signaler.unbind(handle1);
 			// Each cleanup step runs only if the matching mode is current. Otherwise that UI is
 			// left alone, since it belongs to a mode that is not showing.
 			System.Type tempType = typeof(global::controller.gamemode.MetaGameMode);
-			global::controller.GameModeController _g3 = default(global::controller.GameModeController);
-			if (global::controller.GameModeController.s_instance == null)
+			global::controller.gamemode.GameModeController _g3 = default(global::controller.gamemode.GameModeController);
+			if (global::controller.gamemode.GameModeController.s_instance == null)
 			{
-				global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			_g3 = global::controller.GameModeController.s_instance;
+			_g3 = global::controller.gamemode.GameModeController.s_instance;
 			object __temp_expr163 = _g3.getCurrentModeOfType<object>(tempType);
 			global::controller.gamemode.MetaGameMode __temp_iterator157 = ((global::controller.gamemode.MetaGameMode) (__temp_expr163) );
 			if (__temp_iterator157 != null)
@@ -252,13 +252,13 @@ namespace controller.gamemode.ftue
 			}
 			
 			System.Type tempType1 = typeof(global::controller.gamemode.MetaTabGameMode<object>);
-			global::controller.GameModeController _g4 = default(global::controller.GameModeController);
-			if (global::controller.GameModeController.s_instance == null)
+			global::controller.gamemode.GameModeController _g4 = default(global::controller.gamemode.GameModeController);
+			if (global::controller.gamemode.GameModeController.s_instance == null)
 			{
-				global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			_g4 = global::controller.GameModeController.s_instance;
+			_g4 = global::controller.gamemode.GameModeController.s_instance;
 			object __temp_expr227 = _g4.getCurrentModeOfType<object>(tempType1);
 			global::controller.gamemode.MetaTabGameMode __temp_iterator202 = ((global::controller.gamemode.MetaTabGameMode) (__temp_expr227) );
 			// tabUI is read by reflection and type-checked, because the current tab may be a tab
@@ -300,13 +300,13 @@ namespace controller.gamemode.ftue
 		/// Re-runs update on every mode change (index 1). This keeps the forced tab and tooltip in
 		/// line with whichever tab is now open. The previous mode itself is not used.
 		/// </summary>
-		public virtual void onGameModeEvent(global::controller.GameModeEvent @event)
+		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
 		{
 			int index = @event.index;
 			
 			if (index == 1)
 			{
-				global::controller.GameMode previousMode = ((global::controller.GameMode) (@event.@params[0]) );
+				global::controller.gamemode.GameMode previousMode = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
 				global::model.Result __temp_result_e9d6a5c56d0e4ba5bbca6d1968f61c93 = this.update();
 				switch (__temp_result_e9d6a5c56d0e4ba5bbca6d1968f61c93.index)
 				{
@@ -387,13 +387,13 @@ namespace controller.gamemode.ftue
 		public virtual global::model.Result update()
 		{
 			System.Type tempType = typeof(global::controller.gamemode.MetaTabGameMode<object>);
-			global::controller.GameModeController _g = default(global::controller.GameModeController);
-			if (global::controller.GameModeController.s_instance == null)
+			global::controller.gamemode.GameModeController _g = default(global::controller.gamemode.GameModeController);
+			if (global::controller.gamemode.GameModeController.s_instance == null)
 			{
-				global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			_g = global::controller.GameModeController.s_instance;
+			_g = global::controller.gamemode.GameModeController.s_instance;
 			object __temp_expr178 = _g.getCurrentModeOfType<object>(tempType);
 			global::controller.gamemode.MetaTabGameMode __temp_iterator174 = ((global::controller.gamemode.MetaTabGameMode) (__temp_expr178) );
 			if (__temp_iterator174 != null)
@@ -556,13 +556,13 @@ namespace controller.gamemode.ftue
 				}
 				
 				System.Type tempType1 = typeof(global::controller.gamemode.MetaGameMode);
-				global::controller.GameModeController _g9 = default(global::controller.GameModeController);
-				if (global::controller.GameModeController.s_instance == null)
+				global::controller.gamemode.GameModeController _g9 = default(global::controller.gamemode.GameModeController);
+				if (global::controller.gamemode.GameModeController.s_instance == null)
 				{
-					global::controller.GameModeController.s_instance = new global::controller.GameModeController();
+					global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 				}
 				
-				_g9 = global::controller.GameModeController.s_instance;
+				_g9 = global::controller.gamemode.GameModeController.s_instance;
 				object __temp_expr193 = _g9.getCurrentModeOfType<object>(tempType1);
 				global::controller.gamemode.MetaGameMode __temp_iterator177 = ((global::controller.gamemode.MetaGameMode) (__temp_expr193) );
 				// tabIndex is read by reflection from the tab mode. Value 4 is the tab that
@@ -978,7 +978,7 @@ namespace controller.gamemode.ftue
 				
 				case 644907718:
 				{
-					global::controller.GameModeEvent arg01 = ((global::controller.GameModeEvent) (dynargs[0]) );
+					global::controller.gamemode.GameModeEvent arg01 = ((global::controller.gamemode.GameModeEvent) (dynargs[0]) );
 					this.onGameModeEvent(arg01);
 					break;
 				}

@@ -51,14 +51,14 @@ namespace controller.gamemode.ftue
         /// Each singleton getter below creates the instance on first use and stores it in the
         /// shared static field. Later callers therefore get the same object.
         /// </summary>
-        private static global::GameModeController getGameModeController()
+        private static global::controller.gamemode.GameModeController getGameModeController()
         {
-            if (global::GameModeController.s_instance == null)
+            if (global::controller.gamemode.GameModeController.s_instance == null)
             {
-                global::GameModeController.s_instance = new global::GameModeController();
+                global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
             }
             
-            return global::GameModeController.s_instance;
+            return global::controller.gamemode.GameModeController.s_instance;
         }
         
         private static global::model.system.PlayerSystem getPlayerSystem()
@@ -100,7 +100,7 @@ namespace controller.gamemode.ftue
         {
             if (global::ngui.Locale.m_template == null)
             {
-                global::model.Result getLocaleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.QueryCallback), ((global::System.Type)(typeof(global::model.component.locale.LocaleComponent))));
+                global::model.Result getLocaleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, ((global::System.Type)(typeof(global::model.component.locale.LocaleComponent))));
                 switch (getLocaleResult.index)
                 {
                     case 1:
@@ -237,7 +237,7 @@ namespace controller.gamemode.ftue
             getTreasureSystem().signaler.unbind(new global::haxe.lang.Closure(this, "onTreasureEvent", 1946202572));
             // The meta mode may not be on the stack. In that case the HUD and tooltip cleanup is
             // skipped and only the store tab is reset.
-            global::MetaGameMode metaMode = ((global::MetaGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::MetaGameMode))))))));
+            global::controller.gamemode.MetaGameMode metaMode = ((global::controller.gamemode.MetaGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaGameMode))))))));
             if ((metaMode) != null)
             {
                 global::model.Result defaultHUDResult = metaMode.hud.setHUDState(global::ngui.MetagameHUDState.Default);
@@ -273,7 +273,7 @@ namespace controller.gamemode.ftue
                 }
             }
             
-            global::MetaTabGameMode storeTabMode = ((global::MetaTabGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::MetaTabGameMode<object>))))))));
+            global::controller.gamemode.MetaTabGameMode storeTabMode = ((global::controller.gamemode.MetaTabGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))))));
             // tabUI is read dynamically, and the store FTUE state is reset only when the current
             // tab UI really is the StoreTab. Other tabs are left alone.
             if (((storeTabMode) != null) && (haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true) is global::ngui.store.StoreTab))
@@ -307,14 +307,14 @@ namespace controller.gamemode.ftue
         /// update so the hints follow the screen the player is on. Errors go to
         /// ErrorGameMode.onResult instead of being thrown.
         /// </summary>
-        public virtual void onGameModeEvent(global::GameModeEvent @event)
+        public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
         {
             switch (((int)(@event.index)))
             {
                 case 1:
                 {
-                    global::GameMode mode = ((global::GameMode)(@event.@params[0]));
-                    global::ErrorGameMode.onResult(((object)(this.update())));
+                    global::controller.gamemode.GameMode mode = ((global::controller.gamemode.GameMode)(@event.@params[0]));
+                    global::controller.gamemode.ErrorGameMode.onResult(((object)(this.update())));
                     break;
                 }
                 
@@ -329,7 +329,7 @@ namespace controller.gamemode.ftue
         /// </summary>
         public virtual void onTreasureEvent(global::model.system.@event.TreasureEvent @event)
         {
-            global::ErrorGameMode.onResult(((object)(this.update())));
+            global::controller.gamemode.ErrorGameMode.onResult(((object)(this.update())));
         }
         #endregion
         
@@ -389,12 +389,12 @@ namespace controller.gamemode.ftue
                 return global::model.Nothing.Success;
             }
             
-            global::MetaGameMode metaMode = ((global::MetaGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::MetaGameMode))))))));
+            global::controller.gamemode.MetaGameMode metaMode = ((global::controller.gamemode.MetaGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaGameMode))))))));
             if ((metaMode) != null)
             {
                 // Top of the mode stack, or null when the stack is empty. getTabUIFromMode then
                 // decides whether the store tab is showing.
-                global::GameMode topMode = ((((getGameModeController().m_modeStack.length) > 0)) ? ((global::GameMode)(getGameModeController().m_modeStack[((int)((getGameModeController().m_modeStack.length - 1)))])) : default(global::GameMode));
+                global::controller.gamemode.GameMode topMode = ((((getGameModeController().m_modeStack.length) > 0)) ? ((global::controller.gamemode.GameMode)(getGameModeController().m_modeStack[((int)((getGameModeController().m_modeStack.length - 1)))])) : default(global::controller.gamemode.GameMode));
                 global::ngui.store.StoreTab storeTab = ((global::ngui.store.StoreTab)(this.getTabUIFromMode<object>(topMode, ((global::System.Type)(typeof(global::ngui.store.StoreTab))))));
                 if ((storeTab) != null)
                 {
@@ -435,8 +435,8 @@ namespace controller.gamemode.ftue
                 }
                 else
                 {
-                    global::GameMode activeMode = ((((getGameModeController().m_modeStack.length) > 0)) ? ((global::GameMode)(getGameModeController().m_modeStack[((int)((getGameModeController().m_modeStack.length - 1)))])) : default(global::GameMode));
-                    if (activeMode is global::MetaTabGameMode)
+                    global::controller.gamemode.GameMode activeMode = ((((getGameModeController().m_modeStack.length) > 0)) ? ((global::controller.gamemode.GameMode)(getGameModeController().m_modeStack[((int)((getGameModeController().m_modeStack.length - 1)))])) : default(global::controller.gamemode.GameMode));
+                    if (activeMode is global::controller.gamemode.MetaTabGameMode)
                     {
                         global::model.Result forceStoreTabSelectResult = metaMode.hud.setHUDState(global::ngui.MetagameHUDState.ForceSelectTab(2));
                         switch (forceStoreTabSelectResult.index)
@@ -535,9 +535,9 @@ namespace controller.gamemode.ftue
         /// Both steps run on the world map tab mode with a default action. The enter action passed
         /// in is ignored; only returningFromMission is carried through.
         /// </summary>
-        public override global::MetaTabGameMode createTabMode(global::MetagameAction enterAction, bool returningFromMission)
+        public override global::controller.gamemode.MetaTabGameMode createTabMode(global::controller.gamemode.MetagameAction enterAction, bool returningFromMission)
         {
-            return new global::WorldMapGameMode(((global::MetagameAction)(global::MetagameAction.Default(default(global::haxe.root.Array)))), returningFromMission);
+            return new global::controller.gamemode.WorldMapGameMode(((global::controller.gamemode.MetagameAction)(global::controller.gamemode.MetagameAction.Default(default(global::haxe.root.Array)))), returningFromMission);
         }
         #endregion
 
@@ -585,7 +585,7 @@ namespace controller.gamemode.ftue
                     this.onTreasureEvent(((global::model.system.@event.TreasureEvent)(dynargs[0])));
                     break;
                 case 644907718:
-                    this.onGameModeEvent(((global::GameModeEvent)(dynargs[0])));
+                    this.onGameModeEvent(((global::controller.gamemode.GameModeEvent)(dynargs[0])));
                     break;
                 default:
                     return base.__hx_invokeField(@field, hash, dynargs);

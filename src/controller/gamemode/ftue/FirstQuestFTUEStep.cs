@@ -38,14 +38,14 @@ namespace controller.gamemode.ftue
         }
 
         #region Singletons
-        private static global::GameModeController getGameModeController()
+        private static global::controller.gamemode.GameModeController getGameModeController()
         {
-            if (global::GameModeController.s_instance == null)
+            if (global::controller.gamemode.GameModeController.s_instance == null)
             {
-                global::GameModeController.s_instance = new global::GameModeController();
+                global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
             }
             
-            return global::GameModeController.s_instance;
+            return global::controller.gamemode.GameModeController.s_instance;
         }
         
         private static global::model.system.PlayerSystem getPlayerSystem()
@@ -72,7 +72,7 @@ namespace controller.gamemode.ftue
         {
             if (global::ngui.Locale.m_template == null)
             {
-                global::model.Result getLocaleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.QueryCallback), ((global::System.Type)(typeof(global::model.component.locale.LocaleComponent))));
+                global::model.Result getLocaleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, ((global::System.Type)(typeof(global::model.component.locale.LocaleComponent))));
                 switch (getLocaleResult.index)
                 {
                     case 1:
@@ -203,24 +203,24 @@ namespace controller.gamemode.ftue
         /// Advances when a ModalPopupGameMode with a QuestLog UI is pushed. Any other
         /// MetaTabGameMode change re-runs update so the hint follows the selected tab.
         /// </summary>
-        public virtual void onGameModeEvent(global::GameModeEvent @event)
+        public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
         {
             switch (((int)(@event.index)))
             {
                 case 1:
                 {
-                    global::GameMode mode = ((global::GameMode)(@event.@params[0]));
-                    if (mode is global::ModalPopupGameMode)
+                    global::controller.gamemode.GameMode mode = ((global::controller.gamemode.GameMode)(@event.@params[0]));
+                    if (mode is global::controller.gamemode.ModalPopupGameMode)
                     {
-                        global::ModalPopupGameMode modalMode = default(global::ModalPopupGameMode);
-                        modalMode = ((global::ModalPopupGameMode)(mode));
+                        global::controller.gamemode.ModalPopupGameMode modalMode = default(global::controller.gamemode.ModalPopupGameMode);
+                        modalMode = ((global::controller.gamemode.ModalPopupGameMode)(mode));
                         if (modalMode.ui is global::ngui.quest.QuestLog)
                         {
                             // Assumes the current tab mode exists and its tabUI is a WorldTab. The
                             // casts here have no null or type check.
-                            global::MetaTabGameMode storeTabMode = ((global::MetaTabGameMode)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::MetaTabGameMode<object>))))));
+                            global::controller.gamemode.MetaTabGameMode storeTabMode = ((global::controller.gamemode.MetaTabGameMode)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))));
                             global::ngui.WorldTab storeTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true)));
-                            global::ErrorGameMode.onResult(((object)(storeTab.setState(global::ngui.WorldTabState.Default))));
+                            global::controller.gamemode.ErrorGameMode.onResult(((object)(storeTab.setState(global::ngui.WorldTabState.Default))));
                             // This pop balances the push made in update on the attack tab. Each
                             // call of update in case 3 pushes once, while only this path pops
                             // once.
@@ -229,9 +229,9 @@ namespace controller.gamemode.ftue
                         }
                         
                     }
-                    else if (mode is global::MetaTabGameMode)
+                    else if (mode is global::controller.gamemode.MetaTabGameMode)
                     {
-                        global::ErrorGameMode.onResult(((object)(this.update())));
+                        global::controller.gamemode.ErrorGameMode.onResult(((object)(this.update())));
                     }
                     
                     break;
@@ -249,13 +249,13 @@ namespace controller.gamemode.ftue
         /// </summary>
         public virtual global::model.Result update()
         {
-            global::MetaTabGameMode storeTabMode = ((global::MetaTabGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::MetaTabGameMode<object>))))))));
+            global::controller.gamemode.MetaTabGameMode storeTabMode = ((global::controller.gamemode.MetaTabGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))))));
             if ((storeTabMode) == null)
             {
                 return global::model.Nothing.Success;
             }
             
-            global::MetaGameMode metaMode = ((global::MetaGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::MetaGameMode))))))));
+            global::controller.gamemode.MetaGameMode metaMode = ((global::controller.gamemode.MetaGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaGameMode))))))));
             // The tab index is read dynamically, so it must keep matching the HUD's tab order: 1
             // is the team tab and 3 is the attack tab.
             switch (((int)(haxe.lang.Runtime.getField_f(((object)(storeTabMode)), "tabIndex", 750328957, true))))
@@ -384,9 +384,9 @@ namespace controller.gamemode.ftue
         #endregion
         
         #region Abstraction
-        public override global::MetaTabGameMode createTabMode(global::MetagameAction enterAction, bool returningFromMission)
+        public override global::controller.gamemode.MetaTabGameMode createTabMode(global::controller.gamemode.MetagameAction enterAction, bool returningFromMission)
         {
-            return new global::WorldMapGameMode(((global::MetagameAction)(global::MetagameAction.Default(default(global::haxe.root.Array)))), returningFromMission);
+            return new global::controller.gamemode.WorldMapGameMode(((global::controller.gamemode.MetagameAction)(global::controller.gamemode.MetagameAction.Default(default(global::haxe.root.Array)))), returningFromMission);
         }
         #endregion
 
@@ -437,7 +437,7 @@ namespace controller.gamemode.ftue
                 case 117802505:
                     return this.update();
                 case 644907718:
-                    this.onGameModeEvent(((global::GameModeEvent)(dynargs[0])));
+                    this.onGameModeEvent(((global::controller.gamemode.GameModeEvent)(dynargs[0])));
                     break;
                 default:
                     return base.__hx_invokeField(@field, hash, dynargs);

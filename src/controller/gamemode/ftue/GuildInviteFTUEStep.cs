@@ -189,16 +189,16 @@ namespace controller.gamemode.ftue{
 			handler = new global::haxe.lang.Closure(((object) (this) ), global::haxe.lang.Runtime.toString("onGameModeEvent"), ((int) (644907718) ));
 			
 			#line 68 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			global::GameModeController controller = default(global::GameModeController);
+			global::controller.gamemode.GameModeController controller = default(global::controller.gamemode.GameModeController);
 			
 			#line 68 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			if (( global::GameModeController.s_instance == default(object) )) {
+			if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 				#line 68 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-				global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
 			#line 68 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			controller = global::GameModeController.s_instance;
+			controller = global::controller.gamemode.GameModeController.s_instance;
 			
 			#line 69 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
 			// Binding must come before the first update(). A mode change raised during that call
@@ -288,16 +288,16 @@ namespace controller.gamemode.ftue{
 			handler = new global::haxe.lang.Closure(((object) (this) ), global::haxe.lang.Runtime.toString("onGameModeEvent"), ((int) (644907718) ));
 			
 			#line 91 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			global::GameModeController controller = default(global::GameModeController);
+			global::controller.gamemode.GameModeController controller = default(global::controller.gamemode.GameModeController);
 			
 			#line 91 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			if (( global::GameModeController.s_instance == default(object) )) {
+			if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 				#line 91 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-				global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
 			#line 91 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			controller = global::GameModeController.s_instance;
+			controller = global::controller.gamemode.GameModeController.s_instance;
 			
 			#line 92 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
 			controller.signaler.unbind(handler);
@@ -315,10 +315,10 @@ namespace controller.gamemode.ftue{
 		/// Only event index 1 is handled, and it re-runs update(). All other events are ignored.
 		/// Errors are passed to ErrorGameMode instead of being thrown back into the signaler.
 		/// </summary>
-		public virtual void onGameModeEvent(global::GameModeEvent @event) {
+		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event) {
 			unchecked {
 			#line 99 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			int _g_index = ((global::GameModeEvent) (@event) ).index;
+			int _g_index = ((global::controller.gamemode.GameModeEvent) (@event) ).index;
 			
 			#line 106 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
 			global::model.Result gml;
@@ -328,13 +328,13 @@ namespace controller.gamemode.ftue{
 				#line 105 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
 				if (( _g_index == 1 )) {
 					#line 105 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-					global::GameMode gm0 = ((global::GameMode) (@event.@params[0]) );
+					global::controller.gamemode.GameMode gm0 = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
 					
 					#line 107 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
 					gml = this.update();
 					
 					#line 106 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-					global::ErrorGameMode.onResult(gml);
+					global::controller.gamemode.ErrorGameMode.onResult(gml);
 				}
 			}
 			}
@@ -484,22 +484,22 @@ namespace controller.gamemode.ftue{
 		public virtual global::model.Result update() {
 			unchecked {
 			#line 237 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			global::GameMode currentMode = default(global::GameMode);
+			global::controller.gamemode.GameMode currentMode = default(global::controller.gamemode.GameMode);
 			
 			#line 239 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			global::GameModeController modeController = default(global::GameModeController);
+			global::controller.gamemode.GameModeController modeController = default(global::controller.gamemode.GameModeController);
 			
 			#line 239 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			if (( global::GameModeController.s_instance == default(object) )) {
+			if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 				#line 239 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-				global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
 			#line 239 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			modeController = global::GameModeController.s_instance;
+			modeController = global::controller.gamemode.GameModeController.s_instance;
 			
 			#line 240 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			global::GameModeController mc = modeController;
+			global::controller.gamemode.GameModeController mc = modeController;
 			
 			#line 241 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
 			int stackLength = mc.m_modeStack.length;
@@ -509,24 +509,24 @@ namespace controller.gamemode.ftue{
 			// map.
 			if (( stackLength > 0 )) {
 				#line 242 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-				currentMode = ((global::GameMode) (mc.m_modeStack[(stackLength - 1)]) );
+				currentMode = ((global::controller.gamemode.GameMode) (mc.m_modeStack[(stackLength - 1)]) );
 			}
 			else {
 				#line 242 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-				currentMode = default(global::GameMode);
+				currentMode = default(global::controller.gamemode.GameMode);
 			}
 			
 			#line 244 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			global::WorldMapGameMode mapMode = default(global::WorldMapGameMode);
+			global::controller.gamemode.WorldMapGameMode mapMode = default(global::controller.gamemode.WorldMapGameMode);
 			
 			#line 245 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			if (( currentMode is global::WorldMapGameMode )) {
+			if (( currentMode is global::controller.gamemode.WorldMapGameMode )) {
 				#line 246 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-				mapMode = ((global::WorldMapGameMode) (currentMode) );
+				mapMode = ((global::controller.gamemode.WorldMapGameMode) (currentMode) );
 			}
 			else {
 				#line 245 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-				mapMode = default(global::WorldMapGameMode);
+				mapMode = default(global::controller.gamemode.WorldMapGameMode);
 			}
 			
 			#line 248 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
@@ -660,7 +660,7 @@ namespace controller.gamemode.ftue{
 							Function loadCallback = default(global::haxe.lang.Closure);
 							
 							#line 275 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-							loadCallback = new global::haxe.lang.Closure(((object) (typeof(global::ErrorGameMode)) ), global::haxe.lang.Runtime.toString("onResult"), ((int) (1748066140) ));
+							loadCallback = new global::haxe.lang.Closure(((object) (typeof(global::controller.gamemode.ErrorGameMode)) ), global::haxe.lang.Runtime.toString("onResult"), ((int) (1748066140) ));
 							
 							#line 276 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
 							global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
@@ -733,10 +733,10 @@ namespace controller.gamemode.ftue{
 		/// <summary>
 		/// The tab mode for this step is always the world map, whatever entry action is passed in.
 		/// </summary>
-		public override global::MetaTabGameMode createTabMode(global::MetagameAction enterAction, bool returningFromMission) {
+		public override global::controller.gamemode.MetaTabGameMode createTabMode(global::controller.gamemode.MetagameAction enterAction, bool returningFromMission) {
 			unchecked {
 			#line 293 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-			return new global::WorldMapGameMode(global::MetagameAction.Default(null), ((bool) (returningFromMission) ));
+			return new global::controller.gamemode.WorldMapGameMode(global::controller.gamemode.MetagameAction.Default(null), ((bool) (returningFromMission) ));
 			}
 		}
 		
@@ -949,7 +949,7 @@ namespace controller.gamemode.ftue{
 					{
 						#line 11 "C:\\HaxeToolkit\\haxe\\std/cs/internal/HxObject.hx"
 						#pragma warning disable 162, 429
-						this.onGameModeEvent(((global::GameModeEvent) (dynargs[0]) ));
+						this.onGameModeEvent(((global::controller.gamemode.GameModeEvent) (dynargs[0]) ));
 						#pragma warning restore 162, 429
 					}
 					break;

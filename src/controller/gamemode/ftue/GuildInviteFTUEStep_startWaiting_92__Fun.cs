@@ -50,7 +50,7 @@ namespace controller.gamemode.ftue{
 						global::model.Result gml = this._g.update();
 						
 						#line 204 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-						global::ErrorGameMode.onResult(gml);
+						global::controller.gamemode.ErrorGameMode.onResult(gml);
 					}
 				}
 			}

@@ -32,7 +32,7 @@ namespace controller.gamemode.ftue{
 				
 				global::model.Result gml = this._g.update();
 				
-				global::ErrorGameMode.onResult(gml);
+				global::controller.gamemode.ErrorGameMode.onResult(gml);
 			}
 			
 			return null;

@@ -165,16 +165,16 @@ namespace controller.gamemode.ftue{
 			handler1 = new global::haxe.lang.Closure(((object) (this) ), global::haxe.lang.Runtime.toString("onGameModeEvent"), ((int) (644907718) ));
 			
 			#line 54 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::GameModeController controller = default(global::GameModeController);
+			global::controller.gamemode.GameModeController controller = default(global::controller.gamemode.GameModeController);
 			
 			#line 54 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			if (( global::GameModeController.s_instance == default(object) )) {
+			if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 				#line 54 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
 			#line 54 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			controller = global::GameModeController.s_instance;
+			controller = global::controller.gamemode.GameModeController.s_instance;
 			
 			#line 55 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			controller.signaler.bind(handler1);
@@ -246,40 +246,40 @@ namespace controller.gamemode.ftue{
 			handler1 = new global::haxe.lang.Closure(((object) (this) ), global::haxe.lang.Runtime.toString("onGameModeEvent"), ((int) (644907718) ));
 			
 			#line 73 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::GameModeController controller = default(global::GameModeController);
+			global::controller.gamemode.GameModeController controller = default(global::controller.gamemode.GameModeController);
 			
 			#line 73 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			if (( global::GameModeController.s_instance == default(object) )) {
+			if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 				#line 73 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
 			#line 73 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			controller = global::GameModeController.s_instance;
+			controller = global::controller.gamemode.GameModeController.s_instance;
 			
 			#line 74 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			controller.signaler.unbind(handler1);
 			
 			#line 76 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::System.Type metaGameModeType = typeof(global::MetaGameMode);
+			global::System.Type metaGameModeType = typeof(global::controller.gamemode.MetaGameMode);
 			
 			#line 77 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::GameModeController metaModeController = default(global::GameModeController);
+			global::controller.gamemode.GameModeController metaModeController = default(global::controller.gamemode.GameModeController);
 			
 			#line 77 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			if (( global::GameModeController.s_instance == default(object) )) {
+			if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 				#line 77 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
 			#line 77 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			metaModeController = global::GameModeController.s_instance;
+			metaModeController = global::controller.gamemode.GameModeController.s_instance;
 			
 			#line 78 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			object metaGameMode = metaModeController.getCurrentModeOfType<object>(metaGameModeType);
 			
 			#line 79 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::MetaGameMode mgm = ((global::MetaGameMode) (metaGameMode) );
+			global::controller.gamemode.MetaGameMode mgm = ((global::controller.gamemode.MetaGameMode) (metaGameMode) );
 			
 			#line 80 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			if (( mgm != default(object) )) {
@@ -321,25 +321,25 @@ namespace controller.gamemode.ftue{
 			}
 			
 			#line 89 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::System.Type gameModeType = typeof(global::MetaTabGameMode<object>);
+			global::System.Type gameModeType = typeof(global::controller.gamemode.MetaTabGameMode<object>);
 			
 			#line 90 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::GameModeController tabModeController = default(global::GameModeController);
+			global::controller.gamemode.GameModeController tabModeController = default(global::controller.gamemode.GameModeController);
 			
 			#line 90 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			if (( global::GameModeController.s_instance == default(object) )) {
+			if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 				#line 90 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				global::GameModeController.s_instance = new global::GameModeController();
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
 			#line 90 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			tabModeController = global::GameModeController.s_instance;
+			tabModeController = global::controller.gamemode.GameModeController.s_instance;
 			
 			#line 91 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			object gameMode = tabModeController.getCurrentModeOfType<object>(gameModeType);
 			
 			#line 92 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::MetaTabGameMode tgm = ((global::MetaTabGameMode) (gameMode) );
+			global::controller.gamemode.MetaTabGameMode tgm = ((global::controller.gamemode.MetaTabGameMode) (gameMode) );
 			
 			#line 93 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			// The tab UI is reset only when the current tab mode is the harvest tab (index 4).
@@ -395,10 +395,10 @@ namespace controller.gamemode.ftue{
 		/// Only event index 1 re-runs update(). Errors from update() are dropped on purpose here,
 		/// unlike in the guild step, which passes them to ErrorGameMode.
 		/// </summary>
-		public virtual void onGameModeEvent(global::GameModeEvent @event) {
+		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event) {
 			unchecked {
 			#line 106 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			int _g_index = ((global::GameModeEvent) (@event) ).index;
+			int _g_index = ((global::controller.gamemode.GameModeEvent) (@event) ).index;
 			
 			#line 111 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			global::model.Result _g;
@@ -408,7 +408,7 @@ namespace controller.gamemode.ftue{
 				#line 110 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 				if (( _g_index == 1 )) {
 					#line 110 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-					global::GameMode gm0 = ((global::GameMode) (@event.@params[0]) );
+					global::controller.gamemode.GameMode gm0 = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
 					
 					#line 112 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 					_g = this.update();
@@ -602,21 +602,21 @@ namespace controller.gamemode.ftue{
 			}
 			
 			#line 158 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			global::System.Type metaTabGameModeType = typeof(global::MetaTabGameMode<object>);
+			global::System.Type metaTabGameModeType = typeof(global::controller.gamemode.MetaTabGameMode<object>);
 			
 			#line 159 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			{
 				#line 159 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				global::GameModeController _g4 = default(global::GameModeController);
+				global::controller.gamemode.GameModeController _g4 = default(global::controller.gamemode.GameModeController);
 				
 				#line 159 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				if (( global::GameModeController.s_instance == default(object) )) {
+				if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 					#line 159 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-					global::GameModeController.s_instance = new global::GameModeController();
+					global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 				}
 				
 				#line 159 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				_g4 = global::GameModeController.s_instance;
+				_g4 = global::controller.gamemode.GameModeController.s_instance;
 				
 				#line 159 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 				{
@@ -624,7 +624,7 @@ namespace controller.gamemode.ftue{
 					object value1 = ((object) (_g4.getCurrentModeOfType<object>(metaTabGameModeType)) );
 					
 					#line 159 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-					global::MetaTabGameMode tgm = ((global::MetaTabGameMode) (value1) );
+					global::controller.gamemode.MetaTabGameMode tgm = ((global::controller.gamemode.MetaTabGameMode) (value1) );
 					
 					#line 160 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 					// Outside any tab mode, nothing is shown and the step keeps waiting.
@@ -831,25 +831,25 @@ namespace controller.gamemode.ftue{
 						}
 						
 						#line 208 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-						global::System.Type metaGameModeType2 = typeof(global::MetaGameMode);
+						global::System.Type metaGameModeType2 = typeof(global::controller.gamemode.MetaGameMode);
 						
 						#line 209 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-						global::GameModeController modeController = default(global::GameModeController);
+						global::controller.gamemode.GameModeController modeController = default(global::controller.gamemode.GameModeController);
 						
 						#line 209 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-						if (( global::GameModeController.s_instance == default(object) )) {
+						if (( global::controller.gamemode.GameModeController.s_instance == default(object) )) {
 							#line 209 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-							global::GameModeController.s_instance = new global::GameModeController();
+							global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 						}
 						
 						#line 209 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-						modeController = global::GameModeController.s_instance;
+						modeController = global::controller.gamemode.GameModeController.s_instance;
 						
 						#line 210 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 						object metaGameMode = modeController.getCurrentModeOfType<object>(metaGameModeType2);
 						
 						#line 211 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-						global::MetaGameMode mgm = ((global::MetaGameMode) (metaGameMode) );
+						global::controller.gamemode.MetaGameMode mgm = ((global::controller.gamemode.MetaGameMode) (metaGameMode) );
 						
 						#line 212 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 						int tabIndex = ((int) (global::haxe.lang.Runtime.getField_f(tgm, "tabIndex", 750328957, true)) );
@@ -1115,10 +1115,10 @@ namespace controller.gamemode.ftue{
 		/// <summary>
 		/// The tab mode for this step is the team page, built with no tab data.
 		/// </summary>
-		public override global::MetaTabGameMode createTabMode(global::MetagameAction returnType, bool returningFromMission) {
+		public override global::controller.gamemode.MetaTabGameMode createTabMode(global::controller.gamemode.MetagameAction returnType, bool returningFromMission) {
 			unchecked {
 			#line 289 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-			return new global::TeamPageGameMode(((global::ngui.MetaTabData) (default(global::ngui.MetaTabData)) ));
+			return new global::controller.gamemode.TeamPageGameMode(((global::ngui.MetaTabData) (default(global::ngui.MetaTabData)) ));
 			}
 		}
 		
@@ -1269,7 +1269,7 @@ namespace controller.gamemode.ftue{
 					{
 						#line 11 "C:\\HaxeToolkit\\haxe\\std/cs/internal/HxObject.hx"
 						#pragma warning disable 162, 429
-						this.onGameModeEvent(((global::GameModeEvent) (dynargs[0]) ));
+						this.onGameModeEvent(((global::controller.gamemode.GameModeEvent) (dynargs[0]) ));
 						#pragma warning restore 162, 429
 					}
 					break;

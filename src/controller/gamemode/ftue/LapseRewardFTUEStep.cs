@@ -234,7 +234,7 @@ namespace controller.gamemode.ftue
 		/// Event index 1 retries the tooltip, and index 4 removes it. Index 1 is the same case the
 		/// base class handles with _hideWorldMapTabUI for a world map mode.
 		/// </summary>
-		public virtual   void onGameModeEvent(controller.GameModeEvent @event)
+		public virtual   void onGameModeEvent(controller.gamemode.GameModeEvent @event)
 		{
 			unchecked
 			{
@@ -242,7 +242,7 @@ namespace controller.gamemode.ftue
 				{
 					case 1:
 					{
-						controller.GameMode og = ((controller.GameMode) (@event.@params[0]) );
+						controller.gamemode.GameMode og = ((controller.gamemode.GameMode) (@event.@params[0]) );
 						{
 							model.Result tttask = this.tryToShowToolTip();
 							// This is an event callback with no caller to return to, so a failed
@@ -255,7 +255,7 @@ namespace controller.gamemode.ftue
 					
 					case 4:
 					{
-						controller.GameMode og = ((controller.GameMode) (@event.@params[0]) );
+						controller.gamemode.GameMode og = ((controller.gamemode.GameMode) (@event.@params[0]) );
 						this.cleanUp();
 						break;
 					}
@@ -282,7 +282,7 @@ namespace controller.gamemode.ftue
 			{
 				if (! (this.m_tipShowing) )
 				{
-					controller.GameMode lastGameMode = null;
+					controller.gamemode.GameMode lastGameMode = null;
 					if (GameModeController.s_instance == null)
 					{
 						GameModeController.s_instance = new GameModeController();
@@ -293,7 +293,7 @@ namespace controller.gamemode.ftue
 					int gmcSize = gmc.m_modeStack.length;
 					if (gmcSize > 0)
 					{
-						lastGameMode = ((controller.GameMode) (gmc.m_modeStack[gmcSize - 1]) );
+						lastGameMode = ((controller.gamemode.GameMode) (gmc.m_modeStack[gmcSize - 1]) );
 					}
 					else
 					{
@@ -363,7 +363,7 @@ namespace controller.gamemode.ftue
 							if (ngui.Locale.m_template == null)
 							{
 								{
-									model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(model.ModelProvider), typeof(model.component.locale.LocaleComponent));
+									model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(model.component.locale.LocaleComponent));
 									switch (localeResult.index)
 									{
 										case 0:
@@ -394,7 +394,7 @@ namespace controller.gamemode.ftue
 							if (ngui.Locale.m_template == null)
 							{
 								{
-									model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), default(model.ModelProvider), typeof(model.component.locale.LocaleComponent));
+									model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>(((string) ("locale") ), null, typeof(model.component.locale.LocaleComponent));
 									switch (localeResult.index)
 									{
 										case 0:
@@ -592,7 +592,7 @@ namespace controller.gamemode.ftue
 					
 					case 644907718:
 					{
-						this.onGameModeEvent(((controller.GameModeEvent) (dynargs[0]) ));
+						this.onGameModeEvent(((controller.gamemode.GameModeEvent) (dynargs[0]) ));
 						break;
 					}
 					
@@ -741,7 +741,7 @@ namespace controller.gamemode.ftue
 		/// <summary>
 		/// Returns default(T) when the mode is not a tab mode or its tabUI is not of typeClass.
 		/// </summary>
-		public virtual   T getTabUIFromMode<T>(controller.GameMode mode, System.Type typeClass)
+		public virtual   T getTabUIFromMode<T>(controller.gamemode.GameMode mode, System.Type typeClass)
 		{
 			unchecked
 			{
@@ -790,7 +790,7 @@ namespace controller.gamemode.ftue
 		/// Event 1 with a world map hides the tab again, and event 2 with a world map restores it.
 		/// This keeps the hide in step with the map mode coming and going.
 		/// </summary>
-		public virtual   void onHideTabGameModeEvent(controller.GameModeEvent @event)
+		public virtual   void onHideTabGameModeEvent(controller.gamemode.GameModeEvent @event)
 		{
 			unchecked
 			{
@@ -798,7 +798,7 @@ namespace controller.gamemode.ftue
 				{
 					case 1:
 					{
-						controller.GameMode og = ((controller.GameMode) (@event.@params[0]) );
+						controller.gamemode.GameMode og = ((controller.gamemode.GameMode) (@event.@params[0]) );
 						if (((object) (og) ) is controller.gamemode.WorldMapGameMode)
 						{
 							this._hideWorldMapTabUI();
@@ -809,7 +809,7 @@ namespace controller.gamemode.ftue
 					
 					case 2:
 					{
-						controller.GameMode og1 = ((controller.GameMode) (@event.@params[0]) );
+						controller.gamemode.GameMode og1 = ((controller.gamemode.GameMode) (@event.@params[0]) );
 						if (((object) (og1) ) is controller.gamemode.WorldMapGameMode)
 						{
 							this._restoreWorldMapTabUI();
@@ -1021,7 +1021,7 @@ namespace controller.gamemode.ftue
 					
 					case 1775922033:
 					{
-						this.onHideTabGameModeEvent(((controller.GameModeEvent) (dynargs[0]) ));
+						this.onHideTabGameModeEvent(((controller.gamemode.GameModeEvent) (dynargs[0]) ));
 						break;
 					}
 					
@@ -1035,7 +1035,7 @@ namespace controller.gamemode.ftue
 					
 					case 1131822208:
 					{
-						return this.getTabUIFromMode<object>(((controller.GameMode) (dynargs[0]) ), ((System.Type) (dynargs[1]) ));
+						return this.getTabUIFromMode<object>(((controller.gamemode.GameMode) (dynargs[0]) ), ((System.Type) (dynargs[1]) ));
 					}
 					
 					

@@ -424,7 +424,7 @@ namespace controller.gamemode.ftue
 			
 			// Now fetch the upgradingUnit itself.
 			model.entity.ModelEntity upgradingUnit = default(model.entity.ModelEntity);
-			someResult = model.system.InventorySystem.instance().getItemByInstanceID(upgradingUnitInstanceID, default(haxe.lang.Null<model.component.InventoryType>));
+			someResult = model.system.InventorySystem.instance().getItemByInstanceID(upgradingUnitInstanceID, default(haxe.lang.Null<model.system.InventoryType>));
 			switch (someResult.index) { case 0: { 
 				// We should never see this;
 				string reason = Runtime.toString(someResult.@params[0]);

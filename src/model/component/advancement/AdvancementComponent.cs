@@ -12,7 +12,7 @@ namespace model.component.advancement
 	/// stat modifiers for new levels and reports experience metrics. levelEntries is read by
 	/// position, so entry i must describe level i + 1.
 	/// </summary>
-	public class AdvancementComponent : model.ModelComponent, haxe.lang.IHxObject
+	public class AdvancementComponent : model.component.ModelComponent, haxe.lang.IHxObject
 	{
 		/// <summary>
 		/// Builds a bare instance with no field set up; used by __hx_createEmpty so stored fields
@@ -39,7 +39,7 @@ namespace model.component.advancement
 		/// </summary>
 		public static   void __hx_ctor_model_component_advancement_AdvancementComponent(model.component.advancement.AdvancementComponent __temp_me295)
 		{
-			model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me295);
+			model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me295);
 			unchecked
 			{
 				__temp_me295.xp = 0;

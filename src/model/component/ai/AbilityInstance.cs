@@ -1,14 +1,10 @@
 using continuation;
 using haxe;
 using haxe.lang;
-using levelEditor;
 using math;
-using minigame;
 using model.component;
 using model.component.ai;
 using model.entity;
-using richards;
-using synergy;
 using System;
 
 namespace model.component.ai
@@ -71,7 +67,7 @@ namespace model.component.ai
 		/// An entity already held is woken and reparented before the weight check, so a weight of
 		/// zero or less wakes it and then puts it straight back to sleep.
 		/// </summary>
-		public virtual global::Result onAwaken(global::model.component.ai.AbilityReference reference, global::model.entity.ModelEntity parent)
+		public virtual global::model.Result onAwaken(global::model.component.ai.AbilityReference reference, global::model.entity.ModelEntity parent)
 		{
 			if ((this.entity != default(global::model.entity.ModelEntity)))
 			{
@@ -103,13 +99,13 @@ namespace model.component.ai
 				{
 					// The entity is created under the "ability" category from the reference's id
 					// and params, and a creation error is returned before any field changes.
-					global::Result @value = global::model.entity.ModelEntity.createByID(((global::model.component.ai.AbilityReference) (reference) ).id, ((global::model.component.ai.AbilityReference) (reference) ).@params, "ability");
+					global::model.Result @value = global::model.entity.ModelEntity.createByID(((global::model.component.ai.AbilityReference) (reference) ).id, ((global::model.component.ai.AbilityReference) (reference) ).@params, "ability");
 					switch (@value.index)
 					{
 						case 0:
 						{
 							string message = global::haxe.lang.Runtime.toString(@value.@params[0]);
-							return global::Result.Error(message);
+							return global::model.Result.Error(message);
 						}
 
 						
@@ -160,28 +156,28 @@ namespace model.component.ai
 				((global::model.component.ai.ability.AbilityComponent) (this.ability) ).initializeParentReferences();
 			}
 
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 
-		public virtual global::Result onSleep()
+		public virtual global::model.Result onSleep()
 		{
 			if ((this.entity != default(global::model.entity.ModelEntity)))
 			{
 				// When sleep fails, the error is returned and entity is kept, so a later call can
 				// try again.
-				global::Result @value = ((global::model.entity.ModelEntity) (this.entity) ).sleep();
+				global::model.Result @value = ((global::model.entity.ModelEntity) (this.entity) ).sleep();
 				switch (@value.index)
 				{
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(@value.@params[0]);
-						return global::Result.Error(message);
+						return global::model.Result.Error(message);
 					}
 
 					
 					case 1:
 					{
-						global::Nothing nothing = ((global::Nothing) (@value.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (@value.@params[0]) );
 						break;
 					}
 
@@ -193,7 +189,7 @@ namespace model.component.ai
 
 			// Ability is cleared even when there was no entity to put to sleep.
 			this.ability = default(global::model.component.ai.ability.AbilityComponent);
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 
 		public override object __hx_setField(string field, int hash, object value, bool handleProperties)

@@ -1,14 +1,10 @@
 using continuation;
 using haxe;
 using haxe.lang;
-using levelEditor;
 using math;
-using minigame;
 using model.component;
 using model.component.ai;
 using model.entity;
-using richards;
-using synergy;
 using System;
 
 namespace model.component.ai

@@ -224,7 +224,7 @@ namespace model.component.ai
 		public virtual   void getResourceDependencies(global::utils.StringSet deps)
 		{
 			global::haxe.ds.StringMap max_level_params = default(global::haxe.ds.StringMap);
-			global::haxe.root.Result _g = this.getDroneTemplateParameters();
+			global::model.Result _g = this.getDroneTemplateParameters();
 			switch (_g.index)
 			{
 				case 0:
@@ -276,7 +276,7 @@ namespace model.component.ai
 		/// The space is taken from the corpse's physics, but the horde is looked up through this
 		/// component's own physics space. Both are expected to be the same map.
 		/// </summary>
-		public virtual   global::haxe.root.Result onCorpseDestroyed(global::model.component.ai.CorpseAI corpse)
+		public virtual   global::model.Result onCorpseDestroyed(global::model.component.ai.CorpseAI corpse)
 		{
 			global::model.component.gamemap.GameMapComponent otherSpace = default(global::model.component.gamemap.GameMapComponent);
 			global::model.component.gamemap.GameMapComponent _g = ((global::model.component.gamemap.GameMapComponent) (((object) (corpse.@physics.@space) )) );
@@ -286,20 +286,20 @@ namespace model.component.ai
 			// this counts as success and does nothing.
 			if (( _g == default(global::model.component.gamemap.GameMapComponent) ))
 			{
-				return global::model.component.ai.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 			
 			int numSpawns = this.dronesSpawnedPerCorpse;
 			bool _g1 = false;
 			// The existence check and the lookup below are both Result-wrapped. An Error from
 			// either aborts the whole call before any limit change or spawn happens.
-			global::haxe.root.Result _g2 = this.m_physCom.@space.hasEntityInstanceID(((string) ("_Player_Horde") ));
+			global::model.Result _g2 = this.m_physCom.@space.hasEntityInstanceID(((string) ("_Player_Horde") ));
 			switch (_g2.index)
 			{
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-					return global::haxe.root.Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 			
 				
@@ -320,13 +320,13 @@ namespace model.component.ai
 			if (_g1)
 			{
 				global::model.entity.ModelEntity horde = default(global::model.entity.ModelEntity);
-				global::haxe.root.Result _g3 = this.m_physCom.@space.getEntityByInstanceID(((string) ("_Player_Horde") ));
+				global::model.Result _g3 = this.m_physCom.@space.getEntityByInstanceID(((string) ("_Player_Horde") ));
 				switch (_g3.index)
 				{
 					case 0:
 					{
 						string msg1 = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-						return global::haxe.root.Result.Error(((string) (msg1) ));
+						return global::model.Result.Error(((string) (msg1) ));
 					}
 				
 					
@@ -448,13 +448,13 @@ namespace model.component.ai
 			// Template parameters are fetched after the horde limit is already raised. If this
 			// lookup fails, the limit increase and the queued event stay in place, but no drones
 			// spawn.
-			global::haxe.root.Result _g13 = this.getDroneTemplateParameters();
+			global::model.Result _g13 = this.getDroneTemplateParameters();
 			switch (_g13.index)
 			{
 				case 0:
 				{
 					string msg2 = global::haxe.lang.Runtime.toString(_g13.@params[0]);
-					return global::haxe.root.Result.Error(((string) (msg2) ));
+					return global::model.Result.Error(((string) (msg2) ));
 				}
 			
 				
@@ -552,7 +552,7 @@ namespace model.component.ai
 				}
 				
 				// Drones inherit the corpse body's rotation.
-				global::haxe.root.Result spawn_result = corpse.spawnEntity(((string) (spawn_template) ), ((global::haxe.ds.StringMap) (template_params) ), default(global::model.entity.EntityEditor), ((global::math.Vec2D) (spawnPos) ), new global::haxe.lang.Null<double>(corpse.@physics.@m_rotation, true), default(global::haxe.lang.Null<bool>));
+				global::model.Result spawn_result = corpse.spawnEntity(((string) (spawn_template) ), ((global::haxe.ds.StringMap) (template_params) ), default(string), ((global::math.Vec2D) (spawnPos) ), new global::haxe.lang.Null<double>(corpse.@physics.@m_rotation, true), default(global::haxe.lang.Null<bool>));
 				switch (spawn_result.index)
 				{
 					// A failed spawn is only logged, and the loop keeps going, so the call still
@@ -576,7 +576,7 @@ namespace model.component.ai
 				
 			}
 			
-			return global::model.component.ai.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -585,16 +585,16 @@ namespace model.component.ai
 		/// parameters at spawnLevel. An error from the singleton lookup is passed through
 		/// unchanged.
 		/// </summary>
-		public virtual   global::haxe.root.Result getDroneTemplateParameters()
+		public virtual   global::model.Result getDroneTemplateParameters()
 		{
 			global::model.component.unitadvancement.UnitAdvancementComponent unit_advancements = default(global::model.component.unitadvancement.UnitAdvancementComponent);
-			global::haxe.root.Result _g = model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.spawnItem) ), default(global::haxe.ds.StringMap), ((global::System.Type) (typeof(global::model.component.unitadvancement.UnitAdvancementComponent)) ));
+			global::model.Result _g = model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.spawnItem) ), default(global::haxe.ds.StringMap), ((global::System.Type) (typeof(global::model.component.unitadvancement.UnitAdvancementComponent)) ));
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::haxe.root.Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 			
 				
@@ -610,7 +610,7 @@ namespace model.component.ai
 				
 			}
 			
-			return global::haxe.root.Result.Success(unit_advancements.getWorldUnitParamsForLevel(((int) (this.spawnLevel) ), new global::haxe.root.Array<object>(new object[]{})));
+			return global::model.Result.Success(unit_advancements.getWorldUnitParamsForLevel(((int) (this.spawnLevel) ), new global::haxe.root.Array<object>(new object[]{})));
 		}
 		
 		
@@ -959,13 +959,13 @@ namespace model.component.ai
 		}
 		
 		
-		public    IgnitionParameters(double dps, global::model.component.weaponry.DamageType damageType, double duration, double timeBeforeSpread, double immunityPeriod, double procChance, string vfxName, global::haxe.root.Array<object> igniteCollisionGroups, global::haxe.root.Array<object> igniteCollisionExcludes)
+		public    IgnitionParameters(double dps, global::model.component.ai.DamageType damageType, double duration, double timeBeforeSpread, double immunityPeriod, double procChance, string vfxName, global::haxe.root.Array<object> igniteCollisionGroups, global::haxe.root.Array<object> igniteCollisionExcludes)
 		{
 			global::model.component.ai.IgnitionParameters.__hx_ctor_model_component_ai_IgnitionParameters(this, dps, damageType, duration, timeBeforeSpread, immunityPeriod, procChance, vfxName, igniteCollisionGroups, igniteCollisionExcludes);
 		}
 		
 		
-		public static    void __hx_ctor_model_component_ai_IgnitionParameters( global::model.component.ai.IgnitionParameters __temp_me323, double dps, global::model.component.weaponry.DamageType damageType, double duration, double timeBeforeSpread, double immunityPeriod, double procChance, string vfxName, global::haxe.root.Array<object> igniteCollisionGroups, global::haxe.root.Array<object> igniteCollisionExcludes )
+		public static    void __hx_ctor_model_component_ai_IgnitionParameters( global::model.component.ai.IgnitionParameters __temp_me323, double dps, global::model.component.ai.DamageType damageType, double duration, double timeBeforeSpread, double immunityPeriod, double procChance, string vfxName, global::haxe.root.Array<object> igniteCollisionGroups, global::haxe.root.Array<object> igniteCollisionExcludes )
 		{
 			__temp_me323.dps = dps;
 			__temp_me323.damageType = damageType;
@@ -990,12 +990,12 @@ namespace model.component.ai
 		{
 			#line default
 			// The damage type arrives as an int and is cast to the enum without a range check.
-			return new global::model.component.ai.IgnitionParameters(global::haxe.lang.Runtime.toDouble(arr[0]), ((global::model.component.weaponry.DamageType) ((int) (arr[1]) )), global::haxe.lang.Runtime.toDouble(arr[2]), global::haxe.lang.Runtime.toDouble(arr[3]), global::haxe.lang.Runtime.toDouble(arr[4]), global::haxe.lang.Runtime.toDouble(arr[5]), global::haxe.lang.Runtime.toString(arr[6]), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[7]) ))) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[8]) ))) ));
+			return new global::model.component.ai.IgnitionParameters(global::haxe.lang.Runtime.toDouble(arr[0]), ((global::model.component.ai.DamageType) ((int) (arr[1]) )), global::haxe.lang.Runtime.toDouble(arr[2]), global::haxe.lang.Runtime.toDouble(arr[3]), global::haxe.lang.Runtime.toDouble(arr[4]), global::haxe.lang.Runtime.toDouble(arr[5]), global::haxe.lang.Runtime.toString(arr[6]), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[7]) ))) ), ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (arr[8]) ))) ));
 		}
 		
 		
 		public double dps;
-		public model.component.weaponry.DamageType damageType;
+		public model.component.ai.DamageType damageType;
 		public double duration;
 		public double timeBeforeSpread;
 		public double immunityPeriod;
@@ -1108,7 +1108,7 @@ namespace model.component.ai
 				
 				case 885592777:
 				{
-					this.damageType = ((global::model.component.weaponry.DamageType) ((int) (value) ));
+					this.damageType = ((global::model.component.ai.DamageType) ((int) (value) ));
 					return value;
 				}
 			

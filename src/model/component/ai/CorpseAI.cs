@@ -930,11 +930,11 @@ namespace model.component.ai
 					_this.m_array.push(componentRef);
 					global::utils.EventSink<object,object> sink = newMob.m_eventSink;
 					if (( sink.m_dispatching == 0 )) {
-						sink.listeners.push(((global::utils.EventSink_Fun<object,object>) (_this) ));
+						sink.listeners.push(((object) (_this) ));
 					}
 					else {
-						sink.m_toAdd.push(((global::utils.EventSink_Fun<object,object>) (_this) ));
-						sink.m_toRemove.remove(((global::utils.EventSink_Fun<object,object>) (_this) ));
+						sink.m_toAdd.push(((object) (_this) ));
+						sink.m_toRemove.remove(((object) (_this) ));
 					}
 					
 				}

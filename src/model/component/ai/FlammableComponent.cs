@@ -93,7 +93,7 @@ namespace model.component.ai {
 		
 		
 		#pragma warning disable 1591
-		public override global::model.component.Result onAwaken() {
+		public override global::model.Result onAwaken() {
 			unchecked {
 				#line 49 "src/model/component/ai/FlammableComponent.hx"
 				return base.onAwaken();

@@ -9,7 +9,7 @@ namespace model.component.ai {
 		public static object __meta__;
 		public int maxHitpoints;
 		public int initialHitpoints;
-		public global::HealthbarType healthbarType;
+		public global::model.component.ai.HealthbarType healthbarType;
 		public bool isCorpse;
 		public double dodgeChance;
 		public int armor;
@@ -136,7 +136,7 @@ namespace model.component.ai {
 		/// <summary>
 		/// Current hitpoints are seeded here, so getInitialHitpoints may post an event during init.
 		/// </summary>
-		public override global::Result onInit() {
+		public override global::model.Result onInit() {
 			this.hitpoints = this.getInitialHitpoints();
 			return base.onInit();
 		}
@@ -158,7 +158,7 @@ namespace model.component.ai {
 			// start silently.
 			if (!this.isCorpse) {
 				// The map may veto this through addEvent, but the returned Result is ignored here.
-				this.addEvent(new global::model.events.HitpointsEvent(false, ( this.maxHitpoints - this.initialHitpoints ), default(global::model.entity.ModelEntity), ( ( (double)(this.initialHitpoints) ) / ( (double)(this.maxHitpoints) ) ), this.healthbarType));
+				this.addEvent(new global::model.component.ai.HitpointsEvent(false, ( this.maxHitpoints - this.initialHitpoints ), default(global::model.entity.ModelEntity), ( ( (double)(this.initialHitpoints) ) / ( (double)(this.maxHitpoints) ) ), this.healthbarType));
 			}
 			return this.initialHitpoints;
 		}
@@ -195,39 +195,39 @@ namespace model.component.ai {
 		/// <summary>
 		/// Unknown types and TRUE_DAMAGE resist nothing.
 		/// </summary>
-		public double getResistance(global::DamageType type) {
-			switch (((global::DamageType) (type) )) {
-				case global::DamageType.Normal:
+		public double getResistance(global::model.component.ai.DamageType type) {
+			switch (((global::model.component.ai.DamageType) (type) )) {
+				case global::model.component.ai.DamageType.Normal:
 				{
 					return this.normalResistance;
 				}
 				
 				
-				case global::DamageType.Fire:
+				case global::model.component.ai.DamageType.Fire:
 				{
 					return this.fireResistance;
 				}
 				
 				
-				case global::DamageType.Melee:
+				case global::model.component.ai.DamageType.Melee:
 				{
 					return this.meleeResistance;
 				}
 				
 				
-				case global::DamageType.Bullet:
+				case global::model.component.ai.DamageType.Bullet:
 				{
 					return this.bulletResistance;
 				}
 				
 				
-				case global::DamageType.Water:
+				case global::model.component.ai.DamageType.Water:
 				{
 					return this.waterResistance;
 				}
 				
 				
-				case global::DamageType.TRUE_DAMAGE:
+				case global::model.component.ai.DamageType.TRUE_DAMAGE:
 				{
 					return 0;
 				}
@@ -247,45 +247,45 @@ namespace model.component.ai {
 		/// Unknown damage types keep the resistance at 0. Negative amounts (healing) are scaled
 		/// too, so healing is reduced by the same resistance.
 		/// </summary>
-		public virtual int calculateDamageAfterResistances(int amount, global::DamageType damageType) {
+		public virtual int calculateDamageAfterResistances(int amount, global::model.component.ai.DamageType damageType) {
 			double resistance = default(double);
-			switch (((global::DamageType) (damageType) )) {
-				case global::DamageType.Normal:
+			switch (((global::model.component.ai.DamageType) (damageType) )) {
+				case global::model.component.ai.DamageType.Normal:
 				{
 					resistance = this.normalResistance;
 					break;
 				}
 				
 				
-				case global::DamageType.Fire:
+				case global::model.component.ai.DamageType.Fire:
 				{
 					resistance = this.fireResistance;
 					break;
 				}
 				
 				
-				case global::DamageType.Melee:
+				case global::model.component.ai.DamageType.Melee:
 				{
 					resistance = this.meleeResistance;
 					break;
 				}
 				
 				
-				case global::DamageType.Bullet:
+				case global::model.component.ai.DamageType.Bullet:
 				{
 					resistance = this.bulletResistance;
 					break;
 				}
 				
 				
-				case global::DamageType.Water:
+				case global::model.component.ai.DamageType.Water:
 				{
 					resistance = this.waterResistance;
 					break;
 				}
 				
 				
-				case global::DamageType.TRUE_DAMAGE:
+				case global::model.component.ai.DamageType.TRUE_DAMAGE:
 				{
 					resistance = 0;
 					break;
@@ -304,7 +304,7 @@ namespace model.component.ai {
 		/// the armor threshold, then amplification, then clamping to 0..max, and finally the events
 		/// and AI callbacks.
 		/// </summary>
-		public virtual void takeDamage(int amount, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility, bool ignoreArmor, global::haxe.lang.Null<bool> reflected, global::DamageType damageType) {
+		public virtual void takeDamage(int amount, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility, bool ignoreArmor, global::haxe.lang.Null<bool> reflected, global::model.component.ai.DamageType damageType) {
 			// A missing reflected flag means the damage is direct, so reflection is allowed.
 			global::haxe.lang.Null<bool> dReflected = ( (  ( ! (reflected.hasValue) )  ) ? (new global::haxe.lang.Null<bool>(false, true)) : (reflected) );
 			int effectiveArmor = default(int);
@@ -389,7 +389,7 @@ namespace model.component.ai {
 					// initialHitpoints is set.
 					bool __temp_fullHit3210 = ( ( this.hitpoints == this.getInitialHitpoints() ) || ( this.hitpoints == this.maxHitpoints ) );
 					double __temp_progress3211 = ( ( ( (double)(this.hitpoints) ) / ( (double)(this.maxHitpoints) ) ) );
-					this.addEvent(new global::model.events.HitpointsEvent(__temp_fullHit3210, hitAmount, source, __temp_progress3211, this.healthbarType));
+					this.addEvent(new global::model.component.ai.HitpointsEvent(__temp_fullHit3210, hitAmount, source, __temp_progress3211, this.healthbarType));
 					// Compares the post-resistance amount with effective armor. Reaching here with
 					// positive damage requires amount > armor, so this condition cannot hold on
 					// that path.
@@ -429,7 +429,7 @@ namespace model.component.ai {
 			if (( this.selfDotDPS != 0 )) {
 				// Reapplied every frame with the same class, so it replaces its own entry rather
 				// than stacking, provided its priority is not lower than the stored one.
-				this.applyDoT(this.entity, default(global::model.entity.ModelEntity), this.selfDotDPS, new global::haxe.lang.Null<double>(this.selfDotDuration, true), this.selfDotEquivalenceClass, new global::haxe.lang.Null<int>(this.selfDdotEquivalencePriority, true), default(string), global::DamageType.Normal);
+				this.applyDoT(this.entity, default(global::model.entity.ModelEntity), this.selfDotDPS, new global::haxe.lang.Null<double>(this.selfDotDuration, true), this.selfDotEquivalenceClass, new global::haxe.lang.Null<int>(this.selfDdotEquivalencePriority, true), default(string), global::model.component.ai.DamageType.Normal);
 			}
 			{
 				if (( this.m_dots != default(global::haxe.root.Array<object>) )) {
@@ -464,11 +464,11 @@ namespace model.component.ai {
 							// Whole points are dealt once the resisted damage reaches at least 1.
 							// Healing uses the ceiling so that negative amounts such as -1.2
 							// release -1.
-							if (( this.calculateDamageAfterResistances(roundedAccumulatedDamageFloor, ((global::DamageType) (global::haxe.lang.Runtime.getField(dot, "damageType", 885592777, true)) )) >= 1 )) {
+							if (( this.calculateDamageAfterResistances(roundedAccumulatedDamageFloor, ((global::model.component.ai.DamageType) (global::haxe.lang.Runtime.getField(dot, "damageType", 885592777, true)) )) >= 1 )) {
 								damageAmount = roundedAccumulatedDamageFloor;
 							}
 							else {
-								if (( this.calculateDamageAfterResistances(roundedAccumulatedDamageCeiling, ((global::DamageType) (((global::DamageType) (global::haxe.lang.Runtime.getField(dot, "damageType", 885592777, true)) )) )) <= -1 )) {
+								if (( this.calculateDamageAfterResistances(roundedAccumulatedDamageCeiling, ((global::model.component.ai.DamageType) (((global::model.component.ai.DamageType) (global::haxe.lang.Runtime.getField(dot, "damageType", 885592777, true)) )) )) <= -1 )) {
 									damageAmount = roundedAccumulatedDamageCeiling;
 								}
 							}
@@ -479,7 +479,7 @@ namespace model.component.ai {
 								// These ticks never ignore armor, so a per-tick amount at or below
 								// armor deals nothing, but it is still deducted from the
 								// accumulated damage.
-								this.takeDamage(damageAmount, ((global::model.entity.ModelEntity) (global::haxe.lang.Runtime.getField(dot, "source", 842117339, true)) ), ((global::model.entity.ModelEntity) (global::haxe.lang.Runtime.getField(dot, "sourceAbility", 2101246479, true)) ), false, default(global::haxe.lang.Null<bool>), ((global::DamageType) (global::haxe.lang.Runtime.getField(dot, "damageType", 885592777, true)) ));
+								this.takeDamage(damageAmount, ((global::model.entity.ModelEntity) (global::haxe.lang.Runtime.getField(dot, "source", 842117339, true)) ), ((global::model.entity.ModelEntity) (global::haxe.lang.Runtime.getField(dot, "sourceAbility", 2101246479, true)) ), false, default(global::haxe.lang.Null<bool>), ((global::model.component.ai.DamageType) (global::haxe.lang.Runtime.getField(dot, "damageType", 885592777, true)) ));
 							}
 						}
 					}
@@ -522,7 +522,7 @@ namespace model.component.ai {
 		/// equivalence class. A missing duration means unlimited (-1) and a missing priority means
 		/// 0.
 		/// </summary>
-		public virtual void applyDoT(global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility, double dps, global::haxe.lang.Null<double> @duration, string equivalenceClass, global::haxe.lang.Null<int> equivalencePriority, string particlePrefab, global::DamageType damageType) {
+		public virtual void applyDoT(global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility, double dps, global::haxe.lang.Null<double> @duration, string equivalenceClass, global::haxe.lang.Null<int> equivalencePriority, string particlePrefab, global::model.component.ai.DamageType damageType) {
 			int targetPriority = ( ( ! (equivalencePriority.hasValue) ) ? (0) : (equivalencePriority.@value) );
 			double effectiveDuration = ( ( ! (@duration.hasValue) ) ? (-1) : (@duration.@value) );
 			if (( this.m_dots == default(global::haxe.root.Array<object>) )) {
@@ -639,7 +639,7 @@ namespace model.component.ai {
 		/// The game map on the parent entity can reject the event; the error is returned and the
 		/// event is never queued.
 		/// </summary>
-		public virtual global::Result addEvent(global::model.events.HitpointsEvent @event) {
+		public virtual global::model.Result addEvent(global::model.component.ai.HitpointsEvent @event) {
 			// Without an AI component or a parent entity, the event skips the map and is queued
 			// directly.
 			if (( ( this.m_aiCom != default(global::model.component.ai.AIComponent) ) && ( this.m_aiCom.entity.parent != default(global::model.entity.ModelEntity) ) )) {
@@ -657,12 +657,12 @@ namespace model.component.ai {
 				}
 				gameMapComponent = __temp_componentValue3238;
 				if (( gameMapComponent != default(global::model.component.gamemap.GameMapComponent) )) {
-					global::Result _g3236 = gameMapComponent.onHitpointsEvent(this.entity, @event);
+					global::model.Result _g3236 = gameMapComponent.onHitpointsEvent(this.entity, @event);
 					switch (_g3236.index) {
 						case 0:
 						{
 							string e = global::haxe.lang.Runtime.toString(_g3236.@params[0]);
-							return global::Result.Error(e);
+							return global::model.Result.Error(e);
 						}
 						
 					}
@@ -681,7 +681,7 @@ namespace model.component.ai {
 					this.entity.m_eventsTail.next = @event;
 					this.entity.m_eventsTail = @event;
 				}
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -976,7 +976,7 @@ namespace model.component.ai {
 				
 				case 464656657:
 				{
-					this.healthbarType = ((global::HealthbarType) (((global::HealthbarType) (value) )) );
+					this.healthbarType = ((global::model.component.ai.HealthbarType) (((global::model.component.ai.HealthbarType) (value) )) );
 					return value;
 				}
 				
@@ -1358,13 +1358,13 @@ namespace model.component.ai {
 				
 				case 324264051:
 				{
-					return ((object) (this.calculateDamageAfterResistances(((int) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::DamageType) (((global::DamageType) (dynargs[1]) )) ))) );
+					return ((object) (this.calculateDamageAfterResistances(((int) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::model.component.ai.DamageType) (((global::model.component.ai.DamageType) (dynargs[1]) )) ))) );
 				}
 				
 				
 				case 2093510127:
 				{
-					return this.getResistance(((global::DamageType) (((global::DamageType) (dynargs[0]) )) ));
+					return this.getResistance(((global::model.component.ai.DamageType) (((global::model.component.ai.DamageType) (dynargs[0]) )) ));
 				}
 				
 				
@@ -1382,20 +1382,20 @@ namespace model.component.ai {
 				
 				case 1864494649:
 				{
-					return this.addEvent(((global::model.events.HitpointsEvent) (dynargs[0]) ));
+					return this.addEvent(((global::model.component.ai.HitpointsEvent) (dynargs[0]) ));
 				}
 				
 				
 				case 619646363:
 				{
-					this.applyDoT(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.entity.ModelEntity) (dynargs[1]) ), ((double) (global::haxe.lang.Runtime.toDouble(dynargs[2])) ), global::haxe.lang.Null<object>.ofDynamic<double>(((object) (dynargs[3]) )), global::haxe.lang.Runtime.toString(dynargs[4]), global::haxe.lang.Null<object>.ofDynamic<int>(((object) (dynargs[5]) )), global::haxe.lang.Runtime.toString(dynargs[6]), ((global::DamageType) (((global::DamageType) (dynargs[7]) )) ));
+					this.applyDoT(((global::model.entity.ModelEntity) (dynargs[0]) ), ((global::model.entity.ModelEntity) (dynargs[1]) ), ((double) (global::haxe.lang.Runtime.toDouble(dynargs[2])) ), global::haxe.lang.Null<object>.ofDynamic<double>(((object) (dynargs[3]) )), global::haxe.lang.Runtime.toString(dynargs[4]), global::haxe.lang.Null<object>.ofDynamic<int>(((object) (dynargs[5]) )), global::haxe.lang.Runtime.toString(dynargs[6]), ((global::model.component.ai.DamageType) (((global::model.component.ai.DamageType) (dynargs[7]) )) ));
 					break;
 				}
 				
 				
 				case 834513942:
 				{
-					this.takeDamage(((int) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::model.entity.ModelEntity) (dynargs[1]) ), ((global::model.entity.ModelEntity) (dynargs[2]) ), ((bool) (global::haxe.lang.Runtime.toBool(dynargs[3])) ), global::haxe.lang.Null<object>.ofDynamic<bool>(((object) (dynargs[4]) )), ((global::DamageType) (((global::DamageType) (dynargs[5]) )) ));
+					this.takeDamage(((int) (global::haxe.lang.Runtime.toInt(dynargs[0])) ), ((global::model.entity.ModelEntity) (dynargs[1]) ), ((global::model.entity.ModelEntity) (dynargs[2]) ), ((bool) (global::haxe.lang.Runtime.toBool(dynargs[3])) ), global::haxe.lang.Null<object>.ofDynamic<bool>(((object) (dynargs[4]) )), ((global::model.component.ai.DamageType) (((global::model.component.ai.DamageType) (dynargs[5]) )) ));
 					break;
 				}
 				

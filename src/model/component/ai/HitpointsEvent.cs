@@ -1,14 +1,10 @@
 using continuation;
 using haxe;
 using haxe.lang;
-using levelEditor;
 using math;
-using minigame;
 using model.component;
 using model.component.ai;
 using model.entity;
-using richards;
-using synergy;
 using System;
 
 namespace model.component.ai
@@ -23,12 +19,12 @@ namespace model.component.ai
 		/// damageDelta is positive for a loss of health, since get_decreased tests it against zero;
 		/// healthValue carries what remains after the change.
 		/// </summary>
-		public HitpointsEvent(bool atInitialValue, int damageDelta, ModelEntity source, double healthValue, global::HealthbarType healthbarType) : base(haxe.lang.EmptyObject.EMPTY)
+		public HitpointsEvent(bool atInitialValue, int damageDelta, ModelEntity source, double healthValue, global::model.component.ai.HealthbarType healthbarType) : base(haxe.lang.EmptyObject.EMPTY)
 		{
 			global::model.component.ai.HitpointsEvent.__hx_ctor_model_component_ai_HitpointsEvent(this, atInitialValue, damageDelta, source, healthValue, healthbarType);
 		}
 
-		public static void __hx_ctor_model_component_ai_HitpointsEvent(global::model.component.ai.HitpointsEvent __temp_me333, bool atInitialValue, int damageDelta, global::model.entity.ModelEntity source, double healthValue, global::HealthbarType healthbarType)
+		public static void __hx_ctor_model_component_ai_HitpointsEvent(global::model.component.ai.HitpointsEvent __temp_me333, bool atInitialValue, int damageDelta, global::model.entity.ModelEntity source, double healthValue, global::model.component.ai.HealthbarType healthbarType)
 		{
 			// The base constructor runs first so the event name is set before any payload field,
 			// matching the order of the ordinary constructor.
@@ -49,7 +45,7 @@ namespace model.component.ai
 		{
 			// Array order is atInitialValue, damageDelta, source, healthValue, healthbarType; the
 			// last entry is cast straight to int, so it has to hold a boxed int and not a double.
-			return new global::model.component.ai.HitpointsEvent(((bool) (global::haxe.lang.Runtime.toBool(arr[0])) ), ((int) (global::haxe.lang.Runtime.toInt(arr[1])) ), ((global::model.entity.ModelEntity) (arr[2]) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[3])) ), ((global::HealthbarType) ((int) arr[4]) ));
+			return new global::model.component.ai.HitpointsEvent(((bool) (global::haxe.lang.Runtime.toBool(arr[0])) ), ((int) (global::haxe.lang.Runtime.toInt(arr[1])) ), ((global::model.entity.ModelEntity) (arr[2]) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[3])) ), ((global::model.component.ai.HealthbarType) ((int) arr[4]) ));
 		}
 
 		public bool atInitialValue;
@@ -60,7 +56,7 @@ namespace model.component.ai
 
 		public double healthValue;
 
-		public global::HealthbarType healthbarType;
+		public global::model.component.ai.HealthbarType healthbarType;
 
 		/// <summary>
 		/// A zero delta counts as not decreased, as does any negative delta.
@@ -109,7 +105,7 @@ namespace model.component.ai
 			{
 				case 464656657:
 				{
-					this.healthbarType = ((global::HealthbarType) ((int) value) );
+					this.healthbarType = ((global::model.component.ai.HealthbarType) ((int) value) );
 					return value;
 				}
 

@@ -1,5 +1,4 @@
 using System;
-using dots;
 using haxe.ds;
 using haxe.lang;
 using haxe.root;

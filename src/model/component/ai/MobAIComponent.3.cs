@@ -8,18 +8,18 @@ namespace model.component.ai
 		/// On sleep, the mob leaves its squad, unhooks and empties all five physics reference sets,
 		/// and then puts each ability instance to sleep.
 		/// </summary>
-		public override global::Result onSleep(){
+		public override global::model.Result onSleep(){
 			#line 538 "MobAIComponent.hx"
 			// The squad check appears twice with the same condition. The inner block unregisters
 			// the mob from the squad and then clears the reference, so a second sleep does not
 			// unregister it again.
-			if (( this.squad != default(global::Squad) )) {
+			if (( this.squad != default(global::model.component.ai.Squad) )) {
 				#line 540 "MobAIComponent.hx"
-				if (( this.squad != default(global::Squad) )) {
+				if (( this.squad != default(global::model.component.ai.Squad) )) {
 					#line 542 "MobAIComponent.hx"
 					this.squad.removeMember(((global::model.component.ai.MobAIComponent) (this) ));
 					#line 544 "MobAIComponent.hx"
-					this.squad = default(global::Squad);
+					this.squad = default(global::model.component.ai.Squad);
 				}
 				
 			}
@@ -201,7 +201,7 @@ namespace model.component.ai
 				#line 573 "MobAIComponent.hx"
 				_g10 = (_g10 + 1);
 				#line 574 "MobAIComponent.hx"
-				global::Result this11 = abilityInstance.onSleep();
+				global::model.Result this11 = abilityInstance.onSleep();
 				#line 574 "MobAIComponent.hx"
 				switch (this11.index) {
 					#line 576 "MobAIComponent.hx"
@@ -213,16 +213,16 @@ namespace model.component.ai
 						#line 578 "MobAIComponent.hx"
 						string trouble = global::haxe.lang.Runtime.toString(this11.@params[0]);
 						#line 579 "MobAIComponent.hx"
-						return global::Result.Error(trouble);
+						return global::model.Result.Error(trouble);
 					}
 					
 					#line 580 "MobAIComponent.hx"
 					case 1:
 					{
 						#line 581 "MobAIComponent.hx"
-						global::Nothing nothing = ((global::Nothing) (this11.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (this11.@params[0]) );
 						#line 582 "MobAIComponent.hx"
-						global::Nothing _g12 = nothing;
+						global::model.Nothing _g12 = nothing;
 						#line 582 "MobAIComponent.hx"
 						break;
 					}
@@ -927,11 +927,11 @@ namespace model.component.ai
 			#line 1005 "MobAIComponent.hx"
 			if (hasZombieGroup) {
 				#line 1007 "MobAIComponent.hx"
-				return global::Faction.Zombie;
+				return global::model.Faction.Zombie;
 			}
 			
 			#line 1011 "MobAIComponent.hx"
-			return global::Faction.Human;
+			return global::model.Faction.Human;
 		}
 		
 		#line 1014 "MobAIComponent.hx"
@@ -976,7 +976,7 @@ namespace model.component.ai
 		/// </summary>
 		public bool hasLeader(){
 			#line 1046 "MobAIComponent.hx"
-			if (( this.squad != default(global::Squad) )) {
+			if (( this.squad != default(global::model.component.ai.Squad) )) {
 				#line 1046 "MobAIComponent.hx"
 				if (( this.squad.leader.component != this )) {
 					#line 1046 "MobAIComponent.hx"
@@ -1267,7 +1267,7 @@ namespace model.component.ai
 			// entity is destroyed without a corpse.
 			if (( this.leavesCorpse && ! (object.ReferenceEquals(templateName, default(object))) && ((object.ReferenceEquals(templateName, default(object))) || ( templateName != default(string) )) )) {
 				#line 1805 "MobAIComponent.hx"
-				global::Result createResult = space.createAndAddEntityAt(templateName, parameters, default(string), position, rotation);
+				global::model.Result createResult = space.createAndAddEntityAt(templateName, parameters, default(string), position, rotation);
 				#line 1808 "MobAIComponent.hx"
 				switch (createResult.index) {
 					#line 1810 "MobAIComponent.hx"
@@ -1408,7 +1408,7 @@ namespace model.component.ai
 						
 						#line 1842 "MobAIComponent.hx"
 						// The corpse is registered with the squad only if the mob is still in one.
-						if (( this.squad != default(global::Squad) )) {
+						if (( this.squad != default(global::model.component.ai.Squad) )) {
 							#line 1844 "MobAIComponent.hx"
 							global::model.entity.ModelEntity this13 = corpse;
 							#line 1844 "MobAIComponent.hx"

@@ -1,5 +1,5 @@
 namespace model.component.ai {
-	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::IResourceDependency {
+	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency {
 		
 		public virtual void reevaluateAbilities() {
 			bool hasValidPursueTarget = false;
@@ -34,7 +34,7 @@ namespace model.component.ai {
 						int _g1 = this.m_abilityInstances.length;
 						while (( _g < _g1 )) {
 							int i = _g++;
-							global::model.component.ai.ability.AbilityComponent ability = ((global::model.component.ai.ability._AbilityComponent.AbilityInstance) (this.m_abilityInstances[i]) ).ability;
+							global::model.component.ai.ability.AbilityComponent ability = ((global::model.component.ai.AbilityInstance) (this.m_abilityInstances[i]) ).ability;
 							// Every other ability instance is told an ability was used; the chosen
 							// one is skipped, so it never gets its own onAbilityUsed.
 							if (( ( ability != null ) && ( ability != nextAbility ) )) {
@@ -112,7 +112,7 @@ namespace model.component.ai {
 					int _g3 = this.m_abilityInstances.length;
 					while (( _g2 < _g3 )) {
 						int i1 = _g2++;
-						global::model.component.ai.ability._AbilityComponent.AbilityInstance instance = ((global::model.component.ai.ability._AbilityComponent.AbilityInstance) (this.m_abilityInstances[i1]) );
+						global::model.component.ai.AbilityInstance instance = ((global::model.component.ai.AbilityInstance) (this.m_abilityInstances[i1]) );
 						global::model.component.ai.ability.AbilityComponent ability1 = instance.ability;
 						if (( ability1 != null )) {
 							// abilities and m_abilityInstances share indices, so abilities[i]
@@ -281,7 +281,7 @@ namespace model.component.ai {
 			int _g = 0;
 			global::haxe.root.Array<object> _g1 = this.m_abilityInstances;
 			while (( _g < _g1.length )) {
-				global::model.component.ai.ability._AbilityComponent.AbilityInstance instance = ((global::model.component.ai.ability._AbilityComponent.AbilityInstance) (_g1[_g]) );
+				global::model.component.ai.AbilityInstance instance = ((global::model.component.ai.AbilityInstance) (_g1[_g]) );
 				_g++;
 				if (( ( instance.ability != null ) && instance.ability.shouldEnterPerch() )) {
 					shouldPerch = true;
@@ -300,7 +300,7 @@ namespace model.component.ai {
 			int _g = 0;
 			global::haxe.root.Array<object> _g1 = this.m_abilityInstances;
 			while (( _g < _g1.length )) {
-				global::model.component.ai.ability._AbilityComponent.AbilityInstance instance = ((global::model.component.ai.ability._AbilityComponent.AbilityInstance) (_g1[_g]) );
+				global::model.component.ai.AbilityInstance instance = ((global::model.component.ai.AbilityInstance) (_g1[_g]) );
 				_g++;
 				if (( ( instance.ability != null ) && ( ! (instance.ability.shouldLeavePerch()) ) )) {
 					shouldExitPerch = false;
@@ -318,7 +318,7 @@ namespace model.component.ai {
 				int _g = 0;
 				global::haxe.root.Array<object> _g1 = this.m_abilityInstances;
 				while (( _g < _g1.length )) {
-					global::model.component.ai.ability._AbilityComponent.AbilityInstance instance = ((global::model.component.ai.ability._AbilityComponent.AbilityInstance) (_g1[_g]) );
+					global::model.component.ai.AbilityInstance instance = ((global::model.component.ai.AbilityInstance) (_g1[_g]) );
 					_g++;
 					bool hasMeleeAbility = false;
 					if (! (( instance.ability == null ))) {
@@ -385,7 +385,7 @@ namespace model.component.ai {
 				int _g = 0;
 				global::haxe.root.Array<object> _g1 = this.m_abilityInstances;
 				while (( _g < _g1.length )) {
-					global::model.component.ai.ability._AbilityComponent.AbilityInstance instance = ((global::model.component.ai.ability._AbilityComponent.AbilityInstance) (_g1[_g]) );
+					global::model.component.ai.AbilityInstance instance = ((global::model.component.ai.AbilityInstance) (_g1[_g]) );
 					_g++;
 					bool hasMeleeAbility = false;
 					if (! (( instance.ability == null ))) {
@@ -742,7 +742,7 @@ namespace model.component.ai {
 				int _g1 = this.m_abilityInstances.length;
 				while (( _g < _g1 )) {
 					int i = _g++;
-					global::model.component.ai.ability._AbilityComponent.AbilityInstance instance = ((global::model.component.ai.ability._AbilityComponent.AbilityInstance) (this.m_abilityInstances[i]) );
+					global::model.component.ai.AbilityInstance instance = ((global::model.component.ai.AbilityInstance) (this.m_abilityInstances[i]) );
 					global::model.component.ai.ability.AbilityComponent ability1 = instance.ability;
 					if (( ability1 != null )) {
 						int weightOffset = ((global::model.component.ai.AIComponent.AbilityReference) (this.abilities[i]) ).weight;

@@ -1,5 +1,5 @@
 namespace model.component.ai {
-	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::IResourceDependency {
+	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency {
 		
 		
 		public virtual void findObjectsBlockingPath(global::math.PathSegment path, bool reevaluate) {
@@ -333,7 +333,7 @@ namespace model.component.ai {
 		/// reach, computed once and cached until the cached value is NaN again.
 		/// </summary>
 		public virtual double getTetherDistance() {
-			global::model.component.ai.Faction type = global::model.component.ai.Faction.Human;
+			global::model.Faction type = global::model.Faction.Human;
 			bool _hx_tmp = false;
 			 global::haxe.root.Array<object> _g = this.physics.collisionGroups;
 			{
@@ -348,24 +348,24 @@ namespace model.component.ai {
 				}
 			}
 			if (_hx_tmp) {
-				type = global::model.component.ai.Faction.Zombie;
+				type = global::model.Faction.Zombie;
 			}
 			else {
-				type = global::model.component.ai.Faction.Human;
+				type = global::model.Faction.Human;
 			}
 			switch (type) {
-				case global::model.component.ai.Faction.Zombie: {
+				case global::model.Faction.Zombie: {
 					return global::haxe.root.Math.NaN;
 				}
 				
-				case global::model.component.ai.Faction.Human: {
+				case global::model.Faction.Human: {
 					if (double.IsNaN(this.m_cachedTetherDistance)) {
 						this.m_cachedTetherDistance = ((double) (this.homeTether) );
 						{
 							 global::model.component.gamemap.GameMapComponent gameMap = ((global::model.component.gamemap.GameMapComponent) ((object) (this.physics.space)) );
 							// Humans with a nonzero tether get 16 extra units when the player is
 							// on the zombie side.
-							bool _hx_tmp1 = ( gameMap.playerFaction == global::model.component.ai.Faction.Zombie );
+							bool _hx_tmp1 = ( gameMap.playerFaction == global::model.Faction.Zombie );
 							bool _hx_tmp2 = false;
 							bool _hx_tmp3 = false;
 							if (_hx_tmp1) {
@@ -382,8 +382,8 @@ namespace model.component.ai {
 										}
 									}
 								}
-								global::model.component.ai.Faction selfFaction = ( selfIsZombie ? (global::model.component.ai.Faction.Zombie) : (global::model.component.ai.Faction.Human) );
-								_hx_tmp2 = ( selfFaction == global::model.component.ai.Faction.Human );
+								global::model.Faction selfFaction = ( selfIsZombie ? (global::model.Faction.Zombie) : (global::model.Faction.Human) );
+								_hx_tmp2 = ( selfFaction == global::model.Faction.Human );
 								if (_hx_tmp2) {
 									_hx_tmp3 = !(( this.homeTether == ((double) (0) ) ));
 								}
@@ -472,7 +472,7 @@ namespace model.component.ai {
 		/// apply, returning it; abilities already processed keep the proc. The result is NotApplied
 		/// when none were eligible, Success if any apply succeeded, and Error otherwise.
 		/// </summary>
-		public virtual global::Result applyProcToAbilities(global::model.component.ai.procs.IProcComponent modCom) {
+		public virtual global::model.Result applyProcToAbilities(global::model.component.ai.procs.IProcComponent modCom) {
 			bool procApplied = false;
 			bool procSuccess = false;
 			{
@@ -483,12 +483,12 @@ namespace model.component.ai {
 					++_g;
 					if (( inst.entity != null )) {
 						bool can_process = false;
-						global::Result ok = modCom.canApply(inst.entity, this.entity, null);
+						global::model.Result ok = modCom.canApply(inst.entity, this.entity, null);
 						switch (ok.index) {
 							case (int)0: {
 								 object _g2 = ok.@params[0];
 								string e = global::haxe.lang.Runtime.toString(_g2);
-								return global::Result.Error(e);
+								return global::model.Result.Error(e);
 							}
 							
 							case (int)1: {
@@ -502,12 +502,12 @@ namespace model.component.ai {
 						}
 						if (can_process) {
 							bool success = false;
-							global::Result ok1 = modCom.apply(inst.entity, this.entity, null);
+							global::model.Result ok1 = modCom.apply(inst.entity, this.entity, null);
 							switch (ok1.index) {
 								case (int)0: {
 									 object _g4 = ok1.@params[0];
 									string e1 = global::haxe.lang.Runtime.toString(_g4);
-									return global::Result.Error(e1);
+									return global::model.Result.Error(e1);
 								}
 								
 								case (int)1: {
@@ -528,9 +528,9 @@ namespace model.component.ai {
 				}
 			}
 			if (!( procApplied )) {
-				return global::Result.Success(((object) (global::model.component.ai.AbilityProcResult.NotApplied) ));
+				return global::model.Result.Success(((object) (global::model.component.ai.AbilityProcResult.NotApplied) ));
 			}
-			return global::Result.Success(((object) ((  ( procSuccess ? (global::model.component.ai.AbilityProcResult.Success) : (global::model.component.ai.AbilityProcResult.Error) ) )) ));
+			return global::model.Result.Success(((object) ((  ( procSuccess ? (global::model.component.ai.AbilityProcResult.Success) : (global::model.component.ai.AbilityProcResult.Error) ) )) ));
 		}
 		
 		

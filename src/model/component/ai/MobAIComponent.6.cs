@@ -1,29 +1,13 @@
 using System;
-using com.restoration.unity.AIPath.components;
-using div.debug;
 using haxe.ds;
 using haxe.lang;
-using Pathfinding;
-using model.component.@event;
-using model.component.graphics;
-using model.component.ability;
-using model.component.ability.status;
-using model.component.demand;
-using model.component.physics.sensor;
 using model.component.steering.controllers;
-using model.space;
-using model.resource;
-using model.simulation;
-using Pathfinding.Util;
-using model.component.animation;
-using model.debug;
 using model.component.steering;
-using model.component.physics.filters;
 using UnityEngine;
 using model.component;
 namespace model.component.ai
 {
-	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.resource.IResourceDependency
+	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency
 	{
 		/// <summary>
 		/// Writes one field or property chosen by the hash of its name, as the Haxe runtime does
@@ -204,7 +188,7 @@ namespace model.component.ai
 				
 				case 822181668:
 				{
-					this.m_hitpoints = ((global::model.component.HitpointsComponent) (value) );
+					this.m_hitpoints = ((global::model.component.ai.HitpointsComponent) (value) );
 					return value;
 				}
 				
@@ -385,7 +369,7 @@ namespace model.component.ai
 				{
 					// Squad is referenced through global:: because the type lives in the root
 					// namespace rather than under model.
-					this.squad = ((global::Squad) (value) );
+					this.squad = ((global::model.component.ai.Squad) (value) );
 					return value;
 				}
 				

@@ -5,7 +5,7 @@ using math;
 
 
 namespace model.component.ai {
-	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::IResourceDependency {
+	public partial class MobAIComponent : global::model.component.ai.AIComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency {
 		/// <summary>
 		/// Dispatches a dynamic call by the field-name hash. Each case casts the untyped arguments
 		/// in dynargs to the parameter types of the matching method, and an unknown hash goes to
@@ -995,25 +995,25 @@ namespace model.component.ai {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::HitpointsComponent hitpoints = default(global::HitpointsComponent);
-			global::System.Type componentType = typeof(global::HitpointsComponent);
+			global::model.component.ai.HitpointsComponent hitpoints = default(global::model.component.ai.HitpointsComponent);
+			global::System.Type componentType = typeof(global::model.component.ai.HitpointsComponent);
 			global::model.entity.ModelEntity owner = this.self.entity;
-			global::HitpointsComponent found = default(global::HitpointsComponent);
+			global::model.component.ai.HitpointsComponent found = default(global::model.component.ai.HitpointsComponent);
 			global::System.Type lookupType = componentType;
 			// The entity's component-type map is consulted first, with getComponent_ as the
 			// fallback when the type has not been cached.
 			if (owner.m_componentTypeMap.exists(lookupType)) {
-				found = ((global::HitpointsComponent) (((object) (((global::model.entity.ModelComponent) (owner.m_componentTypeMap.@get(lookupType).value) ))) ));
+				found = ((global::model.component.ai.HitpointsComponent) (((object) (((global::model.component.ModelComponent) (owner.m_componentTypeMap.@get(lookupType).value) ))) ));
 			}
 			else {
-				found = ((global::HitpointsComponent) (owner.getComponent_<object>(componentType)) );
+				found = ((global::model.component.ai.HitpointsComponent) (owner.getComponent_<object>(componentType)) );
 			}
 			
 			hitpoints = found;
 			// An entity without a HitpointsComponent is left untouched, so this callback cannot
 			// kill it.
-			if (hitpoints != default(global::HitpointsComponent)) {
-				hitpoints.takeDamage(hitpoints.hitpoints, this.self.entity, default(global::model.entity.ModelEntity), true, default(global::haxe.lang.Null<bool>), global::DamageType.TRUE_DAMAGE);
+			if (hitpoints != default(global::model.component.ai.HitpointsComponent)) {
+				hitpoints.takeDamage(hitpoints.hitpoints, this.self.entity, default(global::model.entity.ModelEntity), true, default(global::haxe.lang.Null<bool>), global::model.component.ai.DamageType.TRUE_DAMAGE);
 			}
 			
 			return null;
@@ -1278,7 +1278,7 @@ namespace model.component.ai {
 				// The array entry and the listener registration happen only on first insertion,
 				// which keeps m_count, m_map and m_array in step.
 				if ( ( ( hasAttacker && inSpace )  && added ) ) {
-					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.entity.ModelComponent) (attacker) )));
+					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.component.ModelComponent) (attacker) )));
 					global::utils.EventSink<object, object> sink = attacker.m_eventSink;
 					if ((sink.m_dispatching == 0)) {
 						// The set itself listens on the attacker's event sink, presumably so it
@@ -1319,7 +1319,7 @@ namespace model.component.ai {
 				}
 				
 				if ( ( ( hasAttacker && inSpace )  && added ) ) {
-					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.entity.ModelComponent) (attacker) )));
+					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.component.ModelComponent) (attacker) )));
 					global::utils.EventSink<object, object> sink = attacker.m_eventSink;
 					if ((sink.m_dispatching == 0)) {
 						sink.listeners.push(targets);
@@ -1357,7 +1357,7 @@ namespace model.component.ai {
 				}
 				
 				if ( ( ( hasAttacker && inSpace )  && added ) ) {
-					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.entity.ModelComponent) (attacker) )));
+					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.component.ModelComponent) (attacker) )));
 					global::utils.EventSink<object, object> sink = attacker.m_eventSink;
 					if ((sink.m_dispatching == 0)) {
 						sink.listeners.push(targets);
@@ -1469,7 +1469,7 @@ namespace model.component.ai {
 				}
 				
 				if ( ( ( hasTarget && inSpace )  && added ) ) {
-					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.entity.ModelComponent) (target) )));
+					targets.m_array.push(new global::model.entity.ModelComponentRef(((global::model.component.ModelComponent) (target) )));
 					global::utils.EventSink<object, object> sink = target.m_eventSink;
 					if ((sink.m_dispatching == 0)) {
 						sink.listeners.push(targets);
@@ -1503,7 +1503,7 @@ namespace model.component.ai {
 				}
 				
 				if ( ( ( hasAttackable && attackableInSpace )  && attackableAdded ) ) {
-					attackable.m_array.push(new global::model.entity.ModelComponentRef(((global::model.entity.ModelComponent) (target) )));
+					attackable.m_array.push(new global::model.entity.ModelComponentRef(((global::model.component.ModelComponent) (target) )));
 					global::utils.EventSink<object, object> attackableSink = target.m_eventSink;
 					if ((attackableSink.m_dispatching == 0)) {
 						attackableSink.listeners.push(attackable);
@@ -1523,7 +1523,7 @@ namespace model.component.ai {
 				
 				// Targeting is refreshed only while the unit still belongs to an entity.
 				if (this.self.entity != default(global::model.entity.ModelEntity)) {
-					global::Faction faction = global::Faction.Human;
+					global::model.Faction faction = global::model.Faction.Human;
 					bool isZombie = false;
 					global::haxe.root.Array<object> groups = this.self.physics.collisionGroups;
 					int count = (groups).length;
@@ -1541,8 +1541,8 @@ namespace model.component.ai {
 					}
 					
 					isZombie = found;
-					faction = ( (isZombie) ? (global::Faction.Zombie) : (global::Faction.Human) );
-					if ((faction == global::Faction.Zombie)) {
+					faction = ( (isZombie) ? (global::model.Faction.Zombie) : (global::model.Faction.Human) );
+					if ((faction == global::model.Faction.Zombie)) {
 						// Only zombies search for blocking objects here, passing an explicit
 						// false, and they do so before the pursue target is re-evaluated.
 						this.self.findBlockingObjects(new global::haxe.lang.Null<bool>(false, true));

@@ -2,7 +2,6 @@ using haxe.lang;
 using haxe.root;
 using model.component.ai;
 using model.component.steering;
-using model.component.steering.targets;
 using Type = System.Type;
 
 namespace model.component.ai{

@@ -3,7 +3,6 @@ using model.component.ai;
 using model.component.ai.ability;
 using model.component.physics;
 using model.component.steering;
-using model.component.steering.targets;
 using model.component.visual;
 using Type = System.Type;
 

@@ -1,40 +1,16 @@
 namespace model.component.ai {
 	using model.component.ai.ability;
 	using model.component.ai.squad;
-	using model.component.audio;
 	using model.component.player;
 	using model.component.steering;
 	using model.component.space.body;
 	using model.component.space;
 	using model.component.physics;
-	using model.component.pathfinding;
-	using model.component.visual.dialog;
 	using model.component.visual;
-	using model.component.events;
-	using model.component.scripting;
 	using model.component;
-	using model.component.energy.echo;
-	using model.component.ai.module;
-	using model.factory;
-	using model.geom;
-	using model.geom.path;
 	using model.entity;
 	using model.events;
-	using model.journal;
-	using model.level.objects;
-	using model.enums;
-	using model.actions;
-	using model.entity.reference;
-	using model.conditions;
-	using model.component.energy.echo.cast;
-	using model.component.energy.echo.collider;
-	using model.messages;
-	using model.runners;
-	using model.component.damage;
 	using model.component.ui;
-	using model.component.space.grid;
-	using model.component.space.grid2;
-	using model.@event.phases;
 	using haxe.root;
 
 	/// <summary>

@@ -3,10 +3,8 @@ using haxe.root;
 using model.component.ai;
 using model.component.ai.ability;
 using model.component.physics;
-using model.component.physics.body;
 using model.component.steering;
 using model.component.steering.controllers;
-using model.component.steering.targets;
 using Type = System.Type;
 
 namespace model.component.ai{

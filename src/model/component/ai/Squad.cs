@@ -120,7 +120,7 @@ namespace model.component.ai {
 		addMember(global::model.component.ai.MobAIComponent member){
 			unchecked {
 				#line 467 "model/component/ai/AICharacter.hx"
-				this.members.push(((object) (new global::model.entity.ModelComponentRef(((global::model.entity.ModelComponent) (member) ))) ));
+				this.members.push(((object) (new global::model.entity.ModelComponentRef(((global::model.component.ModelComponent) (member) ))) ));
 				#line 469 "model/component/ai/AICharacter.hx"
 				member.squad = this;
 				#line 470 "model/component/ai/AICharacter.hx"
@@ -214,7 +214,7 @@ namespace model.component.ai {
 		addCorpse(global::model.component.ai.CorpseAI member){
 			unchecked {
 				#line 498 "model/component/ai/AICharacter.hx"
-				this.corpses.push(((object) (new global::model.entity.ModelComponentRef(((global::model.entity.ModelComponent) (member) ))) ));
+				this.corpses.push(((object) (new global::model.entity.ModelComponentRef(((global::model.component.ModelComponent) (member) ))) ));
 				#line 500 "model/component/ai/AICharacter.hx"
 				member.squad = this;
 			}

@@ -1,6 +1,6 @@
 namespace model.component.anim {
     using System;
-    public class AnimationDataComponent : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::IResourceDependency {
+    public class AnimationDataComponent : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency {
         
         /// <summary>
         /// The empty-object constructor skips the body constructor, so the fields stay unset until
@@ -51,7 +51,7 @@ namespace model.component.anim {
         /// The id index must exist before the base awaken logic runs, so animations are numbered
         /// first.
         /// </summary>
-        public override global::@__lang_result.Result onAwaken() {
+        public override global::model.Result onAwaken() {
             this.initializeAnimations();
             return base.onAwaken();
         }
@@ -137,7 +137,7 @@ namespace model.component.anim {
         /// Collects dependencies from every variant into deps. It stops at the first variant error
         /// and returns it, so later variants are not visited.
         /// </summary>
-        public virtual global::@__lang_result.Result getResourceDependencies(global::utils.StringSet deps) {
+        public virtual global::model.Result getResourceDependencies(global::utils.StringSet deps) {
             object values = new global::haxe.ds._StringMap.StringMapValueIterator<object>(((global::haxe.ds.StringMap<object>) (this.animations) ));
             while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(values, "hasNext", 407283053, ((global::haxe.root.Array) (null) )))) {
                 global::haxe.root.Array<object> variants = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.callField(values, "next", 1224901875, ((global::haxe.root.Array) (null) )))) )) );
@@ -146,17 +146,17 @@ namespace model.component.anim {
                     global::model.component.anim.AnimationData variant = ((global::model.component.anim.AnimationData) (variants[_g]) );
                     ++ _g;
                     {
-                        global::@__lang_result.Result _g1 = variant.getResourceDependencies(deps);
+                        global::model.Result _g1 = variant.getResourceDependencies(deps);
                         switch (_g1.index) {
                             case 0:
                             {
                                 string message = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-                                return global::@__lang_result.Result.Error(((string) (message) ));
+                                return global::model.Result.Error(((string) (message) ));
                             }
                             
                             case 1:
                             {
-                                global::@__lang_result.Nothing _g3 = ((global::@__lang_result.Nothing) (_g1.@params[0]) );
+                                global::model.Nothing _g3 = ((global::model.Nothing) (_g1.@params[0]) );
                                 break;
                             }
                             
@@ -168,7 +168,7 @@ namespace model.component.anim {
                 
             }
             
-            return global::@__lang_result.Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         
@@ -176,7 +176,7 @@ namespace model.component.anim {
         /// Adds each variant's modified material path to deps. The count is raised only for new
         /// entries, so duplicates are counted once.
         /// </summary>
-        public virtual void getModifiedMaterials(global::SpriteMaterialModifier materialMod, global::utils.StringSet deps) {
+        public virtual void getModifiedMaterials(global::model.component.anim.SpriteMaterialModifier materialMod, global::utils.StringSet deps) {
             object values = new global::haxe.ds._StringMap.StringMapValueIterator<object>(((global::haxe.ds.StringMap<object>) (this.animations) ));
             while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(values, "hasNext", 407283053, ((global::haxe.root.Array) (null) )))) {
                 global::haxe.root.Array<object> variants = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.callField(values, "next", 1224901875, ((global::haxe.root.Array) (null) )))) )) );
@@ -1237,7 +1237,7 @@ namespace model.component.anim {
                 {
                     // The first dynamic argument is unboxed as an int before it is converted to
                     // the enum.
-                    this.getModifiedMaterials(((global::SpriteMaterialModifier) (((int) (dynargs[0]) )) ), ((global::utils.StringSet) (dynargs[1]) ));
+                    this.getModifiedMaterials(((global::model.component.anim.SpriteMaterialModifier) (((int) (dynargs[0]) )) ), ((global::utils.StringSet) (dynargs[1]) ));
                     break;
                 }
                 

@@ -8,7 +8,7 @@ namespace model.component.container
 	/// when asked for it. `m_inMemoryDB` is the working copy that all lookups and edits go through.
 	/// `preSerialize` writes it back into `storage`.
 	/// </summary>
-	public class ContainerComponent : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::IResourceDependency
+	public class ContainerComponent : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency
 	{
 		
 		/// <summary>
@@ -140,7 +140,7 @@ namespace model.component.container
 		/// outermost dispatch finishes. Any pending removal of the same listener is cancelled, so
 		/// the last call wins.
 		/// </summary>
-		public void addListener(global::IContainerCallbacks listener)
+		public void addListener(global::model.component.container.IContainerCallbacks listener)
 		{
 			global::utils.EventSink<object, object> __temp_obj36 = this.m_eventSink;
 			if (( __temp_obj36.m_dispatching == 0 ))
@@ -160,7 +160,7 @@ namespace model.component.container
 		/// This mirrors `addListener`. During a dispatch the removal is deferred, and any pending
 		/// add of the same listener is dropped.
 		/// </summary>
-		public void removeListener(global::IContainerCallbacks listener)
+		public void removeListener(global::model.component.container.IContainerCallbacks listener)
 		{
 			global::utils.EventSink<object, object> __temp_obj37 = this.m_eventSink;
 			if (( __temp_obj37.m_dispatching == 0 ))
@@ -180,13 +180,13 @@ namespace model.component.container
 		/// Gives a fresh container an empty store with zero size, so later lookups never see a null
 		/// map on a new entity.
 		/// </summary>
-		public override global::Result onInit()
+		public override global::model.Result onInit()
 		{
 			this.storage = new global::model.component.container.ContainerComponentStorage();
 			this.storage.size = 0;
 			this.storage.entityData = new global::haxe.ds.StringMap<object>();
 			this.storage.templateToIID = new global::haxe.ds.StringMap<object>();
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -204,16 +204,16 @@ namespace model.component.container
 		/// an unloaded container. The first error aborts the walk, and `deps` may already hold
 		/// entries from children handled before it.
 		/// </summary>
-		public virtual global::Result getResourceDependencies(global::utils.StringSet deps)
+		public virtual global::model.Result getResourceDependencies(global::utils.StringSet deps)
 		{
 			global::haxe.ds.StringMap<object> _g = default(global::haxe.ds.StringMap<object>);
-			global::Result _g1 = this.getEntities();
+			global::model.Result _g1 = this.getEntities();
 			switch (_g1.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -230,20 +230,20 @@ namespace model.component.container
 			while (global::haxe.lang.Runtime.toBool(iter.hasNext()))
 			{
 				global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (iter.next()) );
-				global::haxe.root.Array<object> rdcs = entity.getComponentsOfType<object>(typeof(global::IResourceDependency));
+				global::haxe.root.Array<object> rdcs = entity.getComponentsOfType<object>(typeof(global::model.component.IResourceDependency));
 				{
 					int _g2 = 0;
 					while (( _g2 < rdcs.length ))
 					{
-						global::IResourceDependency dc = ((global::IResourceDependency) (rdcs[_g2]) );
+						global::model.component.IResourceDependency dc = ((global::model.component.IResourceDependency) (rdcs[_g2]) );
 						 ++ _g2;
-						global::Result _g3 = dc.getResourceDependencies(deps);
+						global::model.Result _g3 = dc.getResourceDependencies(deps);
 						switch (_g3.index)
 						{
 							case 0:
 							{
 								string s = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-								return global::Result.Error(((string) (s) ));
+								return global::model.Result.Error(((string) (s) ));
 							}
 							
 							
@@ -260,7 +260,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -268,11 +268,11 @@ namespace model.component.container
 		/// The copy of `storage` is made once and then reused. Edits never touch `storage` itself
 		/// until `preSerialize` swaps the working copy in.
 		/// </summary>
-		public virtual global::Result getEntityDB()
+		public virtual global::model.Result getEntityDB()
 		{
 			if (( this.m_inMemoryDB != default(global::model.component.container.ContainerComponentStorage) ))
 			{
-				return global::Result.Success(this.m_inMemoryDB);
+				return global::model.Result.Success(this.m_inMemoryDB);
 			}
 			
 			this.m_inMemoryDB = new global::model.component.container.ContainerComponentStorage();
@@ -281,13 +281,13 @@ namespace model.component.container
 			// children, which inflates all of them.
 			if (( this.m_inMemoryDB.templateToIID == default(global::haxe.ds.StringMap<object>) ))
 			{
-				global::Result r = this.initializeTemplateToIIDMap();
+				global::model.Result r = this.initializeTemplateToIIDMap();
 				switch (r.index)
 				{
 					case 0:
 					{
 						string s = ((string) (global::haxe.lang.Runtime.toString(r.@params[0])) );
-						return global::Result.Error(((string) (s) ));
+						return global::model.Result.Error(((string) (s) ));
 					}
 					
 					
@@ -300,7 +300,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Result.Success(this.m_inMemoryDB);
+			return global::model.Result.Success(this.m_inMemoryDB);
 		}
 		
 		
@@ -309,16 +309,16 @@ namespace model.component.container
 		/// list, serialized, in the working copy so that `hasEntityTemplateID` and
 		/// `getAllContainedTemplateIDs` can answer without inflating anything.
 		/// </summary>
-		public virtual global::Result initializeTemplateToIIDMap()
+		public virtual global::model.Result initializeTemplateToIIDMap()
 		{
 			global::haxe.ds.StringMap<object> _g = default(global::haxe.ds.StringMap<object>);
-			global::Result _g1 = this.getEntities();
+			global::model.Result _g1 = this.getEntities();
 			switch (_g1.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -358,7 +358,7 @@ namespace model.component.container
 				this.m_inMemoryDB.templateToIID.set(templateID, ((object) (serializedIIDs) ));
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -367,18 +367,18 @@ namespace model.component.container
 		/// string and caches the result. For a template with no stored entry, the result is
 		/// `Success(null)`, not an empty array, and callers must handle that null.
 		/// </summary>
-		public virtual global::Result getInstanceIDsForTemplateID(string templateID)
+		public virtual global::model.Result getInstanceIDsForTemplateID(string templateID)
 		{
 			if (( ! (this.m_templateToIID.exists(templateID)) ))
 			{
 				global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-				global::Result _g = this.getEntityDB();
+				global::model.Result _g = this.getEntityDB();
 				switch (_g.index)
 				{
 					case 0:
 					{
 						string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-						return global::Result.Error(((string) (s) ));
+						return global::model.Result.Error(((string) (s) ));
 					}
 					
 					
@@ -400,7 +400,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Result.Success(((global::haxe.root.Array<object>) (this.m_templateToIID.get(templateID).value) ));
+			return global::model.Result.Success(((global::haxe.root.Array<object>) (this.m_templateToIID.get(templateID).value) ));
 		}
 		
 		
@@ -409,15 +409,15 @@ namespace model.component.container
 		/// `EntityStorage` inflate and link every child right away instead of waiting for the first
 		/// lookup.
 		/// </summary>
-		public override global::Result onAwaken()
+		public override global::model.Result onAwaken()
 		{
-			global::Result _g = base.onAwaken();
+			global::model.Result _g = base.onAwaken();
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -432,13 +432,13 @@ namespace model.component.container
 			if (( this.storageType == global::model.component.container.ContainerStorageType.EntityStorage ))
 			{
 				global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-				global::Result _g2 = this.getEntityDB();
+				global::model.Result _g2 = this.getEntityDB();
 				switch (_g2.index)
 				{
 					case 0:
 					{
 						string s = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-						return global::Result.Error(((string) (s) ));
+						return global::model.Result.Error(((string) (s) ));
 					}
 					
 					
@@ -475,13 +475,13 @@ namespace model.component.container
 				{
 					string entityID = ((string) (global::haxe.lang.Runtime.toString(eKeys[index])) );
 					 ++ index;
-					global::Result _g3 = this.getEntityByInstanceID(entityID);
+					global::model.Result _g3 = this.getEntityByInstanceID(entityID);
 					switch (_g3.index)
 					{
 						case 0:
 						{
 							string s = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-							return global::Result.Error(((string) (s) ));
+							return global::model.Result.Error(((string) (s) ));
 						}
 						
 						
@@ -496,7 +496,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -505,7 +505,7 @@ namespace model.component.container
 		/// the working copy and the caches. The next access rebuilds them from `storage`.
 		/// `m_entityKeys` and `m_templateToIID` are kept across sleep.
 		/// </summary>
-		public override global::Result onSleep()
+		public override global::model.Result onSleep()
 		{
 			if (( this.m_loadedEntities != default(global::haxe.ds.StringMap<object>) ))
 			{
@@ -535,13 +535,13 @@ namespace model.component.container
 							this.unlinkEntity(e);
 							if (( (e.state) != (global::model.entity.EntityState.Asleep) ))
 							{
-								global::Result _g1 = e.sleep();
+								global::model.Result _g1 = e.sleep();
 								switch (_g1.index)
 								{
 									case 0:
 									{
 										string s = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-										return global::Result.Error(((string) (s) ));
+										return global::model.Result.Error(((string) (s) ));
 									}
 									
 									
@@ -654,7 +654,7 @@ namespace model.component.container
 				global::haxe.root.Array<object> _g1 = this.m_eventSink.listeners;
 				while (( _g < _g1.length ))
 				{
-					global::IContainerCallbacks l = ((global::IContainerCallbacks) (_g1[_g]) );
+					global::model.component.container.IContainerCallbacks l = ((global::model.component.container.IContainerCallbacks) (_g1[_g]) );
 					 ++ _g;
 					l.onEntityAddedToContainer(entity);
 				}
@@ -669,12 +669,12 @@ namespace model.component.container
 			{
 				while (( __temp_obj38.m_toAdd.length > 0 ))
 				{
-					__temp_obj38.listeners.push(((global::IContainerCallbacks) (__temp_obj38.m_toAdd.pop().value) ));
+					__temp_obj38.listeners.push(((global::model.component.container.IContainerCallbacks) (__temp_obj38.m_toAdd.pop().value) ));
 				}
 				
 				while (( __temp_obj38.m_toRemove.length > 0 ))
 				{
-					__temp_obj38.listeners.@remove(((object) (((global::IContainerCallbacks) (__temp_obj38.m_toRemove.pop().value) )) ));
+					__temp_obj38.listeners.@remove(((object) (((global::model.component.container.IContainerCallbacks) (__temp_obj38.m_toRemove.pop().value) )) ));
 				}
 				
 			}
@@ -694,7 +694,7 @@ namespace model.component.container
 				global::haxe.root.Array<object> _g1 = this.m_eventSink.listeners;
 				while (( _g < _g1.length ))
 				{
-					global::IContainerCallbacks l = ((global::IContainerCallbacks) (_g1[_g]) );
+					global::model.component.container.IContainerCallbacks l = ((global::model.component.container.IContainerCallbacks) (_g1[_g]) );
 					 ++ _g;
 					l.onEntityRemovedFromContainer(entity);
 				}
@@ -707,12 +707,12 @@ namespace model.component.container
 			{
 				while (( __temp_obj39.m_toAdd.length > 0 ))
 				{
-					__temp_obj39.listeners.push(((global::IContainerCallbacks) (__temp_obj39.m_toAdd.pop().value) ));
+					__temp_obj39.listeners.push(((global::model.component.container.IContainerCallbacks) (__temp_obj39.m_toAdd.pop().value) ));
 				}
 				
 				while (( __temp_obj39.m_toRemove.length > 0 ))
 				{
-					__temp_obj39.listeners.@remove(((object) (((global::IContainerCallbacks) (__temp_obj39.m_toRemove.pop().value) )) ));
+					__temp_obj39.listeners.@remove(((object) (((global::model.component.container.IContainerCallbacks) (__temp_obj39.m_toRemove.pop().value) )) ));
 				}
 				
 			}
@@ -725,22 +725,22 @@ namespace model.component.container
 		/// child, caches it, and links it, which notifies listeners. An ID with a null stored
 		/// string gives `Success(null)`, not an error.
 		/// </summary>
-		public virtual global::Result getEntityByInstanceID(string instanceID)
+		public virtual global::model.Result getEntityByInstanceID(string instanceID)
 		{
 			if (( ( this.m_loadedEntities != default(global::haxe.ds.StringMap<object>) ) && this.m_loadedEntities.exists(instanceID) ))
 			{
 				global::haxe.lang.Null<object> entity = this.m_loadedEntities.get(instanceID);
-				return global::Result.Success(((global::model.entity.ModelEntity) (entity.value) ));
+				return global::model.Result.Success(((global::model.entity.ModelEntity) (entity.value) ));
 			}
 			
 			global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-			global::Result _g = this.getEntityDB();
+			global::model.Result _g = this.getEntityDB();
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -756,7 +756,7 @@ namespace model.component.container
 			// An unknown ID is an error, which differs from a known ID with no data.
 			if (( ! (db.entityData.exists(instanceID)) ))
 			{
-				return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Entity ", ((object) (instanceID) )), " does not exist in collection"));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Entity ", ((object) (instanceID) )), " does not exist in collection"));
 			}
 			
 			global::haxe.lang.Null<object> _g1 = db.entityData.get(instanceID);
@@ -786,7 +786,7 @@ namespace model.component.container
 					}
 					
 					object e1 = e;
-					return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Container ", ((object) (this.entity.instanceID) )), " failed to inflate type info: "), global::haxe.root.Std.@string(e1)));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Container ", ((object) (this.entity.instanceID) )), " failed to inflate type info: "), global::haxe.root.Std.@string(e1)));
 				}
 				
 				global::model.entity.ModelEntity ent = default(global::model.entity.ModelEntity);
@@ -809,18 +809,18 @@ namespace model.component.container
 					}
 					
 					object e1 = e2;
-					return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Container ", ((object) (this.entity.instanceID) )), " failed to inflate "), ((object) (instanceID) )), ": "), global::haxe.root.Std.@string(e1)));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Container ", ((object) (this.entity.instanceID) )), " failed to inflate "), ((object) (instanceID) )), ": "), global::haxe.root.Std.@string(e1)));
 				}
 				
 				// The child takes the owner's lock state. If awaken fails, the child is neither
 				// cached nor linked.
-				global::Result _g2 = ent.awaken(this.entity.isLocked());
+				global::model.Result _g2 = ent.awaken(this.entity.isLocked());
 				switch (_g2.index)
 				{
 					case 0:
 					{
 						string s = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-						return global::Result.Error(((string) (s) ));
+						return global::model.Result.Error(((string) (s) ));
 					}
 					
 					
@@ -840,10 +840,10 @@ namespace model.component.container
 					db.typeInfo = default(string);
 				}
 				
-				return global::Result.Success(((global::model.entity.ModelEntity) (ent) ));
+				return global::model.Result.Success(((global::model.entity.ModelEntity) (ent) ));
 			}
 			
-			return global::Result.Success(default(global::model.entity.ModelEntity));
+			return global::model.Result.Success(default(global::model.entity.ModelEntity));
 		}
 		
 		
@@ -851,21 +851,21 @@ namespace model.component.container
 		/// Answers from the cache or the key set without inflating anything. An ID with a null
 		/// placeholder still counts as present.
 		/// </summary>
-		public virtual global::Result hasEntityInstanceID(string instanceID)
+		public virtual global::model.Result hasEntityInstanceID(string instanceID)
 		{
 			if (( ( this.m_loadedEntities != default(global::haxe.ds.StringMap<object>) ) && this.m_loadedEntities.exists(instanceID) ))
 			{
-				return global::Result.Success(((object) (true) ));
+				return global::model.Result.Success(((object) (true) ));
 			}
 			
 			global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-			global::Result _g = this.getEntityDB();
+			global::model.Result _g = this.getEntityDB();
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -878,7 +878,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Result.Success(((object) (db.entityData.exists(instanceID)) ));
+			return global::model.Result.Success(((object) (db.entityData.exists(instanceID)) ));
 		}
 		
 		
@@ -886,17 +886,17 @@ namespace model.component.container
 		/// Union of the serialized template index and the templates cached in memory, with no
 		/// duplicates. Templates added since the last serialization show up through the cache.
 		/// </summary>
-		public virtual global::Result getAllContainedTemplateIDs()
+		public virtual global::model.Result getAllContainedTemplateIDs()
 		{
 			global::haxe.root.Array<object> templateIDs = new global::haxe.root.Array<object>();
 			global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-			global::Result _g = this.getEntityDB();
+			global::model.Result _g = this.getEntityDB();
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -927,7 +927,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Result.Success(((object) (templateIDs) ));
+			return global::model.Result.Success(((object) (templateIDs) ));
 		}
 		
 		
@@ -935,16 +935,16 @@ namespace model.component.container
 		/// A template with no stored list gives an empty array. The first child that fails to load
 		/// aborts the call with its error.
 		/// </summary>
-		public virtual global::Result getEntitiesByTemplateID(string templateID)
+		public virtual global::model.Result getEntitiesByTemplateID(string templateID)
 		{
 			global::haxe.root.Array<object> _g = default(global::haxe.root.Array<object>);
-			global::Result _g1 = this.getInstanceIDsForTemplateID(templateID);
+			global::model.Result _g1 = this.getInstanceIDsForTemplateID(templateID);
 			switch (_g1.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -968,13 +968,13 @@ namespace model.component.container
 						string iid = global::haxe.lang.Runtime.toString(_g3[_g2]);
 						 ++ _g2;
 						global::model.entity.ModelEntity e = default(global::model.entity.ModelEntity);
-						global::Result _g4 = this.getEntityByInstanceID(iid);
+						global::model.Result _g4 = this.getEntityByInstanceID(iid);
 						switch (_g4.index)
 						{
 							case 0:
 							{
 								string s = ((string) (global::haxe.lang.Runtime.toString(_g4.@params[0])) );
-								return global::Result.Error(((string) (s) ));
+								return global::model.Result.Error(((string) (s) ));
 							}
 							
 							
@@ -992,10 +992,10 @@ namespace model.component.container
 					
 				}
 				
-				return global::Result.Success(((object) (es) ));
+				return global::model.Result.Success(((object) (es) ));
 			}
 			
-			return global::Result.Success(((object) (new global::haxe.root.Array<object>()) ));
+			return global::model.Result.Success(((object) (new global::haxe.root.Array<object>()) ));
 		}
 		
 		
@@ -1003,16 +1003,16 @@ namespace model.component.container
 		/// Checks only the serialized index in the working copy. Templates that exist only in the
 		/// in-memory cache are not seen here.
 		/// </summary>
-		public virtual global::Result hasEntityTemplateID(string templateID)
+		public virtual global::model.Result hasEntityTemplateID(string templateID)
 		{
 			global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-			global::Result _g = this.getEntityDB();
+			global::model.Result _g = this.getEntityDB();
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -1025,7 +1025,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Result.Success(((object) (db.templateToIID.exists(templateID)) ));
+			return global::model.Result.Success(((object) (db.templateToIID.exists(templateID)) ));
 		}
 		
 		
@@ -1056,7 +1056,7 @@ namespace model.component.container
 		/// Forces every child to inflate and link, then returns the live cache map itself, not a
 		/// copy. Changing that map changes the container's state.
 		/// </summary>
-		public virtual global::Result getEntities()
+		public virtual global::model.Result getEntities()
 		{
 			int index = 0;
 			global::haxe.root.Array<object> eKeys = default(global::haxe.root.Array<object>);
@@ -1078,13 +1078,13 @@ namespace model.component.container
 			{
 				string entityID = ((string) (global::haxe.lang.Runtime.toString(eKeys[index])) );
 				 ++ index;
-				global::Result _g = this.getEntityByInstanceID(entityID);
+				global::model.Result _g = this.getEntityByInstanceID(entityID);
 				switch (_g.index)
 				{
 					case 0:
 					{
 						string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-						return global::Result.Error(((string) (s) ));
+						return global::model.Result.Error(((string) (s) ));
 					}
 					
 					
@@ -1102,7 +1102,7 @@ namespace model.component.container
 				this.m_loadedEntities = new global::haxe.ds.StringMap<object>();
 			}
 			
-			return global::Result.Success(((object) (this.m_loadedEntities) ));
+			return global::model.Result.Success(((object) (this.m_loadedEntities) ));
 		}
 		
 		
@@ -1111,7 +1111,7 @@ namespace model.component.container
 		/// A child reached more than once is stored once under its instance ID, but its containers
 		/// are scanned again.
 		/// </summary>
-		public virtual global::Result getEntitiesRecursive()
+		public virtual global::model.Result getEntitiesRecursive()
 		{
 			global::haxe.ds.StringMap<object> entities = new global::haxe.ds.StringMap<object>();
 			global::haxe.root.Array<object> queue = new global::haxe.root.Array<object>(new object[]{((object) (this.entity) )});
@@ -1126,13 +1126,13 @@ namespace model.component.container
 						global::model.component.container.ContainerComponent container = ((global::model.component.container.ContainerComponent) (containers[_g]) );
 						 ++ _g;
 						global::haxe.ds.StringMap<object> childEntities = default(global::haxe.ds.StringMap<object>);
-						global::Result _g1 = container.getEntities();
+						global::model.Result _g1 = container.getEntities();
 						switch (_g1.index)
 						{
 							case 0:
 							{
 								string s = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-								return global::Result.Error(((string) (s) ));
+								return global::model.Result.Error(((string) (s) ));
 							}
 							
 							
@@ -1160,7 +1160,7 @@ namespace model.component.container
 				
 			}
 			
-			return global::Result.Success(((object) (entities) ));
+			return global::model.Result.Success(((object) (entities) ));
 		}
 		
 		
@@ -1169,21 +1169,21 @@ namespace model.component.container
 		/// is linked and cached at once, and it gets a null placeholder in `entityData` until
 		/// `preSerialize` writes its string.
 		/// </summary>
-		public virtual global::Result addEntity(global::model.entity.ModelEntity entity)
+		public virtual global::model.Result addEntity(global::model.entity.ModelEntity entity)
 		{
 			if (( entity.parent != default(global::model.entity.ModelEntity) ))
 			{
-				return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Entity ", ((object) (entity.instanceID) )), " is already parented to "), ((object) (entity.parent.instanceID) )));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Entity ", ((object) (entity.instanceID) )), " is already parented to "), ((object) (entity.parent.instanceID) )));
 			}
 			
 			global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-			global::Result _g = this.getEntityDB();
+			global::model.Result _g = this.getEntityDB();
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -1198,7 +1198,7 @@ namespace model.component.container
 			
 			if (db.entityData.exists(entity.instanceID))
 			{
-				return global::Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Entity ", ((object) (entity.instanceID) )), " already exists in collection"));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Entity ", ((object) (entity.instanceID) )), " already exists in collection"));
 			}
 			
 			// Linking happens before the cache and index updates, so listeners called here cannot
@@ -1219,13 +1219,13 @@ namespace model.component.container
 			}
 			
 			global::haxe.root.Array<object> templateIIDs = default(global::haxe.root.Array<object>);
-			global::Result _g1 = this.getInstanceIDsForTemplateID(entity.templateID);
+			global::model.Result _g1 = this.getInstanceIDsForTemplateID(entity.templateID);
 			switch (_g1.index)
 			{
 				case 0:
 				{
 					string s = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					return global::Result.Error(((string) (s) ));
+					return global::model.Result.Error(((string) (s) ));
 				}
 				
 				
@@ -1250,7 +1250,7 @@ namespace model.component.container
 			// children plus one added gives 4 in both places.
 			db.size++;
 			this.size = db.size;
-			return global::Result.Success(((object) (entity) ));
+			return global::model.Result.Success(((object) (entity) ));
 		}
 		
 		
@@ -1263,13 +1263,13 @@ namespace model.component.container
 		{
 			bool _g = ! (destroy.hasValue) ? true : destroy.value;
 			global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
-			global::Result _g1 = this.getEntityDB();
+			global::model.Result _g1 = this.getEntityDB();
 			switch (_g1.index)
 			{
 				case 0:
 				{
 					string dbError = ((string) (global::haxe.lang.Runtime.toString(_g1.@params[0])) );
-					__return.__hx_invoke1_o(default(double), global::Result.Error(((string) (dbError) )));
+					__return.__hx_invoke1_o(default(double), global::model.Result.Error(((string) (dbError) )));
 					
 					return;
 				}
@@ -1280,13 +1280,13 @@ namespace model.component.container
 					global::model.component.container.ContainerComponentStorage dbResult = ((global::model.component.container.ContainerComponentStorage) (_g1.@params[0]) );
 					db = dbResult;
 					global::model.entity.ModelEntity entity = default(global::model.entity.ModelEntity);
-					global::Result _g2 = this.getEntityByInstanceID(instanceID);
+					global::model.Result _g2 = this.getEntityByInstanceID(instanceID);
 					switch (_g2.index)
 					{
 						case 0:
 						{
 							string entityError = ((string) (global::haxe.lang.Runtime.toString(_g2.@params[0])) );
-							__return.__hx_invoke1_o(default(double), global::Result.Error(((string) (entityError) )));
+							__return.__hx_invoke1_o(default(double), global::model.Result.Error(((string) (entityError) )));
 							
 							return;
 						}
@@ -1314,13 +1314,13 @@ namespace model.component.container
 							}
 							
 							global::haxe.root.Array<object> templateIIDs = default(global::haxe.root.Array<object>);
-							global::Result _g3 = this.getInstanceIDsForTemplateID(entity.templateID);
+							global::model.Result _g3 = this.getInstanceIDsForTemplateID(entity.templateID);
 							switch (_g3.index)
 							{
 								case 0:
 								{
 									string templateError = ((string) (global::haxe.lang.Runtime.toString(_g3.@params[0])) );
-									__return.__hx_invoke1_o(default(double), global::Result.Error(((string) (templateError) )));
+									__return.__hx_invoke1_o(default(double), global::model.Result.Error(((string) (templateError) )));
 									
 									return;
 								}
@@ -1346,13 +1346,13 @@ namespace model.component.container
 										}
 										else
 										{
-											__return.__hx_invoke1_o(default(double), global::Result.Success(default(object)));
+											__return.__hx_invoke1_o(default(double), global::model.Result.Success(default(object)));
 										}
 										
 									}
 									else
 									{
-										__return.__hx_invoke1_o(default(double), global::Result.Success(((object) (entity) )));
+										__return.__hx_invoke1_o(default(double), global::model.Result.Success(((object) (entity) )));
 									}
 									
 									break;
@@ -1843,14 +1843,14 @@ namespace model.component.container
 				
 				case 42482904:
 				{
-					this.removeListener(((global::IContainerCallbacks) (dynargs[0]) ));
+					this.removeListener(((global::model.component.container.IContainerCallbacks) (dynargs[0]) ));
 					break;
 				}
 				
 				
 				case 1770928053:
 				{
-					this.addListener(((global::IContainerCallbacks) (dynargs[0]) ));
+					this.addListener(((global::model.component.container.IContainerCallbacks) (dynargs[0]) ));
 					break;
 				}
 				

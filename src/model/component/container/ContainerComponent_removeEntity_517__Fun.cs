@@ -1,4 +1,3 @@
-using ash.core;
 using haxe.lang;
 using haxe.root;
 using model.entity;
@@ -14,14 +13,14 @@ namespace model.component.container{
 		{
 			// The callback may receive its argument either boxed in the dynamic slot or, when that
 			// slot is undefined, through the float slot; either way it must be a Result.
-			global::Result removeResult = ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::Result) (((object) (__fn_float1)) ) ) : ((global::Result) (__fn_dyn1) );
+			global::model.Result removeResult = ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::model.Result) (((object) (__fn_float1)) ) ) : ((global::model.Result) (__fn_dyn1) );
 			// Index 0 is the Error case and 1 is Success; any other index passes nothing on to the
 			// continuation.
 			switch (removeResult.index) {
 				case 0:
 				{
 					string errTxt = global::haxe.lang.Runtime.toString(removeResult.@params[0]);
-					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(((string) (errTxt) )))) );
+					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (errTxt) )))) );
 					break;
 				}
 				
@@ -30,7 +29,7 @@ namespace model.component.container{
 				{
 					// A successful removal is reported as Success with no payload, so callers see
 					// only that it worked, not what was removed.
-					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Success(null)) ));
+					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Success(null)) ));
 					break;
 				}
 				

@@ -1,4 +1,3 @@
-using ash.core;
 using haxe.lang;
 using haxe.root;
 using model.component.poi;
@@ -201,14 +200,14 @@ namespace model.component.dailyquest{
 							}
 							
 							worldSys = global::model.system.WorldSystem.m_instance;
-							global::Result entityResult = worldSys.getWorldLocationByTemplateID(templateID);
+							global::model.Result entityResult = worldSys.getWorldLocationByTemplateID(templateID);
 							switch (entityResult.index) {
 								case 0:
 								{
 									string errTxt = global::haxe.lang.Runtime.toString(entityResult.@params[0]);
 									// A template id that cannot be resolved stops the match and
 									// returns the lookup error instead of false.
-									return global::Result.Error(((string) (errTxt) ));
+									return global::model.Result.Error(((string) (errTxt) ));
 								}
 								
 								
@@ -291,7 +290,7 @@ namespace model.component.dailyquest{
 				
 			}
 			
-			return global::Result.Success(((object) (isSameType) ));
+			return global::model.Result.Success(((object) (isSameType) ));
 		}
 		
 		

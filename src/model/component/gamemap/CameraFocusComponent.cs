@@ -1,4 +1,3 @@
-using ash.core;
 using haxe.lang;
 using haxe.root;
 using math;
@@ -84,7 +83,7 @@ namespace model.component.gamemap{
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		

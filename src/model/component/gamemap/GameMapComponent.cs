@@ -107,7 +107,7 @@ namespace model.component.gamemap
 		
 		public int numStartingBuildings;
 		
-		public global::Faction playerFaction;
+		public global::model.Faction playerFaction;
 		
 		public global::utils.Timer gameTimer;
 		
@@ -236,41 +236,41 @@ namespace model.component.gamemap
 		/// replacement. The atlas name gets a "_low" suffix when retina assets are not in use. For
 		/// example, "roads" becomes "roads_low".
 		/// </summary>
-		public override global::model.component.gamemap.Result getResourceDependencies(global::utils.StringSet deps)
+		public override global::model.Result getResourceDependencies(global::utils.StringSet deps)
 		{
-			global::model.component.gamemap.Result _g = base.getResourceDependencies(deps);
+			global::model.Result _g = base.getResourceDependencies(deps);
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::model.component.gamemap.Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
 				case 1:
 				{
-					global::model.component.gamemap.Nothing r = ((global::model.component.gamemap.Nothing) (_g.@params[0]) );
-					global::model.component.gamemap.Nothing _g1 = r;
+					global::model.Nothing r = ((global::model.Nothing) (_g.@params[0]) );
+					global::model.Nothing _g1 = r;
 					break;
 				}
 				
 			}
 			
-			global::model.component.gamemap.Result _g2 = global::model.entity.ModelEntity.getResourceDependencies("Human_Squad", default(global::haxe.root.Array<object>), deps);
+			global::model.Result _g2 = global::model.entity.ModelEntity.getResourceDependencies("Human_Squad", default(global::haxe.root.Array<object>), deps);
 			switch (_g2.index)
 			{
 				case 0:
 				{
 					string error1 = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-					return global::model.component.gamemap.Result.Error(error1);
+					return global::model.Result.Error(error1);
 				}
 				
 				
 				case 1:
 				{
-					global::model.component.gamemap.Nothing r1 = ((global::model.component.gamemap.Nothing) (_g2.@params[0]) );
-					global::model.component.gamemap.Nothing _g3 = r1;
+					global::model.Nothing r1 = ((global::model.Nothing) (_g2.@params[0]) );
+					global::model.Nothing _g3 = r1;
 					break;
 				}
 				
@@ -305,27 +305,27 @@ namespace model.component.gamemap
 				
 			}
 			
-			global::model.component.gamemap.Nothing __temp_retval649 = global::model.component.gamemap.Nothing.Success;
+			global::model.Nothing __temp_retval649 = global::model.Nothing.Success;
 			return __temp_retval649;
 		}
 		
 		
-		public override global::model.component.gamemap.Result onInit()
+		public override global::model.Result onInit()
 		{
-			global::model.component.gamemap.Result _g = base.onInit();
+			global::model.Result _g = base.onInit();
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::model.component.gamemap.Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
 				case 1:
 				{
-					global::model.component.gamemap.Nothing r = ((global::model.component.gamemap.Nothing) (_g.@params[0]) );
-					global::model.component.gamemap.Nothing _g1 = r;
+					global::model.Nothing r = ((global::model.Nothing) (_g.@params[0]) );
+					global::model.Nothing _g1 = r;
 					break;
 				}
 				
@@ -343,7 +343,7 @@ namespace model.component.gamemap
 			this.hordeSetIndex = ((int) (global::haxe.root.Std.random(((global::model.component.spawn.HordeSpawnerComponent.ZOMBIE_DRONES).length))) );
 			this.citizenSetIndex = ((int) (global::haxe.root.Std.random(((global::model.component.ai.BuildingAI.FLEEING_HUMANS).length))) );
 			this.initializeMap();
-			global::model.component.gamemap.Nothing __temp_retval620 = global::model.component.gamemap.Nothing.Success;
+			global::model.Nothing __temp_retval620 = global::model.Nothing.Success;
 			return __temp_retval620;
 		}
 		
@@ -371,19 +371,19 @@ namespace model.component.gamemap
 		/// processed when placedEntities was present, because the squad indices point into the
 		/// entities array.
 		/// </summary>
-		public virtual global::model.component.gamemap.Result populateMap(global::Faction playerFaction)
+		public virtual global::model.Result populateMap(global::model.Faction playerFaction)
 		{
 			this.playerFaction = playerFaction;
 			if (this.placedEntities != null)
 			{
 				global::haxe.root.Array<object> entities = null;
-				global::model.component.gamemap.Result _g = this.initPlacedEntities();
+				global::model.Result _g = this.initPlacedEntities();
 				switch (_g.index)
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::model.component.gamemap.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -409,19 +409,19 @@ namespace model.component.gamemap
 						{
 							global::haxe.root.Array<int> squadIndices = ((global::haxe.root.Array<int>) (global::haxe.root.Array<object>.__hx_cast<int>(((global::haxe.root.Array) (_g3[_g2])))) );
 							 ++ _g2;
-							global::model.component.gamemap.Result _g4 = this.initSquad(squadIndices, entities);
+							global::model.Result _g4 = this.initSquad(squadIndices, entities);
 							switch (_g4.index)
 							{
 								case 0:
 								{
 									string error1 = global::haxe.lang.Runtime.toString(_g4.@params[0]);
-									return global::model.component.gamemap.Result.Error(error1);
+									return global::model.Result.Error(error1);
 								}
 								
 								
 								case 1:
 								{
-									global::model.component.gamemap.Nothing _ = ((global::model.component.gamemap.Nothing) (_g4.@params[0]) );
+									global::model.Nothing _ = ((global::model.Nothing) (_g4.@params[0]) );
 									break;
 								}
 								
@@ -439,7 +439,7 @@ namespace model.component.gamemap
 			// Counted after every placed building exists. The count is meant as the baseline of
 			// buildings at the start.
 			this.numStartingBuildings = this.objectsInCollisionGroup("human_building").length;
-			global::model.component.gamemap.Nothing __temp_retval705 = global::model.component.gamemap.Nothing.Success;
+			global::model.Nothing __temp_retval705 = global::model.Nothing.Success;
 			return __temp_retval705;
 		}
 		
@@ -451,7 +451,7 @@ namespace model.component.gamemap
 		/// the static objects already in the cells. Units are spawned last through the combat
 		/// system.
 		/// </summary>
-		public virtual global::model.component.gamemap.Result initPlacedEntities()
+		public virtual global::model.Result initPlacedEntities()
 		{
 			global::haxe.root.Array<object> entities = new global::haxe.root.Array<object>(new object[]{});
 			global::haxe.root.Array<object> processLast = new global::haxe.root.Array<object>(new object[]{});
@@ -466,7 +466,7 @@ namespace model.component.gamemap
 					if (tplInfo == null)
 					{
 						string @string = global::haxe.lang.Runtime.concat("Cannot load ", info.templateID);
-						return global::model.component.gamemap.Result.Error(@string);
+						return global::model.Result.Error(@string);
 					}
 					
 					bool _g2 = false;
@@ -481,13 +481,13 @@ namespace model.component.gamemap
 					}
 					else
 					{
-						global::model.component.gamemap.Result _g4 = this.createAndAddEntityAt(info.templateID, info.templateParameters, default(object), info.position, info.rotation);
+						global::model.Result _g4 = this.createAndAddEntityAt(info.templateID, info.templateParameters, default(object), info.position, info.rotation);
 						switch (_g4.index)
 						{
 							case 0:
 							{
 								string error = global::haxe.lang.Runtime.toString(_g4.@params[0]);
-								return global::model.component.gamemap.Result.Error(error);
+								return global::model.Result.Error(error);
 							}
 							
 							
@@ -519,13 +519,13 @@ namespace model.component.gamemap
 					global::model.component.space.EntityCreationInfo info1 = ((global::model.component.space.EntityCreationInfo) (global::haxe.lang.Runtime.getField(deferredInfo, "info", 1169897582, true)) );
 					int idx1 = ((int) (global::haxe.lang.Runtime.getField_f(deferredInfo, "idx", 5243965, true)) );
 					global::model.component.unit.UnitComponent unitComponent = default(global::model.component.unit.UnitComponent);
-					global::model.component.gamemap.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>(info1.templateID, info1.templateParameters, typeof(global::model.component.unit.UnitComponent));
+					global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>(info1.templateID, info1.templateParameters, typeof(global::model.component.unit.UnitComponent));
 					switch (_g3.index)
 					{
 						case 0:
 						{
 							string error1 = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-							return global::model.component.gamemap.Result.Error(error1);
+							return global::model.Result.Error(error1);
 						}
 						
 						
@@ -548,7 +548,7 @@ namespace model.component.gamemap
 					global::System.Type id = _g5;
 					if (_g6.m_componentTypeMap.exists(id))
 					{
-						this1 = ((global::model.component.unitadvancement.UnitAdvancementComponent) ((global::model.ModelComponent) (_g6.m_componentTypeMap.@get(id).value) ));
+						this1 = ((global::model.component.unitadvancement.UnitAdvancementComponent) ((global::model.component.ModelComponent) (_g6.m_componentTypeMap.@get(id).value) ));
 					}
 					else
 					{
@@ -612,13 +612,13 @@ namespace model.component.gamemap
 						}
 						
 						global::model.system.CombatSystem combatSystem = model.system.CombatSystem.m_instance;
-						global::model.component.gamemap.Result _g9 = combatSystem.spawnFromUnit(unitComponent, level, selectedPerks, this, posInMap, info1.rotation);
+						global::model.Result _g9 = combatSystem.spawnFromUnit(unitComponent, level, selectedPerks, this, posInMap, info1.rotation);
 						switch (_g9.index)
 						{
 							case 0:
 							{
 								string error2 = global::haxe.lang.Runtime.toString(_g9.@params[0]);
-								return global::model.component.gamemap.Result.Error(error2);
+								return global::model.Result.Error(error2);
 							}
 							
 							
@@ -645,7 +645,7 @@ namespace model.component.gamemap
 			
 			// The array can be sparse. Any unit that could not be placed leaves a null at its
 			// index.
-			return global::model.component.gamemap.Result.Success(entities);
+			return global::model.Result.Success(entities);
 		}
 		
 		
@@ -655,7 +655,7 @@ namespace model.component.gamemap
 		/// "Human_Squad" entity is created at the position of the first member with MobAI. Members
 		/// that are missing or have no MobAIComponent are skipped.
 		/// </summary>
-		public virtual global::model.component.gamemap.Result initSquad(global::haxe.root.Array<int> squadIndices, global::haxe.root.Array<object> entities)
+		public virtual global::model.Result initSquad(global::haxe.root.Array<int> squadIndices, global::haxe.root.Array<object> entities)
 		{
 			global::model.entity.ModelEntity squadEntity = default(global::model.entity.ModelEntity);
 			int _g = 0;
@@ -693,7 +693,7 @@ namespace model.component.gamemap
 						global::System.Type id = _g3;
 						if (this1.m_componentTypeMap.exists(id))
 						{
-							this2 = ((global::model.component.ai.MobAIComponent) ((global::model.ModelComponent) (this1.m_componentTypeMap.@get(id).value) ));
+							this2 = ((global::model.component.ai.MobAIComponent) ((global::model.component.ModelComponent) (this1.m_componentTypeMap.@get(id).value) ));
 						}
 						else
 						{
@@ -721,7 +721,7 @@ namespace model.component.gamemap
 							global::System.Type positionID = _g4;
 							if (positionEntity.m_componentTypeMap.exists(positionID))
 							{
-								positionComponent = ((global::model.component.position.IPositionComponent) ((global::model.ModelComponent) (positionEntity.m_componentTypeMap.@get(positionID).value) ));
+								positionComponent = ((global::model.component.position.IPositionComponent) ((global::model.component.ModelComponent) (positionEntity.m_componentTypeMap.@get(positionID).value) ));
 							}
 							else
 							{
@@ -729,13 +729,13 @@ namespace model.component.gamemap
 							}
 							
 							posComp = positionComponent;
-							global::model.component.gamemap.Result _g5 = this.createAndAddEntityAt("Human_Squad", default(object), default(object), posComp.get_position(), 0.0);
+							global::model.Result _g5 = this.createAndAddEntityAt("Human_Squad", default(object), default(object), posComp.get_position(), 0.0);
 							switch (_g5.index)
 							{
 								case 0:
 								{
 									string error = global::haxe.lang.Runtime.toString(_g5.@params[0]);
-									return global::model.component.gamemap.Result.Error(error);
+									return global::model.Result.Error(error);
 								}
 								
 								
@@ -758,7 +758,7 @@ namespace model.component.gamemap
 						global::System.Type id1 = _g7;
 						if (this3.m_componentTypeMap.exists(id1))
 						{
-							this4 = ((global::model.component.spawn.HumanSpawnerComponent) ((global::model.ModelComponent) (this3.m_componentTypeMap.@get(id1).value) ));
+							this4 = ((global::model.component.spawn.HumanSpawnerComponent) ((global::model.component.ModelComponent) (this3.m_componentTypeMap.@get(id1).value) ));
 						}
 						else
 						{
@@ -784,7 +784,7 @@ namespace model.component.gamemap
 				global::System.Type id2 = _g8;
 				if (this5.m_componentTypeMap.exists(id2))
 				{
-					this6 = ((global::model.component.spawn.HumanSpawnerComponent) ((global::model.ModelComponent) (this5.m_componentTypeMap.@get(id2).value) ));
+					this6 = ((global::model.component.spawn.HumanSpawnerComponent) ((global::model.component.ModelComponent) (this5.m_componentTypeMap.@get(id2).value) ));
 				}
 				else
 				{
@@ -795,7 +795,7 @@ namespace model.component.gamemap
 				spawner1.setRallyPoint(( ( ( ( spawner1.squad.leader != default(object) ) ) ? (((global::model.component.ai.MobAIComponent) ((object) (spawner1.squad.leader.component) )) ) : (((global::model.component.ai.MobAIComponent) (default(object))) ) )).physics.body.position);
 			}
 			
-			global::model.component.gamemap.Nothing __temp_retval802 = global::model.component.gamemap.Nothing.Success;
+			global::model.Nothing __temp_retval802 = global::model.Nothing.Success;
 			return __temp_retval802;
 		}
 		
@@ -804,7 +804,7 @@ namespace model.component.gamemap
 		/// Passes hitpoint events on to the mission scoring component, if the entity has one. The
 		/// result is always success.
 		/// </summary>
-		public virtual global::model.component.gamemap.Result onHitpointsEvent(global::model.entity.ModelEntity source, global::model.component.ai.HitpointsEvent @event)
+		public virtual global::model.Result onHitpointsEvent(global::model.entity.ModelEntity source, global::model.component.ai.HitpointsEvent @event)
 		{
 			global::model.component.mission.IMissionScoringComponent missionComponent = default(global::model.component.mission.IMissionScoringComponent);
 			global::model.entity.ModelEntity this1 = this.entity;
@@ -813,7 +813,7 @@ namespace model.component.gamemap
 			global::System.Type id = _g;
 			if (this1.m_componentTypeMap.exists(id))
 			{
-				this2 = ((global::model.component.mission.IMissionScoringComponent) ((global::model.ModelComponent) (this1.m_componentTypeMap.@get(id).value) ));
+				this2 = ((global::model.component.mission.IMissionScoringComponent) ((global::model.component.ModelComponent) (this1.m_componentTypeMap.@get(id).value) ));
 			}
 			else
 			{
@@ -826,7 +826,7 @@ namespace model.component.gamemap
 				missionComponent.onMissionHitpointsEvent(source, @event);
 			}
 			
-			global::model.component.gamemap.Nothing __temp_retval817 = global::model.component.gamemap.Nothing.Success;
+			global::model.Nothing __temp_retval817 = global::model.Nothing.Success;
 			return __temp_retval817;
 		}
 		
@@ -1036,16 +1036,16 @@ namespace model.component.gamemap
 		/// counts toward the SpawnDrone daily quest. That includes drones created while the map is
 		/// being populated.
 		/// </summary>
-		public override global::model.component.gamemap.Result addEntity(global::model.entity.ModelEntity entity)
+		public override global::model.Result addEntity(global::model.entity.ModelEntity entity)
 		{
-			global::model.component.gamemap.Result _g = base.addEntity(entity);
+			global::model.Result _g = base.addEntity(entity);
 			global::model.entity.ModelEntity mapEntity = default(global::model.entity.ModelEntity);
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::model.component.gamemap.Result.Error(error);
+					return global::model.Result.Error(error);
 				}
 				
 				
@@ -1066,7 +1066,7 @@ namespace model.component.gamemap
 			global::System.Type id = _g2;
 			if (this1.m_componentTypeMap.exists(id))
 			{
-				this2 = ((global::model.component.physics.PhysicsComponent) ((global::model.ModelComponent) (this1.m_componentTypeMap.@get(id).value) ));
+				this2 = ((global::model.component.physics.PhysicsComponent) ((global::model.component.ModelComponent) (this1.m_componentTypeMap.@get(id).value) ));
 			}
 			else
 			{
@@ -1077,10 +1077,10 @@ namespace model.component.gamemap
 			// Entities without physics, or without a body, are added but do not count.
 			if (( placingPhysicsComponent != default(object) && placingPhysicsComponent.body != default(object) ))
 			{
-				global::Faction _g3 = ((global::Faction) (((global::Faction) (this.playerFaction) )) );
+				global::model.Faction _g3 = ((global::model.Faction) (((global::model.Faction) (this.playerFaction) )) );
 				switch (_g3)
 				{
-					case global::Faction.Zombie:
+					case global::model.Faction.Zombie:
 					{
 						bool _hx_tmp = false;
 						long mask_1 = model.component.physics.PhysicsCollisionBits.getMask(new global::haxe.root.Array<object>(new object[]{"drone"}));
@@ -1107,7 +1107,7 @@ namespace model.component.gamemap
 					}
 					
 					
-					case global::Faction.Human:
+					case global::model.Faction.Human:
 					{
 						break;
 					}
@@ -1122,7 +1122,7 @@ namespace model.component.gamemap
 				
 			}
 			
-			global::model.component.gamemap.Result __temp_retval923 = global::model.component.gamemap.Result.Success(mapEntity);
+			global::model.Result __temp_retval923 = global::model.Result.Success(mapEntity);
 			return __temp_retval923;
 		}
 		
@@ -1278,7 +1278,7 @@ namespace model.component.gamemap
 				
 				case 525100859:
 				{
-					this.playerFaction = ((global::Faction) (((int) (value) )) );
+					this.playerFaction = ((global::model.Faction) (((int) (value) )) );
 					return value;
 				}
 				
@@ -1794,7 +1794,7 @@ namespace model.component.gamemap
 				
 				case 275362258:
 				{
-					return this.populateMap(((global::Faction) (((int) (dynargs[0]) )) ));
+					return this.populateMap(((global::model.Faction) (((int) (dynargs[0]) )) ));
 				}
 				
 				

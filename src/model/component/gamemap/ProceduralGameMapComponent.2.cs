@@ -422,7 +422,7 @@ namespace model.component.gamemap {
                 {
                     // The tooltip type is stored as an enum backed by int, so the value must unbox
                     // to int exactly.
-                    this.tooltipType = ((model.component.gamemap.TooltipType) (((int) (value) )) );
+                    this.tooltipType = ((model.TooltipType) (((int) (value) )) );
                     return value;
                 }
                 
@@ -587,7 +587,7 @@ namespace model.component.gamemap {
         
         public int stepNumber;
         
-        public model.component.gamemap.TooltipType tooltipType;
+        public model.TooltipType tooltipType;
         
         public string tipArt;
         

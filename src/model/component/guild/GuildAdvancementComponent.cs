@@ -36,15 +36,15 @@ namespace model.component.guild {
         /// Only the Human and Zombie factions have perk lists. Any other faction value gets null,
         /// not an empty array.
         /// </summary>
-        public virtual haxe.root.Array<object> getPerks(model.component.guild.Faction faction) {
+        public virtual haxe.root.Array<object> getPerks(model.Faction faction) {
             switch (faction) {
-                case model.component.guild.Faction.Human:
+                case model.Faction.Human:
                 {
                     return this.humanPerks;
                 }
                 
                 
-                case model.component.guild.Faction.Zombie:
+                case model.Faction.Zombie:
                 {
                     return this.zombiePerks;
                 }
@@ -195,7 +195,7 @@ namespace model.component.guild {
         public override object __hx_invokeField(string @field, int hash, haxe.root.Array dynargs) {
             if (( hash == 533820239 )) {
                 // The faction arrives as a boxed int and is cast back to the enum.
-                return this.getPerks(((model.component.guild.Faction) (((int) (dynargs[0]) )) ));
+                return this.getPerks(((model.Faction) (((int) (dynargs[0]) )) ));
             }
             
             return base.__hx_invokeField(@field, hash, dynargs);
@@ -323,9 +323,9 @@ namespace model.component.guild {
         /// Adds XP and returns the new total. Negative amounts are refused and leave the state
         /// unchanged, while zero is accepted.
         /// </summary>
-        public virtual utils.Result addXP(int amount) {
+        public virtual model.Result addXP(int amount) {
             if (( amount < 0 )) {
-                return utils.Result.Error("Cannot add negative XP to guild");
+                return model.Result.Error("Cannot add negative XP to guild");
             }
             
             // The full amount is recorded over a 7-day window before any clamping, so the recorded
@@ -336,7 +336,7 @@ namespace model.component.guild {
             // gives 1000.
             double newXP = ((double) (global::System.Math.Min(((double) (( this.xp + amount )) ), ((double) (((model.component.guild.GuildLevelEntry) (this.levelEntries[( this.maxLevel - 1 )]) ).xpRequired) ))) );
             this.xp = ((int) (newXP) );
-            return utils.Result.Success(this.xp);
+            return model.Result.Success(this.xp);
         }
         
         
@@ -389,7 +389,7 @@ namespace model.component.guild {
         /// Levels are 1-based, so level n reads entry n - 1. A level outside the table gives a new
         /// empty array instead of null.
         /// </summary>
-        public virtual haxe.root.Array<object> getPerksForLevel(model.component.guild.Faction faction, int level) {
+        public virtual haxe.root.Array<object> getPerksForLevel(model.Faction faction, int level) {
             int index = ( level - 1 );
             if (( ( index >= 0 ) && ( index < this.levelEntries.length ) )) {
                 return ((model.component.guild.GuildLevelEntry) (this.levelEntries[index]) ).getPerks(faction);
@@ -685,7 +685,7 @@ namespace model.component.guild {
                 
                 case 693449770:
                 {
-                    return this.getPerksForLevel(((model.component.guild.Faction) (((int) (dynargs[0]) )) ), global::haxe.lang.Runtime.toInt(dynargs[1]));
+                    return this.getPerksForLevel(((model.Faction) (((int) (dynargs[0]) )) ), global::haxe.lang.Runtime.toInt(dynargs[1]));
                 }
                 
                 

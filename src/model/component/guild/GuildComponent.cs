@@ -74,11 +74,11 @@ namespace model.component.guild{
 				__temp_me490.recruitmentStatus = GuildRecruitmentStatus.ApplicationOnly;
 				__temp_me490.members = new global::haxe.ds.StringMap<object>();
 				__temp_me490.joinRequests = new Array<object>(new object[]{});
-				__temp_me490.language = global::model.component.guild.Language.English;
+				__temp_me490.language = global::model.Language.English;
 				// faction is not assigned anywhere in this constructor, so the icon is picked from
 				// whatever faction holds at this point. A later change to faction does not redo
 				// this choice.
-				if (((int) (__temp_me490.faction) == (int) (global::model.component.guild.Faction.Survivor) )) {
+				if (((int) (__temp_me490.faction) == (int) (global::model.Faction.Human) )) {
 					__temp_me490.icon = "icon_missonControlSurvivors";
 				}
 				else {
@@ -255,8 +255,8 @@ namespace model.component.guild{
 		public global::model.component.inventory.InventoryComponent m_inventoryComponent;
 		public string guildID;
 		public string name;
-		public global::model.component.guild.Faction faction;
-		public global::model.component.guild.Language language;
+		public global::model.Faction faction;
+		public global::model.Language language;
 		public string description;
 		public string messageOfTheDay;
 		public int minMemberLevel;
@@ -268,7 +268,7 @@ namespace model.component.guild{
 		public global::haxe.root.Array<object> memberInfo;
 		public global::haxe.root.Array<object> applicantInfo;
 		public virtual void processMessages(global::haxe.lang.Function __return){
-			__return.__hx_invoke1_o(0.0, global::model.db.Nothing.Success);
+			__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 		}
 		
 		
@@ -292,12 +292,12 @@ namespace model.component.guild{
 		/// Success carries the GuildRank. A player not in members gives an Error naming the player
 		/// and guildID.
 		/// </summary>
-		public virtual global::hsl.haxe.Result getMemberRank(string playerID){
+		public virtual global::model.Result getMemberRank(string playerID){
 			if (!(this.members.exists(playerID))) {
-				return global::hsl.haxe.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("user ", playerID), " not in guild "), this.guildID));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("user ", playerID), " not in guild "), this.guildID));
 			}
 			else {
-				return global::hsl.haxe.Result.Success(((object) (((global::model.component.guild.GuildMemberInfo) (this.members.@get(playerID).value) ).rank) )) ;
+				return global::model.Result.Success(((object) (((global::model.component.guild.GuildMemberInfo) (this.members.@get(playerID).value) ).rank) )) ;
 			}
 			
 		}
@@ -461,9 +461,9 @@ namespace model.component.guild{
 		}
 		
 		
-		public virtual global::hsl.haxe.Result addXP(int xp){
+		public virtual global::model.Result addXP(int xp){
 			this._addXP(xp, default(global::haxe.lang.Null<bool>));
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -471,14 +471,14 @@ namespace model.component.guild{
 		/// Approval goes through addMember and returns its error unchanged. Rejection removes the
 		/// request and the cached applicant entry, as rejectMember does.
 		/// </summary>
-		public virtual global::hsl.haxe.Result onMemberApproval(string playerID, bool approved){
+		public virtual global::model.Result onMemberApproval(string playerID, bool approved){
 			if (approved) {
-				global::hsl.haxe.Result addResult = this.addMember(playerID);
+				global::model.Result addResult = this.addMember(playerID);
 				switch (addResult.index) {
 					case 0:
 					{
 						string err = global::haxe.lang.Runtime.toString(addResult.@params[0]);
-						return global::hsl.haxe.Result.Error(((string) (err) ));
+						return global::model.Result.Error(((string) (err) ));
 					}
 					
 					
@@ -498,14 +498,14 @@ namespace model.component.guild{
 					// gives [C, B].
 					int i = 0;
 					while ((i < this.applicantInfo.length)) {
-						global::model.component.guild.PlayerInfo member = ((global::model.component.guild.PlayerInfo) (this.applicantInfo[i]) );
+						global::model.PlayerInfo member = ((global::model.PlayerInfo) (this.applicantInfo[i]) );
 						if (string.Equals(member.id, playerID)) {
 							global::haxe.root.Array<object> list = this.applicantInfo;
-							global::model.component.guild.PlayerInfo last = ((global::model.component.guild.PlayerInfo) (list.pop().value) );
+							global::model.PlayerInfo last = ((global::model.PlayerInfo) (list.pop().value) );
 							// When the match was the last entry, pop already removed it and there
 							// is nothing to write back.
 							if (( i != ((int) (list.length) ) )) {
-								list[i] = ((global::model.component.guild.PlayerInfo) (last) );
+								list[i] = ((global::model.PlayerInfo) (last) );
 							}
 							
 						}
@@ -519,11 +519,11 @@ namespace model.component.guild{
 				
 			}
 			
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
-		public virtual global::hsl.haxe.Result addMember(string playerID){
+		public virtual global::model.Result addMember(string playerID){
 			bool isOpen = (this.recruitmentStatus == global::model.component.guild.GuildRecruitmentStatus.Open);
 			bool isAcceptedApplicant = false;
 			if (!(isOpen)) {
@@ -554,7 +554,7 @@ namespace model.component.guild{
 			
 			// Fails with no state change when the checks above refuse the player.
 			if (!(( (isOpen || isAcceptedApplicant) && hasRoom ))) {
-				return global::hsl.haxe.Result.Error("Cannot add player to guild");
+				return global::model.Result.Error("Cannot add player to guild");
 			}
 			
 			// The request is dropped and the player set to Recruit. A player already in members is
@@ -571,15 +571,15 @@ namespace model.component.guild{
 			
 			// The applicant's cached PlayerInfo is moved to memberInfo only if loadPlayerInfo had
 			// fetched it. Otherwise memberInfo gains nothing until the next load.
-			global::model.component.guild.PlayerInfo playerData = default(global::model.component.guild.PlayerInfo);
+			global::model.PlayerInfo playerData = default(global::model.PlayerInfo);
 			global::haxe.root.Array<object> applicants = this.applicantInfo;
-			global::model.component.guild.PlayerInfo result = default(global::model.component.guild.PlayerInfo);
+			global::model.PlayerInfo result = default(global::model.PlayerInfo);
 			int applicantCount = applicants.length;
 			int index = 0;
 			while ((index < applicantCount)) {
 				int current = index++;
-				if (string.Equals(((global::model.component.guild.PlayerInfo) (applicants[current]) ).id, playerID)) {
-					result = ((global::model.component.guild.PlayerInfo) (applicants[current]) );
+				if (string.Equals(((global::model.PlayerInfo) (applicants[current]) ).id, playerID)) {
+					result = ((global::model.PlayerInfo) (applicants[current]) );
 					break;
 				}
 				
@@ -588,27 +588,27 @@ namespace model.component.guild{
 			playerData = result;
 			this.applicantInfo.@remove(playerData);
 			if (( playerData != null )) {
-				this.memberInfo.push(((global::model.component.guild.PlayerInfo) (playerData) ));
+				this.memberInfo.push(((global::model.PlayerInfo) (playerData) ));
 			}
 			
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
 		/// <summary>
 		/// Drops the join request and any cached applicant entries. Membership is untouched.
 		/// </summary>
-		public virtual global::hsl.haxe.Result rejectMember(string playerID){
+		public virtual global::model.Result rejectMember(string playerID){
 			this._reject(playerID);
 			{
 				int i = 0;
 				while ((i < this.applicantInfo.length)) {
-					global::model.component.guild.PlayerInfo member = ((global::model.component.guild.PlayerInfo) (this.applicantInfo[i]) );
+					global::model.PlayerInfo member = ((global::model.PlayerInfo) (this.applicantInfo[i]) );
 					if (string.Equals(member.id, playerID)) {
 						global::haxe.root.Array<object> list = this.applicantInfo;
-						global::model.component.guild.PlayerInfo last = ((global::model.component.guild.PlayerInfo) (list.pop().value) );
+						global::model.PlayerInfo last = ((global::model.PlayerInfo) (list.pop().value) );
 						if (( i != ((int) (list.length) ) )) {
-							list[i] = ((global::model.component.guild.PlayerInfo) (last) );
+							list[i] = ((global::model.PlayerInfo) (last) );
 						}
 						
 					}
@@ -620,7 +620,7 @@ namespace model.component.guild{
 				
 			}
 			
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -628,17 +628,17 @@ namespace model.component.guild{
 		/// Drops the player from members unless they are the Leader, then drops their cached
 		/// memberInfo entries with the same swap removal used in onMemberApproval.
 		/// </summary>
-		public virtual global::hsl.haxe.Result removeMember(string playerID){
+		public virtual global::model.Result removeMember(string playerID){
 			this._remove(playerID);
 			{
 				int i = 0;
 				while ((i < this.memberInfo.length)) {
-					global::model.component.guild.PlayerInfo member = ((global::model.component.guild.PlayerInfo) (this.memberInfo[i]) );
+					global::model.PlayerInfo member = ((global::model.PlayerInfo) (this.memberInfo[i]) );
 					if (string.Equals(member.id, playerID)) {
 						global::haxe.root.Array<object> list = this.memberInfo;
-						global::model.component.guild.PlayerInfo last = ((global::model.component.guild.PlayerInfo) (list.pop().value) );
+						global::model.PlayerInfo last = ((global::model.PlayerInfo) (list.pop().value) );
 						if (( i != ((int) (list.length) ) )) {
-							list[i] = ((global::model.component.guild.PlayerInfo) (last) );
+							list[i] = ((global::model.PlayerInfo) (last) );
 						}
 						
 					}
@@ -650,7 +650,7 @@ namespace model.component.guild{
 				
 			}
 			
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -658,21 +658,21 @@ namespace model.component.guild{
 		/// The public rank and leader methods below always return Success. A change refused by the
 		/// underscore method they call is dropped without notice.
 		/// </summary>
-		public virtual global::hsl.haxe.Result promoteMember(string memberID, global::model.component.guild.GuildRank rank){
+		public virtual global::model.Result promoteMember(string memberID, global::model.component.guild.GuildRank rank){
 			this._promote(memberID, rank);
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
-		public virtual global::hsl.haxe.Result demoteMember(string memberID, global::model.component.guild.GuildRank rank){
+		public virtual global::model.Result demoteMember(string memberID, global::model.component.guild.GuildRank rank){
 			this._demote(memberID, rank);
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
-		public virtual global::hsl.haxe.Result switchLeader(string oldLeaderID, string newLeaderID){
+		public virtual global::model.Result switchLeader(string oldLeaderID, string newLeaderID){
 			this._switchLeader(oldLeaderID, newLeaderID);
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -680,19 +680,19 @@ namespace model.component.guild{
 		/// Language is set after _updateData, so a language change never triggers the recruitment
 		/// tracker.
 		/// </summary>
-		public virtual global::hsl.haxe.Result updateData(string description, string messageOfTheDay, int minMemberLevel, global::model.component.guild.GuildRecruitmentStatus recruitmentStatus, global::model.component.guild.Language language){
+		public virtual global::model.Result updateData(string description, string messageOfTheDay, int minMemberLevel, global::model.component.guild.GuildRecruitmentStatus recruitmentStatus, global::model.Language language){
 			this._updateData(description, messageOfTheDay, minMemberLevel, recruitmentStatus, default(global::model.db.GuildMessage));
 			this.language = language;
-			return global::model.db.Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
 		public virtual void addRewards(global::model.system.GuildRewardsReturn rewards, global::haxe.lang.Function __return){
-			__return.__hx_invoke1_o(0.0, global::model.db.Nothing.Success);
+			__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 		}
 		
 		
-		public override global::hsl.haxe.Result onAwaken(){
+		public override global::model.Result onAwaken(){
 			return base.onAwaken();
 		}
 		
@@ -771,7 +771,7 @@ namespace model.component.guild{
 				
 				case 7:
 				{
-					global::model.component.guild.Language newLanguage = ((global::model.component.guild.Language) (messageType.@params[0]) );
+					global::model.Language newLanguage = ((global::model.Language) (messageType.@params[0]) );
 					this.language = newLanguage;
 				}
 				break;
@@ -806,7 +806,7 @@ namespace model.component.guild{
 				
 			}
 			
-			__return.__hx_invoke1_o(0.0, global::model.db.Nothing.Success);
+			__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 		}
 		
 		
@@ -816,7 +816,7 @@ namespace model.component.guild{
 		/// </summary>
 		public virtual void _addXP(int xp, global::haxe.lang.Null<bool> writeLocked){
 			global::model.component.guild.GuildAdvancementComponent advancementComponent = global::model.component.guild.GuildAdvancementComponent.get_(this.entity);
-			global::hsl.haxe.Result addResult = advancementComponent.addXP(xp);
+			global::model.Result addResult = advancementComponent.addXP(xp);
 			switch (addResult.index) {
 				case 0:
 				{
@@ -855,7 +855,7 @@ namespace model.component.guild{
 		/// Non-members and same-rank requests are ignored.
 		/// </summary>
 		public virtual void _promote(string playerID, global::model.component.guild.GuildRank rank){
-			global::hsl.haxe.Result rankResult = this.getMemberRank(playerID);
+			global::model.Result rankResult = this.getMemberRank(playerID);
 			switch (rankResult.index) {
 				case 1:
 				{
@@ -885,7 +885,7 @@ namespace model.component.guild{
 		/// several ranks down is applied in one step. Non-members are ignored.
 		/// </summary>
 		public virtual void _demote(string playerID, global::model.component.guild.GuildRank rank){
-			global::hsl.haxe.Result rankResult = this.getMemberRank(playerID);
+			global::model.Result rankResult = this.getMemberRank(playerID);
 			switch (rankResult.index) {
 				case 1:
 				{
@@ -1002,7 +1002,7 @@ namespace model.component.guild{
 					i = (i + 1);
 					// amountModded is the quantity handed to the inventory, stacked onto matching
 					// items.
-					global::hsl.haxe.Result addItemRes = this.m_inventoryComponent.addAndStackItem(itemEntry.item, new global::haxe.lang.Null<int>(itemEntry.amountModded, true));
+					global::model.Result addItemRes = this.m_inventoryComponent.addAndStackItem(itemEntry.item, new global::haxe.lang.Null<int>(itemEntry.amountModded, true));
 					switch (addItemRes.index) {
 						case 0:
 						{
@@ -1033,7 +1033,7 @@ namespace model.component.guild{
 			metadata.addInt("members", global::haxe.root.Lambda.count<object>(this.members, null));
 			metadata.addInt("victoryPoints", this.victoryPoints);
 			metadata.addInt("minLevel", this.minMemberLevel);
-			metadata.addString("language", global::haxe.root.Std.@string(((global::model.component.guild.Language) (this.language) )));
+			metadata.addString("language", global::haxe.root.Std.@string(((global::model.Language) (this.language) )));
 			return metadata;
 		}
 		
@@ -1189,14 +1189,14 @@ namespace model.component.guild{
 					
 					case 2047967320:
 					{
-						this.language = ((global::model.component.guild.Language) (((global::model.component.guild.Language) (value) )) );
+						this.language = ((global::model.Language) (((global::model.Language) (value) )) );
 						return value;
 					}
 					
 					
 					case 668175516:
 					{
-						this.faction = ((global::model.component.guild.Faction) (((global::model.component.guild.Faction) (global::haxe.lang.Runtime.toInt(value)) )) );
+						this.faction = ((global::model.Faction) (((global::model.Faction) (global::haxe.lang.Runtime.toInt(value)) )) );
 						return value;
 					}
 					
@@ -1767,7 +1767,7 @@ namespace model.component.guild{
 					
 					case 2065187027:
 					{
-						return this.updateData(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Runtime.toString(dynargs[1]), global::haxe.lang.Runtime.toInt(dynargs[2]), ((global::model.component.guild.GuildRecruitmentStatus) (((global::model.component.guild.GuildRecruitmentStatus) (global::haxe.lang.Runtime.toInt(dynargs[3])) )) ), ((global::model.component.guild.Language) (dynargs[4]) ));
+						return this.updateData(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Runtime.toString(dynargs[1]), global::haxe.lang.Runtime.toInt(dynargs[2]), ((global::model.component.guild.GuildRecruitmentStatus) (((global::model.component.guild.GuildRecruitmentStatus) (global::haxe.lang.Runtime.toInt(dynargs[3])) )) ), ((global::model.Language) (dynargs[4]) ));
 					}
 					
 					

@@ -6,7 +6,7 @@ namespace model.component.guild
 	/// Holds the member limit for each recommendation type. The map is keyed by the string form of
 	/// each GuildRecommendType value.
 	/// </summary>
-	public class GuildRecommendComponent : global::model.ModelComponent
+	public class GuildRecommendComponent : global::model.component.ModelComponent
 	{
 		public GuildRecommendComponent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
 		{
@@ -34,7 +34,7 @@ namespace model.component.guild
 		{
 			unchecked
 			{
-				global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me495);
+				global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me495);
 				__temp_me495.maxMembersByType = new global::haxe.ds.StringMap<int>();
 			}
 		}

@@ -7,7 +7,7 @@ namespace model.component.harvestable
 	/// lastCollectedTime, limited by a cap. Both the rate and the cap come from calculateReward
 	/// over the same units.
 	/// </summary>
-	public sealed class HarvestableComponent : global::model.ModelComponent
+	public sealed class HarvestableComponent : global::model.component.ModelComponent
 	{
 		/// <summary>
 		/// Leaves all fields at their defaults. slots, rewards and slotUnitIDs stay null until they
@@ -35,7 +35,7 @@ namespace model.component.harvestable
 		{
 			unchecked
 			{
-				global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me498);
+				global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me498);
 			}
 		}
 		
@@ -385,7 +385,7 @@ namespace model.component.harvestable
 				// it otherwise.
 				if (item.m_componentTypeMap.exists(itemType))
 				{
-					itemComponent = ((global::model.component.item.ItemComponent) (((object) (((global::model.ModelComponent) (item.m_componentTypeMap.@get(itemType).value) )) )) );
+					itemComponent = ((global::model.component.item.ItemComponent) (((object) (((global::model.component.ModelComponent) (item.m_componentTypeMap.@get(itemType).value) )) )) );
 				}
 				else
 				{
@@ -580,7 +580,7 @@ namespace model.component.harvestable
 								global::System.Type levelType = typeof(global::model.component.unitadvancement.UnitAdvancementComponent);
 								if (unit.m_componentTypeMap.exists(levelType))
 								{
-									levelComponent = ((global::model.component.unitadvancement.UnitAdvancementComponent) (((object) (((global::model.ModelComponent) (unit.m_componentTypeMap.@get(levelType).value) )) )) );
+									levelComponent = ((global::model.component.unitadvancement.UnitAdvancementComponent) (((object) (((global::model.component.ModelComponent) (unit.m_componentTypeMap.@get(levelType).value) )) )) );
 								}
 								else
 								{
@@ -601,7 +601,7 @@ namespace model.component.harvestable
 									global::System.Type itemType = typeof(global::model.component.item.ItemComponent);
 									if (unit.m_componentTypeMap.exists(itemType))
 									{
-										itemComponent = ((global::model.component.item.ItemComponent) (((object) (((global::model.ModelComponent) (unit.m_componentTypeMap.@get(itemType).value) )) )) );
+										itemComponent = ((global::model.component.item.ItemComponent) (((object) (((global::model.component.ModelComponent) (unit.m_componentTypeMap.@get(itemType).value) )) )) );
 									}
 									else
 									{

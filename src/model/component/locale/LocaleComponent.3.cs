@@ -1,6 +1,5 @@
 using System;
 using haxe.lang;
-using model.component.data;
 
 namespace model.component.locale {
 	

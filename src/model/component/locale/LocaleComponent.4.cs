@@ -1,5 +1,3 @@
-using hxClasses;
-using model.view.locale;
 
 namespace model.component.locale
 {

@@ -1,7 +1,7 @@
 using System;
 using haxe.root;
 namespace model.component.locale{
-	public sealed partial class LocaleComponent : global::model.ModelComponent{
+	public sealed partial class LocaleComponent : global::model.component.ModelComponent{
 		/// <summary>
 		/// Reports this component's field names into baseArr for reflection over the object, then
 		/// hands the same array to the base component so it can add its own. Each string must match

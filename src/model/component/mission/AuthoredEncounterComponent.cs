@@ -129,13 +129,13 @@ namespace model.component.mission
 			if (( this.m_cachedDefenseStats == default(global::model.component.mission.DefenseStats) )) 
 			{
 				global::model.component.mission.EncounterScoringComponent scoring = default(global::model.component.mission.EncounterScoringComponent);
-				global::Result scoringResult = global::model.entity.ModelEntity.getSingletonComponent<object>("encounter_scoring", null, typeof(global::model.component.mission.EncounterScoringComponent));
+				global::model.Result scoringResult = global::model.entity.ModelEntity.getSingletonComponent<object>("encounter_scoring", null, typeof(global::model.component.mission.EncounterScoringComponent));
 				switch (scoringResult.index)
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(scoringResult.@params[0]);
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -188,7 +188,7 @@ namespace model.component.mission
 				this.m_cachedDefenseStats = new global::model.component.mission.DefenseStats(( itemDefenseSum + this.defenseStrength ), minRange, maxRange);
 			}
 			
-			return global::Result.Success(((object) (this.m_cachedDefenseStats) ));
+			return global::model.Result.Success(((object) (this.m_cachedDefenseStats) ));
 		}
 		
 		
@@ -201,13 +201,13 @@ namespace model.component.mission
 			if (( this.m_cachedOffenseScore < 0 )) 
 			{
 				global::model.component.mission.EncounterScoringComponent scoring = default(global::model.component.mission.EncounterScoringComponent);
-				global::Result scoringResult = global::model.entity.ModelEntity.getSingletonComponent<object>("encounter_scoring", null, typeof(global::model.component.mission.EncounterScoringComponent));
+				global::model.Result scoringResult = global::model.entity.ModelEntity.getSingletonComponent<object>("encounter_scoring", null, typeof(global::model.component.mission.EncounterScoringComponent));
 				switch (scoringResult.index)
 				{
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(scoringResult.@params[0]);
-						return global::Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -258,13 +258,13 @@ namespace model.component.mission
 					// score is taken at that level for every entity.
 					global::haxe.lang.Runtime.callField(((object) (info.templateParameters) ), "set", 5741474, new global::haxe.root.Array<object>(new object[]{((object) ("_generatedLevel") ), ((object) (1) )}));
 					global::model.entity.ModelEntity entity = default(global::model.entity.ModelEntity);
-					global::Result entityResult = global::model.entity.ModelEntity.getSingleton(((string) (info.templateID) ), ((global::haxe.ds.StringMap) (info.templateParameters) ));
+					global::model.Result entityResult = global::model.entity.ModelEntity.getSingleton(((string) (info.templateID) ), ((global::haxe.ds.StringMap) (info.templateParameters) ));
 					switch (entityResult.index)
 					{
 						case 0:
 						{
 							string entityError = global::haxe.lang.Runtime.toString(entityResult.@params[0]);
-							return global::Result.Error(entityError);
+							return global::model.Result.Error(entityError);
 						}
 						
 						
@@ -324,7 +324,7 @@ namespace model.component.mission
 				
 			}
 			
-			return global::Result.Success(((object) (this.m_cachedOffenseScore) ));
+			return global::model.Result.Success(((object) (this.m_cachedOffenseScore) ));
 		}
 		
 		
@@ -350,7 +350,7 @@ namespace model.component.mission
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		

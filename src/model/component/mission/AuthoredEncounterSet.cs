@@ -3,7 +3,7 @@ namespace model.component.mission {
 	/// Component holding authored encounter groups: each key of encounters names a set, and each
 	/// value is an array of encounter template IDs.
 	/// </summary>
-	public class AuthoredEncounterSet : global::model.ModelComponent {
+	public class AuthoredEncounterSet : global::model.component.ModelComponent {
 		
 		public AuthoredEncounterSet(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
@@ -15,7 +15,7 @@ namespace model.component.mission {
 		
 		
 		public static void __hx_ctor_model_component_mission_AuthoredEncounterSet(global::model.component.mission.AuthoredEncounterSet __temp_me510) {
-			global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me510);
+			global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me510);
 		}
 		
 		

@@ -71,14 +71,14 @@ namespace model.component.mission {
 		/// rewardable if needed; an error at either step returns that error and nothing is
 		/// recorded.
 		/// </summary>
-		public global::Result createBorrowedUnit(global::model.component.player.BorrowableUnit borrowable) {
+		public global::model.Result createBorrowedUnit(global::model.component.player.BorrowableUnit borrowable) {
 			global::model.entity.ModelEntity entity = null;
-			global::Result __temp_sw541 = global::model.entity.ModelEntity.createByID(borrowable.unitType, null, null);
+			global::model.Result __temp_sw541 = global::model.entity.ModelEntity.createByID(borrowable.unitType, null, null);
 			switch (__temp_sw541.index) {
 				case 0:
 				{
 					string message = global::haxe.lang.Runtime.toString(__temp_sw541.@params[0]);
-					return global::Result.Error(((string) (message) ));
+					return global::model.Result.Error(((string) (message) ));
 				}
 				
 				
@@ -94,12 +94,12 @@ namespace model.component.mission {
 			
 			// The entity returned by addEntity replaces the created one, so the key stored below
 			// is the one the container holds.
-			global::Result __temp_sw542 = this.addEntity(entity);
+			global::model.Result __temp_sw542 = this.addEntity(entity);
 			switch (__temp_sw542.index) {
 				case 0:
 				{
 					string message1 = global::haxe.lang.Runtime.toString(__temp_sw542.@params[0]);
-					return global::Result.Error(((string) (message1) ));
+					return global::model.Result.Error(((string) (message1) ));
 				}
 				
 				
@@ -154,7 +154,7 @@ namespace model.component.mission {
 				this.m_rewardables.@set(entity.instanceID, rewardInfo);
 			}
 			
-			return global::Result.Success(((global::model.entity.ModelEntity) (entity) ));
+			return global::model.Result.Success(((global::model.entity.ModelEntity) (entity) ));
 		}
 		
 		
@@ -233,7 +233,7 @@ namespace model.component.mission {
 					
 					case 1719333524:
 					{
-						return ((global::Result) (this.createBorrowedUnit(((global::model.component.player.BorrowableUnit) (dynargs[0]) ))) );
+						return ((global::model.Result) (this.createBorrowedUnit(((global::model.component.player.BorrowableUnit) (dynargs[0]) ))) );
 					}
 					
 					

@@ -3,7 +3,7 @@ namespace model.component.mission {
 	/// Holds scoring tables for encounters; hordeScores is a list of HordeScoreEntry rows in any
 	/// order.
 	/// </summary>
-	public class EncounterScoringComponent : global::model.ModelComponent {
+	public class EncounterScoringComponent : global::model.component.ModelComponent {
 		
 		public EncounterScoringComponent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
@@ -15,7 +15,7 @@ namespace model.component.mission {
 		
 		
 		public static void __hx_ctor_model_component_mission_EncounterScoringComponent(global::model.component.mission.EncounterScoringComponent __temp_me515) {
-			global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me515);
+			global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me515);
 			__temp_me515.defenseScores = new global::haxe.ds.StringMap< object >();
 			__temp_me515.offenseScores = new global::haxe.ds.StringMap< int >();
 			__temp_me515.hordeScores = new global::haxe.root.Array< object >(new object[]{});

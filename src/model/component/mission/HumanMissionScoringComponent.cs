@@ -94,14 +94,14 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
     }
     
     
-    public override global::model.component.Result onAwaken()
+    public override global::model.Result onAwaken()
     {
-        global::model.component.Result awakenResult = base.onAwaken();
+        global::model.Result awakenResult = base.onAwaken();
         switch (awakenResult.index) {
             case 0:
             {
                 string message = global::haxe.lang.Runtime.toString(awakenResult.@params[0]);
-                return global::model.component.Result.Error(message);
+                return global::model.Result.Error(message);
             }
             
             
@@ -115,7 +115,7 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
         // Subscribing to updates lets onMissionEnd's onUpdate call reach a live subscriber. It is
         // skipped when base awakening fails.
         this.entity.m_updateSubscriptions.push(this);
-        return global::model.component.Nothing.Success;
+        return global::model.Nothing.Success;
     }
     
     
@@ -185,7 +185,7 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
     /// This must run before onMissionEnd. It records the starting hitpoints of each building and
     /// counts the special units, and calculatePointValues depends on both.
     /// </summary>
-    public virtual global::model.component.Result onMissionStart(int maxVictoryPoints)
+    public virtual global::model.Result onMissionStart(int maxVictoryPoints)
     {
         this.m_maxVictoryPoints = maxVictoryPoints;
         this.m_totalObjectives = 0;
@@ -240,7 +240,7 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
 		}
         
         this.calculatePointValues();
-        return global::model.component.Nothing.Success;
+        return global::model.Nothing.Success;
     }
     
     
@@ -327,7 +327,7 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
     }
     
     
-    public virtual global::model.component.Result onMissionEnd()
+    public virtual global::model.Result onMissionEnd()
     {
         // A zero-length update runs first, so that state pending since the last tick is processed
         // before the end-of-mission scores are taken.
@@ -411,14 +411,14 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
 					string instanceId = global::haxe.lang.Runtime.toString(spawnedUnits[index]);
 					index = ( index + 1 );
 					bool isAlive = false;
-					global::model.component.Result lookup = this.map.hasEntityInstanceID(instanceId);
+					global::model.Result lookup = this.map.hasEntityInstanceID(instanceId);
 					// If the map lookup returns an error, onMissionEnd stops here and returns that
 					// error. The units-alive score has not been awarded at that point.
 					switch (lookup.index) {
 						case 0:
 						{
 							string message = global::haxe.lang.Runtime.toString(lookup.@params[0]);
-							return global::model.component.Result.Error(message);
+							return global::model.Result.Error(message);
 						}
 						
 						
@@ -459,20 +459,20 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
             
         }
         
-        return global::model.component.Nothing.Success;
+        return global::model.Nothing.Success;
     }
     
     
-    public virtual global::model.component.Result onMissionPlacedUnit(global::model.component.unit.UnitComponent unit, global::model.entity.ModelEntity worldUnit)
+    public virtual global::model.Result onMissionPlacedUnit(global::model.component.unit.UnitComponent unit, global::model.entity.ModelEntity worldUnit)
     {
         // Only instance IDs are kept. Whether a unit is still alive is checked against the map at
         // mission end.
         this.m_spawnedUnits.push(worldUnit.instanceID);
-        return global::model.component.Nothing.Success;
+        return global::model.Nothing.Success;
     }
     
     
-    public virtual global::model.component.Result onMissionHitpointsEvent(global::model.entity.ModelEntity source, global::model.component.ai.HitpointsEvent @event)
+    public virtual global::model.Result onMissionHitpointsEvent(global::model.entity.ModelEntity source, global::model.component.ai.HitpointsEvent @event)
     {
         global::model.component.physics.PhysicsComponent worldEntityPhysicsComponent = default(global::model.component.physics.PhysicsComponent);
         // The physics lookup happens only for an awake source. A missing or non-awake source
@@ -555,7 +555,7 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
             
         }
         
-        return global::model.component.Nothing.Success;
+        return global::model.Nothing.Success;
     }
     
     

@@ -2,7 +2,7 @@ using System;
 
 namespace model.component.mission
 {
-	public class MissionComponent : model.ModelComponent
+	public class MissionComponent : model.component.ModelComponent
 	{
 		public MissionComponent(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY)
 		{
@@ -72,7 +72,7 @@ namespace model.component.mission
 				// The base constructor runs after these four defaults and before the remaining
 				// fields are set. Moving the defaults below it would change what the base sees
 				// during construction.
-				model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me521);
+				model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me521);
 				#line 35 "src/model/component/mission/MissionComponent.hx"
 				__temp_me521.requirements = new haxe.root.Array<object>();
 				#line 49 "src/model/component/mission/MissionComponent.hx"
@@ -771,7 +771,7 @@ namespace model.component.mission
 				// a lookup otherwise. The result may be null, and borrowUnit and getDeployedUnits
 				// handle that.
 				if (owner.m_componentTypeMap.exists(componentType)) {
-					borrowedUnitComponent = (BorrowedUnitsComponent) (object) (global::model.ModelComponent) owner.m_componentTypeMap.@get(componentType).@value;
+					borrowedUnitComponent = (BorrowedUnitsComponent) (object) (global::model.component.ModelComponent) owner.m_componentTypeMap.@get(componentType).@value;
 				}
 				else {
 					borrowedUnitComponent = (BorrowedUnitsComponent) owner.getComponent_<object>(componentType);

@@ -12,15 +12,15 @@ namespace model.component.mission {
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
             // When the dynamic argument is the undefined marker, the float slot carries the value
             // and is boxed into a Result.
-            global::Result a = ((global::Result) (((object) (__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ? ((global::Result) (((object) (__fn_float1)))) : ((global::Result) (__fn_dyn1)))) );
-            global::Result __tmp__switch__Result1204 = ((global::Result) (a) );
+            global::model.Result a = ((global::model.Result) (((object) (__fn_dyn1) == ((object) (global::haxe.lang.Runtime.undefined)) ? ((global::model.Result) (((object) (__fn_float1)))) : ((global::model.Result) (__fn_dyn1)))) );
+            global::model.Result __tmp__switch__Result1204 = ((global::model.Result) (a) );
             switch (__tmp__switch__Result1204.index) {
                 case 0:
                 {
                     // Index 0 is Error; its message is passed on unchanged, so a failure stops the
                     // reward from being reported.
                     string error = global::haxe.lang.Runtime.toString(((object) (((global::haxe.lang.ParamEnum) ((global::haxe.lang.ParamEnum) (__tmp__switch__Result1204)) ).@params[0])));
-                    this.__return.__hx_invoke1_o(((double) (0) ), global::Result.Error(error));
+                    this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(error));
                     break;
                 }
                 
@@ -31,7 +31,7 @@ namespace model.component.mission {
                     global::model.system.RewardsReturn _ = ((global::model.system.RewardsReturn) (result) );
                     // On success the received RewardsReturn is discarded and the captured reward
                     // is passed on instead.
-                    this.__return.__hx_invoke1_o(((double) (0) ), global::Result.Success(this.reward));
+                    this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(this.reward));
                     break;
                 }
                 

@@ -64,22 +64,22 @@ namespace model.component.mission {
         /// Awakens the base component first, then each unit in order. The first error returns at
         /// once, so any units after it stay unawakened; a null units list is skipped.
         /// </summary>
-        public override global::Result onAwaken() {
+        public override global::model.Result onAwaken() {
             {
-                global::Result result = base.onAwaken();
-                global::Result __tmp__switch__Result1216 = ((global::Result) (result) );
+                global::model.Result result = base.onAwaken();
+                global::model.Result __tmp__switch__Result1216 = ((global::model.Result) (result) );
                 // Result index 0 is Error and index 1 is Success, as in the other switches below.
                 switch (__tmp__switch__Result1216.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(((object) (((global::haxe.lang.ParamEnum) (__tmp__switch__Result1216)) .@params[0])));
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     
                     case 1:
                     {
-                        global::Nothing _ = ((global::Nothing) (((global::haxe.lang.ParamEnum) (__tmp__switch__Result1216)) .@params[0]) );
+                        global::model.Nothing _ = ((global::model.Nothing) (((global::haxe.lang.ParamEnum) (__tmp__switch__Result1216)) .@params[0]) );
                         break;
                     }
                     
@@ -97,20 +97,20 @@ namespace model.component.mission {
                         {
                             // Each unit is awakened with false; the argument's meaning is defined
                             // by ModelEntity.awaken.
-                            global::Result result1 = unit.awaken(false);
+                            global::model.Result result1 = unit.awaken(false);
                             {
-                                global::Result __tmp__switch__Result2217 = ((global::Result) (result1) );
+                                global::model.Result __tmp__switch__Result2217 = ((global::model.Result) (result1) );
                                 switch (__tmp__switch__Result2217.index) {
                                     case 0:
                                     {
                                         string error1 = global::haxe.lang.Runtime.toString(((object) (((global::haxe.lang.ParamEnum) (__tmp__switch__Result2217)) .@params[0])));
-                                        return global::Result.Error(error1);
+                                        return global::model.Result.Error(error1);
                                     }
                                     
                                     
                                     case 1:
                                     {
-                                        global::Nothing _1 = ((global::Nothing) (((global::haxe.lang.ParamEnum) (__tmp__switch__Result2217)) .@params[0]) );
+                                        global::model.Nothing _1 = ((global::model.Nothing) (((global::haxe.lang.ParamEnum) (__tmp__switch__Result2217)) .@params[0]) );
                                         break;
                                     }
                                     
@@ -126,7 +126,7 @@ namespace model.component.mission {
                 
             }
             
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         
@@ -255,7 +255,7 @@ namespace model.component.mission {
                 case 679285871:
                 {
                     // Direct cast, so a value of another type throws instead of being converted.
-                    this.playerInfo = ((global::PlayerInfo) (value) );
+                    this.playerInfo = ((global::model.PlayerInfo) (value) );
                     return value;
                 }
                 
@@ -431,7 +431,7 @@ namespace model.component.mission {
         public int pvpStaminaCost;
         
         
-        public global::PlayerInfo playerInfo;
+        public global::model.PlayerInfo playerInfo;
         
         
         public string guildName;

@@ -1,7 +1,7 @@
 namespace model.component.mission {
 	using System;
 
-	public class ZombieMissionScoringComponent : global::model.ModelComponent , haxe.lang.IHxObject, global::model.component.mission.IMissionScoringComponent {
+	public class ZombieMissionScoringComponent : global::model.component.ModelComponent , haxe.lang.IHxObject, global::model.component.mission.IMissionScoringComponent {
 		
 		public static object __meta__;
 		public static global::haxe.root.Array<object> HUMAN_MOB_COLLISION_GROUPS;
@@ -24,7 +24,7 @@ namespace model.component.mission {
 		public static void __hx_ctor_model_component_mission_ZombieMissionScoringComponent(global::model.component.mission.ZombieMissionScoringComponent self){
 			self.friendlyUnitCap = 5;
 			self.minimumVictoryPointsRequired = 0;
-			global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(self);
+			global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(self);
 			self.m_spawnedUnits = new global::haxe.root.Array<object>(new object[]{});
 			self.m_remainingEnemies = new global::haxe.root.Array<object>(new object[]{});
 			self.m_remainingObjectives = new global::haxe.ds.StringMap<int>();
@@ -291,7 +291,7 @@ namespace model.component.mission {
 		/// m_remainingObjectives and m_remainingEnemies are not cleared here, so a second call
 		/// appends to them.
 		/// </summary>
-		public virtual global::Result onMissionStart(int maxVictoryPoints) {
+		public virtual global::model.Result onMissionStart(int maxVictoryPoints) {
 			this.m_maxVictoryPoints = maxVictoryPoints;
 			this.m_totalObjectives = 0;
 			this.m_totalObjectiveHitpoints = 0;
@@ -310,7 +310,7 @@ namespace model.component.mission {
 					global::System.Type key1 = typeof(global::model.component.ai.HitpointsComponent);
 					if (key.m_componentTypeMap.exists(key1)) {
 						haxe.lang.Null<object> value = key.m_componentTypeMap.get(key1);
-						tmp = ((global::model.component.ai.HitpointsComponent) (((global::model.ModelComponent) (value.value) )) );
+						tmp = ((global::model.component.ai.HitpointsComponent) (((global::model.component.ModelComponent) (value.value) )) );
 					}
 					else {
 						tmp = ((global::model.component.ai.HitpointsComponent) (key.getComponent_<object>(key1)) );
@@ -345,7 +345,7 @@ namespace model.component.mission {
 			
 			this.m_totalEnemySpecialUnits = this.m_remainingEnemies.length;
 			this.calculatePointValues();
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -353,7 +353,7 @@ namespace model.component.mission {
 		/// End bonuses are paid only when every objective and every enemy is gone. Otherwise
 		/// nothing is added and the result is still Success.
 		/// </summary>
-		public virtual global::Result onMissionEnd() {
+		public virtual global::model.Result onMissionEnd() {
 			double timeLeft = this.map.getGameTimeLeft();
 			if ((global::haxe.root.Lambda.empty<int>(this.m_remainingObjectives)) && (global::haxe.root.Lambda.empty<object>(this.m_remainingEnemies))) {
 				int timeTierPoint = 0;
@@ -385,14 +385,14 @@ namespace model.component.mission {
 						string unitID = global::haxe.lang.Runtime.toString(units[_g]);
 						 ++ _g;
 						bool aliveResult = false;
-						global::Result exit = this.map.hasEntityInstanceID(unitID);
+						global::model.Result exit = this.map.hasEntityInstanceID(unitID);
 						switch (exit.index) {
 							case 0:
 							{
 								string error = global::haxe.lang.Runtime.toString(exit.@params[0]);
 								// A map lookup error aborts the end scoring, so no units-alive
 								// bonus is sent; the time bonus may already have been added.
-								return global::Result.Error(error);
+								return global::model.Result.Error(error);
 							}
 							
 							
@@ -432,7 +432,7 @@ namespace model.component.mission {
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -440,7 +440,7 @@ namespace model.component.mission {
 		/// Only damage events (damageDelta &gt; 0) score. The source is the entity whose hitpoints
 		/// changed.
 		/// </summary>
-		public virtual global::Result onMissionHitpointsEvent(global::model.entity.ModelEntity source, global::model.component.ai.HitpointsEvent @event) {
+		public virtual global::model.Result onMissionHitpointsEvent(global::model.entity.ModelEntity source, global::model.component.ai.HitpointsEvent @event) {
 			if (@event.damageDelta > 0) {
 				global::model.component.physics.PhysicsComponent tmp;
 				// Entities that are not awake are treated as having no physics, so they cannot
@@ -449,7 +449,7 @@ namespace model.component.mission {
 					global::System.Type key = typeof(global::model.component.physics.PhysicsComponent);
 					if (source.m_componentTypeMap.exists(key)) {
 						haxe.lang.Null<object> value = source.m_componentTypeMap.get(key);
-						tmp = ((global::model.component.physics.PhysicsComponent) (((global::model.ModelComponent) (value.value) )) );
+						tmp = ((global::model.component.physics.PhysicsComponent) (((global::model.component.ModelComponent) (value.value) )) );
 					}
 					else {
 						tmp = ((global::model.component.physics.PhysicsComponent) (source.getComponent_<object>(key)) );
@@ -593,7 +593,7 @@ namespace model.component.mission {
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -601,7 +601,7 @@ namespace model.component.mission {
 		/// Tracks placed friendly units that are mobs and not suicidal. Only these count toward the
 		/// units-alive bonus at mission end.
 		/// </summary>
-		public virtual global::Result onMissionPlacedUnit(global::model.component.unit.UnitComponent unit, global::model.entity.ModelEntity worldUnit) {
+		public virtual global::model.Result onMissionPlacedUnit(global::model.component.unit.UnitComponent unit, global::model.entity.ModelEntity worldUnit) {
 			bool isMob = worldUnit.hasComponent(typeof(global::model.component.ai.MobAIComponent));
 			bool isSpecial = false;
 			if (isMob) {
@@ -609,7 +609,7 @@ namespace model.component.mission {
 				global::System.Type mobAIType = typeof(global::model.component.ai.MobAIComponent);
 				if (worldUnit.m_componentTypeMap.exists(mobAIType)) {
 					haxe.lang.Null<object> value = worldUnit.m_componentTypeMap.get(mobAIType);
-					mobAI = ((global::model.component.ai.MobAIComponent) (((global::model.ModelComponent) (value.value) )) );
+					mobAI = ((global::model.component.ai.MobAIComponent) (((global::model.component.ModelComponent) (value.value) )) );
 				}
 				else {
 					mobAI = ((global::model.component.ai.MobAIComponent) (worldUnit.getComponent_<object>(mobAIType)) );
@@ -623,7 +623,7 @@ namespace model.component.mission {
 				this.m_spawnedUnits.push(worldUnit.instanceID);
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -681,7 +681,7 @@ namespace model.component.mission {
 			global::System.Type key1 = typeof(global::model.component.gamemap.GameMapComponent);
 			if (key.m_componentTypeMap.exists(key1)) {
 				haxe.lang.Null<object> value = key.m_componentTypeMap.get(key1);
-				this.map = ((global::model.component.gamemap.GameMapComponent) (((global::model.ModelComponent) (value.value) )) );
+				this.map = ((global::model.component.gamemap.GameMapComponent) (((global::model.component.ModelComponent) (value.value) )) );
 			}
 			else {
 				this.map = ((global::model.component.gamemap.GameMapComponent) (key.getComponent_<object>(key1)) );

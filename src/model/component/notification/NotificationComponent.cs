@@ -6,7 +6,7 @@ namespace model.component.notification {
 	/// Fields are reached by name through the hash switches below, so each field appears in every
 	/// accessor.
 	/// </summary>
-	public class NotificationComponent : global::model.ModelComponent {
+	public class NotificationComponent : global::model.component.ModelComponent {
 		/// <summary>
 		/// Constructor that skips field setup; __hx_createEmpty uses it so a reader can fill fields
 		/// afterwards.
@@ -30,7 +30,7 @@ namespace model.component.notification {
 		
 		public static   void __hx_ctor_model_component_notification_NotificationComponent(global::model.component.notification.NotificationComponent __temp_me525){
 			unchecked {
-				global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me525);
+				global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me525);
 			}
 		}
 		

@@ -5,7 +5,7 @@ namespace model.component.pack {
 	/// Entity component describing a store pack, with a cached link to the ItemComponent on the
 	/// same entity.
 	/// </summary>
-	public class PackComponent : global::model.ModelComponent {
+	public class PackComponent : global::model.component.ModelComponent {
 		public PackComponent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 			unchecked {
 			}
@@ -26,7 +26,7 @@ namespace model.component.pack {
 		public static   void __hx_ctor_model_component_pack_PackComponent(global::model.component.pack.PackComponent __temp_me526){
 			unchecked {
 				__temp_me526.hideUnitIcon = false;
-				global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me526);
+				global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me526);
 				__temp_me526.featuredText = 0;
 			}
 		}
@@ -67,7 +67,7 @@ namespace model.component.pack {
 				// The map hit avoids the slower general lookup when the component is already
 				// indexed by its exact type.
 				if (_this.m_componentTypeMap.exists(componentType)) {
-					tmp = ((global::model.component.item.ItemComponent) (((global::model.ModelComponent) (_this.m_componentTypeMap.get(componentType).value) )) );
+					tmp = ((global::model.component.item.ItemComponent) (((global::model.component.ModelComponent) (_this.m_componentTypeMap.get(componentType).value) )) );
 				}
 				 else {
 					tmp = ((global::model.component.item.ItemComponent) (_this.getComponent_<object>(componentType)) );

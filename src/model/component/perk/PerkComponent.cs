@@ -5,7 +5,7 @@ namespace model.component.perk {
 	/// Entity component describing one perk: display name and description ids, an icon, and the
 	/// effect in type.
 	/// </summary>
-	public class PerkComponent : global::model.ModelComponent {
+	public class PerkComponent : global::model.component.ModelComponent {
 		public PerkComponent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 			unchecked {
 			}
@@ -21,7 +21,7 @@ namespace model.component.perk {
 		
 		public static   void __hx_ctor_model_component_perk_PerkComponent(global::model.component.perk.PerkComponent __temp_me527){
 			unchecked {
-				global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me527);
+				global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me527);
 			}
 		}
 		

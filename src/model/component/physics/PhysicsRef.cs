@@ -59,7 +59,7 @@ namespace model.component.physics {
         /// empty array otherwise, never an array holding null.
         /// </summary>
         public virtual global::haxe.root.Array<object> exec() {
-            if (this.m_obj.component != default(PhysicsComponent) && this.m_obj.component.entity != default(model.entity.Entity)) {
+            if (this.m_obj.component != default(PhysicsComponent) && this.m_obj.component.entity != default(model.entity.ModelEntity)) {
                 return new global::haxe.root.Array<object>(new object[]{((object) (this.m_obj.component) )});
             }
             
@@ -72,7 +72,7 @@ namespace model.component.physics {
         /// yet, so callers never receive a detached component.
         /// </summary>
         public PhysicsComponent get() {
-            if (this.m_obj.component != default(PhysicsComponent) && this.m_obj.component.entity != default(model.entity.Entity)) {
+            if (this.m_obj.component != default(PhysicsComponent) && this.m_obj.component.entity != default(model.entity.ModelEntity)) {
                 return ((global::model.component.physics.PhysicsComponent) (this.m_obj.component) );
             }
             
@@ -85,7 +85,7 @@ namespace model.component.physics {
         /// </summary>
         public bool valid() {
             if (this.m_obj.component != default(PhysicsComponent)) {
-                return this.m_obj.component.entity != default(model.entity.Entity);
+                return this.m_obj.component.entity != default(model.entity.ModelEntity);
             }
             
             return false;
@@ -173,7 +173,7 @@ namespace model.component.physics {
         
         
         public virtual string toString() {
-            if (this.m_obj.component != default(PhysicsComponent) && this.m_obj.component.entity != default(model.entity.Entity)) {
+            if (this.m_obj.component != default(PhysicsComponent) && this.m_obj.component.entity != default(model.entity.ModelEntity)) {
                 return this.m_obj.toString();
             }
             

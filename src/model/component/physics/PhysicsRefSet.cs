@@ -52,7 +52,7 @@ namespace model.component.physics {
                 while (index < refs.length) {
                     model.entity.ModelComponentRef ref_ = ((global::model.entity.ModelComponentRef) (refs[index]) );
                     index++;
-                    if (ref_.component.entity != default(model.entity.Entity)) {
+                    if (ref_.component.entity != default(model.entity.ModelEntity)) {
                         output[len++] = ((global::model.component.physics.PhysicsComponent) (ref_.component) );
                     }
                     
@@ -76,7 +76,7 @@ namespace model.component.physics {
                 while (index < refs.length) {
                     model.entity.ModelComponentRef ref_ = ((global::model.entity.ModelComponentRef) (refs[index]) );
                     index++;
-                    if (ref_.component.entity != default(model.entity.Entity)) {
+                    if (ref_.component.entity != default(model.entity.ModelEntity)) {
                         tmp.push(((global::model.component.physics.PhysicsComponent) (ref_.component) ));
                     }
                     

@@ -1,5 +1,6 @@
 using System;
 using haxe.root;
+using Array = haxe.root.Array;
 
 namespace model.component.player
 {
@@ -358,16 +359,16 @@ namespace model.component.player
 			unchecked
 			{
 				global::model.component.player.BorrowableUnit defaultBorrowableUnit = null;
-				global::model.component.player.Faction faction = this.m_playerCom.faction;
+				global::model.Faction faction = this.m_playerCom.faction;
 				switch (faction)
 				{
-					case global::model.component.player.Faction.Human:
+					case global::model.Faction.Human:
 					{
 						defaultBorrowableUnit = this.defaultUnitHuman;
 						break;
 					}
 					
-					case global::model.component.player.Faction.Zombie:
+					case global::model.Faction.Zombie:
 					{
 						defaultBorrowableUnit = this.defaultUnitZombie;
 						break;

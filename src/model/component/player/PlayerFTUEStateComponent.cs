@@ -9,7 +9,7 @@ namespace model.component.player
 	/// Tracks the current tutorial step and which hint pop-ups were shown. The step is persisted as
 	/// its name, and the enum value is a cache rebuilt from it.
 	/// </summary>
-	public class PlayerFTUEStateComponent : model.ModelComponent
+	public class PlayerFTUEStateComponent : model.component.ModelComponent
 	{
 		/// <summary>
 		/// Leaves fields unset for the deserializer to fill; the other constructor sets the
@@ -38,7 +38,7 @@ namespace model.component.player
 		{
 			unchecked
 			{
-				model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me551);
+				model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me551);
 				// Null cache means the first get_ftueStep call parses m_ftueStepName, which starts
 				// as "First".
 				__temp_me551.m_ftueStep = default(model.component.player.FTUEStepType);

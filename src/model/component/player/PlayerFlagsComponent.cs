@@ -133,23 +133,23 @@ namespace model.component.player
 		}
 		
 		
-		public override global::model.system.Result onInit()
+		public override global::model.Result onInit()
 		{
 			unchecked
 			{
-				global::model.system.Result _g = base.onInit();
-				global::model.system.Result _g1 = _g;
+				global::model.Result _g = base.onInit();
+				global::model.Result _g1 = _g;
 				switch (_g1.index) {
 					case 0:
 					{
 						string _description = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(_description);
+						return global::model.Result.Error(_description);
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing _ = ((global::model.system.Nothing) (_g1.@params[0]) );
+						global::model.Nothing _ = ((global::model.Nothing) (_g1.@params[0]) );
 						break;
 					}
 					
@@ -158,28 +158,28 @@ namespace model.component.player
 				// A new player has no old completion flags, so this marks the migration done and
 				// onAwaken skips it.
 				this.m_progressionFlagsRemoved = true;
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public override global::model.system.Result onAwaken()
+		public override global::model.Result onAwaken()
 		{
 			unchecked
 			{
-				global::model.system.Result _g = base.onAwaken();
-				global::model.system.Result _g1 = _g;
+				global::model.Result _g = base.onAwaken();
+				global::model.Result _g1 = _g;
 				switch (_g1.index) {
 					case 0:
 					{
 						string _description = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(_description);
+						return global::model.Result.Error(_description);
 					}
 					
 					
 					case 1:
 					{
-						global::model.system.Nothing _ = ((global::model.system.Nothing) (_g1.@params[0]) );
+						global::model.Nothing _ = ((global::model.Nothing) (_g1.@params[0]) );
 						break;
 					}
 					
@@ -196,8 +196,8 @@ namespace model.component.player
 						if (key.StartsWith(_poiProgressionCompletePrefix)) {
 							if (this.flags.@get(key).value) {
 								string _poiID = global::haxe.lang.Runtime.concat("poi_", global::haxe.lang.StringExt.substring(key, global::haxe.lang.Runtime.toInt(_poiProgressionCompletePrefix.Length), default(global::haxe.lang.Null<int>)));
-								global::model.system.Result _g3 = this.m_playerProgressionStatsComponent.upgradeFromPOIProgressionCompleteFlag(_poiID);
-								global::model.system.Result _g4 = _g3;
+								global::model.Result _g3 = this.m_playerProgressionStatsComponent.upgradeFromPOIProgressionCompleteFlag(_poiID);
+								global::model.Result _g4 = _g3;
 								switch (_g4.index) {
 									case 0:
 									{
@@ -205,13 +205,13 @@ namespace model.component.player
 										// An error here returns before m_progressionFlagsRemoved
 										// is set, so the migration runs again on the next awaken.
 										// Flags already removed in this pass are not retried.
-										return global::model.system.Result.Error(_description1);
+										return global::model.Result.Error(_description1);
 									}
 									
 									
 									case 1:
 									{
-										global::model.system.Nothing _ = ((global::model.system.Nothing) (_g4.@params[0]) );
+										global::model.Nothing _ = ((global::model.Nothing) (_g4.@params[0]) );
 										break;
 									}
 									
@@ -229,7 +229,7 @@ namespace model.component.player
 					this.m_progressionFlagsRemoved = true;
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

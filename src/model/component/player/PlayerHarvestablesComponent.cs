@@ -65,18 +65,18 @@ namespace model.component.player
 		/// Fails with an error when a harvestable with the same templateID is already held; nothing
 		/// is added in that case.
 		/// </summary>
-		public   global::model.system.Result addHarvestable(global::model.entity.ModelEntity harvestable)
+		public   global::model.Result addHarvestable(global::model.entity.ModelEntity harvestable)
 		{
 			unchecked
 			{
 				bool exists = false;
-				global::model.system.Result _g = this.hasEntityTemplateID(harvestable.templateID);
-				global::model.system.Result _g1 = _g;
+				global::model.Result _g = this.hasEntityTemplateID(harvestable.templateID);
+				global::model.Result _g1 = _g;
 				switch (_g1.index) {
 					case 0:
 					{
 						string _description = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(_description);
+						return global::model.Result.Error(_description);
 					}
 					
 					
@@ -90,16 +90,16 @@ namespace model.component.player
 				}
 				
 				if (exists) {
-					return global::model.system.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("harvestable with templateID ", harvestable.templateID), " already exists"));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("harvestable with templateID ", harvestable.templateID), " already exists"));
 				}
 				
-				global::model.system.Result _g2 = this.addEntity(harvestable);
-				global::model.system.Result _g3 = _g2;
+				global::model.Result _g2 = this.addEntity(harvestable);
+				global::model.Result _g3 = _g2;
 				switch (_g3.index) {
 					case 0:
 					{
 						string _description1 = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-						return global::model.system.Result.Error(_description1);
+						return global::model.Result.Error(_description1);
 					}
 					
 					
@@ -111,7 +111,7 @@ namespace model.component.player
 					
 				}
 				
-				return global::model.system.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -120,18 +120,18 @@ namespace model.component.player
 		/// An unknown instance ID is not an error: it succeeds with a null entity, so callers must
 		/// check for null.
 		/// </summary>
-		public   global::model.system.Result getHarvestableFromInstanceID(string instID)
+		public   global::model.Result getHarvestableFromInstanceID(string instID)
 		{
 			unchecked
 			{
 				bool exists = false;
-				global::model.system.Result _g = this.hasEntityInstanceID(instID);
-				global::model.system.Result _g1 = _g;
+				global::model.Result _g = this.hasEntityInstanceID(instID);
+				global::model.Result _g1 = _g;
 				switch (_g1.index) {
 					case 0:
 					{
 						string _description = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(_description);
+						return global::model.Result.Error(_description);
 					}
 					
 					
@@ -146,13 +146,13 @@ namespace model.component.player
 				
 				global::model.entity.ModelEntity _harvestable = default(global::model.entity.ModelEntity);
 				if (exists) {
-					global::model.system.Result _g2 = this.getEntityByInstanceID(instID);
-					global::model.system.Result _g3 = _g2;
+					global::model.Result _g2 = this.getEntityByInstanceID(instID);
+					global::model.Result _g3 = _g2;
 					switch (_g3.index) {
 						case 0:
 						{
 							string _description1 = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-							return global::model.system.Result.Error(_description1);
+							return global::model.Result.Error(_description1);
 						}
 						
 						
@@ -167,7 +167,7 @@ namespace model.component.player
 					
 				}
 				
-				return global::model.system.Result.Success(_harvestable);
+				return global::model.Result.Success(_harvestable);
 			}
 		}
 		
@@ -176,18 +176,18 @@ namespace model.component.player
 		/// Succeeds with null when no entity matches, and fails when more than one does, since
 		/// templates are meant to be unique here.
 		/// </summary>
-		public   global::model.system.Result getHarvestableFromTemplateID(string templateID)
+		public   global::model.Result getHarvestableFromTemplateID(string templateID)
 		{
 			unchecked
 			{
 				global::haxe.root.Array<object> _entities = default(global::haxe.root.Array<object>);
-				global::model.system.Result _g = this.getEntitiesByTemplateID(templateID);
-				global::model.system.Result _g1 = _g;
+				global::model.Result _g = this.getEntitiesByTemplateID(templateID);
+				global::model.Result _g1 = _g;
 				switch (_g1.index) {
 					case 0:
 					{
 						string _description = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-						return global::model.system.Result.Error(_description);
+						return global::model.Result.Error(_description);
 					}
 					
 					
@@ -201,11 +201,11 @@ namespace model.component.player
 				}
 				
 				if (( (_entities).length > 1 )) {
-					return global::model.system.Result.Error(global::haxe.lang.Runtime.concat("found more than 1 entity with template ID ", templateID));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat("found more than 1 entity with template ID ", templateID));
 				}
 				
 				// Zero matches gives null, and one match gives that entity.
-				return global::model.system.Result.Success((((( (_entities).length == 0 )) ? ((global::model.entity.ModelEntity) (default(global::model.entity.ModelEntity))) : ((global::model.entity.ModelEntity) (_entities[0]) ))));
+				return global::model.Result.Success((((( (_entities).length == 0 )) ? ((global::model.entity.ModelEntity) (default(global::model.entity.ModelEntity))) : ((global::model.entity.ModelEntity) (_entities[0]) ))));
 			}
 		}
 		

@@ -79,7 +79,7 @@ namespace model.component.player
 		/// Returns Success(null) when no screen qualifies. A requirement system error ends the
 		/// whole pick with that error.
 		/// </summary>
-		public virtual   global::model.system.Result getLoadingScreen(global::utils.RNG rng)
+		public virtual   global::model.Result getLoadingScreen(global::utils.RNG rng)
 		{
 			unchecked
 			{
@@ -99,13 +99,13 @@ namespace model.component.player
 						
 						_g2 = global::model.system.RequirementSystem.m_instance;
 						global::model.system.RequirementSystem _this = _g2;
-						global::model.system.Result _g3 = _this.check(loadingScreenInfo.requirements);
-						global::model.system.Result _g4 = _g3;
+						global::model.Result _g3 = _this.check(loadingScreenInfo.requirements);
+						global::model.Result _g4 = _g3;
 						switch (_g4.index) {
 							case 0:
 							{
 								string _description = global::haxe.lang.Runtime.toString(_g4.@params[0]);
-								return global::model.system.Result.Error(_description);
+								return global::model.Result.Error(_description);
 							}
 							
 							
@@ -168,7 +168,7 @@ namespace model.component.player
 				// Index -1 means no weight could be chosen, for instance when no screens qualify.
 				// This gives a null screen, not an error.
 				if (( _index == -1 )) {
-					return global::model.system.Result.Success(default(global::model.component.player.LoadingScreenInfo));
+					return global::model.Result.Success(default(global::model.component.player.LoadingScreenInfo));
 				}
 				
 				global::model.component.player.LoadingScreenInfo _chosen = ((global::model.component.player.LoadingScreenInfo) (_possibleScreens[_index]) );
@@ -187,19 +187,19 @@ namespace model.component.player
 						// The seen time is recorded through PlayerSystem as the chosen promotion
 						// is returned, which starts its cooldown. If this fails, the pick returns
 						// the error instead of the screen.
-						global::model.system.Result _g8 = _this1.setPromoLoadingSeen(_promoType1);
-						global::model.system.Result _g9 = _g8;
+						global::model.Result _g8 = _this1.setPromoLoadingSeen(_promoType1);
+						global::model.Result _g9 = _g8;
 						switch (_g9.index) {
 							case 0:
 							{
 								string _description1 = global::haxe.lang.Runtime.toString(_g9.@params[0]);
-								return global::model.system.Result.Error(_description1);
+								return global::model.Result.Error(_description1);
 							}
 							
 							
 							case 1:
 							{
-								global::model.system.Nothing _ = ((global::model.system.Nothing) (_g9.@params[0]) );
+								global::model.Nothing _ = ((global::model.Nothing) (_g9.@params[0]) );
 								break;
 							}
 							
@@ -216,7 +216,7 @@ namespace model.component.player
 					
 				}
 				
-				return global::model.system.Result.Success(_chosen);
+				return global::model.Result.Success(_chosen);
 			}
 		}
 		

@@ -940,7 +940,7 @@ namespace model.component.player
 			__temp_me568.m_wins = new haxe.root.Array<int>(new int[]{});
 			__temp_me568.m_losses = new haxe.root.Array<int>(new int[]{});
 			__temp_me568.m_completions = new haxe.root.Array<int>(new int[]{});
-			int count = haxe.root.Type.allEnums<object>(typeof(model.component.player.SoloCampaignType)).length;
+			int count = haxe.root.Type.allEnums<object>(typeof(model.SoloCampaignType)).length;
 			int last = count - 1;
 			for (int i = 0; i < count; i++)
 			{
@@ -1005,7 +1005,7 @@ namespace model.component.player
 			return new model.component.player.SoloProgressionStats();
 		}
 		
-		public bool hasPlayed(model.component.player.SoloCampaignType type)
+		public bool hasPlayed(model.SoloCampaignType type)
 		{
 			// The enum index is used directly as the array slot, so every type needs a slot. The
 			// constructor sizes the arrays to the enum count, and an upgraded save starts with two
@@ -1019,7 +1019,7 @@ namespace model.component.player
 		}
 		
 		
-		public int getWins(model.component.player.SoloCampaignType type)
+		public int getWins(model.SoloCampaignType type)
 		{
 			int index = type.index;
 			unchecked
@@ -1029,7 +1029,7 @@ namespace model.component.player
 		}
 		
 		
-		public int getLosses(model.component.player.SoloCampaignType type)
+		public int getLosses(model.SoloCampaignType type)
 		{
 			int index = type.index;
 			unchecked
@@ -1039,7 +1039,7 @@ namespace model.component.player
 		}
 		
 		
-		public int getCompletions(model.component.player.SoloCampaignType type)
+		public int getCompletions(model.SoloCampaignType type)
 		{
 			int index = type.index;
 			unchecked
@@ -1049,7 +1049,7 @@ namespace model.component.player
 		}
 		
 		
-		public virtual void addCompletion(model.component.player.SoloCampaignType type)
+		public virtual void addCompletion(model.SoloCampaignType type)
 		{
 			int index = type.index;
 			unchecked
@@ -1061,7 +1061,7 @@ namespace model.component.player
 		}
 		
 		
-		public virtual void addMissionResult(model.component.player.SoloCampaignType type, bool didWin)
+		public virtual void addMissionResult(model.SoloCampaignType type, bool didWin)
 		{
 			int index = type.index;
 			unchecked
@@ -1081,7 +1081,7 @@ namespace model.component.player
 		/// <summary>
 		/// All three counts are overwritten with the given values, with no clamping or validation.
 		/// </summary>
-		public virtual void setStats(model.component.player.SoloCampaignType type, int wins, int losses, int completions)
+		public virtual void setStats(model.SoloCampaignType type, int wins, int losses, int completions)
 		{
 			int index = type.index;
 			unchecked
@@ -1097,7 +1097,7 @@ namespace model.component.player
 		/// Raises wins and completions to at least the given minimums and never lowers them. Losses
 		/// are untouched. Example: wins 3, minWins 5 gives 5; wins 8 stays 8.
 		/// </summary>
-		public virtual void ensureMinStats(model.component.player.SoloCampaignType type, int minWins, int minCompletions)
+		public virtual void ensureMinStats(model.SoloCampaignType type, int minWins, int minCompletions)
 		{
 			int index = type.index;
 			unchecked
@@ -1242,53 +1242,53 @@ namespace model.component.player
 				{
 					case 1696170763:
 					{
-						this.ensureMinStats(((model.component.player.SoloCampaignType) (dynargs[0]) ), haxe.lang.Runtime.toInt(dynargs[1]), haxe.lang.Runtime.toInt(dynargs[2]));
+						this.ensureMinStats(((model.SoloCampaignType) (dynargs[0]) ), haxe.lang.Runtime.toInt(dynargs[1]), haxe.lang.Runtime.toInt(dynargs[2]));
 						break;
 					}
 					
 					
 					case 306175773:
 					{
-						this.setStats(((model.component.player.SoloCampaignType) (dynargs[0]) ), haxe.lang.Runtime.toInt(dynargs[1]), haxe.lang.Runtime.toInt(dynargs[2]), haxe.lang.Runtime.toInt(dynargs[3]));
+						this.setStats(((model.SoloCampaignType) (dynargs[0]) ), haxe.lang.Runtime.toInt(dynargs[1]), haxe.lang.Runtime.toInt(dynargs[2]), haxe.lang.Runtime.toInt(dynargs[3]));
 						break;
 					}
 					
 					
 					case 1547418472:
 					{
-						this.addMissionResult(((model.component.player.SoloCampaignType) (dynargs[0]) ), haxe.lang.Runtime.toBool(dynargs[1]));
+						this.addMissionResult(((model.SoloCampaignType) (dynargs[0]) ), haxe.lang.Runtime.toBool(dynargs[1]));
 						break;
 					}
 					
 					
 					case 1822495901:
 					{
-						this.addCompletion(((model.component.player.SoloCampaignType) (dynargs[0]) ));
+						this.addCompletion(((model.SoloCampaignType) (dynargs[0]) ));
 						break;
 					}
 					
 					
 					case 303579361:
 					{
-						return this.getCompletions(((model.component.player.SoloCampaignType) (dynargs[0]) ));
+						return this.getCompletions(((model.SoloCampaignType) (dynargs[0]) ));
 					}
 					
 					
 					case 1622608455:
 					{
-						return this.getLosses(((model.component.player.SoloCampaignType) (dynargs[0]) ));
+						return this.getLosses(((model.SoloCampaignType) (dynargs[0]) ));
 					}
 					
 					
 					case 561717389:
 					{
-						return this.getWins(((model.component.player.SoloCampaignType) (dynargs[0]) ));
+						return this.getWins(((model.SoloCampaignType) (dynargs[0]) ));
 					}
 					
 					
 					case 2023857741:
 					{
-						return this.hasPlayed(((model.component.player.SoloCampaignType) (dynargs[0]) ));
+						return this.hasPlayed(((model.SoloCampaignType) (dynargs[0]) ));
 					}
 					
 					

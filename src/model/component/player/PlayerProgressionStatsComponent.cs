@@ -54,30 +54,30 @@ namespace model.component.player {
         /// <summary>
         /// This always succeeds and sends nothing. Callers can rely on it never returning an error.
         /// </summary>
-        public virtual global::Result sendToClient(string locationTID, global::model.component.player.SoloCampaignType type) {
-            return global::Nothing.Success;
+        public virtual global::model.Result sendToClient(string locationTID, global::model.SoloCampaignType type) {
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
         /// Overwrites all three counters for one campaign type. Fails without writing if the
         /// location has no SoloPOIComponent.
         /// </summary>
-        public virtual global::Result setSoloStats(string locationTID, global::model.component.player.SoloCampaignType type, int wins, int losses, int completions) {
+        public virtual global::model.Result setSoloStats(string locationTID, global::model.SoloCampaignType type, int wins, int losses, int completions) {
             {
                 // This must run first: it creates the entry that the @get below assumes exists.
                 // Without it the .value read would hit a missing entry.
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -87,27 +87,27 @@ namespace model.component.player {
                 
             }
             ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value)).setStats(type, wins, losses, completions);
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
         /// Counts as played when there is at least one win or one loss. Completions alone do not
         /// count, so a location with only completions set returns false.
         /// </summary>
-        public virtual global::Result hasPlayed(string locationTID, global::model.component.player.SoloCampaignType type) {
+        public virtual global::model.Result hasPlayed(string locationTID, global::model.SoloCampaignType type) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -122,27 +122,27 @@ namespace model.component.player {
             // Arrays are indexed by the enum ordinal, so reordering SoloCampaignType constructors
             // shifts every stored counter.
             anyGame = (( stats.m_wins[index] > 0 ) || ( stats.m_losses[index] > 0 ));
-            return global::Result.Success(((object) (anyGame) ));
+            return global::model.Result.Success(((object) (anyGame) ));
         }
         
         /// <summary>
         /// Calling this for an unseen solo location creates an empty entry as a side effect, so a
         /// read can grow the map.
         /// </summary>
-        public virtual global::Result getWins(string locationTID, global::model.component.player.SoloCampaignType type) {
+        public virtual global::model.Result getWins(string locationTID, global::model.SoloCampaignType type) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -155,23 +155,23 @@ namespace model.component.player {
             int index = type.index;
             global::model.component.player.SoloProgressionStats stats = ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value));
             winsOfType = stats.m_wins[index];
-            return global::Result.Success(((object) (winsOfType) ));
+            return global::model.Result.Success(((object) (winsOfType) ));
         }
         
-        public virtual global::Result getLosses(string locationTID, global::model.component.player.SoloCampaignType type) {
+        public virtual global::model.Result getLosses(string locationTID, global::model.SoloCampaignType type) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -184,23 +184,23 @@ namespace model.component.player {
             int index = type.index;
             global::model.component.player.SoloProgressionStats stats = ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value));
             losesOfType = stats.m_losses[index];
-            return global::Result.Success(((object) (losesOfType) ));
+            return global::model.Result.Success(((object) (losesOfType) ));
         }
         
-        public virtual global::Result getCompletions(string locationTID, global::model.component.player.SoloCampaignType type) {
+        public virtual global::model.Result getCompletions(string locationTID, global::model.SoloCampaignType type) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -213,22 +213,22 @@ namespace model.component.player {
             int index = type.index;
             global::model.component.player.SoloProgressionStats stats = ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value));
             timesCompleted = stats.m_completions[index];
-            return global::Result.Success(((object) (timesCompleted) ));
+            return global::model.Result.Success(((object) (timesCompleted) ));
         }
         
         /// <summary>
         /// Built on getCompletions, so errors and the lazy-creation side effect pass through
         /// unchanged.
         /// </summary>
-        public virtual global::Result isCompleted(string locationTID, global::model.component.player.SoloCampaignType type) {
+        public virtual global::model.Result isCompleted(string locationTID, global::model.SoloCampaignType type) {
             int timesCompleted = 0;
             {
-                global::Result _g = this.getCompletions(locationTID, type);
+                global::model.Result _g = this.getCompletions(locationTID, type);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
@@ -246,23 +246,23 @@ namespace model.component.player {
             }
             // True once the count is 1 or more. A count of 0, including for a freshly created
             // entry, gives false.
-            return global::Result.Success(((object) (( timesCompleted > 0 )) ));
+            return global::model.Result.Success(((object) (( timesCompleted > 0 )) ));
         }
         
-        public virtual global::Result addCompletion(string locationTID, global::model.component.player.SoloCampaignType type) {
+        public virtual global::model.Result addCompletion(string locationTID, global::model.SoloCampaignType type) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -272,29 +272,29 @@ namespace model.component.player {
                 
             }
             ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value)).addCompletion(type);
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
         /// The campaign counts as finished only when the last location in SOLO_CAMPAIGN has a
         /// completion for this type. Earlier locations are not checked.
         /// </summary>
-        public virtual global::Result isCampaignFinished(global::model.component.player.SoloCampaignType campaignType) {
+        public virtual global::model.Result isCampaignFinished(global::model.SoloCampaignType campaignType) {
             // This reads the last element, so an empty SOLO_CAMPAIGN would index -1.
             string locationTID = global::haxe.lang.Runtime.toString(global::model.system.WorldSystem.SOLO_CAMPAIGN[(global::model.system.WorldSystem.SOLO_CAMPAIGN.length - 1)]);
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -307,7 +307,7 @@ namespace model.component.player {
             int index = campaignType.index;
             global::model.component.player.SoloProgressionStats stats = ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value));
             timesCompleted = stats.m_completions[index];
-            return global::Result.Success(((object) (( timesCompleted > 0 )) ));
+            return global::model.Result.Success(((object) (( timesCompleted > 0 )) ));
         }
         
         /// <summary>
@@ -315,13 +315,13 @@ namespace model.component.player {
         /// final location. When all are done it falls back to the last constructor. This is a plain
         /// read and creates no entries.
         /// </summary>
-        public virtual global::model.component.player.SoloCampaignType getCurrentCampaign() {
+        public virtual global::model.SoloCampaignType getCurrentCampaign() {
             string locationTID = global::haxe.lang.Runtime.toString(global::model.system.WorldSystem.SOLO_CAMPAIGN[(global::model.system.WorldSystem.SOLO_CAMPAIGN.length - 1)]);
-            global::haxe.root.Array<object> enumConstructs = global::haxe.root.Type.allEnums<object>(typeof(global::model.component.player.SoloCampaignType));
+            global::haxe.root.Array<object> enumConstructs = global::haxe.root.Type.allEnums<object>(typeof(global::model.SoloCampaignType));
             {
                 int _g = 0;
                 while (( _g < enumConstructs.length )) {
-                    global::model.component.player.SoloCampaignType nextEnum = ((global::model.component.player.SoloCampaignType) (enumConstructs[_g]) );
+                    global::model.SoloCampaignType nextEnum = ((global::model.SoloCampaignType) (enumConstructs[_g]) );
                     _g++;
                     // A final location with no entry yet means the first type is current. For
                     // example, a new player gets constructor 0.
@@ -344,7 +344,7 @@ namespace model.component.player {
             }
             // All types are finished, so the result stays on the last type instead of returning
             // null.
-            return ((global::model.component.player.SoloCampaignType) (enumConstructs[(enumConstructs.length - 1)]) );
+            return ((global::model.SoloCampaignType) (enumConstructs[(enumConstructs.length - 1)]) );
         }
         
         /// <summary>
@@ -353,7 +353,7 @@ namespace model.component.player {
         /// returns B.
         /// </summary>
         public virtual string getCurrentLocation() {
-            global::model.component.player.SoloCampaignType campaignType = this.getCurrentCampaign();
+            global::model.SoloCampaignType campaignType = this.getCurrentCampaign();
             {
                 int _g = 0;
                 global::haxe.root.Array<object> _g1 = global::model.system.WorldSystem.SOLO_CAMPAIGN;
@@ -387,20 +387,20 @@ namespace model.component.player {
         /// Only the outcome is passed on. How wins and losses are counted belongs to
         /// SoloProgressionStats.addMissionResult.
         /// </summary>
-        public virtual global::Result addMissionResult(string locationTID, global::model.component.player.SoloCampaignType type, bool didWin) {
+        public virtual global::model.Result addMissionResult(string locationTID, global::model.SoloCampaignType type, bool didWin) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -410,27 +410,27 @@ namespace model.component.player {
                 
             }
             ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value)).addMissionResult(type, didWin);
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
         /// Raises the counters to at least the given minimums by way of
         /// SoloProgressionStats.ensureMinStats. It fails for non-solo locations.
         /// </summary>
-        public virtual global::Result ensureMinStats(string locationTID, global::model.component.player.SoloCampaignType type, int minWins, int minCompletions) {
+        public virtual global::model.Result ensureMinStats(string locationTID, global::model.SoloCampaignType type, int minWins, int minCompletions) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -440,23 +440,23 @@ namespace model.component.player {
                 
             }
             ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value)).ensureMinStats(type, minWins, minCompletions);
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
         /// Creates the stats entry only for entities that carry a SoloPOIComponent. Every other
         /// accessor depends on this guard and on the entry it creates.
         /// </summary>
-        public virtual global::Result ensureStatsForLocation(string locationTID) {
+        public virtual global::model.Result ensureStatsForLocation(string locationTID) {
             global::model.component.poi.SoloPOIComponent poiComponent = null;
             {
                 // A failed lookup returns its error before the null check below.
-                global::Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(locationTID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.poi.SoloPOIComponent));
+                global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(locationTID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.poi.SoloPOIComponent));
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
@@ -474,34 +474,34 @@ namespace model.component.player {
             // A success result can still carry a null component. That case is rejected here, so no
             // entry is ever made for non-solo locations.
             if (( poiComponent == default(global::model.component.poi.SoloPOIComponent) )) {
-                return global::Result.Error(global::haxe.lang.Runtime.concat("PlayerProgressionStats not tracked for non-solo poi ", locationTID));
+                return global::model.Result.Error(global::haxe.lang.Runtime.concat("PlayerProgressionStats not tracked for non-solo poi ", locationTID));
             }
             // Existing stats are kept, which makes repeated calls harmless.
             if (( ! (this.m_soloProgressionStats.exists(locationTID)) )) {
                 global::model.component.player.SoloProgressionStats stats = new global::model.component.player.SoloProgressionStats();
                 this.m_soloProgressionStats.@set(locationTID, ((object) (stats) ));
             }
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
         /// Converts an older per-location completion flag into stats. It sets Normal to at least
         /// one full campaign of wins, sized by the player's faction, and to 1 completion.
         /// </summary>
-        public virtual global::Result upgradeFromPOIProgressionCompleteFlag(string locationTID) {
+        public virtual global::model.Result upgradeFromPOIProgressionCompleteFlag(string locationTID) {
             {
-                global::Result _g = this.ensureStatsForLocation(locationTID);
+                global::model.Result _g = this.ensureStatsForLocation(locationTID);
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -512,12 +512,12 @@ namespace model.component.player {
             }
             global::model.component.poi.SoloPOIComponent poiComponent = null;
             {
-                global::Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(locationTID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.poi.SoloPOIComponent));
+                global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>(locationTID, default(global::haxe.lang.Null<bool>), typeof(global::model.component.poi.SoloPOIComponent));
                 switch (_g.index) {
                     case 0:
                     {
                         string error = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(error);
+                        return global::model.Result.Error(error);
                     }
                     
                     case 1:
@@ -550,9 +550,9 @@ namespace model.component.player {
             }
             // The required win count depends on the faction. For example, a campaign length of 5
             // gives minWins = 5 and minCompletions = 1.
-            int minWins = poiComponent.getCampaignLength(playerComponent.faction, global::model.component.player.SoloCampaignType.Normal);
-            ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value)).ensureMinStats(global::model.component.player.SoloCampaignType.Normal, minWins, 1);
-            return global::Nothing.Success;
+            int minWins = poiComponent.getCampaignLength(playerComponent.faction, global::model.SoloCampaignType.Normal);
+            ((global::model.component.player.SoloProgressionStats) (this.m_soloProgressionStats.@get(locationTID).value)).ensureMinStats(global::model.SoloCampaignType.Normal, minWins, 1);
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
@@ -700,13 +700,13 @@ namespace model.component.player {
                 
                 case 1696170763:
                 {
-                    return this.ensureMinStats(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]), global::haxe.lang.Runtime.toInt(dynargs[3]));
+                    return this.ensureMinStats(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]), global::haxe.lang.Runtime.toInt(dynargs[3]));
                 }
                 
                 
                 case 1547418472:
                 {
-                    return this.addMissionResult(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toBool(dynargs[2]));
+                    return this.addMissionResult(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toBool(dynargs[2]));
                 }
                 
                 
@@ -724,55 +724,55 @@ namespace model.component.player {
                 
                 case 279851692:
                 {
-                    return this.isCampaignFinished(((global::model.component.player.SoloCampaignType) (dynargs[0]) ));
+                    return this.isCampaignFinished(((global::model.SoloCampaignType) (dynargs[0]) ));
                 }
                 
                 
                 case 1822495901:
                 {
-                    return this.addCompletion(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ));
+                    return this.addCompletion(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ));
                 }
                 
                 
                 case 767121473:
                 {
-                    return this.isCompleted(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ));
+                    return this.isCompleted(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ));
                 }
                 
                 
                 case 303579361:
                 {
-                    return this.getCompletions(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ));
+                    return this.getCompletions(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ));
                 }
                 
                 
                 case 1622608455:
                 {
-                    return this.getLosses(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ));
+                    return this.getLosses(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ));
                 }
                 
                 
                 case 561717389:
                 {
-                    return this.getWins(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ));
+                    return this.getWins(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ));
                 }
                 
                 
                 case 2023857741:
                 {
-                    return this.hasPlayed(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ));
+                    return this.hasPlayed(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ));
                 }
                 
                 
                 case 931492734:
                 {
-                    return this.setSoloStats(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]), global::haxe.lang.Runtime.toInt(dynargs[3]), global::haxe.lang.Runtime.toInt(dynargs[4]));
+                    return this.setSoloStats(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]), global::haxe.lang.Runtime.toInt(dynargs[3]), global::haxe.lang.Runtime.toInt(dynargs[4]));
                 }
                 
                 
                 case 1917535118:
                 {
-                    return this.sendToClient(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.component.player.SoloCampaignType) (dynargs[1]) ));
+                    return this.sendToClient(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.SoloCampaignType) (dynargs[1]) ));
                 }
                 
                 

@@ -106,20 +106,20 @@ namespace model.component.player {
         /// <summary>
         /// Seeds a new RNG after base init succeeds. If base init fails the RNG stays unset.
         /// </summary>
-        public override global::Result onInit() {
+        public override global::model.Result onInit() {
             {
-                global::Result _g = base.onInit();
+                global::model.Result _g = base.onInit();
                 switch (_g.index) {
                     case 0:
                     {
                         string e = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(e);
+                        return global::model.Result.Error(e);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -130,27 +130,27 @@ namespace model.component.player {
             }
             // The seed is in the range 0 to 2147483646, drawn from Std.random.
             this.rng = new global::utils.RNG(global::haxe.root.Std.random(2147483647));
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         /// <summary>
         /// Looks up PlayerComponent but does nothing with the result. Only base.onAwaken can make
         /// this fail.
         /// </summary>
-        public override global::Result onAwaken() {
+        public override global::model.Result onAwaken() {
             {
-                global::Result _g = base.onAwaken();
+                global::model.Result _g = base.onAwaken();
                 switch (_g.index) {
                     case 0:
                     {
                         string e = global::haxe.lang.Runtime.toString(_g.@params[0]);
-                        return global::Result.Error(e);
+                        return global::model.Result.Error(e);
                     }
                     
                     case 1:
                     {
-                        global::Nothing _sw_n = ((global::Nothing) (_g.@params[0]));
-                        global::Nothing n = _sw_n;
+                        global::model.Nothing _sw_n = ((global::model.Nothing) (_g.@params[0]));
+                        global::model.Nothing n = _sw_n;
                         
                         break;
                     }
@@ -173,7 +173,7 @@ namespace model.component.player {
                 }
                 pc = __temp_stmt365;
             }
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         public override object __hx_setField(string @field, int hash, object value, bool handleProperties) {

@@ -307,7 +307,7 @@ namespace model.component.player
 		/// Resolves the sibling PlayerComponent the same way getSkills does, then always reports
 		/// success.
 		/// </summary>
-		public override global::Result onAwaken(){
+		public override global::model.Result onAwaken(){
 			global::model.component.player.PlayerComponent playerComponent;
 			{
 				global::System.Type clazz = typeof(global::model.component.player.PlayerComponent);
@@ -322,7 +322,7 @@ namespace model.component.player
 				}
 				playerComponent = ret;
 			}
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -330,15 +330,15 @@ namespace model.component.player
 		/// Returns the level boxed as object inside Success, so callers must unbox it from
 		/// params[0].
 		/// </summary>
-		public global::Result getLevel(string skillID){
+		public global::model.Result getLevel(string skillID){
 			global::model.component.player.SkillProgression skillProgression = null;
 			{
-				global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+				global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 				switch (getSkillProgressionResult.index) {
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-						return global::Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -353,7 +353,7 @@ namespace model.component.player
 				}
 				
 			}
-			return global::Result.Success(((object) (skillProgression.level) ));
+			return global::model.Result.Success(((object) (skillProgression.level) ));
 		}
 		
 		
@@ -388,15 +388,15 @@ namespace model.component.player
 				playerComponent = ret;
 			}
 			{
-				global::Faction faction = playerComponent.faction;
+				global::model.Faction faction = playerComponent.faction;
 				switch (faction) {
-					case global::Faction.Human:
+					case global::model.Faction.Human:
 					{
 						return this.humanSkills;
 					}
 					
 					
-					case global::Faction.Zombie:
+					case global::model.Faction.Zombie:
 					{
 						return this.zombieSkills;
 					}
@@ -418,15 +418,15 @@ namespace model.component.player
 		/// earlier complete override. An override set before this call is therefore lost. An
 		/// unknown skillID returns the lookup error and changes nothing.
 		/// </summary>
-		public global::Result startResearch(string skillID, double researchStartTime){
+		public global::model.Result startResearch(string skillID, double researchStartTime){
 			global::model.component.player.SkillProgression skillProgression = null;
 			{
-				global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+				global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 				switch (getSkillProgressionResult.index) {
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-						return global::Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -444,7 +444,7 @@ namespace model.component.player
 			skillProgression.researching = true;
 			skillProgression.researchStartTime = researchStartTime;
 			skillProgression.researchCompleteOverride = false;
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -454,19 +454,19 @@ namespace model.component.player
 		/// from the map itself, so the lookup error branch is reached only if the map changes
 		/// during the walk.
 		/// </summary>
-		public global::Result isResearchingAnySkill(){
+		public global::model.Result isResearchingAnySkill(){
 			{
 				global::haxe.ds._StringMap.StringMapKeyIterator<object> _g = new global::haxe.ds._StringMap.StringMapKeyIterator<object>(this.m_skillsProgression);
 				while (global::haxe.lang.Runtime.toBool(_g.hasNext())) {
 					string skillID = global::haxe.lang.Runtime.toString(_g.next());
 					global::model.component.player.SkillProgression skillProgression = null;
 					{
-						global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+						global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 						switch (getSkillProgressionResult.index) {
 							case 0:
 							{
 								string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-								return global::Result.Error(((string) (message) ));
+								return global::model.Result.Error(((string) (message) ));
 							}
 							
 							
@@ -482,24 +482,24 @@ namespace model.component.player
 						
 					}
 					if (skillProgression.researching) {
-						return global::Result.Success(((object) (true) ));
+						return global::model.Result.Success(((object) (true) ));
 					}
 				}
 				
 			}
-			return global::Result.Success(((object) (false) ));
+			return global::model.Result.Success(((object) (false) ));
 		}
 		
 		
-		public global::Result isResearching(string skillID){
+		public global::model.Result isResearching(string skillID){
 			global::model.component.player.SkillProgression skillProgression = null;
 			{
-				global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+				global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 				switch (getSkillProgressionResult.index) {
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-						return global::Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -514,7 +514,7 @@ namespace model.component.player
 				}
 				
 			}
-			return global::Result.Success(((object) (skillProgression.researching) ));
+			return global::model.Result.Success(((object) (skillProgression.researching) ));
 		}
 		
 		
@@ -522,15 +522,15 @@ namespace model.component.player
 		/// The start time is whatever double was passed to startResearch. For a skill that was
 		/// never started it is the SkillProgression's default value.
 		/// </summary>
-		public global::Result getResearchStartTime(string skillID){
+		public global::model.Result getResearchStartTime(string skillID){
 			global::model.component.player.SkillProgression skillProgression = null;
 			{
-				global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+				global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 				switch (getSkillProgressionResult.index) {
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-						return global::Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -545,7 +545,7 @@ namespace model.component.player
 				}
 				
 			}
-			return global::Result.Success(((object) (skillProgression.researchStartTime) ));
+			return global::model.Result.Success(((object) (skillProgression.researchStartTime) ));
 		}
 		
 		
@@ -553,15 +553,15 @@ namespace model.component.player
 		/// Only sets the flag to true; nothing in this class clears it except startResearch. The
 		/// researching flag and the level are left as they are.
 		/// </summary>
-		public global::Result setResearchCompleteOverride(string skillID){
+		public global::model.Result setResearchCompleteOverride(string skillID){
 			global::model.component.player.SkillProgression skillProgression = null;
 			{
-				global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+				global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 				switch (getSkillProgressionResult.index) {
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-						return global::Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -577,19 +577,19 @@ namespace model.component.player
 				
 			}
 			skillProgression.researchCompleteOverride = true;
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
-		public global::Result isResearchCompleteOverrideSet(string skillID){
+		public global::model.Result isResearchCompleteOverrideSet(string skillID){
 			global::model.component.player.SkillProgression skillProgression = null;
 			{
-				global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+				global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 				switch (getSkillProgressionResult.index) {
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-						return global::Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -604,7 +604,7 @@ namespace model.component.player
 				}
 				
 			}
-			return global::Result.Success(((object) (skillProgression.researchCompleteOverride) ));
+			return global::model.Result.Success(((object) (skillProgression.researchCompleteOverride) ));
 		}
 		
 		
@@ -614,15 +614,15 @@ namespace model.component.player
 		/// known skill adds a level. For example, a skill at level 2 that is completed twice ends
 		/// at level 4.
 		/// </summary>
-		public global::Result completeResearch(string skillID){
+		public global::model.Result completeResearch(string skillID){
 			global::model.component.player.SkillProgression skillProgression = null;
 			{
-				global::Result getSkillProgressionResult = this.getSkillProgression(skillID);
+				global::model.Result getSkillProgressionResult = this.getSkillProgression(skillID);
 				switch (getSkillProgressionResult.index) {
 					case 0:
 					{
 						string message = global::haxe.lang.Runtime.toString(getSkillProgressionResult.@params[0]);
-						return global::Result.Error(((string) (message) ));
+						return global::model.Result.Error(((string) (message) ));
 					}
 					
 					
@@ -639,7 +639,7 @@ namespace model.component.player
 			}
 			skillProgression.researching = false;
 			skillProgression.level++;
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -648,11 +648,11 @@ namespace model.component.player
 		/// whose message names the ID, and callers pass that message on unchanged instead of
 		/// throwing. On Success, params[0] holds the SkillProgression.
 		/// </summary>
-		public global::Result getSkillProgression(string skillID){
+		public global::model.Result getSkillProgression(string skillID){
 			if (!this.m_skillsProgression.exists(skillID)) {
-				return global::Result.Error(global::haxe.lang.Runtime.concat("Player has no SkillProgression for ", skillID));
+				return global::model.Result.Error(global::haxe.lang.Runtime.concat("Player has no SkillProgression for ", skillID));
 			}
-			return global::Result.Success(((object) (((global::model.component.player.SkillProgression) (this.m_skillsProgression.get(skillID).value)) )) );
+			return global::model.Result.Success(((object) (((global::model.component.player.SkillProgression) (this.m_skillsProgression.get(skillID).value)) )) );
 		}
 		
 	}

@@ -8,7 +8,7 @@ namespace model.component.player
     {
         public static object __meta__;
         /// <summary>
-        /// Compare this to current timestamp (model.utils.DateUtils.now()) to see if the time elapsed since the server last saw the player is greater than 5 minutes. If so, we need to update all entities by calling playerComponent.getEntitiesRecursive()
+        /// Compare this to current timestamp (utils.DateUtils.now()) to see if the time elapsed since the server last saw the player is greater than 5 minutes. If so, we need to update all entities by calling playerComponent.getEntitiesRecursive()
         /// </summary>
 
         public static int STALE_PLAYER_TIME_MS;
@@ -120,12 +120,12 @@ namespace model.component.player
         /// A freshly initialised component starts at version 0, so every upgrade step applies on
         /// its first upgrade call.
         /// </summary>
-        public override model.component.Result onInit()
+        public override model.Result onInit()
         {
             unchecked
             {
                 this.version = 0;
-                return ((model.component.Result) (model.component.Nothing.Success) );
+                return ((model.Result) (model.Nothing.Success) );
             }
         }
 
@@ -163,10 +163,10 @@ namespace model.component.player
                 {
                     if (this.version < 5)
                     {
-                        model.component.Result ftueResult = this.updateFtuePoiProgress();
+                        model.Result ftueResult = this.updateFtuePoiProgress();
                         if (ftueResult.index == 0)
                         {
-                            __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(ftueResult.@params[0])));
+                            __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(ftueResult.@params[0])));
                             return;
                         }
 
@@ -178,10 +178,10 @@ namespace model.component.player
 
                     if (this.version < 6)
                     {
-                        model.component.Result questPoiResult = this.updateQuestPoiProgress();
+                        model.Result questPoiResult = this.updateQuestPoiProgress();
                         if (questPoiResult.index == 0)
                         {
-                            __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(questPoiResult.@params[0])));
+                            __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(questPoiResult.@params[0])));
                             return;
                         }
 
@@ -198,10 +198,10 @@ namespace model.component.player
 
                     if (this.version < 8)
                     {
-                        model.component.Result seenFlagsResult = this.cleanupOldUnitSeenFlags();
+                        model.Result seenFlagsResult = this.cleanupOldUnitSeenFlags();
                         if (seenFlagsResult.index == 0)
                         {
-                            __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(seenFlagsResult.@params[0])));
+                            __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(seenFlagsResult.@params[0])));
                             return;
                         }
 
@@ -210,10 +210,10 @@ namespace model.component.player
 
                     if (this.version < 9)
                     {
-                        model.component.Result leagueResult = this.updatePVPLeague();
+                        model.Result leagueResult = this.updatePVPLeague();
                         if (leagueResult.index == 0)
                         {
-                            __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(leagueResult.@params[0])));
+                            __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(leagueResult.@params[0])));
                             return;
                         }
 
@@ -225,10 +225,10 @@ namespace model.component.player
                     // or let this run at 10 or above.
                     if (this.version < 10)
                     {
-                        model.component.Result packQuestResult = this.doublePackQuestProgress();
+                        model.Result packQuestResult = this.doublePackQuestProgress();
                         if (packQuestResult.index == 0)
                         {
-                            __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(packQuestResult.@params[0])));
+                            __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(packQuestResult.@params[0])));
                             return;
                         }
 
@@ -239,25 +239,25 @@ namespace model.component.player
                     // left (10 or more). Elapsed time is in milliseconds. A player who was away
                     // longer than STALE_PLAYER_TIME_MS has all entities fetched again before
                     // success is reported.
-                    double elapseTime = model.utils.DateUtils.now() - this.entity.lastUpdateTime.value;
+                    double elapseTime = utils.DateUtils.now() - this.entity.lastUpdateTime.value;
                     // The comparison is strict. Exactly 300000 ms elapsed (5 × 60 × 1000) counts
                     // as not stale, and 300001 ms counts as stale.
                     bool isStale = elapseTime > ((double) (model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS) );
                     if (isStale)
                     {
-                        model.component.Result entitiesResult = this.playerComponent.getEntitiesRecursive();
+                        model.Result entitiesResult = this.playerComponent.getEntitiesRecursive();
                         if (entitiesResult.index == 0)
                         {
-                            __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(entitiesResult.@params[0])));
+                            __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(entitiesResult.@params[0])));
                         }
                         else if (entitiesResult.index == 1)
                         {
-                            __return.__hx_invoke1_o(0.0, model.component.Nothing.Success);
+                            __return.__hx_invoke1_o(0.0, model.Nothing.Success);
                         }
                     }
                     else
                     {
-                        __return.__hx_invoke1_o(0.0, model.component.Nothing.Success);
+                        __return.__hx_invoke1_o(0.0, model.Nothing.Success);
                     }
                 }
             }
@@ -274,13 +274,13 @@ namespace model.component.player
             {
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         return "item_unit_h_boss_zeta";
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         return "item_unit_z_boss_zombiwitz";
                     }
@@ -306,13 +306,13 @@ namespace model.component.player
             {
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         return "item_unit_h_boss_destrucktor";
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         return "item_unit_z_boss_aftershock";
                     }
@@ -339,14 +339,14 @@ namespace model.component.player
                 string oldBossUnitID = default(string);
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         oldBossUnitID = "item_unit_h_boss_destrucktor";
                         break;
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         oldBossUnitID = "item_unit_z_boss_aftershock";
                         break;
@@ -357,14 +357,14 @@ namespace model.component.player
                 string newBossUnitID = default(string);
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         newBossUnitID = "item_unit_h_boss_zeta";
                         break;
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         newBossUnitID = "item_unit_z_boss_zombiwitz";
                         break;
@@ -390,14 +390,14 @@ namespace model.component.player
                 string newBossUnitID = default(string);
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         newBossUnitID = "item_unit_h_boss_zeta";
                         break;
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         newBossUnitID = "item_unit_z_boss_zombiwitz";
                         break;
@@ -427,10 +427,10 @@ namespace model.component.player
             {
                 // A missing inventory is reported through __return as an error rather than thrown.
                 // The caller's callback is then the only place the failure shows up.
-                model.component.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
+                model.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
                 if (inventoryResult.index == 0)
                 {
-                    __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0])));
+                    __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0])));
                     return;
                 }
 
@@ -450,10 +450,10 @@ namespace model.component.player
                 }
 
                 model.component.inventory.InventoryComponent inventoryCom = ((model.component.inventory.InventoryComponent) (inventoryComponent) );
-                model.component.Result oldUnitsResult = inventoryCom.getEntitiesByTemplateID(oldUnitID);
+                model.Result oldUnitsResult = inventoryCom.getEntitiesByTemplateID(oldUnitID);
                 if (oldUnitsResult.index == 0)
                 {
-                    __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(oldUnitsResult.@params[0])));
+                    __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(oldUnitsResult.@params[0])));
                     return;
                 }
 
@@ -483,14 +483,14 @@ namespace model.component.player
                 string bossUnitID = default(string);
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         bossUnitID = "item_unit_h_boss_zeta";
                         break;
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         bossUnitID = "item_unit_z_boss_zombiwitz";
                         break;
@@ -498,10 +498,10 @@ namespace model.component.player
 
                 }
 
-                model.component.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
+                model.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
                 if (inventoryResult.index == 0)
                 {
-                    __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0])));
+                    __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0])));
                     return;
                 }
 
@@ -518,10 +518,10 @@ namespace model.component.player
                 }
 
                 model.component.inventory.InventoryComponent inventoryCom = ((model.component.inventory.InventoryComponent) (inventoryComponent) );
-                model.component.Result unitsResult = inventoryCom.getEntitiesByTemplateID(bossUnitID);
+                model.Result unitsResult = inventoryCom.getEntitiesByTemplateID(bossUnitID);
                 if (unitsResult.index == 0)
                 {
-                    __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(unitsResult.@params[0])));
+                    __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(unitsResult.@params[0])));
                     return;
                 }
 
@@ -531,27 +531,27 @@ namespace model.component.player
                 // one gets nothing.
                 if (this.advancementComponent.getLevel() > 1 && units.length == 0)
                 {
-                    model.component.Result createResult = model.entity.ModelEntity.createByID(bossUnitID, default(string), default(string));
+                    model.Result createResult = model.entity.ModelEntity.createByID(bossUnitID, default(string), default(string));
                     if (createResult.index == 0)
                     {
-                        __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(createResult.@params[0])));
+                        __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(createResult.@params[0])));
                         return;
                     }
 
                     model.entity.ModelEntity bossUnitEntity = ((model.entity.ModelEntity) (createResult.@params[0]) );
-                    model.component.Result addResult = inventoryCom.addEntity(bossUnitEntity);
+                    model.Result addResult = inventoryCom.addEntity(bossUnitEntity);
                     if (addResult.index == 0)
                     {
-                        __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(addResult.@params[0])));
+                        __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(addResult.@params[0])));
                     }
                     else if (addResult.index == 1)
                     {
-                        __return.__hx_invoke1_o(0.0, model.component.Nothing.Success);
+                        __return.__hx_invoke1_o(0.0, model.Nothing.Success);
                     }
                 }
                 else
                 {
-                    __return.__hx_invoke1_o(0.0, model.component.Nothing.Success);
+                    __return.__hx_invoke1_o(0.0, model.Nothing.Success);
                 }
             }
         }
@@ -564,14 +564,14 @@ namespace model.component.player
                 string bossUnitID = default(string);
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         bossUnitID = "item_unit_h_boss_zeta";
                         break;
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         bossUnitID = "item_unit_z_boss_zombiwitz";
                         break;
@@ -579,10 +579,10 @@ namespace model.component.player
 
                 }
 
-                model.component.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
+                model.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
                 if (inventoryResult.index == 0)
                 {
-                    __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0])));
+                    __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0])));
                     return;
                 }
 
@@ -599,10 +599,10 @@ namespace model.component.player
                 }
 
                 model.component.inventory.InventoryComponent inventoryCom = ((model.component.inventory.InventoryComponent) (inventoryComponent) );
-                model.component.Result unitsResult = inventoryCom.getEntitiesByTemplateID(bossUnitID);
+                model.Result unitsResult = inventoryCom.getEntitiesByTemplateID(bossUnitID);
                 if (unitsResult.index == 0)
                 {
-                    __return.__hx_invoke1_o(0.0, model.component.Result.Error(global::haxe.lang.Runtime.toString(unitsResult.@params[0])));
+                    __return.__hx_invoke1_o(0.0, model.Result.Error(global::haxe.lang.Runtime.toString(unitsResult.@params[0])));
                     return;
                 }
 
@@ -627,7 +627,7 @@ namespace model.component.player
                     ftueStateCom.set_ftueStep(model.component.player.FTUEStepType.Final);
                 }
 
-                __return.__hx_invoke1_o(0.0, model.component.Nothing.Success);
+                __return.__hx_invoke1_o(0.0, model.Nothing.Success);
             }
         }
 
@@ -637,29 +637,29 @@ namespace model.component.player
         /// tier present wins: hard gives at least (3, 1), medium at least (2, 0), easy at least (1,
         /// 0). With no flag at all, statsResult stays null and only the removals below run.
         /// </summary>
-        public virtual model.component.Result updateFtuePoiProgress()
+        public virtual model.Result updateFtuePoiProgress()
         {
             unchecked
             {
-                model.component.Result statsResult = null;
+                model.Result statsResult = null;
                 if (this.flagsCom.flags.exists("mission_complete_mission_ftue_h_hard") || this.flagsCom.flags.exists("mission_complete_mission_ftue_z_hard"))
                 {
-                    statsResult = this.statsCom.ensureMinStats("poi_seattle", model.component.player.SoloCampaignType.Normal, 3, 1);
+                    statsResult = this.statsCom.ensureMinStats("poi_seattle", model.SoloCampaignType.Normal, 3, 1);
                 }
                 else if (this.flagsCom.flags.exists("mission_complete_mission_ftue_h_medium") || this.flagsCom.flags.exists("mission_complete_mission_ftue_z_medium"))
                 {
-                    statsResult = this.statsCom.ensureMinStats("poi_seattle", model.component.player.SoloCampaignType.Normal, 2, 0);
+                    statsResult = this.statsCom.ensureMinStats("poi_seattle", model.SoloCampaignType.Normal, 2, 0);
                 }
                 else if (this.flagsCom.flags.exists("mission_complete_mission_ftue_h_easy") || this.flagsCom.flags.exists("mission_complete_mission_ftue_z_easy"))
                 {
-                    statsResult = this.statsCom.ensureMinStats("poi_seattle", model.component.player.SoloCampaignType.Normal, 1, 0);
+                    statsResult = this.statsCom.ensureMinStats("poi_seattle", model.SoloCampaignType.Normal, 1, 0);
                 }
 
                 // The flags are removed only after the stats update succeeds. On failure they
                 // stay, so a retry can still read them.
                 if (statsResult != null && statsResult.index == 0)
                 {
-                    return model.component.Result.Error(global::haxe.lang.Runtime.toString(statsResult.@params[0]));
+                    return model.Result.Error(global::haxe.lang.Runtime.toString(statsResult.@params[0]));
                 }
 
                 // All six flags are removed whichever tier was applied, so lower-tier flags don't
@@ -670,7 +670,7 @@ namespace model.component.player
                 this.flagsCom.flags.@remove("mission_complete_mission_ftue_z_medium");
                 this.flagsCom.flags.@remove("mission_complete_mission_ftue_h_easy");
                 this.flagsCom.flags.@remove("mission_complete_mission_ftue_z_easy");
-                return ((model.component.Result) (model.component.Nothing.Success) );
+                return ((model.Result) (model.Nothing.Success) );
             }
         }
 
@@ -679,14 +679,14 @@ namespace model.component.player
         /// Backfills solo campaign progress from quest tasks the player has finished, per faction.
         /// Factions other than Human and Zombie match no case and succeed with no change.
         /// </summary>
-        public virtual model.component.Result updateQuestPoiProgress()
+        public virtual model.Result updateQuestPoiProgress()
         {
             unchecked
             {
-                model.component.Result taskResult = null;
+                model.Result taskResult = null;
                 switch (this.playerComponent.faction)
                 {
-                    case model.component.player.Faction.Human:
+                    case model.Faction.Human:
                     {
                         // Each POI is updated only if the named task is already complete for this
                         // player. Where a POI appears twice (San Francisco, Mexico City, Rio de
@@ -696,259 +696,259 @@ namespace model.component.player
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_1", "qt_h_boss_zeta_1_1", "poi_san_francisco", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_1", "qt_h_boss_zeta_1_2", "poi_san_francisco", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_2", "qt_h_boss_zeta_2_1", "poi_vancouver", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_2", "qt_h_boss_zeta_2_2", "poi_new_orleans", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_2", "qt_h_boss_zeta_2_3", "poi_mexico_city", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_2", "qt_h_boss_zeta_2_4", "poi_mexico_city", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_3", "qt_h_boss_zeta_3_1", "poi_lima", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_3", "qt_h_boss_zeta_3_2", "poi_rio_de_janeiro", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_3", "qt_h_boss_zeta_3_3", "poi_rio_de_janeiro", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_4", "qt_h_boss_zeta_4_1", "poi_cape_town", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_4", "qt_h_boss_zeta_4_3", "poi_nairobi", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_4", "qt_h_boss_zeta_4_4", "poi_dakar", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_4", "qt_h_boss_zeta_4_5", "poi_cairo", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_4", "qt_h_boss_zeta_4_6", "poi_cairo", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_5", "qt_h_boss_zeta_5_1", "poi_istanbul", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_5", "qt_h_boss_zeta_5_3", "poi_moscow", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_5", "qt_h_boss_zeta_5_4", "poi_mumbai", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_5", "qt_h_boss_zeta_5_5", "poi_bangkok", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_5", "qt_h_boss_zeta_5_7", "poi_jakarta", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_5", "qt_h_boss_zeta_5_8", "poi_jakarta", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_h_boss_zeta_6", "qt_h_boss_zeta_6_1", "poi_manila", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         break;
                     }
 
 
-                    case model.component.player.Faction.Zombie:
+                    case model.Faction.Zombie:
                     {
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_1", "qt_z_boss_zombiwitz_1_1", "poi_san_francisco", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_1", "qt_z_boss_zombiwitz_1_2", "poi_san_francisco", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_2", "qt_z_boss_zombiwitz_2_1", "poi_vancouver", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_2", "qt_z_boss_zombiwitz_2_2", "poi_new_orleans", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_2", "qt_z_boss_zombiwitz_2_3", "poi_mexico_city", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_2", "qt_z_boss_zombiwitz_2_4", "poi_mexico_city", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_3", "qt_z_boss_zombiwitz_3_1", "poi_lima", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_3", "qt_z_boss_zombiwitz_3_2", "poi_rio_de_janeiro", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_3", "qt_z_boss_zombiwitz_3_3", "poi_rio_de_janeiro", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_4", "qt_z_boss_zombiwitz_4_1", "poi_cape_town", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_4", "qt_z_boss_zombiwitz_4_3", "poi_nairobi", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_4", "qt_z_boss_zombiwitz_4_4", "poi_dakar", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_4", "qt_z_boss_zombiwitz_4_5", "poi_cairo", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_4", "qt_z_boss_zombiwitz_4_6", "poi_cairo", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_5", "qt_z_boss_zombiwitz_5_1", "poi_istanbul", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_5", "qt_z_boss_zombiwitz_5_3", "poi_moscow", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_5", "qt_z_boss_zombiwitz_5_4", "poi_mumbai", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_5", "qt_z_boss_zombiwitz_5_5", "poi_bangkok", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_5", "qt_z_boss_zombiwitz_5_7", "poi_jakarta", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Finale);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_5", "qt_z_boss_zombiwitz_5_8", "poi_jakarta", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         taskResult = this.updateQuestTaskIfComplete("qst_z_boss_zombiwitz_6", "qt_z_boss_zombiwitz_6_1", "poi_manila", model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType.Complete);
                         if (taskResult.index == 0)
                         {
-                            return model.component.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
+                            return model.Result.Error(global::haxe.lang.Runtime.toString(taskResult.@params[0]));
                         }
 
                         break;
@@ -956,34 +956,34 @@ namespace model.component.player
 
                 }
 
-                return ((model.component.Result) (model.component.Nothing.Success) );
+                return ((model.Result) (model.Nothing.Success) );
             }
         }
 
 
-        public virtual model.component.Result updateQuestTaskIfComplete(string questTID, string taskTID, string locationTID, model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType updateType)
+        public virtual model.Result updateQuestTaskIfComplete(string questTID, string taskTID, string locationTID, model.component.player._PlayerUpgradeComponent.QuestTaskSoloCampaignUpdateType updateType)
         {
             unchecked
             {
                 // An incomplete task is not an error. It falls through to success with no stats
                 // written.
-                model.component.Result completeResult = this.isQuestTaskCompleteForPlayer(this.entity, questTID, taskTID);
+                model.Result completeResult = this.isQuestTaskCompleteForPlayer(this.entity, questTID, taskTID);
                 if (completeResult.index == 0)
                 {
-                    return model.component.Result.Error(global::haxe.lang.Runtime.toString(completeResult.@params[0]));
+                    return model.Result.Error(global::haxe.lang.Runtime.toString(completeResult.@params[0]));
                 }
 
                 bool taskIsComplete = global::haxe.lang.Runtime.toBool(completeResult.@params[0]);
                 if (taskIsComplete)
                 {
-                    model.component.Result poiResult = model.entity.ModelEntity.getSingletonComponent<object>(locationTID, default(string), typeof(model.component.poi.SoloPOIComponent));
+                    model.Result poiResult = model.entity.ModelEntity.getSingletonComponent<object>(locationTID, default(string), typeof(model.component.poi.SoloPOIComponent));
                     if (poiResult.index == 0)
                     {
-                        return model.component.Result.Error(global::haxe.lang.Runtime.toString(poiResult.@params[0]));
+                        return model.Result.Error(global::haxe.lang.Runtime.toString(poiResult.@params[0]));
                     }
 
                     model.component.poi.SoloPOIComponent poi = ((model.component.poi.SoloPOIComponent) (poiResult.@params[0]) );
-                    int campaignLength = poi.getCampaignLength(this.playerComponent.faction, model.component.player.SoloCampaignType.Normal);
+                    int campaignLength = poi.getCampaignLength(this.playerComponent.faction, model.SoloCampaignType.Normal);
                     // The two update kinds write differently. Case 0 overwrites the stats with
                     // setSoloStats; case 1 only raises them with ensureMinStats. When two tasks
                     // share a POI, the order of the calls in updateQuestPoiProgress decides the
@@ -992,10 +992,10 @@ namespace model.component.player
                     {
                         case 0:
                         {
-                            model.component.Result lossesResult = this.statsCom.getLosses(locationTID, model.component.player.SoloCampaignType.Normal);
+                            model.Result lossesResult = this.statsCom.getLosses(locationTID, model.SoloCampaignType.Normal);
                             if (lossesResult.index == 0)
                             {
-                                return model.component.Result.Error(global::haxe.lang.Runtime.toString(lossesResult.@params[0]));
+                                return model.Result.Error(global::haxe.lang.Runtime.toString(lossesResult.@params[0]));
                             }
 
                             int currentLosses = global::haxe.lang.Runtime.toInt(lossesResult.@params[0]);
@@ -1003,10 +1003,10 @@ namespace model.component.player
                             // campaignLength - 1 and the losses keep their current value. Example:
                             // campaignLength 5 with 2 losses stores (4, 2, 0), even if the stored
                             // value was already higher.
-                            model.component.Result setResult = this.statsCom.setSoloStats(locationTID, model.component.player.SoloCampaignType.Normal, campaignLength - 1, currentLosses, 0);
+                            model.Result setResult = this.statsCom.setSoloStats(locationTID, model.SoloCampaignType.Normal, campaignLength - 1, currentLosses, 0);
                             if (setResult.index == 0)
                             {
-                                return model.component.Result.Error(global::haxe.lang.Runtime.toString(setResult.@params[0]));
+                                return model.Result.Error(global::haxe.lang.Runtime.toString(setResult.@params[0]));
                             }
 
                             break;
@@ -1018,10 +1018,10 @@ namespace model.component.player
                             // Raise-only update to at least (campaignLength, 1). Example:
                             // campaignLength 5 gives at least 5 and 1, and higher stored values
                             // stay as they are.
-                            model.component.Result ensureResult = this.statsCom.ensureMinStats(locationTID, model.component.player.SoloCampaignType.Normal, campaignLength, 1);
+                            model.Result ensureResult = this.statsCom.ensureMinStats(locationTID, model.SoloCampaignType.Normal, campaignLength, 1);
                             if (ensureResult.index == 0)
                             {
-                                return model.component.Result.Error(global::haxe.lang.Runtime.toString(ensureResult.@params[0]));
+                                return model.Result.Error(global::haxe.lang.Runtime.toString(ensureResult.@params[0]));
                             }
 
                             break;
@@ -1030,7 +1030,7 @@ namespace model.component.player
                     }
                 }
 
-                return ((model.component.Result) (model.component.Nothing.Success) );
+                return ((model.Result) (model.Nothing.Success) );
             }
         }
 
@@ -1042,20 +1042,20 @@ namespace model.component.player
         /// is below the entry's taskIndex. Example: with entry.taskIndex 2, tasks 0 and 1 are
         /// complete and task 2 is not.
         /// </summary>
-        public virtual model.component.Result isQuestTaskCompleteForPlayer(model.entity.ModelEntity player, string questID, string taskID)
+        public virtual model.Result isQuestTaskCompleteForPlayer(model.entity.ModelEntity player, string questID, string taskID)
         {
             unchecked
             {
-                model.component.Result indexResult = this.getTaskIndexFromTaskID(questID, taskID);
+                model.Result indexResult = this.getTaskIndexFromTaskID(questID, taskID);
                 if (indexResult.index == 0)
                 {
-                    return model.component.Result.Error(global::haxe.lang.Runtime.toString(indexResult.@params[0]));
+                    return model.Result.Error(global::haxe.lang.Runtime.toString(indexResult.@params[0]));
                 }
 
                 int taskIndex = global::haxe.lang.Runtime.toInt(indexResult.@params[0]);
                 if (taskIndex == -1)
                 {
-                    return model.component.Result.Success((object) (false));
+                    return model.Result.Success((object) (false));
                 }
 
                 // Checked before getPlayerQuestTaskEntry because that method returns an Error when
@@ -1063,29 +1063,29 @@ namespace model.component.player
                 // would fail the whole upgrade step instead of getting false.
                 if (!(this.hasPlayerQuestTaskEntry(player, questID)))
                 {
-                    return model.component.Result.Success((object) (false));
+                    return model.Result.Success((object) (false));
                 }
 
-                model.component.Result entryResult = this.getPlayerQuestTaskEntry(player, questID);
+                model.Result entryResult = this.getPlayerQuestTaskEntry(player, questID);
                 if (entryResult.index == 0)
                 {
-                    return model.component.Result.Error(global::haxe.lang.Runtime.toString(entryResult.@params[0]));
+                    return model.Result.Error(global::haxe.lang.Runtime.toString(entryResult.@params[0]));
                 }
 
                 model.component.player.QuestTaskEntry questTaskEntry = ((model.component.player.QuestTaskEntry) (entryResult.@params[0]) );
                 // A null entry for a quest the player does hold is treated as every task complete.
                 if (questTaskEntry == null)
                 {
-                    return model.component.Result.Success((object) (true));
+                    return model.Result.Success((object) (true));
                 }
 
                 if (taskIndex >= questTaskEntry.taskIndex)
                 {
-                    return model.component.Result.Success((object) (false));
+                    return model.Result.Success((object) (false));
                 }
                 else
                 {
-                    return model.component.Result.Success((object) (true));
+                    return model.Result.Success((object) (true));
                 }
             }
         }
@@ -1112,7 +1112,7 @@ namespace model.component.player
         }
 
 
-        public virtual model.component.Result getPlayerQuestTaskEntry(model.entity.ModelEntity player, string questID)
+        public virtual model.Result getPlayerQuestTaskEntry(model.entity.ModelEntity player, string questID)
         {
             unchecked
             {
@@ -1130,13 +1130,13 @@ namespace model.component.player
                 model.component.player.PlayerQuestComponent playerQuestCom = ((model.component.player.PlayerQuestComponent) (questComponent) );
                 if (playerQuestCom.quests.exists(questID))
                 {
-                    return model.component.Result.Success(((model.component.player.QuestTaskEntry) (playerQuestCom.quests.@get(questID).value) ));
+                    return model.Result.Success(((model.component.player.QuestTaskEntry) (playerQuestCom.quests.@get(questID).value) ));
                 }
                 else
                 {
                     // Callers that only want to know whether the quest exists should check
                     // hasPlayerQuestTaskEntry first, since this path is an Error.
-                    return model.component.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Cannot get task entry for quest ", questID), ", player does not have quest."));
+                    return model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Cannot get task entry for quest ", questID), ", player does not have quest."));
                 }
             }
         }
@@ -1147,14 +1147,14 @@ namespace model.component.player
         /// result is -1 when the ID is absent. An Error is returned only when the quest template
         /// itself can't be loaded.
         /// </summary>
-        public virtual model.component.Result getTaskIndexFromTaskID(string questID, string taskID)
+        public virtual model.Result getTaskIndexFromTaskID(string questID, string taskID)
         {
             unchecked
             {
-                model.component.Result questResult = model.entity.ModelEntity.getSingletonComponent<object>(questID, default(string), typeof(model.component.quest.QuestComponent));
+                model.Result questResult = model.entity.ModelEntity.getSingletonComponent<object>(questID, default(string), typeof(model.component.quest.QuestComponent));
                 if (questResult.index == 0)
                 {
-                    return model.component.Result.Error(global::haxe.lang.Runtime.toString(questResult.@params[0]));
+                    return model.Result.Error(global::haxe.lang.Runtime.toString(questResult.@params[0]));
                 }
 
                 model.component.quest.QuestComponent questCom = ((model.component.quest.QuestComponent) (questResult.@params[0]) );
@@ -1173,7 +1173,7 @@ namespace model.component.player
                     }
                 }
 
-                return model.component.Result.Success((object) (taskIndex));
+                return model.Result.Success((object) (taskIndex));
             }
         }
 
@@ -1184,14 +1184,14 @@ namespace model.component.player
         /// place. A rerun after an error only finds the remaining flags, so repeating the step is
         /// harmless.
         /// </summary>
-        public virtual model.component.Result cleanupOldUnitSeenFlags()
+        public virtual model.Result cleanupOldUnitSeenFlags()
         {
             unchecked
             {
-                model.component.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
+                model.Result inventoryResult = this.playerComponent.getEntityByInstanceID(this.playerComponent.get_inventoryID());
                 if (inventoryResult.index == 0)
                 {
-                    return model.component.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0]));
+                    return model.Result.Error(global::haxe.lang.Runtime.toString(inventoryResult.@params[0]));
                 }
 
                 model.entity.ModelEntity inventoryEntity = ((model.entity.ModelEntity) (inventoryResult.@params[0]) );
@@ -1221,10 +1221,10 @@ namespace model.component.player
                     }
 
                     string instanceID = unitRegex.matched(1);
-                    model.component.Result hasInstanceResult = inventoryCom.hasEntityInstanceID(instanceID);
+                    model.Result hasInstanceResult = inventoryCom.hasEntityInstanceID(instanceID);
                     if (hasInstanceResult.index == 0)
                     {
-                        return model.component.Result.Error(global::haxe.lang.Runtime.toString(hasInstanceResult.@params[0]));
+                        return model.Result.Error(global::haxe.lang.Runtime.toString(hasInstanceResult.@params[0]));
                     }
 
                     bool hasInstance = global::haxe.lang.Runtime.toBool(hasInstanceResult.@params[0]);
@@ -1236,7 +1236,7 @@ namespace model.component.player
                     }
                 }
 
-                return ((model.component.Result) (model.component.Nothing.Success) );
+                return ((model.Result) (model.Nothing.Success) );
             }
         }
 
@@ -1246,30 +1246,30 @@ namespace model.component.player
         /// only while no season is active (activeSeasonID == -1). During a season the league is
         /// left as it is, and the step still counts as done, so it is not retried later.
         /// </summary>
-        public virtual model.component.Result updatePVPLeague()
+        public virtual model.Result updatePVPLeague()
         {
             unchecked
             {
                 // -1 is the value this code treats as no active season.
                 if (this.playerPVPComponent.activeSeasonID == -1)
                 {
-                    model.component.Result ratingResult = model.entity.ModelEntity.getSingletonComponent<object>("pvp_rating", default(string), typeof(model.component.pvp.PVPRatingComponent));
+                    model.Result ratingResult = model.entity.ModelEntity.getSingletonComponent<object>("pvp_rating", default(string), typeof(model.component.pvp.PVPRatingComponent));
                     if (ratingResult.index == 0)
                     {
-                        return model.component.Result.Error(global::haxe.lang.Runtime.toString(ratingResult.@params[0]));
+                        return model.Result.Error(global::haxe.lang.Runtime.toString(ratingResult.@params[0]));
                     }
 
                     model.component.pvp.PVPRatingComponent pvpRatingCom = ((model.component.pvp.PVPRatingComponent) (ratingResult.@params[0]) );
-                    model.component.Result leagueResult = pvpRatingCom.getLeague(this.playerPVPComponent.arenaPoints);
+                    model.Result leagueResult = pvpRatingCom.getLeague(this.playerPVPComponent.arenaPoints);
                     if (leagueResult.index == 0)
                     {
-                        return model.component.Result.Error(global::haxe.lang.Runtime.toString(leagueResult.@params[0]));
+                        return model.Result.Error(global::haxe.lang.Runtime.toString(leagueResult.@params[0]));
                     }
 
                     this.playerPVPComponent.league = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
                 }
 
-                return ((model.component.Result) (model.component.Nothing.Success) );
+                return ((model.Result) (model.Nothing.Success) );
             }
         }
 
@@ -1280,17 +1280,17 @@ namespace model.component.player
         /// completes the quest. Example: goal 10 and count 3 give 6, and count 6 gives 9 rather
         /// than 12.
         /// </summary>
-        public virtual model.component.Result doublePackQuestProgress()
+        public virtual model.Result doublePackQuestProgress()
         {
             unchecked
             {
                 model.component.player.ActiveDailyQuest pack1 = this.dailyQuestComponent.activePackQuest;
                 if (pack1 != null)
                 {
-                    model.component.Result dailyQuestResult = model.entity.ModelEntity.getSingletonComponent<object>(pack1.templateID, default(string), typeof(model.component.dailyquest.DailyQuestComponent));
+                    model.Result dailyQuestResult = model.entity.ModelEntity.getSingletonComponent<object>(pack1.templateID, default(string), typeof(model.component.dailyquest.DailyQuestComponent));
                     if (dailyQuestResult.index == 0)
                     {
-                        return model.component.Result.Error(global::haxe.lang.Runtime.toString(dailyQuestResult.@params[0]));
+                        return model.Result.Error(global::haxe.lang.Runtime.toString(dailyQuestResult.@params[0]));
                     }
 
                     model.component.dailyquest.DailyQuestComponent dailyQuestCom1 = ((model.component.dailyquest.DailyQuestComponent) (dailyQuestResult.@params[0]) );
@@ -1308,7 +1308,7 @@ namespace model.component.player
                     }
                 }
 
-                return ((model.component.Result) (model.component.Nothing.Success) );
+                return ((model.Result) (model.Nothing.Success) );
             }
         }
 

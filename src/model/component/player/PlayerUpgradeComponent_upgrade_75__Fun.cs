@@ -1,5 +1,4 @@
 using common;
-using common.nothing;
 
 namespace model.component.player
 {

@@ -14,14 +14,14 @@ namespace model.component.player{
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// Haxe passes an argument either as a boxed object or, when the dynamic slot is
 			// undefined, through the float slot.
-			Result a = __fn_dyn1 == global::haxe.lang.Runtime.undefined ? ((global::model.component.player.Result) (((object) (__fn_float1)) )) : ((global::model.component.player.Result) (__fn_dyn1) );
+			Result a = __fn_dyn1 == global::haxe.lang.Runtime.undefined ? ((global::model.Result) (((object) (__fn_float1)) )) : ((global::model.Result) (__fn_dyn1) );
 			switch (a.index) {
 				case 0:
 				{
 					string e = global::haxe.lang.Runtime.toString(a.@params[0]);
 					// A failed step ends the chain here and hands its message to __return; version
 					// is left unchanged, so that step runs again next time.
-					__return.__hx_invoke1_o(0, global::model.component.player.Result.Error(e));
+					__return.__hx_invoke1_o(0, global::model.Result.Error(e));
 					break;
 				}
 			
@@ -47,7 +47,7 @@ namespace model.component.player{
 					if (_g.version < 5) {
 						Result step = _g.updateFtuePoiProgress();
 						if (step.index == 0) {
-							__return.__hx_invoke1_o(0, global::model.component.player.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
+							__return.__hx_invoke1_o(0, global::model.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
 							return null;
 						}
 						// Any result other than Error (0) or Success (1) stops without calling
@@ -61,7 +61,7 @@ namespace model.component.player{
 					if (_g.version < 6) {
 						Result step = _g.updateQuestPoiProgress();
 						if (step.index == 0) {
-							__return.__hx_invoke1_o(0, global::model.component.player.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
+							__return.__hx_invoke1_o(0, global::model.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
 							return null;
 						}
 						if (step.index != 1) {
@@ -78,7 +78,7 @@ namespace model.component.player{
 					if (_g.version < 8) {
 						Result step = _g.cleanupOldUnitSeenFlags();
 						if (step.index == 0) {
-							__return.__hx_invoke1_o(0, global::model.component.player.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
+							__return.__hx_invoke1_o(0, global::model.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
 							return null;
 						}
 						if (step.index != 1) {
@@ -90,7 +90,7 @@ namespace model.component.player{
 					if (_g.version < 9) {
 						Result step = _g.updatePVPLeague();
 						if (step.index == 0) {
-							__return.__hx_invoke1_o(0, global::model.component.player.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
+							__return.__hx_invoke1_o(0, global::model.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
 							return null;
 						}
 						if (step.index != 1) {
@@ -102,7 +102,7 @@ namespace model.component.player{
 					if (_g.version < 10) {
 						Result step = _g.doublePackQuestProgress();
 						if (step.index == 0) {
-							__return.__hx_invoke1_o(0, global::model.component.player.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
+							__return.__hx_invoke1_o(0, global::model.Result.Error(global::haxe.lang.Runtime.toString(step.@params[0])));
 							return null;
 						}
 						if (step.index != 1) {
@@ -119,7 +119,7 @@ namespace model.component.player{
 							case 0:
 							{
 								string err = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-								__return.__hx_invoke1_o(0, global::model.component.player.Result.Error(err));
+								__return.__hx_invoke1_o(0, global::model.Result.Error(err));
 								break;
 							}
 						
@@ -128,14 +128,14 @@ namespace model.component.player{
 								// The fetched entity map is not used further; success is reported
 								// either way.
 								global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
-								__return.__hx_invoke1_o(0, global::model.component.player.Nothing.Success);
+								__return.__hx_invoke1_o(0, global::model.Nothing.Success);
 								break;
 							}
 						
 						}
 					}
 					else {
-						__return.__hx_invoke1_o(0, global::model.component.player.Nothing.Success);
+						__return.__hx_invoke1_o(0, global::model.Nothing.Success);
 					}
 					
 					break;

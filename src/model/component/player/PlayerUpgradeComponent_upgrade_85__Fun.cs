@@ -1,34 +1,7 @@
 using UnityEngine;
 using haxe.lang;
-using model.constant.feature;
 using model.entity;
-using model.entity.building;
-using model.entity.building.producing;
-using model.entity.building.progress;
-using model.entity.building.storage;
-using model.entity.building.storage.internalStorage;
-using model.entity.factory;
-using model.entity.farm;
-using model.entity.farm.requirement;
-using model.entity.mine;
-using model.entity.mine.requirement;
-using model.entity.pvp;
-using model.entity.quest;
-using model.entity.special;
-using model.entity.special.requirement;
-using model.entity.statModifying;
-using model.entity.unit;
-using model.field;
-using model.tile.stat;
 using utils;
-using model.entity.pve;
-using model.feature;
-using model.feature.ftue;
-using model.initial;
-using model.initial.parser;
-using model.constant.tuning;
-using model.constant.feature.ftue;
-using model.constant.errors;
 
 namespace model.component.player {
 		/// <summary>

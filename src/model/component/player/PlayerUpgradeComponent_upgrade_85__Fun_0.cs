@@ -1,7 +1,3 @@
-using silhouette.component;
-using model.player;
-using database;
-using halive;
 using value;
 using haxe.root;
 

@@ -39,8 +39,8 @@ namespace model.component.player {
 			// Haxe passes a single argument through either the double slot or the object slot. The
 			// runtime's undefined marker in the object slot means the value came in the double
 			// slot, so that value is boxed and cast to Result instead.
-			global::model.component.Result input = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.component.Result) (((object) (__fn_float1) )) ) : ((global::model.component.Result) (__fn_dyn1) ));
-			global::model.component.Result previous = input;
+			global::model.Result input = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.Result) (((object) (__fn_float1) )) ) : ((global::model.Result) (__fn_dyn1) ));
+			global::model.Result previous = input;
 			// Index 0 carries an error message and index 1 a success value. Only these two are
 			// handled; for any other index this method makes no callback.
 			switch (((int) (previous.index) )) {
@@ -51,7 +51,7 @@ namespace model.component.player {
 					string message = global::haxe.lang.Runtime.toString(previous.@params[0]);
 					// A failure from the previous step is passed on unchanged, and version is left
 					// alone, so that step is not counted as done.
-					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 					break;
 				}
 				
@@ -60,8 +60,8 @@ namespace model.component.player {
 				// that the previous step succeeded.
 				case 1:
 				{
-					global::model.component.Nothing previousValue = ((global::model.component.Nothing) (previous.@params[0]) );
-					global::model.component.Nothing previousDone = previousValue;
+					global::model.Nothing previousValue = ((global::model.Nothing) (previous.@params[0]) );
+					global::model.Nothing previousDone = previousValue;
 					// The incoming success counts the step that just finished, so version goes up
 					// by one before any comparison. Version only rises after a step succeeds.
 					// After a failure it stays at the last completed step, and a later pass would
@@ -80,42 +80,42 @@ namespace model.component.player {
 					else if ((this._g.version < 5)) {
 						// Each remaining step returns its Result synchronously, so the chain
 						// continues inside this call rather than through another closure.
-						global::model.component.Result ftueResult = this._g.updateFtuePoiProgress();
+						global::model.Result ftueResult = this._g.updateFtuePoiProgress();
 						switch (((int) (ftueResult.index) )) {
 							case 0:
 							{
 								// An FTUE POI failure is reported as is, and version stays at 4.
 								string message = global::haxe.lang.Runtime.toString(ftueResult.@params[0]);
-								this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+								this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 								break;
 							}
 							
 							
 							case 1:
 							{
-								global::model.component.Nothing ftueValue = ((global::model.component.Nothing) (ftueResult.@params[0]) );
-								global::model.component.Nothing ftueDone = ftueValue;
+								global::model.Nothing ftueValue = ((global::model.Nothing) (ftueResult.@params[0]) );
+								global::model.Nothing ftueDone = ftueValue;
 								// FTUE POI progress is done, so version becomes 5.
 								this._g.version++;
 								// After the increment above, version is 5, so this test holds and
 								// quest POI progress runs next.
 								if ((this._g.version < 6)) {
-									global::model.component.Result questResult = this._g.updateQuestPoiProgress();
+									global::model.Result questResult = this._g.updateQuestPoiProgress();
 									switch (((int) (questResult.index) )) {
 										case 0:
 										{
 											// A quest POI failure stops the chain with version
 											// still 5.
 											string message = global::haxe.lang.Runtime.toString(questResult.@params[0]);
-											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 											break;
 										}
 										
 										
 										case 1:
 										{
-											global::model.component.Nothing questValue = ((global::model.component.Nothing) (questResult.@params[0]) );
-											global::model.component.Nothing questDone = questValue;
+											global::model.Nothing questValue = ((global::model.Nothing) (questResult.@params[0]) );
+											global::model.Nothing questDone = questValue;
 											// Quest POI progress is recorded, so version becomes
 											// 6.
 											this._g.version++;
@@ -130,64 +130,64 @@ namespace model.component.player {
 											// After the no-work bump version is 7, so the
 											// unit-seen cleanup runs next.
 											if ((this._g.version < 8)) {
-												global::model.component.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
+												global::model.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
 												switch (((int) (cleanupResult.index) )) {
 													case 0:
 													{
 														// A cleanup failure is reported with version left at
 														// 7.
 														string message = global::haxe.lang.Runtime.toString(cleanupResult.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 														break;
 													}
 													
 													
 													case 1:
 													{
-														global::model.component.Nothing cleanupValue = ((global::model.component.Nothing) (cleanupResult.@params[0]) );
-														global::model.component.Nothing cleanupDone = cleanupValue;
+														global::model.Nothing cleanupValue = ((global::model.Nothing) (cleanupResult.@params[0]) );
+														global::model.Nothing cleanupDone = cleanupValue;
 														// Cleanup is recorded, so version becomes 8.
 														this._g.version++;
 														// At 8 the PVP league step is next; from 9 on it is
 														// skipped.
 														if ((this._g.version < 9)) {
-															global::model.component.Result leagueResult = this._g.updatePVPLeague();
+															global::model.Result leagueResult = this._g.updatePVPLeague();
 															switch (((int) (leagueResult.index) )) {
 																case 0:
 																{
 																	// A league failure is reported with version left at
 																	// 8.
 																	string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																	break;
 																}
 																
 																
 																case 1:
 																{
-																	global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-																	global::model.component.Nothing leagueDone = leagueValue;
+																	global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+																	global::model.Nothing leagueDone = leagueValue;
 																	// League update is recorded, so version becomes 9.
 																	this._g.version++;
 																	// At 9 the pack quest step is the last migration
 																	// left.
 																	if ((this._g.version < 10)) {
-																		global::model.component.Result packResult = this._g.doublePackQuestProgress();
+																		global::model.Result packResult = this._g.doublePackQuestProgress();
 																		switch (((int) (packResult.index) )) {
 																			case 0:
 																			{
 																				// A pack quest failure is reported with version left
 																				// at 9.
 																				string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																				break;
 																			}
 																			
 																			
 																			case 1:
 																			{
-																				global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-																				global::model.component.Nothing packDone = packValue;
+																				global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+																				global::model.Nothing packDone = packValue;
 																				// Version reaches 10. No comparison below checks a
 																				// higher version, so only the inactivity check
 																				// follows.
@@ -208,12 +208,12 @@ namespace model.component.player {
 																					// the fetch fails, its message becomes the upgrade
 																					// error, and the version increments already made
 																					// above are kept.
-																					global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																					switch (((int) (entitiesResult.index) )) {
 																						case 0:
 																						{
 																							string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																							this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																							this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																							break;
 																						}
 																						
@@ -228,7 +228,7 @@ namespace model.component.player {
 																							// Success is reported only once every remaining
 																							// migration and, for an inactive player, the entity
 																							// reload have both succeeded.
-																							this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																							this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																							break;
 																						}
 																						
@@ -239,7 +239,7 @@ namespace model.component.player {
 																				else {
 																					// A recently active player skips the reload and
 																					// succeeds at once.
-																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																				}
 																				
 																				break;
@@ -255,12 +255,12 @@ namespace model.component.player {
 																		// inactivity check runs.
 																		double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 																		if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																			global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																			global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																			switch (((int) (entitiesResult.index) )) {
 																				case 0:
 																				{
 																					string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																					break;
 																				}
 																				
@@ -269,7 +269,7 @@ namespace model.component.player {
 																				{
 																					global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																					global::haxe.ds.StringMap<object> entityMap = entities;
-																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																					break;
 																				}
 																				
@@ -278,7 +278,7 @@ namespace model.component.player {
 																			
 																		}
 																		else {
-																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		}
 																		
 																	}
@@ -291,29 +291,29 @@ namespace model.component.player {
 															
 														}
 														else if ((this._g.version < 10)) {
-															global::model.component.Result packResult = this._g.doublePackQuestProgress();
+															global::model.Result packResult = this._g.doublePackQuestProgress();
 															switch (((int) (packResult.index) )) {
 																case 0:
 																{
 																	string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																	break;
 																}
 																
 																
 																case 1:
 																{
-																	global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-																	global::model.component.Nothing packDone = packValue;
+																	global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+																	global::model.Nothing packDone = packValue;
 																	this._g.version++;
 																	double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 																	if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																		global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																		global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																		switch (((int) (entitiesResult.index) )) {
 																			case 0:
 																			{
 																				string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																				break;
 																			}
 																			
@@ -322,7 +322,7 @@ namespace model.component.player {
 																			{
 																				global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																				global::haxe.ds.StringMap<object> entityMap = entities;
-																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																				break;
 																			}
 																			
@@ -331,7 +331,7 @@ namespace model.component.player {
 																		
 																	}
 																	else {
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																	}
 																	
 																	break;
@@ -347,12 +347,12 @@ namespace model.component.player {
 															// check runs.
 															double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 															if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																switch (((int) (entitiesResult.index) )) {
 																	case 0:
 																	{
 																		string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																		break;
 																	}
 																	
@@ -361,7 +361,7 @@ namespace model.component.player {
 																	{
 																		global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																		global::haxe.ds.StringMap<object> entityMap = entities;
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		break;
 																	}
 																	
@@ -370,7 +370,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															}
 															
 														}
@@ -383,45 +383,45 @@ namespace model.component.player {
 												
 											}
 											else if ((this._g.version < 9)) {
-												global::model.component.Result leagueResult = this._g.updatePVPLeague();
+												global::model.Result leagueResult = this._g.updatePVPLeague();
 												switch (((int) (leagueResult.index) )) {
 													case 0:
 													{
 														string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 														break;
 													}
 													
 													
 													case 1:
 													{
-														global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-														global::model.component.Nothing leagueDone = leagueValue;
+														global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+														global::model.Nothing leagueDone = leagueValue;
 														this._g.version++;
 														if ((this._g.version < 10)) {
-															global::model.component.Result packResult = this._g.doublePackQuestProgress();
+															global::model.Result packResult = this._g.doublePackQuestProgress();
 															switch (((int) (packResult.index) )) {
 																case 0:
 																{
 																	string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																	break;
 																}
 																
 																
 																case 1:
 																{
-																	global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-																	global::model.component.Nothing packDone = packValue;
+																	global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+																	global::model.Nothing packDone = packValue;
 																	this._g.version++;
 																	double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 																	if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																		global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																		global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																		switch (((int) (entitiesResult.index) )) {
 																			case 0:
 																			{
 																				string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																				break;
 																			}
 																			
@@ -430,7 +430,7 @@ namespace model.component.player {
 																			{
 																				global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																				global::haxe.ds.StringMap<object> entityMap = entities;
-																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																				break;
 																			}
 																			
@@ -439,7 +439,7 @@ namespace model.component.player {
 																		
 																	}
 																	else {
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																	}
 																	
 																	break;
@@ -452,12 +452,12 @@ namespace model.component.player {
 														else {
 															double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 															if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																switch (((int) (entitiesResult.index) )) {
 																	case 0:
 																	{
 																		string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																		break;
 																	}
 																	
@@ -466,7 +466,7 @@ namespace model.component.player {
 																	{
 																		global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																		global::haxe.ds.StringMap<object> entityMap = entities;
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		break;
 																	}
 																	
@@ -475,7 +475,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															}
 															
 														}
@@ -488,29 +488,29 @@ namespace model.component.player {
 												
 											}
 											else if ((this._g.version < 10)) {
-												global::model.component.Result packResult = this._g.doublePackQuestProgress();
+												global::model.Result packResult = this._g.doublePackQuestProgress();
 												switch (((int) (packResult.index) )) {
 													case 0:
 													{
 														string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 														break;
 													}
 													
 													
 													case 1:
 													{
-														global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-														global::model.component.Nothing packDone = packValue;
+														global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+														global::model.Nothing packDone = packValue;
 														this._g.version++;
 														double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 														if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-															global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+															global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 															switch (((int) (entitiesResult.index) )) {
 																case 0:
 																{
 																	string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																	break;
 																}
 																
@@ -519,7 +519,7 @@ namespace model.component.player {
 																{
 																	global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																	global::haxe.ds.StringMap<object> entityMap = entities;
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																	break;
 																}
 																
@@ -528,7 +528,7 @@ namespace model.component.player {
 															
 														}
 														else {
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 														}
 														
 														break;
@@ -541,12 +541,12 @@ namespace model.component.player {
 											else {
 												double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 												if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-													global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+													global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 													switch (((int) (entitiesResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
@@ -555,7 +555,7 @@ namespace model.component.player {
 														{
 															global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 															global::haxe.ds.StringMap<object> entityMap = entities;
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															break;
 														}
 														
@@ -564,7 +564,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												}
 												
 											}
@@ -586,61 +586,61 @@ namespace model.component.player {
 									// Same cleanup rule as the main ladder: it runs only below 8
 									// and adds one on success.
 									if ((this._g.version < 8)) {
-										global::model.component.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
+										global::model.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
 										switch (((int) (cleanupResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(cleanupResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
 											
 											case 1:
 											{
-												global::model.component.Nothing cleanupValue = ((global::model.component.Nothing) (cleanupResult.@params[0]) );
-												global::model.component.Nothing cleanupDone = cleanupValue;
+												global::model.Nothing cleanupValue = ((global::model.Nothing) (cleanupResult.@params[0]) );
+												global::model.Nothing cleanupDone = cleanupValue;
 												this._g.version++;
 												if ((this._g.version < 9)) {
-													global::model.component.Result leagueResult = this._g.updatePVPLeague();
+													global::model.Result leagueResult = this._g.updatePVPLeague();
 													switch (((int) (leagueResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
 														
 														case 1:
 														{
-															global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-															global::model.component.Nothing leagueDone = leagueValue;
+															global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+															global::model.Nothing leagueDone = leagueValue;
 															this._g.version++;
 															if ((this._g.version < 10)) {
-																global::model.component.Result packResult = this._g.doublePackQuestProgress();
+																global::model.Result packResult = this._g.doublePackQuestProgress();
 																switch (((int) (packResult.index) )) {
 																	case 0:
 																	{
 																		string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																		break;
 																	}
 																	
 																	
 																	case 1:
 																	{
-																		global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-																		global::model.component.Nothing packDone = packValue;
+																		global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+																		global::model.Nothing packDone = packValue;
 																		this._g.version++;
 																		double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 																		if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																			global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																			global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																			switch (((int) (entitiesResult.index) )) {
 																				case 0:
 																				{
 																					string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																					break;
 																				}
 																				
@@ -649,7 +649,7 @@ namespace model.component.player {
 																				{
 																					global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																					global::haxe.ds.StringMap<object> entityMap = entities;
-																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																					this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																					break;
 																				}
 																				
@@ -658,7 +658,7 @@ namespace model.component.player {
 																			
 																		}
 																		else {
-																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		}
 																		
 																		break;
@@ -671,12 +671,12 @@ namespace model.component.player {
 															else {
 																double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 																if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																	global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																	global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																	switch (((int) (entitiesResult.index) )) {
 																		case 0:
 																		{
 																			string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																			break;
 																		}
 																		
@@ -685,7 +685,7 @@ namespace model.component.player {
 																		{
 																			global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																			global::haxe.ds.StringMap<object> entityMap = entities;
-																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																			this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																			break;
 																		}
 																		
@@ -694,7 +694,7 @@ namespace model.component.player {
 																	
 																}
 																else {
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																}
 																
 															}
@@ -707,29 +707,29 @@ namespace model.component.player {
 													
 												}
 												else if ((this._g.version < 10)) {
-													global::model.component.Result packResult = this._g.doublePackQuestProgress();
+													global::model.Result packResult = this._g.doublePackQuestProgress();
 													switch (((int) (packResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
 														
 														case 1:
 														{
-															global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-															global::model.component.Nothing packDone = packValue;
+															global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+															global::model.Nothing packDone = packValue;
 															this._g.version++;
 															double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 															if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																switch (((int) (entitiesResult.index) )) {
 																	case 0:
 																	{
 																		string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																		break;
 																	}
 																	
@@ -738,7 +738,7 @@ namespace model.component.player {
 																	{
 																		global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																		global::haxe.ds.StringMap<object> entityMap = entities;
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		break;
 																	}
 																	
@@ -747,7 +747,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															}
 															
 															break;
@@ -760,12 +760,12 @@ namespace model.component.player {
 												else {
 													double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 													if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-														global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+														global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 														switch (((int) (entitiesResult.index) )) {
 															case 0:
 															{
 																string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																break;
 															}
 															
@@ -774,7 +774,7 @@ namespace model.component.player {
 															{
 																global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																global::haxe.ds.StringMap<object> entityMap = entities;
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																break;
 															}
 															
@@ -783,7 +783,7 @@ namespace model.component.player {
 														
 													}
 													else {
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 													}
 													
 												}
@@ -796,45 +796,45 @@ namespace model.component.player {
 										
 									}
 									else if ((this._g.version < 9)) {
-										global::model.component.Result leagueResult = this._g.updatePVPLeague();
+										global::model.Result leagueResult = this._g.updatePVPLeague();
 										switch (((int) (leagueResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
 											
 											case 1:
 											{
-												global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-												global::model.component.Nothing leagueDone = leagueValue;
+												global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+												global::model.Nothing leagueDone = leagueValue;
 												this._g.version++;
 												if ((this._g.version < 10)) {
-													global::model.component.Result packResult = this._g.doublePackQuestProgress();
+													global::model.Result packResult = this._g.doublePackQuestProgress();
 													switch (((int) (packResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
 														
 														case 1:
 														{
-															global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-															global::model.component.Nothing packDone = packValue;
+															global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+															global::model.Nothing packDone = packValue;
 															this._g.version++;
 															double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 															if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																switch (((int) (entitiesResult.index) )) {
 																	case 0:
 																	{
 																		string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																		break;
 																	}
 																	
@@ -843,7 +843,7 @@ namespace model.component.player {
 																	{
 																		global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																		global::haxe.ds.StringMap<object> entityMap = entities;
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		break;
 																	}
 																	
@@ -852,7 +852,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															}
 															
 															break;
@@ -865,12 +865,12 @@ namespace model.component.player {
 												else {
 													double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 													if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-														global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+														global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 														switch (((int) (entitiesResult.index) )) {
 															case 0:
 															{
 																string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																break;
 															}
 															
@@ -879,7 +879,7 @@ namespace model.component.player {
 															{
 																global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																global::haxe.ds.StringMap<object> entityMap = entities;
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																break;
 															}
 															
@@ -888,7 +888,7 @@ namespace model.component.player {
 														
 													}
 													else {
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 													}
 													
 												}
@@ -901,29 +901,29 @@ namespace model.component.player {
 										
 									}
 									else if ((this._g.version < 10)) {
-										global::model.component.Result packResult = this._g.doublePackQuestProgress();
+										global::model.Result packResult = this._g.doublePackQuestProgress();
 										switch (((int) (packResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
 											
 											case 1:
 											{
-												global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-												global::model.component.Nothing packDone = packValue;
+												global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+												global::model.Nothing packDone = packValue;
 												this._g.version++;
 												double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 												if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-													global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+													global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 													switch (((int) (entitiesResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
@@ -932,7 +932,7 @@ namespace model.component.player {
 														{
 															global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 															global::haxe.ds.StringMap<object> entityMap = entities;
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															break;
 														}
 														
@@ -941,7 +941,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												}
 												
 												break;
@@ -956,12 +956,12 @@ namespace model.component.player {
 										// between a plain success and the entity reload.
 										double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 										if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-											global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+											global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 											switch (((int) (entitiesResult.index) )) {
 												case 0:
 												{
 													string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 													break;
 												}
 												
@@ -970,7 +970,7 @@ namespace model.component.player {
 												{
 													global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 													global::haxe.ds.StringMap<object> entityMap = entities;
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 													break;
 												}
 												
@@ -979,7 +979,7 @@ namespace model.component.player {
 											
 										}
 										else {
-											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 										}
 										
 									}
@@ -996,22 +996,22 @@ namespace model.component.player {
 					else if ((this._g.version < 6)) {
 						// This is the same quest POI step as in the branch above, but here it runs
 						// without FTUE POI progress first.
-						global::model.component.Result questResult = this._g.updateQuestPoiProgress();
+						global::model.Result questResult = this._g.updateQuestPoiProgress();
 						switch (((int) (questResult.index) )) {
 							case 0:
 							{
 								// A quest POI failure here leaves version at 5, so a later pass
 								// would re-enter this same branch.
 								string message = global::haxe.lang.Runtime.toString(questResult.@params[0]);
-								this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+								this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 								break;
 							}
 							
 							
 							case 1:
 							{
-								global::model.component.Nothing questValue = ((global::model.component.Nothing) (questResult.@params[0]) );
-								global::model.component.Nothing questDone = questValue;
+								global::model.Nothing questValue = ((global::model.Nothing) (questResult.@params[0]) );
+								global::model.Nothing questDone = questValue;
 								// Quest POI progress is recorded, so version becomes 6.
 								this._g.version++;
 								// The no-work bump from 6 to 7 keeps the later steps on their own
@@ -1022,67 +1022,67 @@ namespace model.component.player {
 								
 								// At 7 the unit-seen cleanup runs; from 8 on it is skipped.
 								if ((this._g.version < 8)) {
-									global::model.component.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
+									global::model.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
 									switch (((int) (cleanupResult.index) )) {
 										case 0:
 										{
 											string message = global::haxe.lang.Runtime.toString(cleanupResult.@params[0]);
-											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 											break;
 										}
 										
 										
 										case 1:
 										{
-											global::model.component.Nothing cleanupValue = ((global::model.component.Nothing) (cleanupResult.@params[0]) );
-											global::model.component.Nothing cleanupDone = cleanupValue;
+											global::model.Nothing cleanupValue = ((global::model.Nothing) (cleanupResult.@params[0]) );
+											global::model.Nothing cleanupDone = cleanupValue;
 											// Cleanup is recorded, so version becomes 8, and the
 											// league step is selected next.
 											this._g.version++;
 											if ((this._g.version < 9)) {
-												global::model.component.Result leagueResult = this._g.updatePVPLeague();
+												global::model.Result leagueResult = this._g.updatePVPLeague();
 												switch (((int) (leagueResult.index) )) {
 													case 0:
 													{
 														string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 														break;
 													}
 													
 													
 													case 1:
 													{
-														global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-														global::model.component.Nothing leagueDone = leagueValue;
+														global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+														global::model.Nothing leagueDone = leagueValue;
 														// League update is recorded, so version becomes 9,
 														// and pack quest progress follows.
 														this._g.version++;
 														if ((this._g.version < 10)) {
-															global::model.component.Result packResult = this._g.doublePackQuestProgress();
+															global::model.Result packResult = this._g.doublePackQuestProgress();
 															switch (((int) (packResult.index) )) {
 																case 0:
 																{
 																	string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																	break;
 																}
 																
 																
 																case 1:
 																{
-																	global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-																	global::model.component.Nothing packDone = packValue;
+																	global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+																	global::model.Nothing packDone = packValue;
 																	// Pack quest progress is recorded, so version
 																	// becomes 10, the end of the ladder.
 																	this._g.version++;
 																	double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 																	if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																		global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																		global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																		switch (((int) (entitiesResult.index) )) {
 																			case 0:
 																			{
 																				string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																				break;
 																			}
 																			
@@ -1091,7 +1091,7 @@ namespace model.component.player {
 																			{
 																				global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																				global::haxe.ds.StringMap<object> entityMap = entities;
-																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																				this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																				break;
 																			}
 																			
@@ -1100,7 +1100,7 @@ namespace model.component.player {
 																		
 																	}
 																	else {
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																	}
 																	
 																	break;
@@ -1115,12 +1115,12 @@ namespace model.component.player {
 															// the chain goes straight to the inactivity check.
 															double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 															if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																switch (((int) (entitiesResult.index) )) {
 																	case 0:
 																	{
 																		string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																		break;
 																	}
 																	
@@ -1129,7 +1129,7 @@ namespace model.component.player {
 																	{
 																		global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																		global::haxe.ds.StringMap<object> entityMap = entities;
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		break;
 																	}
 																	
@@ -1138,7 +1138,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															}
 															
 														}
@@ -1151,29 +1151,29 @@ namespace model.component.player {
 												
 											}
 											else if ((this._g.version < 10)) {
-												global::model.component.Result packResult = this._g.doublePackQuestProgress();
+												global::model.Result packResult = this._g.doublePackQuestProgress();
 												switch (((int) (packResult.index) )) {
 													case 0:
 													{
 														string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 														break;
 													}
 													
 													
 													case 1:
 													{
-														global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-														global::model.component.Nothing packDone = packValue;
+														global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+														global::model.Nothing packDone = packValue;
 														this._g.version++;
 														double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 														if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-															global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+															global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 															switch (((int) (entitiesResult.index) )) {
 																case 0:
 																{
 																	string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																	break;
 																}
 																
@@ -1182,7 +1182,7 @@ namespace model.component.player {
 																{
 																	global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																	global::haxe.ds.StringMap<object> entityMap = entities;
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																	break;
 																}
 																
@@ -1191,7 +1191,7 @@ namespace model.component.player {
 															
 														}
 														else {
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 														}
 														
 														break;
@@ -1206,12 +1206,12 @@ namespace model.component.player {
 												// inactivity check remains.
 												double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 												if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-													global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+													global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 													switch (((int) (entitiesResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
@@ -1220,7 +1220,7 @@ namespace model.component.player {
 														{
 															global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 															global::haxe.ds.StringMap<object> entityMap = entities;
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															break;
 														}
 														
@@ -1229,7 +1229,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												}
 												
 											}
@@ -1242,47 +1242,47 @@ namespace model.component.player {
 									
 								}
 								else if ((this._g.version < 9)) {
-									global::model.component.Result leagueResult = this._g.updatePVPLeague();
+									global::model.Result leagueResult = this._g.updatePVPLeague();
 									switch (((int) (leagueResult.index) )) {
 										case 0:
 										{
 											string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 											break;
 										}
 										
 										
 										case 1:
 										{
-											global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-											global::model.component.Nothing leagueDone = leagueValue;
+											global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+											global::model.Nothing leagueDone = leagueValue;
 											this._g.version++;
 											// Version is 9 after the league step, so pack quest
 											// progress is the last migration.
 											if ((this._g.version < 10)) {
-												global::model.component.Result packResult = this._g.doublePackQuestProgress();
+												global::model.Result packResult = this._g.doublePackQuestProgress();
 												switch (((int) (packResult.index) )) {
 													case 0:
 													{
 														string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 														break;
 													}
 													
 													
 													case 1:
 													{
-														global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-														global::model.component.Nothing packDone = packValue;
+														global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+														global::model.Nothing packDone = packValue;
 														this._g.version++;
 														double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 														if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-															global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+															global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 															switch (((int) (entitiesResult.index) )) {
 																case 0:
 																{
 																	string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																	break;
 																}
 																
@@ -1291,7 +1291,7 @@ namespace model.component.player {
 																{
 																	global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																	global::haxe.ds.StringMap<object> entityMap = entities;
-																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																	this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																	break;
 																}
 																
@@ -1300,7 +1300,7 @@ namespace model.component.player {
 															
 														}
 														else {
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 														}
 														
 														break;
@@ -1316,12 +1316,12 @@ namespace model.component.player {
 												// check.
 												double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 												if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-													global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+													global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 													switch (((int) (entitiesResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
@@ -1330,7 +1330,7 @@ namespace model.component.player {
 														{
 															global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 															global::haxe.ds.StringMap<object> entityMap = entities;
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															break;
 														}
 														
@@ -1339,7 +1339,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												}
 												
 											}
@@ -1352,29 +1352,29 @@ namespace model.component.player {
 									
 								}
 								else if ((this._g.version < 10)) {
-									global::model.component.Result packResult = this._g.doublePackQuestProgress();
+									global::model.Result packResult = this._g.doublePackQuestProgress();
 									switch (((int) (packResult.index) )) {
 										case 0:
 										{
 											string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 											break;
 										}
 										
 										
 										case 1:
 										{
-											global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-											global::model.component.Nothing packDone = packValue;
+											global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+											global::model.Nothing packDone = packValue;
 											this._g.version++;
 											double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 											if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-												global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+												global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 												switch (((int) (entitiesResult.index) )) {
 													case 0:
 													{
 														string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 														break;
 													}
 													
@@ -1383,7 +1383,7 @@ namespace model.component.player {
 													{
 														global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 														global::haxe.ds.StringMap<object> entityMap = entities;
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 														break;
 													}
 													
@@ -1392,7 +1392,7 @@ namespace model.component.player {
 												
 											}
 											else {
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 											}
 											
 											break;
@@ -1408,12 +1408,12 @@ namespace model.component.player {
 									// outcome.
 									double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 									if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-										global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+										global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 										switch (((int) (entitiesResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
@@ -1422,7 +1422,7 @@ namespace model.component.player {
 											{
 												global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 												global::haxe.ds.StringMap<object> entityMap = entities;
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												break;
 											}
 											
@@ -1431,7 +1431,7 @@ namespace model.component.player {
 										
 									}
 									else {
-										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 									}
 									
 								}
@@ -1454,69 +1454,69 @@ namespace model.component.player {
 						// Below 8 the unit-seen cleanup runs. Example: arriving at 6, the bump
 						// makes 7, cleanup makes 8, league makes 9, and pack makes 10.
 						if ((this._g.version < 8)) {
-							global::model.component.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
+							global::model.Result cleanupResult = this._g.cleanupOldUnitSeenFlags();
 							switch (((int) (cleanupResult.index) )) {
 								case 0:
 								{
 									// A cleanup failure leaves version at 7, so the bump from 6
 									// already made is kept.
 									string message = global::haxe.lang.Runtime.toString(cleanupResult.@params[0]);
-									this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+									this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									global::model.component.Nothing cleanupValue = ((global::model.component.Nothing) (cleanupResult.@params[0]) );
-									global::model.component.Nothing cleanupDone = cleanupValue;
+									global::model.Nothing cleanupValue = ((global::model.Nothing) (cleanupResult.@params[0]) );
+									global::model.Nothing cleanupDone = cleanupValue;
 									// Cleanup is recorded, so version becomes 8.
 									this._g.version++;
 									// At 8 the PVP league step runs; at 9 or more the branch below
 									// takes over.
 									if ((this._g.version < 9)) {
-										global::model.component.Result leagueResult = this._g.updatePVPLeague();
+										global::model.Result leagueResult = this._g.updatePVPLeague();
 										switch (((int) (leagueResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
 											
 											case 1:
 											{
-												global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-												global::model.component.Nothing leagueDone = leagueValue;
+												global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+												global::model.Nothing leagueDone = leagueValue;
 												// League update is recorded, so version becomes 9.
 												this._g.version++;
 												if ((this._g.version < 10)) {
-													global::model.component.Result packResult = this._g.doublePackQuestProgress();
+													global::model.Result packResult = this._g.doublePackQuestProgress();
 													switch (((int) (packResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
 														
 														case 1:
 														{
-															global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-															global::model.component.Nothing packDone = packValue;
+															global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+															global::model.Nothing packDone = packValue;
 															// Pack quest progress is recorded, so version
 															// becomes 10, then the inactivity check runs.
 															this._g.version++;
 															double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 															if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-																global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+																global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 																switch (((int) (entitiesResult.index) )) {
 																	case 0:
 																	{
 																		string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																		break;
 																	}
 																	
@@ -1525,7 +1525,7 @@ namespace model.component.player {
 																	{
 																		global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																		global::haxe.ds.StringMap<object> entityMap = entities;
-																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																		this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																		break;
 																	}
 																	
@@ -1534,7 +1534,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															}
 															
 															break;
@@ -1549,12 +1549,12 @@ namespace model.component.player {
 													// the entity reload decision is the only work left.
 													double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 													if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-														global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+														global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 														switch (((int) (entitiesResult.index) )) {
 															case 0:
 															{
 																string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 																break;
 															}
 															
@@ -1563,7 +1563,7 @@ namespace model.component.player {
 															{
 																global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 																global::haxe.ds.StringMap<object> entityMap = entities;
-																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+																this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 																break;
 															}
 															
@@ -1572,7 +1572,7 @@ namespace model.component.player {
 														
 													}
 													else {
-														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+														this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 													}
 													
 												}
@@ -1585,29 +1585,29 @@ namespace model.component.player {
 										
 									}
 									else if ((this._g.version < 10)) {
-										global::model.component.Result packResult = this._g.doublePackQuestProgress();
+										global::model.Result packResult = this._g.doublePackQuestProgress();
 										switch (((int) (packResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
 											
 											case 1:
 											{
-												global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-												global::model.component.Nothing packDone = packValue;
+												global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+												global::model.Nothing packDone = packValue;
 												this._g.version++;
 												double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 												if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-													global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+													global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 													switch (((int) (entitiesResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
@@ -1616,7 +1616,7 @@ namespace model.component.player {
 														{
 															global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 															global::haxe.ds.StringMap<object> entityMap = entities;
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															break;
 														}
 														
@@ -1625,7 +1625,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												}
 												
 												break;
@@ -1640,12 +1640,12 @@ namespace model.component.player {
 										// inactivity check runs.
 										double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 										if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-											global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+											global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 											switch (((int) (entitiesResult.index) )) {
 												case 0:
 												{
 													string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 													break;
 												}
 												
@@ -1654,7 +1654,7 @@ namespace model.component.player {
 												{
 													global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 													global::haxe.ds.StringMap<object> entityMap = entities;
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 													break;
 												}
 												
@@ -1663,7 +1663,7 @@ namespace model.component.player {
 											
 										}
 										else {
-											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 										}
 										
 									}
@@ -1678,47 +1678,47 @@ namespace model.component.player {
 						else if ((this._g.version < 9)) {
 							// Arriving at exactly 8 skips both POI steps, the bump and cleanup,
 							// and starts at the PVP league step.
-							global::model.component.Result leagueResult = this._g.updatePVPLeague();
+							global::model.Result leagueResult = this._g.updatePVPLeague();
 							switch (((int) (leagueResult.index) )) {
 								case 0:
 								{
 									string message = global::haxe.lang.Runtime.toString(leagueResult.@params[0]);
-									this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+									this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									global::model.component.Nothing leagueValue = ((global::model.component.Nothing) (leagueResult.@params[0]) );
-									global::model.component.Nothing leagueDone = leagueValue;
+									global::model.Nothing leagueValue = ((global::model.Nothing) (leagueResult.@params[0]) );
+									global::model.Nothing leagueDone = leagueValue;
 									this._g.version++;
 									// After the league step version is 9, so pack quest progress
 									// runs last.
 									if ((this._g.version < 10)) {
-										global::model.component.Result packResult = this._g.doublePackQuestProgress();
+										global::model.Result packResult = this._g.doublePackQuestProgress();
 										switch (((int) (packResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
 											
 											case 1:
 											{
-												global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-												global::model.component.Nothing packDone = packValue;
+												global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+												global::model.Nothing packDone = packValue;
 												this._g.version++;
 												double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 												if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-													global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+													global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 													switch (((int) (entitiesResult.index) )) {
 														case 0:
 														{
 															string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 															break;
 														}
 														
@@ -1727,7 +1727,7 @@ namespace model.component.player {
 														{
 															global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 															global::haxe.ds.StringMap<object> entityMap = entities;
-															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+															this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 															break;
 														}
 														
@@ -1736,7 +1736,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												}
 												
 												break;
@@ -1749,12 +1749,12 @@ namespace model.component.player {
 									else {
 										double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 										if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-											global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+											global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 											switch (((int) (entitiesResult.index) )) {
 												case 0:
 												{
 													string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 													break;
 												}
 												
@@ -1763,7 +1763,7 @@ namespace model.component.player {
 												{
 													global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 													global::haxe.ds.StringMap<object> entityMap = entities;
-													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+													this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 													break;
 												}
 												
@@ -1772,7 +1772,7 @@ namespace model.component.player {
 											
 										}
 										else {
-											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+											this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 										}
 										
 									}
@@ -1787,30 +1787,30 @@ namespace model.component.player {
 						else if ((this._g.version < 10)) {
 							// Arriving at exactly 9 leaves only pack quest progress. Example: 8 at
 							// the incoming step becomes 9 here, and then 10 after the pack step.
-							global::model.component.Result packResult = this._g.doublePackQuestProgress();
+							global::model.Result packResult = this._g.doublePackQuestProgress();
 							switch (((int) (packResult.index) )) {
 								case 0:
 								{
 									string message = global::haxe.lang.Runtime.toString(packResult.@params[0]);
-									this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+									this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 									break;
 								}
 								
 								
 								case 1:
 								{
-									global::model.component.Nothing packValue = ((global::model.component.Nothing) (packResult.@params[0]) );
-									global::model.component.Nothing packDone = packValue;
+									global::model.Nothing packValue = ((global::model.Nothing) (packResult.@params[0]) );
+									global::model.Nothing packDone = packValue;
 									// Pack quest progress is recorded, so version becomes 10.
 									this._g.version++;
 									double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 									if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-										global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+										global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 										switch (((int) (entitiesResult.index) )) {
 											case 0:
 											{
 												string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 												break;
 											}
 											
@@ -1819,7 +1819,7 @@ namespace model.component.player {
 											{
 												global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 												global::haxe.ds.StringMap<object> entityMap = entities;
-												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+												this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 												break;
 											}
 											
@@ -1828,7 +1828,7 @@ namespace model.component.player {
 										
 									}
 									else {
-										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 									}
 									
 									break;
@@ -1844,12 +1844,12 @@ namespace model.component.player {
 							// has been inactive.
 							double elapsed = ((double) (global::utils.DateUtils.now() - global::haxe.lang.Runtime.toDouble(this._g.@entity.lastUpdateTime.value)) );
 							if ((elapsed > model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS)) {
-								global::model.component.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
+								global::model.Result entitiesResult = this._g.playerComponent.getEntitiesRecursive();
 								switch (((int) (entitiesResult.index) )) {
 									case 0:
 									{
 										string message = global::haxe.lang.Runtime.toString(entitiesResult.@params[0]);
-										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.component.Result.Error(message)) ));
+										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (global::model.Result.Error(message)) ));
 										break;
 									}
 									
@@ -1858,7 +1858,7 @@ namespace model.component.player {
 									{
 										global::haxe.ds.StringMap<object> entities = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (entitiesResult.@params[0]) ))) );
 										global::haxe.ds.StringMap<object> entityMap = entities;
-										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+										this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 										break;
 									}
 									
@@ -1867,7 +1867,7 @@ namespace model.component.player {
 								
 							}
 							else {
-								this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.component.Nothing) (global::model.component.Nothing.Success) )) ));
+								this.__return.__hx_invoke1_o(((double) (0.0) ), ((object) (((global::model.Nothing) (global::model.Nothing.Success) )) ));
 							}
 							
 						}

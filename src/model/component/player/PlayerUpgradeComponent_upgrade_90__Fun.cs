@@ -15,7 +15,7 @@ namespace model.component.player {
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result result = ( (global::Result) (( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((object) (__fn_float1) ) : (__fn_dyn1)) );
+			global::model.Result result = ( (global::model.Result) (( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((object) (__fn_float1) ) : (__fn_dyn1)) );
 			if ( ! (this.completeStep(result)) ) {
 				return null;
 			}
@@ -73,17 +73,17 @@ namespace model.component.player {
 			// Reloads entities only when the player has been away longer than
 			// STALE_PLAYER_TIME_MS; the loaded map is discarded.
 			if (( @value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-				global::Result result1 = this._g.playerComponent.getEntitiesRecursive();
+				global::model.Result result1 = this._g.playerComponent.getEntitiesRecursive();
 				switch (result1.index) {
 					case 0: {
-						this.__return.__hx_invoke1_o(default(double), global::Result.Error(((string) (global::haxe.lang.Runtime.toString(((object) (result1.@params[0]) ))) )));
+						this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(((string) (global::haxe.lang.Runtime.toString(((object) (result1.@params[0]) ))) )));
 						break;
 					}
 					
 					
 					case 1: {
 						global::haxe.ds.StringMap<object> _ = ( (global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (result1.@params[0]) ))) );
-						this.__return.__hx_invoke1_o(default(double), global::Nothing.Success);
+						this.__return.__hx_invoke1_o(default(double), global::model.Nothing.Success);
 						break;
 					}
 					
@@ -92,7 +92,7 @@ namespace model.component.player {
 			}
 			
 			else {
-				this.__return.__hx_invoke1_o(default(double), global::Nothing.Success);
+				this.__return.__hx_invoke1_o(default(double), global::model.Nothing.Success);
 			}
 			
 			return null;
@@ -103,16 +103,16 @@ namespace model.component.player {
 		/// Returns true only on a Success result; on an Error it forwards the message to __return
 		/// and returns false, so the caller must stop without invoking __return again.
 		/// </summary>
-		private bool completeStep(global::Result result) {
+		private bool completeStep(global::model.Result result) {
 			switch (result.index) {
 				case 0: {
-					this.__return.__hx_invoke1_o(default(double), global::Result.Error(((string) (global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ))) )));
+					this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(((string) (global::haxe.lang.Runtime.toString(((object) (result.@params[0]) ))) )));
 					return false;
 				}
 				
 				
 				case 1: {
-					global::Nothing _g = ( (global::Nothing) (result.@params[0]) );
+					global::model.Nothing _g = ( (global::model.Nothing) (result.@params[0]) );
 					return true;
 				}
 				

@@ -19,21 +19,21 @@ namespace model.component.player {
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// Haxe passes a float argument in place of the dynamic one when the dynamic slot is
 			// undefined; the outcome of the previous step arrives here as a Result.
-			global::model.tools.Result result = ((global::model.tools.Result) (global::haxe.lang.Runtime.undefined == __fn_dyn1 ? ((object) (__fn_float1)) : ((object) (__fn_dyn1))) );
+			global::model.Result result = ((global::model.Result) (global::haxe.lang.Runtime.undefined == __fn_dyn1 ? ((object) (__fn_float1)) : ((object) (__fn_dyn1))) );
 			// Index 0 is Error and index 1 is Ok; an error is forwarded to __return and stops
 			// every later step, leaving version at the last step that succeeded.
 			switch (result.index) {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Result.Error(error)) ));
+					this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(error)) ));
 					return null;
 				}
 				
 				
 				case 1:
 				{
-					global::model.tools.Nothing nothing = ((global::model.tools.Nothing) (result.@params[0]) );
+					global::model.Nothing nothing = ((global::model.Nothing) (result.@params[0]) );
 					// The previous step's success counts as one version, so the steps below begin
 					// from the bumped number.
 					this._g.version++;
@@ -57,14 +57,14 @@ namespace model.component.player {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Result.Error(error)) ));
+						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(error)) ));
 						return null;
 					}
 					
 					
 					case 1:
 					{
-						global::model.tools.Nothing nothing = ((global::model.tools.Nothing) (result.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (result.@params[0]) );
 						this._g.version++;
 						break;
 					}
@@ -85,14 +85,14 @@ namespace model.component.player {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Result.Error(error)) ));
+						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(error)) ));
 						return null;
 					}
 					
 					
 					case 1:
 					{
-						global::model.tools.Nothing nothing = ((global::model.tools.Nothing) (result.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (result.@params[0]) );
 						this._g.version++;
 						break;
 					}
@@ -119,14 +119,14 @@ namespace model.component.player {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Result.Error(error)) ));
+						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(error)) ));
 						return null;
 					}
 					
 					
 					case 1:
 					{
-						global::model.tools.Nothing nothing = ((global::model.tools.Nothing) (result.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (result.@params[0]) );
 						this._g.version++;
 						break;
 					}
@@ -147,14 +147,14 @@ namespace model.component.player {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Result.Error(error)) ));
+						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(error)) ));
 						return null;
 					}
 					
 					
 					case 1:
 					{
-						global::model.tools.Nothing nothing = ((global::model.tools.Nothing) (result.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (result.@params[0]) );
 						this._g.version++;
 						break;
 					}
@@ -175,14 +175,14 @@ namespace model.component.player {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Result.Error(error)) ));
+						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(error)) ));
 						return null;
 					}
 					
 					
 					case 1:
 					{
-						global::model.tools.Nothing nothing = ((global::model.tools.Nothing) (result.@params[0]) );
+						global::model.Nothing nothing = ((global::model.Nothing) (result.@params[0]) );
 						this._g.version++;
 						break;
 					}
@@ -210,7 +210,7 @@ namespace model.component.player {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Result.Error(error)) ));
+						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(error)) ));
 						break;
 					}
 					
@@ -218,7 +218,7 @@ namespace model.component.player {
 					case 1:
 					{
 						global::haxe.ds.StringMap<object> map = ((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (result.@params[0]) ))) );
-						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Nothing.Success) ));
+						this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 						break;
 					}
 					
@@ -226,7 +226,7 @@ namespace model.component.player {
 				
 			}
 			 else {
-				this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.tools.Nothing.Success) ));
+				this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 			}
 			
 			return null;

@@ -1,12 +1,8 @@
 using utils;
 using haxe.ds;
 using model;
-using model.poi;
-using shared;
 using model.entity;
 using haxe.lang;
-using core.entity;
-using model.building;
 namespace model.component.player
 {
 	public class PlayerUpgradeComponent_upgrade_90__Fun_2 : haxe.lang.Function

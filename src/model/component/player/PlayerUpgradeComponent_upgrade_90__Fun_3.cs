@@ -35,7 +35,7 @@ namespace model.component.player {
 			// A Haxe argument arrives in either the number slot or the object slot. The object
 			// slot is used unless it holds Runtime.undefined, and either way the value is treated
 			// as a Result.
-			global::Result _g1 = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::Result) (((object) (__fn_float1) )) ) : ((global::Result) (__fn_dyn1) ));
+			global::model.Result _g1 = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((global::model.Result) (((object) (__fn_float1) )) ) : ((global::model.Result) (__fn_dyn1) ));
 			// Index 0 is the failure case with the error in params[0]; index 1 is success with a
 			// Nothing payload. Every Result switched on below uses the same layout.
 			switch (_g1.index) {
@@ -46,7 +46,7 @@ namespace model.component.player {
 						// The preceding step failed, so no later migration runs and version does
 						// not get the increment for that step. The error is turned into a string
 						// so the caller always gets a text message, whatever the payload type.
-						__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error)));
+						__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error)));
 					}
 					
 					break;
@@ -55,9 +55,9 @@ namespace model.component.player {
 				
 				case 1:
 				{
-					global::Nothing _g2 = ((global::Nothing) (_g1.@params[0]) );
+					global::model.Nothing _g2 = ((global::model.Nothing) (_g1.@params[0]) );
 					{
-						global::Nothing _ = _g2;
+						global::model.Nothing _ = _g2;
 						{
 							// Counts the step that just succeeded. Every threshold below is
 							// compared against the new value, so this must come before the version
@@ -76,7 +76,7 @@ namespace model.component.player {
 							if ((this._g.version < 5)) {
 								// First pending migration. Its Result is handled like the incoming
 								// one: an error ends the chain, and success adds one to version.
-								global::Result _g3 = this._g.updateFtuePoiProgress();
+								global::model.Result _g3 = this._g.updateFtuePoiProgress();
 								
 								switch (_g3.index) {
 									case 0:
@@ -85,7 +85,7 @@ namespace model.component.player {
 										{
 											// A failure here leaves version at the value it
 											// reached after the first increment.
-											__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error1)));
+											__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error1)));
 										}
 										
 										break;
@@ -94,9 +94,9 @@ namespace model.component.player {
 									
 									case 1:
 									{
-										global::Nothing _g4 = ((global::Nothing) (_g3.@params[0]) );
+										global::model.Nothing _g4 = ((global::model.Nothing) (_g3.@params[0]) );
 										{
-											global::Nothing _1 = _g4;
+											global::model.Nothing _1 = _g4;
 											{
 												// Marks updateFtuePoiProgress as done before the
 												// next threshold is tested.
@@ -109,14 +109,14 @@ namespace model.component.player {
 													// A failure here keeps the increments already made
 													// for the incoming step and for
 													// updateFtuePoiProgress.
-													global::Result _g5 = this._g.updateQuestPoiProgress();
+													global::model.Result _g5 = this._g.updateQuestPoiProgress();
 													
 													switch (_g5.index) {
 														case 0:
 														{
 															object error2 = ((object) (_g5.@params[0]) );
 															{
-																__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error2)));
+																__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error2)));
 															}
 															
 															break;
@@ -125,9 +125,9 @@ namespace model.component.player {
 														
 														case 1:
 														{
-															global::Nothing _g6 = ((global::Nothing) (_g5.@params[0]) );
+															global::model.Nothing _g6 = ((global::model.Nothing) (_g5.@params[0]) );
 															{
-																global::Nothing _2 = _g6;
+																global::model.Nothing _2 = _g6;
 																{
 																	// Marks updateQuestPoiProgress as done.
 																	this._g.version++;
@@ -144,14 +144,14 @@ namespace model.component.player {
 																	// profile still below 8 after it runs
 																	// cleanupOldUnitSeenFlags.
 																	if ((this._g.version < 8)) {
-																		global::Result _g7 = this._g.cleanupOldUnitSeenFlags();
+																		global::model.Result _g7 = this._g.cleanupOldUnitSeenFlags();
 																		
 																		switch (_g7.index) {
 																			case 0:
 																			{
 																				object error3 = ((object) (_g7.@params[0]) );
 																				{
-																					__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error3)));
+																					__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error3)));
 																				}
 																				
 																				break;
@@ -160,9 +160,9 @@ namespace model.component.player {
 																			
 																			case 1:
 																			{
-																				global::Nothing _g8 = ((global::Nothing) (_g7.@params[0]) );
+																				global::model.Nothing _g8 = ((global::model.Nothing) (_g7.@params[0]) );
 																				{
-																					global::Nothing _3 = _g8;
+																					global::model.Nothing _3 = _g8;
 																					{
 																						// Marks cleanupOldUnitSeenFlags as done before the
 																						// league threshold is tested.
@@ -172,14 +172,14 @@ namespace model.component.player {
 																						// skips updatePVPLeague and goes straight to the
 																						// version < 10 test.
 																						if ((this._g.version < 9)) {
-																							global::Result _g9 = this._g.updatePVPLeague();
+																							global::model.Result _g9 = this._g.updatePVPLeague();
 																							
 																							switch (_g9.index) {
 																								case 0:
 																								{
 																									object error4 = ((object) (_g9.@params[0]) );
 																									{
-																										__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error4)));
+																										__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error4)));
 																									}
 																									
 																									break;
@@ -188,9 +188,9 @@ namespace model.component.player {
 																								
 																								case 1:
 																								{
-																									global::Nothing _g10 = ((global::Nothing) (_g9.@params[0]) );
+																									global::model.Nothing _g10 = ((global::model.Nothing) (_g9.@params[0]) );
 																									{
-																										global::Nothing _4 = _g10;
+																										global::model.Nothing _4 = _g10;
 																										{
 																											// Marks updatePVPLeague as done.
 																											this._g.version++;
@@ -199,14 +199,14 @@ namespace model.component.player {
 																											// branch skips doublePackQuestProgress and goes
 																											// straight to the stale check.
 																											if ((this._g.version < 10)) {
-																												global::Result _g11 = this._g.doublePackQuestProgress();
+																												global::model.Result _g11 = this._g.doublePackQuestProgress();
 																												
 																												switch (_g11.index) {
 																													case 0:
 																													{
 																														object error5 = ((object) (_g11.@params[0]) );
 																														{
-																															__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error5)));
+																															__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error5)));
 																														}
 																														
 																														break;
@@ -215,9 +215,9 @@ namespace model.component.player {
 																													
 																													case 1:
 																													{
-																														global::Nothing _g12 = ((global::Nothing) (_g11.@params[0]) );
+																														global::model.Nothing _g12 = ((global::model.Nothing) (_g11.@params[0]) );
 																														{
-																															global::Nothing _5 = _g12;
+																															global::model.Nothing _5 = _g12;
 																															{
 																																// Last migration counted. From here the outcome
 																																// depends only on the stale check, which runs
@@ -240,7 +240,7 @@ namespace model.component.player {
 																																	// here still fails the whole upgrade, even though
 																																	// every migration above has already advanced
 																																	// version.
-																																	global::Result _g13 = this._g.playerComponent.getEntitiesRecursive();
+																																	global::model.Result _g13 = this._g.playerComponent.getEntitiesRecursive();
 																																	
 																																	switch (_g13.index) {
 																																		case 0:
@@ -249,7 +249,7 @@ namespace model.component.player {
 																																			{
 																																				// The error from the reload is reported the same way
 																																				// as a migration error.
-																																				__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error6)));
+																																				__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error6)));
 																																			}
 																																			
 																																			break;
@@ -262,7 +262,7 @@ namespace model.component.player {
 																																			{
 																																				// A successful reload ends the chain with
 																																				// Nothing.Success.
-																																				__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																																				__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																																			}
 																																			
 																																			
@@ -276,7 +276,7 @@ namespace model.component.player {
 																																else {
 																																	// A profile that is not stale finishes without
 																																	// reloading its entities.
-																																	__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																																	__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																																}
 																																
 																															}
@@ -300,14 +300,14 @@ namespace model.component.player {
 																												if (this2) {
 																													// A failure here fails the upgrade even though no
 																													// migration failed.
-																													global::Result _g14 = this._g.playerComponent.getEntitiesRecursive();
+																													global::model.Result _g14 = this._g.playerComponent.getEntitiesRecursive();
 																													
 																													switch (_g14.index) {
 																														case 0:
 																														{
 																															object error7 = ((object) (_g14.@params[0]) );
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error7)));
+																																__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error7)));
 																															}
 																															
 																															break;
@@ -318,7 +318,7 @@ namespace model.component.player {
 																														{
 																															global::haxe.ds.StringMap<object> entities1 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g14.@params[0]) ));
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																																__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																															}
 																															
 																															
@@ -330,7 +330,7 @@ namespace model.component.player {
 																													
 																												}
 																												else {
-																													__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																													__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																												}
 																												
 																											}
@@ -353,14 +353,14 @@ namespace model.component.player {
 																							if ((this._g.version < 10)) {
 																								// The pack quest step still runs when only the
 																								// league step was skipped.
-																								global::Result _g15 = this._g.doublePackQuestProgress();
+																								global::model.Result _g15 = this._g.doublePackQuestProgress();
 																								
 																								switch (_g15.index) {
 																									case 0:
 																									{
 																										object error8 = ((object) (_g15.@params[0]) );
 																										{
-																											__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error8)));
+																											__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error8)));
 																										}
 																										
 																										break;
@@ -369,9 +369,9 @@ namespace model.component.player {
 																									
 																									case 1:
 																									{
-																										global::Nothing _g16 = ((global::Nothing) (_g15.@params[0]) );
+																										global::model.Nothing _g16 = ((global::model.Nothing) (_g15.@params[0]) );
 																										{
-																											global::Nothing _6 = _g16;
+																											global::model.Nothing _6 = _g16;
 																											{
 																												// Marks doublePackQuestProgress as done, then moves
 																												// on to the stale check.
@@ -383,14 +383,14 @@ namespace model.component.player {
 																												bool this3 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																												
 																												if (this3) {
-																													global::Result _g17 = this._g.playerComponent.getEntitiesRecursive();
+																													global::model.Result _g17 = this._g.playerComponent.getEntitiesRecursive();
 																													
 																													switch (_g17.index) {
 																														case 0:
 																														{
 																															object error9 = ((object) (_g17.@params[0]) );
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error9)));
+																																__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error9)));
 																															}
 																															
 																															break;
@@ -401,7 +401,7 @@ namespace model.component.player {
 																														{
 																															global::haxe.ds.StringMap<object> entities2 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g17.@params[0]) ));
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																																__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																															}
 																															
 																															
@@ -413,7 +413,7 @@ namespace model.component.player {
 																													
 																												}
 																												else {
-																													__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																													__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																												}
 																												
 																											}
@@ -435,14 +435,14 @@ namespace model.component.player {
 																								bool this4 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this4) {
-																									global::Result _g18 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g18 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g18.index) {
 																										case 0:
 																										{
 																											object error10 = ((object) (_g18.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error10)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error10)));
 																											}
 																											
 																											break;
@@ -453,7 +453,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities3 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g18.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -465,7 +465,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -489,14 +489,14 @@ namespace model.component.player {
 																		// skipped. The league step and the steps after it
 																		// still follow the same thresholds.
 																		if ((this._g.version < 9)) {
-																			global::Result _g19 = this._g.updatePVPLeague();
+																			global::model.Result _g19 = this._g.updatePVPLeague();
 																			
 																			switch (_g19.index) {
 																				case 0:
 																				{
 																					object error11 = ((object) (_g19.@params[0]) );
 																					{
-																						__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error11)));
+																						__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error11)));
 																					}
 																					
 																					break;
@@ -505,9 +505,9 @@ namespace model.component.player {
 																				
 																				case 1:
 																				{
-																					global::Nothing _g20 = ((global::Nothing) (_g19.@params[0]) );
+																					global::model.Nothing _g20 = ((global::model.Nothing) (_g19.@params[0]) );
 																					{
-																						global::Nothing _7 = _g20;
+																						global::model.Nothing _7 = _g20;
 																						{
 																							// Marks updatePVPLeague as done on the path where
 																							// cleanup was skipped.
@@ -517,14 +517,14 @@ namespace model.component.player {
 																							// more goes to the else branch and only gets the
 																							// stale check.
 																							if ((this._g.version < 10)) {
-																								global::Result _g21 = this._g.doublePackQuestProgress();
+																								global::model.Result _g21 = this._g.doublePackQuestProgress();
 																								
 																								switch (_g21.index) {
 																									case 0:
 																									{
 																										object error12 = ((object) (_g21.@params[0]) );
 																										{
-																											__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error12)));
+																											__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error12)));
 																										}
 																										
 																										break;
@@ -533,23 +533,23 @@ namespace model.component.player {
 																									
 																									case 1:
 																									{
-																										global::Nothing _g22 = ((global::Nothing) (_g21.@params[0]) );
+																										global::model.Nothing _g22 = ((global::model.Nothing) (_g21.@params[0]) );
 																										{
-																											global::Nothing _8 = _g22;
+																											global::model.Nothing _8 = _g22;
 																											{
 																												this._g.version++;
 																												
 																												bool this5 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																												
 																												if (this5) {
-																													global::Result _g23 = this._g.playerComponent.getEntitiesRecursive();
+																													global::model.Result _g23 = this._g.playerComponent.getEntitiesRecursive();
 																													
 																													switch (_g23.index) {
 																														case 0:
 																														{
 																															object error13 = ((object) (_g23.@params[0]) );
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error13)));
+																																__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error13)));
 																															}
 																															
 																															break;
@@ -560,7 +560,7 @@ namespace model.component.player {
 																														{
 																															global::haxe.ds.StringMap<object> entities4 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g23.@params[0]) ));
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																																__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																															}
 																															
 																															
@@ -572,7 +572,7 @@ namespace model.component.player {
 																													
 																												}
 																												else {
-																													__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																													__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																												}
 																												
 																											}
@@ -592,14 +592,14 @@ namespace model.component.player {
 																								bool this6 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this6) {
-																									global::Result _g24 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g24 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g24.index) {
 																										case 0:
 																										{
 																											object error14 = ((object) (_g24.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error14)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error14)));
 																											}
 																											
 																											break;
@@ -610,7 +610,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities5 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g24.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -622,7 +622,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -643,14 +643,14 @@ namespace model.component.player {
 																			// the step 7 bump, so both cleanup and league are
 																			// skipped.
 																			if ((this._g.version < 10)) {
-																				global::Result _g25 = this._g.doublePackQuestProgress();
+																				global::model.Result _g25 = this._g.doublePackQuestProgress();
 																				
 																				switch (_g25.index) {
 																					case 0:
 																					{
 																						object error15 = ((object) (_g25.@params[0]) );
 																						{
-																							__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error15)));
+																							__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error15)));
 																						}
 																						
 																						break;
@@ -659,9 +659,9 @@ namespace model.component.player {
 																					
 																					case 1:
 																					{
-																						global::Nothing _g26 = ((global::Nothing) (_g25.@params[0]) );
+																						global::model.Nothing _g26 = ((global::model.Nothing) (_g25.@params[0]) );
 																						{
-																							global::Nothing _9 = _g26;
+																							global::model.Nothing _9 = _g26;
 																							{
 																								// Marks doublePackQuestProgress as done on the path
 																								// that skipped cleanup and league.
@@ -670,14 +670,14 @@ namespace model.component.player {
 																								bool this7 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this7) {
-																									global::Result _g27 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g27 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g27.index) {
 																										case 0:
 																										{
 																											object error16 = ((object) (_g27.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error16)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error16)));
 																											}
 																											
 																											break;
@@ -688,7 +688,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities6 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g27.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -700,7 +700,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -720,14 +720,14 @@ namespace model.component.player {
 																				bool this8 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this8) {
-																					global::Result _g28 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g28 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g28.index) {
 																						case 0:
 																						{
 																							object error17 = ((object) (_g28.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error17)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error17)));
 																							}
 																							
 																							break;
@@ -738,7 +738,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities7 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g28.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -750,7 +750,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -783,14 +783,14 @@ namespace model.component.player {
 													// Any profile still below 8 after the bump runs
 													// cleanupOldUnitSeenFlags. The else branch skips it.
 													if ((this._g.version < 8)) {
-														global::Result _g29 = this._g.cleanupOldUnitSeenFlags();
+														global::model.Result _g29 = this._g.cleanupOldUnitSeenFlags();
 														
 														switch (_g29.index) {
 															case 0:
 															{
 																object error18 = ((object) (_g29.@params[0]) );
 																{
-																	__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error18)));
+																	__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error18)));
 																}
 																
 																break;
@@ -799,23 +799,23 @@ namespace model.component.player {
 															
 															case 1:
 															{
-																global::Nothing _g30 = ((global::Nothing) (_g29.@params[0]) );
+																global::model.Nothing _g30 = ((global::model.Nothing) (_g29.@params[0]) );
 																{
-																	global::Nothing _10 = _g30;
+																	global::model.Nothing _10 = _g30;
 																	{
 																		// Marks cleanupOldUnitSeenFlags as done on the path
 																		// that skipped the quest step.
 																		this._g.version++;
 																		
 																		if ((this._g.version < 9)) {
-																			global::Result _g31 = this._g.updatePVPLeague();
+																			global::model.Result _g31 = this._g.updatePVPLeague();
 																			
 																			switch (_g31.index) {
 																				case 0:
 																				{
 																					object error19 = ((object) (_g31.@params[0]) );
 																					{
-																						__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error19)));
+																						__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error19)));
 																					}
 																					
 																					break;
@@ -824,21 +824,21 @@ namespace model.component.player {
 																				
 																				case 1:
 																				{
-																					global::Nothing _g32 = ((global::Nothing) (_g31.@params[0]) );
+																					global::model.Nothing _g32 = ((global::model.Nothing) (_g31.@params[0]) );
 																					{
-																						global::Nothing _11 = _g32;
+																						global::model.Nothing _11 = _g32;
 																						{
 																							this._g.version++;
 																							
 																							if ((this._g.version < 10)) {
-																								global::Result _g33 = this._g.doublePackQuestProgress();
+																								global::model.Result _g33 = this._g.doublePackQuestProgress();
 																								
 																								switch (_g33.index) {
 																									case 0:
 																									{
 																										object error20 = ((object) (_g33.@params[0]) );
 																										{
-																											__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error20)));
+																											__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error20)));
 																										}
 																										
 																										break;
@@ -847,9 +847,9 @@ namespace model.component.player {
 																									
 																									case 1:
 																									{
-																										global::Nothing _g34 = ((global::Nothing) (_g33.@params[0]) );
+																										global::model.Nothing _g34 = ((global::model.Nothing) (_g33.@params[0]) );
 																										{
-																											global::Nothing _12 = _g34;
+																											global::model.Nothing _12 = _g34;
 																											{
 																												this._g.version++;
 																												
@@ -858,14 +858,14 @@ namespace model.component.player {
 																												bool this9 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																												
 																												if (this9) {
-																													global::Result _g35 = this._g.playerComponent.getEntitiesRecursive();
+																													global::model.Result _g35 = this._g.playerComponent.getEntitiesRecursive();
 																													
 																													switch (_g35.index) {
 																														case 0:
 																														{
 																															object error21 = ((object) (_g35.@params[0]) );
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error21)));
+																																__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error21)));
 																															}
 																															
 																															break;
@@ -876,7 +876,7 @@ namespace model.component.player {
 																														{
 																															global::haxe.ds.StringMap<object> entities8 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g35.@params[0]) ));
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																																__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																															}
 																															
 																															
@@ -888,7 +888,7 @@ namespace model.component.player {
 																													
 																												}
 																												else {
-																													__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																													__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																												}
 																												
 																											}
@@ -908,14 +908,14 @@ namespace model.component.player {
 																								bool this10 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this10) {
-																									global::Result _g36 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g36 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g36.index) {
 																										case 0:
 																										{
 																											object error22 = ((object) (_g36.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error22)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error22)));
 																											}
 																											
 																											break;
@@ -926,7 +926,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities9 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g36.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -938,7 +938,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -958,14 +958,14 @@ namespace model.component.player {
 																			// Reached when version was already 9 or more after
 																			// cleanup, on the path that skipped the quest step.
 																			if ((this._g.version < 10)) {
-																				global::Result _g37 = this._g.doublePackQuestProgress();
+																				global::model.Result _g37 = this._g.doublePackQuestProgress();
 																				
 																				switch (_g37.index) {
 																					case 0:
 																					{
 																						object error23 = ((object) (_g37.@params[0]) );
 																						{
-																							__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error23)));
+																							__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error23)));
 																						}
 																						
 																						break;
@@ -974,23 +974,23 @@ namespace model.component.player {
 																					
 																					case 1:
 																					{
-																						global::Nothing _g38 = ((global::Nothing) (_g37.@params[0]) );
+																						global::model.Nothing _g38 = ((global::model.Nothing) (_g37.@params[0]) );
 																						{
-																							global::Nothing _13 = _g38;
+																							global::model.Nothing _13 = _g38;
 																							{
 																								this._g.version++;
 																								
 																								bool this11 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this11) {
-																									global::Result _g39 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g39 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g39.index) {
 																										case 0:
 																										{
 																											object error24 = ((object) (_g39.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error24)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error24)));
 																											}
 																											
 																											break;
@@ -1001,7 +1001,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities10 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g39.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -1013,7 +1013,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -1032,14 +1032,14 @@ namespace model.component.player {
 																				bool this12 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this12) {
-																					global::Result _g40 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g40 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g40.index) {
 																						case 0:
 																						{
 																							object error25 = ((object) (_g40.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error25)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error25)));
 																							}
 																							
 																							break;
@@ -1050,7 +1050,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities11 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g40.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -1062,7 +1062,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -1085,14 +1085,14 @@ namespace model.component.player {
 														// the bump on the path that skipped the quest step,
 														// so cleanupOldUnitSeenFlags is skipped too.
 														if ((this._g.version < 9)) {
-															global::Result _g41 = this._g.updatePVPLeague();
+															global::model.Result _g41 = this._g.updatePVPLeague();
 															
 															switch (_g41.index) {
 																case 0:
 																{
 																	object error26 = ((object) (_g41.@params[0]) );
 																	{
-																		__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error26)));
+																		__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error26)));
 																	}
 																	
 																	break;
@@ -1101,21 +1101,21 @@ namespace model.component.player {
 																
 																case 1:
 																{
-																	global::Nothing _g42 = ((global::Nothing) (_g41.@params[0]) );
+																	global::model.Nothing _g42 = ((global::model.Nothing) (_g41.@params[0]) );
 																	{
-																		global::Nothing _14 = _g42;
+																		global::model.Nothing _14 = _g42;
 																		{
 																			this._g.version++;
 																			
 																			if ((this._g.version < 10)) {
-																				global::Result _g43 = this._g.doublePackQuestProgress();
+																				global::model.Result _g43 = this._g.doublePackQuestProgress();
 																				
 																				switch (_g43.index) {
 																					case 0:
 																					{
 																						object error27 = ((object) (_g43.@params[0]) );
 																						{
-																							__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error27)));
+																							__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error27)));
 																						}
 																						
 																						break;
@@ -1124,23 +1124,23 @@ namespace model.component.player {
 																					
 																					case 1:
 																					{
-																						global::Nothing _g44 = ((global::Nothing) (_g43.@params[0]) );
+																						global::model.Nothing _g44 = ((global::model.Nothing) (_g43.@params[0]) );
 																						{
-																							global::Nothing _15 = _g44;
+																							global::model.Nothing _15 = _g44;
 																							{
 																								this._g.version++;
 																								
 																								bool this13 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this13) {
-																									global::Result _g45 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g45 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g45.index) {
 																										case 0:
 																										{
 																											object error28 = ((object) (_g45.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error28)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error28)));
 																											}
 																											
 																											break;
@@ -1151,7 +1151,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities12 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g45.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -1163,7 +1163,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -1181,14 +1181,14 @@ namespace model.component.player {
 																				bool this14 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this14) {
-																					global::Result _g46 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g46 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g46.index) {
 																						case 0:
 																						{
 																							object error29 = ((object) (_g46.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error29)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error29)));
 																							}
 																							
 																							break;
@@ -1199,7 +1199,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities13 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g46.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -1211,7 +1211,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -1232,14 +1232,14 @@ namespace model.component.player {
 															// doublePackQuestProgress runs only if version is
 															// still below 10.
 															if ((this._g.version < 10)) {
-																global::Result _g47 = this._g.doublePackQuestProgress();
+																global::model.Result _g47 = this._g.doublePackQuestProgress();
 																
 																switch (_g47.index) {
 																	case 0:
 																	{
 																		object error30 = ((object) (_g47.@params[0]) );
 																		{
-																			__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error30)));
+																			__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error30)));
 																		}
 																		
 																		break;
@@ -1248,23 +1248,23 @@ namespace model.component.player {
 																	
 																	case 1:
 																	{
-																		global::Nothing _g48 = ((global::Nothing) (_g47.@params[0]) );
+																		global::model.Nothing _g48 = ((global::model.Nothing) (_g47.@params[0]) );
 																		{
-																			global::Nothing _16 = _g48;
+																			global::model.Nothing _16 = _g48;
 																			{
 																				this._g.version++;
 																				
 																				bool this15 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this15) {
-																					global::Result _g49 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g49 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g49.index) {
 																						case 0:
 																						{
 																							object error31 = ((object) (_g49.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error31)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error31)));
 																							}
 																							
 																							break;
@@ -1275,7 +1275,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities14 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g49.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -1287,7 +1287,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -1307,14 +1307,14 @@ namespace model.component.player {
 																bool this16 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																
 																if (this16) {
-																	global::Result _g50 = this._g.playerComponent.getEntitiesRecursive();
+																	global::model.Result _g50 = this._g.playerComponent.getEntitiesRecursive();
 																	
 																	switch (_g50.index) {
 																		case 0:
 																		{
 																			object error32 = ((object) (_g50.@params[0]) );
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error32)));
+																				__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error32)));
 																			}
 																			
 																			break;
@@ -1325,7 +1325,7 @@ namespace model.component.player {
 																		{
 																			global::haxe.ds.StringMap<object> entities15 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g50.@params[0]) ));
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																				__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																			}
 																			
 																			
@@ -1337,7 +1337,7 @@ namespace model.component.player {
 																	
 																}
 																else {
-																	__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																	__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																}
 																
 															}
@@ -1367,14 +1367,14 @@ namespace model.component.player {
 								if ((this._g.version < 6)) {
 									// A failure here keeps only the increment made for the
 									// incoming step.
-									global::Result _g51 = this._g.updateQuestPoiProgress();
+									global::model.Result _g51 = this._g.updateQuestPoiProgress();
 									
 									switch (_g51.index) {
 										case 0:
 										{
 											object error33 = ((object) (_g51.@params[0]) );
 											{
-												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error33)));
+												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error33)));
 											}
 											
 											break;
@@ -1383,9 +1383,9 @@ namespace model.component.player {
 										
 										case 1:
 										{
-											global::Nothing _g52 = ((global::Nothing) (_g51.@params[0]) );
+											global::model.Nothing _g52 = ((global::model.Nothing) (_g51.@params[0]) );
 											{
-												global::Nothing _17 = _g52;
+												global::model.Nothing _17 = _g52;
 												{
 													// Marks updateQuestPoiProgress as done on the path
 													// that skipped the FTUE step.
@@ -1400,14 +1400,14 @@ namespace model.component.player {
 													// cleanupOldUnitSeenFlags for a profile still below
 													// 8 on the path that skipped the FTUE step.
 													if ((this._g.version < 8)) {
-														global::Result _g53 = this._g.cleanupOldUnitSeenFlags();
+														global::model.Result _g53 = this._g.cleanupOldUnitSeenFlags();
 														
 														switch (_g53.index) {
 															case 0:
 															{
 																object error34 = ((object) (_g53.@params[0]) );
 																{
-																	__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error34)));
+																	__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error34)));
 																}
 																
 																break;
@@ -1416,23 +1416,23 @@ namespace model.component.player {
 															
 															case 1:
 															{
-																global::Nothing _g54 = ((global::Nothing) (_g53.@params[0]) );
+																global::model.Nothing _g54 = ((global::model.Nothing) (_g53.@params[0]) );
 																{
-																	global::Nothing _18 = _g54;
+																	global::model.Nothing _18 = _g54;
 																	{
 																		this._g.version++;
 																		
 																		// When version is already 9 or more, the else branch
 																		// skips updatePVPLeague.
 																		if ((this._g.version < 9)) {
-																			global::Result _g55 = this._g.updatePVPLeague();
+																			global::model.Result _g55 = this._g.updatePVPLeague();
 																			
 																			switch (_g55.index) {
 																				case 0:
 																				{
 																					object error35 = ((object) (_g55.@params[0]) );
 																					{
-																						__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error35)));
+																						__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error35)));
 																					}
 																					
 																					break;
@@ -1441,23 +1441,23 @@ namespace model.component.player {
 																				
 																				case 1:
 																				{
-																					global::Nothing _g56 = ((global::Nothing) (_g55.@params[0]) );
+																					global::model.Nothing _g56 = ((global::model.Nothing) (_g55.@params[0]) );
 																					{
-																						global::Nothing _19 = _g56;
+																						global::model.Nothing _19 = _g56;
 																						{
 																							this._g.version++;
 																							
 																							// When version is already 10 or more, the else
 																							// branch skips doublePackQuestProgress.
 																							if ((this._g.version < 10)) {
-																								global::Result _g57 = this._g.doublePackQuestProgress();
+																								global::model.Result _g57 = this._g.doublePackQuestProgress();
 																								
 																								switch (_g57.index) {
 																									case 0:
 																									{
 																										object error36 = ((object) (_g57.@params[0]) );
 																										{
-																											__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error36)));
+																											__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error36)));
 																										}
 																										
 																										break;
@@ -1466,9 +1466,9 @@ namespace model.component.player {
 																									
 																									case 1:
 																									{
-																										global::Nothing _g58 = ((global::Nothing) (_g57.@params[0]) );
+																										global::model.Nothing _g58 = ((global::model.Nothing) (_g57.@params[0]) );
 																										{
-																											global::Nothing _20 = _g58;
+																											global::model.Nothing _20 = _g58;
 																											{
 																												this._g.version++;
 																												
@@ -1477,14 +1477,14 @@ namespace model.component.player {
 																												bool this17 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																												
 																												if (this17) {
-																													global::Result _g59 = this._g.playerComponent.getEntitiesRecursive();
+																													global::model.Result _g59 = this._g.playerComponent.getEntitiesRecursive();
 																													
 																													switch (_g59.index) {
 																														case 0:
 																														{
 																															object error37 = ((object) (_g59.@params[0]) );
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error37)));
+																																__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error37)));
 																															}
 																															
 																															break;
@@ -1495,7 +1495,7 @@ namespace model.component.player {
 																														{
 																															global::haxe.ds.StringMap<object> entities16 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g59.@params[0]) ));
 																															{
-																																__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																																__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																															}
 																															
 																															
@@ -1507,7 +1507,7 @@ namespace model.component.player {
 																													
 																												}
 																												else {
-																													__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																													__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																												}
 																												
 																											}
@@ -1525,14 +1525,14 @@ namespace model.component.player {
 																								bool this18 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this18) {
-																									global::Result _g60 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g60 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g60.index) {
 																										case 0:
 																										{
 																											object error38 = ((object) (_g60.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error38)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error38)));
 																											}
 																											
 																											break;
@@ -1543,7 +1543,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities17 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g60.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -1555,7 +1555,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -1575,14 +1575,14 @@ namespace model.component.player {
 																			// Reached when version was already 9 or more after
 																			// cleanup, on the path that skipped the FTUE step.
 																			if ((this._g.version < 10)) {
-																				global::Result _g61 = this._g.doublePackQuestProgress();
+																				global::model.Result _g61 = this._g.doublePackQuestProgress();
 																				
 																				switch (_g61.index) {
 																					case 0:
 																					{
 																						object error39 = ((object) (_g61.@params[0]) );
 																						{
-																							__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error39)));
+																							__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error39)));
 																						}
 																						
 																						break;
@@ -1591,23 +1591,23 @@ namespace model.component.player {
 																					
 																					case 1:
 																					{
-																						global::Nothing _g62 = ((global::Nothing) (_g61.@params[0]) );
+																						global::model.Nothing _g62 = ((global::model.Nothing) (_g61.@params[0]) );
 																						{
-																							global::Nothing _21 = _g62;
+																							global::model.Nothing _21 = _g62;
 																							{
 																								this._g.version++;
 																								
 																								bool this19 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this19) {
-																									global::Result _g63 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g63 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g63.index) {
 																										case 0:
 																										{
 																											object error40 = ((object) (_g63.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error40)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error40)));
 																											}
 																											
 																											break;
@@ -1618,7 +1618,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities18 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g63.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -1630,7 +1630,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -1649,14 +1649,14 @@ namespace model.component.player {
 																				bool this20 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this20) {
-																					global::Result _g64 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g64 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g64.index) {
 																						case 0:
 																						{
 																							object error41 = ((object) (_g64.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error41)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error41)));
 																							}
 																							
 																							break;
@@ -1667,7 +1667,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities19 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g64.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -1679,7 +1679,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -1702,14 +1702,14 @@ namespace model.component.player {
 														// path, so the chain continues at the league
 														// threshold.
 														if ((this._g.version < 9)) {
-															global::Result _g65 = this._g.updatePVPLeague();
+															global::model.Result _g65 = this._g.updatePVPLeague();
 															
 															switch (_g65.index) {
 																case 0:
 																{
 																	object error42 = ((object) (_g65.@params[0]) );
 																	{
-																		__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error42)));
+																		__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error42)));
 																	}
 																	
 																	break;
@@ -1718,21 +1718,21 @@ namespace model.component.player {
 																
 																case 1:
 																{
-																	global::Nothing _g66 = ((global::Nothing) (_g65.@params[0]) );
+																	global::model.Nothing _g66 = ((global::model.Nothing) (_g65.@params[0]) );
 																	{
-																		global::Nothing _22 = _g66;
+																		global::model.Nothing _22 = _g66;
 																		{
 																			this._g.version++;
 																			
 																			if ((this._g.version < 10)) {
-																				global::Result _g67 = this._g.doublePackQuestProgress();
+																				global::model.Result _g67 = this._g.doublePackQuestProgress();
 																				
 																				switch (_g67.index) {
 																					case 0:
 																					{
 																						object error43 = ((object) (_g67.@params[0]) );
 																						{
-																							__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error43)));
+																							__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error43)));
 																						}
 																						
 																						break;
@@ -1741,23 +1741,23 @@ namespace model.component.player {
 																					
 																					case 1:
 																					{
-																						global::Nothing _g68 = ((global::Nothing) (_g67.@params[0]) );
+																						global::model.Nothing _g68 = ((global::model.Nothing) (_g67.@params[0]) );
 																						{
-																							global::Nothing _23 = _g68;
+																							global::model.Nothing _23 = _g68;
 																							{
 																								this._g.version++;
 																								
 																								bool this21 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this21) {
-																									global::Result _g69 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g69 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g69.index) {
 																										case 0:
 																										{
 																											object error44 = ((object) (_g69.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error44)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error44)));
 																											}
 																											
 																											break;
@@ -1768,7 +1768,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities20 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g69.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -1780,7 +1780,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -1798,14 +1798,14 @@ namespace model.component.player {
 																				bool this22 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this22) {
-																					global::Result _g70 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g70 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g70.index) {
 																						case 0:
 																						{
 																							object error45 = ((object) (_g70.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error45)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error45)));
 																							}
 																							
 																							break;
@@ -1816,7 +1816,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities21 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g70.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -1828,7 +1828,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -1849,14 +1849,14 @@ namespace model.component.player {
 															// doublePackQuestProgress runs only if version is
 															// still below 10.
 															if ((this._g.version < 10)) {
-																global::Result _g71 = this._g.doublePackQuestProgress();
+																global::model.Result _g71 = this._g.doublePackQuestProgress();
 																
 																switch (_g71.index) {
 																	case 0:
 																	{
 																		object error46 = ((object) (_g71.@params[0]) );
 																		{
-																			__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error46)));
+																			__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error46)));
 																		}
 																		
 																		break;
@@ -1865,23 +1865,23 @@ namespace model.component.player {
 																	
 																	case 1:
 																	{
-																		global::Nothing _g72 = ((global::Nothing) (_g71.@params[0]) );
+																		global::model.Nothing _g72 = ((global::model.Nothing) (_g71.@params[0]) );
 																		{
-																			global::Nothing _24 = _g72;
+																			global::model.Nothing _24 = _g72;
 																			{
 																				this._g.version++;
 																				
 																				bool this23 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this23) {
-																					global::Result _g73 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g73 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g73.index) {
 																						case 0:
 																						{
 																							object error47 = ((object) (_g73.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error47)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error47)));
 																							}
 																							
 																							break;
@@ -1892,7 +1892,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities22 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g73.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -1904,7 +1904,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -1924,14 +1924,14 @@ namespace model.component.player {
 																bool this24 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																
 																if (this24) {
-																	global::Result _g74 = this._g.playerComponent.getEntitiesRecursive();
+																	global::model.Result _g74 = this._g.playerComponent.getEntitiesRecursive();
 																	
 																	switch (_g74.index) {
 																		case 0:
 																		{
 																			object error48 = ((object) (_g74.@params[0]) );
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error48)));
+																				__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error48)));
 																			}
 																			
 																			break;
@@ -1942,7 +1942,7 @@ namespace model.component.player {
 																		{
 																			global::haxe.ds.StringMap<object> entities23 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g74.@params[0]) ));
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																				__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																			}
 																			
 																			
@@ -1954,7 +1954,7 @@ namespace model.component.player {
 																	
 																}
 																else {
-																	__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																	__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																}
 																
 															}
@@ -1985,14 +1985,14 @@ namespace model.component.player {
 									// cleanupOldUnitSeenFlags for a profile still below 8. The
 									// else branch covers a profile that is already at 8 or more.
 									if ((this._g.version < 8)) {
-										global::Result _g75 = this._g.cleanupOldUnitSeenFlags();
+										global::model.Result _g75 = this._g.cleanupOldUnitSeenFlags();
 										
 										switch (_g75.index) {
 											case 0:
 											{
 												object error49 = ((object) (_g75.@params[0]) );
 												{
-													__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error49)));
+													__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error49)));
 												}
 												
 												break;
@@ -2001,23 +2001,23 @@ namespace model.component.player {
 											
 											case 1:
 											{
-												global::Nothing _g76 = ((global::Nothing) (_g75.@params[0]) );
+												global::model.Nothing _g76 = ((global::model.Nothing) (_g75.@params[0]) );
 												{
-													global::Nothing _25 = _g76;
+													global::model.Nothing _25 = _g76;
 													{
 														// Marks cleanupOldUnitSeenFlags as done on the path
 														// that skipped both POI steps.
 														this._g.version++;
 														
 														if ((this._g.version < 9)) {
-															global::Result _g77 = this._g.updatePVPLeague();
+															global::model.Result _g77 = this._g.updatePVPLeague();
 															
 															switch (_g77.index) {
 																case 0:
 																{
 																	object error50 = ((object) (_g77.@params[0]) );
 																	{
-																		__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error50)));
+																		__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error50)));
 																	}
 																	
 																	break;
@@ -2026,21 +2026,21 @@ namespace model.component.player {
 																
 																case 1:
 																{
-																	global::Nothing _g78 = ((global::Nothing) (_g77.@params[0]) );
+																	global::model.Nothing _g78 = ((global::model.Nothing) (_g77.@params[0]) );
 																	{
-																		global::Nothing _26 = _g78;
+																		global::model.Nothing _26 = _g78;
 																		{
 																			this._g.version++;
 																			
 																			if ((this._g.version < 10)) {
-																				global::Result _g79 = this._g.doublePackQuestProgress();
+																				global::model.Result _g79 = this._g.doublePackQuestProgress();
 																				
 																				switch (_g79.index) {
 																					case 0:
 																					{
 																						object error51 = ((object) (_g79.@params[0]) );
 																						{
-																							__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error51)));
+																							__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error51)));
 																						}
 																						
 																						break;
@@ -2049,9 +2049,9 @@ namespace model.component.player {
 																					
 																					case 1:
 																					{
-																						global::Nothing _g80 = ((global::Nothing) (_g79.@params[0]) );
+																						global::model.Nothing _g80 = ((global::model.Nothing) (_g79.@params[0]) );
 																						{
-																							global::Nothing _27 = _g80;
+																							global::model.Nothing _27 = _g80;
 																							{
 																								this._g.version++;
 																								
@@ -2060,14 +2060,14 @@ namespace model.component.player {
 																								bool this25 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																								
 																								if (this25) {
-																									global::Result _g81 = this._g.playerComponent.getEntitiesRecursive();
+																									global::model.Result _g81 = this._g.playerComponent.getEntitiesRecursive();
 																									
 																									switch (_g81.index) {
 																										case 0:
 																										{
 																											object error52 = ((object) (_g81.@params[0]) );
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error52)));
+																												__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error52)));
 																											}
 																											
 																											break;
@@ -2078,7 +2078,7 @@ namespace model.component.player {
 																										{
 																											global::haxe.ds.StringMap<object> entities24 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g81.@params[0]) ));
 																											{
-																												__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																												__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																											}
 																											
 																											
@@ -2090,7 +2090,7 @@ namespace model.component.player {
 																									
 																								}
 																								else {
-																									__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																									__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																								}
 																								
 																							}
@@ -2110,14 +2110,14 @@ namespace model.component.player {
 																				bool this26 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this26) {
-																					global::Result _g82 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g82 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g82.index) {
 																						case 0:
 																						{
 																							object error53 = ((object) (_g82.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error53)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error53)));
 																							}
 																							
 																							break;
@@ -2128,7 +2128,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities25 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g82.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -2140,7 +2140,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -2160,14 +2160,14 @@ namespace model.component.player {
 															// Reached when version was already 9 or more after
 															// cleanup, on the path that skipped both POI steps.
 															if ((this._g.version < 10)) {
-																global::Result _g83 = this._g.doublePackQuestProgress();
+																global::model.Result _g83 = this._g.doublePackQuestProgress();
 																
 																switch (_g83.index) {
 																	case 0:
 																	{
 																		object error54 = ((object) (_g83.@params[0]) );
 																		{
-																			__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error54)));
+																			__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error54)));
 																		}
 																		
 																		break;
@@ -2176,23 +2176,23 @@ namespace model.component.player {
 																	
 																	case 1:
 																	{
-																		global::Nothing _g84 = ((global::Nothing) (_g83.@params[0]) );
+																		global::model.Nothing _g84 = ((global::model.Nothing) (_g83.@params[0]) );
 																		{
-																			global::Nothing _28 = _g84;
+																			global::model.Nothing _28 = _g84;
 																			{
 																				this._g.version++;
 																				
 																				bool this27 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this27) {
-																					global::Result _g85 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g85 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g85.index) {
 																						case 0:
 																						{
 																							object error55 = ((object) (_g85.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error55)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error55)));
 																							}
 																							
 																							break;
@@ -2203,7 +2203,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities26 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g85.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -2215,7 +2215,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -2234,14 +2234,14 @@ namespace model.component.player {
 																bool this28 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																
 																if (this28) {
-																	global::Result _g86 = this._g.playerComponent.getEntitiesRecursive();
+																	global::model.Result _g86 = this._g.playerComponent.getEntitiesRecursive();
 																	
 																	switch (_g86.index) {
 																		case 0:
 																		{
 																			object error56 = ((object) (_g86.@params[0]) );
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error56)));
+																				__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error56)));
 																			}
 																			
 																			break;
@@ -2252,7 +2252,7 @@ namespace model.component.player {
 																		{
 																			global::haxe.ds.StringMap<object> entities27 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g86.@params[0]) ));
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																				__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																			}
 																			
 																			
@@ -2264,7 +2264,7 @@ namespace model.component.player {
 																	
 																}
 																else {
-																	__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																	__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																}
 																
 															}
@@ -2288,14 +2288,14 @@ namespace model.component.player {
 										// profile at 8 still runs updatePVPLeague and then
 										// doublePackQuestProgress.
 										if ((this._g.version < 9)) {
-											global::Result _g87 = this._g.updatePVPLeague();
+											global::model.Result _g87 = this._g.updatePVPLeague();
 											
 											switch (_g87.index) {
 												case 0:
 												{
 													object error57 = ((object) (_g87.@params[0]) );
 													{
-														__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error57)));
+														__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error57)));
 													}
 													
 													break;
@@ -2304,9 +2304,9 @@ namespace model.component.player {
 												
 												case 1:
 												{
-													global::Nothing _g88 = ((global::Nothing) (_g87.@params[0]) );
+													global::model.Nothing _g88 = ((global::model.Nothing) (_g87.@params[0]) );
 													{
-														global::Nothing _29 = _g88;
+														global::model.Nothing _29 = _g88;
 														{
 															// Marks updatePVPLeague as done on the shortest path
 															// that still runs a migration before the pack quest
@@ -2314,14 +2314,14 @@ namespace model.component.player {
 															this._g.version++;
 															
 															if ((this._g.version < 10)) {
-																global::Result _g89 = this._g.doublePackQuestProgress();
+																global::model.Result _g89 = this._g.doublePackQuestProgress();
 																
 																switch (_g89.index) {
 																	case 0:
 																	{
 																		object error58 = ((object) (_g89.@params[0]) );
 																		{
-																			__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error58)));
+																			__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error58)));
 																		}
 																		
 																		break;
@@ -2330,9 +2330,9 @@ namespace model.component.player {
 																	
 																	case 1:
 																	{
-																		global::Nothing _g90 = ((global::Nothing) (_g89.@params[0]) );
+																		global::model.Nothing _g90 = ((global::model.Nothing) (_g89.@params[0]) );
 																		{
-																			global::Nothing _30 = _g90;
+																			global::model.Nothing _30 = _g90;
 																			{
 																				this._g.version++;
 																				
@@ -2341,14 +2341,14 @@ namespace model.component.player {
 																				bool this29 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																				
 																				if (this29) {
-																					global::Result _g91 = this._g.playerComponent.getEntitiesRecursive();
+																					global::model.Result _g91 = this._g.playerComponent.getEntitiesRecursive();
 																					
 																					switch (_g91.index) {
 																						case 0:
 																						{
 																							object error59 = ((object) (_g91.@params[0]) );
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error59)));
+																								__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error59)));
 																							}
 																							
 																							break;
@@ -2359,7 +2359,7 @@ namespace model.component.player {
 																						{
 																							global::haxe.ds.StringMap<object> entities28 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g91.@params[0]) ));
 																							{
-																								__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																								__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																							}
 																							
 																							
@@ -2371,7 +2371,7 @@ namespace model.component.player {
 																					
 																				}
 																				else {
-																					__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																					__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																				}
 																				
 																			}
@@ -2391,14 +2391,14 @@ namespace model.component.player {
 																bool this30 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																
 																if (this30) {
-																	global::Result _g92 = this._g.playerComponent.getEntitiesRecursive();
+																	global::model.Result _g92 = this._g.playerComponent.getEntitiesRecursive();
 																	
 																	switch (_g92.index) {
 																		case 0:
 																		{
 																			object error60 = ((object) (_g92.@params[0]) );
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error60)));
+																				__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error60)));
 																			}
 																			
 																			break;
@@ -2409,7 +2409,7 @@ namespace model.component.player {
 																		{
 																			global::haxe.ds.StringMap<object> entities29 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g92.@params[0]) ));
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																				__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																			}
 																			
 																			
@@ -2421,7 +2421,7 @@ namespace model.component.player {
 																	
 																}
 																else {
-																	__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																	__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																}
 																
 															}
@@ -2441,14 +2441,14 @@ namespace model.component.player {
 											// Reached when version was already 9 or more. Only
 											// doublePackQuestProgress can still be pending.
 											if ((this._g.version < 10)) {
-												global::Result _g93 = this._g.doublePackQuestProgress();
+												global::model.Result _g93 = this._g.doublePackQuestProgress();
 												
 												switch (_g93.index) {
 													case 0:
 													{
 														object error61 = ((object) (_g93.@params[0]) );
 														{
-															__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error61)));
+															__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error61)));
 														}
 														
 														break;
@@ -2457,9 +2457,9 @@ namespace model.component.player {
 													
 													case 1:
 													{
-														global::Nothing _g94 = ((global::Nothing) (_g93.@params[0]) );
+														global::model.Nothing _g94 = ((global::model.Nothing) (_g93.@params[0]) );
 														{
-															global::Nothing _31 = _g94;
+															global::model.Nothing _31 = _g94;
 															{
 																// Marks doublePackQuestProgress as done on the path
 																// where it was the only pending migration.
@@ -2470,14 +2470,14 @@ namespace model.component.player {
 																bool this31 = (global::utils.DateUtils.now() - this._g.entity.lastUpdateTime.value > global::model.component.player.PlayerUpgradeComponent.STALE_PLAYER_TIME_MS);
 																
 																if (this31) {
-																	global::Result _g95 = this._g.playerComponent.getEntitiesRecursive();
+																	global::model.Result _g95 = this._g.playerComponent.getEntitiesRecursive();
 																	
 																	switch (_g95.index) {
 																		case 0:
 																		{
 																			object error62 = ((object) (_g95.@params[0]) );
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error62)));
+																				__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error62)));
 																			}
 																			
 																			break;
@@ -2488,7 +2488,7 @@ namespace model.component.player {
 																		{
 																			global::haxe.ds.StringMap<object> entities30 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g95.@params[0]) ));
 																			{
-																				__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																				__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																			}
 																			
 																			
@@ -2500,7 +2500,7 @@ namespace model.component.player {
 																	
 																}
 																else {
-																	__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																	__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 																}
 																
 															}
@@ -2524,14 +2524,14 @@ namespace model.component.player {
 												if (this32) {
 													// Even a fully current profile fails the upgrade if
 													// this reload fails.
-													global::Result _g96 = this._g.playerComponent.getEntitiesRecursive();
+													global::model.Result _g96 = this._g.playerComponent.getEntitiesRecursive();
 													
 													switch (_g96.index) {
 														case 0:
 														{
 															object error63 = ((object) (_g96.@params[0]) );
 															{
-																__return.__hx_invoke1_o(0.0, global::Result.Error(global::haxe.lang.Runtime.toString(error63)));
+																__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(error63)));
 															}
 															
 															break;
@@ -2542,7 +2542,7 @@ namespace model.component.player {
 														{
 															global::haxe.ds.StringMap<object> entities31 = global::haxe.ds.StringMap<object>.__hx_cast<object>(((global::haxe.ds.StringMap) (_g96.@params[0]) ));
 															{
-																__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+																__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 															}
 															
 															
@@ -2556,7 +2556,7 @@ namespace model.component.player {
 												else {
 													// A current, non-stale profile ends with
 													// Nothing.Success without any further call.
-													__return.__hx_invoke1_o(0.0, global::Nothing.Success);
+													__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 												}
 												
 											}

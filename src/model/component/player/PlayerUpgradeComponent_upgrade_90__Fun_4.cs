@@ -1,6 +1,5 @@
 using haxe.lang;
 using ds = haxe.ds;
-using model.config;
 
 namespace model.component.player
 {
@@ -14,7 +13,7 @@ namespace model.component.player
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result previous = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::Result) ((object) (__fn_float1) )) : ((global::Result) (__fn_dyn1) ) );
+			global::model.Result previous = ( ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::model.Result) ((object) (__fn_float1) )) : ((global::model.Result) (__fn_dyn1) ) );
 			if (this.stopOnError(previous)) {
 				return null;
 			}
@@ -75,7 +74,7 @@ namespace model.component.player
 				}
 			}
 			
-			this.__return.__hx_invoke1_o(default(double), global::Nothing.Success);
+			this.__return.__hx_invoke1_o(default(double), global::model.Nothing.Success);
 			return null;
 		}
 		
@@ -84,10 +83,10 @@ namespace model.component.player
 		/// Index 0 goes to __return as an error carrying its first param. Any index other than 1
 		/// stops the chain, so only index 1 lets the upgrade go on.
 		/// </summary>
-		private bool stopOnError(global::Result result) {
+		private bool stopOnError(global::model.Result result) {
 			if (( result.index == 0 )) {
 				string message = global::haxe.lang.Runtime.toString(result.@params[0]);
-				this.__return.__hx_invoke1_o(default(double), global::Result.Error(message));
+				this.__return.__hx_invoke1_o(default(double), global::model.Result.Error(message));
 			}
 			
 			return ( result.index != 1 );

@@ -1,9 +1,5 @@
 using System;
-using Data;
-using Events;
 using model;
-using model.component.warpath;
-using model.library;
 using utils;
 using Object = System.Object;
 
@@ -28,8 +24,8 @@ namespace model.component.player {
 		/// from __fn_float1. Otherwise __fn_dyn1 holds it.
 		/// </summary>
 		public override object __hx_invoke1_o (double __fn_float1, object __fn_dyn1) {
-			utils.Result a = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( utils.Result ) (( (object) (__fn_float1) )) ) : (( utils.Result ) (__fn_dyn1) ) );
-			utils.Result b = a;
+			model.Result a = ( (__fn_dyn1 == haxe.lang.Runtime.undefined) ? (( model.Result ) (( (object) (__fn_float1) )) ) : (( model.Result ) (__fn_dyn1) ) );
+			model.Result b = a;
 			// Result index 0 is Error, carrying a message, and index 1 is Ok, carrying a payload.
 			// This convention is used for every switch below.
 			switch (b.index){
@@ -38,15 +34,15 @@ namespace model.component.player {
 					string __main = haxe.lang.Runtime.toString(b.@params[0]);
 					// An error in the preceding step stops the chain. It is passed on with the
 					// same message, and version is not raised, so that step runs again next time.
-					__return.__hx_invoke1_o(default(double), utils.Result.Error(__main));
+					__return.__hx_invoke1_o(default(double), model.Result.Error(__main));
 					break;
 				}
 			
 				
 				case 1:
 				{
-					utils.Nothing body = ( (utils.Nothing) (b.@params[0]) );
-					utils.Nothing nothing = body;
+					model.Nothing body = ( (model.Nothing) (b.@params[0]) );
+					model.Nothing nothing = body;
 					// Version goes up only after the step before it has succeeded. Each step is
 					// therefore recorded as done exactly once, and a failure leaves version
 					// pointing at the step that failed.
@@ -57,20 +53,20 @@ namespace model.component.player {
 					if (( _g.version < 5 )) {
 						// Migrations run synchronously here. Each one returns a Result straight
 						// away instead of calling back later.
-						utils.Result __tmp = _g.updateFtuePoiProgress();
+						model.Result __tmp = _g.updateFtuePoiProgress();
 						switch (__tmp.index){
 							case 0:
 							{
 								string message = haxe.lang.Runtime.toString(__tmp.@params[0]);
-								__return.__hx_invoke1_o(default(double), utils.Result.Error(message));
+								__return.__hx_invoke1_o(default(double), model.Result.Error(message));
 								break;
 							}
 						
 							
 							case 1:
 							{
-								utils.Nothing nothing1 = ( (utils.Nothing) (__tmp.@params[0]) );
-								utils.Nothing nothing2 = nothing1;
+								model.Nothing nothing1 = ( (model.Nothing) (__tmp.@params[0]) );
+								model.Nothing nothing2 = nothing1;
 								// The raise is kept in its own branch because the version checks
 								// below depend on this new value. Going from 5 to 6 here lets the
 								// `< 6` check pick up the quest migration.
@@ -80,20 +76,20 @@ namespace model.component.player {
 								// one. The same sequence is repeated down each path rather than
 								// looped.
 								if (( _g.version < 6 )) {
-									utils.Result __tmp1 = _g.updateQuestPoiProgress();
+									model.Result __tmp1 = _g.updateQuestPoiProgress();
 									switch (__tmp1.index){
 										case 0:
 										{
 											string message1 = haxe.lang.Runtime.toString(__tmp1.@params[0]);
-											__return.__hx_invoke1_o(default(double), utils.Result.Error(message1));
+											__return.__hx_invoke1_o(default(double), model.Result.Error(message1));
 											break;
 										}
 									
 										
 										case 1:
 										{
-											utils.Nothing nothing3 = ( (utils.Nothing) (__tmp1.@params[0]) );
-											utils.Nothing nothing4 = nothing3;
+											model.Nothing nothing3 = ( (model.Nothing) (__tmp1.@params[0]) );
+											model.Nothing nothing4 = nothing3;
 											_g.version = ( (int) (( _g.version + 1 )) );
 											// No migration is attached to step 6 to 7. Version is
 											// simply raised so that the `< 8` check that follows
@@ -106,56 +102,56 @@ namespace model.component.player {
 											// 8 therefore still runs after the version 6 bump just
 											// above has moved version to 7.
 											if (( _g.version < 8 )) {
-												utils.Result __tmp2 = _g.cleanupOldUnitSeenFlags();
+												model.Result __tmp2 = _g.cleanupOldUnitSeenFlags();
 												switch (__tmp2.index){
 													case 0:
 													{
 														string message2 = haxe.lang.Runtime.toString(__tmp2.@params[0]);
-														__return.__hx_invoke1_o(default(double), utils.Result.Error(message2));
+														__return.__hx_invoke1_o(default(double), model.Result.Error(message2));
 														break;
 													}
 												
 													
 													case 1:
 													{
-														utils.Nothing nothing5 = ( (utils.Nothing) (__tmp2.@params[0]) );
-														utils.Nothing nothing6 = nothing5;
+														model.Nothing nothing5 = ( (model.Nothing) (__tmp2.@params[0]) );
+														model.Nothing nothing6 = nothing5;
 														_g.version = ( (int) (( _g.version + 1 )) );
 														if (( _g.version < 9 )) {
-															utils.Result __tmp3 = _g.updatePVPLeague();
+															model.Result __tmp3 = _g.updatePVPLeague();
 															switch (__tmp3.index){
 																case 0:
 																{
 																	string message3 = haxe.lang.Runtime.toString(__tmp3.@params[0]);
-																	__return.__hx_invoke1_o(default(double), utils.Result.Error(message3));
+																	__return.__hx_invoke1_o(default(double), model.Result.Error(message3));
 																	break;
 																}
 															
 																
 																case 1:
 																{
-																	utils.Nothing nothing7 = ( (utils.Nothing) (__tmp3.@params[0]) );
-																	utils.Nothing nothing8 = nothing7;
+																	model.Nothing nothing7 = ( (model.Nothing) (__tmp3.@params[0]) );
+																	model.Nothing nothing8 = nothing7;
 																	_g.version = ( (int) (( _g.version + 1 )) );
 																	// Version 10 is the highest version handled here.
 																	// When doublePackQuestProgress succeeds, the
 																	// migration chain is complete and only the staleness
 																	// check remains.
 																	if (( _g.version < 10 )) {
-																		utils.Result __tmp4 = _g.doublePackQuestProgress();
+																		model.Result __tmp4 = _g.doublePackQuestProgress();
 																		switch (__tmp4.index){
 																			case 0:
 																			{
 																				string message4 = haxe.lang.Runtime.toString(__tmp4.@params[0]);
-																				__return.__hx_invoke1_o(default(double), utils.Result.Error(message4));
+																				__return.__hx_invoke1_o(default(double), model.Result.Error(message4));
 																				break;
 																			}
 																		
 																			
 																			case 1:
 																			{
-																				utils.Nothing nothing9 = ( (utils.Nothing) (__tmp4.@params[0]) );
-																				utils.Nothing nothing10 = nothing9;
+																				model.Nothing nothing9 = ( (model.Nothing) (__tmp4.@params[0]) );
+																				model.Nothing nothing10 = nothing9;
 																				_g.version = ( (int) (( _g.version + 1 )) );
 																				// Elapsed time since the entity's last update,
 																				// computed as now minus lastUpdateTime. As an
@@ -170,7 +166,7 @@ namespace model.component.player {
 																					// recursively. Success depends only on this call
 																					// returning Ok, because the map it returns is not
 																					// used any further here.
-																					utils.Result __tmp5 = _g.playerComponent.getEntitiesRecursive();
+																					model.Result __tmp5 = _g.playerComponent.getEntitiesRecursive();
 																					switch (__tmp5.index){
 																						case 0:
 																						{
@@ -179,7 +175,7 @@ namespace model.component.player {
 																							// reported as an error even though every migration
 																							// has already succeeded and version has already been
 																							// raised.
-																							__return.__hx_invoke1_o(default(double), utils.Result.Error(message5));
+																							__return.__hx_invoke1_o(default(double), model.Result.Error(message5));
 																							break;
 																						}
 																					
@@ -191,7 +187,7 @@ namespace model.component.player {
 																							// Success is reported only after
 																							// getEntitiesRecursive succeeds. The map bound to
 																							// entities is not consumed here.
-																							__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																							__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																							break;
 																						}
 																					
@@ -201,7 +197,7 @@ namespace model.component.player {
 																				else {
 																					// A player who is not stale finishes immediately
 																					// once the migrations are done.
-																					__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																					__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																				}
 																				
 																				break;
@@ -216,12 +212,12 @@ namespace model.component.player {
 																		// as on every other path.
 																		double moment1 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 																		if (( moment1 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																			utils.Result __tmp6 = _g.playerComponent.getEntitiesRecursive();
+																			model.Result __tmp6 = _g.playerComponent.getEntitiesRecursive();
 																			switch (__tmp6.index){
 																				case 0:
 																				{
 																					string message6 = haxe.lang.Runtime.toString(__tmp6.@params[0]);
-																					__return.__hx_invoke1_o(default(double), utils.Result.Error(message6));
+																					__return.__hx_invoke1_o(default(double), model.Result.Error(message6));
 																					break;
 																				}
 																			
@@ -230,7 +226,7 @@ namespace model.component.player {
 																				{
 																					haxe.ds.StringMap<object> body2 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp6.@params[0]) ))) );
 																					haxe.ds.StringMap<object> entities1 = body2;
-																					__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																					__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																					break;
 																				}
 																			
@@ -238,7 +234,7 @@ namespace model.component.player {
 																			
 																		}
 																		else {
-																			__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																			__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		}
 																		
 																	}
@@ -250,29 +246,29 @@ namespace model.component.player {
 															
 														}
 														else if (( _g.version < 10 )) {
-															utils.Result __tmp7 = _g.doublePackQuestProgress();
+															model.Result __tmp7 = _g.doublePackQuestProgress();
 															switch (__tmp7.index){
 																case 0:
 																{
 																	string message7 = haxe.lang.Runtime.toString(__tmp7.@params[0]);
-																	__return.__hx_invoke1_o(default(double), utils.Result.Error(message7));
+																	__return.__hx_invoke1_o(default(double), model.Result.Error(message7));
 																	break;
 																}
 															
 																
 																case 1:
 																{
-																	utils.Nothing nothing11 = ( (utils.Nothing) (__tmp7.@params[0]) );
-																	utils.Nothing nothing12 = nothing11;
+																	model.Nothing nothing11 = ( (model.Nothing) (__tmp7.@params[0]) );
+																	model.Nothing nothing12 = nothing11;
 																	_g.version = ( (int) (( _g.version + 1 )) );
 																	double moment2 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 																	if (( moment2 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																		utils.Result __tmp8 = _g.playerComponent.getEntitiesRecursive();
+																		model.Result __tmp8 = _g.playerComponent.getEntitiesRecursive();
 																		switch (__tmp8.index){
 																			case 0:
 																			{
 																				string message8 = haxe.lang.Runtime.toString(__tmp8.@params[0]);
-																				__return.__hx_invoke1_o(default(double), utils.Result.Error(message8));
+																				__return.__hx_invoke1_o(default(double), model.Result.Error(message8));
 																				break;
 																			}
 																		
@@ -281,7 +277,7 @@ namespace model.component.player {
 																			{
 																				haxe.ds.StringMap<object> body3 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp8.@params[0]) ))) );
 																				haxe.ds.StringMap<object> entities2 = body3;
-																				__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																				__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																				break;
 																			}
 																		
@@ -289,7 +285,7 @@ namespace model.component.player {
 																		
 																	}
 																	else {
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																	}
 																	
 																	break;
@@ -303,12 +299,12 @@ namespace model.component.player {
 															// pending and only the staleness check runs.
 															double moment3 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 															if (( moment3 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																utils.Result __tmp9 = _g.playerComponent.getEntitiesRecursive();
+																model.Result __tmp9 = _g.playerComponent.getEntitiesRecursive();
 																switch (__tmp9.index){
 																	case 0:
 																	{
 																		string message9 = haxe.lang.Runtime.toString(__tmp9.@params[0]);
-																		__return.__hx_invoke1_o(default(double), utils.Result.Error(message9));
+																		__return.__hx_invoke1_o(default(double), model.Result.Error(message9));
 																		break;
 																	}
 																
@@ -317,7 +313,7 @@ namespace model.component.player {
 																	{
 																		haxe.ds.StringMap<object> body4 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp9.@params[0]) ))) );
 																		haxe.ds.StringMap<object> entities3 = body4;
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		break;
 																	}
 																
@@ -325,7 +321,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															}
 															
 														}
@@ -337,45 +333,45 @@ namespace model.component.player {
 												
 											}
 											else if (( _g.version < 9 )) {
-												utils.Result __tmp10 = _g.updatePVPLeague();
+												model.Result __tmp10 = _g.updatePVPLeague();
 												switch (__tmp10.index){
 													case 0:
 													{
 														string message10 = haxe.lang.Runtime.toString(__tmp10.@params[0]);
-														__return.__hx_invoke1_o(default(double), utils.Result.Error(message10));
+														__return.__hx_invoke1_o(default(double), model.Result.Error(message10));
 														break;
 													}
 												
 													
 													case 1:
 													{
-														utils.Nothing nothing13 = ( (utils.Nothing) (__tmp10.@params[0]) );
-														utils.Nothing nothing14 = nothing13;
+														model.Nothing nothing13 = ( (model.Nothing) (__tmp10.@params[0]) );
+														model.Nothing nothing14 = nothing13;
 														_g.version = ( (int) (( _g.version + 1 )) );
 														if (( _g.version < 10 )) {
-															utils.Result __tmp11 = _g.doublePackQuestProgress();
+															model.Result __tmp11 = _g.doublePackQuestProgress();
 															switch (__tmp11.index){
 																case 0:
 																{
 																	string message11 = haxe.lang.Runtime.toString(__tmp11.@params[0]);
-																	__return.__hx_invoke1_o(default(double), utils.Result.Error(message11));
+																	__return.__hx_invoke1_o(default(double), model.Result.Error(message11));
 																	break;
 																}
 															
 																
 																case 1:
 																{
-																	utils.Nothing nothing15 = ( (utils.Nothing) (__tmp11.@params[0]) );
-																	utils.Nothing nothing16 = nothing15;
+																	model.Nothing nothing15 = ( (model.Nothing) (__tmp11.@params[0]) );
+																	model.Nothing nothing16 = nothing15;
 																	_g.version = ( (int) (( _g.version + 1 )) );
 																	double moment4 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 																	if (( moment4 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																		utils.Result __tmp12 = _g.playerComponent.getEntitiesRecursive();
+																		model.Result __tmp12 = _g.playerComponent.getEntitiesRecursive();
 																		switch (__tmp12.index){
 																			case 0:
 																			{
 																				string message12 = haxe.lang.Runtime.toString(__tmp12.@params[0]);
-																				__return.__hx_invoke1_o(default(double), utils.Result.Error(message12));
+																				__return.__hx_invoke1_o(default(double), model.Result.Error(message12));
 																				break;
 																			}
 																		
@@ -384,7 +380,7 @@ namespace model.component.player {
 																			{
 																				haxe.ds.StringMap<object> body5 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp12.@params[0]) ))) );
 																				haxe.ds.StringMap<object> entities4 = body5;
-																				__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																				__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																				break;
 																			}
 																		
@@ -392,7 +388,7 @@ namespace model.component.player {
 																		
 																	}
 																	else {
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																	}
 																	
 																	break;
@@ -404,12 +400,12 @@ namespace model.component.player {
 														else {
 															double moment5 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 															if (( moment5 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																utils.Result __tmp13 = _g.playerComponent.getEntitiesRecursive();
+																model.Result __tmp13 = _g.playerComponent.getEntitiesRecursive();
 																switch (__tmp13.index){
 																	case 0:
 																	{
 																		string message13 = haxe.lang.Runtime.toString(__tmp13.@params[0]);
-																		__return.__hx_invoke1_o(default(double), utils.Result.Error(message13));
+																		__return.__hx_invoke1_o(default(double), model.Result.Error(message13));
 																		break;
 																	}
 																
@@ -418,7 +414,7 @@ namespace model.component.player {
 																	{
 																		haxe.ds.StringMap<object> body6 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp13.@params[0]) ))) );
 																		haxe.ds.StringMap<object> entities5 = body6;
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		break;
 																	}
 																
@@ -426,7 +422,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															}
 															
 														}
@@ -438,29 +434,29 @@ namespace model.component.player {
 												
 											}
 											else if (( _g.version < 10 )) {
-												utils.Result __tmp14 = _g.doublePackQuestProgress();
+												model.Result __tmp14 = _g.doublePackQuestProgress();
 												switch (__tmp14.index){
 													case 0:
 													{
 														string message14 = haxe.lang.Runtime.toString(__tmp14.@params[0]);
-														__return.__hx_invoke1_o(default(double), utils.Result.Error(message14));
+														__return.__hx_invoke1_o(default(double), model.Result.Error(message14));
 														break;
 													}
 												
 													
 													case 1:
 													{
-														utils.Nothing nothing17 = ( (utils.Nothing) (__tmp14.@params[0]) );
-														utils.Nothing nothing18 = nothing17;
+														model.Nothing nothing17 = ( (model.Nothing) (__tmp14.@params[0]) );
+														model.Nothing nothing18 = nothing17;
 														_g.version = ( (int) (( _g.version + 1 )) );
 														double moment6 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 														if (( moment6 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-															utils.Result __tmp15 = _g.playerComponent.getEntitiesRecursive();
+															model.Result __tmp15 = _g.playerComponent.getEntitiesRecursive();
 															switch (__tmp15.index){
 																case 0:
 																{
 																	string message15 = haxe.lang.Runtime.toString(__tmp15.@params[0]);
-																	__return.__hx_invoke1_o(default(double), utils.Result.Error(message15));
+																	__return.__hx_invoke1_o(default(double), model.Result.Error(message15));
 																	break;
 																}
 															
@@ -469,7 +465,7 @@ namespace model.component.player {
 																{
 																	haxe.ds.StringMap<object> body7 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp15.@params[0]) ))) );
 																	haxe.ds.StringMap<object> entities6 = body7;
-																	__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																	__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																	break;
 																}
 															
@@ -477,7 +473,7 @@ namespace model.component.player {
 															
 														}
 														else {
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 														}
 														
 														break;
@@ -491,12 +487,12 @@ namespace model.component.player {
 												// done. Only the staleness check is left.
 												double moment7 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 												if (( moment7 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-													utils.Result __tmp16 = _g.playerComponent.getEntitiesRecursive();
+													model.Result __tmp16 = _g.playerComponent.getEntitiesRecursive();
 													switch (__tmp16.index){
 														case 0:
 														{
 															string message16 = haxe.lang.Runtime.toString(__tmp16.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message16));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message16));
 															break;
 														}
 													
@@ -505,7 +501,7 @@ namespace model.component.player {
 														{
 															haxe.ds.StringMap<object> body8 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp16.@params[0]) ))) );
 															haxe.ds.StringMap<object> entities7 = body8;
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															break;
 														}
 													
@@ -513,7 +509,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												}
 												
 											}
@@ -533,61 +529,61 @@ namespace model.component.player {
 									}
 									
 									if (( _g.version < 8 )) {
-										utils.Result __tmp55 = _g.cleanupOldUnitSeenFlags();
+										model.Result __tmp55 = _g.cleanupOldUnitSeenFlags();
 										switch (__tmp55.index){
 											case 0:
 											{
 												string message55 = haxe.lang.Runtime.toString(__tmp55.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message55));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message55));
 												break;
 											}
 										
 											
 											case 1:
 											{
-												utils.Nothing nothing55 = ( (utils.Nothing) (__tmp55.@params[0]) );
-												utils.Nothing nothing56 = nothing55;
+												model.Nothing nothing55 = ( (model.Nothing) (__tmp55.@params[0]) );
+												model.Nothing nothing56 = nothing55;
 												_g.version = ( (int) (( _g.version + 1 )) );
 												if (( _g.version < 9 )) {
-													utils.Result __tmp56 = _g.updatePVPLeague();
+													model.Result __tmp56 = _g.updatePVPLeague();
 													switch (__tmp56.index){
 														case 0:
 														{
 															string message56 = haxe.lang.Runtime.toString(__tmp56.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message56));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message56));
 															break;
 														}
 													
 														
 														case 1:
 														{
-															utils.Nothing nothing57 = ( (utils.Nothing) (__tmp56.@params[0]) );
-															utils.Nothing nothing58 = nothing57;
+															model.Nothing nothing57 = ( (model.Nothing) (__tmp56.@params[0]) );
+															model.Nothing nothing58 = nothing57;
 															_g.version = ( (int) (( _g.version + 1 )) );
 															if (( _g.version < 10 )) {
-																utils.Result __tmp57 = _g.doublePackQuestProgress();
+																model.Result __tmp57 = _g.doublePackQuestProgress();
 																switch (__tmp57.index){
 																	case 0:
 																	{
 																		string message57 = haxe.lang.Runtime.toString(__tmp57.@params[0]);
-																		__return.__hx_invoke1_o(default(double), utils.Result.Error(message57));
+																		__return.__hx_invoke1_o(default(double), model.Result.Error(message57));
 																		break;
 																	}
 																
 																	
 																	case 1:
 																	{
-																		utils.Nothing nothing59 = ( (utils.Nothing) (__tmp57.@params[0]) );
-																		utils.Nothing nothing60 = nothing59;
+																		model.Nothing nothing59 = ( (model.Nothing) (__tmp57.@params[0]) );
+																		model.Nothing nothing60 = nothing59;
 																		_g.version = ( (int) (( _g.version + 1 )) );
 																		double moment28 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 																		if (( moment28 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																			utils.Result __tmp58 = _g.playerComponent.getEntitiesRecursive();
+																			model.Result __tmp58 = _g.playerComponent.getEntitiesRecursive();
 																			switch (__tmp58.index){
 																				case 0:
 																				{
 																					string message58 = haxe.lang.Runtime.toString(__tmp58.@params[0]);
-																					__return.__hx_invoke1_o(default(double), utils.Result.Error(message58));
+																					__return.__hx_invoke1_o(default(double), model.Result.Error(message58));
 																					break;
 																				}
 																			
@@ -596,7 +592,7 @@ namespace model.component.player {
 																				{
 																					haxe.ds.StringMap<object> body29 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp58.@params[0]) ))) );
 																					haxe.ds.StringMap<object> entities28 = body29;
-																					__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																					__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																					break;
 																				}
 																			
@@ -604,7 +600,7 @@ namespace model.component.player {
 																			
 																		}
 																		else {
-																			__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																			__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		}
 																		
 																		break;
@@ -616,12 +612,12 @@ namespace model.component.player {
 															else {
 																double moment29 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 																if (( moment29 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																	utils.Result __tmp59 = _g.playerComponent.getEntitiesRecursive();
+																	model.Result __tmp59 = _g.playerComponent.getEntitiesRecursive();
 																	switch (__tmp59.index){
 																		case 0:
 																		{
 																			string message59 = haxe.lang.Runtime.toString(__tmp59.@params[0]);
-																			__return.__hx_invoke1_o(default(double), utils.Result.Error(message59));
+																			__return.__hx_invoke1_o(default(double), model.Result.Error(message59));
 																			break;
 																		}
 																	
@@ -630,7 +626,7 @@ namespace model.component.player {
 																		{
 																			haxe.ds.StringMap<object> body30 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp59.@params[0]) ))) );
 																			haxe.ds.StringMap<object> entities29 = body30;
-																			__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																			__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																			break;
 																		}
 																	
@@ -638,7 +634,7 @@ namespace model.component.player {
 																	
 																}
 																else {
-																	__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																	__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																}
 																
 															}
@@ -650,29 +646,29 @@ namespace model.component.player {
 													
 												}
 												else if (( _g.version < 10 )) {
-													utils.Result __tmp60 = _g.doublePackQuestProgress();
+													model.Result __tmp60 = _g.doublePackQuestProgress();
 													switch (__tmp60.index){
 														case 0:
 														{
 															string message60 = haxe.lang.Runtime.toString(__tmp60.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message60));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message60));
 															break;
 														}
 													
 														
 														case 1:
 														{
-															utils.Nothing nothing61 = ( (utils.Nothing) (__tmp60.@params[0]) );
-															utils.Nothing nothing62 = nothing61;
+															model.Nothing nothing61 = ( (model.Nothing) (__tmp60.@params[0]) );
+															model.Nothing nothing62 = nothing61;
 															_g.version = ( (int) (( _g.version + 1 )) );
 															double moment30 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 															if (( moment30 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																utils.Result __tmp61 = _g.playerComponent.getEntitiesRecursive();
+																model.Result __tmp61 = _g.playerComponent.getEntitiesRecursive();
 																switch (__tmp61.index){
 																	case 0:
 																	{
 																		string message61 = haxe.lang.Runtime.toString(__tmp61.@params[0]);
-																		__return.__hx_invoke1_o(default(double), utils.Result.Error(message61));
+																		__return.__hx_invoke1_o(default(double), model.Result.Error(message61));
 																		break;
 																	}
 																
@@ -681,7 +677,7 @@ namespace model.component.player {
 																	{
 																		haxe.ds.StringMap<object> body31 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp61.@params[0]) ))) );
 																		haxe.ds.StringMap<object> entities30 = body31;
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		break;
 																	}
 																
@@ -689,7 +685,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															}
 															
 															break;
@@ -701,12 +697,12 @@ namespace model.component.player {
 												else {
 													double moment31 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 													if (( moment31 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-														utils.Result __tmp62 = _g.playerComponent.getEntitiesRecursive();
+														model.Result __tmp62 = _g.playerComponent.getEntitiesRecursive();
 														switch (__tmp62.index){
 															case 0:
 															{
 																string message62 = haxe.lang.Runtime.toString(__tmp62.@params[0]);
-																__return.__hx_invoke1_o(default(double), utils.Result.Error(message62));
+																__return.__hx_invoke1_o(default(double), model.Result.Error(message62));
 																break;
 															}
 														
@@ -715,7 +711,7 @@ namespace model.component.player {
 															{
 																haxe.ds.StringMap<object> body32 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp62.@params[0]) ))) );
 																haxe.ds.StringMap<object> entities31 = body32;
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																break;
 															}
 														
@@ -723,7 +719,7 @@ namespace model.component.player {
 														
 													}
 													else {
-														__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+														__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 													}
 													
 												}
@@ -735,45 +731,45 @@ namespace model.component.player {
 										
 									}
 									else if (( _g.version < 9 )) {
-										utils.Result __tmp17 = _g.updatePVPLeague();
+										model.Result __tmp17 = _g.updatePVPLeague();
 										switch (__tmp17.index){
 											case 0:
 											{
 												string message17 = haxe.lang.Runtime.toString(__tmp17.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message17));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message17));
 												break;
 											}
 										
 											
 											case 1:
 											{
-												utils.Nothing nothing19 = ( (utils.Nothing) (__tmp17.@params[0]) );
-												utils.Nothing nothing20 = nothing19;
+												model.Nothing nothing19 = ( (model.Nothing) (__tmp17.@params[0]) );
+												model.Nothing nothing20 = nothing19;
 												_g.version = ( (int) (( _g.version + 1 )) );
 												if (( _g.version < 10 )) {
-													utils.Result __tmp18 = _g.doublePackQuestProgress();
+													model.Result __tmp18 = _g.doublePackQuestProgress();
 													switch (__tmp18.index){
 														case 0:
 														{
 															string message18 = haxe.lang.Runtime.toString(__tmp18.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message18));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message18));
 															break;
 														}
 													
 														
 														case 1:
 														{
-															utils.Nothing nothing21 = ( (utils.Nothing) (__tmp18.@params[0]) );
-															utils.Nothing nothing22 = nothing21;
+															model.Nothing nothing21 = ( (model.Nothing) (__tmp18.@params[0]) );
+															model.Nothing nothing22 = nothing21;
 															_g.version = ( (int) (( _g.version + 1 )) );
 															double moment8 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 															if (( moment8 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																utils.Result __tmp19 = _g.playerComponent.getEntitiesRecursive();
+																model.Result __tmp19 = _g.playerComponent.getEntitiesRecursive();
 																switch (__tmp19.index){
 																	case 0:
 																	{
 																		string message19 = haxe.lang.Runtime.toString(__tmp19.@params[0]);
-																		__return.__hx_invoke1_o(default(double), utils.Result.Error(message19));
+																		__return.__hx_invoke1_o(default(double), model.Result.Error(message19));
 																		break;
 																	}
 																
@@ -782,7 +778,7 @@ namespace model.component.player {
 																	{
 																		haxe.ds.StringMap<object> body9 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp19.@params[0]) ))) );
 																		haxe.ds.StringMap<object> entities8 = body9;
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		break;
 																	}
 																
@@ -790,7 +786,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															}
 															
 															break;
@@ -802,12 +798,12 @@ namespace model.component.player {
 												else {
 													double moment9 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 													if (( moment9 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-														utils.Result __tmp20 = _g.playerComponent.getEntitiesRecursive();
+														model.Result __tmp20 = _g.playerComponent.getEntitiesRecursive();
 														switch (__tmp20.index){
 															case 0:
 															{
 																string message20 = haxe.lang.Runtime.toString(__tmp20.@params[0]);
-																__return.__hx_invoke1_o(default(double), utils.Result.Error(message20));
+																__return.__hx_invoke1_o(default(double), model.Result.Error(message20));
 																break;
 															}
 														
@@ -816,7 +812,7 @@ namespace model.component.player {
 															{
 																haxe.ds.StringMap<object> body10 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp20.@params[0]) ))) );
 																haxe.ds.StringMap<object> entities9 = body10;
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																break;
 															}
 														
@@ -824,7 +820,7 @@ namespace model.component.player {
 														
 													}
 													else {
-														__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+														__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 													}
 													
 												}
@@ -836,29 +832,29 @@ namespace model.component.player {
 										
 									}
 									else if (( _g.version < 10 )) {
-										utils.Result __tmp21 = _g.doublePackQuestProgress();
+										model.Result __tmp21 = _g.doublePackQuestProgress();
 										switch (__tmp21.index){
 											case 0:
 											{
 												string message21 = haxe.lang.Runtime.toString(__tmp21.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message21));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message21));
 												break;
 											}
 										
 											
 											case 1:
 											{
-												utils.Nothing nothing23 = ( (utils.Nothing) (__tmp21.@params[0]) );
-												utils.Nothing nothing24 = nothing23;
+												model.Nothing nothing23 = ( (model.Nothing) (__tmp21.@params[0]) );
+												model.Nothing nothing24 = nothing23;
 												_g.version = ( (int) (( _g.version + 1 )) );
 												double moment10 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 												if (( moment10 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-													utils.Result __tmp22 = _g.playerComponent.getEntitiesRecursive();
+													model.Result __tmp22 = _g.playerComponent.getEntitiesRecursive();
 													switch (__tmp22.index){
 														case 0:
 														{
 															string message22 = haxe.lang.Runtime.toString(__tmp22.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message22));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message22));
 															break;
 														}
 													
@@ -867,7 +863,7 @@ namespace model.component.player {
 														{
 															haxe.ds.StringMap<object> body11 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp22.@params[0]) ))) );
 															haxe.ds.StringMap<object> entities10 = body11;
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															break;
 														}
 													
@@ -875,7 +871,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												}
 												
 												break;
@@ -887,12 +883,12 @@ namespace model.component.player {
 									else {
 										double moment11 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 										if (( moment11 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-											utils.Result __tmp23 = _g.playerComponent.getEntitiesRecursive();
+											model.Result __tmp23 = _g.playerComponent.getEntitiesRecursive();
 											switch (__tmp23.index){
 												case 0:
 												{
 													string message23 = haxe.lang.Runtime.toString(__tmp23.@params[0]);
-													__return.__hx_invoke1_o(default(double), utils.Result.Error(message23));
+													__return.__hx_invoke1_o(default(double), model.Result.Error(message23));
 													break;
 												}
 											
@@ -901,7 +897,7 @@ namespace model.component.player {
 												{
 													haxe.ds.StringMap<object> body12 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp23.@params[0]) ))) );
 													haxe.ds.StringMap<object> entities11 = body12;
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 													break;
 												}
 											
@@ -909,7 +905,7 @@ namespace model.component.player {
 											
 										}
 										else {
-											__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+											__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 										}
 										
 									}
@@ -923,81 +919,81 @@ namespace model.component.player {
 						
 					}
 					else if (( _g.version < 6 )) {
-						utils.Result __tmp24 = _g.updateQuestPoiProgress();
+						model.Result __tmp24 = _g.updateQuestPoiProgress();
 						switch (__tmp24.index){
 							case 0:
 							{
 								string message24 = haxe.lang.Runtime.toString(__tmp24.@params[0]);
-								__return.__hx_invoke1_o(default(double), utils.Result.Error(message24));
+								__return.__hx_invoke1_o(default(double), model.Result.Error(message24));
 								break;
 							}
 						
 							
 							case 1:
 							{
-								utils.Nothing nothing25 = ( (utils.Nothing) (__tmp24.@params[0]) );
-								utils.Nothing nothing26 = nothing25;
+								model.Nothing nothing25 = ( (model.Nothing) (__tmp24.@params[0]) );
+								model.Nothing nothing26 = nothing25;
 								_g.version = ( (int) (( _g.version + 1 )) );
 								if (( _g.version < 7 )) {
 									_g.version = ( (int) (( _g.version + 1 )) );
 								}
 								
 								if (( _g.version < 8 )) {
-									utils.Result __tmp25 = _g.cleanupOldUnitSeenFlags();
+									model.Result __tmp25 = _g.cleanupOldUnitSeenFlags();
 									switch (__tmp25.index){
 										case 0:
 										{
 											string message25 = haxe.lang.Runtime.toString(__tmp25.@params[0]);
-											__return.__hx_invoke1_o(default(double), utils.Result.Error(message25));
+											__return.__hx_invoke1_o(default(double), model.Result.Error(message25));
 											break;
 										}
 									
 										
 										case 1:
 										{
-											utils.Nothing nothing27 = ( (utils.Nothing) (__tmp25.@params[0]) );
-											utils.Nothing nothing28 = nothing27;
+											model.Nothing nothing27 = ( (model.Nothing) (__tmp25.@params[0]) );
+											model.Nothing nothing28 = nothing27;
 											_g.version = ( (int) (( _g.version + 1 )) );
 											if (( _g.version < 9 )) {
-												utils.Result __tmp26 = _g.updatePVPLeague();
+												model.Result __tmp26 = _g.updatePVPLeague();
 												switch (__tmp26.index){
 													case 0:
 													{
 														string message26 = haxe.lang.Runtime.toString(__tmp26.@params[0]);
-														__return.__hx_invoke1_o(default(double), utils.Result.Error(message26));
+														__return.__hx_invoke1_o(default(double), model.Result.Error(message26));
 														break;
 													}
 												
 													
 													case 1:
 													{
-														utils.Nothing nothing29 = ( (utils.Nothing) (__tmp26.@params[0]) );
-														utils.Nothing nothing30 = nothing29;
+														model.Nothing nothing29 = ( (model.Nothing) (__tmp26.@params[0]) );
+														model.Nothing nothing30 = nothing29;
 														_g.version = ( (int) (( _g.version + 1 )) );
 														if (( _g.version < 10 )) {
-															utils.Result __tmp27 = _g.doublePackQuestProgress();
+															model.Result __tmp27 = _g.doublePackQuestProgress();
 															switch (__tmp27.index){
 																case 0:
 																{
 																	string message27 = haxe.lang.Runtime.toString(__tmp27.@params[0]);
-																	__return.__hx_invoke1_o(default(double), utils.Result.Error(message27));
+																	__return.__hx_invoke1_o(default(double), model.Result.Error(message27));
 																	break;
 																}
 															
 																
 																case 1:
 																{
-																	utils.Nothing nothing31 = ( (utils.Nothing) (__tmp27.@params[0]) );
-																	utils.Nothing nothing32 = nothing31;
+																	model.Nothing nothing31 = ( (model.Nothing) (__tmp27.@params[0]) );
+																	model.Nothing nothing32 = nothing31;
 																	_g.version = ( (int) (( _g.version + 1 )) );
 																	double moment12 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 																	if (( moment12 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																		utils.Result __tmp28 = _g.playerComponent.getEntitiesRecursive();
+																		model.Result __tmp28 = _g.playerComponent.getEntitiesRecursive();
 																		switch (__tmp28.index){
 																			case 0:
 																			{
 																				string message28 = haxe.lang.Runtime.toString(__tmp28.@params[0]);
-																				__return.__hx_invoke1_o(default(double), utils.Result.Error(message28));
+																				__return.__hx_invoke1_o(default(double), model.Result.Error(message28));
 																				break;
 																			}
 																		
@@ -1006,7 +1002,7 @@ namespace model.component.player {
 																			{
 																				haxe.ds.StringMap<object> body13 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp28.@params[0]) ))) );
 																				haxe.ds.StringMap<object> entities12 = body13;
-																				__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																				__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																				break;
 																			}
 																		
@@ -1014,7 +1010,7 @@ namespace model.component.player {
 																		
 																	}
 																	else {
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																	}
 																	
 																	break;
@@ -1026,12 +1022,12 @@ namespace model.component.player {
 														else {
 															double moment13 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 															if (( moment13 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																utils.Result __tmp29 = _g.playerComponent.getEntitiesRecursive();
+																model.Result __tmp29 = _g.playerComponent.getEntitiesRecursive();
 																switch (__tmp29.index){
 																	case 0:
 																	{
 																		string message29 = haxe.lang.Runtime.toString(__tmp29.@params[0]);
-																		__return.__hx_invoke1_o(default(double), utils.Result.Error(message29));
+																		__return.__hx_invoke1_o(default(double), model.Result.Error(message29));
 																		break;
 																	}
 																
@@ -1040,7 +1036,7 @@ namespace model.component.player {
 																	{
 																		haxe.ds.StringMap<object> body14 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp29.@params[0]) ))) );
 																		haxe.ds.StringMap<object> entities13 = body14;
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		break;
 																	}
 																
@@ -1048,7 +1044,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															}
 															
 														}
@@ -1060,29 +1056,29 @@ namespace model.component.player {
 												
 											}
 											else if (( _g.version < 10 )) {
-												utils.Result __tmp30 = _g.doublePackQuestProgress();
+												model.Result __tmp30 = _g.doublePackQuestProgress();
 												switch (__tmp30.index){
 													case 0:
 													{
 														string message30 = haxe.lang.Runtime.toString(__tmp30.@params[0]);
-														__return.__hx_invoke1_o(default(double), utils.Result.Error(message30));
+														__return.__hx_invoke1_o(default(double), model.Result.Error(message30));
 														break;
 													}
 												
 													
 													case 1:
 													{
-														utils.Nothing nothing33 = ( (utils.Nothing) (__tmp30.@params[0]) );
-														utils.Nothing nothing34 = nothing33;
+														model.Nothing nothing33 = ( (model.Nothing) (__tmp30.@params[0]) );
+														model.Nothing nothing34 = nothing33;
 														_g.version = ( (int) (( _g.version + 1 )) );
 														double moment14 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 														if (( moment14 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-															utils.Result __tmp31 = _g.playerComponent.getEntitiesRecursive();
+															model.Result __tmp31 = _g.playerComponent.getEntitiesRecursive();
 															switch (__tmp31.index){
 																case 0:
 																{
 																	string message31 = haxe.lang.Runtime.toString(__tmp31.@params[0]);
-																	__return.__hx_invoke1_o(default(double), utils.Result.Error(message31));
+																	__return.__hx_invoke1_o(default(double), model.Result.Error(message31));
 																	break;
 																}
 															
@@ -1091,7 +1087,7 @@ namespace model.component.player {
 																{
 																	haxe.ds.StringMap<object> body15 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp31.@params[0]) ))) );
 																	haxe.ds.StringMap<object> entities14 = body15;
-																	__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																	__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																	break;
 																}
 															
@@ -1099,7 +1095,7 @@ namespace model.component.player {
 															
 														}
 														else {
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 														}
 														
 														break;
@@ -1111,12 +1107,12 @@ namespace model.component.player {
 											else {
 												double moment15 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 												if (( moment15 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-													utils.Result __tmp32 = _g.playerComponent.getEntitiesRecursive();
+													model.Result __tmp32 = _g.playerComponent.getEntitiesRecursive();
 													switch (__tmp32.index){
 														case 0:
 														{
 															string message32 = haxe.lang.Runtime.toString(__tmp32.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message32));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message32));
 															break;
 														}
 													
@@ -1125,7 +1121,7 @@ namespace model.component.player {
 														{
 															haxe.ds.StringMap<object> body16 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp32.@params[0]) ))) );
 															haxe.ds.StringMap<object> entities15 = body16;
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															break;
 														}
 													
@@ -1133,7 +1129,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												}
 												
 											}
@@ -1145,45 +1141,45 @@ namespace model.component.player {
 									
 								}
 								else if (( _g.version < 9 )) {
-									utils.Result __tmp33 = _g.updatePVPLeague();
+									model.Result __tmp33 = _g.updatePVPLeague();
 									switch (__tmp33.index){
 										case 0:
 										{
 											string message33 = haxe.lang.Runtime.toString(__tmp33.@params[0]);
-											__return.__hx_invoke1_o(default(double), utils.Result.Error(message33));
+											__return.__hx_invoke1_o(default(double), model.Result.Error(message33));
 											break;
 										}
 									
 										
 										case 1:
 										{
-											utils.Nothing nothing35 = ( (utils.Nothing) (__tmp33.@params[0]) );
-											utils.Nothing nothing36 = nothing35;
+											model.Nothing nothing35 = ( (model.Nothing) (__tmp33.@params[0]) );
+											model.Nothing nothing36 = nothing35;
 											_g.version = ( (int) (( _g.version + 1 )) );
 											if (( _g.version < 10 )) {
-												utils.Result __tmp34 = _g.doublePackQuestProgress();
+												model.Result __tmp34 = _g.doublePackQuestProgress();
 												switch (__tmp34.index){
 													case 0:
 													{
 														string message34 = haxe.lang.Runtime.toString(__tmp34.@params[0]);
-														__return.__hx_invoke1_o(default(double), utils.Result.Error(message34));
+														__return.__hx_invoke1_o(default(double), model.Result.Error(message34));
 														break;
 													}
 												
 													
 													case 1:
 													{
-														utils.Nothing nothing37 = ( (utils.Nothing) (__tmp34.@params[0]) );
-														utils.Nothing nothing38 = nothing37;
+														model.Nothing nothing37 = ( (model.Nothing) (__tmp34.@params[0]) );
+														model.Nothing nothing38 = nothing37;
 														_g.version = ( (int) (( _g.version + 1 )) );
 														double moment16 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 														if (( moment16 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-															utils.Result __tmp35 = _g.playerComponent.getEntitiesRecursive();
+															model.Result __tmp35 = _g.playerComponent.getEntitiesRecursive();
 															switch (__tmp35.index){
 																case 0:
 																{
 																	string message35 = haxe.lang.Runtime.toString(__tmp35.@params[0]);
-																	__return.__hx_invoke1_o(default(double), utils.Result.Error(message35));
+																	__return.__hx_invoke1_o(default(double), model.Result.Error(message35));
 																	break;
 																}
 															
@@ -1192,7 +1188,7 @@ namespace model.component.player {
 																{
 																	haxe.ds.StringMap<object> body17 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp35.@params[0]) ))) );
 																	haxe.ds.StringMap<object> entities16 = body17;
-																	__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																	__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																	break;
 																}
 															
@@ -1200,7 +1196,7 @@ namespace model.component.player {
 															
 														}
 														else {
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 														}
 														
 														break;
@@ -1212,12 +1208,12 @@ namespace model.component.player {
 											else {
 												double moment17 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 												if (( moment17 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-													utils.Result __tmp36 = _g.playerComponent.getEntitiesRecursive();
+													model.Result __tmp36 = _g.playerComponent.getEntitiesRecursive();
 													switch (__tmp36.index){
 														case 0:
 														{
 															string message36 = haxe.lang.Runtime.toString(__tmp36.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message36));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message36));
 															break;
 														}
 													
@@ -1226,7 +1222,7 @@ namespace model.component.player {
 														{
 															haxe.ds.StringMap<object> body18 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp36.@params[0]) ))) );
 															haxe.ds.StringMap<object> entities17 = body18;
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															break;
 														}
 													
@@ -1234,7 +1230,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												}
 												
 											}
@@ -1246,29 +1242,29 @@ namespace model.component.player {
 									
 								}
 								else if (( _g.version < 10 )) {
-									utils.Result __tmp37 = _g.doublePackQuestProgress();
+									model.Result __tmp37 = _g.doublePackQuestProgress();
 									switch (__tmp37.index){
 										case 0:
 										{
 											string message37 = haxe.lang.Runtime.toString(__tmp37.@params[0]);
-											__return.__hx_invoke1_o(default(double), utils.Result.Error(message37));
+											__return.__hx_invoke1_o(default(double), model.Result.Error(message37));
 											break;
 										}
 									
 										
 										case 1:
 										{
-											utils.Nothing nothing39 = ( (utils.Nothing) (__tmp37.@params[0]) );
-											utils.Nothing nothing40 = nothing39;
+											model.Nothing nothing39 = ( (model.Nothing) (__tmp37.@params[0]) );
+											model.Nothing nothing40 = nothing39;
 											_g.version = ( (int) (( _g.version + 1 )) );
 											double moment18 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 											if (( moment18 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-												utils.Result __tmp38 = _g.playerComponent.getEntitiesRecursive();
+												model.Result __tmp38 = _g.playerComponent.getEntitiesRecursive();
 												switch (__tmp38.index){
 													case 0:
 													{
 														string message38 = haxe.lang.Runtime.toString(__tmp38.@params[0]);
-														__return.__hx_invoke1_o(default(double), utils.Result.Error(message38));
+														__return.__hx_invoke1_o(default(double), model.Result.Error(message38));
 														break;
 													}
 												
@@ -1277,7 +1273,7 @@ namespace model.component.player {
 													{
 														haxe.ds.StringMap<object> body19 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp38.@params[0]) ))) );
 														haxe.ds.StringMap<object> entities18 = body19;
-														__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+														__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 														break;
 													}
 												
@@ -1285,7 +1281,7 @@ namespace model.component.player {
 												
 											}
 											else {
-												__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+												__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 											}
 											
 											break;
@@ -1297,12 +1293,12 @@ namespace model.component.player {
 								else {
 									double moment19 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 									if (( moment19 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-										utils.Result __tmp39 = _g.playerComponent.getEntitiesRecursive();
+										model.Result __tmp39 = _g.playerComponent.getEntitiesRecursive();
 										switch (__tmp39.index){
 											case 0:
 											{
 												string message39 = haxe.lang.Runtime.toString(__tmp39.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message39));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message39));
 												break;
 											}
 										
@@ -1311,7 +1307,7 @@ namespace model.component.player {
 											{
 												haxe.ds.StringMap<object> body20 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp39.@params[0]) ))) );
 												haxe.ds.StringMap<object> entities19 = body20;
-												__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+												__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												break;
 											}
 										
@@ -1319,7 +1315,7 @@ namespace model.component.player {
 										
 									}
 									else {
-										__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+										__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 									}
 									
 								}
@@ -1338,61 +1334,61 @@ namespace model.component.player {
 						}
 						
 						if (( _g.version < 8 )) {
-							utils.Result __tmp40 = _g.cleanupOldUnitSeenFlags();
+							model.Result __tmp40 = _g.cleanupOldUnitSeenFlags();
 							switch (__tmp40.index){
 								case 0:
 								{
 									string message40 = haxe.lang.Runtime.toString(__tmp40.@params[0]);
-									__return.__hx_invoke1_o(default(double), utils.Result.Error(message40));
+									__return.__hx_invoke1_o(default(double), model.Result.Error(message40));
 									break;
 								}
 							
 								
 								case 1:
 								{
-									utils.Nothing nothing41 = ( (utils.Nothing) (__tmp40.@params[0]) );
-									utils.Nothing nothing42 = nothing41;
+									model.Nothing nothing41 = ( (model.Nothing) (__tmp40.@params[0]) );
+									model.Nothing nothing42 = nothing41;
 									_g.version = ( (int) (( _g.version + 1 )) );
 									if (( _g.version < 9 )) {
-										utils.Result __tmp41 = _g.updatePVPLeague();
+										model.Result __tmp41 = _g.updatePVPLeague();
 										switch (__tmp41.index){
 											case 0:
 											{
 												string message41 = haxe.lang.Runtime.toString(__tmp41.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message41));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message41));
 												break;
 											}
 										
 											
 											case 1:
 											{
-												utils.Nothing nothing43 = ( (utils.Nothing) (__tmp41.@params[0]) );
-												utils.Nothing nothing44 = nothing43;
+												model.Nothing nothing43 = ( (model.Nothing) (__tmp41.@params[0]) );
+												model.Nothing nothing44 = nothing43;
 												_g.version = ( (int) (( _g.version + 1 )) );
 												if (( _g.version < 10 )) {
-													utils.Result __tmp42 = _g.doublePackQuestProgress();
+													model.Result __tmp42 = _g.doublePackQuestProgress();
 													switch (__tmp42.index){
 														case 0:
 														{
 															string message42 = haxe.lang.Runtime.toString(__tmp42.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message42));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message42));
 															break;
 														}
 													
 														
 														case 1:
 														{
-															utils.Nothing nothing45 = ( (utils.Nothing) (__tmp42.@params[0]) );
-															utils.Nothing nothing46 = nothing45;
+															model.Nothing nothing45 = ( (model.Nothing) (__tmp42.@params[0]) );
+															model.Nothing nothing46 = nothing45;
 															_g.version = ( (int) (( _g.version + 1 )) );
 															double moment20 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 															if (( moment20 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-																utils.Result __tmp43 = _g.playerComponent.getEntitiesRecursive();
+																model.Result __tmp43 = _g.playerComponent.getEntitiesRecursive();
 																switch (__tmp43.index){
 																	case 0:
 																	{
 																		string message43 = haxe.lang.Runtime.toString(__tmp43.@params[0]);
-																		__return.__hx_invoke1_o(default(double), utils.Result.Error(message43));
+																		__return.__hx_invoke1_o(default(double), model.Result.Error(message43));
 																		break;
 																	}
 																
@@ -1401,7 +1397,7 @@ namespace model.component.player {
 																	{
 																		haxe.ds.StringMap<object> body21 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp43.@params[0]) ))) );
 																		haxe.ds.StringMap<object> entities20 = body21;
-																		__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																		__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																		break;
 																	}
 																
@@ -1409,7 +1405,7 @@ namespace model.component.player {
 																
 															}
 															else {
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															}
 															
 															break;
@@ -1421,12 +1417,12 @@ namespace model.component.player {
 												else {
 													double moment21 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 													if (( moment21 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-														utils.Result __tmp44 = _g.playerComponent.getEntitiesRecursive();
+														model.Result __tmp44 = _g.playerComponent.getEntitiesRecursive();
 														switch (__tmp44.index){
 															case 0:
 															{
 																string message44 = haxe.lang.Runtime.toString(__tmp44.@params[0]);
-																__return.__hx_invoke1_o(default(double), utils.Result.Error(message44));
+																__return.__hx_invoke1_o(default(double), model.Result.Error(message44));
 																break;
 															}
 														
@@ -1435,7 +1431,7 @@ namespace model.component.player {
 															{
 																haxe.ds.StringMap<object> body22 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp44.@params[0]) ))) );
 																haxe.ds.StringMap<object> entities21 = body22;
-																__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+																__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 																break;
 															}
 														
@@ -1443,7 +1439,7 @@ namespace model.component.player {
 														
 													}
 													else {
-														__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+														__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 													}
 													
 												}
@@ -1455,29 +1451,29 @@ namespace model.component.player {
 										
 									}
 									else if (( _g.version < 10 )) {
-										utils.Result __tmp45 = _g.doublePackQuestProgress();
+										model.Result __tmp45 = _g.doublePackQuestProgress();
 										switch (__tmp45.index){
 											case 0:
 											{
 												string message45 = haxe.lang.Runtime.toString(__tmp45.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message45));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message45));
 												break;
 											}
 										
 											
 											case 1:
 											{
-												utils.Nothing nothing47 = ( (utils.Nothing) (__tmp45.@params[0]) );
-												utils.Nothing nothing48 = nothing47;
+												model.Nothing nothing47 = ( (model.Nothing) (__tmp45.@params[0]) );
+												model.Nothing nothing48 = nothing47;
 												_g.version = ( (int) (( _g.version + 1 )) );
 												double moment22 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 												if (( moment22 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-													utils.Result __tmp46 = _g.playerComponent.getEntitiesRecursive();
+													model.Result __tmp46 = _g.playerComponent.getEntitiesRecursive();
 													switch (__tmp46.index){
 														case 0:
 														{
 															string message46 = haxe.lang.Runtime.toString(__tmp46.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message46));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message46));
 															break;
 														}
 													
@@ -1486,7 +1482,7 @@ namespace model.component.player {
 														{
 															haxe.ds.StringMap<object> body23 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp46.@params[0]) ))) );
 															haxe.ds.StringMap<object> entities22 = body23;
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															break;
 														}
 													
@@ -1494,7 +1490,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												}
 												
 												break;
@@ -1506,12 +1502,12 @@ namespace model.component.player {
 									else {
 										double moment23 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 										if (( moment23 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-											utils.Result __tmp47 = _g.playerComponent.getEntitiesRecursive();
+											model.Result __tmp47 = _g.playerComponent.getEntitiesRecursive();
 											switch (__tmp47.index){
 												case 0:
 												{
 													string message47 = haxe.lang.Runtime.toString(__tmp47.@params[0]);
-													__return.__hx_invoke1_o(default(double), utils.Result.Error(message47));
+													__return.__hx_invoke1_o(default(double), model.Result.Error(message47));
 													break;
 												}
 											
@@ -1520,7 +1516,7 @@ namespace model.component.player {
 												{
 													haxe.ds.StringMap<object> body24 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp47.@params[0]) ))) );
 													haxe.ds.StringMap<object> entities23 = body24;
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 													break;
 												}
 											
@@ -1528,7 +1524,7 @@ namespace model.component.player {
 											
 										}
 										else {
-											__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+											__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 										}
 										
 									}
@@ -1540,45 +1536,45 @@ namespace model.component.player {
 							
 						}
 						else if (( _g.version < 9 )) {
-							utils.Result __tmp48 = _g.updatePVPLeague();
+							model.Result __tmp48 = _g.updatePVPLeague();
 							switch (__tmp48.index){
 								case 0:
 								{
 									string message48 = haxe.lang.Runtime.toString(__tmp48.@params[0]);
-									__return.__hx_invoke1_o(default(double), utils.Result.Error(message48));
+									__return.__hx_invoke1_o(default(double), model.Result.Error(message48));
 									break;
 								}
 							
 								
 								case 1:
 								{
-									utils.Nothing nothing49 = ( (utils.Nothing) (__tmp48.@params[0]) );
-									utils.Nothing nothing50 = nothing49;
+									model.Nothing nothing49 = ( (model.Nothing) (__tmp48.@params[0]) );
+									model.Nothing nothing50 = nothing49;
 									_g.version = ( (int) (( _g.version + 1 )) );
 									if (( _g.version < 10 )) {
-										utils.Result __tmp49 = _g.doublePackQuestProgress();
+										model.Result __tmp49 = _g.doublePackQuestProgress();
 										switch (__tmp49.index){
 											case 0:
 											{
 												string message49 = haxe.lang.Runtime.toString(__tmp49.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message49));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message49));
 												break;
 											}
 										
 											
 											case 1:
 											{
-												utils.Nothing nothing51 = ( (utils.Nothing) (__tmp49.@params[0]) );
-												utils.Nothing nothing52 = nothing51;
+												model.Nothing nothing51 = ( (model.Nothing) (__tmp49.@params[0]) );
+												model.Nothing nothing52 = nothing51;
 												_g.version = ( (int) (( _g.version + 1 )) );
 												double moment24 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 												if (( moment24 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-													utils.Result __tmp50 = _g.playerComponent.getEntitiesRecursive();
+													model.Result __tmp50 = _g.playerComponent.getEntitiesRecursive();
 													switch (__tmp50.index){
 														case 0:
 														{
 															string message50 = haxe.lang.Runtime.toString(__tmp50.@params[0]);
-															__return.__hx_invoke1_o(default(double), utils.Result.Error(message50));
+															__return.__hx_invoke1_o(default(double), model.Result.Error(message50));
 															break;
 														}
 													
@@ -1587,7 +1583,7 @@ namespace model.component.player {
 														{
 															haxe.ds.StringMap<object> body25 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp50.@params[0]) ))) );
 															haxe.ds.StringMap<object> entities24 = body25;
-															__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+															__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 															break;
 														}
 													
@@ -1595,7 +1591,7 @@ namespace model.component.player {
 													
 												}
 												else {
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												}
 												
 												break;
@@ -1607,12 +1603,12 @@ namespace model.component.player {
 									else {
 										double moment25 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 										if (( moment25 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-											utils.Result __tmp51 = _g.playerComponent.getEntitiesRecursive();
+											model.Result __tmp51 = _g.playerComponent.getEntitiesRecursive();
 											switch (__tmp51.index){
 												case 0:
 												{
 													string message51 = haxe.lang.Runtime.toString(__tmp51.@params[0]);
-													__return.__hx_invoke1_o(default(double), utils.Result.Error(message51));
+													__return.__hx_invoke1_o(default(double), model.Result.Error(message51));
 													break;
 												}
 											
@@ -1621,7 +1617,7 @@ namespace model.component.player {
 												{
 													haxe.ds.StringMap<object> body26 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp51.@params[0]) ))) );
 													haxe.ds.StringMap<object> entities25 = body26;
-													__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+													__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 													break;
 												}
 											
@@ -1629,7 +1625,7 @@ namespace model.component.player {
 											
 										}
 										else {
-											__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+											__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 										}
 										
 									}
@@ -1641,29 +1637,29 @@ namespace model.component.player {
 							
 						}
 						else if (( _g.version < 10 )) {
-							utils.Result __tmp52 = _g.doublePackQuestProgress();
+							model.Result __tmp52 = _g.doublePackQuestProgress();
 							switch (__tmp52.index){
 								case 0:
 								{
 									string message52 = haxe.lang.Runtime.toString(__tmp52.@params[0]);
-									__return.__hx_invoke1_o(default(double), utils.Result.Error(message52));
+									__return.__hx_invoke1_o(default(double), model.Result.Error(message52));
 									break;
 								}
 							
 								
 								case 1:
 								{
-									utils.Nothing nothing53 = ( (utils.Nothing) (__tmp52.@params[0]) );
-									utils.Nothing nothing54 = nothing53;
+									model.Nothing nothing53 = ( (model.Nothing) (__tmp52.@params[0]) );
+									model.Nothing nothing54 = nothing53;
 									_g.version = ( (int) (( _g.version + 1 )) );
 									double moment26 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 									if (( moment26 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-										utils.Result __tmp53 = _g.playerComponent.getEntitiesRecursive();
+										model.Result __tmp53 = _g.playerComponent.getEntitiesRecursive();
 										switch (__tmp53.index){
 											case 0:
 											{
 												string message53 = haxe.lang.Runtime.toString(__tmp53.@params[0]);
-												__return.__hx_invoke1_o(default(double), utils.Result.Error(message53));
+												__return.__hx_invoke1_o(default(double), model.Result.Error(message53));
 												break;
 											}
 										
@@ -1672,7 +1668,7 @@ namespace model.component.player {
 											{
 												haxe.ds.StringMap<object> body27 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp53.@params[0]) ))) );
 												haxe.ds.StringMap<object> entities26 = body27;
-												__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+												__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 												break;
 											}
 										
@@ -1680,7 +1676,7 @@ namespace model.component.player {
 										
 									}
 									else {
-										__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+										__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 									}
 									
 									break;
@@ -1695,12 +1691,12 @@ namespace model.component.player {
 							// reported.
 							double moment27 = utils.DateUtils.now() - _g.entity.lastUpdateTime.value;
 							if (( moment27 > PlayerUpgradeComponent.STALE_PLAYER_TIME_MS )) {
-								utils.Result __tmp54 = _g.playerComponent.getEntitiesRecursive();
+								model.Result __tmp54 = _g.playerComponent.getEntitiesRecursive();
 								switch (__tmp54.index){
 									case 0:
 									{
 										string message54 = haxe.lang.Runtime.toString(__tmp54.@params[0]);
-										__return.__hx_invoke1_o(default(double), utils.Result.Error(message54));
+										__return.__hx_invoke1_o(default(double), model.Result.Error(message54));
 										break;
 									}
 								
@@ -1709,7 +1705,7 @@ namespace model.component.player {
 									{
 										haxe.ds.StringMap<object> body28 = ( (haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(( (haxe.ds.StringMap) (__tmp54.@params[0]) ))) );
 										haxe.ds.StringMap<object> entities27 = body28;
-										__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+										__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 										break;
 									}
 								
@@ -1717,7 +1713,7 @@ namespace model.component.player {
 								
 							}
 							else {
-								__return.__hx_invoke1_o(default(double), utils.Nothing.Success);
+								__return.__hx_invoke1_o(default(double), model.Nothing.Success);
 							}
 							
 						}

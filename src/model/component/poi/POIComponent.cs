@@ -42,7 +42,7 @@ namespace model.component.poi {
 				#line 41 "src/model/component/poi/POIComponent.hx"
 				__temp_me579.state = ((model.component.poi.POIState) (model.component.poi.POIState.NotYetOpen) );
 				#line 42 "src/model/component/poi/POIComponent.hx"
-				__temp_me579.owningFaction = default(haxe.lang.Null<model.component.poi.Faction>);
+				__temp_me579.owningFaction = default(haxe.lang.Null<model.Faction>);
 				#line 43 "src/model/component/poi/POIComponent.hx"
 				__temp_me579.attackCount = ((haxe.root.Array<object>) (new haxe.root.Array<object>(new object[]{})) );
 				#line 287 "src/model/component/poi/POIComponent.hx"
@@ -82,13 +82,13 @@ namespace model.component.poi {
 		/// share a difficulty, and every allowed difficulty must be covered. requiredUnits must be
 		/// non-empty when shouldHaveRequiredUnits is true, and empty when it is false.
 		/// </summary>
-		public static model.component.poi.Result validateMissions(haxe.root.Array<object> missions, haxe.root.Array<object> allowedDifficulties, bool shouldHaveRequiredUnits) {
+		public static model.Result validateMissions(haxe.root.Array<object> missions, haxe.root.Array<object> allowedDifficulties, bool shouldHaveRequiredUnits) {
 			unchecked {
 				#line 95 "src/model/component/poi/POIComponent.hx"
 				// A null list and an empty list are both rejected.
 				if (((missions == default(haxe.root.Array<object>)) || (missions.length < 1))) {
 					#line 98 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error("must have at least one mission.");
+					return model.Result.Error("must have at least one mission.");
 				}
 				
 				#line 101 "src/model/component/poi/POIComponent.hx"
@@ -108,7 +108,7 @@ namespace model.component.poi {
 						#line 104 "src/model/component/poi/POIComponent.hx"
 						{
 							#line 104 "src/model/component/poi/POIComponent.hx"
-							model.component.poi.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>(id, default(haxe.lang.Null<int>), typeof(model.component.mission.MissionComponent));
+							model.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>(id, default(haxe.lang.Null<int>), typeof(model.component.mission.MissionComponent));
 							#line 104 "src/model/component/poi/POIComponent.hx"
 							// The Result index is 0 for an Error and 1 for a Success. A failed
 							// lookup stops the whole check.
@@ -119,7 +119,7 @@ namespace model.component.poi {
 									string error = haxe.lang.Runtime.toString(_g1.@params[0]);
 									{
 										#line 106 "src/model/component/poi/POIComponent.hx"
-										return model.component.poi.Result.Error(error);
+										return model.Result.Error(error);
 									}
 									
 								}
@@ -179,25 +179,25 @@ namespace model.component.poi {
 							}
 							else {
 								#line 133 "src/model/component/poi/POIComponent.hx"
-								return model.component.poi.Result.Error(((((("this POI has more than 1 mission with difficulty " + haxe.root.Std.@string(mission.difficulty))) + "]"))));
+								return model.Result.Error(((((("this POI has more than 1 mission with difficulty " + haxe.root.Std.@string(mission.difficulty))) + "]"))));
 							}
 							
 						}
 						else {
 							#line 135 "src/model/component/poi/POIComponent.hx"
-							return model.component.poi.Result.Error(((((((((("" + id)) + " has difficulty ")) + haxe.root.Std.@string(mission.difficulty))) + ", which is not allowed for this POI type"))));
+							return model.Result.Error(((((((((("" + id)) + " has difficulty ")) + haxe.root.Std.@string(mission.difficulty))) + ", which is not allowed for this POI type"))));
 						}
 						
 						#line 137 "src/model/component/poi/POIComponent.hx"
 						if ((shouldHaveRequiredUnits && (mission.requiredUnits.length == 0))) {
 							#line 139 "src/model/component/poi/POIComponent.hx"
-							return model.component.poi.Result.Error(((("" + id)) + " is missing requiredUnits"));
+							return model.Result.Error(((("" + id)) + " is missing requiredUnits"));
 						}
 						
 						#line 142 "src/model/component/poi/POIComponent.hx"
 						if ((!(shouldHaveRequiredUnits) && (mission.requiredUnits.length != 0))) {
 							#line 144 "src/model/component/poi/POIComponent.hx"
-							return model.component.poi.Result.Error(((("" + id)) + " has requiredUnits, but should not"));
+							return model.Result.Error(((("" + id)) + " has requiredUnits, but should not"));
 						}
 						
 					}
@@ -219,13 +219,13 @@ namespace model.component.poi {
 					#line 152 "src/model/component/poi/POIComponent.hx"
 					if ( ! (seenDifficulties.exists(diff))) {
 						#line 154 "src/model/component/poi/POIComponent.hx"
-						return model.component.poi.Result.Error(("missing mission for difficulty " + haxe.root.Std.@string(diff)));
+						return model.Result.Error(("missing mission for difficulty " + haxe.root.Std.@string(diff)));
 					}
 					
 				}
 				
 				#line 156 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Nothing.Success;
+				return model.Nothing.Success;
 			}
 			#line default
 		}
@@ -274,7 +274,7 @@ namespace model.component.poi {
 		
 		public model.component.poi.POIState state;
 		
-		public haxe.lang.Null<model.component.poi.Faction> owningFaction;
+		public haxe.lang.Null<model.Faction> owningFaction;
 		
 		public haxe.root.Array<object> victoryPoints;
 		
@@ -375,7 +375,7 @@ namespace model.component.poi {
 					#line 175 "src/model/component/poi/POIComponent.hx"
 					while ((_g < _g1.length)) {
 						#line 175 "src/model/component/poi/POIComponent.hx"
-						model.component.poi.RankRewardEntry entry = ((model.component.poi.RankRewardEntry) (_g1[_g]) );
+						model.RankRewardEntry entry = ((model.RankRewardEntry) (_g1[_g]) );
 						#line 175 "src/model/component/poi/POIComponent.hx"
 						_g++;
 						#line 177 "src/model/component/poi/POIComponent.hx"
@@ -418,7 +418,7 @@ namespace model.component.poi {
 				#line 196 "src/model/component/poi/POIComponent.hx"
 				{
 					#line 196 "src/model/component/poi/POIComponent.hx"
-					model.component.poi.Result _g1 = model.component.poi.POIComponent.validateMissions(this.missionsHuman, difficultyHard, false);
+					model.Result _g1 = model.component.poi.POIComponent.validateMissions(this.missionsHuman, difficultyHard, false);
 					#line 196 "src/model/component/poi/POIComponent.hx"
 					switch (_g1.index) {
 						case 0:
@@ -444,7 +444,7 @@ namespace model.component.poi {
 				#line 201 "src/model/component/poi/POIComponent.hx"
 				{
 					#line 201 "src/model/component/poi/POIComponent.hx"
-					model.component.poi.Result _g2 = model.component.poi.POIComponent.validateMissions(this.missionsZombie, difficultyHard, false);
+					model.Result _g2 = model.component.poi.POIComponent.validateMissions(this.missionsZombie, difficultyHard, false);
 					#line 201 "src/model/component/poi/POIComponent.hx"
 					switch (_g2.index) {
 						case 0:
@@ -474,14 +474,14 @@ namespace model.component.poi {
 		}
 		
 		
-		public virtual model.component.poi.Result addVictoryPoints(model.component.poi.Faction faction, int points) {
+		public virtual model.Result addVictoryPoints(model.Faction faction, int points) {
 			unchecked {
 				#line 209 "src/model/component/poi/POIComponent.hx"
 				// Points can only be added while the state is Open. Both NotYetOpen and Closed are
 				// refused here.
 				if (((object) (this.state) != (object) (model.component.poi.POIState.Open) )) {
 					#line 211 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error("POI is not Open");
+					return model.Result.Error("POI is not Open");
 				}
 				
 				#line 214 "src/model/component/poi/POIComponent.hx"
@@ -489,7 +489,7 @@ namespace model.component.poi {
 				// is open. Zero is allowed.
 				if ((points < 0)) {
 					#line 216 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error("Can only add Victory points >= 0");
+					return model.Result.Error("Can only add Victory points >= 0");
 				}
 				
 				#line 219 "src/model/component/poi/POIComponent.hx"
@@ -534,13 +534,13 @@ namespace model.component.poi {
 				// zero points still raises attackCount by one.
 				tmp5.__set(tmp6, new haxe.lang.Null<int>((haxe.lang.Null<object>.ofDynamic<int>(tmp5.__get(tmp6)).@value + 1), true).toDynamic());
 				#line 235 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Nothing.Success;
+				return model.Nothing.Success;
 			}
 			#line default
 		}
 		
 		
-		public virtual int getVictoryPoints(model.component.poi.Faction faction) {
+		public virtual int getVictoryPoints(model.Faction faction) {
 			unchecked {
 				#line 237 "src/model/component/poi/POIComponent.hx"
 				int tmp = haxe.root.Type.enumIndex(((object) (faction) ));
@@ -567,7 +567,7 @@ namespace model.component.poi {
 		}
 		
 		
-		public virtual int getAttackCount(model.component.poi.Faction faction) {
+		public virtual int getAttackCount(model.Faction faction) {
 			unchecked {
 				#line 250 "src/model/component/poi/POIComponent.hx"
 				int tmp = haxe.root.Type.enumIndex(((object) (faction) ));
@@ -612,20 +612,20 @@ namespace model.component.poi {
 		}
 		
 		
-		public virtual model.component.poi.Result activatePOI() {
+		public virtual model.Result activatePOI() {
 			unchecked {
 				#line 307 "src/model/component/poi/POIComponent.hx"
 				// Opening works only from NotYetOpen. Together with deactivatePOI this keeps the
 				// state moving one way: NotYetOpen, then Open, then Closed.
 				if (((object) (this.state) == (object) (model.component.poi.POIState.Open) )) {
 					#line 309 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error("POI is already open");
+					return model.Result.Error("POI is already open");
 				}
 				
 				#line 312 "src/model/component/poi/POIComponent.hx"
 				if (((object) (this.state) != (object) (model.component.poi.POIState.NotYetOpen) )) {
 					#line 314 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error("Cannot activate this point of interest yet");
+					return model.Result.Error("Cannot activate this point of interest yet");
 				}
 				
 				#line 317 "src/model/component/poi/POIComponent.hx"
@@ -641,52 +641,52 @@ namespace model.component.poi {
 				}
 				
 				#line 319 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Nothing.Success;
+				return model.Nothing.Success;
 			}
 			#line default
 		}
 		
 		
-		public virtual model.component.poi.Result deactivatePOI() {
+		public virtual model.Result deactivatePOI() {
 			unchecked {
 				#line 322 "src/model/component/poi/POIComponent.hx"
 				// Closing works only from Open. Closed and NotYetOpen are both refused here, so
 				// the winner is picked at most once.
 				if (((object) (this.state) == (object) (model.component.poi.POIState.Closed) )) {
 					#line 324 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error("POI already closed");
+					return model.Result.Error("POI already closed");
 				}
 				
 				#line 326 "src/model/component/poi/POIComponent.hx"
 				if (((object) (this.state) == (object) (model.component.poi.POIState.NotYetOpen) )) {
 					#line 328 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error("Attempting to deactivate POI that wasn't open");
+					return model.Result.Error("Attempting to deactivate POI that wasn't open");
 				}
 				
 				#line 331 "src/model/component/poi/POIComponent.hx"
 				// If the scores are equal, including when neither side has scored and both read as
 				// 0, the owner is picked at random. Std.random(2) returns 0 or 1, so each side has
 				// about an even chance.
-				if ((this.getVictoryPoints(model.component.poi.Faction.Human) == this.getVictoryPoints(model.component.poi.Faction.Zombie))) {
+				if ((this.getVictoryPoints(model.Faction.Human) == this.getVictoryPoints(model.Faction.Zombie))) {
 					#line 333 "src/model/component/poi/POIComponent.hx"
 					// A roll of 0 gives Zombie and a roll of 1 gives Human.
 					if ((haxe.root.Std.random(2) < 1)) {
 						#line 335 "src/model/component/poi/POIComponent.hx"
-						this.owningFaction = new haxe.lang.Null<model.component.poi.Faction>(model.component.poi.Faction.Zombie, true);
+						this.owningFaction = new haxe.lang.Null<model.Faction>(model.Faction.Zombie, true);
 					}
 					else {
 						#line 339 "src/model/component/poi/POIComponent.hx"
-						this.owningFaction = new haxe.lang.Null<model.component.poi.Faction>(model.component.poi.Faction.Human, true);
+						this.owningFaction = new haxe.lang.Null<model.Faction>(model.Faction.Human, true);
 					}
 					
 				}
-				else if ((this.getVictoryPoints(model.component.poi.Faction.Human) > this.getVictoryPoints(model.component.poi.Faction.Zombie))) {
+				else if ((this.getVictoryPoints(model.Faction.Human) > this.getVictoryPoints(model.Faction.Zombie))) {
 					#line 347 "src/model/component/poi/POIComponent.hx"
-					this.owningFaction = new haxe.lang.Null<model.component.poi.Faction>(model.component.poi.Faction.Human, true);
+					this.owningFaction = new haxe.lang.Null<model.Faction>(model.Faction.Human, true);
 				}
 				else {
 					#line 351 "src/model/component/poi/POIComponent.hx"
-					this.owningFaction = new haxe.lang.Null<model.component.poi.Faction>(model.component.poi.Faction.Zombie, true);
+					this.owningFaction = new haxe.lang.Null<model.Faction>(model.Faction.Zombie, true);
 				}
 				
 				#line 355 "src/model/component/poi/POIComponent.hx"
@@ -702,13 +702,13 @@ namespace model.component.poi {
 				}
 				
 				#line 358 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Nothing.Success;
+				return model.Nothing.Success;
 			}
 			#line default
 		}
 		
 		
-		public virtual model.component.poi.Result getReward(haxe.lang.Null<int> rank) {
+		public virtual model.Result getReward(haxe.lang.Null<int> rank) {
 			unchecked {
 				#line 361 "src/model/component/poi/POIComponent.hx"
 				// A missing rank is treated as rank 0.
@@ -722,7 +722,7 @@ namespace model.component.poi {
 					#line 363 "src/model/component/poi/POIComponent.hx"
 					while ((_g < _g1.length)) {
 						#line 363 "src/model/component/poi/POIComponent.hx"
-						model.component.poi.RankRewardEntry entry = ((model.component.poi.RankRewardEntry) (_g1[_g]) );
+						model.RankRewardEntry entry = ((model.RankRewardEntry) (_g1[_g]) );
 						#line 363 "src/model/component/poi/POIComponent.hx"
 						_g++;
 						#line 365 "src/model/component/poi/POIComponent.hx"
@@ -732,7 +732,7 @@ namespace model.component.poi {
 						// matches wins.
 						if (((entry.maxRank <= rankInt) && (entry.minRank >= rankInt))) {
 							#line 367 "src/model/component/poi/POIComponent.hx"
-							return model.component.poi.Result.Success(entry.rewards);
+							return model.Result.Success(entry.rewards);
 						}
 						
 					}
@@ -742,13 +742,13 @@ namespace model.component.poi {
 				#line 371 "src/model/component/poi/POIComponent.hx"
 				// If no entry covers the rank, which includes the rank 0 used for a missing value,
 				// rewardsDefault is returned. So this method never returns an Error.
-				return model.component.poi.Result.Success(this.rewards.rewardsDefault);
+				return model.Result.Success(this.rewards.rewardsDefault);
 			}
 			#line default
 		}
 		
 		
-		public virtual model.component.poi.Result getRewardDisplayData(haxe.lang.Null<int> rank) {
+		public virtual model.Result getRewardDisplayData(haxe.lang.Null<int> rank) {
 			unchecked {
 				#line 374 "src/model/component/poi/POIComponent.hx"
 				int rankInt = ( ( ! (rank.hasValue) ) ? (0) : (rank.@value) );
@@ -759,7 +759,7 @@ namespace model.component.poi {
 					#line 377 "src/model/component/poi/POIComponent.hx"
 					// getReward only ever succeeds, so the rank passed here always yields either a
 					// list of entries or the default list.
-					model.component.poi.Result _g = this.getReward(new haxe.lang.Null<int>(rankInt, true));
+					model.Result _g = this.getReward(new haxe.lang.Null<int>(rankInt, true));
 					#line 377 "src/model/component/poi/POIComponent.hx"
 					switch (_g.index) {
 						case 0:
@@ -768,7 +768,7 @@ namespace model.component.poi {
 							string error = haxe.lang.Runtime.toString(_g.@params[0]);
 							{
 								#line 379 "src/model/component/poi/POIComponent.hx"
-								return model.component.poi.Result.Error(error);
+								return model.Result.Error(error);
 							}
 							
 						}
@@ -805,7 +805,7 @@ namespace model.component.poi {
 				#line 386 "src/model/component/poi/POIComponent.hx"
 				{
 					#line 386 "src/model/component/poi/POIComponent.hx"
-					model.component.poi.Result _g = tmp.getRewardDisplayData(rewardsArray);
+					model.Result _g = tmp.getRewardDisplayData(rewardsArray);
 					#line 386 "src/model/component/poi/POIComponent.hx"
 					switch (_g.index) {
 						case 0:
@@ -814,7 +814,7 @@ namespace model.component.poi {
 							string error = haxe.lang.Runtime.toString(_g.@params[0]);
 							{
 								#line 388 "src/model/component/poi/POIComponent.hx"
-								return model.component.poi.Result.Error(error);
+								return model.Result.Error(error);
 							}
 							
 						}
@@ -836,20 +836,20 @@ namespace model.component.poi {
 				}
 				
 				#line 390 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Result.Success(rewardData);
+				return model.Result.Success(rewardData);
 			}
 			#line default
 		}
 		
 		
-		public virtual model.component.poi.Result findMissionDifficulty(string missionID) {
+		public virtual model.Result findMissionDifficulty(string missionID) {
 			unchecked {
 				#line 393 "src/model/component/poi/POIComponent.hx"
 				model.component.mission.MissionComponent mission = default(model.component.mission.MissionComponent);
 				#line 394 "src/model/component/poi/POIComponent.hx"
 				{
 					#line 394 "src/model/component/poi/POIComponent.hx"
-					model.component.poi.Result _g = model.entity.ModelEntity.getSingletonComponent<object>(missionID, default(haxe.lang.Null<int>), typeof(model.component.mission.MissionComponent));
+					model.Result _g = model.entity.ModelEntity.getSingletonComponent<object>(missionID, default(haxe.lang.Null<int>), typeof(model.component.mission.MissionComponent));
 					#line 394 "src/model/component/poi/POIComponent.hx"
 					switch (_g.index) {
 						case 0:
@@ -858,7 +858,7 @@ namespace model.component.poi {
 							string error = haxe.lang.Runtime.toString(_g.@params[0]);
 							{
 								#line 396 "src/model/component/poi/POIComponent.hx"
-								return model.component.poi.Result.Error(error);
+								return model.Result.Error(error);
 							}
 							
 						}
@@ -880,7 +880,7 @@ namespace model.component.poi {
 				}
 				
 				#line 398 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Result.Success(mission.difficulty);
+				return model.Result.Success(mission.difficulty);
 			}
 			#line default
 		}
@@ -889,10 +889,10 @@ namespace model.component.poi {
 		/// <summary>
 		/// Every faction other than Human gets the zombie missions.
 		/// </summary>
-		public virtual haxe.root.Array<object> getMissions(model.component.poi.Faction faction) {
+		public virtual haxe.root.Array<object> getMissions(model.Faction faction) {
 			unchecked {
 				#line 402 "src/model/component/poi/POIComponent.hx"
-				if ((faction == model.component.poi.Faction.Human)) {
+				if ((faction == model.Faction.Human)) {
 					#line 404 "src/model/component/poi/POIComponent.hx"
 					return this.missionsHuman;
 				}
@@ -904,7 +904,7 @@ namespace model.component.poi {
 		}
 		
 		
-		public virtual model.component.poi.Result getMissionsByDifficulty(model.component.poi.Faction faction, model.component.mission.Difficulty difficulty) {
+		public virtual model.Result getMissionsByDifficulty(model.Faction faction, model.component.mission.Difficulty difficulty) {
 			unchecked {
 				#line 410 "src/model/component/poi/POIComponent.hx"
 				haxe.root.Array<object> missions = this.getMissions(faction);
@@ -925,7 +925,7 @@ namespace model.component.poi {
 						#line 417 "src/model/component/poi/POIComponent.hx"
 						{
 							#line 417 "src/model/component/poi/POIComponent.hx"
-							model.component.poi.Result _g1 = this.findMissionDifficulty(missionID);
+							model.Result _g1 = this.findMissionDifficulty(missionID);
 							#line 417 "src/model/component/poi/POIComponent.hx"
 							switch (_g1.index) {
 								case 0:
@@ -934,7 +934,7 @@ namespace model.component.poi {
 									string error = haxe.lang.Runtime.toString(_g1.@params[0]);
 									{
 										#line 419 "src/model/component/poi/POIComponent.hx"
-										return model.component.poi.Result.Error(error);
+										return model.Result.Error(error);
 									}
 									
 								}
@@ -971,24 +971,24 @@ namespace model.component.poi {
 				// An empty match is reported as an Error, not as a Success with an empty list.
 				if ((retVal.length == 0)) {
 					#line 429 "src/model/component/poi/POIComponent.hx"
-					return model.component.poi.Result.Error(("No mission with difficulty " + haxe.root.Std.@string(difficulty)));
+					return model.Result.Error(("No mission with difficulty " + haxe.root.Std.@string(difficulty)));
 				}
 				
 				#line 432 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Result.Success(retVal);
+				return model.Result.Success(retVal);
 			}
 			#line default
 		}
 		
 		
-		public virtual model.component.poi.Result checkRequirements(model.component.poi.Faction faction) {
+		public virtual model.Result checkRequirements(model.Faction faction) {
 			unchecked {
 				#line 437 "src/model/component/poi/POIComponent.hx"
 				// Uses the player from the current session. The PlayerSystem instance is created
 				// here if it is missing, although this method does not use it.
 				model.entity.ModelEntity player = default(model.entity.ModelEntity);
 				#line 438 "src/model/component/poi/POIComponent.hx"
-				model.component.poi.Result playerResult = default(model.component.poi.Result);
+				model.Result playerResult = default(model.Result);
 				if (((object) (model.system.PlayerSystem.m_instance) == (object) (default(model.system.PlayerSystem)) )) {
 					model.system.PlayerSystem.m_instance = new model.system.PlayerSystem();
 				}
@@ -1000,7 +1000,7 @@ namespace model.component.poi {
 				#line 444 "src/model/component/poi/POIComponent.hx"
 				{
 					#line 444 "src/model/component/poi/POIComponent.hx"
-					model.component.poi.Result _g = playerResult;
+					model.Result _g = playerResult;
 					#line 444 "src/model/component/poi/POIComponent.hx"
 					switch (_g.index) {
 						case 0:
@@ -1009,7 +1009,7 @@ namespace model.component.poi {
 							string error = haxe.lang.Runtime.toString(_g.@params[0]);
 							{
 								#line 446 "src/model/component/poi/POIComponent.hx"
-								return model.component.poi.Result.Error(error);
+								return model.Result.Error(error);
 							}
 							
 						}
@@ -1041,7 +1041,7 @@ namespace model.component.poi {
 		/// This is the asynchronous version for any player id. The player is loaded first, and then
 		/// __return receives the result of checkRequirementsForPlayer_, or the load error.
 		/// </summary>
-		public virtual void checkRequirementsForPlayer(string playerID, model.component.poi.Faction faction, haxe.lang.Function __return) {
+		public virtual void checkRequirementsForPlayer(string playerID, model.Faction faction, haxe.lang.Function __return) {
 			unchecked {
 				#line 454 "src/model/component/poi/POIComponent.hx"
 				model.component.poi.POIComponent _gthis = this;
@@ -1073,7 +1073,7 @@ namespace model.component.poi {
 		/// met. The first mission that passes returns true, and if none pass the result is
 		/// Success(false). A failed lookup or requirement check stops the loop with an Error.
 		/// </summary>
-		public virtual model.component.poi.Result checkRequirementsForPlayer_(model.entity.ModelEntity player, model.component.poi.Faction faction) {
+		public virtual model.Result checkRequirementsForPlayer_(model.entity.ModelEntity player, model.Faction faction) {
 			unchecked {
 				#line 461 "src/model/component/poi/POIComponent.hx"
 				haxe.root.Array<object> missionIDs = this.getMissions(faction);
@@ -1092,7 +1092,7 @@ namespace model.component.poi {
 						#line 468 "src/model/component/poi/POIComponent.hx"
 						{
 							#line 468 "src/model/component/poi/POIComponent.hx"
-							model.component.poi.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>(missionID, default(haxe.lang.Null<int>), typeof(model.component.mission.MissionComponent));
+							model.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>(missionID, default(haxe.lang.Null<int>), typeof(model.component.mission.MissionComponent));
 							#line 468 "src/model/component/poi/POIComponent.hx"
 							switch (_g1.index) {
 								case 0:
@@ -1101,7 +1101,7 @@ namespace model.component.poi {
 									string error = haxe.lang.Runtime.toString(_g1.@params[0]);
 									{
 										#line 470 "src/model/component/poi/POIComponent.hx"
-										return model.component.poi.Result.Error(error);
+										return model.Result.Error(error);
 									}
 									
 								}
@@ -1137,7 +1137,7 @@ namespace model.component.poi {
 						#line 473 "src/model/component/poi/POIComponent.hx"
 						{
 							#line 473 "src/model/component/poi/POIComponent.hx"
-							model.component.poi.Result _g1 = tmp.checkForPlayerEntity(player, missionComponent.requirements);
+							model.Result _g1 = tmp.checkForPlayerEntity(player, missionComponent.requirements);
 							#line 473 "src/model/component/poi/POIComponent.hx"
 							switch (_g1.index) {
 								case 0:
@@ -1146,7 +1146,7 @@ namespace model.component.poi {
 									string error = haxe.lang.Runtime.toString(_g1.@params[0]);
 									{
 										#line 475 "src/model/component/poi/POIComponent.hx"
-										return model.component.poi.Result.Error(error);
+										return model.Result.Error(error);
 									}
 									
 								}
@@ -1179,7 +1179,7 @@ namespace model.component.poi {
 						#line 481 "src/model/component/poi/POIComponent.hx"
 						if (passesRequirements) {
 							#line 483 "src/model/component/poi/POIComponent.hx"
-							return model.component.poi.Result.Success(true);
+							return model.Result.Success(true);
 						}
 						
 					}
@@ -1187,7 +1187,7 @@ namespace model.component.poi {
 				}
 				
 				#line 487 "src/model/component/poi/POIComponent.hx"
-				return model.component.poi.Result.Success(false);
+				return model.Result.Success(false);
 			}
 			#line default
 		}
@@ -1222,7 +1222,7 @@ namespace model.component.poi {
 					
 					case 683367840:
 					{
-						this.owningFaction = ((haxe.lang.Null<model.component.poi.Faction>) (haxe.lang.Null<object>.ofDynamic<model.component.poi.Faction>(value)) );
+						this.owningFaction = ((haxe.lang.Null<model.Faction>) (haxe.lang.Null<object>.ofDynamic<model.Faction>(value)) );
 						return value;
 					}
 					
@@ -1428,28 +1428,28 @@ namespace model.component.poi {
 					
 					case 965302381:
 					{
-						return this.checkRequirementsForPlayer_(((model.entity.ModelEntity) (dynargs[0]) ), ((model.component.poi.Faction) (((int) (dynargs[1]) )) ));
+						return this.checkRequirementsForPlayer_(((model.entity.ModelEntity) (dynargs[0]) ), ((model.Faction) (((int) (dynargs[1]) )) ));
 					}
 					
 					case 1352524722:
 					{
-						this.checkRequirementsForPlayer(haxe.lang.Runtime.toString(dynargs[0]), ((model.component.poi.Faction) (((int) (dynargs[1]) )) ), ((haxe.lang.Function) (dynargs[2]) ));
+						this.checkRequirementsForPlayer(haxe.lang.Runtime.toString(dynargs[0]), ((model.Faction) (((int) (dynargs[1]) )) ), ((haxe.lang.Function) (dynargs[2]) ));
 						break;
 					}
 					
 					case 1508950136:
 					{
-						return this.checkRequirements(((model.component.poi.Faction) (((int) (dynargs[0]) )) ));
+						return this.checkRequirements(((model.Faction) (((int) (dynargs[0]) )) ));
 					}
 					
 					case 1620222959:
 					{
-						return this.getMissionsByDifficulty(((model.component.poi.Faction) (((int) (dynargs[0]) )) ), ((model.component.mission.Difficulty) (dynargs[1]) ));
+						return this.getMissionsByDifficulty(((model.Faction) (((int) (dynargs[0]) )) ), ((model.component.mission.Difficulty) (dynargs[1]) ));
 					}
 					
 					case 110576989:
 					{
-						return this.getMissions(((model.component.poi.Faction) (((int) (dynargs[0]) )) ));
+						return this.getMissions(((model.Faction) (((int) (dynargs[0]) )) ));
 					}
 					
 					case 1459357998:
@@ -1484,17 +1484,17 @@ namespace model.component.poi {
 					
 					case 2041665265:
 					{
-						return this.getAttackCount(((model.component.poi.Faction) (((int) (dynargs[0]) )) ));
+						return this.getAttackCount(((model.Faction) (((int) (dynargs[0]) )) ));
 					}
 					
 					case 1118520607:
 					{
-						return this.getVictoryPoints(((model.component.poi.Faction) (((int) (dynargs[0]) )) ));
+						return this.getVictoryPoints(((model.Faction) (((int) (dynargs[0]) )) ));
 					}
 					
 					case 1471772852:
 					{
-						return this.addVictoryPoints(((model.component.poi.Faction) (((int) (dynargs[0]) )) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
+						return this.addVictoryPoints(((model.Faction) (((int) (dynargs[0]) )) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) ));
 					}
 					
 					case 82038934:
@@ -1574,7 +1574,7 @@ namespace model.component.poi {
 				#line 303 "src/model/component/poi/POIComponent.hx"
 				// When the dynamic argument is undefined, the value comes from the float slot,
 				// which is how this Haxe function type passes its arguments.
-				model.component.poi.Result outcome = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((model.component.poi.Result) ((object) (__fn_float1) )) : ((model.component.poi.Result) (__fn_dyn1) ));
+				model.Result outcome = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((model.Result) ((object) (__fn_float1) )) : ((model.Result) (__fn_dyn1) ));
 				#line 303 "src/model/component/poi/POIComponent.hx"
 				{
 					#line 303 "src/model/component/poi/POIComponent.hx"
@@ -1587,7 +1587,7 @@ namespace model.component.poi {
 							string result = haxe.lang.Runtime.toString(outcome.@params[0]);
 							{
 								#line 303 "src/model/component/poi/POIComponent.hx"
-								this.__return.__hx_invoke1_o(((double) (0) ), ((object) (model.component.poi.Result.Error(result)) ));
+								this.__return.__hx_invoke1_o(((double) (0) ), ((object) (model.Result.Error(result)) ));
 							}
 							
 							break;
@@ -1596,7 +1596,7 @@ namespace model.component.poi {
 						case 1:
 						{
 							#line 303 "src/model/component/poi/POIComponent.hx"
-							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (model.component.poi.Nothing.Success) ));
+							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (model.Nothing.Success) ));
 							
 							break;
 						}
@@ -1621,7 +1621,7 @@ namespace model.component.poi {
 namespace model.component.poi {
 	public class POIComponent_checkRequirementsForPlayer_332__Fun : haxe.lang.Function {
 		
-		public POIComponent_checkRequirementsForPlayer_332__Fun(model.entity.ModelEntity[] player, model.component.poi.Faction faction, model.component.poi.POIComponent _g, haxe.lang.Function __return) : base(1, 0) {
+		public POIComponent_checkRequirementsForPlayer_332__Fun(model.entity.ModelEntity[] player, model.Faction faction, model.component.poi.POIComponent _g, haxe.lang.Function __return) : base(1, 0) {
 			this.player = player;
 			this.faction = faction;
 			this._g = _g;
@@ -1632,7 +1632,7 @@ namespace model.component.poi {
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
 				#line 456 "src/model/component/poi/POIComponent.hx"
-				model.component.poi.Result outcome = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((model.component.poi.Result) ((object) (__fn_float1) )) : ((model.component.poi.Result) (__fn_dyn1) ));
+				model.Result outcome = ((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((model.Result) ((object) (__fn_float1) )) : ((model.Result) (__fn_dyn1) ));
 				#line 456 "src/model/component/poi/POIComponent.hx"
 				switch (outcome.index) {
 					case 0:
@@ -1641,7 +1641,7 @@ namespace model.component.poi {
 						string result = haxe.lang.Runtime.toString(outcome.@params[0]);
 						{
 							#line 456 "src/model/component/poi/POIComponent.hx"
-							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (model.component.poi.Result.Error(result)) ));
+							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (model.Result.Error(result)) ));
 						}
 						
 						break;
@@ -1672,7 +1672,7 @@ namespace model.component.poi {
 		
 		public model.entity.ModelEntity[] player;
 		
-		public model.component.poi.Faction faction;
+		public model.Faction faction;
 		
 		public model.component.poi.POIComponent _g;
 		

@@ -70,24 +70,24 @@ namespace model.component.poi{
 		/// Difficulty indices 0 to 2 map to Normal and index 3 maps to Insane. Any other index
 		/// returns the enum default, which is not a real campaign choice.
 		/// </summary>
-		public static model.component.poi.SoloCampaignType getCampaignTypeFromDifficulty(model.component.mission.Difficulty difficulty){
+		public static model.SoloCampaignType getCampaignTypeFromDifficulty(model.component.mission.Difficulty difficulty){
 			unchecked {
 				switch (difficulty.index) {
 				case 0: case 1: case 2:
 				{
-					return global::model.component.poi.SoloCampaignType.Normal;
+					return global::model.SoloCampaignType.Normal;
 				}
 				
 				
 				case 3:
 				{
-					return global::model.component.poi.SoloCampaignType.Insane;
+					return global::model.SoloCampaignType.Insane;
 				}
 				
 				
 				default:
 				{
-					return default(global::model.component.poi.SoloCampaignType);
+					return default(global::model.SoloCampaignType);
 				}
 				
 				}
@@ -188,7 +188,7 @@ namespace model.component.poi{
 					}
 					
 					playerSoloProgress = foundComponent;
-					model.component.poi.SoloCampaignType currentCampaign = playerSoloProgress.getCurrentCampaign();
+					model.SoloCampaignType currentCampaign = playerSoloProgress.getCurrentCampaign();
 					bool isCurrentMissionCompleted = default(bool);
 					Result isCurrentMissionCompletedResult = playerSoloProgress.isCompleted(this.entity.templateID, currentCampaign);
 					switch (isCurrentMissionCompletedResult.index) {
@@ -319,7 +319,7 @@ namespace model.component.poi{
 			unchecked {
 				global::haxe.root.Array<object> allowedCampaignTypes;
 				if (( this.allowedCampaignTypes.length == 0 )) {
-					allowedCampaignTypes = global::haxe.root.Type.allEnums<object>(typeof(model.component.poi.SoloCampaignType));
+					allowedCampaignTypes = global::haxe.root.Type.allEnums<object>(typeof(model.SoloCampaignType));
 				}
 				else {
 					allowedCampaignTypes = this.allowedCampaignTypes;
@@ -344,8 +344,8 @@ namespace model.component.poi{
 							return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Found ", global::haxe.lang.Runtime.toString(( (object) (entries.length) ))), " SoloCampaignEntry\'s, but should not have more than "), global::haxe.lang.Runtime.toString(( (object) (allowedCampaignTypes.length) )));
 						}
 						
-						if (! (global::haxe.root.Type.enumEq<object>(entry.campaignType, ( (model.component.poi.SoloCampaignType) (allowedCampaignTypes[i]) ))) ) {
-							return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("SoloCampaignEntry at index ", global::haxe.lang.Runtime.toString(( (object) (i) ))), " should be "), global::haxe.root.Std.@string(( (model.component.poi.SoloCampaignType) (allowedCampaignTypes[i]) ))), ", but found "), global::haxe.root.Std.@string(entry.campaignType));
+						if (! (global::haxe.root.Type.enumEq<object>(entry.campaignType, ( (model.SoloCampaignType) (allowedCampaignTypes[i]) ))) ) {
+							return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("SoloCampaignEntry at index ", global::haxe.lang.Runtime.toString(( (object) (i) ))), " should be "), global::haxe.root.Std.@string(( (model.SoloCampaignType) (allowedCampaignTypes[i]) ))), ", but found "), global::haxe.root.Std.@string(entry.campaignType));
 						}
 						
 						int campaignLength = entry.days.length;
@@ -390,7 +390,7 @@ namespace model.component.poi{
 								// The rule depends on the expected type at position i, not on
 								// entry.campaignType; the two are equal once the check above has
 								// passed.
-								switch (( (model.component.poi.SoloCampaignType) (allowedCampaignTypes[i]) ).index) {
+								switch (( (model.SoloCampaignType) (allowedCampaignTypes[i]) ).index) {
 								case 1:
 								{
 									if (( missionComponent.requiredUnits.length == 0 )) {
@@ -431,7 +431,7 @@ namespace model.component.poi{
 		/// and this.campaignHuman[-1] or this.campaignZombie[-1] is read. An unknown faction
 		/// returns null.
 		/// </summary>
-		public virtual model.component.poi.SoloCampaignEntry getCampaignEntry(Faction faction, model.component.poi.SoloCampaignType campaignType){
+		public virtual model.component.poi.SoloCampaignEntry getCampaignEntry(Faction faction, model.SoloCampaignType campaignType){
 			unchecked {
 				switch (faction) {
 				case Faction.Human:
@@ -487,7 +487,7 @@ namespace model.component.poi{
 		}
 		
 		
-		public virtual int getCampaignLength(Faction faction, model.component.poi.SoloCampaignType campaignType){
+		public virtual int getCampaignLength(Faction faction, model.SoloCampaignType campaignType){
 			unchecked {
 				model.component.poi.SoloCampaignEntry entry = this.getCampaignEntry(faction, campaignType);
 				return entry.days.length;
@@ -499,7 +499,7 @@ namespace model.component.poi{
 		/// Days are 1-based and clamped to the valid range. Example: with 5 days, day 0 gives index
 		/// 0, day 3 gives index 2 and day 9 gives index 4.
 		/// </summary>
-		public virtual model.component.poi.SoloCampaignDayEntry getCampaignDayEntry(Faction faction, model.component.poi.SoloCampaignType campaignType, int day){
+		public virtual model.component.poi.SoloCampaignDayEntry getCampaignDayEntry(Faction faction, model.SoloCampaignType campaignType, int day){
 			unchecked {
 				model.component.poi.SoloCampaignEntry entry = this.getCampaignEntry(faction, campaignType);
 				int index = 0;
@@ -520,7 +520,7 @@ namespace model.component.poi{
 		}
 		
 		
-		public string getCampaignDayMission(Faction faction, model.component.poi.SoloCampaignType campaignType, int day){
+		public string getCampaignDayMission(Faction faction, model.SoloCampaignType campaignType, int day){
 			unchecked {
 				return this.getCampaignDayEntry(faction, campaignType, day).mission;
 			}
@@ -959,25 +959,25 @@ namespace model.component.poi{
 				
 				case 1440716470:
 				{
-					return this.getCampaignDayMission(((Faction) (dynargs[0]) ), ((model.component.poi.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
+					return this.getCampaignDayMission(((Faction) (dynargs[0]) ), ((model.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
 				}
 				
 				
 				case 998244444:
 				{
-					return this.getCampaignDayEntry(((Faction) (dynargs[0]) ), ((model.component.poi.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
+					return this.getCampaignDayEntry(((Faction) (dynargs[0]) ), ((model.SoloCampaignType) (dynargs[1]) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
 				}
 				
 				
 				case 530025292:
 				{
-					return this.getCampaignLength(((Faction) (dynargs[0]) ), ((model.component.poi.SoloCampaignType) (dynargs[1]) ));
+					return this.getCampaignLength(((Faction) (dynargs[0]) ), ((model.SoloCampaignType) (dynargs[1]) ));
 				}
 				
 				
 				case 1772343500:
 				{
-					return this.getCampaignEntry(((Faction) (dynargs[0]) ), ((model.component.poi.SoloCampaignType) (dynargs[1]) ));
+					return this.getCampaignEntry(((Faction) (dynargs[0]) ), ((model.SoloCampaignType) (dynargs[1]) ));
 				}
 				
 				

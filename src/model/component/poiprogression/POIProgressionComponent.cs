@@ -360,12 +360,12 @@ namespace model.component.poiprogression {
 		/// accepted and still creates an entry with 0 points. A negative amount is rejected before
 		/// any entry is created.
 		/// </summary>
-		public virtual global::Result addProgression(string poiID, int amount) {
+		public virtual global::model.Result addProgression(string poiID, int amount) {
 			unchecked {
 				#line 131 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				if (( amount < 0 )) {
 					#line 131 "src/model/component/poiprogression/POIProgressionComponent.hx"
-					return global::Result.Error("AddProgression cannot add an amount < 0");
+					return global::model.Result.Error("AddProgression cannot add an amount < 0");
 				}
 				#line 132 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				global::model.component.poiprogression._POIProgressionComponent.POIProgression progressionIncrease = default(global::model.component.poiprogression._POIProgressionComponent.POIProgression);
@@ -388,7 +388,7 @@ namespace model.component.poiprogression {
 				// Inside unchecked, a total past int.MaxValue wraps around rather than throwing.
 				_this.victoryPoints = ( _this.victoryPoints + amount );
 				#line 140 "src/model/component/poiprogression/POIProgressionComponent.hx"
-				return global::Result.Success(((object) (progressionIncrease.victoryPoints) ));
+				return global::model.Result.Success(((object) (progressionIncrease.victoryPoints) ));
 			}
 		}
 		
@@ -409,12 +409,12 @@ namespace model.component.poiprogression {
 		/// Removing a POI also removes its guild raid data, so raid participation never outlives
 		/// its progression entry. This path is only reached when progression exists.
 		/// </summary>
-		public virtual global::Result resetProgression(string poiID) {
+		public virtual global::model.Result resetProgression(string poiID) {
 			unchecked {
 				#line 146 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				if (! (this.m_progression.exists(poiID)) ) {
 					#line 147 "src/model/component/poiprogression/POIProgressionComponent.hx"
-					return global::Result.Error(global::haxe.lang.Runtime.concat("ResetProgression: No POI progression found for: ", poiID));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat("ResetProgression: No POI progression found for: ", poiID));
 				}
 				#line 150 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				this.m_progression.@remove(poiID);
@@ -426,7 +426,7 @@ namespace model.component.poiprogression {
 					this.m_guildRaidsByPOI.@remove(poiID);
 				}
 				#line 156 "src/model/component/poiprogression/POIProgressionComponent.hx"
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -563,26 +563,26 @@ namespace model.component.poiprogression {
 		/// Removes the front reward, the one the getNext methods report, so rewards are collected
 		/// oldest first.
 		/// </summary>
-		public virtual global::Result setGuildRaidRewardCollected(string poiID) {
+		public virtual global::model.Result setGuildRaidRewardCollected(string poiID) {
 			unchecked {
 				#line 214 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				if (! (this.hasGuildRaidReward(poiID)) ) {
 					#line 215 "src/model/component/poiprogression/POIProgressionComponent.hx"
-					return global::Result.Error(global::haxe.lang.Runtime.concat("setGuildRaidRewardCollected failed: no guild info for poiID: ", poiID));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat("setGuildRaidRewardCollected failed: no guild info for poiID: ", poiID));
 				}
 				#line 218 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				global::model.component.poiprogression._POIProgressionComponent.GuildRaidInfo raidInfo = ((global::model.component.poiprogression._POIProgressionComponent.GuildRaidInfo) (this.m_guildRaidsByPOI.@get(poiID).value) );
 				#line 219 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				if (( raidInfo.rewards.length == 0 )) {
 					#line 220 "src/model/component/poiprogression/POIProgressionComponent.hx"
-					return global::Result.Error("setGuildRaidRewardCollected failed: no reward to collect");
+					return global::model.Result.Error("setGuildRaidRewardCollected failed: no reward to collect");
 				}
 				#line 223 "src/model/component/poiprogression/POIProgressionComponent.hx"
 				// slice(1) builds a new array without the first item. Any code still holding the
 				// old rewards array does not see the removal.
 				raidInfo.rewards = raidInfo.rewards.slice(1, default(global::haxe.lang.Null<int>));
 				#line 225 "src/model/component/poiprogression/POIProgressionComponent.hx"
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

@@ -93,7 +93,7 @@ namespace model.component.pvp
 							// getComponent_ only when the type is missing from the map.
 							if (entity.m_componentTypeMap.exists(id))
 							{
-								model.component.ModelComponent tmp1 = entity.m_componentTypeMap.get(id).value;
+								model.component.ModelComponent tmp1 = ((model.component.ModelComponent) (entity.m_componentTypeMap.get(id).value));
 								_g2 = ((model.component.unitadvancement.UnitAdvancementComponent) (( (tmp1 as model.component.unitadvancement.UnitAdvancementComponent) )) );
 							}
 							else

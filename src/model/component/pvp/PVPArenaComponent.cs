@@ -1,7 +1,6 @@
 using haxe.lang;
 using System;
 using model.entity;
-using TcpClientImplementation;
 
 namespace model.component.pvp{
 	/// <summary>
@@ -143,7 +142,7 @@ namespace model.component.pvp{
 		/// to the player's. Returns null if that list is empty. The match is by arenaPoints, not by
 		/// level.
 		/// </summary>
-		public virtual global::model.component.pvp.NpcOpponent findNPCOpponent(global::Faction faction, int arenaPoints) {
+		public virtual global::model.component.pvp.NpcOpponent findNPCOpponent(global::model.Faction faction, int arenaPoints) {
 			global::haxe.root.Array<object> opponents = default(global::haxe.root.Array<object>);
 			// Faction value 0 selects the zombie list; every other value selects the human list.
 			if ((((((int) (faction) )) == 0))) {
@@ -295,7 +294,7 @@ namespace model.component.pvp{
 				switch (hash) {
 					case 1064873189:
 					{
-						return this.findNPCOpponent(((global::Faction) (((int) (dynargs[0]) )) ), global::haxe.lang.Runtime.toInt(dynargs[1]));
+						return this.findNPCOpponent(((global::model.Faction) (((int) (dynargs[0]) )) ), global::haxe.lang.Runtime.toInt(dynargs[1]));
 					}
 					
 					
@@ -407,7 +406,7 @@ namespace model.component.pvp{
 				global::haxe.root.Array<object> entries = this.rankRewardEntries;
 				
 				while (( index < entries.length )) {
-					global::model.component.pvp.RankRewardEntry entry = ((global::model.component.pvp.RankRewardEntry) (entries[index]) );
+					global::model.RankRewardEntry entry = ((global::model.RankRewardEntry) (entries[index]) );
 					index++;
 					string message = entry.validate();
 					// The first failing rank reward entry stops validation, and its message is

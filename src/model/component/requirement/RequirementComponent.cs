@@ -86,7 +86,7 @@ namespace model.component.requirement {
 			
 			// Only Zombie and Human are accepted, even though faction is nullable. When faction is
 			// unset, this check is skipped.
-			if ((this.faction.hasValue && ((( ! (global::haxe.lang.Runtime.eq(this.faction.toDynamic(), ((object) (global::model.component.requirement.Faction.@Zombie) ))) && ! (global::haxe.lang.Runtime.eq(this.faction.toDynamic(), ((object) (global::model.component.requirement.Faction.@Human) )))) == true)))) {
+			if ((this.faction.hasValue && ((( ! (global::haxe.lang.Runtime.eq(this.faction.toDynamic(), ((object) (global::model.Faction.@Zombie) ))) && ! (global::haxe.lang.Runtime.eq(this.faction.toDynamic(), ((object) (global::model.Faction.@Human) )))) == true)))) {
 				return ((string) ("If faction is specified, it must be Zombie or Human") );
 			}
 			
@@ -718,7 +718,7 @@ namespace model.component.requirement {
 		/// it is always overwritten by the player's faction.
 		/// </summary>
 		public virtual Result checkFaction(global::model.entity.ModelEntity player) {
-			global::model.component.requirement.Faction playerFaction = global::model.component.requirement.Faction.Human;
+			global::model.Faction playerFaction = global::model.Faction.Human;
 			global::model.component.player.PlayerComponent pc = default(global::model.component.player.PlayerComponent);
 			{
 				global::model.component.player.PlayerComponent return4 = default(global::model.component.player.PlayerComponent);
@@ -734,7 +734,7 @@ namespace model.component.requirement {
 			}
 			
 			playerFaction = pc.faction;
-			if (global::haxe.root.Type.enumEq<global::model.component.requirement.Faction>(((global::model.component.requirement.Faction) (playerFaction) ), ((global::model.component.requirement.Faction) (this.faction.@value) ))) {
+			if (global::haxe.root.Type.enumEq<global::model.Faction>(((global::model.Faction) (playerFaction) ), ((global::model.Faction) (this.faction.@value) ))) {
 				return Result.Success(global::model.system.RequirementCheck.@Pass);
 			}
 			
@@ -1505,7 +1505,7 @@ namespace model.component.requirement {
 					{
 						// An absent value becomes an empty nullable faction, which makes validate
 						// and checkRequirement skip the faction check.
-						this.faction = ((global::haxe.lang.Null<global::model.component.requirement.Faction>) (global::haxe.lang.Null<object>.ofDynamic<global::model.component.requirement.Faction>(value)) );
+						this.faction = ((global::haxe.lang.Null<global::model.Faction>) (global::haxe.lang.Null<object>.ofDynamic<global::model.Faction>(value)) );
 						return value;
 					}
 					
@@ -2103,7 +2103,7 @@ namespace model.component.requirement {
 		
 		public int failureText;
 		
-		public global::haxe.lang.Null<global::model.component.requirement.Faction> faction;
+		public global::haxe.lang.Null<global::model.Faction> faction;
 		
 		public global::haxe.root.Array<object> playerFlags;
 		

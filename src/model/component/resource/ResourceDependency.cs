@@ -3,7 +3,7 @@ namespace model.component.resource {
     /// Lists the resources this component needs and merges them into a shared set that other
     /// components may also fill.
     /// </summary>
-    public class ResourceDependency : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.resource.IResourceDependency {
+    public class ResourceDependency : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency {
         /// <summary>
         /// Holds resource names. The list must be set before getResourceDependencies runs, because
         /// the loop reads its length without a null check.
@@ -163,7 +163,7 @@ namespace model.component.resource {
         /// or from earlier calls by other components, are skipped, so callers can merge many
         /// components into one set.
         /// </summary>
-        public virtual global::utils.Result getResourceDependencies(global::utils.StringSet deps) {
+        public virtual global::model.Result getResourceDependencies(global::utils.StringSet deps) {
             unchecked {
                 #line 46 "model/component/resource/ResourceDependency.hx"
                 {
@@ -204,7 +204,7 @@ namespace model.component.resource {
                 }
                 #line 54 "model/component/resource/ResourceDependency.hx"
                 // Always succeeds. An empty list leaves deps untouched.
-                return ((global::utils.Result) (global::utils.Nothing.Success) );
+                return ((global::model.Result) (global::model.Nothing.Success) );
             }
             #line default
         }

@@ -754,7 +754,7 @@ namespace model.component.reward {
         /// Rolls one concrete reward. mult scales XP and item amounts but not guildXP or unit
         /// levels. Any error returns Result.Error, and no partial result is returned.
         /// </summary>
-        public virtual global::utils.Result generate(double mult, global::utils.RNG rng) {
+        public virtual global::model.Result generate(double mult, global::utils.RNG rng) {
             unchecked {
                 #line 149 "model/component/reward/RewardComponent.hx"
                 // Every field of this result is filled from this component only. Nothing is
@@ -766,13 +766,13 @@ namespace model.component.reward {
                 // the message.
                 if ((this.minXP.@value > this.maxXP.@value)) {
                     #line 151 "model/component/reward/RewardComponent.hx"
-                    return ((global::utils.Result) (global::utils.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinXP ", global::haxe.lang.Runtime.toString(this.minXP.toDynamic())), " must be less than MaxXP "), global::haxe.lang.Runtime.toString(this.maxXP.toDynamic())), " in reward: "), this.entity.templateID))) );
+                    return ((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinXP ", global::haxe.lang.Runtime.toString(this.minXP.toDynamic())), " must be less than MaxXP "), global::haxe.lang.Runtime.toString(this.maxXP.toDynamic())), " in reward: "), this.entity.templateID))) );
                 }
                 
                 #line 151 "model/component/reward/RewardComponent.hx"
                 if (((this.minXP.@value < 0 || this.maxXP.@value < 0))) {
                     #line 155 "model/component/reward/RewardComponent.hx"
-                    return ((global::utils.Result) (global::utils.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinXP ", global::haxe.lang.Runtime.toString(this.minXP.toDynamic())), " and MaxXP "), global::haxe.lang.Runtime.toString(this.maxXP.toDynamic())), " must be positive in reward: "), this.entity.templateID))) );
+                    return ((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinXP ", global::haxe.lang.Runtime.toString(this.minXP.toDynamic())), " and MaxXP "), global::haxe.lang.Runtime.toString(this.maxXP.toDynamic())), " must be positive in reward: "), this.entity.templateID))) );
                 }
                 
                 #line 169 "model/component/reward/RewardComponent.hx"
@@ -830,13 +830,13 @@ namespace model.component.reward {
                         // roll before any item entity is created for it.
                         if ((entry.minAmount > entry.maxAmount)) {
                             #line 191 "model/component/reward/RewardComponent.hx"
-                            return ((global::utils.Result) (global::utils.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinAmount ", global::haxe.lang.Runtime.toString(((object) (entry.minAmount) ))), " must be less than MaxAmount "), global::haxe.lang.Runtime.toString(((object) (entry.maxAmount) ))), " for item "), entry.itemID), " in reward: "), this.entity.templateID))) );
+                            return ((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinAmount ", global::haxe.lang.Runtime.toString(((object) (entry.minAmount) ))), " must be less than MaxAmount "), global::haxe.lang.Runtime.toString(((object) (entry.maxAmount) ))), " for item "), entry.itemID), " in reward: "), this.entity.templateID))) );
                         }
                         
                         #line 192 "model/component/reward/RewardComponent.hx"
                         if (((entry.minAmount < 0 || entry.maxAmount < 0))) {
                             #line 195 "model/component/reward/RewardComponent.hx"
-                            return ((global::utils.Result) (global::utils.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinAmount ", global::haxe.lang.Runtime.toString(((object) (entry.minAmount) ))), " and MaxAmount "), global::haxe.lang.Runtime.toString(((object) (entry.maxAmount) ))), " must be positive for item "), entry.itemID), " in reward: "), this.entity.templateID))) );
+                            return ((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("MinAmount ", global::haxe.lang.Runtime.toString(((object) (entry.minAmount) ))), " and MaxAmount "), global::haxe.lang.Runtime.toString(((object) (entry.maxAmount) ))), " must be positive for item "), entry.itemID), " in reward: "), this.entity.templateID))) );
                         }
                         
                         #line 196 "model/component/reward/RewardComponent.hx"
@@ -857,7 +857,7 @@ namespace model.component.reward {
                         #line 202 "model/component/reward/RewardComponent.hx"
                         // Creates a new item entity for each entry rather than sharing one, so
                         // every entry in the result holds its own instance.
-                        global::utils.Result getResults = global::model.entity.ModelEntity.createByID(entry.itemID, default(global::model.definitions.DefinitionSystem), default(global::haxe.root.Array));
+                        global::model.Result getResults = global::model.entity.ModelEntity.createByID(entry.itemID, null, default(global::haxe.root.Array));
                         #line 202 "model/component/reward/RewardComponent.hx"
                         // Case 0 is the error branch and case 1 the success branch. An unknown
                         // item ID ends the whole generate call.
@@ -867,7 +867,7 @@ namespace model.component.reward {
                                 #line 202 "model/component/reward/RewardComponent.hx"
                                 string e = global::haxe.lang.Runtime.toString(getResults.@params[0]);
                                 #line 204 "model/component/reward/RewardComponent.hx"
-                                return ((global::utils.Result) (global::utils.Result.Error(e)) );
+                                return ((global::model.Result) (global::model.Result.Error(e)) );
                             }
                             
                             case 1:
@@ -907,7 +907,7 @@ namespace model.component.reward {
                     #line 211 "model/component/reward/RewardComponent.hx"
                     global::model.system.InventorySystem system = global::model.system.InventorySystem.m_instance;
                     #line 212 "model/component/reward/RewardComponent.hx"
-                    global::utils.Result getResults1 = system.getItemsByTemplateID(this.levelUnitID, default(global::haxe.root.Array));
+                    global::model.Result getResults1 = system.getItemsByTemplateID(this.levelUnitID, default(global::haxe.root.Array));
                     #line 212 "model/component/reward/RewardComponent.hx"
                     switch (getResults1.index) {
                         case 0:
@@ -915,7 +915,7 @@ namespace model.component.reward {
                             #line 212 "model/component/reward/RewardComponent.hx"
                             string e1 = global::haxe.lang.Runtime.toString(getResults1.@params[0]);
                             #line 214 "model/component/reward/RewardComponent.hx"
-                            return ((global::utils.Result) (global::utils.Result.Error(e1)) );
+                            return ((global::model.Result) (global::model.Result.Error(e1)) );
                         }
                         
                         case 1:
@@ -967,7 +967,7 @@ namespace model.component.reward {
                 }
                 
                 #line 220 "model/component/reward/RewardComponent.hx"
-                return ((global::utils.Result) (global::utils.Result.Success(@return)) );
+                return ((global::model.Result) (global::model.Result.Success(@return)) );
             }
             #line default
         }
@@ -982,7 +982,7 @@ namespace model.component.reward {
                 #line 112 "model/component/reward/RewardComponent.hx"
                 global::model.system.RewardsReturn result = default(global::model.system.RewardsReturn);
                 #line 113 "model/component/reward/RewardComponent.hx"
-                global::utils.Result getResults = this.generate(mult, rng);
+                global::model.Result getResults = this.generate(mult, rng);
                 #line 113 "model/component/reward/RewardComponent.hx"
                 switch (getResults.index) {
                     case 0:
@@ -992,7 +992,7 @@ namespace model.component.reward {
                         #line 113 "model/component/reward/RewardComponent.hx"
                         // On failure the callback gets 0.0 as its first argument and the error,
                         // and TreasureSystem is never reached.
-                        __return.__hx_invoke1_o(0.0, global::utils.Result.Error(e));
+                        __return.__hx_invoke1_o(0.0, global::model.Result.Error(e));
                         #line 134 "lib/utils/Utils.hx"
                         return;
                     }
@@ -1031,7 +1031,7 @@ namespace model.component.reward {
         /// Builds one display entry per reward entry, in list order. The first item that cannot be
         /// loaded or has no icon fails the whole list.
         /// </summary>
-        public virtual global::utils.Result getDisplayData() {
+        public virtual global::model.Result getDisplayData() {
             unchecked {
                 #line 190 "model/component/reward/RewardComponent.hx"
                 global::haxe.root.Array<object> entries = new global::haxe.root.Array<object>(new object[]{});
@@ -1052,7 +1052,7 @@ namespace model.component.reward {
                         #line 195 "model/component/reward/RewardComponent.hx"
                         // Uses the shared definition instance rather than creating a new entity,
                         // as display only reads it.
-                        global::utils.Result getResults = global::model.entity.ModelEntity.getSingleton(reward.itemID, default(global::model.definitions.DefinitionSystem));
+                        global::model.Result getResults = global::model.entity.ModelEntity.getSingleton(reward.itemID, null);
                         #line 195 "model/component/reward/RewardComponent.hx"
                         switch (getResults.index) {
                             case 0:
@@ -1060,7 +1060,7 @@ namespace model.component.reward {
                                 #line 195 "model/component/reward/RewardComponent.hx"
                                 string e = global::haxe.lang.Runtime.toString(getResults.@params[0]);
                                 #line 197 "model/component/reward/RewardComponent.hx"
-                                return ((global::utils.Result) (global::utils.Result.Error(e)) );
+                                return ((global::model.Result) (global::model.Result.Error(e)) );
                             }
                             
                             case 1:
@@ -1096,7 +1096,7 @@ namespace model.component.reward {
                         // used below.
                         if ((global::haxe.lang.Runtime.eq(item.icon, null) && global::haxe.lang.Runtime.eq(item.rewardIcon, null))) {
                             #line 202 "model/component/reward/RewardComponent.hx"
-                            return ((global::utils.Result) (global::utils.Result.Error(global::haxe.lang.Runtime.concat("No icon or reward icon defined for ", reward.itemID))) );
+                            return ((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("No icon or reward icon defined for ", reward.itemID))) );
                         }
                         
                         #line 204 "model/component/reward/RewardComponent.hx"
@@ -1171,7 +1171,7 @@ namespace model.component.reward {
                 }
                 
                 #line 241 "model/component/reward/RewardComponent.hx"
-                return ((global::utils.Result) (global::utils.Result.Success(entries)) );
+                return ((global::model.Result) (global::model.Result.Success(entries)) );
             }
             #line default
         }
@@ -1225,7 +1225,7 @@ namespace model.component.reward {
         /// Lists only the fixed parts of a reward without using RNG. Entries with a range are left
         /// out instead of failing.
         /// </summary>
-        public virtual global::utils.Result getDeterministicRewards(global::haxe.lang.Null<double> multiplier) {
+        public virtual global::model.Result getDeterministicRewards(global::haxe.lang.Null<double> multiplier) {
             unchecked {
                 #line 267 "model/component/reward/RewardComponent.hx"
                 // A missing multiplier means 1.0.
@@ -1270,7 +1270,7 @@ namespace model.component.reward {
                         #line 286 "model/component/reward/RewardComponent.hx"
                         // Items are added by template ID through the result, and the first failure
                         // aborts the listing.
-                        global::utils.Result rewardGotten = @return.addRewardItemFromID(entry.itemID, new global::haxe.lang.Null<int>(amount, true));
+                        global::model.Result rewardGotten = @return.addRewardItemFromID(entry.itemID, new global::haxe.lang.Null<int>(amount, true));
                         #line 286 "model/component/reward/RewardComponent.hx"
                         switch (rewardGotten.index) {
                             case 0:
@@ -1278,7 +1278,7 @@ namespace model.component.reward {
                                 #line 286 "model/component/reward/RewardComponent.hx"
                                 string e = global::haxe.lang.Runtime.toString(rewardGotten.@params[0]);
                                 #line 287 "model/component/reward/RewardComponent.hx"
-                                return ((global::utils.Result) (global::utils.Result.Error(e)) );
+                                return ((global::model.Result) (global::model.Result.Error(e)) );
                             }
                             
                             case 1:
@@ -1294,7 +1294,7 @@ namespace model.component.reward {
                 }
                 
                 #line 291 "model/component/reward/RewardComponent.hx"
-                return ((global::utils.Result) (global::utils.Result.Success(@return)) );
+                return ((global::model.Result) (global::model.Result.Success(@return)) );
             }
             #line default
         }

@@ -67,21 +67,21 @@ namespace model.component.skill {
 			return new Array<object>(new object[]{typeof(model.component.physics.PhysicsComponent)});
 		}
 		
-		public override model.component.skill.Result onAwaken() {
-			model.component.skill.Result __temp_expr126 = base.onAwaken();
+		public override model.Result onAwaken() {
+			model.Result __temp_expr126 = base.onAwaken();
 			// A base error is passed straight back and stops awakening before the update
 			// subscription is added; success and any other result carry on.
-			switch (((model.component.skill.Result) (__temp_expr126) ).index) {
+			switch (((model.Result) (__temp_expr126) ).index) {
 				case 0:
 				{
-					string @error = global::haxe.lang.Runtime.toString(((object) (((model.component.skill.Result) (__temp_expr126) ).@params[0]) ));
-					return model.component.skill.Result.Error(@error);
+					string @error = global::haxe.lang.Runtime.toString(((object) (((model.Result) (__temp_expr126) ).@params[0]) ));
+					return model.Result.Error(@error);
 				}
 				
 				
 				case 1:
 				{
-					model.component.skill.Nothing @__ = ((model.component.skill.Nothing) (((model.component.skill.Result) (__temp_expr126) ).@params[0]) );
+					model.Nothing @__ = ((model.Nothing) (((model.Result) (__temp_expr126) ).@params[0]) );
 					break;
 				}
 				
@@ -97,22 +97,22 @@ namespace model.component.skill {
 			// Subscribing to updates here is what makes onUpdate run at all; without it the flare
 			// would never start or expire.
 			this.entity.m_updateSubscriptions.push(((object) (this) ));
-			return model.component.skill.Nothing.Success;
+			return model.Nothing.Success;
 		}
 		
-		public override model.component.skill.Result onStart() {
-			model.component.skill.Result __temp_expr127 = base.onStart();
-			switch (((model.component.skill.Result) (__temp_expr127) ).index) {
+		public override model.Result onStart() {
+			model.Result __temp_expr127 = base.onStart();
+			switch (((model.Result) (__temp_expr127) ).index) {
 				case 0:
 				{
-					string @error = global::haxe.lang.Runtime.toString(((object) (((model.component.skill.Result) (__temp_expr127) ).@params[0]) ));
-					return model.component.skill.Result.Error(@error);
+					string @error = global::haxe.lang.Runtime.toString(((object) (((model.Result) (__temp_expr127) ).@params[0]) ));
+					return model.Result.Error(@error);
 				}
 				
 				
 				case 1:
 				{
-					model.component.skill.Nothing @__ = ((model.component.skill.Nothing) (((model.component.skill.Result) (__temp_expr127) ).@params[0]) );
+					model.Nothing @__ = ((model.Nothing) (((model.Result) (__temp_expr127) ).@params[0]) );
 					break;
 				}
 				
@@ -129,7 +129,7 @@ namespace model.component.skill {
 			// startTime again and plants a fresh goal.
 			this.m_timeElapsed = ((double) (0) );
 			this.m_started = false;
-			return model.component.skill.Nothing.Success;
+			return model.Nothing.Success;
 		}
 		
 		public override void onUpdate(double deltaTime) {
@@ -575,19 +575,19 @@ namespace model.component.skill {
 			return new global::model.component.skill.HordeSpawnerSkillComponent();
 		}
 		
-		public override model.component.skill.Result onAwaken() {
-			model.component.skill.Result __temp_expr128 = base.onAwaken();
-			switch (((model.component.skill.Result) (__temp_expr128) ).index) {
+		public override model.Result onAwaken() {
+			model.Result __temp_expr128 = base.onAwaken();
+			switch (((model.Result) (__temp_expr128) ).index) {
 				case 0:
 				{
-					string @error = global::haxe.lang.Runtime.toString(((object) (((model.component.skill.Result) (__temp_expr128) ).@params[0]) ));
-					return model.component.skill.Result.Error(@error);
+					string @error = global::haxe.lang.Runtime.toString(((object) (((model.Result) (__temp_expr128) ).@params[0]) ));
+					return model.Result.Error(@error);
 				}
 				
 				
 				case 1:
 				{
-					model.component.skill.Nothing @__ = ((model.component.skill.Nothing) (((model.component.skill.Result) (__temp_expr128) ).@params[0]) );
+					model.Nothing @__ = ((model.Nothing) (((model.Result) (__temp_expr128) ).@params[0]) );
 					break;
 				}
 				
@@ -604,22 +604,22 @@ namespace model.component.skill {
 			// The timer is reset on awaken rather than on start, so a second onStart does not
 			// restart the startTime countdown.
 			this.m_timeElapsed = ((double) (0) );
-			return model.component.skill.Nothing.Success;
+			return model.Nothing.Success;
 		}
 		
-		public override model.component.skill.Result onStart() {
-			model.component.skill.Result __temp_expr129 = base.onStart();
-			switch (((model.component.skill.Result) (__temp_expr129) ).index) {
+		public override model.Result onStart() {
+			model.Result __temp_expr129 = base.onStart();
+			switch (((model.Result) (__temp_expr129) ).index) {
 				case 0:
 				{
-					string @error = global::haxe.lang.Runtime.toString(((object) (((model.component.skill.Result) (__temp_expr129) ).@params[0]) ));
-					return model.component.skill.Result.Error(@error);
+					string @error = global::haxe.lang.Runtime.toString(((object) (((model.Result) (__temp_expr129) ).@params[0]) ));
+					return model.Result.Error(@error);
 				}
 				
 				
 				case 1:
 				{
-					model.component.skill.Nothing @__ = ((model.component.skill.Nothing) (((model.component.skill.Result) (__temp_expr129) ).@params[0]) );
+					model.Nothing @__ = ((model.Nothing) (((model.Result) (__temp_expr129) ).@params[0]) );
 					break;
 				}
 				
@@ -635,18 +635,18 @@ namespace model.component.skill {
 			// The level has to be set before updateHordeParams, which presumably derives the horde
 			// from unitLevel; any error it returns fails onStart.
 			this.m_hordeSpawnerComponent.unitLevel = this.hordeLevel;
-			model.component.skill.Result hordeResult = this.m_hordeSpawnerComponent.updateHordeParams();
-			switch (((model.component.skill.Result) (hordeResult) ).index) {
+			model.Result hordeResult = this.m_hordeSpawnerComponent.updateHordeParams();
+			switch (((model.Result) (hordeResult) ).index) {
 				case 0:
 				{
-					string error = global::haxe.lang.Runtime.toString(((object) (((model.component.skill.Result) (hordeResult) ).@params[0]) ));
-					return model.component.skill.Result.Error(error);
+					string error = global::haxe.lang.Runtime.toString(((object) (((model.Result) (hordeResult) ).@params[0]) ));
+					return model.Result.Error(error);
 				}
 				
 				
 				case 1:
 				{
-					model.component.skill.Nothing __ = ((model.component.skill.Nothing) (((model.component.skill.Result) (hordeResult) ).@params[0]) );
+					model.Nothing __ = ((model.Nothing) (((model.Result) (hordeResult) ).@params[0]) );
 					break;
 				}
 				
@@ -659,7 +659,7 @@ namespace model.component.skill {
 				
 			}
 			
-			return model.component.skill.Nothing.Success;
+			return model.Nothing.Success;
 		}
 		
 		/// <summary>

@@ -23,7 +23,7 @@ namespace model.component.skill{
 					switch (_g.index) {
 						case 0:
 						{
-							object _g1 = ((object) (((global::model.Result.Error) (_g) ).@params[0]) );
+							object _g1 = ((object) (((global::model.Result) (_g) ).@params[0]) );
 							
 							string _ = global::haxe.lang.Runtime.toString(((object) (_g1) ));
 							

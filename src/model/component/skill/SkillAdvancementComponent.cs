@@ -67,10 +67,10 @@ namespace model.component.skill {
 		/// Returns the research time for the given level in milliseconds, with the current player's
 		/// perks applied. Fails if there is no session player or no entry for that level.
 		/// </summary>
-		public virtual global::model.component.skill.Result getUpgradeDurationMs(int level) {
+		public virtual global::model.Result getUpgradeDurationMs(int level) {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-				global::model.component.skill.Result playerResult = default(global::model.component.skill.Result);
+				global::model.Result playerResult = default(global::model.Result);
 				global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 				{
 					// The player and perk systems are created lazily on first use. Calling this
@@ -91,7 +91,7 @@ namespace model.component.skill {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -106,12 +106,12 @@ namespace model.component.skill {
 				}
 				
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error1 = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error1);
+						return global::model.Result.Error(error1);
 					}
 					
 					
@@ -145,15 +145,15 @@ namespace model.component.skill {
 		}
 		
 		
-		public virtual global::model.component.skill.Result getUpgradeName(int level) {
+		public virtual global::model.Result getUpgradeName(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -167,20 +167,20 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(((object) (levelEntry.upgradeInfo.name) ));
+				return global::model.Result.Success(((object) (levelEntry.upgradeInfo.name) ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getUpgradeDescription(int level) {
+		public virtual global::model.Result getUpgradeDescription(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -194,20 +194,20 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(((object) (levelEntry.upgradeInfo.description) ));
+				return global::model.Result.Success(((object) (levelEntry.upgradeInfo.description) ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getUpgradeIcon(int level) {
+		public virtual global::model.Result getUpgradeIcon(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -221,20 +221,20 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(((object) (levelEntry.upgradeInfo.icon) ));
+				return global::model.Result.Success(((object) (levelEntry.upgradeInfo.icon) ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getUpgradeStoreEntryID(int level) {
+		public virtual global::model.Result getUpgradeStoreEntryID(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -248,20 +248,20 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(((object) (levelEntry.upgradeInfo.storeEntryID) ));
+				return global::model.Result.Success(((object) (levelEntry.upgradeInfo.storeEntryID) ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getInstantUpgradeStoreEntryID(int level) {
+		public virtual global::model.Result getInstantUpgradeStoreEntryID(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -275,20 +275,20 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(((object) (levelEntry.upgradeInfo.instantUpgradeStoreEntryID) ));
+				return global::model.Result.Success(((object) (levelEntry.upgradeInfo.instantUpgradeStoreEntryID) ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getCooldown(int level) {
+		public virtual global::model.Result getCooldown(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -302,20 +302,20 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(((object) (levelEntry.cooldown) ));
+				return global::model.Result.Success(((object) (levelEntry.cooldown) ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getActivatedSkillEntity(int level) {
+		public virtual global::model.Result getActivatedSkillEntity(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -329,20 +329,20 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(( (levelEntry).activatedSkillEntity ));
+				return global::model.Result.Success(( (levelEntry).activatedSkillEntity ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getActivatedSkillParams(int level) {
+		public virtual global::model.Result getActivatedSkillParams(int level) {
 			unchecked {
 				global::model.component.skill.SkillLevelEntry levelEntry = default(global::model.component.skill.SkillLevelEntry);
-				global::model.component.skill.Result entryResult = this.getSkillLevelEntry(level);
+				global::model.Result entryResult = this.getSkillLevelEntry(level);
 				switch (((int)(entryResult.index))) {
 					case 0:
 					{
 						string error = global::haxe.lang.Runtime.toString(entryResult.@params[0]);
-						return global::model.component.skill.Result.Error(error);
+						return global::model.Result.Error(error);
 					}
 					
 					
@@ -356,12 +356,12 @@ namespace model.component.skill {
 					
 				}
 				
-				return global::model.component.skill.Result.Success(((object) (levelEntry.activatedSkillParams) ));
+				return global::model.Result.Success(((object) (levelEntry.activatedSkillParams) ));
 			}
 		}
 		
 		
-		public virtual global::model.component.skill.Result getSkillLevelEntry(int level) {
+		public virtual global::model.Result getSkillLevelEntry(int level) {
 			unchecked {
 				// Levels are 1-based: level 1 reads levelEntries[0]. A level of 0 or less, or one
 				// past the number of entries, returns an Error instead of throwing.
@@ -369,10 +369,10 @@ namespace model.component.skill {
 				// levelEntries must be set before this is called. The empty-object constructor and
 				// the default constructor never assign it.
 				if (( ( i < 0 ) || ( i >= this.levelEntries.length ) )) {
-					return global::model.component.skill.Result.Error(global::haxe.lang.Runtime.concat("Cannot getSkillLevelEntry for level ", global::haxe.lang.Runtime.toString(level)));
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat("Cannot getSkillLevelEntry for level ", global::haxe.lang.Runtime.toString(level)));
 				}
 				
-				return global::model.component.skill.Result.Success(( (( (global::model.component.skill.SkillLevelEntry) (this.levelEntries[i]) )) ));
+				return global::model.Result.Success(( (( (global::model.component.skill.SkillLevelEntry) (this.levelEntries[i]) )) ));
 			}
 		}
 		
@@ -406,7 +406,7 @@ namespace model.component.skill {
 						global::haxe.root.Array<object> worldUnitParams = default(global::haxe.root.Array<object>);
 						// A template lookup failure is returned as this method's message
 						// unchanged.
-						global::model.component.skill.Result templateResult = utils.TemplateUtils.getTemplateParameters(levelEntry.activatedSkillEntity);
+						global::model.Result templateResult = utils.TemplateUtils.getTemplateParameters(levelEntry.activatedSkillEntity);
 						switch (((int)(templateResult.index))) {
 							case 0:
 							{

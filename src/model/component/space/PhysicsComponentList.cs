@@ -1,6 +1,5 @@
 using System;
 using continuation;
-using cs;
 using haxe.ds;
 using haxe.io;
 using haxe.lang;
@@ -158,43 +157,43 @@ namespace model.component.space
 		/// version does nothing and reports success, so subclasses override it to advance the
 		/// space.
 		/// </summary>
-		public virtual  core.Result syncSimulation(model.component.space.SpaceComponent space)
+		public virtual  model.Result syncSimulation(model.component.space.SpaceComponent space)
 		{
-			return core.Result.Success(((object) (true) ));
+			return model.Result.Success(((object) (true) ));
 		}
 		
 		
-		public virtual  core.Result apply(model.component.space.SpaceComponent space)
+		public virtual  model.Result apply(model.component.space.SpaceComponent space)
 		{
 			// Matching frame counts short-circuit to success before the space ID is compared, so a
 			// message for another space whose frame count happens to equal this one's is accepted
 			// without any error.
 			if ((space.simulatedFrames == this.simulatedFrames))
 			{
-				return core.Result.Success(((object) (true) ));
+				return model.Result.Success(((object) (true) ));
 			}
 			
 			if ((! (string.Equals(this.spaceID, space.entity.instanceID)) ))
 			{
-				return core.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Operating on the wrong space component: want ", this.spaceID), ", have "), space.entity.instanceID));
+				return model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Operating on the wrong space component: want ", this.spaceID), ", have "), space.entity.instanceID));
 			}
 			
 			// The local space being ahead of the message (for example 120 frames against 100) is a
 			// hard error, while being behind falls through to syncSimulation to catch up.
 			if ((space.simulatedFrames > this.simulatedFrames))
 			{
-				return core.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Space is out of sync, want ", global::haxe.lang.Runtime.toString(this.simulatedFrames)), " have "), global::haxe.lang.Runtime.toString(space.simulatedFrames)));
+				return model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Space is out of sync, want ", global::haxe.lang.Runtime.toString(this.simulatedFrames)), " have "), global::haxe.lang.Runtime.toString(space.simulatedFrames)));
 			}
 			
 			// An error from syncSimulation is passed on as this call's error, and the time check
 			// below is skipped. A success value is read and then ignored.
-			core.Result _g = this.syncSimulation(space);
+			model.Result _g = this.syncSimulation(space);
 			switch (_g.index)
 			{
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return core.Result.Error(msg);
+					return model.Result.Error(msg);
 				}
 				
 				
@@ -233,7 +232,7 @@ namespace model.component.space
 				logging.Logging.getLogger(null).log(logging.Level.WARNING, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Simulation time out of sync, want ", global::haxe.lang.Runtime.toString(this.simulatedTime)), " have "), global::haxe.lang.Runtime.toString(space.simulatedTime)), pos, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"apply", "model.component.space.SpaceComponentMessage", "SpaceComponentMessage.hx"}, new int[]{1981972957}, new double[]{((double) (70) )}));
 			}
 			
-			return core.Result.Success(((object) (true) ));
+			return model.Result.Success(((object) (true) ));
 		}
 		
 		

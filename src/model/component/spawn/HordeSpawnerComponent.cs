@@ -1,6 +1,6 @@
 namespace model.component.spawn
 {
-    public class HordeSpawnerComponent : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::IResourceDependency
+    public class HordeSpawnerComponent : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency
     {
         public HordeSpawnerComponent(global::haxe.lang.EmptyObject empty) : 
             base(global::haxe.lang.EmptyObject.EMPTY)
@@ -148,15 +148,15 @@ namespace model.component.spawn
         /// with the horde parameters, then each mutation unit at its level and perks. Horde
         /// parameters are refreshed first so the drones use current values.
         /// </summary>
-        public virtual global::Result getResourceDependencies(global::utils.StringSet deps)
+        public virtual global::model.Result getResourceDependencies(global::utils.StringSet deps)
         {
-            global::Result hordeResult = this.updateHordeParams();
+            global::model.Result hordeResult = this.updateHordeParams();
             switch (hordeResult.index)
             {
                 case 0:
                 {
                     string msg = global::haxe.lang.Runtime.toString(hordeResult.@params[0]);
-                    return ((global::Result) (global::Result.@Error(((string) (msg) ))) );
+                    return ((global::model.Result) (global::model.Result.@Error(((string) (msg) ))) );
                 }
                 
                 
@@ -183,13 +183,13 @@ namespace model.component.spawn
                     {
                         string id = global::haxe.lang.Runtime.toString(((string) (zombieTypes[index]) ));
                         index++;
-                        global::Result result = global::model.entity.ModelEntity.getResourceDependencies(id, this.m_hordeParams, ((global::utils.StringSet) (deps) ));
+                        global::model.Result result = global::model.entity.ModelEntity.getResourceDependencies(id, this.m_hordeParams, ((global::utils.StringSet) (deps) ));
                         switch (result.index)
                         {
                             case 0:
                             {
                                 string msg1 = global::haxe.lang.Runtime.toString(result.@params[0]);
-                                return ((global::Result) (global::Result.@Error(((string) (msg1) ))) );
+                                return ((global::model.Result) (global::model.Result.@Error(((string) (msg1) ))) );
                             }
                             
                             
@@ -219,13 +219,13 @@ namespace model.component.spawn
                         string id1 = global::haxe.lang.Runtime.toString(((string) (this.mutationTypes[i]) ));
                         {
                             global::model.component.unitadvancement.UnitAdvancementComponent advancement = default(global::model.component.unitadvancement.UnitAdvancementComponent);
-                            global::Result result1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (id1) ), null, typeof(global::model.component.unitadvancement.UnitAdvancementComponent));
+                            global::model.Result result1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (id1) ), null, typeof(global::model.component.unitadvancement.UnitAdvancementComponent));
                             switch (result1.index)
                             {
                                 case 0:
                                 {
                                     string msg2 = global::haxe.lang.Runtime.toString(result1.@params[0]);
-                                    return ((global::Result) (global::Result.@Error(((string) (msg2) ))) );
+                                    return ((global::model.Result) (global::model.Result.@Error(((string) (msg2) ))) );
                                 }
                                 
                                 
@@ -266,13 +266,13 @@ namespace model.component.spawn
                                 // validate requires matching lengths.
                                 global::haxe.root.Array<object> perks = ((global::haxe.root.Array<object>) ((( ( this.mutationPerks != default(global::haxe.root.Array<object>) ) ) ? (((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (this.mutationPerks[i]) )))) ) : (((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(new object[]{})) )) )) );
                                 global::haxe.ds.StringMap mutationParams = advancement.getWorldUnitParamsForLevel(((int) (mutatedLevel) ), perks);
-                                global::Result result2 = global::model.entity.ModelEntity.getResourceDependencies(((string) (worldUnit.worldUnitID) ), mutationParams, ((global::utils.StringSet) (deps) ));
+                                global::model.Result result2 = global::model.entity.ModelEntity.getResourceDependencies(((string) (worldUnit.worldUnitID) ), mutationParams, ((global::utils.StringSet) (deps) ));
                                 switch (result2.index)
                                 {
                                     case 0:
                                     {
                                         string msg3 = global::haxe.lang.Runtime.toString(result2.@params[0]);
-                                        return ((global::Result) (global::Result.@Error(((string) (msg3) ))) );
+                                        return ((global::model.Result) (global::model.Result.@Error(((string) (msg3) ))) );
                                     }
                                     
                                     
@@ -294,7 +294,7 @@ namespace model.component.spawn
                 
             }
             
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         
@@ -302,15 +302,15 @@ namespace model.component.spawn
         /// Registers for per-frame updates before loading horde parameters, so a parameter error is
         /// returned only after the subscription is already in place.
         /// </summary>
-        public override global::Result onAwaken()
+        public override global::model.Result onAwaken()
         {
-            global::Result result = base.onAwaken();
+            global::model.Result result = base.onAwaken();
             switch (result.index)
             {
                 case 0:
                 {
                     string msg = global::haxe.lang.Runtime.toString(result.@params[0]);
-                    return ((global::Result) (global::Result.@Error(((string) (msg) ))) );
+                    return ((global::model.Result) (global::model.Result.@Error(((string) (msg) ))) );
                 }
                 
                 
@@ -323,7 +323,7 @@ namespace model.component.spawn
             }
             
             this.entity.m_updateSubscriptions.push(this);
-            return ((global::Result) (this.updateHordeParams()) );
+            return ((global::model.Result) (this.updateHordeParams()) );
         }
         
         
@@ -371,16 +371,16 @@ namespace model.component.spawn
         /// Loads the advancement of hordeItem and derives m_hordeParams for unitLevel with no
         /// perks. It must be called again after hordeItem or unitLevel change.
         /// </summary>
-        public virtual global::Result updateHordeParams()
+        public virtual global::model.Result updateHordeParams()
         {
             global::model.component.unitadvancement.UnitAdvancementComponent hordeAdvancement = default(global::model.component.unitadvancement.UnitAdvancementComponent);
-            global::Result result = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.hordeItem) ), null, typeof(global::model.component.unitadvancement.UnitAdvancementComponent));
+            global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.hordeItem) ), null, typeof(global::model.component.unitadvancement.UnitAdvancementComponent));
             switch (result.index)
             {
                 case 0:
                 {
                     string msg = global::haxe.lang.Runtime.toString(result.@params[0]);
-                    return ((global::Result) (global::Result.@Error(((string) (msg) ))) );
+                    return ((global::model.Result) (global::model.Result.@Error(((string) (msg) ))) );
                 }
                 
                 
@@ -394,7 +394,7 @@ namespace model.component.spawn
             }
             
             this.m_hordeParams = hordeAdvancement.getWorldUnitParamsForLevel(((int) (this.unitLevel) ), new global::haxe.root.Array<object>(new object[]{}));
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         
@@ -716,7 +716,7 @@ namespace model.component.spawn
                 
                 // All drones for this step are created in one batch call. On the error branch
                 // nothing is tracked and the failure is dropped.
-                global::Result spawnResult = ((global::model.component.space.SpaceComponent) (global::haxe.lang.Runtime.getField(((global::haxe.lang.IHxObject) (this.m_position) ), "space", (23497926), true)) ).createAndAddEntitiesAt(spawnDataArr);
+                global::model.Result spawnResult = ((global::model.component.space.SpaceComponent) (global::haxe.lang.Runtime.getField(((global::haxe.lang.IHxObject) (this.m_position) ), "space", (23497926), true)) ).createAndAddEntitiesAt(spawnDataArr);
                 switch (spawnResult.index)
                 {
                     case 0:
@@ -915,7 +915,7 @@ namespace model.component.spawn
             }
             
             // Batch creation. Errors are ignored, as in updateSpawn.
-            global::Result spawnResult = ((global::model.component.space.SpaceComponent) (global::haxe.lang.Runtime.getField(((global::haxe.lang.IHxObject) (this.m_position) ), "space", (23497926), true)) ).createAndAddEntitiesAt(spawnDataArr);
+            global::model.Result spawnResult = ((global::model.component.space.SpaceComponent) (global::haxe.lang.Runtime.getField(((global::haxe.lang.IHxObject) (this.m_position) ), "space", (23497926), true)) ).createAndAddEntitiesAt(spawnDataArr);
             switch (spawnResult.index)
             {
                 case 0:
@@ -1083,7 +1083,7 @@ namespace model.component.spawn
         /// Drones are taken from the end of spawnedDrones, and each mutated one is replaced by a
         /// unit tracked in spawnedMutations.
         /// </summary>
-        public virtual global::Result mutate(string mutation, int level, global::haxe.root.Array<object> perks, int num)
+        public virtual global::model.Result mutate(string mutation, int level, global::haxe.root.Array<object> perks, int num)
         {
             // Stops early when no tracked drones are left, so fewer than num mutations can happen.
             while (( ( num > 0 ) && ( this.spawnedDrones.m_array.length != 0 ) ))
@@ -1103,19 +1103,19 @@ namespace model.component.spawn
                 
                 // A missing current state counts as not dead, because it is compared to "Dead" as
                 // an empty name.
-                if (( !(string.Equals(( ( mobAI.m_currentState != default(global::model.state.State) ) ? (mobAI.m_currentState.name) : (string.Empty) ), "Dead")) ))
+                if (( !(string.Equals(( ( mobAI.m_currentState != default(global::model.component.ai.AIComponentState) ) ? (mobAI.m_currentState.name) : (string.Empty) ), "Dead")) ))
                 {
                     global::model.entity.ModelEntity entity = default(global::model.entity.ModelEntity);
                     // The mutation entity is built from its ID only to read its unit and
                     // advancement components. The unit actually placed comes from spawnFromUnit
                     // below.
-                    global::Result result = global::model.entity.ModelEntity.createByID(((string) (mutation) ), null, null);
+                    global::model.Result result = global::model.entity.ModelEntity.createByID(((string) (mutation) ), null, null);
                     switch (result.index)
                     {
                         case 0:
                         {
                             string msg = global::haxe.lang.Runtime.toString(result.@params[0]);
-                            return ((global::Result) (global::Result.@Error(((string) (msg) ))) );
+                            return ((global::model.Result) (global::model.Result.@Error(((string) (msg) ))) );
                         }
                         
                         
@@ -1182,7 +1182,7 @@ namespace model.component.spawn
                     
                     global::model.system.CombatSystem combat = global::model.system.CombatSystem.m_instance;
                     // The new unit keeps the drone's rotation.
-                    global::Result result1 = combat.spawnFromUnit(((global::model.component.unit.UnitComponent) (worldUnit) ), new global::haxe.lang.Null<int>(((int) (level) ), true), ((global::haxe.root.Array<object>) (perks) ), space, ((global::math.Vec2D) (pos) ), drone.m_rotation);
+                    global::model.Result result1 = combat.spawnFromUnit(((global::model.component.unit.UnitComponent) (worldUnit) ), new global::haxe.lang.Null<int>(((int) (level) ), true), ((global::haxe.root.Array<object>) (perks) ), space, ((global::math.Vec2D) (pos) ), drone.m_rotation);
                     switch (result1.index)
                     {
                         case 0:
@@ -1190,7 +1190,7 @@ namespace model.component.spawn
                             string msg1 = global::haxe.lang.Runtime.toString(result1.@params[0]);
                             // Returning here leaves the drone popped but not destroyed, and any
                             // later mutations in this call are skipped.
-                            return ((global::Result) (global::Result.@Error(((string) (msg1) ))) );
+                            return ((global::model.Result) (global::model.Result.@Error(((string) (msg1) ))) );
                         }
                         
                         
@@ -1252,7 +1252,7 @@ namespace model.component.spawn
                 
             }
             
-            return global::Nothing.Success;
+            return global::model.Nothing.Success;
         }
         
         

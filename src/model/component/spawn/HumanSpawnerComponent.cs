@@ -8,7 +8,7 @@ namespace model.component.spawn{
 	/// spawnsAddedSignaler fire when spawning stops and when it can resume. The rally point entity
 	/// is created when the spawner's body enters a space and is removed when the body leaves.
 	/// </summary>
-	public class HumanSpawnerComponent : global::model.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::IResourceDependency, global::model.component.physics.IPhysicsCallbacks {
+	public class HumanSpawnerComponent : global::model.component.ModelComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency, global::model.component.physics.IPhysicsCallbacks {
 		/// <summary>
 		/// This constructor skips field setup: signalers, rally refs and squad stay null until set
 		/// through __hx_setField.
@@ -21,7 +21,7 @@ namespace model.component.spawn{
 		}
 		
 		public static void __hx_ctor_model_component_spawn_HumanSpawnerComponent(global::model.component.spawn.HumanSpawnerComponent __temp_me649){
-			global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me649);
+			global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me649);
 			// The signalers are created here and not in onInit, so listeners bound before init
 			// still receive dispatches.
 			__temp_me649.spawnsDepletedSignaler = new global::hsl.DirectSignaler<object>(((object) (__temp_me649) ), default(global::haxe.lang.Null<bool>));
@@ -122,20 +122,20 @@ namespace model.component.spawn{
 		/// The rally area template is checked only when it is non-null. Dependencies found before
 		/// an error stay in deps.
 		/// </summary>
-		public virtual global::Result getResourceDependencies(global::utils.StringSet deps) {
-			global::Result a = global::model.entity.ModelEntity.getResourceDependencies(this.rallyPointTemplate, default(global::IResourceDependency), deps);
+		public virtual global::model.Result getResourceDependencies(global::utils.StringSet deps) {
+			global::model.Result a = global::model.entity.ModelEntity.getResourceDependencies(this.rallyPointTemplate, default(global::model.component.IResourceDependency), deps);
 			switch (a.index) {
 				case 0:
 				{
 					string b = global::haxe.lang.Runtime.toString(a.@params[0]);
-					return ((global::Result) (global::Result.Error(b)) );
+					return ((global::model.Result) (global::model.Result.Error(b)) );
 				}
 				
 				
 				case 1:
 				{
-					global::Nothing c = ((global::Nothing) (a.@params[0]) );
-					global::Nothing d = c;
+					global::model.Nothing c = ((global::model.Nothing) (a.@params[0]) );
+					global::model.Nothing d = c;
 					break;
 				}
 				
@@ -148,19 +148,19 @@ namespace model.component.spawn{
 			}
 			
 			if (!(((this.rallyAreaTemplate == default(string))))) {
-				global::Result e = global::model.entity.ModelEntity.getResourceDependencies(this.rallyAreaTemplate, default(global::IResourceDependency), deps);
+				global::model.Result e = global::model.entity.ModelEntity.getResourceDependencies(this.rallyAreaTemplate, default(global::model.component.IResourceDependency), deps);
 				switch (e.index) {
 					case 0:
 					{
 						string f = global::haxe.lang.Runtime.toString(e.@params[0]);
-						return ((global::Result) (global::Result.Error(f)) );
+						return ((global::model.Result) (global::model.Result.Error(f)) );
 					}
 					
 					
 					case 1:
 					{
-						global::Nothing g = ((global::Nothing) (e.@params[0]) );
-						global::Nothing h = g;
+						global::model.Nothing g = ((global::model.Nothing) (e.@params[0]) );
+						global::model.Nothing h = g;
 						break;
 					}
 					
@@ -174,7 +174,7 @@ namespace model.component.spawn{
 				
 			}
 			
-			return ((global::Result) (global::Nothing.Success) );
+			return ((global::model.Result) (global::model.Nothing.Success) );
 		}
 		
 		
@@ -182,20 +182,20 @@ namespace model.component.spawn{
 		/// If the base init fails, its error is returned before the squad exists. Every later
 		/// method assumes squad is set.
 		/// </summary>
-		public override global::Result onInit() {
-			global::Result a = base.onInit();
+		public override global::model.Result onInit() {
+			global::model.Result a = base.onInit();
 			switch (a.index) {
 				case 0:
 				{
 					string b = global::haxe.lang.Runtime.toString(a.@params[0]);
-					return ((global::Result) (global::Result.Error(b)) );
+					return ((global::model.Result) (global::model.Result.Error(b)) );
 				}
 				
 				
 				case 1:
 				{
-					global::Nothing c = ((global::Nothing) (a.@params[0]) );
-					global::Nothing d = c;
+					global::model.Nothing c = ((global::model.Nothing) (a.@params[0]) );
+					global::model.Nothing d = c;
 					break;
 				}
 				
@@ -211,24 +211,24 @@ namespace model.component.spawn{
 			// previous members.
 			this.squad = new global::model.component.ai.Squad(((global::model.component.ai.formation.ISquadFormation) (new global::model.component.ai.formation.SquadFormation(((double) (6) ), 3)) ));
 			this.m_numSpawned = 0;
-			return ((global::Result) (global::Nothing.Success) );
+			return ((global::model.Result) (global::model.Nothing.Success) );
 		}
 		
 		
-		public override global::Result onAwaken() {
-			global::Result a = base.onAwaken();
+		public override global::model.Result onAwaken() {
+			global::model.Result a = base.onAwaken();
 			switch (a.index) {
 				case 0:
 				{
 					string b = global::haxe.lang.Runtime.toString(a.@params[0]);
-					return ((global::Result) (global::Result.Error(b)) );
+					return ((global::model.Result) (global::model.Result.Error(b)) );
 				}
 				
 				
 				case 1:
 				{
-					global::Nothing c = ((global::Nothing) (a.@params[0]) );
-					global::Nothing d = c;
+					global::model.Nothing c = ((global::model.Nothing) (a.@params[0]) );
+					global::model.Nothing d = c;
 					break;
 				}
 				
@@ -325,11 +325,11 @@ namespace model.component.spawn{
 				
 			}
 			
-			return ((global::Result) (global::Nothing.Success) );
+			return ((global::model.Result) (global::model.Nothing.Success) );
 		}
 		
 		
-		public override global::Result onSleep() {
+		public override global::model.Result onSleep() {
 			// This unbinds the three handlers bound in onAwaken, using fresh closures with the
 			// same target, name and hash.
 			this.squad.memberRemovedSignaler.unbindVoid(new global::haxe.lang.Closure(((object) (this) ), "onMemberRemoved", 406596551));
@@ -483,30 +483,30 @@ namespace model.component.spawn{
 		/// without side effects when no rally point exists. If setFixedPosition fails, its error is
 		/// returned and no member is notified.
 		/// </summary>
-		public virtual global::Result setRallyPoint(global::math.Vec2D pos) {
+		public virtual global::model.Result setRallyPoint(global::math.Vec2D pos) {
 			bool a = default(bool);
 			global::model.component.physics.PhysicsRef b = this.m_rallyPointRef;
 			a = !(((b.m_obj.component == default(global::model.component.physics.PhysicsComponent) )) || (((b.m_obj.component.entity == default(global::model.entity.ModelEntity) )))) ? true : false;
 			if (!(a)) {
-				return ((global::Result) (global::Result.Error("This human spawner doesn\'t have a rally point")) );
+				return ((global::model.Result) (global::model.Result.Error("This human spawner doesn\'t have a rally point")) );
 			}
 			
 			global::model.component.physics.PhysicsComponent c = default(global::model.component.physics.PhysicsComponent);
 			global::model.component.physics.PhysicsRef d = this.m_rallyPointRef;
 			c = !(((d.m_obj.component == default(global::model.component.physics.PhysicsComponent) )) || (((d.m_obj.component.entity == default(global::model.entity.ModelEntity) )))) ? ((global::model.component.physics.PhysicsComponent) (d.m_obj.component) ) : default(global::model.component.physics.PhysicsComponent);
-			global::Result e = c.setFixedPosition(pos);
+			global::model.Result e = c.setFixedPosition(pos);
 			switch (e.index) {
 				case 0:
 				{
 					string f = global::haxe.lang.Runtime.toString(e.@params[0]);
-					return ((global::Result) (global::Result.Error(f)) );
+					return ((global::model.Result) (global::model.Result.Error(f)) );
 				}
 				
 				
 				case 1:
 				{
-					global::Nothing g = ((global::Nothing) (e.@params[0]) );
-					global::Nothing h = g;
+					global::model.Nothing g = ((global::model.Nothing) (e.@params[0]) );
+					global::model.Nothing h = g;
 					break;
 				}
 				
@@ -531,7 +531,7 @@ namespace model.component.spawn{
 				global::model.component.physics.PhysicsComponent k = default(global::model.component.physics.PhysicsComponent);
 				global::model.component.physics.PhysicsRef l = this.m_rallyPointRef;
 				k = !(((l.m_obj.component == default(global::model.component.physics.PhysicsComponent) )) || (((l.m_obj.component.entity == default(global::model.entity.ModelEntity) )))) ? ((global::model.component.physics.PhysicsComponent) (l.m_obj.component) ) : default(global::model.component.physics.PhysicsComponent);
-				i.postEvent(((global::statemachine.StateMachineEvent) (new global::statemachine.StateMSignalEvent("rally_point_changed", ((object) (k) ), default(object))) ));
+				i.postEvent(((global::statemachine.StateMEvent) (new global::statemachine.StateMSignalEvent("rally_point_changed", ((object) (k) ), default(object))) ));
 			}
 			
 			int m = 0;
@@ -546,12 +546,12 @@ namespace model.component.spawn{
 					global::model.component.physics.PhysicsComponent q = default(global::model.component.physics.PhysicsComponent);
 					global::model.component.physics.PhysicsRef r = this.m_rallyPointRef;
 					q = !(((r.m_obj.component == default(global::model.component.physics.PhysicsComponent) )) || (((r.m_obj.component.entity == default(global::model.entity.ModelEntity) )))) ? ((global::model.component.physics.PhysicsComponent) (r.m_obj.component) ) : default(global::model.component.physics.PhysicsComponent);
-					p.postEvent(((global::statemachine.StateMachineEvent) (new global::statemachine.StateMSignalEvent("rally_point_changed", ((object) (q) ), default(object))) ));
+					p.postEvent(((global::statemachine.StateMEvent) (new global::statemachine.StateMSignalEvent("rally_point_changed", ((object) (q) ), default(object))) ));
 				}
 				
 			}
 			
-			return ((global::Result) (global::Nothing.Success) );
+			return ((global::model.Result) (global::model.Nothing.Success) );
 		}
 		
 		
@@ -583,7 +583,7 @@ namespace model.component.spawn{
 				global::math.Vec2D c = this.m_physicsCom.body.position;
 				global::model.entity.ModelEntity d = default(global::model.entity.ModelEntity);
 				// A failed creation leaves d as null, and the error text is dropped.
-				global::Result e = this.m_physicsCom.space.createAndAddEntityAt(this.rallyPointTemplate, null, null, c, ((double) (0) ));
+				global::model.Result e = this.m_physicsCom.space.createAndAddEntityAt(this.rallyPointTemplate, null, null, c, ((double) (0) ));
 				switch (e.index) {
 					case 0:
 					{
@@ -617,7 +617,7 @@ namespace model.component.spawn{
 				// used when the type is not cached.
 				if (d.m_componentTypeMap.exists(((global::System.Type) (m) ))) {
 					global::haxe.lang.Null<object> w = d.m_componentTypeMap.get(((global::System.Type) (m) ));
-					l = ((global::model.component.physics.PhysicsComponent) (((global::model.ModelComponent) (w.value) )) );
+					l = ((global::model.component.physics.PhysicsComponent) (((global::model.component.ModelComponent) (w.value) )) );
 				}
 				 else {
 					l = ((global::model.component.physics.PhysicsComponent) (d.getComponent_<object>(((global::System.Type) (k) ))) );
@@ -663,7 +663,7 @@ namespace model.component.spawn{
 					global::model.entity.ModelEntity q = default(global::model.entity.ModelEntity);
 					// The rally area is created at the spawner's position, the same spot as the
 					// rally point.
-					global::Result r = this.m_physicsCom.space.createAndAddEntityAt(this.rallyAreaTemplate, null, null, c, ((double) (0) ));
+					global::model.Result r = this.m_physicsCom.space.createAndAddEntityAt(this.rallyAreaTemplate, null, null, c, ((double) (0) ));
 					switch (r.index) {
 						case 0:
 						{
@@ -761,7 +761,7 @@ namespace model.component.spawn{
 			global::model.component.physics.PhysicsComponent c = default(global::model.component.physics.PhysicsComponent);
 			global::System.Type d = b;
 			if (a.m_componentTypeMap.exists(((global::System.Type) (d) ))) {
-				c = ((global::model.component.physics.PhysicsComponent) (((global::model.ModelComponent) (a.m_componentTypeMap.get(((global::System.Type) (d) )).value) )) );
+				c = ((global::model.component.physics.PhysicsComponent) (((global::model.component.ModelComponent) (a.m_componentTypeMap.get(((global::System.Type) (d) )).value) )) );
 			}
 			 else {
 				c = ((global::model.component.physics.PhysicsComponent) (a.getComponent_<object>(((global::System.Type) (b) ))) );
@@ -1398,8 +1398,8 @@ namespace model.component.spawn{
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// The removal Result is unwrapped and then ignored, so a failed removal is neither
 			// reported nor retried.
-			global::Result a = ( ( ((object) (__fn_dyn1) ) == ((object) (global::haxe.lang.Runtime.undefined) ) ) ? ((global::Result) (((object) (__fn_float1) )) ) : ((global::Result) (__fn_dyn1) ) );
-			global::Result b = a;
+			global::model.Result a = ( ( ((object) (__fn_dyn1) ) == ((object) (global::haxe.lang.Runtime.undefined) ) ) ? ((global::model.Result) (((object) (__fn_float1) )) ) : ((global::model.Result) (__fn_dyn1) ) );
+			global::model.Result b = a;
 			return null;
 		}
 		
@@ -1417,8 +1417,8 @@ namespace model.component.spawn{
 		
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::Result a = ( ( ((object) (__fn_dyn1) ) == ((object) (global::haxe.lang.Runtime.undefined) ) ) ? ((global::Result) (((object) (__fn_float1) )) ) : ((global::Result) (__fn_dyn1) ) );
-			global::Result b = a;
+			global::model.Result a = ( ( ((object) (__fn_dyn1) ) == ((object) (global::haxe.lang.Runtime.undefined) ) ) ? ((global::model.Result) (((object) (__fn_float1) )) ) : ((global::model.Result) (__fn_dyn1) ) );
+			global::model.Result b = a;
 			// This runs after the rally point removal completes. The area is rechecked here
 			// because it may have been removed or put to sleep in the meantime.
 			if (( ( this._g.m_rallyAreaRef.entity != default(global::model.entity.ModelEntity) ) && (( this._g.m_rallyAreaRef.entity.state == global::model.entity.EntityState.Awake )) )) {
@@ -1456,8 +1456,8 @@ namespace model.component.spawn{
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// This is a no-op completion callback. The Result of removing the rally area is
 			// ignored.
-			global::Result a = ( ( ((object) (__fn_dyn1) ) == ((object) (global::haxe.lang.Runtime.undefined) ) ) ? ((global::Result) (((object) (__fn_float1) )) ) : ((global::Result) (__fn_dyn1) ) );
-			global::Result b = a;
+			global::model.Result a = ( ( ((object) (__fn_dyn1) ) == ((object) (global::haxe.lang.Runtime.undefined) ) ) ? ((global::model.Result) (((object) (__fn_float1) )) ) : ((global::model.Result) (__fn_dyn1) ) );
+			global::model.Result b = a;
 			return null;
 		}
 		

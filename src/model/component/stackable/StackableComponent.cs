@@ -78,12 +78,12 @@ namespace model.component.stackable {
         /// Any loaded or earlier currentStackSize is replaced by the default at init, so the stack
         /// always starts at defaultStackSize.
         /// </summary>
-        public override global::Result onInit() {
+        public override global::model.Result onInit() {
             unchecked {
                 #line 28 "src/model/component/stackable/StackableComponent.hx"
                 this.currentStackSize = this.defaultStackSize;
                 #line 29 "src/model/component/stackable/StackableComponent.hx"
-                return global::Nothing.Success;
+                return global::model.Nothing.Success;
             }
         }
 

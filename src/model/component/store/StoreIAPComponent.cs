@@ -4,7 +4,7 @@ namespace model.component.store{
 	/// Holds, per app store, a map from the store's product ID to the ID of a shop entry, and
 	/// checks that each mapped entry names the same product ID back.
 	/// </summary>
-	public sealed class StoreIAPComponent : global::model.ModelComponent {
+	public sealed class StoreIAPComponent : global::model.component.ModelComponent {
 		/// <summary>
 		/// Builds an instance without running the Haxe constructor body, so the three product maps
 		/// stay null until fields are filled in by deserialization.
@@ -26,7 +26,7 @@ namespace model.component.store{
 		/// </summary>
 		public static new void __hx_ctor_model_component_store_StoreIAPComponent(global::model.component.store.StoreIAPComponent __temp_me668){
 			unchecked {
-				global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me668);
+				global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me668);
 				__temp_me668.amazonProducts = new global::haxe.ds.StringMap<object>();
 				__temp_me668.appleProducts = new global::haxe.ds.StringMap<object>();
 				__temp_me668.googleProducts = new global::haxe.ds.StringMap<object>();

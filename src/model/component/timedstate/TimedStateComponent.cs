@@ -4,7 +4,7 @@ namespace model.component.timedstate{
 	/// Timed state machine. Configured transitions are indexed by start state, and the current
 	/// state advances on its own when its timed transition runs out.
 	/// </summary>
-	public class TimedStateComponent : global::model.ModelComponent {
+	public class TimedStateComponent : global::model.component.ModelComponent {
 		public TimedStateComponent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		
@@ -22,7 +22,7 @@ namespace model.component.timedstate{
 		/// </summary>
 		public static new void __hx_ctor_model_component_timedstate_TimedStateComponent(global::model.component.timedstate.TimedStateComponent __temp_me672){
 			unchecked {
-				global::model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me672);
+				global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me672);
 				__temp_me672.stateMap = ((global::haxe.root.Array<object>) (new global::haxe.root.Array<object>(((object[]) (new object[]{}) ))) );
 			}
 		}

@@ -118,7 +118,7 @@ namespace model.component.treasure
 		/// 
 		/// If treasureEntries is empty, success with an empty array. Not an error.
 		/// </returns>
-		public virtual global::model.system.Result generate(double multiplier, global::utils.RNG rng)
+		public virtual global::model.Result generate(double multiplier, global::utils.RNG rng)
 		{
 			// Pass one grants every negative-weight entry whose requirements hold. Pass two then
 			// rolls once among the positive weights. Both passes add to this one list before
@@ -147,15 +147,15 @@ namespace model.component.treasure
 						
 						// A requirement lookup error stops the whole generation, and no partial
 						// rewards are returned.
-						global::model.system.Result result = requirementSystem.check(treasureEntry.requirements);
+						global::model.Result result = requirementSystem.check(treasureEntry.requirements);
 						{
-							global::model.system.Result _g2 = result;
+							global::model.Result _g2 = result;
 							switch (((int) (_g2.index) ))
 							{
 								case 0:
 								{
 									string error = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-									return global::model.system.Result.Error(error);
+									return global::model.Result.Error(error);
 								}
 								
 								
@@ -230,15 +230,15 @@ namespace model.component.treasure
 						global::model.system.RequirementSystem this2 = global::model.system.RequirementSystem.m_instance;
 						requirementSystem1 = this2;
 						
-						global::model.system.Result result1 = requirementSystem1.check(treasureEntry1.requirements);
+						global::model.Result result1 = requirementSystem1.check(treasureEntry1.requirements);
 						{
-							global::model.system.Result _g2 = result1;
+							global::model.Result _g2 = result1;
 							switch (((int) (_g2.index) ))
 							{
 								case 0:
 								{
 									string error1 = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-									return global::model.system.Result.Error(error1);
+									return global::model.Result.Error(error1);
 								}
 								
 								
@@ -322,7 +322,7 @@ namespace model.component.treasure
 		/// <returns> The displayable cards if all of the rewards were granted.
 		/// If treasureEntries is empty, success with an empty array. Not an error.
 		/// </returns>
-		public virtual global::model.system.Result getDisplayData()
+		public virtual global::model.Result getDisplayData()
 		{
 			global::haxe.root.Array<object> displayEntries = new global::haxe.root.Array<object>(new object[]{});
 			{
@@ -351,15 +351,15 @@ namespace model.component.treasure
 							// Each requirement ID is looked up as a singleton
 							// RequirementComponent. A missing one returns an error instead of
 							// hiding the entry.
-							global::model.system.Result singletonComponentResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (requirementId) ), null, typeof(global::model.component.requirement.RequirementComponent));
+							global::model.Result singletonComponentResult = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (requirementId) ), null, typeof(global::model.component.requirement.RequirementComponent));
 							{
-								global::model.system.Result _g4 = singletonComponentResult;
+								global::model.Result _g4 = singletonComponentResult;
 								switch (((int) (_g4.index) ))
 								{
 									case 0:
 									{
 										string error = global::haxe.lang.Runtime.toString(_g4.@params[0]);
-										return global::model.system.Result.Error(error);
+										return global::model.Result.Error(error);
 									}
 									
 									
@@ -375,15 +375,15 @@ namespace model.component.treasure
 							}
 							
 							global::model.system.RequirementCheck requirementCheck = default(global::model.system.RequirementCheck);
-							global::model.system.Result result = requirement.check();
+							global::model.Result result = requirement.check();
 							{
-								global::model.system.Result _g5 = result;
+								global::model.Result _g5 = result;
 								switch (((int) (_g5.index) ))
 								{
 									case 0:
 									{
 										string error1 = global::haxe.lang.Runtime.toString(_g5.@params[0]);
-										return global::model.system.Result.Error(error1);
+										return global::model.Result.Error(error1);
 									}
 									
 									
@@ -442,15 +442,15 @@ namespace model.component.treasure
 								string displayEntryId = global::haxe.lang.Runtime.toString(_g3[_g2]);
 								 ++ _g2;
 								global::model.component.treasure.TreasureDisplayComponent displayEntry = default(global::model.component.treasure.TreasureDisplayComponent);
-								global::model.system.Result singletonComponentResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (displayEntryId) ), null, typeof(global::model.component.treasure.TreasureDisplayComponent));
+								global::model.Result singletonComponentResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (displayEntryId) ), null, typeof(global::model.component.treasure.TreasureDisplayComponent));
 								{
-									global::model.system.Result _g4 = singletonComponentResult1;
+									global::model.Result _g4 = singletonComponentResult1;
 									switch (((int) (_g4.index) ))
 									{
 										case 0:
 										{
 											string error2 = global::haxe.lang.Runtime.toString(_g4.@params[0]);
-											return global::model.system.Result.Error(error2);
+											return global::model.Result.Error(error2);
 										}
 										
 										
@@ -486,15 +486,15 @@ namespace model.component.treasure
 						global::model.system.TreasureSystem this2 = global::model.system.TreasureSystem.m_instance;
 						this1 = this2;
 						
-						global::model.system.Result result2 = this1.getRewardDisplayData(treasureEntry.rewardOrTreasureIDs);
+						global::model.Result result2 = this1.getRewardDisplayData(treasureEntry.rewardOrTreasureIDs);
 						{
-							global::model.system.Result _g2 = result2;
+							global::model.Result _g2 = result2;
 							switch (((int) (_g2.index) ))
 							{
 								case 0:
 								{
 									string error3 = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-									return global::model.system.Result.Error(error3);
+									return global::model.Result.Error(error3);
 								}
 								
 								
@@ -517,14 +517,14 @@ namespace model.component.treasure
 				
 			}
 			
-			return global::model.system.Result.Success(((object) (displayEntries) ));
+			return global::model.Result.Success(((object) (displayEntries) ));
 		}
 		
 		/// <summary>
 		/// Returns true if as much as this weighted selection can tell, every reward it can produce is deterministic
 		/// </summary>
 		/// <returns> The list of rewards and/or treasure ids in the deterministic array if every reward is deterministic. Otherwise, success with false. Or error.</returns>
-		public virtual global::model.system.Result isDeterministic()
+		public virtual global::model.Result isDeterministic()
 		{
 			global::haxe.root.Array<object> rewardsToGiveToPlayer = new global::haxe.root.Array<object>();
 			{
@@ -538,7 +538,7 @@ namespace model.component.treasure
 					// deterministic only if every entry is guaranteed.
 					if (treasureEntry.weight != -1)
 					{
-						return global::model.system.Result.Success(((object) (false) ));
+						return global::model.Result.Success(((object) (false) ));
 					}
 					
 					// Requirements and timesToRoll are ignored here. Each entry's IDs are added
@@ -564,7 +564,7 @@ namespace model.component.treasure
 		/// 
 		/// If treasureEntries is empty, success with an empty array. Not an error.
 		/// </returns>
-		public virtual global::model.system.Result getDeterministicRewards(global::haxe.lang.Null<double> multiplier)
+		public virtual global::model.Result getDeterministicRewards(global::haxe.lang.Null<double> multiplier)
 		{
 			// A missing multiplier defaults to 1.
 			double __temp_multiplier364 = ( (!( multiplier .hasValue) ) ? (((double) (1) )) : multiplier.@value );
@@ -590,15 +590,15 @@ namespace model.component.treasure
 						global::model.system.RequirementSystem this1 = global::model.system.RequirementSystem.m_instance;
 						requirementSystem = this1;
 						
-						global::model.system.Result result = requirementSystem.check(treasureEntry.requirements);
+						global::model.Result result = requirementSystem.check(treasureEntry.requirements);
 						{
-							global::model.system.Result _g2 = result;
+							global::model.Result _g2 = result;
 							switch (((int) (_g2.index) ))
 							{
 								case 0:
 								{
 									string error = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-									return global::model.system.Result.Error(error);
+									return global::model.Result.Error(error);
 								}
 								
 								

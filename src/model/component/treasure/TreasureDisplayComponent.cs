@@ -4,7 +4,7 @@ namespace model.component.treasure {
 	/// accessors below, so a field added here must also be added to each switch that handles its
 	/// kind.
 	/// </summary>
-	sealed public class TreasureDisplayComponent : model.ModelComponent {
+	sealed public class TreasureDisplayComponent : model.component.ModelComponent {
 		
 		/// <summary>
 		/// Skips field defaults, so every field keeps its C# default: rarity is 0 here, not 1, and
@@ -49,7 +49,7 @@ namespace model.component.treasure {
 					__temp_me677.rarity = 1;
 					__temp_me677.hero = false;
 					__temp_me677.card = null;
-					model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me677);
+					model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me677);
 				}
 			}
 		}

@@ -3,7 +3,7 @@ namespace model.component.trigger {
 	/// Maps a trigger key of space-joined words to an array of TriggerType values. It queues
 	/// matching ones as events on an entity and collects the resources they need.
 	/// </summary>
-	public class TriggerComponent : model.ModelComponent, continuation.Async, haxe.lang.IHxObject, IResourceDependency {
+	public class TriggerComponent : model.component.ModelComponent, continuation.Async, haxe.lang.IHxObject, IResourceDependency {
 		
 		public TriggerComponent(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
 		}
@@ -40,7 +40,7 @@ namespace model.component.trigger {
 			unchecked {
 				unsafe {
 					__temp_me679.triggers = new haxe.ds.StringMap<object>();
-					model.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me679);
+					model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me679);
 				}
 			}
 		}
@@ -50,7 +50,7 @@ namespace model.component.trigger {
 		/// Adds the resources one trigger needs to deps. The first error from a sound case is
 		/// returned unchanged, and anything already added stays in deps.
 		/// </summary>
-		public static model.component.trigger.Result getDependenciesForTrigger(model.component.trigger.TriggerType type, utils.StringSet deps) {
+		public static model.Result getDependenciesForTrigger(model.component.trigger.TriggerType type, utils.StringSet deps) {
 			unchecked {
 				unsafe {
 					switch (type.index) {
@@ -73,12 +73,12 @@ namespace model.component.trigger {
 							string prefab1 = ((string) (type.@params[0]) );
 							// All three sound cases pass their first parameter, the sound event
 							// name, to the same entity lookup.
-							model.component.trigger.Result r = model.entity.ModelEntity.getResourceDependencies(prefab1, default(utils.Type), deps);
+							model.Result r = model.entity.ModelEntity.getResourceDependencies(prefab1, default(haxe.root.Type), deps);
 							switch (r.index) {
 								case 0:
 								{
 									string msg = ((string) (r.@params[0]) );
-									return model.component.trigger.Result.Error(msg);
+									return model.Result.Error(msg);
 								}
 								
 								
@@ -98,12 +98,12 @@ namespace model.component.trigger {
 						case 2:
 						{
 							string prefab2 = ((string) (type.@params[0]) );
-							model.component.trigger.Result r1 = model.entity.ModelEntity.getResourceDependencies(prefab2, default(utils.Type), deps);
+							model.Result r1 = model.entity.ModelEntity.getResourceDependencies(prefab2, default(haxe.root.Type), deps);
 							switch (r1.index) {
 								case 0:
 								{
 									string msg1 = ((string) (r1.@params[0]) );
-									return model.component.trigger.Result.Error(msg1);
+									return model.Result.Error(msg1);
 								}
 								
 								
@@ -123,12 +123,12 @@ namespace model.component.trigger {
 						case 3:
 						{
 							string prefab3 = ((string) (type.@params[0]) );
-							model.component.trigger.Result r2 = model.entity.ModelEntity.getResourceDependencies(prefab3, default(utils.Type), deps);
+							model.Result r2 = model.entity.ModelEntity.getResourceDependencies(prefab3, default(haxe.root.Type), deps);
 							switch (r2.index) {
 								case 0:
 								{
 									string msg2 = ((string) (r2.@params[0]) );
-									return model.component.trigger.Result.Error(msg2);
+									return model.Result.Error(msg2);
 								}
 								
 								
@@ -154,7 +154,7 @@ namespace model.component.trigger {
 						
 					}
 					
-					return model.component.trigger.Nothing.Success;
+					return model.Nothing.Success;
 				}
 			}
 		}
@@ -191,7 +191,7 @@ namespace model.component.trigger {
 		/// Visits every key and every type under it, and stops at the first error. Deps keeps
 		/// whatever was added before the error. An empty map returns Success.
 		/// </summary>
-		public virtual model.component.trigger.Result getResourceDependencies(utils.StringSet deps) {
+		public virtual model.Result getResourceDependencies(utils.StringSet deps) {
 			unchecked {
 				unsafe {
 					{
@@ -205,12 +205,12 @@ namespace model.component.trigger {
 									model.component.trigger.TriggerType type = ((model.component.trigger.TriggerType) (((haxe.root.Array<object>) (__temp_expr3517) )[_g]) );
 									 ++ _g;
 									{
-										model.component.trigger.Result __temp_result274 = model.component.trigger.TriggerComponent.getDependenciesForTrigger(type, deps);
+										model.Result __temp_result274 = model.component.trigger.TriggerComponent.getDependenciesForTrigger(type, deps);
 										switch (__temp_result274.index) {
 											case 0:
 											{
 												string msg = ((string) (__temp_result274.@params[0]) );
-												return model.component.trigger.Result.Error(msg);
+												return model.Result.Error(msg);
 											}
 											
 											
@@ -233,7 +233,7 @@ namespace model.component.trigger {
 						
 					}
 					
-					return model.component.trigger.Nothing.Success;
+					return model.Nothing.Success;
 				}
 			}
 		}
@@ -364,7 +364,7 @@ namespace model.component.trigger {
 						
 						case 23229837:
 						{
-							return ((model.component.trigger.Result) (this.getResourceDependencies(((utils.StringSet) (dynargs[0]) ))) );
+							return ((model.Result) (this.getResourceDependencies(((utils.StringSet) (dynargs[0]) ))) );
 						}
 						
 						

@@ -13,7 +13,7 @@ namespace model.component.ui {
 			return 0;
 		}
 		
-		public model.scene.module.component.PostcardState postcard;
+		public model.component.ui.PostcardState postcard;
 		
 		public model.component.ui.LoadingTipType loadingTipType;
 		
@@ -67,7 +67,7 @@ namespace model.component.ui {
 				
 				case 354439728:
 				{
-					this.postcard = ((global::model.scene.module.component.PostcardState) (value) );
+					this.postcard = ((global::model.component.ui.PostcardState) (value) );
 					return value;
 				}
 				

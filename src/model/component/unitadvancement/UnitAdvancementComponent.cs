@@ -82,7 +82,7 @@ namespace model.component.unitadvancement {
 				if ((version < 1)) {
 					int xp = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(fields, "get", 5144726, new global::haxe.root.Array<object>(new object[]{"xp"})));
 					fields.remove("xp");
-					int levelIndex = global::UnitXPUtils.convertXPToLevel(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(instance, "entity", ((int) (85725987) ), true), "templateID", ((int) (1010707093) ), true)), xp);
+					int levelIndex = global::model.component.unitadvancement.UnitXPUtils.convertXPToLevel(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(instance, "entity", ((int) (85725987) ), true), "templateID", ((int) (1010707093) ), true)), xp);
 					global::haxe.lang.Runtime.callField(fields, "set", 5741474, new global::haxe.root.Array<object>(new object[]{"m_levelIndex", (levelIndex - 1)}));
 				}
 				
@@ -126,14 +126,14 @@ namespace model.component.unitadvancement {
 		/// Result index 0 is the error case throughout this class; its message is passed upward
 		/// unchanged.
 		/// </summary>
-		public override global::Result onInit() {
+		public override global::model.Result onInit() {
 			unchecked {
-				global::Result r = base.onInit();
+				global::model.Result r = base.onInit();
 				switch (r.index) {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(r.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 				}
@@ -141,36 +141,36 @@ namespace model.component.unitadvancement {
 				// Sets the stored level from startingLevel; for example startingLevel 1 gives
 				// m_levelIndex 0. Mods are not applied here; onAwaken does that.
 				this.m_levelIndex = (this.startingLevel - 1);
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
 		
-		public override global::Result onAwaken() {
+		public override global::model.Result onAwaken() {
 			unchecked {
-				global::Result r = base.onAwaken();
+				global::model.Result r = base.onAwaken();
 				switch (r.index) {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(r.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 				}
 				
 				// Replays the current level and perks from scratch. Mods are not stored with the
 				// unit, so they must be rebuilt on every awaken.
-				global::Result result = this.autoLevel((this.m_levelIndex + 1), this.m_selectedPerks);
+				global::model.Result result = this.autoLevel((this.m_levelIndex + 1), this.m_selectedPerks);
 				switch (result.index) {
 					case 0:
 					{
 						string msg1 = global::haxe.lang.Runtime.toString(result.@params[0]);
-						return global::Result.Error(msg1);
+						return global::model.Result.Error(msg1);
 					}
 					
 				}
 				
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -337,7 +337,7 @@ namespace model.component.unitadvancement {
 						// maxLevel - 1 is passed as the level, so perk param arrays are indexed at
 						// that level; see getWorldUnitParamsForLevel.
 						global::haxe.ds.StringMap perkParams = this.getWorldUnitParamsForLevel((this.maxLevel - 1), new global::haxe.root.Array<object>(new object[]{perk}));
-						global::Result validation = global::model.entity.ModelEntity.validateByID(perkWorldUnitID, ((global::haxe.ds.StringMap) (perkParams) ));
+						global::model.Result validation = global::model.entity.ModelEntity.validateByID(perkWorldUnitID, ((global::haxe.ds.StringMap) (perkParams) ));
 						switch (validation.index) {
 							case 0:
 							{
@@ -385,7 +385,7 @@ namespace model.component.unitadvancement {
 		/// strips every mod, applies level 1, then levels up one step at a time so each level's
 		/// mods and rank changes are applied in order.
 		/// </summary>
-		public virtual global::Result autoLevel(int targetLevel, global::haxe.root.Array<object> perks) {
+		public virtual global::model.Result autoLevel(int targetLevel, global::haxe.root.Array<object> perks) {
 			unchecked {
 				global::model.component.unitadvancement.UnitAdvancementComponent self = this;
 				// The passed array itself becomes the stored perk list, so pushes and removals
@@ -459,7 +459,7 @@ namespace model.component.unitadvancement {
 				// This check comes after the perk list has already been changed. A failure here
 				// returns with perks updated but level and mods untouched.
 				if ((targetLevel > this.levelEntries.length)) {
-					return global::Result.Error((((((((string) ("Cannot level unit to ") ) + global::haxe.lang.Runtime.toString(((int) (targetLevel) )))) + ", There are not enough level entries for this unit"))));
+					return global::model.Result.Error((((((((string) ("Cannot level unit to ") ) + global::haxe.lang.Runtime.toString(((int) (targetLevel) )))) + ", There are not enough level entries for this unit"))));
 				}
 				
 				this.m_rankIndex = 0;
@@ -480,12 +480,12 @@ namespace model.component.unitadvancement {
 					moddableComponent.removeAll();
 				}
 				
-				global::Result result = this.applyCurrentLevelItemUnitMods();
+				global::model.Result result = this.applyCurrentLevelItemUnitMods();
 				switch (result.index) {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(result.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 				}
@@ -496,12 +496,12 @@ namespace model.component.unitadvancement {
 					int remaining = targetLevel;
 					while ((remaining > 1)) {
 						remaining = (remaining - 1);
-						global::Result result1 = this._levelUp();
+						global::model.Result result1 = this._levelUp();
 						switch (result1.index) {
 							case 0:
 							{
 								string msg1 = global::haxe.lang.Runtime.toString(result1.@params[0]);
-								return global::Result.Error(msg1);
+								return global::model.Result.Error(msg1);
 							}
 							
 						}
@@ -510,7 +510,7 @@ namespace model.component.unitadvancement {
 					
 				}
 				
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -680,10 +680,10 @@ namespace model.component.unitadvancement {
 		/// Duration of the upgrade to the next level, in minutes, after PerkSystem adjusts it for
 		/// the current player.
 		/// </summary>
-		public virtual global::Result getUpgradeDuration() {
+		public virtual global::model.Result getUpgradeDuration() {
 			unchecked {
 				global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
-				global::Result playerResult = default(global::Result);
+				global::model.Result playerResult = default(global::model.Result);
 				// Creates the PlayerSystem singleton if it does not exist yet.
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
@@ -694,7 +694,7 @@ namespace model.component.unitadvancement {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 					
@@ -718,7 +718,7 @@ namespace model.component.unitadvancement {
 				
 				levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
 				if ((levelEntry == default(global::UnitLevelEntry))) {
-					return global::Result.Error((((string) ("No level entry found for level ") ) + global::haxe.lang.Runtime.toString(((int) ((this.getLevel() + 1)) ))));
+					return global::model.Result.Error((((string) ("No level entry found for level ") ) + global::haxe.lang.Runtime.toString(((int) ((this.getLevel() + 1)) ))));
 				}
 				
 				int duration = levelEntry.duration;
@@ -736,16 +736,16 @@ namespace model.component.unitadvancement {
 		/// Milliseconds left in the running upgrade, clamped at 0. It is 0 when no upgrade runs or
 		/// when the override marks it complete.
 		/// </summary>
-		public virtual global::Result getUpgradeTimeLeft() {
+		public virtual global::model.Result getUpgradeTimeLeft() {
 			unchecked {
 				if ((this.m_isUpgrading && (! (this.upgradeCompleteOverride) ))) {
 					int duration = 0;
-					global::Result durationResult = this.getUpgradeDuration();
+					global::model.Result durationResult = this.getUpgradeDuration();
 					switch (durationResult.index) {
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(durationResult.@params[0]);
-							return global::Result.Error(msg);
+							return global::model.Result.Error(msg);
 						}
 						
 						
@@ -767,10 +767,10 @@ namespace model.component.unitadvancement {
 						timeLeft = ((double) ((((zero > remaining)) ? (zero) : (remaining)) ) );
 					}
 					
-					return global::Result.Success(((object) (timeLeft) ));
+					return global::model.Result.Success(((object) (timeLeft) ));
 				}
 				
-				return global::Result.Success(((object) (((double) (0.0) )) ));
+				return global::model.Result.Success(((object) (((double) (0.0) )) ));
 			}
 		}
 		
@@ -779,16 +779,16 @@ namespace model.component.unitadvancement {
 		/// Records the start time and clears any earlier override. Only one upgrade may run at a
 		/// time.
 		/// </summary>
-		public virtual global::Result startUpgrade() {
+		public virtual global::model.Result startUpgrade() {
 			unchecked {
 				if (this.m_isUpgrading) {
-					return global::Result.Error("Unit is already upgrading");
+					return global::model.Result.Error("Unit is already upgrading");
 				}
 				
 				this.upgradeStartTime = global::utils.DateUtils.now();
 				this.m_isUpgrading = true;
 				this.upgradeCompleteOverride = false;
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -797,15 +797,15 @@ namespace model.component.unitadvancement {
 		/// Finishes a timed upgrade and advances one level. The chosen perk is added before
 		/// _levelUp so that level's perk mods are applied.
 		/// </summary>
-		public virtual global::Result completeUpgrade(string selectedPerk) {
+		public virtual global::model.Result completeUpgrade(string selectedPerk) {
 			unchecked {
 				bool isUpgradeFinished = default(bool);
-				global::Result finishedResult = this.isUpgradeFinished();
+				global::model.Result finishedResult = this.isUpgradeFinished();
 				switch (finishedResult.index) {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(finishedResult.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 					
@@ -819,12 +819,12 @@ namespace model.component.unitadvancement {
 				
 				if ((! (isUpgradeFinished) )) {
 					double timeLeft = ((double) (0.0) );
-					global::Result timeLeftResult = this.getUpgradeTimeLeft();
+					global::model.Result timeLeftResult = this.getUpgradeTimeLeft();
 					switch (timeLeftResult.index) {
 						case 0:
 						{
 							string msg1 = global::haxe.lang.Runtime.toString(timeLeftResult.@params[0]);
-							return global::Result.Error(msg1);
+							return global::model.Result.Error(msg1);
 						}
 						
 						
@@ -836,12 +836,12 @@ namespace model.component.unitadvancement {
 						
 					}
 					
-					return global::Result.Error((((((((string) ((((string) ("Cannot level unit, unit is not ready, timeLeft: ") ) + global::haxe.lang.Runtime.toString(((double) (timeLeft) )))) )) + ".")))));
+					return global::model.Result.Error((((((((string) ((((string) ("Cannot level unit, unit is not ready, timeLeft: ") ) + global::haxe.lang.Runtime.toString(((double) (timeLeft) )))) )) + ".")))));
 				}
 				
 				// Compares the 0-based index with the 1-based maxLevel.
 				if ((this.m_levelIndex >= this.maxLevel)) {
-					return global::Result.Error("Cannot level unit, unit is at max level.");
+					return global::model.Result.Error("Cannot level unit, unit is at max level.");
 				}
 				
 				// Upgrade state is cleared before leveling, so a failure in _levelUp still leaves
@@ -873,10 +873,10 @@ namespace model.component.unitadvancement {
 		/// Advances one level with no timer check. The rank rises when the new level's entry
 		/// requires an evolution, then that level's mods are applied on top of the current ones.
 		/// </summary>
-		public virtual global::Result _levelUp() {
+		public virtual global::model.Result _levelUp() {
 			unchecked {
 				if (((this.m_levelIndex + 1) >= this.levelEntries.length)) {
-					return global::Result.Error("Cannot levelup, already at max level");
+					return global::model.Result.Error("Cannot levelup, already at max level");
 				}
 				
 				this.m_levelIndex = (this.m_levelIndex + 1);
@@ -895,17 +895,17 @@ namespace model.component.unitadvancement {
 					this.m_rankIndex = (this.m_rankIndex + 1);
 				}
 				
-				global::Result result = this.applyCurrentLevelItemUnitMods();
+				global::model.Result result = this.applyCurrentLevelItemUnitMods();
 				switch (result.index) {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(result.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 				}
 				
-				return global::Result.Success(((object) (this.getLevel()) ));
+				return global::model.Result.Success(((object) (this.getLevel()) ));
 			}
 		}
 		
@@ -915,7 +915,7 @@ namespace model.component.unitadvancement {
 		/// Only one perk per level is applied because of the break. Mods stack, so callers must
 		/// make sure each level is applied once.
 		/// </summary>
-		public virtual global::Result applyCurrentLevelItemUnitMods() {
+		public virtual global::model.Result applyCurrentLevelItemUnitMods() {
 			unchecked {
 				global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
 				int i = -1;
@@ -970,12 +970,12 @@ namespace model.component.unitadvancement {
 						hasPerk = found;
 						if (hasPerk) {
 							global::UnitPerkEntry perkEntry = default(global::UnitPerkEntry);
-							global::Result perkResult = this.getPerkEntry(perkID);
+							global::model.Result perkResult = this.getPerkEntry(perkID);
 							switch (perkResult.index) {
 								case 0:
 								{
 									string msg = global::haxe.lang.Runtime.toString(perkResult.@params[0]);
-									return global::Result.Error(msg);
+									return global::model.Result.Error(msg);
 								}
 								
 								
@@ -1011,7 +1011,7 @@ namespace model.component.unitadvancement {
 					
 				}
 				
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -1021,11 +1021,11 @@ namespace model.component.unitadvancement {
 		/// HACK_ALLOW_EARLY_UNIT_LEVEL setting cuts the needed time to 90%; for example 30 minutes
 		/// becomes 27.
 		/// </summary>
-		public virtual global::Result isUpgradeFinished() {
+		public virtual global::model.Result isUpgradeFinished() {
 			unchecked {
 				if (this.m_isUpgrading) {
 					if (this.upgradeCompleteOverride) {
-						return global::Result.Success(((object) (true) ));
+						return global::model.Result.Success(((object) (true) ));
 					}
 					
 					double timeSinceStart = ((double) (0.0) );
@@ -1048,12 +1048,12 @@ namespace model.component.unitadvancement {
 					nextLevelUpEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
 					if ((nextLevelUpEntry != default(global::UnitLevelEntry))) {
 						double duration = 0.0;
-						global::Result durationResult = this.getUpgradeDuration();
+						global::model.Result durationResult = this.getUpgradeDuration();
 						switch (durationResult.index) {
 							case 0:
 							{
 								string msg = global::haxe.lang.Runtime.toString(durationResult.@params[0]);
-								return global::Result.Error(msg);
+								return global::model.Result.Error(msg);
 							}
 							
 							
@@ -1070,12 +1070,12 @@ namespace model.component.unitadvancement {
 							duration = (duration * 0.9);
 						}
 						
-						return global::Result.Success(((object) ((timeSinceStart >= duration)) ));
+						return global::model.Result.Success(((object) ((timeSinceStart >= duration)) ));
 					}
 					
 				}
 				
-				return global::Result.Success(((object) (false) ));
+				return global::model.Result.Success(((object) (false) ));
 			}
 		}
 		
@@ -1083,15 +1083,15 @@ namespace model.component.unitadvancement {
 		/// <summary>
 		/// Ready only when the timer has finished and the next level does not require an evolution.
 		/// </summary>
-		public virtual global::Result isReadyToLevel() {
+		public virtual global::model.Result isReadyToLevel() {
 			unchecked {
 				bool isUpgradeFinished = default(bool);
-				global::Result finishedResult = this.isUpgradeFinished();
+				global::model.Result finishedResult = this.isUpgradeFinished();
 				switch (finishedResult.index) {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(finishedResult.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 					
@@ -1104,7 +1104,7 @@ namespace model.component.unitadvancement {
 				}
 				
 				bool result = (isUpgradeFinished && this.canLevel());
-				return global::Result.Success(((object) (result) ));
+				return global::model.Result.Success(((object) (result) ));
 			}
 		}
 		
@@ -1112,15 +1112,15 @@ namespace model.component.unitadvancement {
 		/// <summary>
 		/// Ready only when the timer has finished and the next level requires an evolution.
 		/// </summary>
-		public virtual global::Result isReadyToEvolve() {
+		public virtual global::model.Result isReadyToEvolve() {
 			unchecked {
 				bool isUpgradeFinished = default(bool);
-				global::Result finishedResult = this.isUpgradeFinished();
+				global::model.Result finishedResult = this.isUpgradeFinished();
 				switch (finishedResult.index) {
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(finishedResult.@params[0]);
-						return global::Result.Error(msg);
+						return global::model.Result.Error(msg);
 					}
 					
 					
@@ -1133,7 +1133,7 @@ namespace model.component.unitadvancement {
 				}
 				
 				bool result = (isUpgradeFinished && this.canEvolve());
-				return global::Result.Success(((object) (result) ));
+				return global::model.Result.Success(((object) (result) ));
 			}
 		}
 		
@@ -1181,7 +1181,7 @@ namespace model.component.unitadvancement {
 						string perkID = global::haxe.lang.Runtime.toString(selectedPerks[perkIndex]);
 						perkIndex = (perkIndex + 1);
 						global::UnitPerkEntry perkEntry = default(global::UnitPerkEntry);
-						global::Result perkResult = this.getPerkEntry(perkID);
+						global::model.Result perkResult = this.getPerkEntry(perkID);
 						switch (perkResult.index) {
 							case 0:
 							{
@@ -1263,7 +1263,7 @@ namespace model.component.unitadvancement {
 		}
 		
 		
-		public virtual global::Result getPerkEntry(string perkID) {
+		public virtual global::model.Result getPerkEntry(string perkID) {
 			unchecked {
 				int index = 0;
 				global::haxe.root.Array<object> perks = this.perkEntries;
@@ -1271,12 +1271,12 @@ namespace model.component.unitadvancement {
 					global::UnitPerkEntry perk = ((global::UnitPerkEntry) (perks[index]) );
 					index = (index + 1);
 					if (string.Equals(perk.id, ((string) (perkID) ))) {
-						return global::Result.Success(perk);
+						return global::model.Result.Success(perk);
 					}
 					
 				}
 				
-				return global::Result.Error((((string) ("Unit does not have perk ") ) + perkID));
+				return global::model.Result.Error((((string) ("Unit does not have perk ") ) + perkID));
 			}
 		}
 		
@@ -1359,26 +1359,26 @@ namespace model.component.unitadvancement {
 		/// match the position in m_selectedPerks, so the list needs exactly one perk per level, in
 		/// order. currentPerk guards against changes made at the same time.
 		/// </summary>
-		public virtual global::Result adminChangeSelectedPerk(int level, string currentPerk, string newPerk) {
+		public virtual global::model.Result adminChangeSelectedPerk(int level, string currentPerk, string newPerk) {
 			unchecked {
 				int idx = this.getPerkLevels().indexOf(level, default(global::haxe.lang.Null<int>));
 				if (((idx == -1) || ((idx >= this.m_selectedPerks.length)))) {
-					return global::Result.Error((((string) ("Cannot change perk, invalid level. level=") ) + global::haxe.lang.Runtime.toString(((int) (level) ))));
+					return global::model.Result.Error((((string) ("Cannot change perk, invalid level. level=") ) + global::haxe.lang.Runtime.toString(((int) (level) ))));
 				}
 				
 				if ((! (string.Equals(global::haxe.lang.Runtime.toString(this.m_selectedPerks[idx]), ((string) (currentPerk) ))) )) {
-					return global::Result.Error((((((((string) ((((string) ("Cannot change perk, currentPerk has changed? level=") ) + global::haxe.lang.Runtime.toString(((int) (level) )))) ) + " currentPerk=")) + currentPerk))));
+					return global::model.Result.Error((((((((string) ((((string) ("Cannot change perk, currentPerk has changed? level=") ) + global::haxe.lang.Runtime.toString(((int) (level) )))) ) + " currentPerk=")) + currentPerk))));
 				}
 				
 				global::haxe.root.Array<object> perkIDs = this.getPerksAtLevel(level);
 				int i = perkIDs.indexOf(newPerk, default(global::haxe.lang.Null<int>));
 				if ((i == -1)) {
-					return global::Result.Error((((((((string) ((((string) ("Cannot change perk, new perk invalid. level=") ) + global::haxe.lang.Runtime.toString(((int) (level) )))) ) + " newPerk=")) + newPerk))));
+					return global::model.Result.Error((((((((string) ((((string) ("Cannot change perk, new perk invalid. level=") ) + global::haxe.lang.Runtime.toString(((int) (level) )))) ) + " newPerk=")) + newPerk))));
 				}
 				
 				// No mods are reapplied here; they update only on the next autoLevel or level-up.
 				this.m_selectedPerks[idx] = ((string) (newPerk) );
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

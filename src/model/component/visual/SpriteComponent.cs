@@ -1,5 +1,5 @@
 namespace model.component.visual {
-	public sealed class SpriteComponent : global::model.component.visual.VisualComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::utils.IResourceDependency, global::model.component.anim.IAnimatorCallback {
+	public sealed class SpriteComponent : global::model.component.visual.VisualComponent, global::continuation.Async, global::haxe.lang.IHxObject, global::model.component.IResourceDependency, global::model.component.anim.IAnimatorCallback {
 		public SpriteComponent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		public SpriteComponent() : base(global::haxe.lang.EmptyObject.EMPTY) {
@@ -157,12 +157,12 @@ namespace model.component.visual {
 		/// dependencies, the modified materials, and the drop-shadow prefab. The first error
 		/// returns at once, and later dependencies are not added.
 		/// </summary>
-		public override global::Result getResourceDependencies(global::utils.StringSet deps) {
+		public override global::model.Result getResourceDependencies(global::utils.StringSet deps) {
 			unchecked {
 			#line 13 "src/model/component/visual/SpriteComponent.hx"
 			{
 				#line 48 "src/model/component/visual/SpriteComponent.hx"
-				global::Result res = base.getResourceDependencies(deps);
+				global::model.Result res = base.getResourceDependencies(deps);
 				#line 50 "src/model/component/visual/SpriteComponent.hx"
 				switch (((int) (res.index) )) {
 					case 0:
@@ -170,7 +170,7 @@ namespace model.component.visual {
 						#line 52 "src/model/component/visual/SpriteComponent.hx"
 						string err = global::haxe.lang.Runtime.toString(res.@params[0]);
 						#line 53 "src/model/component/visual/SpriteComponent.hx"
-						return global::Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 					
@@ -178,7 +178,7 @@ namespace model.component.visual {
 					case 1:
 					{
 						#line 56 "src/model/component/visual/SpriteComponent.hx"
-						global::Nothing _ = ((global::Nothing) (res.@params[0]) );
+						global::model.Nothing _ = ((global::model.Nothing) (res.@params[0]) );
 						break;
 					}
 					
@@ -193,7 +193,7 @@ namespace model.component.visual {
 				}
 				
 				#line 60 "src/model/component/visual/SpriteComponent.hx"
-				global::Result res2 = global::model.entity.ModelEntity.getResourceDependencies(this.animationList, default(global::model.entity.ModelEntity), deps);
+				global::model.Result res2 = global::model.entity.ModelEntity.getResourceDependencies(this.animationList, default(global::model.entity.ModelEntity), deps);
 				#line 62 "src/model/component/visual/SpriteComponent.hx"
 				switch (((int) (res2.index) )) {
 					case 0:
@@ -201,7 +201,7 @@ namespace model.component.visual {
 						#line 64 "src/model/component/visual/SpriteComponent.hx"
 						string err1 = global::haxe.lang.Runtime.toString(res2.@params[0]);
 						#line 65 "src/model/component/visual/SpriteComponent.hx"
-						return global::Result.Error(err1);
+						return global::model.Result.Error(err1);
 					}
 					
 					
@@ -209,7 +209,7 @@ namespace model.component.visual {
 					case 1:
 					{
 						#line 68 "src/model/component/visual/SpriteComponent.hx"
-						global::Nothing _1 = ((global::Nothing) (res2.@params[0]) );
+						global::model.Nothing _1 = ((global::model.Nothing) (res2.@params[0]) );
 						break;
 					}
 					
@@ -231,7 +231,7 @@ namespace model.component.visual {
 					global::model.component.anim.AnimationDataComponent animationDataComponent = default(global::model.component.anim.AnimationDataComponent);
 					
 					#line 75 "src/model/component/visual/SpriteComponent.hx"
-					global::Result dataResult = global::model.entity.ModelEntity.getSingletonComponent<object>(this.animationList, default(global::model.entity.ModelEntity), typeof(global::model.component.anim.AnimationDataComponent));
+					global::model.Result dataResult = global::model.entity.ModelEntity.getSingletonComponent<object>(this.animationList, default(global::model.entity.ModelEntity), typeof(global::model.component.anim.AnimationDataComponent));
 					#line 75 "src/model/component/visual/SpriteComponent.hx"
 					switch (((int) (dataResult.index) )) {
 						case 0:
@@ -239,7 +239,7 @@ namespace model.component.visual {
 							#line 75 "src/model/component/visual/SpriteComponent.hx"
 							string err2 = global::haxe.lang.Runtime.toString(dataResult.@params[0]);
 							#line 76 "src/model/component/visual/SpriteComponent.hx"
-							return global::Result.Error(err2);
+							return global::model.Result.Error(err2);
 						}
 						
 						
@@ -282,7 +282,7 @@ namespace model.component.visual {
 				}
 				
 				#line 91 "src/model/component/visual/SpriteComponent.hx"
-				return ((global::Result) (global::Nothing.Success) );
+				return ((global::model.Result) (global::model.Nothing.Success) );
 			}
 			}
 		}
@@ -303,12 +303,12 @@ namespace model.component.visual {
 		/// The animator is created here, before onAwaken uses it. The component then subscribes to
 		/// per-tick updates so onUpdate runs.
 		/// </summary>
-		public override global::Result onInit() {
+		public override global::model.Result onInit() {
 			unchecked {
 			#line 13 "src/model/component/visual/SpriteComponent.hx"
 			{
 				#line 95 "src/model/component/visual/SpriteComponent.hx"
-				global::Result res = base.onInit();
+				global::model.Result res = base.onInit();
 				#line 97 "src/model/component/visual/SpriteComponent.hx"
 				switch (((int) (res.index) )) {
 					case 0:
@@ -316,7 +316,7 @@ namespace model.component.visual {
 						#line 97 "src/model/component/visual/SpriteComponent.hx"
 						string err = global::haxe.lang.Runtime.toString(res.@params[0]);
 						#line 98 "src/model/component/visual/SpriteComponent.hx"
-						return global::Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 					
@@ -324,7 +324,7 @@ namespace model.component.visual {
 					case 1:
 					{
 						#line 101 "src/model/component/visual/SpriteComponent.hx"
-						global::Nothing _ = ((global::Nothing) (res.@params[0]) );
+						global::model.Nothing _ = ((global::model.Nothing) (res.@params[0]) );
 						break;
 					}
 					
@@ -343,7 +343,7 @@ namespace model.component.visual {
 				#line 107 "src/model/component/visual/SpriteComponent.hx"
 				this.entity.m_updateSubscriptions.push(this);
 				#line 109 "src/model/component/visual/SpriteComponent.hx"
-				return ((global::Result) (global::Nothing.Success) );
+				return ((global::model.Result) (global::model.Nothing.Success) );
 			}
 			}
 		}
@@ -354,12 +354,12 @@ namespace model.component.visual {
 		/// at once. Errors from looking up the animation list are returned before the animator is
 		/// touched.
 		/// </summary>
-		public override global::Result onAwaken() {
+		public override global::model.Result onAwaken() {
 			unchecked {
 			#line 13 "src/model/component/visual/SpriteComponent.hx"
 			{
 				#line 113 "src/model/component/visual/SpriteComponent.hx"
-				global::Result res = base.onAwaken();
+				global::model.Result res = base.onAwaken();
 				#line 115 "src/model/component/visual/SpriteComponent.hx"
 				switch (((int) (res.index) )) {
 					case 0:
@@ -367,7 +367,7 @@ namespace model.component.visual {
 						#line 115 "src/model/component/visual/SpriteComponent.hx"
 						string err = global::haxe.lang.Runtime.toString(res.@params[0]);
 						#line 116 "src/model/component/visual/SpriteComponent.hx"
-						return global::Result.Error(err);
+						return global::model.Result.Error(err);
 					}
 					
 					
@@ -375,7 +375,7 @@ namespace model.component.visual {
 					case 1:
 					{
 						#line 119 "src/model/component/visual/SpriteComponent.hx"
-						global::Nothing _ = ((global::Nothing) (res.@params[0]) );
+						global::model.Nothing _ = ((global::model.Nothing) (res.@params[0]) );
 						break;
 					}
 					
@@ -392,7 +392,7 @@ namespace model.component.visual {
 				#line 123 "src/model/component/visual/SpriteComponent.hx"
 				this.triggerSignaler = new global::hsl.DirectSignaler<object>(((object) (this) ), default(global::haxe.lang.Null<bool>));
 				#line 125 "src/model/component/visual/SpriteComponent.hx"
-				global::Result res1 = global::model.entity.ModelEntity.getSingletonComponent<object>(this.animationList, default(global::model.entity.ModelEntity), typeof(global::model.component.anim.AnimationDataComponent));
+				global::model.Result res1 = global::model.entity.ModelEntity.getSingletonComponent<object>(this.animationList, default(global::model.entity.ModelEntity), typeof(global::model.component.anim.AnimationDataComponent));
 				#line 126 "src/model/component/visual/SpriteComponent.hx"
 				global::model.component.anim.AnimationDataComponent animationDataComponent = default(global::model.component.anim.AnimationDataComponent);
 				#line 127 "src/model/component/visual/SpriteComponent.hx"
@@ -402,7 +402,7 @@ namespace model.component.visual {
 						#line 129 "src/model/component/visual/SpriteComponent.hx"
 						string err1 = global::haxe.lang.Runtime.toString(res1.@params[0]);
 						#line 130 "src/model/component/visual/SpriteComponent.hx"
-						return global::Result.Error(err1);
+						return global::model.Result.Error(err1);
 					}
 					
 					
@@ -430,13 +430,13 @@ namespace model.component.visual {
 				#line 134 "src/model/component/visual/SpriteComponent.hx"
 				this.animator.onAwaken(animationDataComponent, this);
 				#line 136 "src/model/component/visual/SpriteComponent.hx"
-				return ((global::Result) (global::Nothing.Success) );
+				return ((global::model.Result) (global::model.Nothing.Success) );
 			}
 			}
 		}
 		
 		
-		public override global::Result onSleep() {
+		public override global::model.Result onSleep() {
 			unchecked {
 			#line 13 "src/model/component/visual/SpriteComponent.hx"
 			{
@@ -963,17 +963,17 @@ namespace model.component.visual {
 					#line 301 "src/model/component/visual/SpriteComponent.hx"
 					global::model.entity.ModelEntityEvent entityEvent = ((global::model.entity.ModelEntityEvent) (null) );
 					#line 302 "src/model/component/visual/SpriteComponent.hx"
-					global::model.component.visual._SpriteComponent.StartSpriteAnimationEvent spriteEvent = ((global::model.component.visual._SpriteComponent.StartSpriteAnimationEvent) (null) );
+					global::model.component.visual.StartSpriteAnimationEvent spriteEvent = ((global::model.component.visual.StartSpriteAnimationEvent) (null) );
 					#line 303 "src/model/component/visual/SpriteComponent.hx"
 					// Event objects are reused from a per-type pool when one is available. Each
 					// field is overwritten below, so no stale values carry over.
-					if (( global::model.component.visual._SpriteComponent.StartSpriteAnimationEvent.s_pool.length > 0 )) {
+					if (( global::model.component.visual.StartSpriteAnimationEvent.s_pool.length > 0 )) {
 						#line 305 "src/model/component/visual/SpriteComponent.hx"
-						spriteEvent = ((global::model.component.visual._SpriteComponent.StartSpriteAnimationEvent) (global::model.component.visual._SpriteComponent.StartSpriteAnimationEvent.s_pool.pop().value) );
+						spriteEvent = ((global::model.component.visual.StartSpriteAnimationEvent) (global::model.component.visual.StartSpriteAnimationEvent.s_pool.pop().value) );
 					}
 					else {
 						#line 308 "src/model/component/visual/SpriteComponent.hx"
-						spriteEvent = new global::model.component.visual._SpriteComponent.StartSpriteAnimationEvent();
+						spriteEvent = new global::model.component.visual.StartSpriteAnimationEvent();
 					}
 					
 					#line 310 "src/model/component/visual/SpriteComponent.hx"
@@ -1021,15 +1021,15 @@ namespace model.component.visual {
 						#line 333 "src/model/component/visual/SpriteComponent.hx"
 						global::model.entity.ModelEntityEvent entityEvent1 = ((global::model.entity.ModelEntityEvent) (null) );
 						#line 334 "src/model/component/visual/SpriteComponent.hx"
-						global::model.component.visual._SpriteComponent.StopSpriteAnimationEvent spriteEvent1 = ((global::model.component.visual._SpriteComponent.StopSpriteAnimationEvent) (null) );
+						global::model.component.visual.StopSpriteAnimationEvent spriteEvent1 = ((global::model.component.visual.StopSpriteAnimationEvent) (null) );
 						#line 335 "src/model/component/visual/SpriteComponent.hx"
-						if (( global::model.component.visual._SpriteComponent.StopSpriteAnimationEvent.s_pool.length > 0 )) {
+						if (( global::model.component.visual.StopSpriteAnimationEvent.s_pool.length > 0 )) {
 							#line 337 "src/model/component/visual/SpriteComponent.hx"
-							spriteEvent1 = ((global::model.component.visual._SpriteComponent.StopSpriteAnimationEvent) (global::model.component.visual._SpriteComponent.StopSpriteAnimationEvent.s_pool.pop().value) );
+							spriteEvent1 = ((global::model.component.visual.StopSpriteAnimationEvent) (global::model.component.visual.StopSpriteAnimationEvent.s_pool.pop().value) );
 						}
 						else {
 							#line 340 "src/model/component/visual/SpriteComponent.hx"
-							spriteEvent1 = new global::model.component.visual._SpriteComponent.StopSpriteAnimationEvent();
+							spriteEvent1 = new global::model.component.visual.StopSpriteAnimationEvent();
 						}
 						
 						#line 342 "src/model/component/visual/SpriteComponent.hx"
@@ -1075,15 +1075,15 @@ namespace model.component.visual {
 				#line 360 "src/model/component/visual/SpriteComponent.hx"
 				global::model.entity.ModelEntityEvent entityEvent = ((global::model.entity.ModelEntityEvent) (null) );
 				#line 361 "src/model/component/visual/SpriteComponent.hx"
-				global::model.component.visual._SpriteComponent.SpriteAnimationFrameEvent spriteEvent = ((global::model.component.visual._SpriteComponent.SpriteAnimationFrameEvent) (null) );
+				global::model.component.visual.SpriteAnimationFrameEvent spriteEvent = ((global::model.component.visual.SpriteAnimationFrameEvent) (null) );
 				#line 362 "src/model/component/visual/SpriteComponent.hx"
-				if (( global::model.component.visual._SpriteComponent.SpriteAnimationFrameEvent.s_pool.length > 0 )) {
+				if (( global::model.component.visual.SpriteAnimationFrameEvent.s_pool.length > 0 )) {
 					#line 364 "src/model/component/visual/SpriteComponent.hx"
-					spriteEvent = ((global::model.component.visual._SpriteComponent.SpriteAnimationFrameEvent) (global::model.component.visual._SpriteComponent.SpriteAnimationFrameEvent.s_pool.pop().value) );
+					spriteEvent = ((global::model.component.visual.SpriteAnimationFrameEvent) (global::model.component.visual.SpriteAnimationFrameEvent.s_pool.pop().value) );
 				}
 				else {
 					#line 367 "src/model/component/visual/SpriteComponent.hx"
-					spriteEvent = new global::model.component.visual._SpriteComponent.SpriteAnimationFrameEvent();
+					spriteEvent = new global::model.component.visual.SpriteAnimationFrameEvent();
 				}
 				
 				#line 369 "src/model/component/visual/SpriteComponent.hx"
@@ -1129,15 +1129,15 @@ namespace model.component.visual {
 					#line 391 "src/model/component/visual/SpriteComponent.hx"
 					global::model.entity.ModelEntityEvent entityEvent = ((global::model.entity.ModelEntityEvent) (null) );
 					#line 392 "src/model/component/visual/SpriteComponent.hx"
-					global::model.component.visual._SpriteComponent.SpriteAnimationTriggerEvent spriteEvent = ((global::model.component.visual._SpriteComponent.SpriteAnimationTriggerEvent) (null) );
+					global::model.component.visual.SpriteAnimationTriggerEvent spriteEvent = ((global::model.component.visual.SpriteAnimationTriggerEvent) (null) );
 					#line 393 "src/model/component/visual/SpriteComponent.hx"
-					if (( global::model.component.visual._SpriteComponent.SpriteAnimationTriggerEvent.s_pool.length > 0 )) {
+					if (( global::model.component.visual.SpriteAnimationTriggerEvent.s_pool.length > 0 )) {
 						#line 395 "src/model/component/visual/SpriteComponent.hx"
-						spriteEvent = ((global::model.component.visual._SpriteComponent.SpriteAnimationTriggerEvent) (global::model.component.visual._SpriteComponent.SpriteAnimationTriggerEvent.s_pool.pop().value) );
+						spriteEvent = ((global::model.component.visual.SpriteAnimationTriggerEvent) (global::model.component.visual.SpriteAnimationTriggerEvent.s_pool.pop().value) );
 					}
 					else {
 						#line 398 "src/model/component/visual/SpriteComponent.hx"
-						spriteEvent = new global::model.component.visual._SpriteComponent.SpriteAnimationTriggerEvent();
+						spriteEvent = new global::model.component.visual.SpriteAnimationTriggerEvent();
 					}
 					
 					#line 400 "src/model/component/visual/SpriteComponent.hx"
@@ -1199,7 +1199,7 @@ namespace model.component.visual {
 				#line 430 "src/model/component/visual/SpriteComponent.hx"
 				if (this.dropShadow) {
 					#line 432 "src/model/component/visual/SpriteComponent.hx"
-					global::Result result = resourceDomain.getLoadedResource<object>(global::model.component.visual.SpriteComponent.DROP_SHADOW_PREFAB, typeof(global::UnityEngine.GameObject));
+					global::model.Result result = resourceDomain.getLoadedResource<object>(global::model.component.visual.SpriteComponent.DROP_SHADOW_PREFAB, typeof(global::UnityEngine.GameObject));
 					#line 433 "src/model/component/visual/SpriteComponent.hx"
 					switch (((int) (result.index) )) {
 						case 1:

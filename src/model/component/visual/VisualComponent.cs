@@ -7,7 +7,7 @@ namespace model.component.visual {
 	/// Fields are normally set through the dynamic field setters, whose hashes match the metadata
 	/// keys in the static constructor.
 	/// </summary>
-	public class VisualComponent : model.component.ModelComponent, continuation.Async, haxe.lang.IHxObject, utils.IResourceDependency {
+	public class VisualComponent : model.component.ModelComponent, continuation.Async, haxe.lang.IHxObject, model.component.IResourceDependency {
 		public VisualComponent(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
 		}
 		
@@ -130,16 +130,16 @@ namespace model.component.visual {
 		/// An error from the base awaken is returned unchanged, and the update subscription is then
 		/// skipped.
 		/// </summary>
-		public override global::Result onAwaken() {
+		public override global::model.Result onAwaken() {
 			unchecked {
-				global::Result __temp_diznameVals153358847_Int_91 = ((global::Result) (base.onAwaken()) );
+				global::model.Result __temp_diznameVals153358847_Int_91 = ((global::model.Result) (base.onAwaken()) );
 				switch (__temp_diznameVals153358847_Int_91.index) {
 					case 0:
 					{
 						#line 185 "src/model/component/visual/VisualComponent.hx"
 						string reason1 = haxe.lang.Runtime.toString(__temp_diznameVals153358847_Int_91.@params[0]);
 						#line 185 "src/model/component/visual/VisualComponent.hx"
-						return global::Result.Error(((string) (reason1) ));
+						return global::model.Result.Error(((string) (reason1) ));
 					}
 					
 					
@@ -157,7 +157,7 @@ namespace model.component.visual {
 					this.@entity.m_updateSubscriptions.push(this);
 				}
 				#line 192 "src/model/component/visual/VisualComponent.hx"
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 			#line default
 		}
@@ -168,7 +168,7 @@ namespace model.component.visual {
 		/// grows only for names that are new to the set. For example, resource "a" with parented
 		/// ["a","b"] on an empty set gives a count of 2.
 		/// </summary>
-		public virtual global::Result getResourceDependencies(utils.StringSet deps) {
+		public virtual global::model.Result getResourceDependencies(utils.StringSet deps) {
 			unchecked {
 				#line 200 "src/model/component/visual/VisualComponent.hx"
 				// A null resource contributes nothing, and only the parented resources are added.
@@ -208,7 +208,7 @@ namespace model.component.visual {
 					}
 				}
 				#line 224 "src/model/component/visual/VisualComponent.hx"
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 			#line default
 		}
@@ -224,7 +224,7 @@ namespace model.component.visual {
 				#line 228 "src/model/component/visual/VisualComponent.hx"
 				UnityEngine.GameObject unityObject = default(UnityEngine.GameObject);
 				#line 232 "src/model/component/visual/VisualComponent.hx"
-				global::Result _g = ((global::Result) (resourceDomain.getLoadedResource<object>(((string) (this.resource) ), typeof(global::UnityEngine.GameObject))) );
+				global::model.Result _g = ((global::model.Result) (resourceDomain.getLoadedResource<object>(((string) (this.resource) ), typeof(global::UnityEngine.GameObject))) );
 				#line 232 "src/model/component/visual/VisualComponent.hx"
 				switch (_g.index) {
 					case 1:
@@ -259,7 +259,7 @@ namespace model.component.visual {
 									#line 242 "src/model/component/visual/VisualComponent.hx"
 									_g2++;
 									#line 243 "src/model/component/visual/VisualComponent.hx"
-									global::Result _g4 = ((global::Result) (resourceDomain.getLoadedResource<object>(((string) (resource2) ), typeof(global::UnityEngine.GameObject))) );
+									global::model.Result _g4 = ((global::model.Result) (resourceDomain.getLoadedResource<object>(((string) (resource2) ), typeof(global::UnityEngine.GameObject))) );
 									#line 243 "src/model/component/visual/VisualComponent.hx"
 									switch (_g4.index) {
 										// A parented resource that fails to load is skipped

@@ -72,11 +72,11 @@ namespace model.component.world
 		
 		public virtual void delete(global::haxe.lang.Function __return)
 		{
-			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 		}
 		
 		
-		public virtual Result addVictoryPoints(string poi, global::Faction faction, int vps)
+		public virtual Result addVictoryPoints(string poi, global::model.Faction faction, int vps)
 		{
 			global::model.entity.ModelEntity _entity = default(global::model.entity.ModelEntity);
 			Result _g = this.getEntityByInstanceID(poi);
@@ -85,7 +85,7 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 				
 				
@@ -110,7 +110,7 @@ namespace model.component.world
 			global::System.Type _g3 = _hx_tmp;
 			if (_entity.m_componentTypeMap.exists(_g3))
 			{
-				_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.ModelComponent) (_entity.m_componentTypeMap.@get(_g3).value) )) );
+				_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.component.ModelComponent) (_entity.m_componentTypeMap.@get(_g3).value) )) );
 			}
 			else
 			{
@@ -124,14 +124,14 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g4.@params[0]);
-					return global::Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 				
 				
 				case 1:
 				{
-					global::Nothing _g5 = ((global::Nothing) (_g4.@params[0]) );
-					global::Nothing _g11 = ((global::Nothing) (_g5) );
+					global::model.Nothing _g5 = ((global::model.Nothing) (_g4.@params[0]) );
+					global::model.Nothing _g11 = ((global::model.Nothing) (_g5) );
 					break;
 				}
 				
@@ -143,7 +143,7 @@ namespace model.component.world
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -158,7 +158,7 @@ namespace model.component.world
 		{
 			global::model.db.WorldMessageType _g = message.type;
 			int vps = ((int) (global::haxe.lang.Runtime.toInt(((object) (_g.@params[2]) ))) );
-			global::Faction faction = ((global::Faction) (((int) (_g.@params[1]) )) );
+			global::model.Faction faction = ((global::model.Faction) (((int) (_g.@params[1]) )) );
 			string poi = ((string) (global::haxe.lang.Runtime.toString(((object) (_g.@params[0]) ))) );
 			global::model.entity.ModelEntity _entity = default(global::model.entity.ModelEntity);
 			// A failed lookup goes straight to the callback as an Error, and the POI component is
@@ -169,7 +169,7 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(((string) (msg) ))) ));
+					__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (msg) ))) ));
 					break;
 				}
 				
@@ -187,7 +187,7 @@ namespace model.component.world
 					// there.
 					if (_entity.m_componentTypeMap.exists(_g7))
 					{
-						_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.ModelComponent) (_entity.m_componentTypeMap.@get(_g7).value) )) );
+						_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.component.ModelComponent) (_entity.m_componentTypeMap.@get(_g7).value) )) );
 					}
 					else
 					{
@@ -203,16 +203,16 @@ namespace model.component.world
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g8.@params[0]);
-							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(((string) (msg) ))) ));
+							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (msg) ))) ));
 							break;
 						}
 						
 						
 						case 1:
 						{
-							global::Nothing _g9 = ((global::Nothing) (_g8.@params[0]) );
-							global::Nothing _g12 = ((global::Nothing) (_g9) );
-							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+							global::model.Nothing _g9 = ((global::model.Nothing) (_g8.@params[0]) );
+							global::model.Nothing _g12 = ((global::model.Nothing) (_g9) );
+							__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 							break;
 						}
 						
@@ -240,7 +240,7 @@ namespace model.component.world
 		
 		public virtual void openPOI(string templateID, double duration, global::haxe.lang.Function __return)
 		{
-			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 		}
 		
 		
@@ -248,7 +248,7 @@ namespace model.component.world
 		{
 			// remove defaults to false when the caller leaves it unset.
 			bool remove1 = ((bool) (((bool) (((bool) (remove.hasValue)) ) ) ? ((bool) (remove.value) ) : ((bool) (false) )) );
-			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 		}
 		
 		
@@ -273,15 +273,15 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(((string) (msg) ))) ));
+						__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (msg) ))) ));
 						return;
 					}
 					
 					
 					case 1:
 					{
-						global::Nothing _g3 = ((global::Nothing) (_g2.@params[0]) );
-						global::Nothing _g4 = ((global::Nothing) (_g3) );
+						global::model.Nothing _g3 = ((global::model.Nothing) (_g2.@params[0]) );
+						global::model.Nothing _g4 = ((global::model.Nothing) (_g3) );
 						break;
 					}
 					
@@ -295,7 +295,7 @@ namespace model.component.world
 				
 			}
 			
-			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+			__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 		}
 		
 		
@@ -318,7 +318,7 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						return global::Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
@@ -344,7 +344,7 @@ namespace model.component.world
 				global::System.Type _g3 = _hx_tmp;
 				if (_entity.m_componentTypeMap.exists(_g3))
 				{
-					_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.ModelComponent) (_entity.m_componentTypeMap.@get(_g3).value) )) );
+					_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.component.ModelComponent) (_entity.m_componentTypeMap.@get(_g3).value) )) );
 				}
 				else
 				{
@@ -388,12 +388,12 @@ namespace model.component.world
 				bool _g7 = ((bool) (_hx_tmp2) );
 				if (_g7)
 				{
-					return global::Result.Success(((object) (true) ));
+					return global::model.Result.Success(((object) (true) ));
 				}
 				
 			}
 			
-			return global::Result.Success(((object) (false) ));
+			return global::model.Result.Success(((object) (false) ));
 		}
 		
 		
@@ -437,7 +437,7 @@ namespace model.component.world
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-							return global::Result.Error(((string) (msg) ));
+							return global::model.Result.Error(((string) (msg) ));
 						}
 						
 						
@@ -463,7 +463,7 @@ namespace model.component.world
 					global::System.Type _g6 = _hx_tmp;
 					if (_entity.m_componentTypeMap.exists(_g6))
 					{
-						_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.ModelComponent) (_entity.m_componentTypeMap.@get(_g6).value) )) );
+						_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.component.ModelComponent) (_entity.m_componentTypeMap.@get(_g6).value) )) );
 					}
 					else
 					{
@@ -484,7 +484,7 @@ namespace model.component.world
 				
 			}
 			
-			return global::Result.Success(((object) (bestEntry) ));
+			return global::model.Result.Success(((object) (bestEntry) ));
 		}
 		
 		
@@ -507,7 +507,7 @@ namespace model.component.world
 				
 			}
 			
-			return global::Result.Success(((object) (default(global::model.entity.ModelEntity)) ));
+			return global::model.Result.Success(((object) (default(global::model.entity.ModelEntity)) ));
 		}
 		
 		
@@ -525,7 +525,7 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 				
 				
@@ -547,7 +547,7 @@ namespace model.component.world
 			// An event that is already open blocks the scheduling of the next one until it closes.
 			if (isAnyOpen)
 			{
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 			
 			global::model.component.schedule.ScheduleEntry next = default(global::model.component.schedule.ScheduleEntry);
@@ -557,7 +557,7 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-					return global::Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 				
 				
@@ -586,7 +586,7 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g5.@params[0]);
-						return global::Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
@@ -617,7 +617,7 @@ namespace model.component.world
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g8.@params[0]);
-							return global::Result.Error(((string) (msg) ));
+							return global::model.Result.Error(((string) (msg) ));
 						}
 						
 						
@@ -642,7 +642,7 @@ namespace model.component.world
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g10.@params[0]);
-							return global::Result.Error(((string) (msg) ));
+							return global::model.Result.Error(((string) (msg) ));
 						}
 						
 						
@@ -668,7 +668,7 @@ namespace model.component.world
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -686,7 +686,7 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 				
 				
@@ -714,7 +714,7 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-						return global::Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
@@ -739,7 +739,7 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g5.@params[0]);
-						return global::Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
@@ -766,7 +766,7 @@ namespace model.component.world
 			global::System.Type _g9 = _hx_tmp;
 			if (entity.m_componentTypeMap.exists(_g9))
 			{
-				_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.ModelComponent) (entity.m_componentTypeMap.@get(_g9).value) )) );
+				_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(_g9).value) )) );
 			}
 			else
 			{
@@ -785,14 +785,14 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g11.@params[0]);
-						return global::Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
 					case 1:
 					{
-						global::Nothing _g12 = ((global::Nothing) (_g11.@params[0]) );
-						global::Nothing _g31 = ((global::Nothing) (_g12) );
+						global::model.Nothing _g12 = ((global::model.Nothing) (_g11.@params[0]) );
+						global::model.Nothing _g31 = ((global::model.Nothing) (_g12) );
 						break;
 					}
 					
@@ -818,7 +818,7 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g13.@params[0]);
-					return global::Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 				
 				
@@ -841,7 +841,7 @@ namespace model.component.world
 			// together with the duration that was just read. It is dispatched only to the server.
 			global::model.service.tracking.EventStartTracker tracker = new global::model.service.tracking.EventStartTracker(entity, entry.startDate, duration);
 			tracker.dispatch(global::model.service.tracking.TrackingFilter.ServerOnly, default(global::haxe.lang.Null<double>), null, null);
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -859,7 +859,7 @@ namespace model.component.world
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
-					return global::Result.Error(((string) (msg) ));
+					return global::model.Result.Error(((string) (msg) ));
 				}
 				
 				
@@ -884,7 +884,7 @@ namespace model.component.world
 			global::System.Type _g3 = _hx_tmp;
 			if (_entity.m_componentTypeMap.exists(_g3))
 			{
-				_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.ModelComponent) (_entity.m_componentTypeMap.@get(_g3).value) )) );
+				_hx_tmp1 = ((global::model.component.poi.POIComponent) (((global::model.component.ModelComponent) (_entity.m_componentTypeMap.@get(_g3).value) )) );
 			}
 			else
 			{
@@ -910,14 +910,14 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g6.@params[0]);
-						return global::Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
 					case 1:
 					{
-						global::Nothing _g7 = ((global::Nothing) (_g6.@params[0]) );
-						global::Nothing _g12 = ((global::Nothing) (_g7) );
+						global::model.Nothing _g7 = ((global::model.Nothing) (_g6.@params[0]) );
+						global::model.Nothing _g12 = ((global::model.Nothing) (_g7) );
 						break;
 					}
 					
@@ -931,7 +931,7 @@ namespace model.component.world
 				
 			}
 			
-			return global::Nothing.Success;
+			return global::model.Nothing.Success;
 		}
 		
 		
@@ -969,7 +969,7 @@ namespace model.component.world
 					case 0:
 					{
 						string msg = global::haxe.lang.Runtime.toString(_g2.@params[0]);
-						return global::Result.Error(((string) (msg) ));
+						return global::model.Result.Error(((string) (msg) ));
 					}
 					
 					
@@ -995,7 +995,7 @@ namespace model.component.world
 				global::System.Type _g4 = _hx_tmp;
 				if (_entity.m_componentTypeMap.exists(_g4))
 				{
-					_hx_tmp1 = ((global::model.component.world.WorldLocationComponent) (((global::model.ModelComponent) (_entity.m_componentTypeMap.@get(_g4).value) )) );
+					_hx_tmp1 = ((global::model.component.world.WorldLocationComponent) (((global::model.component.ModelComponent) (_entity.m_componentTypeMap.@get(_g4).value) )) );
 				}
 				else
 				{
@@ -1018,7 +1018,7 @@ namespace model.component.world
 				global::System.Type _g7 = _hx_tmp2;
 				if (_this.m_componentTypeMap.exists(_g7))
 				{
-					_hx_tmp3 = ((global::model.component.poi.RaidPOIComponent) (((global::model.ModelComponent) (_this.m_componentTypeMap.@get(_g7).value) )) );
+					_hx_tmp3 = ((global::model.component.poi.RaidPOIComponent) (((global::model.component.ModelComponent) (_this.m_componentTypeMap.@get(_g7).value) )) );
 				}
 				else
 				{
@@ -1044,7 +1044,7 @@ namespace model.component.world
 							case 0:
 							{
 								string msg = global::haxe.lang.Runtime.toString(_g11.@params[0]);
-								return global::Result.Error(((string) (msg) ));
+								return global::model.Result.Error(((string) (msg) ));
 							}
 							
 							
@@ -1069,7 +1069,7 @@ namespace model.component.world
 						global::System.Type _g13 = _hx_tmp5;
 						if (_entity1.m_componentTypeMap.exists(_g13))
 						{
-							_hx_tmp6 = ((global::model.component.poi.IMissionProvider) (((global::model.ModelComponent) (_entity1.m_componentTypeMap.@get(_g13).value) )) );
+							_hx_tmp6 = ((global::model.component.poi.IMissionProvider) (((global::model.component.ModelComponent) (_entity1.m_componentTypeMap.@get(_g13).value) )) );
 						}
 						else
 						{
@@ -1089,7 +1089,7 @@ namespace model.component.world
 					global::System.Type _g15 = _hx_tmp7;
 					if (_entity.m_componentTypeMap.exists(_g15))
 					{
-						_hx_tmp8 = ((global::model.component.poi.IMissionProvider) (((global::model.ModelComponent) (_entity.m_componentTypeMap.@get(_g15).value) )) );
+						_hx_tmp8 = ((global::model.component.poi.IMissionProvider) (((global::model.component.ModelComponent) (_entity.m_componentTypeMap.@get(_g15).value) )) );
 					}
 					else
 					{
@@ -1135,7 +1135,7 @@ namespace model.component.world
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g18.@params[0]);
-							return global::Result.Error(((string) (msg) ));
+							return global::model.Result.Error(((string) (msg) ));
 						}
 						
 						
@@ -1183,7 +1183,7 @@ namespace model.component.world
 							case 0:
 							{
 								string msg = global::haxe.lang.Runtime.toString(_g23.@params[0]);
-								return global::Result.Error(((string) (msg) ));
+								return global::model.Result.Error(((string) (msg) ));
 							}
 							
 							
@@ -1215,7 +1215,7 @@ namespace model.component.world
 				
 			}
 			
-			return global::Result.Success(((object) (result) ));
+			return global::model.Result.Success(((object) (result) ));
 		}
 		
 		
@@ -1233,7 +1233,7 @@ namespace model.component.world
 			global::System.Type _g = _hx_tmp;
 			if (_this.m_componentTypeMap.exists(_g))
 			{
-				_hx_tmp1 = ((global::model.component.schedule.ScheduleComponent) (((global::model.ModelComponent) (_this.m_componentTypeMap.@get(_g).value) )) );
+				_hx_tmp1 = ((global::model.component.schedule.ScheduleComponent) (((global::model.component.ModelComponent) (_this.m_componentTypeMap.@get(_g).value) )) );
 			}
 			else
 			{
@@ -1455,7 +1455,7 @@ namespace model.component.world
 				
 				case 1471772852:
 				{
-					return this.addVictoryPoints(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::Faction) (((int) (dynargs[1]) )) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
+					return this.addVictoryPoints(global::haxe.lang.Runtime.toString(dynargs[0]), ((global::model.Faction) (((int) (dynargs[1]) )) ), global::haxe.lang.Runtime.toInt(dynargs[2]));
 				}
 				
 				
@@ -1562,13 +1562,13 @@ namespace model.component.world
 		{
 			// If the argument arrives as undefined, the result is read from the float slot instead
 			// of the object slot.
-			global::Result t = ((__fn_dyn1 == ((object) (global::haxe.lang.Runtime.undefined) )) ? ((global::Result) (((object) (__fn_float1) )) ) : ((global::Result) (__fn_dyn1) ));
+			global::model.Result t = ((__fn_dyn1 == ((object) (global::haxe.lang.Runtime.undefined) )) ? ((global::model.Result) (((object) (__fn_float1) )) ) : ((global::model.Result) (__fn_dyn1) ));
 			switch (t.index)
 			{
 				case 0:
 				{
 					string msg = global::haxe.lang.Runtime.toString(t.@params[0]);
-					this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Result.Error(((string) (msg) ))) ));
+					this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (msg) ))) ));
 					break;
 				}
 				
@@ -1579,7 +1579,7 @@ namespace model.component.world
 					global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (_g) );
 					this._gthis.schedule.activeEntries.@remove(this.poiID);
 					this._gthis.schedule.pendingEntries.@remove(this.poiID);
-					this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::Nothing.Success) ));
+					this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Nothing.Success) ));
 					break;
 				}
 				

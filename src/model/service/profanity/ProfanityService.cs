@@ -48,7 +48,7 @@ namespace model.service.profanity {
 #line 9 "ProfanityService.hx"
                 // The callback runs on the caller's stack, so callers must not rely on it running
                 // later.
-                __return.__hx_invoke1_o(0, ((object) (((global::Result) (global::Result.Success(@string)) )) ));
+                __return.__hx_invoke1_o(0, ((object) (((global::model.Result) (global::model.Result.Success(@string)) )) ));
             }
 #line default
         }

@@ -99,10 +99,10 @@ namespace model.service.purchase {
         /// <summary>
         /// Returns an Error rather than throwing, so callers handle it like a missing product.
         /// </summary>
-        public virtual global::Result getCost(string productID) {
+        public virtual global::model.Result getCost(string productID) {
             unchecked {
 #line 27 "DefaultPurchaseService.hx"
-                return ((global::Result) (global::Result.Error("IAP not enabled")) );
+                return ((global::model.Result) (global::model.Result.Error("IAP not enabled")) );
             }
 #line default
         }
@@ -113,7 +113,7 @@ namespace model.service.purchase {
         public virtual void purchase(string productID, global::haxe.lang.Function __return) {
             unchecked {
 #line 30 "DefaultPurchaseService.hx"
-                __return.__hx_invoke1_o(0, ((object) (((global::Result) (global::Result.Error("IAP not enabled")) )) ));
+                __return.__hx_invoke1_o(0, ((object) (((global::model.Result) (global::model.Result.Error("IAP not enabled")) )) ));
             }
 #line default
         }
@@ -125,7 +125,7 @@ namespace model.service.purchase {
         public virtual void completeTransaction(string transactionID, global::haxe.lang.Function __return) {
             unchecked {
 #line 33 "DefaultPurchaseService.hx"
-                __return.__hx_invoke1_o(0, ((object) (((global::Result) (global::Result.Error("IAP not enabled")) )) ));
+                __return.__hx_invoke1_o(0, ((object) (((global::model.Result) (global::model.Result.Error("IAP not enabled")) )) ));
             }
 #line default
         }
@@ -222,7 +222,7 @@ namespace model.service.purchase {
                     case 340225539:
                     {
 #line 26 "DefaultPurchaseService.hx"
-                        return ((global::Result) (this.getCost(global::haxe.lang.Runtime.toString(dynargs[0]))) );
+                        return ((global::model.Result) (this.getCost(global::haxe.lang.Runtime.toString(dynargs[0]))) );
                     }
 
                     case 1177556845:

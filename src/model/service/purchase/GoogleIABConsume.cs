@@ -42,7 +42,7 @@ namespace model.service.purchase {
 		}
 		
 		
-		public void done(global::model.service.purchase.Result result) {
+		public void done(global::model.Result result) {
 			global::GoogleIABManager.consumePurchaseSucceededEvent -= new System.Action<global::GooglePurchase>(this.consumePurchaseSucceededEvent);
 			global::GoogleIABManager.consumePurchaseFailedEvent -= new System.Action<System.String>(this.consumePurchaseFailedEvent);
 			this.@m_done.__hx_invoke1_o(((double) (0) ), result);
@@ -64,7 +64,7 @@ namespace model.service.purchase {
 		/// The error text is prefixed so the log shows which step failed.
 		/// </summary>
 		public virtual void consumePurchaseFailedEvent(string error) {
-			this.done(((global::model.service.purchase.Result) (global::model.service.purchase.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABConsume failure. error=", error))) ));
+			this.done(((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABConsume failure. error=", error))) ));
 		}
 		
 		
@@ -172,7 +172,7 @@ namespace model.service.purchase {
 					
 					case 1114501250:
 					{
-						this.done(((global::model.service.purchase.Result) (dynargs[0]) ));
+						this.done(((global::model.Result) (dynargs[0]) ));
 						break;
 					}
 					

@@ -43,7 +43,7 @@ namespace model.service.purchase {
 		}
 		
 		
-		public void done(global::model.service.purchase.Result result) {
+		public void done(global::model.Result result) {
 			global::GoogleIABManager.billingSupportedEvent -= new System.Action(this.billingSupportedEvent);
 			global::GoogleIABManager.billingNotSupportedEvent -= new System.Action<System.String>(this.billingNotSupportedEvent);
 			this.@m_done.__hx_invoke1_o(((double) (0) ), result);
@@ -63,7 +63,7 @@ namespace model.service.purchase {
 			// The error text is searched for the "Billing Unavailable" response. When it is
 			// present, retrying is turned off.
 			this.@canRetry = (global::haxe.lang.StringExt.indexOf(((string) (error) ), "(response: 3:Billing Unavailable)", default(global::haxe.lang.Null<int>)) == -1);
-			this.done(((global::model.service.purchase.Result) (global::model.service.purchase.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABInit failure: error=", error))) ));
+			this.done(((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABInit failure: error=", error))) ));
 		}
 		
 		
@@ -184,7 +184,7 @@ namespace model.service.purchase {
 					
 					case 1114501250:
 					{
-						this.done(((global::model.service.purchase.Result) (dynargs[0]) ));
+						this.done(((global::model.Result) (dynargs[0]) ));
 						break;
 					}
 					

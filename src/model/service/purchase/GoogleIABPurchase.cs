@@ -49,7 +49,7 @@ namespace model.service.purchase {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			id = ((global::model.service.session.ISessionService) (global::ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).get_playerID();
+			id = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).get_playerID();
 			global::model.service.purchase.GooglePurchasePayload payload = new global::model.service.purchase.GooglePurchasePayload(id);
 			// The deflated payload is sent as the developer payload, which ties the order to this
 			// player.
@@ -57,7 +57,7 @@ namespace model.service.purchase {
 		}
 		
 		
-		public void done(global::model.service.purchase.Result result) {
+		public void done(global::model.Result result) {
 			global::GoogleIABManager.purchaseSucceededEvent -= new System.Action<global::GooglePurchase>(this.purchaseSucceededEvent);
 			global::GoogleIABManager.purchaseFailedEvent -= new System.Action<System.String, int>(this.purchaseFailedEvent);
 			this.@m_done.__hx_invoke1_o(((double) (0) ), result);
@@ -78,7 +78,7 @@ namespace model.service.purchase {
 		/// </summary>
 		public virtual void purchaseFailedEvent(string error, int result) {
 			this.@purchaseCancelled = ( ( result == -1005 ) || ( result == -1002 ) );
-			this.done(((global::model.service.purchase.Result) (( this.@purchaseCancelled ? Nothing.Success : global::model.service.purchase.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABPurchase failure error=", error)) )) ));
+			this.done(((global::model.Result) (( this.@purchaseCancelled ? Nothing.Success : global::model.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABPurchase failure error=", error)) )) ));
 		}
 		
 		
@@ -208,7 +208,7 @@ namespace model.service.purchase {
 					
 					case 1114501250:
 					{
-						this.done(((global::model.service.purchase.Result) (dynargs[0]) ));
+						this.done(((global::model.Result) (dynargs[0]) ));
 						break;
 					}
 					

@@ -43,7 +43,7 @@ namespace model.service.purchase {
 		}
 		
 		
-		public void done(global::model.service.purchase.Result result) {
+		public void done(global::model.Result result) {
 			global::GoogleIABManager.queryInventorySucceededEvent -= new System.Action<System.Collections.Generic.List<global::GooglePurchase>, System.Collections.Generic.List<global::GoogleSkuInfo>>(this.queryInventorySucceededEvent);
 			global::GoogleIABManager.queryInventoryFailedEvent -= new System.Action<System.String>(this.queryInventoryFailedEvent);
 			this.@m_done.__hx_invoke1_o(((double) (0) ), result);
@@ -81,7 +81,7 @@ namespace model.service.purchase {
 		/// On failure the arrays are left unset, and done passes the error on to the callback.
 		/// </summary>
 		public virtual void queryInventoryFailedEvent(string error) {
-			this.done(((global::model.service.purchase.Result) (global::model.service.purchase.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABQuery failure. error=", error))) ));
+			this.done(((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("GoogleIABQuery failure. error=", error))) ));
 		}
 		
 		
@@ -214,7 +214,7 @@ namespace model.service.purchase {
 					
 					case 1114501250:
 					{
-						this.done(((global::model.service.purchase.Result) (dynargs[0]) ));
+						this.done(((global::model.Result) (dynargs[0]) ));
 						break;
 					}
 					

@@ -13,7 +13,7 @@ namespace model.service.purchase {
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			// An undefined dynamic argument means the value came through the float slot, so it is
 			// boxed and cast from there instead.
-			global::model.service.purchase.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.service.purchase.Result) (((object) (__fn_float1)) )) ) : (((global::model.service.purchase.Result) (__fn_dyn1) )));
+			global::model.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.Result) (((object) (__fn_float1)) )) ) : (((global::model.Result) (__fn_dyn1) )));
 			switch (result.index) {
 				case 1:
 				{
@@ -61,7 +61,7 @@ namespace model.service.purchase {
 			this._g = _g;
 		}
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::model.service.purchase.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.service.purchase.Result) (((object) (__fn_float1)) )) ) : (((global::model.service.purchase.Result) (__fn_dyn1) )));
+			global::model.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.Result) (((object) (__fn_float1)) )) ) : (((global::model.Result) (__fn_dyn1) )));
 			switch (result.index) {
 				case 1:
 				{
@@ -137,7 +137,7 @@ namespace model.service.purchase {
 			this.__return = __return;
 		}
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::model.service.purchase.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.service.purchase.Result) (((object) (__fn_float1)) )) ) : (((global::model.service.purchase.Result) (__fn_dyn1) )));
+			global::model.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.Result) (((object) (__fn_float1)) )) ) : (((global::model.Result) (__fn_dyn1) )));
 			global::ui.ActivityIndicator.hide();
 			switch (result.index) {
 				case 1:
@@ -145,7 +145,7 @@ namespace model.service.purchase {
 					// A cancelled purchase is reported as Success with a default receipt, so
 					// callers must treat a missing receipt as a cancellation and not as a failure.
 					if (this.worker.@purchaseCancelled) {
-						this.__return.__hx_invoke1_o(0.0, global::model.service.purchase.Result.Success(default(global::model.service.purchase.StoreReceipt)));
+						this.__return.__hx_invoke1_o(0.0, global::model.Result.Success(default(global::model.service.purchase.StoreReceipt)));
 					}
 					else {
 						bool alreadyOrdered = false;
@@ -154,7 +154,7 @@ namespace model.service.purchase {
 						// pending gets an error, and the stored entry is not replaced.
 						alreadyOrdered = this._g.m_pendingTransactions.exists(d);
 						if (alreadyOrdered) {
-							this.__return.__hx_invoke1_o(0.0, global::model.service.purchase.Result.Error(global::haxe.lang.Runtime.concat("Already pending order orderID=", this.worker.@purchaseData.@orderId)));
+							this.__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.concat("Already pending order orderID=", this.worker.@purchaseData.@orderId)));
 						}
 						else {
 							string value = this.worker.@purchaseData.@orderId;
@@ -164,7 +164,7 @@ namespace model.service.purchase {
 							this._g.m_pendingTransactions.@set(value, pending);
 							global::GooglePurchase purchaseData = this.worker.@purchaseData;
 							global::model.service.purchase.StoreReceipt receipt = global::model.service.purchase.StoreReceipt.Google(purchaseData.@originalJson, purchaseData.@signature);
-							this.__return.__hx_invoke1_o(0.0, global::model.service.purchase.Result.Success(receipt));
+							this.__return.__hx_invoke1_o(0.0, global::model.Result.Success(receipt));
 						}
 						
 					}
@@ -175,7 +175,7 @@ namespace model.service.purchase {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(result.@params[0]);
-					this.__return.__hx_invoke1_o(0.0, global::model.service.purchase.Result.Error(error));
+					this.__return.__hx_invoke1_o(0.0, global::model.Result.Error(error));
 				}
 				break;
 				
@@ -206,7 +206,7 @@ namespace model.service.purchase {
 			this.__return = __return;
 		}
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-			global::model.service.purchase.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.service.purchase.Result) (((object) (__fn_float1)) )) ) : (((global::model.service.purchase.Result) (__fn_dyn1) )));
+			global::model.Result result = ((__fn_dyn1 == haxe.lang.Runtime.undefined) ? (((global::model.Result) (((object) (__fn_float1)) )) ) : (((global::model.Result) (__fn_dyn1) )));
 			global::ui.ActivityIndicator.hide();
 			bool known = false;
 			string productId = this.purchase.@productId;

@@ -166,7 +166,7 @@ namespace model.service.purchase {
 #line 48 "GooglePurchaseService.hx"
                 global::model.service.purchase.GooglePurchaseService _g = this;
 #line 49 "GooglePurchaseService.hx"
-                global::model.service.configuration.IConfiguration config = ((global::model.service.configuration.IConfiguration) (global::haxe.lang.Runtime.genericCast<global::model.service.configuration.IConfiguration>(global::ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration)))) );
+                global::model.service.configuration.IConfiguration config = ((global::model.service.configuration.IConfiguration) (global::haxe.lang.Runtime.genericCast<global::model.service.configuration.IConfiguration>(global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration)))) );
 #line 51 "GooglePurchaseService.hx"
                 // Checked first because getString with a null default would return null without
                 // logging a warning.
@@ -177,13 +177,13 @@ namespace model.service.purchase {
 #line 55 "GooglePurchaseService.hx"
                 string b64PublicKey = config.getString("GOOGLE_PLAY_PUBLIC_KEY", null);
 #line 56 "GooglePurchaseService.hx"
-                global::GoogleIABInit initGoogle = new global::GoogleIABInit(((string) (b64PublicKey) ));
+                global::model.service.purchase.GoogleIABInit initGoogle = new global::model.service.purchase.GoogleIABInit(((string) (b64PublicKey) ));
 #line 59 "GooglePurchaseService.hx"
                 global::utils.RateLimitQueue<object, object> _g1 = _g.m_workQueue;
 #line 60 "GooglePurchaseService.hx"
                 global::haxe.lang.Function _g2 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (initGoogle) ), "go", 23080)) );
 #line 56 "GooglePurchaseService.hx"
-                global::haxe.lang.Function __fn = ((global::haxe.lang.Function) (new global::model.service.purchase.GooglePurchaseService_initGoogle_87__Fun(((global::GoogleIABInit) (initGoogle) ), ((global::model.service.purchase.GooglePurchaseService) (_g) ))) );
+                global::haxe.lang.Function __fn = ((global::haxe.lang.Function) (new global::model.service.purchase.GooglePurchaseService_initGoogle_87__Fun(((global::model.service.purchase.GoogleIABInit) (initGoogle) ), ((global::model.service.purchase.GooglePurchaseService) (_g) ))) );
 #line 56 "GooglePurchaseService.hx"
                 // The go closure runs the store call. The second function handles its result with
                 // access to this service.
@@ -207,13 +207,13 @@ namespace model.service.purchase {
                 }
 #line 73 "GooglePurchaseService.hx"
                 // The Haxe array of ids is converted to a native string array for the store call.
-                global::GoogleIABQuery queryInventory = new global::GoogleIABQuery(((string[]) (global::utils.ArrayUtils.toNative_String(((global::haxe.root.Array<object>) (((global::haxe.root.Array<object>) (_g.m_templateData) ))) )) ));
+                global::model.service.purchase.GoogleIABQuery queryInventory = new global::model.service.purchase.GoogleIABQuery(((string[]) (global::utils.ArrayUtils.toNative_String(((global::haxe.root.Array<object>) (((global::haxe.root.Array<object>) (_g.m_templateData) ))) )) ));
 #line 76 "GooglePurchaseService.hx"
                 global::utils.RateLimitQueue<object, object> _g1 = _g.m_workQueue;
 #line 77 "GooglePurchaseService.hx"
                 global::haxe.lang.Function _g2 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (queryInventory) ), "go", 23080)) );
 #line 73 "GooglePurchaseService.hx"
-                global::haxe.lang.Function __fn = ((global::haxe.lang.Function) (new global::model.service.purchase.GooglePurchaseService_loadProducts_108__Fun(((global::GoogleIABQuery) (queryInventory) ), ((global::model.service.purchase.GooglePurchaseService) (_g) ))) );
+                global::haxe.lang.Function __fn = ((global::haxe.lang.Function) (new global::model.service.purchase.GooglePurchaseService_loadProducts_108__Fun(((global::model.service.purchase.GoogleIABQuery) (queryInventory) ), ((global::model.service.purchase.GooglePurchaseService) (_g) ))) );
 #line 73 "GooglePurchaseService.hx"
                 _g1.queue(((global::haxe.lang.Function) (_g2) ), ((global::haxe.lang.Function) (__fn) ));
             }
@@ -227,7 +227,7 @@ namespace model.service.purchase {
         public virtual void sendPendingTransactions() {
             unchecked {
 #line 110 "GooglePurchaseService.hx"
-                global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::haxe.lang.Runtime.genericCast<global::model.service.session.ISessionService>(global::ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService)))) );
+                global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::haxe.lang.Runtime.genericCast<global::model.service.session.ISessionService>(global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService)))) );
 #line 112 "GooglePurchaseService.hx"
                 // With no player loaded, nothing is removed from the list, so no purchase is lost
                 // by returning here.
@@ -265,7 +265,7 @@ namespace model.service.purchase {
 #line 133 "GooglePurchaseService.hx"
                     // The receipt is the store's original JSON with its signature, passed on
                     // unchanged for the server to check.
-                    global::model.network.ServerRequest request = ((global::model.network.ServerRequest) (global::model.network.ServerRequest.VerifyReceipt(((global::StoreReceipt) (global::StoreReceipt.Google(purchase.originalJson, purchase.@signature)) ))) );
+                    global::model.network.ServerRequest request = ((global::model.network.ServerRequest) (global::model.network.ServerRequest.VerifyReceipt(((global::model.service.purchase.StoreReceipt) (global::model.service.purchase.StoreReceipt.Google(purchase.originalJson, purchase.@signature)) ))) );
 #line 138 "GooglePurchaseService.hx"
                     if (global::model.network.ServerDispatcher.m_instance == null) {
 #line 138 "GooglePurchaseService.hx"
@@ -340,7 +340,7 @@ namespace model.service.purchase {
                 // carries the component; index 0 carries an error text and leaves the cache empty.
                 if (global::ngui.Locale.m_preload == null) {
 #line 161 "GooglePurchaseService.hx"
-                    global::Result be = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(object), typeof(global::model.component.locale.PreloadLocaleComponent));
+                    global::model.Result be = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(object), typeof(global::model.component.locale.PreloadLocaleComponent));
 #line 161 "GooglePurchaseService.hx"
                     switch (be.index) {
                         case 0:
@@ -373,7 +373,7 @@ namespace model.service.purchase {
                 // meanings.
                 if (global::ngui.Locale.m_template == null) {
 #line 162 "GooglePurchaseService.hx"
-                    global::Result be1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(object), typeof(global::model.component.locale.LocaleComponent));
+                    global::model.Result be1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(object), typeof(global::model.component.locale.LocaleComponent));
 #line 162 "GooglePurchaseService.hx"
                     switch (be1.index) {
                         case 0:
@@ -405,7 +405,7 @@ namespace model.service.purchase {
                 // The cache was filled above, so this repeat normally just reads it again.
                 if (global::ngui.Locale.m_preload == null) {
 #line 163 "GooglePurchaseService.hx"
-                    global::Result be2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(object), typeof(global::model.component.locale.PreloadLocaleComponent));
+                    global::model.Result be2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(object), typeof(global::model.component.locale.PreloadLocaleComponent));
 #line 163 "GooglePurchaseService.hx"
                     switch (be2.index) {
                         case 0:
@@ -469,14 +469,14 @@ namespace model.service.purchase {
         /// Returns the store's price text for the product as Success. Returns Error when product
         /// details have not been loaded.
         /// </summary>
-        public virtual global::Result getCost(string productID) {
+        public virtual global::model.Result getCost(string productID) {
             unchecked {
 #line 180 "GooglePurchaseService.hx"
                 bool _hx_bool = !this.m_products.exists(((object) (productID) ));
 #line 180 "GooglePurchaseService.hx"
                 if (_hx_bool) {
 #line 182 "GooglePurchaseService.hx"
-                    return ((global::Result) (global::Result.Error(global::haxe.lang.Runtime.concat("no product info for ", productID))) );
+                    return ((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("no product info for ", productID))) );
                 }
 #line 185 "GooglePurchaseService.hx"
                 object _this = this.m_products.@get(((object) (productID) ));
@@ -484,7 +484,7 @@ namespace model.service.purchase {
                 // The price is passed on as the store formats it, not as a number.
                 string x = ((global::GoogleSkuInfo) (((global::haxe.lang.Null<object>) (_this) ).value) ).price;
 #line 185 "GooglePurchaseService.hx"
-                return ((global::Result) (global::Result.Success(((object) (x) ))) );
+                return ((global::model.Result) (global::model.Result.Success(((object) (x) ))) );
             }
 #line default
         }
@@ -500,7 +500,7 @@ namespace model.service.purchase {
 #line 190 "GooglePurchaseService.hx"
                 if (!this.canPurchase(productID)) {
 #line 192 "GooglePurchaseService.hx"
-                    __return.__hx_invoke1_o(0, ((object) (((global::Result) (global::Result.Error(global::haxe.lang.Runtime.concat("Cannot purchase item. GoogleIAB does not know about productID=", productID))) )) ));
+                    __return.__hx_invoke1_o(0, ((object) (((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("Cannot purchase item. GoogleIAB does not know about productID=", productID))) )) ));
                 }
                 else {
 #line 196 "GooglePurchaseService.hx"
@@ -508,13 +508,13 @@ namespace model.service.purchase {
                     // later, on the queue.
                     global::ui.ActivityIndicator.show();
 #line 197 "GooglePurchaseService.hx"
-                    global::GoogleIABPurchase purchase = new global::GoogleIABPurchase(((string) (productID) ));
+                    global::model.service.purchase.GoogleIABPurchase purchase = new global::model.service.purchase.GoogleIABPurchase(((string) (productID) ));
 #line 198 "GooglePurchaseService.hx"
                     global::utils.RateLimitQueue<object, object> _g1 = _g.m_workQueue;
 #line 199 "GooglePurchaseService.hx"
                     global::haxe.lang.Function _g2 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (purchase) ), "go", 23080)) );
 #line 198 "GooglePurchaseService.hx"
-                    global::haxe.lang.Function __fn = ((global::haxe.lang.Function) (new global::model.service.purchase.GooglePurchaseService_purchase_182__Fun(((global::GoogleIABPurchase) (purchase) ), ((global::model.service.purchase.GooglePurchaseService) (_g) ), ((global::haxe.lang.Function) (__return) ))) );
+                    global::haxe.lang.Function __fn = ((global::haxe.lang.Function) (new global::model.service.purchase.GooglePurchaseService_purchase_182__Fun(((global::model.service.purchase.GoogleIABPurchase) (purchase) ), ((global::model.service.purchase.GooglePurchaseService) (_g) ), ((global::haxe.lang.Function) (__return) ))) );
 #line 198 "GooglePurchaseService.hx"
                     _g1.queue(((global::haxe.lang.Function) (_g2) ), ((global::haxe.lang.Function) (__fn) ));
                 }
@@ -535,7 +535,7 @@ namespace model.service.purchase {
 #line 219 "GooglePurchaseService.hx"
                 if (_hx_bool) {
 #line 221 "GooglePurchaseService.hx"
-                    __return.__hx_invoke1_o(0, ((object) (((global::Result) (global::Result.Error(global::haxe.lang.Runtime.concat("No pending transaction for transactionID=", transactionID))) )) ));
+                    __return.__hx_invoke1_o(0, ((object) (((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("No pending transaction for transactionID=", transactionID))) )) ));
                 }
                 else {
 #line 225 "GooglePurchaseService.hx"
@@ -547,7 +547,7 @@ namespace model.service.purchase {
 #line 228 "GooglePurchaseService.hx"
                     // Consumption is by the purchase's product id, not by the order id used as the
                     // key here.
-                    global::GoogleIABConsume consumeItem = new global::GoogleIABConsume(((string) (purchase.productId) ));
+                    global::model.service.purchase.GoogleIABConsume consumeItem = new global::model.service.purchase.GoogleIABConsume(((string) (purchase.productId) ));
 #line 229 "GooglePurchaseService.hx"
                     global::utils.RateLimitQueue<object, object> _g1 = _g.m_workQueue;
 #line 230 "GooglePurchaseService.hx"
@@ -789,7 +789,7 @@ namespace model.service.purchase {
                     case 340225539:
                     {
 #line 179 "GooglePurchaseService.hx"
-                        return ((global::Result) (this.getCost(global::haxe.lang.Runtime.toString(dynargs[0]))) );
+                        return ((global::model.Result) (this.getCost(global::haxe.lang.Runtime.toString(dynargs[0]))) );
                     }
 
                     case 1177556845:

@@ -1,9 +1,6 @@
-using Service;
 using model.entity;
-using strange.extensions.signal.impl;
 using model.system;
 using model.component.item;
-using model.entity.component;
 using model.service.tracking;
 
 namespace model.service.tracking

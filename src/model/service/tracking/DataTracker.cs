@@ -18,6 +18,11 @@ namespace model.service.tracking
 			this.m_paramsPerEvent = new haxe.root.Array<object>(new object[0]);
 		}
 
+		public static void __hx_ctor_model_service_tracking_DataTracker(DataTracker self)
+		{
+			self.m_paramsPerEvent = new haxe.root.Array<object>(new object[0]);
+		}
+
 		public virtual void dispatch(TrackingFilter filter, haxe.lang.Null<double> @when, string playerID, string sessionID)
 		{
 			// A tracker with no rows sends no event at all.

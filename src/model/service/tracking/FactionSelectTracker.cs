@@ -2,13 +2,13 @@ namespace model.service.tracking {
     public sealed class FactionSelectTracker : global::model.service.tracking.InstallsDataTracker {
         public FactionSelectTracker(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
         }
-        public FactionSelectTracker(global::Faction faction) : base(haxe.lang.EmptyObject.EMPTY) {
+        public FactionSelectTracker(global::model.Faction faction) : base(haxe.lang.EmptyObject.EMPTY) {
             global::model.service.tracking.FactionSelectTracker.__hx_ctor_model_service_tracking_FactionSelectTracker(this, faction);
         }
         /// <summary>
         /// Adds one row: the action, then the faction as text in action_2.
         /// </summary>
-        public static void __hx_ctor_model_service_tracking_FactionSelectTracker(global::model.service.tracking.FactionSelectTracker __temp_me890, global::Faction faction) {
+        public static void __hx_ctor_model_service_tracking_FactionSelectTracker(global::model.service.tracking.FactionSelectTracker __temp_me890, global::model.Faction faction) {
             global::model.service.tracking.InstallsDataTracker.__hx_ctor_model_service_tracking_InstallsDataTracker(__temp_me890);
             // The faction is turned into text with Std.string, so the row records the text form
             // and not a number.
@@ -23,7 +23,7 @@ namespace model.service.tracking {
         public static object __hx_create(haxe.root.Array arr) {
             // arr[0] is unboxed as an int before the Faction cast, so a boxed value of any other
             // type throws.
-            return new global::model.service.tracking.FactionSelectTracker(((global::Faction) (((int) (arr[0]) )) ));
+            return new global::model.service.tracking.FactionSelectTracker(((global::model.Faction) (((int) (arr[0]) )) ));
         }
     }
 }

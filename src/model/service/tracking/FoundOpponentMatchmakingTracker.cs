@@ -2,16 +2,16 @@ namespace model.service.tracking {
     public sealed class FoundOpponentMatchmakingTracker : global::model.service.tracking.MatchmakingDataTracker {
         public FoundOpponentMatchmakingTracker(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
         }
-        public FoundOpponentMatchmakingTracker(global::model.entity.ModelEntity missionEntity, global::PlayerDataExtractor attacker, global::PlayerDataExtractor defender) : base(haxe.lang.EmptyObject.EMPTY) {
+        public FoundOpponentMatchmakingTracker(global::model.entity.ModelEntity missionEntity, global::model.service.tracking.PlayerDataExtractor attacker, global::model.service.tracking.PlayerDataExtractor defender) : base(haxe.lang.EmptyObject.EMPTY) {
             global::model.service.tracking.FoundOpponentMatchmakingTracker.__hx_ctor_model_service_tracking_FoundOpponentMatchmakingTracker(this, missionEntity, attacker, defender);
         }
         /// <summary>
         /// Records one match as two rows, one for the attacker and one for the defender. Both rows
         /// share the mission instance id and the attack type.
         /// </summary>
-        public static void __hx_ctor_model_service_tracking_FoundOpponentMatchmakingTracker(global::model.service.tracking.FoundOpponentMatchmakingTracker __temp_me902, global::model.entity.ModelEntity missionEntity, global::PlayerDataExtractor attacker, global::PlayerDataExtractor defender) {
+        public static void __hx_ctor_model_service_tracking_FoundOpponentMatchmakingTracker(global::model.service.tracking.FoundOpponentMatchmakingTracker __temp_me902, global::model.entity.ModelEntity missionEntity, global::model.service.tracking.PlayerDataExtractor attacker, global::model.service.tracking.PlayerDataExtractor defender) {
             global::model.service.tracking.MatchmakingDataTracker.__hx_ctor_model_service_tracking_MatchmakingDataTracker(__temp_me902);
-            global::MissionDataExtractor missionDataExtractor = new global::MissionDataExtractor(missionEntity);
+            global::model.service.tracking.MissionDataExtractor missionDataExtractor = new global::model.service.tracking.MissionDataExtractor(missionEntity);
             string pvpType = default(string);
             // A revenge mission is recorded as "revenge", and every other mission as "new".
             if (missionDataExtractor.isPVPRevenge) {
@@ -33,7 +33,7 @@ namespace model.service.tracking {
             return new global::model.service.tracking.FoundOpponentMatchmakingTracker(((haxe.lang.EmptyObject) (haxe.lang.EmptyObject.EMPTY) ));
         }
         public static object __hx_create(haxe.root.Array arr) {
-            return new global::model.service.tracking.FoundOpponentMatchmakingTracker(((global::model.entity.ModelEntity) (arr[0]) ), ((global::PlayerDataExtractor) (arr[1]) ), ((global::PlayerDataExtractor) (arr[2]) ));
+            return new global::model.service.tracking.FoundOpponentMatchmakingTracker(((global::model.entity.ModelEntity) (arr[0]) ), ((global::model.service.tracking.PlayerDataExtractor) (arr[1]) ), ((global::model.service.tracking.PlayerDataExtractor) (arr[2]) ));
         }
     }
 }

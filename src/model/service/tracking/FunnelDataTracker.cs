@@ -1,9 +1,5 @@
-using strange.extensions.signal.impl;
-using Service;
 using model.entity;
-using Loaders;
 using model;
-using model.entity.component;
 using model.service.tracking;
 using model.component.mission;
 

@@ -31,7 +31,7 @@ namespace model.service.tracking {
                 // The point of interest is read through LocationDataExtractor rather than
                 // directly, so the template and instance IDs come from the same place in every
                 // tracker that logs a location.
-                global::LocationDataExtractor location = new global::LocationDataExtractor(poiEntity);
+                global::model.service.tracking.LocationDataExtractor location = new global::model.service.tracking.LocationDataExtractor(poiEntity);
                 // The template ID goes to action_4 and the instance ID to poi_instance_id. No
                 // value here fills action_3, so reordering this array would shift every column.
                 __temp_me844.addParams(new global::haxe.root.Array<object>(new object[]{((string) ("guild_menu") ), ((string) ("guild_poi") ), ((string) (location.poiTemplateID) ), ((string) (location.poiInstanceID) )}));
@@ -729,7 +729,7 @@ namespace model.service.tracking {
         public static void __hx_ctor_model_service_tracking_SelectMissionFunnelTracker(global::model.service.tracking.SelectMissionFunnelTracker __temp_me857, model.entity.ModelEntity poi, model.entity.ModelEntity mission, int dayCount, int numTeamExhausted, int teamPower) {
             unchecked {
                 global::model.service.tracking.FunnelDataTracker.__hx_ctor_model_service_tracking_FunnelDataTracker(((global::model.service.tracking.FunnelDataTracker) (__temp_me857) ));
-                global::MissionDataExtractor missionData = new global::MissionDataExtractor(mission);
+                global::model.service.tracking.MissionDataExtractor missionData = new global::model.service.tracking.MissionDataExtractor(mission);
                 string appendToRow = default(string);
                 if ((dayCount != -1)) {
                     // The number is turned into a string so both branches store a string in
@@ -741,7 +741,7 @@ namespace model.service.tracking {
                     // negatives, is logged as a number.
                     appendToRow = missionData.missionDifficulty;
                 }
-                global::LocationDataExtractor location = new global::LocationDataExtractor(poi);
+                global::model.service.tracking.LocationDataExtractor location = new global::model.service.tracking.LocationDataExtractor(poi);
                 // Eight values fill eight columns in order. numTeamExhausted goes to value and
                 // teamPower to value_2.
                 __temp_me857.addParams(new global::haxe.root.Array<object>(new object[]{((string) ("poi") ), ((string) ("mission_select") ), ((string) (location.typeName) ), ((string) (location.poiTemplateID) ), ((string) (appendToRow) ), ((string) (location.poiInstanceID) ), ((int) (numTeamExhausted) ), ((int) (teamPower) )}));
@@ -795,8 +795,8 @@ namespace model.service.tracking {
         public static void __hx_ctor_model_service_tracking_POIUpdateTeamFunnelTracker(global::model.service.tracking.POIUpdateTeamFunnelTracker __temp_me858, model.entity.ModelEntity poi, model.entity.ModelEntity mission, int numTeamExhausted, int teamPower) {
             unchecked {
                 global::model.service.tracking.FunnelDataTracker.__hx_ctor_model_service_tracking_FunnelDataTracker(((global::model.service.tracking.FunnelDataTracker) (__temp_me858) ));
-                global::MissionDataExtractor missionData = new global::MissionDataExtractor(mission);
-                global::LocationDataExtractor location = new global::LocationDataExtractor(poi);
+                global::model.service.tracking.MissionDataExtractor missionData = new global::model.service.tracking.MissionDataExtractor(mission);
+                global::model.service.tracking.LocationDataExtractor location = new global::model.service.tracking.LocationDataExtractor(poi);
                 // Seven values fill seven columns. There is no action_5 here, so the instance ID
                 // sits in the fifth position.
                 __temp_me858.addParams(new global::haxe.root.Array<object>(new object[]{((string) ("poi") ), ((string) ("update_team") ), ((string) (location.typeName) ), ((string) (location.poiTemplateID) ), ((string) (location.poiInstanceID) ), ((int) (numTeamExhausted) ), ((int) (teamPower) )}));
@@ -1045,7 +1045,7 @@ namespace model.service.tracking {
                     actionString = "evolve_start";
                 }
                 
-                global::UnitDataExtractor unitData = new global::UnitDataExtractor(evolvingUnit);
+                global::model.service.tracking.UnitDataExtractor unitData = new global::model.service.tracking.UnitDataExtractor(evolvingUnit);
                 // Four values fill four columns in order, so the unit instance ID lands in the
                 // column named poi_instance_id.
                 __temp_me862.addParams(new global::haxe.root.Array<object>(new object[]{((string) ("upgrade") ), ((string) (actionString) ), ((string) (unitData.unitTemplateID) ), ((string) (unitData.unitInstanceID) )}));

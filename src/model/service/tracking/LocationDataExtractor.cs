@@ -53,8 +53,8 @@ namespace model.service.tracking
 				{
 					// Only solo locations read the session player and campaign progress. The other
 					// kinds need no player lookup.
-					global::Result soloTypeNameResult = __temp_me787.getSoloTypeName();
-					switch (((global::Result) (soloTypeNameResult) ).index)
+					global::model.Result soloTypeNameResult = __temp_me787.getSoloTypeName();
+					switch (((global::model.Result) (soloTypeNameResult) ).index)
 					{
 						// Index 0 is the error case. The failure is logged as a warning and
 						// typeName falls back to plain "Solo" rather than staying null.
@@ -150,7 +150,7 @@ namespace model.service.tracking
 		/// current campaign. A session or completion error comes back as Result.Error with the same
 		/// message.
 		/// </summary>
-		public  global::Result getSoloTypeName()
+		public  global::model.Result getSoloTypeName()
 		{
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 			
@@ -161,14 +161,14 @@ namespace model.service.tracking
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			global::Result playerResult = ((global::model.service.session.ISessionService) (global::ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService)))).getPlayer();
-			switch (((global::Result) (playerResult) ).index)
+			global::model.Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService)))).getPlayer();
+			switch (((global::model.Result) (playerResult) ).index)
 			{
 				case 0:
 				{
 					string playerError = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
 					
-					return global::Result.Error(playerError);
+					return global::model.Result.Error(playerError);
 				}
 				
 				
@@ -188,21 +188,21 @@ namespace model.service.tracking
 			
 			global::model.component.player.PlayerProgressionStatsComponent progressionStats = ((global::model.component.player.PlayerProgressionStatsComponent) (player.getComponent_<object>(typeof(global::model.component.player.PlayerProgressionStatsComponent))) );
 			
-			global::SoloCampaignType currentCampaign = progressionStats.getCurrentCampaign();
+			global::model.SoloCampaignType currentCampaign = progressionStats.getCurrentCampaign();
 			
 			bool missionIsCompleted = false;
 			
 			// Completion is checked against this location's template ID within the current
 			// campaign, not across all campaigns.
-			global::Result isCompletedResult = progressionStats.isCompleted(this.m_location.templateID, currentCampaign);
+			global::model.Result isCompletedResult = progressionStats.isCompleted(this.m_location.templateID, currentCampaign);
 			
-			switch (((global::Result) (isCompletedResult) ).index)
+			switch (((global::model.Result) (isCompletedResult) ).index)
 			{
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(isCompletedResult.@params[0]);
 					
-					return global::Result.Error(err);
+					return global::model.Result.Error(err);
 				}
 				
 				
@@ -224,7 +224,7 @@ namespace model.service.tracking
 				
 			}
 			
-			return global::Result.Success(global::haxe.lang.Runtime.concat("Solo", missionIsCompleted?"Patrol":global::haxe.lang.Runtime.concat("Camp", global::haxe.lang.Runtime.concat(string.Empty, global::haxe.root.Std.@string(currentCampaign)))));
+			return global::model.Result.Success(global::haxe.lang.Runtime.concat("Solo", missionIsCompleted?"Patrol":global::haxe.lang.Runtime.concat("Camp", global::haxe.lang.Runtime.concat(string.Empty, global::haxe.root.Std.@string(currentCampaign)))));
 		}
 		
 		
@@ -296,7 +296,7 @@ namespace model.service.tracking
 				{
 					// An unboxing cast, so value must be a boxed int. Any other boxed type throws
 					// InvalidCastException here.
-					this.m_poiOwningFaction = ((global::Faction) (((int) (value) )) );
+					this.m_poiOwningFaction = ((global::model.Faction) (((int) (value) )) );
 					return value;
 				}
 				
@@ -495,7 +495,7 @@ namespace model.service.tracking
 		
 		public global::model.entity.ModelEntity m_location;
 		
-		public global::Faction m_poiOwningFaction;
+		public global::model.Faction m_poiOwningFaction;
 		
 	}
 }

@@ -2,14 +2,14 @@ namespace model.service.tracking {
     public sealed class SettingsFactionStartTracker : global::model.service.tracking.InstallsDataTracker {
         public SettingsFactionStartTracker(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
         }
-        public SettingsFactionStartTracker(global::Faction faction) : base(haxe.lang.EmptyObject.EMPTY) {
+        public SettingsFactionStartTracker(global::model.Faction faction) : base(haxe.lang.EmptyObject.EMPTY) {
             global::model.service.tracking.SettingsFactionStartTracker.__hx_ctor_model_service_tracking_SettingsFactionStartTracker(this, faction);
         }
         /// <summary>
         /// Adds one row with the same shape as FactionSelectTracker, under the
         /// "settings_faction_start" action.
         /// </summary>
-        public static void __hx_ctor_model_service_tracking_SettingsFactionStartTracker(global::model.service.tracking.SettingsFactionStartTracker __temp_me895, global::Faction faction) {
+        public static void __hx_ctor_model_service_tracking_SettingsFactionStartTracker(global::model.service.tracking.SettingsFactionStartTracker __temp_me895, global::model.Faction faction) {
             global::model.service.tracking.InstallsDataTracker.__hx_ctor_model_service_tracking_InstallsDataTracker(__temp_me895);
             __temp_me895.addParams(new haxe.root.Array<object>(new object[]{"settings_faction_start", global::haxe.root.Std.@string(faction)}));
         }
@@ -21,7 +21,7 @@ namespace model.service.tracking {
         }
         public static object __hx_create(haxe.root.Array arr) {
             // arr[0] must be a boxed int, because the unboxing cast throws on any other type.
-            return new global::model.service.tracking.SettingsFactionStartTracker(((global::Faction) (((int) (arr[0]) )) ));
+            return new global::model.service.tracking.SettingsFactionStartTracker(((global::model.Faction) (((int) (arr[0]) )) ));
         }
     }
 }

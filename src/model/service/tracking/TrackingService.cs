@@ -5,7 +5,7 @@ namespace model.service.tracking
 	/// Client tracking service. It queues stamped events in a file-backed worker and flushes
 	/// batches either to the game server or to a Kinesis stream.
 	/// </summary>
-	public class TrackingService : global::haxe.lang.HxObject, global::continuation.Async, global::IService, global::model.service.tracking.ITrackingService
+	public class TrackingService : global::haxe.lang.HxObject, global::continuation.Async, global::model.service.IService, global::model.service.tracking.ITrackingService
 	{
 		/// <summary>
 		/// These are the configuration keys, not the values. Each constant holds its own name.
@@ -138,7 +138,7 @@ namespace model.service.tracking
 			{
 				int completions = global::haxe.lang.Runtime.toInt(@event.@params[1]);
 				string locationID = global::haxe.lang.Runtime.toString(@event.@params[0]);
-				global::Result result = global::model.entity.ModelEntity.getSingletonComponent<object>(locationID, null, typeof(global::model.component.poi.SoloPOIComponent));
+				global::model.Result result = global::model.entity.ModelEntity.getSingletonComponent<object>(locationID, null, typeof(global::model.component.poi.SoloPOIComponent));
 				switch (result.index)
 				{
 					case 0:
@@ -204,7 +204,7 @@ namespace model.service.tracking
 						global::logging.Logging.getLogger(null).log(global::logging.Level.WARNING, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("addEvent called on client with specified sessionID ", payload.sessionID), ", this ID will not be used."), ((object) (null) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"addEvent", "model.service.tracking.TrackingService", "TrackingService.hx"}, new int[]{1981972957}, new double[]{96}));
 					}
 					
-					global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
+					global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 					payload.playerID = sessionService.get_playerID();
 					payload.sessionID = sessionService.get_sessionID();
 					payload.@when = new global::haxe.lang.Null<double>(global::utils.DateUtils.now(), true);
@@ -258,7 +258,7 @@ namespace model.service.tracking
 		{
 			if (this.m_kinesisClient == null)
 			{
-				global::model.service.configuration.IConfiguration configuration = ((global::model.service.configuration.IConfiguration) (global::ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
+				global::model.service.configuration.IConfiguration configuration = ((global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
 				if (configuration.hasProperty(global::model.service.tracking.TrackingService.CLIENT_TRACKING_KINESIS_STREAM) && configuration.hasProperty(global::model.service.tracking.TrackingService.CLIENT_TRACKING_KINESIS_AWS_ID) && configuration.hasProperty(global::model.service.tracking.TrackingService.CLIENT_TRACKING_KINESIS_AWS_SECRET))
 				{
 					global::preferences.PreferencesManager preferencesManager = null;
@@ -361,7 +361,7 @@ namespace model.service.tracking
 			{
 				// Missing any of the three Kinesis settings reports an error instead of throwing.
 				// That counts as a failure with zero items consumed.
-				__return.__hx_invoke1_o(0, global::Result.Error("Missing required Kinesis configs"));
+				__return.__hx_invoke1_o(0, global::model.Result.Error("Missing required Kinesis configs"));
 			}
 			else
 			{
@@ -379,7 +379,7 @@ namespace model.service.tracking
 		{
 			global::model.service.tracking.TrackingService self = this;
 			global::haxe.lang.Function warn = new global::model.service.tracking.TrackingService_processRequests_204__Fun(self);
-			global::model.service.configuration.IConfiguration configuration = ((global::model.service.configuration.IConfiguration) (global::ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
+			global::model.service.configuration.IConfiguration configuration = ((global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
 			global::model.service.tracking.ClientTrackingType type = global::utils.TypeUtils.parseEnum<global::model.service.tracking.ClientTrackingType>(typeof(global::model.service.tracking.ClientTrackingType), configuration.getString(global::model.service.tracking.TrackingService.CLIENT_TRACKING_TYPE, global::haxe.root.Std.@string(((object) (global::model.service.tracking.ClientTrackingType.PZ) ))), global::model.service.tracking.ClientTrackingType.PZ);
 			int requestTotal = requests.length;
 			int serverDataIndex = -1;
@@ -404,7 +404,7 @@ namespace model.service.tracking
 				type = global::model.service.tracking.ClientTrackingType.PZ;
 			}
 			
-			global::Result[] result = new global::Result[1];
+			global::model.Result[] result = new global::model.Result[1];
 			// These values are held in one-element arrays so the callbacks can read the count
 			// after it is set.
 			int[] count = new int[1];

@@ -15,7 +15,7 @@ namespace model.service.tracking
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
 			// The result is unpacked and never used, so enqueue errors are silently dropped.
-			global::Result result = (((__fn_dyn1 == global::haxe.lang.Runtime.undefined)) ? (((global::Result) (((object) (__fn_float1) )) )) : (((global::Result) (__fn_dyn1) )));
+			global::model.Result result = (((__fn_dyn1 == global::haxe.lang.Runtime.undefined)) ? (((global::model.Result) (((object) (__fn_float1) )) )) : (((global::model.Result) (__fn_dyn1) )));
 			return null;
 		}
 		

@@ -6,7 +6,7 @@ namespace model.service.tracking
 	/// </summary>
 	public class TrackingService_processRequests_230__Fun : global::haxe.lang.Function
 	{
-		public TrackingService_processRequests_230__Fun(global::haxe.lang.Function warn, global::model.service.tracking.ClientTrackingType type, global::Result[] result, int[] count, global::model.service.tracking.TrackingService _g, global::haxe.lang.Function __return) : base(1, 0)
+		public TrackingService_processRequests_230__Fun(global::haxe.lang.Function warn, global::model.service.tracking.ClientTrackingType type, global::model.Result[] result, int[] count, global::model.service.tracking.TrackingService _g, global::haxe.lang.Function __return) : base(1, 0)
 		{
 			this.warn = warn;
 			this.type = type;
@@ -19,7 +19,7 @@ namespace model.service.tracking
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			global::Result result1 = (((__fn_dyn1 == global::haxe.lang.Runtime.undefined)) ? (((global::Result) (((object) (__fn_float1) )) )) : (((global::Result) (__fn_dyn1) )));
+			global::model.Result result1 = (((__fn_dyn1 == global::haxe.lang.Runtime.undefined)) ? (((global::model.Result) (((object) (__fn_float1) )) )) : (((global::model.Result) (__fn_dyn1) )));
 			this.result[0] = result1;
 			int c = 0;
 			// Index 0 is an error, for example missing Kinesis configs. Index 1 is an HTTP
@@ -74,7 +74,7 @@ namespace model.service.tracking
 		
 		public global::model.service.tracking.ClientTrackingType type;
 		
-		public global::Result[] result;
+		public global::model.Result[] result;
 		
 		public int[] count;
 		

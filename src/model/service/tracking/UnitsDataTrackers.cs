@@ -1,5 +1,6 @@
 using System;
 using haxe.root;
+using Array = haxe.root.Array;
 using haxe.lang;
 
 namespace model.service.tracking

@@ -1,7 +1,7 @@
 using System;
 
 namespace model.service.translation {
-	public class TranslationService : global::haxe.lang.HxObject, global::continuation.Async, global::model.service.ITranslationService {
+	public class TranslationService : global::haxe.lang.HxObject, global::continuation.Async, global::model.service.translation.ITranslationService {
 		public TranslationService(haxe.lang.EmptyObject empty) {
 		}
 		
@@ -43,7 +43,7 @@ namespace model.service.translation {
 		/// </summary>
 		public static global::model.service.translation.StringTableData m_data;
 		
-		public static global::model.system.Language m_language;
+		public static global::model.Language m_language;
 		
 		public serialization.stream.IInflateStream m_stream;
 		
@@ -116,7 +116,7 @@ namespace model.service.translation {
 		/// </summary>
 		public string translate(int id, global::haxe.root.Array<object> @params) {
 			{
-				global::model.system.Language lang = global::model.service.translation.TranslationService.m_language;
+				global::model.Language lang = global::model.service.translation.TranslationService.m_language;
 				if ((id == 0)) {
 					return "";
 				}
@@ -133,7 +133,7 @@ namespace model.service.translation {
 				string str = rawKey;
 				// Formatting runs only with a non-empty params array and a found string.
 				if (((( ( @params != null ) && ( @params.length > 0 ) )) && ( !( string.Equals(str, default(string)) ) ))) {
-					str = global::utils.StringUtils.format(str, global::utils.LocaleUtils.convertParams(((global::model.service.ITranslationService) (this) ), lang, @params));
+					str = global::utils.StringUtils.format(str, global::utils.LocaleUtils.convertParams(((global::model.service.translation.ITranslationService) (this) ), lang, @params));
 				}
 				
 				return str;
@@ -146,7 +146,7 @@ namespace model.service.translation {
 		/// Only the currently loaded language can be served; any other lang returns null, because a
 		/// single table is held.
 		/// </summary>
-		public string translateTo(global::model.system.Language lang, int id, global::haxe.root.Array<object> @params) {
+		public string translateTo(global::model.Language lang, int id, global::haxe.root.Array<object> @params) {
 			if ((id == 0)) {
 				return "";
 			}
@@ -161,7 +161,7 @@ namespace model.service.translation {
 			
 			string str = rawKey;
 			if (((( ( @params != null ) && ( @params.length > 0 ) )) && ( !( string.Equals(str, default(string)) ) ))) {
-				str = global::utils.StringUtils.format(str, global::utils.LocaleUtils.convertParams(((global::model.service.ITranslationService) (this) ), lang, @params));
+				str = global::utils.StringUtils.format(str, global::utils.LocaleUtils.convertParams(((global::model.service.translation.ITranslationService) (this) ), lang, @params));
 			}
 			
 			return str;
@@ -248,7 +248,7 @@ namespace model.service.translation {
 			switch (hash) {
 				case 178196585:
 				{
-					return this.translateTo(((global::model.system.Language) (dynargs[0]) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) ), global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[2]) )));
+					return this.translateTo(((global::model.Language) (dynargs[0]) ), ((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) ), global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (dynargs[2]) )));
 				}
 				
 				

@@ -27,7 +27,7 @@ namespace ngui.widget.spawner {
 		
 		public global::haxe.root.Array<int> m_unitCounts;
 		
-		public global::ngui.widget.spawner.AnchorPoint m_anchor;
+		public global::ngui.AnchorPoint m_anchor;
 		
 		public bool m_clipped;
 		
@@ -97,14 +97,14 @@ namespace ngui.widget.spawner {
 				__temp_me1249.m_pickDirections[1] = bottomLeft;
 				// Each corner panel and its tip all route to onSendEarly, so a tap anywhere on the
 				// visible panel counts toward the two-tap send.
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomRight")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomLeft")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topRight")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topLeft")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomRight/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomLeft/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topRight/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
-				new global::Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topLeft/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomRight")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomLeft")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topRight")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topLeft")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomRight/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/bottomLeft/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topRight/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
+				new global::ngui.Button(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (gameObj.transform.Find("spawner/topLeft/spawnerTip")) ).gameObject) ), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (__temp_me1249) ), global::haxe.lang.Runtime.toString("onSendEarly"), 1251985692)) ), default(global::ngui.ButtonToggleType));
 				global::System.Type combatModeType = typeof ( global::controller.gamemode.CombatGameMode );
 				global::controller.gamemode.GameModeController modeController = default(global::controller.gamemode.GameModeController);
 				if (object.ReferenceEquals(global::controller.gamemode.GameModeController.s_instance, null)) {
@@ -204,7 +204,7 @@ namespace ngui.widget.spawner {
 		/// the countdown to the full duration and closes the tip. Units whose item lookup fails are
 		/// logged and dropped, so m_units can be shorter than the map.
 		/// </summary>
-		public virtual void setup(global::UnityEngine.Transform xfm, global::ngui.widget.spawner.AnchorPoint anchorPoint, global::math.Vec3D offset, global::haxe.ds.StringMap<int> units, double duration, global::haxe.lang.Function clickCallback) {
+		public virtual void setup(global::UnityEngine.Transform xfm, global::ngui.AnchorPoint anchorPoint, global::math.Vec3D offset, global::haxe.ds.StringMap<int> units, double duration, global::haxe.lang.Function clickCallback) {
 			unchecked {
 				this.m_units = new global::haxe.root.Array<object>(new object[]{});
 				this.m_unitCounts = new global::haxe.root.Array<int>(new int[]{});
@@ -260,7 +260,7 @@ namespace ngui.widget.spawner {
 		/// to x3 layout for the unit count, fills the tooltip text and icons, and rebinds the timer
 		/// slider. onUpdate calls it again whenever the corner changes.
 		/// </summary>
-		public virtual void setAnchor(global::ngui.widget.spawner.AnchorPoint anchorPoint) {
+		public virtual void setAnchor(global::ngui.AnchorPoint anchorPoint) {
 			unchecked {
 				this.m_anchorIndex = global::haxe.root.Type.enumIndex(((object) (anchorPoint) ));
 				{
@@ -314,7 +314,7 @@ namespace ngui.widget.spawner {
 							// The locale singleton is loaded lazily and cached in
 							// Locale.m_template. If loading fails, m_template stays null and the
 							// field read below throws.
-							if (object.ReferenceEquals(global::Locale.m_template, default(object))) {
+							if (object.ReferenceEquals(global::ngui.Locale.m_template, default(object))) {
 								global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Function), typeof ( global::model.component.locale.LocaleComponent ));
 								switch (localeResult.index) {
 									case 0:
@@ -326,7 +326,7 @@ namespace ngui.widget.spawner {
 									case 1:
 									{
 										global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-										global::Locale.m_template = loadedLocale;
+										global::ngui.Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -334,7 +334,7 @@ namespace ngui.widget.spawner {
 								
 							}
 							
-							locale = global::Locale.m_template;
+							locale = global::ngui.Locale.m_template;
 							global::haxe.root.Array<object> previewParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(((global::model.component.item.ItemComponent) (this.m_units[idx]) ).name, default(global::haxe.root.Array<object>)), global::utils.StringParams.Integer(this.m_unitCounts[idx])});
 							lines.push(global::utils.LocaleUtils.translate(locale.spawn_widget_preview, previewParams));
 						}
@@ -348,7 +348,7 @@ namespace ngui.widget.spawner {
 				this.m_sendEarlyObject = ((global::UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(direction, "spawnerTip")) );
 				int tapTextID = default(int);
 				global::model.component.locale.LocaleComponent tapLocale = default(global::model.component.locale.LocaleComponent);
-				if (object.ReferenceEquals(global::Locale.m_template, default(object))) {
+				if (object.ReferenceEquals(global::ngui.Locale.m_template, default(object))) {
 					global::model.Result tapResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Function), typeof ( global::model.component.locale.LocaleComponent ));
 					switch (tapResult.index) {
 						case 0:
@@ -360,7 +360,7 @@ namespace ngui.widget.spawner {
 						case 1:
 						{
 							global::model.component.locale.LocaleComponent loadedTapLocale = ((global::model.component.locale.LocaleComponent) (tapResult.@params[0]) );
-							global::Locale.m_template = loadedTapLocale;
+							global::ngui.Locale.m_template = loadedTapLocale;
 							break;
 						}
 						
@@ -368,7 +368,7 @@ namespace ngui.widget.spawner {
 					
 				}
 				
-				tapLocale = global::Locale.m_template;
+				tapLocale = global::ngui.Locale.m_template;
 				tapTextID = tapLocale.spawn_widget_tap;
 				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.Object) (this.m_sendEarlyObject) ), "tooltip_multiline/tapAgainField", typeof ( global::UILabel ))) ).text = global::utils.LocaleUtils.translate(tapTextID, default(global::haxe.root.Array<object>));
 				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.Object) (this.m_sendEarlyObject) ), "tooltip_multiline/unitsField", typeof ( global::UILabel ))) ).text = lines.join("\n");
@@ -432,48 +432,48 @@ namespace ngui.widget.spawner {
 				// Exact compare of the clamped position against the raw one. Any clamp on either
 				// axis counts as clipped.
 				if (( ! (clippedPos.Equals(uiPos)) )) {
-					global::ngui.widget.spawner.AnchorPoint anchor = default(global::ngui.widget.spawner.AnchorPoint);
+					global::ngui.AnchorPoint anchor = default(global::ngui.AnchorPoint);
 					// Clamped from above, so the panel sits below the point. It opens rightward
 					// when on the left half of the screen and leftward otherwise.
 					if (( clippedPos.y < uiPos.y )) {
 						if (( clippedPos.x < ((float) (0.5) ) )) {
-							anchor = global::ngui.widget.spawner.AnchorPoint.BottomRight;
+							anchor = global::ngui.AnchorPoint.BottomRight;
 						}
 						
 						else {
-							anchor = global::ngui.widget.spawner.AnchorPoint.BottomLeft;
+							anchor = global::ngui.AnchorPoint.BottomLeft;
 						}
 						
 					}
 					
 					else if (( clippedPos.y > uiPos.y )) {
 						if (( clippedPos.x < ((float) (0.5) ) )) {
-							anchor = global::ngui.widget.spawner.AnchorPoint.TopRight;
+							anchor = global::ngui.AnchorPoint.TopRight;
 						}
 						
 						else {
-							anchor = global::ngui.widget.spawner.AnchorPoint.TopLeft;
+							anchor = global::ngui.AnchorPoint.TopLeft;
 						}
 						
 					}
 					
 					else if (( clippedPos.x < uiPos.x )) {
 						if (( clippedPos.y < ((float) (0.5) ) )) {
-							anchor = global::ngui.widget.spawner.AnchorPoint.BottomLeft;
+							anchor = global::ngui.AnchorPoint.BottomLeft;
 						}
 						
 						else {
-							anchor = global::ngui.widget.spawner.AnchorPoint.TopLeft;
+							anchor = global::ngui.AnchorPoint.TopLeft;
 						}
 						
 					}
 					
 					else if (( clippedPos.y < ((float) (0.5) ) )) {
-						anchor = global::ngui.widget.spawner.AnchorPoint.BottomRight;
+						anchor = global::ngui.AnchorPoint.BottomRight;
 					}
 					
 					else {
-						anchor = global::ngui.widget.spawner.AnchorPoint.TopRight;
+						anchor = global::ngui.AnchorPoint.TopRight;
 					}
 					
 					this.setAnchor(anchor);
@@ -600,7 +600,7 @@ namespace ngui.widget.spawner {
 					
 					case 694346567:
 					{
-						this.m_anchor = ((global::ngui.widget.spawner.AnchorPoint) (((int) (global::haxe.lang.Runtime.toInt(value)) )) );
+						this.m_anchor = ((global::ngui.AnchorPoint) (((int) (global::haxe.lang.Runtime.toInt(value)) )) );
 						return value;
 					}
 					
@@ -845,14 +845,14 @@ namespace ngui.widget.spawner {
 					
 					case 1075359671:
 					{
-						this.setAnchor(((global::ngui.widget.spawner.AnchorPoint) (((int) (global::haxe.lang.Runtime.toInt(dynargs[0])) )) ));
+						this.setAnchor(((global::ngui.AnchorPoint) (((int) (global::haxe.lang.Runtime.toInt(dynargs[0])) )) ));
 						break;
 					}
 					
 					
 					case 2049945213:
 					{
-						this.setup(((global::UnityEngine.Transform) (dynargs[0]) ), ((global::ngui.widget.spawner.AnchorPoint) (((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) )) ), ((global::math.Vec3D) (dynargs[2]) ), ((global::haxe.ds.StringMap<int>) (global::haxe.ds.StringMap<object>.__hx_cast<int>(((global::haxe.ds.StringMap) (dynargs[3]) ))) ), global::haxe.lang.Runtime.toDouble(dynargs[4]), ((global::haxe.lang.Function) (dynargs[5]) ));
+						this.setup(((global::UnityEngine.Transform) (dynargs[0]) ), ((global::ngui.AnchorPoint) (((int) (global::haxe.lang.Runtime.toInt(dynargs[1])) )) ), ((global::math.Vec3D) (dynargs[2]) ), ((global::haxe.ds.StringMap<int>) (global::haxe.ds.StringMap<object>.__hx_cast<int>(((global::haxe.ds.StringMap) (dynargs[3]) ))) ), global::haxe.lang.Runtime.toDouble(dynargs[4]), ((global::haxe.lang.Function) (dynargs[5]) ));
 						break;
 					}
 					

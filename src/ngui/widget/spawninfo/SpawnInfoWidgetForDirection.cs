@@ -57,39 +57,39 @@ namespace ngui.widget.spawninfo {
 			global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
 			// Loads the locale component only once and caches it in Locale.m_template. If the
 			// lookup does not return case 1, the cache stays null and the field read below throws.
-			if ((global::Locale.m_template == null )) {
+			if ((global::ngui.Locale.m_template == null )) {
 				global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof( global::model.component.locale.LocaleComponent ));
 				switch (localeResult.index) {
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
-						global::Locale.m_template = loadedLocale;
+						global::ngui.Locale.m_template = loadedLocale;
 					}
 					break;
 					
 				}
 				
 			}
-			locale = global::Locale.m_template;
+			locale = global::ngui.Locale.m_template;
 			localeKey = ((global::model.component.locale.LocaleComponent) (locale) ).spawn_info_widget_incoming_waves;
 			((UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_waveGroup, "incomingField", typeof( UILabel ))) ).text = global::utils.LocaleUtils.translate(localeKey, null);
 			this.m_waveGroup.SetActive(true);
 			int firstWaveKey = default(int);
 			global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
-			if ((global::Locale.m_template == null )) {
+			if ((global::ngui.Locale.m_template == null )) {
 				global::model.Result localeResult1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof( global::model.component.locale.LocaleComponent ));
 				switch (localeResult1.index) {
 					case 1:
 					{
 						global::model.component.locale.LocaleComponent loadedLocale1 = ((global::model.component.locale.LocaleComponent) (localeResult1.@params[0]) );
-						global::Locale.m_template = loadedLocale1;
+						global::ngui.Locale.m_template = loadedLocale1;
 					}
 					break;
 					
 				}
 				
 			}
-			locale1 = global::Locale.m_template;
+			locale1 = global::ngui.Locale.m_template;
 			firstWaveKey = ((global::model.component.locale.LocaleComponent) (locale1) ).spawn_info_widget_first_wave;
 			((UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_waveGroup, "firstWaveField", typeof( UILabel ))) ).text = global::utils.LocaleUtils.translate(firstWaveKey, null);
 			// The first-wave caption is always translated, but it is visible only for the first

@@ -71,17 +71,17 @@ namespace model.component.ai.ability {
 					while (( _g < targets.length )) {
 						global::model.component.physics.PhysicsComponent target = ((global::model.component.physics.PhysicsComponent) (targets[_g]) );
 						 ++ _g;
-						global::WallAI wall = default(global::WallAI);
+						global::model.component.ai.WallAI wall = default(global::model.component.ai.WallAI);
 						global::model.entity.ModelEntity targetEntity = target.entity;
 						// Tries the type map first and falls back to getComponent_. Either way the
 						// result can be null for a target that is not a wall.
-						if (targetEntity.m_componentTypeMap.exists(typeof(global::WallAI))) {
-							wall = ((global::WallAI) ((object) (targetEntity.m_componentTypeMap.@get(typeof(global::WallAI)).value)) );
+						if (targetEntity.m_componentTypeMap.exists(typeof(global::model.component.ai.WallAI))) {
+							wall = ((global::model.component.ai.WallAI) ((object) (targetEntity.m_componentTypeMap.@get(typeof(global::model.component.ai.WallAI)).value)) );
 						}
 						else {
-							wall = ((global::WallAI) (targetEntity.getComponent_<object>(typeof(global::WallAI))) );
+							wall = ((global::model.component.ai.WallAI) (targetEntity.getComponent_<object>(typeof(global::model.component.ai.WallAI))) );
 						}
-						if (( wall != default(global::WallAI) )) {
+						if (( wall != default(global::model.component.ai.WallAI) )) {
 							global::model.component.physics.PhysicsComponent ownerPhysics = default(global::model.component.physics.PhysicsComponent);
 							// This component's entity must have a parent. Its physics component
 							// becomes the charge's source and is looked up again for each wall.

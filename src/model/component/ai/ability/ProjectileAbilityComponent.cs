@@ -66,16 +66,16 @@ namespace model.component.ai.ability {
 		/// Collects the base dependencies first and returns the first error unchanged. A null
 		/// projectile adds nothing.
 		/// </summary>
-		public override global::Result getResourceDependencies(global::utils.StringSet deps) {
+		public override global::model.Result getResourceDependencies(global::utils.StringSet deps) {
 			unchecked {
 				{
-					global::Result _g = base.getResourceDependencies(deps);
+					global::model.Result _g = base.getResourceDependencies(deps);
 					switch (_g.index) {
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							{
-								return global::Result.Error(msg);
+								return global::model.Result.Error(msg);
 							}
 							
 						}
@@ -83,8 +83,8 @@ namespace model.component.ai.ability {
 						
 						case 1:
 						{
-							global::Nothing _g3 = ((global::Nothing) (_g.@params[0]) );
-							global::Nothing ignored = _g3;
+							global::model.Nothing _g3 = ((global::model.Nothing) (_g.@params[0]) );
+							global::model.Nothing ignored = _g3;
 							break;
 						}
 						
@@ -93,13 +93,13 @@ namespace model.component.ai.ability {
 					
 				}
 				if (( ! (string.Equals(this.projectile, default(string))) )) {
-					global::Result _g1 = global::model.entity.ModelEntity.getResourceDependencies(this.projectile, this.projectileParameters, deps);
+					global::model.Result _g1 = global::model.entity.ModelEntity.getResourceDependencies(this.projectile, this.projectileParameters, deps);
 					switch (_g1.index) {
 						case 0:
 						{
 							string msg1 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
 							{
-								return global::Result.Error(msg1);
+								return global::model.Result.Error(msg1);
 							}
 							
 						}
@@ -107,15 +107,15 @@ namespace model.component.ai.ability {
 						
 						case 1:
 						{
-							global::Nothing _g2 = ((global::Nothing) (_g1.@params[0]) );
-							global::Nothing ignored1 = _g2;
+							global::model.Nothing _g2 = ((global::model.Nothing) (_g1.@params[0]) );
+							global::model.Nothing ignored1 = _g2;
 							break;
 						}
 						
 						
 					}
 				}
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		
@@ -160,7 +160,7 @@ namespace model.component.ai.ability {
 				result1._y -= this.m_parentPhysics.body.position._y;
 				result = result1;
 				// Spawned at this unit's body position with no parent entity.
-				global::Result result3 = this.m_parentPhysics.space.createAndAddEntityAt(this.projectile, this.projectileParameters, default(global::model.entity.ModelEntity), this.m_parentPhysics.body.position, ( ( ( ( ( result._y == result._x ) && ( result._x == 0 ) ) )) ? (0.0) : (global::System.Math.Atan2(((double) (result._y) ), ((double) (result._x) ))) ));
+				global::model.Result result3 = this.m_parentPhysics.space.createAndAddEntityAt(this.projectile, this.projectileParameters, default(global::model.entity.ModelEntity), this.m_parentPhysics.body.position, ( ( ( ( ( result._y == result._x ) && ( result._x == 0 ) ) )) ? (0.0) : (global::System.Math.Atan2(((double) (result._y) ), ((double) (result._x) ))) ));
 				switch (result3.index) {
 					case 0:
 					{
@@ -174,14 +174,14 @@ namespace model.component.ai.ability {
 					case 1:
 					{
 						global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (result3.@params[0]) );
-						global::BulletAI bullet = default(global::BulletAI);
+						global::model.component.ai.BulletAI bullet = default(global::model.component.ai.BulletAI);
 						// The spawned entity must carry a BulletAI. A null here throws on the
 						// assignment below.
-						if (entity.m_componentTypeMap.exists(typeof(global::BulletAI))) {
-							bullet = ((global::BulletAI) ((object) (entity.m_componentTypeMap.@get(typeof(global::BulletAI)).value)) );
+						if (entity.m_componentTypeMap.exists(typeof(global::model.component.ai.BulletAI))) {
+							bullet = ((global::model.component.ai.BulletAI) ((object) (entity.m_componentTypeMap.@get(typeof(global::model.component.ai.BulletAI)).value)) );
 						}
 						else {
-							bullet = ((global::BulletAI) (entity.getComponent_<object>(typeof(global::BulletAI))) );
+							bullet = ((global::model.component.ai.BulletAI) (entity.getComponent_<object>(typeof(global::model.component.ai.BulletAI))) );
 						}
 						// The bullet applies this ability's hit application.
 						bullet.hitCom = this.m_hitApplication;

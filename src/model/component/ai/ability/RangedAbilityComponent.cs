@@ -72,16 +72,16 @@ namespace model.component.ai.ability {
 		/// <summary>
 		/// Base dependencies are collected first, and their error is returned unchanged.
 		/// </summary>
-		public override global::Result getResourceDependencies(global::utils.StringSet deps) {
+		public override global::model.Result getResourceDependencies(global::utils.StringSet deps) {
 			unchecked {
 				{
-					global::Result _g = base.getResourceDependencies(deps);
+					global::model.Result _g = base.getResourceDependencies(deps);
 					switch (_g.index) {
 						case 0:
 						{
 							string msg = global::haxe.lang.Runtime.toString(_g.@params[0]);
 							{
-								return global::Result.Error(msg);
+								return global::model.Result.Error(msg);
 							}
 							
 						}
@@ -89,8 +89,8 @@ namespace model.component.ai.ability {
 						
 						case 1:
 						{
-							global::Nothing _g3 = ((global::Nothing) (_g.@params[0]) );
-							global::Nothing ignored = _g3;
+							global::model.Nothing _g3 = ((global::model.Nothing) (_g.@params[0]) );
+							global::model.Nothing ignored = _g3;
 							break;
 						}
 						
@@ -109,7 +109,7 @@ namespace model.component.ai.ability {
 						}
 					}
 				}
-				return global::Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

@@ -160,7 +160,7 @@ namespace model.component.ai.ability {
 				{
 					// Result index 0 is the error case and carries the message as its first
 					// parameter.
-					global::Result __temp_result402 = global::model.entity.ModelEntity.validateByID(this.spawnItem, this.worldTemplateParams);
+					global::model.Result __temp_result402 = global::model.entity.ModelEntity.validateByID(this.spawnItem, this.worldTemplateParams);
 					if (__temp_result402.index == 0) {
 						string message = global::haxe.lang.Runtime.toString(((object[]) (__temp_result402.@params) )[0]);
 						
@@ -282,7 +282,7 @@ namespace model.component.ai.ability {
 				{
 					// Result index 0 means the template lookup failed; it is logged and nothing
 					// spawns. Index 1 carries whether spawnItem has an ItemComponent.
-					global::Result __temp_result403 = global::utils.TemplateUtils.hasComponent(this.spawnItem, typeof(global::model.component.item.ItemComponent));
+					global::model.Result __temp_result403 = global::utils.TemplateUtils.hasComponent(this.spawnItem, typeof(global::model.component.item.ItemComponent));
 					switch (__temp_result403.index) {
 						case 0:
 						{
@@ -296,7 +296,7 @@ namespace model.component.ai.ability {
 						
 						case 1:
 						{
-							bool isSpawningItem = global::haxe.lang.Runtime.toBool(((object[]) (((global::Result) (__temp_result403) ).@params) )[0]);
+							bool isSpawningItem = global::haxe.lang.Runtime.toBool(((object[]) (((global::model.Result) (__temp_result403) ).@params) )[0]);
 							if ( isSpawningItem ) {
 								global::model.component.gamemap.GameMapComponent gameMap = null;
 								// Item spawns need the physics space to be a GameMapComponent; in
@@ -419,7 +419,7 @@ namespace model.component.ai.ability {
 					}
 					
 					{
-						global::Result __temp_result404 = this.m_parentAI.spawnEntity(unitWorldTemplateID, @params, default(string), pos, new global::haxe.lang.Null<double>(rotation, true), default(global::haxe.lang.Null<bool>));
+						global::model.Result __temp_result404 = this.m_parentAI.spawnEntity(unitWorldTemplateID, @params, default(string), pos, new global::haxe.lang.Null<double>(rotation, true), default(global::haxe.lang.Null<bool>));
 						switch (__temp_result404.index) {
 							case 0:
 							{
@@ -437,7 +437,7 @@ namespace model.component.ai.ability {
 							
 							case 1:
 							{
-								global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (((object[]) (((global::Result) (__temp_result404) ).@params) )[0]) );
+								global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (((object[]) (((global::model.Result) (__temp_result404) ).@params) )[0]) );
 								{
 									global::model.component.ai.ability.LinkType _g2 = ((global::model.component.ai.ability.LinkType) (this.linkType) );
 									// LinkType index 0 adds no link, 1 links to the parent AI, 2
@@ -561,9 +561,9 @@ namespace model.component.ai.ability {
 			unchecked {
 				global::model.component.unitadvancement.UnitAdvancementComponent unitAdvComp = default(global::model.component.unitadvancement.UnitAdvancementComponent);
 				{
-					global::Result __temp_result405 = global::model.entity.ModelEntity.getSingletonComponent<object>(spawnItem, default(global::haxe.root.Array<object>), typeof(global::model.component.unitadvancement.UnitAdvancementComponent));
+					global::model.Result __temp_result405 = global::model.entity.ModelEntity.getSingletonComponent<object>(spawnItem, default(global::haxe.root.Array<object>), typeof(global::model.component.unitadvancement.UnitAdvancementComponent));
 					if (__temp_result405.index == 1) {
-						unitAdvComp = ((global::model.component.unitadvancement.UnitAdvancementComponent) (((object[]) (((global::Result) (__temp_result405) ).@params) )[0]) );
+						unitAdvComp = ((global::model.component.unitadvancement.UnitAdvancementComponent) (((object[]) (((global::model.Result) (__temp_result405) ).@params) )[0]) );
 					}
 				}
 				
@@ -575,9 +575,9 @@ namespace model.component.ai.ability {
 					global::model.component.unit.UnitComponent unitComp = default(global::model.component.unit.UnitComponent);
 					string unitID = spawnItem;
 					{
-						global::Result __temp_result406 = global::model.entity.ModelEntity.getSingletonComponent<object>(unitID, default(global::haxe.root.Array<object>), typeof(global::model.component.unit.UnitComponent));
+						global::model.Result __temp_result406 = global::model.entity.ModelEntity.getSingletonComponent<object>(unitID, default(global::haxe.root.Array<object>), typeof(global::model.component.unit.UnitComponent));
 						if (__temp_result406.index == 1) {
-							unitComp = ((global::model.component.unit.UnitComponent) (((object[]) (((global::Result) (__temp_result406) ).@params) )[0]) );
+							unitComp = ((global::model.component.unit.UnitComponent) (((object[]) (((global::model.Result) (__temp_result406) ).@params) )[0]) );
 						}
 					}
 					
@@ -616,14 +616,14 @@ namespace model.component.ai.ability {
 		/// Drone spawns add no dependencies for spawnItem, because the drone template is chosen at
 		/// runtime. A null spawnItem adds none either.
 		/// </summary>
-		public override global::Result getResourceDependencies(global::utils.StringSet deps) {
+		public override global::model.Result getResourceDependencies(global::utils.StringSet deps) {
 			unchecked {
-				global::Result superResult = base.getResourceDependencies(deps);
+				global::model.Result superResult = base.getResourceDependencies(deps);
 				switch (superResult.index) {
 					case 0:
 					{
-						string msg = global::haxe.lang.Runtime.toString(((object[]) (((global::Result) (superResult) ).@params) )[0]);
-						return global::Result.Error(msg);
+						string msg = global::haxe.lang.Runtime.toString(((object[]) (((global::model.Result) (superResult) ).@params) )[0]);
+						return global::model.Result.Error(msg);
 					}
 					
 					
@@ -636,12 +636,12 @@ namespace model.component.ai.ability {
 				
 				if ( ! (( this.spawnItem == default(string) )) ) {
 					if ( ! (this.isSpawningDrones) ) {
-						global::Result result = global::model.entity.ModelEntity.getResourceDependencies(this.spawnItem, this.worldTemplateParams, deps);
+						global::model.Result result = global::model.entity.ModelEntity.getResourceDependencies(this.spawnItem, this.worldTemplateParams, deps);
 						switch (result.index) {
 							case 0:
 							{
-								string msg1 = global::haxe.lang.Runtime.toString(((object[]) (((global::Result) (result) ).@params) )[0]);
-								return global::Result.Error(msg1);
+								string msg1 = global::haxe.lang.Runtime.toString(((object[]) (((global::model.Result) (result) ).@params) )[0]);
+								return global::model.Result.Error(msg1);
 							}
 							
 							
@@ -656,7 +656,7 @@ namespace model.component.ai.ability {
 					
 				}
 				
-				return global::utils.Nothing.Success;
+				return global::model.Nothing.Success;
 			}
 		}
 		

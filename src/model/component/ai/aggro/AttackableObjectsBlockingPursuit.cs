@@ -61,7 +61,7 @@ namespace model.component.ai.aggro
 		}
 		
 		
-		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent instance)
+		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent instance)
 		{
 			// The bound is read on every call, so entries added to the list during a pass are
 			// still yielded; with an empty list the first call returns null.
@@ -181,7 +181,7 @@ namespace model.component.ai.aggro
 			{
 				case 1224901875:
 				{
-					return this.next(((global::model.component.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				

@@ -50,7 +50,7 @@ namespace model.component.ai.aggro
 		}
 		
 		
-		public override global::model.component.physics.PhysicsComponent next(global::model.component.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+		public override global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 		{
 			// Returns a single target per reset; the second call gives null, which ends the
 			// caller's loop.
@@ -76,24 +76,24 @@ namespace model.component.ai.aggro
 				{
 					global::model.component.physics.PhysicsComponent aggro1 = ((global::model.component.physics.PhysicsComponent) (members[_g]) );
 					 ++ _g;
-					global::model.component.MobAIComponent activeAI = null;
-					global::System.Type key = typeof(global::model.component.MobAIComponent);
-					global::model.component.MobAIComponent value = null;
+					global::model.component.ai.MobAIComponent activeAI = null;
+					global::System.Type key = typeof(global::model.component.ai.MobAIComponent);
+					global::model.component.ai.MobAIComponent value = null;
 					global::model.entity.ModelEntity aggro2 = aggro1.entity;
 					if (aggro2.m_componentTypeMap.exists(key))
 					{
-						value = ((global::model.component.MobAIComponent) (((object) (aggro2.m_componentTypeMap.@get(key).value) )) );
+						value = ((global::model.component.ai.MobAIComponent) (((object) (aggro2.m_componentTypeMap.@get(key).value) )) );
 					}
 					else
 					{
-						value = ((global::model.component.MobAIComponent) (aggro2.getComponent_<object>(key)) );
+						value = ((global::model.component.ai.MobAIComponent) (aggro2.getComponent_<object>(key)) );
 					}
 					
 					activeAI = value;
 					global::model.component.physics.PhysicsComponent physics = ((global::model.component.physics.PhysicsComponent) (null) );
 					// A member only counts as a healer if it has a MobAIComponent with a live
 					// pursue target; that target is the one being healed.
-					bool haveScript = ((bool) ((((global::model.component.MobAIComponent) (activeAI) ) != null)) );
+					bool haveScript = ((bool) ((((global::model.component.ai.MobAIComponent) (activeAI) ) != null)) );
 					bool targetAlive = ((bool) (false) );
 					if (haveScript)
 					{
@@ -112,17 +112,17 @@ namespace model.component.ai.aggro
 					// and 15 on one member record 25 for it.
 					if (( (bool) ((( haveScript && targetAlive ))) ))
 					{
-						global::model.component.HitApplicationComponent healAmount = null;
-						global::System.Type key1 = typeof(global::model.component.HitApplicationComponent);
-						global::model.component.HitApplicationComponent value2 = null;
+						global::model.component.ai.HitApplicationComponent healAmount = null;
+						global::System.Type key1 = typeof(global::model.component.ai.HitApplicationComponent);
+						global::model.component.ai.HitApplicationComponent value2 = null;
 						global::model.entity.ModelEntity aggro3 = aggro1.entity;
 						if (aggro3.m_componentTypeMap.exists(key1))
 						{
-							value2 = ((global::model.component.HitApplicationComponent) (((object) (aggro3.m_componentTypeMap.@get(key1).value) )) );
+							value2 = ((global::model.component.ai.HitApplicationComponent) (((object) (aggro3.m_componentTypeMap.@get(key1).value) )) );
 						}
 						else
 						{
-							value2 = ((global::model.component.HitApplicationComponent) (aggro3.getComponent_<object>(key1)) );
+							value2 = ((global::model.component.ai.HitApplicationComponent) (aggro3.getComponent_<object>(key1)) );
 						}
 						
 						healAmount = value2;
@@ -165,17 +165,17 @@ namespace model.component.ai.aggro
 				{
 					global::model.component.physics.PhysicsComponent aggro1 = ((global::model.component.physics.PhysicsComponent) (members[_g1]) );
 					 ++ _g1;
-					global::model.component.HitpointsComponent hitpoints = null;
-					global::System.Type key = typeof(global::model.component.HitpointsComponent);
-					global::model.component.HitpointsComponent value = null;
+					global::model.component.ai.HitpointsComponent hitpoints = null;
+					global::System.Type key = typeof(global::model.component.ai.HitpointsComponent);
+					global::model.component.ai.HitpointsComponent value = null;
 					global::model.entity.ModelEntity aggro2 = aggro1.entity;
 					if (aggro2.m_componentTypeMap.exists(key))
 					{
-						value = ((global::model.component.HitpointsComponent) (((object) (aggro2.m_componentTypeMap.@get(key).value) )) );
+						value = ((global::model.component.ai.HitpointsComponent) (((object) (aggro2.m_componentTypeMap.@get(key).value) )) );
 					}
 					else
 					{
-						value = ((global::model.component.HitpointsComponent) (aggro2.getComponent_<object>(key)) );
+						value = ((global::model.component.ai.HitpointsComponent) (aggro2.getComponent_<object>(key)) );
 					}
 					
 					hitpoints = value;

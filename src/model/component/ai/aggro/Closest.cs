@@ -70,7 +70,7 @@ namespace model.component.ai.aggro
 		}
 		
 		
-		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 		{
 			// Only the first call after reset drains the source and heapifies. Later calls just
 			// extract, so a source that changes mid-pass does not reach this ordering.
@@ -221,7 +221,7 @@ namespace model.component.ai.aggro
 			{
 				case 1224901875:
 				{
-					return this.next(((global::model.component.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				

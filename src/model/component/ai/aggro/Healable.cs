@@ -50,26 +50,26 @@ namespace model.component.ai.aggro
 		/// Pulls from source until one candidate is below its maximum hitpoints; candidates without
 		/// a hitpoints component are skipped.
 		/// </summary>
-		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 		{
 			global::model.component.physics.PhysicsComponent elem = default(global::model.component.physics.PhysicsComponent);
 			while (( ( elem = this.source.next(ai, ability) ) != default(global::model.component.physics.PhysicsComponent) ))
 			{
 				global::model.entity.ModelEntity entity = elem.entity;
-				global::System.Type componentType = typeof(global::model.component.HitpointsComponent);
-				global::model.component.HitpointsComponent hitpoints = null;
+				global::System.Type componentType = typeof(global::model.component.ai.HitpointsComponent);
+				global::model.component.ai.HitpointsComponent hitpoints = null;
 				// The type map is checked first; getComponent_ is the fallback when the type is
 				// not mapped.
 				if (entity.m_componentTypeMap.exists(componentType)) {
-					hitpoints = ((global::model.component.HitpointsComponent) ((object) ((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(componentType).value) )) );
+					hitpoints = ((global::model.component.ai.HitpointsComponent) ((object) ((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(componentType).value) )) );
 				}
 				else
 				{
-					hitpoints = ((global::model.component.HitpointsComponent) (((global::model.component.HitpointsComponent) (entity.getComponent_<object>(componentType)) )) );
+					hitpoints = ((global::model.component.ai.HitpointsComponent) (((global::model.component.ai.HitpointsComponent) (entity.getComponent_<object>(componentType)) )) );
 				}
 				// Full health means hitpoints equal to maxHitpoints, so such candidates are passed
 				// over.
-				if (( ( ( hitpoints != default(global::model.component.HitpointsComponent) ) ) && ( ( hitpoints.hitpoints < hitpoints.maxHitpoints ) ) ))
+				if (( ( ( hitpoints != default(global::model.component.ai.HitpointsComponent) ) ) && ( ( hitpoints.hitpoints < hitpoints.maxHitpoints ) ) ))
 				{
 					return elem;
 				}
@@ -84,17 +84,17 @@ namespace model.component.ai.aggro
 		public bool healable(global::model.component.physics.PhysicsComponent elem)
 		{
 			global::model.entity.ModelEntity entity = elem.entity;
-			global::System.Type componentType = typeof(global::model.component.HitpointsComponent);
-			global::model.component.HitpointsComponent component = null;
+			global::System.Type componentType = typeof(global::model.component.ai.HitpointsComponent);
+			global::model.component.ai.HitpointsComponent component = null;
 			if (entity.m_componentTypeMap.exists(componentType)) {
-				component = ((global::model.component.HitpointsComponent) ((object) ((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(componentType).value) )) );
+				component = ((global::model.component.ai.HitpointsComponent) ((object) ((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(componentType).value) )) );
 			}
 			else
 			{
-				component = ((global::model.component.HitpointsComponent) (((global::model.component.HitpointsComponent) (entity.getComponent_<object>(componentType)) )) );
+				component = ((global::model.component.ai.HitpointsComponent) (((global::model.component.ai.HitpointsComponent) (entity.getComponent_<object>(componentType)) )) );
 			}
-			global::model.component.HitpointsComponent hitpoints = component;
-			return ( ( ( hitpoints != default(global::model.component.HitpointsComponent) ) ) && ( ( hitpoints.hitpoints < hitpoints.maxHitpoints ) ) );
+			global::model.component.ai.HitpointsComponent hitpoints = component;
+			return ( ( ( hitpoints != default(global::model.component.ai.HitpointsComponent) ) ) && ( ( hitpoints.hitpoints < hitpoints.maxHitpoints ) ) );
 		}
 		
 		
@@ -167,7 +167,7 @@ namespace model.component.ai.aggro
 				
 				case 1224901875:
 				{
-					return this.next(((global::model.component.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				

@@ -56,7 +56,7 @@ namespace model.component.ai.aggro
 		}
 		
 		
-		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 		{
 			// With no current state the name is compared as an empty string, so a null state field
 			// matches nothing here.
@@ -143,7 +143,7 @@ namespace model.component.ai.aggro
 			{
 				case 1224901875:
 				{
-					return this.next(((global::model.component.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				

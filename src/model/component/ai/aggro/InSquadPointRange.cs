@@ -96,7 +96,7 @@ namespace model.component.ai.aggro
 		}
 		
 		
-		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+		public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 		{
 			global::model.component.physics.PhysicsComponent elem = default(global::model.component.physics.PhysicsComponent);
 			global::math.Vec2D position = default(global::math.Vec2D);
@@ -187,7 +187,7 @@ namespace model.component.ai.aggro
 			{
 				case 1224901875:
 				{
-					return this.next(((global::model.component.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				

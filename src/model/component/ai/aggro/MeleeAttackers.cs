@@ -65,7 +65,7 @@ public class MeleeAttackers : global::haxe.lang.HxObject, IAggroEvaluator
 	/// Returns null once the index reaches the list length. It keeps returning null until reset.
 	/// The ability argument is not used.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 		if (( this.m_index < ai.allMeleeParticipants.m_array.length )) {
 			// The index moves forward before the cast, so an entry whose component is not a
@@ -161,7 +161,7 @@ public class MeleeAttackers : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

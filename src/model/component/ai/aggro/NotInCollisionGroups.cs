@@ -80,13 +80,13 @@ public class NotInCollisionGroups : global::haxe.lang.HxObject, IAggroEvaluator
 	/// Pulls from source until a candidate passes or source runs out. One call may use up several
 	/// source entries. Rejected entries are not seen again until reset.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 
 		
 		global::model.component.physics.PhysicsComponent _g = default(global::model.component.physics.PhysicsComponent);
 
-		while (( ((_g = this.source.next(((global::MobAIComponent) (ai) ), ((global::model.component.ai.ability.AbilityComponent) (ability) ))) != null) )) {
+		while (( ((_g = this.source.next(((global::model.component.ai.MobAIComponent) (ai) ), ((global::model.component.ai.ability.AbilityComponent) (ability) ))) != null) )) {
 			// A candidate passes only if no bit overlaps. Example: collisionGroup 0b0110 with mask
 			// 0b0001 passes, but with mask 0b0100 it is rejected.
 			if (( ( ((global::model.component.physics.PhysicsComponent) (_g) ).body.collisionGroup & this.m_collisionGroupBits ) == 0 )) {
@@ -203,7 +203,7 @@ public class NotInCollisionGroups : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

@@ -46,13 +46,13 @@ public class OnFire : global::haxe.lang.HxObject, IAggroEvaluator
 	/// Like the other filters, this loops until a candidate matches or source returns null. Skipped
 	/// candidates are used up for this pass.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 
 		
 		global::model.component.physics.PhysicsComponent _g = default(global::model.component.physics.PhysicsComponent);
 
-		while (( ((_g = this.source.next(((global::MobAIComponent) (ai) ), ((global::model.component.ai.ability.AbilityComponent) (ability) ))) != null) )) {
+		while (( ((_g = this.source.next(((global::model.component.ai.MobAIComponent) (ai) ), ((global::model.component.ai.ability.AbilityComponent) (ability) ))) != null) )) {
 			
 			bool fire = false;
 			global::model.entity.ModelEntity _this = ((global::model.component.physics.PhysicsComponent) (_g) ).entity;
@@ -175,7 +175,7 @@ public class OnFire : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

@@ -59,7 +59,7 @@ public class PursueTarget : global::haxe.lang.HxObject, IAggroEvaluator
 	}
 	
 	
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 		// The flag is cleared before the target is checked, so a missing target also uses up the
 		// single result.
@@ -136,7 +136,7 @@ public class PursueTarget : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

@@ -58,7 +58,7 @@ public class Seen : global::haxe.lang.HxObject, IAggroEvaluator
 	/// <summary>
 	/// Returns null once every seen target has been handed out. The ability argument is not used.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 		if (( this.m_index < ai.seenTargets.m_array.length )) {
 			// The index moves forward before the lookup, so every call uses exactly one slot.
@@ -153,7 +153,7 @@ public class Seen : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

@@ -61,7 +61,7 @@ public class Self : global::haxe.lang.HxObject, IAggroEvaluator
 	/// ai.physics is returned without a null check. A null there looks the same as running out of
 	/// candidates.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 		if (( this.m_reset )) {
 			this.m_reset = false;
@@ -129,7 +129,7 @@ public class Self : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

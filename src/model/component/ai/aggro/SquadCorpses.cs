@@ -58,7 +58,7 @@ public class SquadCorpses : global::haxe.lang.HxObject, IAggroEvaluator
 	/// <summary>
 	/// Having no squad gives no candidates. The index is left as it is in that case.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 		if (( ai.squad == null )) {
 			return default(global::model.component.physics.PhysicsComponent);
@@ -70,7 +70,7 @@ public class SquadCorpses : global::haxe.lang.HxObject, IAggroEvaluator
 			global::model.entity.ModelComponentRef _this = ((global::model.entity.ModelComponentRef) (ai.squad.corpses[this.m_index++]) );
 			// Every corpse entry is assumed to hold a CorpseAI. Any other component type fails the
 			// cast.
-			global::CorpseAI corpse = ((global::CorpseAI) (_this.component) );
+			global::model.component.ai.CorpseAI corpse = ((global::model.component.ai.CorpseAI) (_this.component) );
 			return corpse.@physics;
 		}
 		
@@ -158,7 +158,7 @@ public class SquadCorpses : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

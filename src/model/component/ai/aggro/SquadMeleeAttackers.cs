@@ -72,7 +72,7 @@ public class SquadMeleeAttackers : global::haxe.lang.HxObject, IAggroEvaluator
 	/// <summary>
 	/// Having no squad gives no candidates.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 		if (( ai.squad == null )) {
 			return default(global::model.component.physics.PhysicsComponent);
@@ -89,7 +89,7 @@ public class SquadMeleeAttackers : global::haxe.lang.HxObject, IAggroEvaluator
 		while (( _g1 < _g.length )) {
 			global::model.entity.ModelComponentRef member = ((global::model.entity.ModelComponentRef) (_g[_g1]) );
 			_g1 = ( _g1 + 1 );
-			global::MobAIComponent mobAIComponent = ((global::MobAIComponent) (member.component) );
+			global::model.component.ai.MobAIComponent mobAIComponent = ((global::model.component.ai.MobAIComponent) (member.component) );
 			{
 				while (( this.m_index < ( count + mobAIComponent.allMeleeParticipants.m_array.length ) )) {
 					global::model.component.physics.PhysicsComponent meleeParticipant = ((global::model.component.physics.PhysicsComponent) (((global::model.entity.ModelComponentRef) (mobAIComponent.allMeleeParticipants.m_array[( this.m_index - count )]) ).component) );
@@ -237,7 +237,7 @@ public class SquadMeleeAttackers : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

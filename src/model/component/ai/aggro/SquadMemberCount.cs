@@ -55,11 +55,11 @@ public class SquadMemberCount : global::haxe.lang.HxObject, IAggroEvaluator
 	/// The size is checked on every call. If it changes partway through a pass, output stops, and
 	/// the source cursor stays where it was.
 	/// </summary>
-	public virtual global::model.component.physics.PhysicsComponent next(global::MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
+	public virtual global::model.component.physics.PhysicsComponent next(global::model.component.ai.MobAIComponent ai, global::model.component.ai.ability.AbilityComponent ability)
 	{
 		// Having no squad always fails the gate, even when m_count is 0.
 		if (( ( ai.squad != null ) && ( ai.squad.members.length == this.m_count ) )) {
-			return this.source.next(((global::MobAIComponent) (ai) ), ((global::model.component.ai.ability.AbilityComponent) (ability) ));
+			return this.source.next(((global::model.component.ai.MobAIComponent) (ai) ), ((global::model.component.ai.ability.AbilityComponent) (ability) ));
 		}
 		
 		return default(global::model.component.physics.PhysicsComponent);
@@ -168,7 +168,7 @@ public class SquadMemberCount : global::haxe.lang.HxObject, IAggroEvaluator
 			
 			case 1224901875:
 			{
-				return this.next(((global::MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+				return this.next(((global::model.component.ai.MobAIComponent) (dynargs[0]) ), ((global::model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 			}
 			
 			

@@ -56,10 +56,10 @@ namespace model.component.ai.aggro
 		/// Returns one member per call and null once the list is exhausted or the mob has no squad.
 		/// Repeated calls after the end keep returning null until reset.
 		/// </summary>
-		public virtual model.component.physics.PhysicsComponent next(model.component.ai.aggro.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
+		public virtual model.component.physics.PhysicsComponent next(model.component.ai.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
 		{
 			// A mob outside any squad has no candidates at all, so the pass ends at once.
-			if (( ai.squad == default(global::model.component.ai.aggro.Squad) )) {
+			if (( ai.squad == default(global::model.component.ai.Squad) )) {
 				return default(global::model.component.physics.PhysicsComponent);
 			}
 			while (( this.m_index < ai.squad.members.length )) {
@@ -69,7 +69,7 @@ namespace model.component.ai.aggro
 				if (( member.component != ai )) {
 					// Every squad member is assumed to hold a MobAIComponent, since the cast here
 					// is unchecked.
-					return ((model.component.ai.aggro.MobAIComponent) (member.component) ).physics;
+					return ((model.component.ai.MobAIComponent) (member.component) ).physics;
 				}
 			}
 			return default(global::model.component.physics.PhysicsComponent);
@@ -150,7 +150,7 @@ namespace model.component.ai.aggro
 				
 				case 1224901875:
 				{
-					return this.next(((model.component.ai.aggro.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((model.component.ai.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				default:

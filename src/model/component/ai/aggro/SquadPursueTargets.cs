@@ -61,16 +61,16 @@ namespace model.component.ai.aggro
 		/// Returns null when the mob has no squad, or when no remaining member has a new live
 		/// target.
 		/// </summary>
-		public virtual model.component.physics.PhysicsComponent next(model.component.ai.aggro.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
+		public virtual model.component.physics.PhysicsComponent next(model.component.ai.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
 		{
-			if (( ai.squad == default(global::model.component.ai.aggro.Squad) )) {
+			if (( ai.squad == default(global::model.component.ai.Squad) )) {
 				return default(global::model.component.physics.PhysicsComponent);
 			}
 			global::haxe.root.Array<object> members = ai.squad.members;
 			while (( this.m_index < members.length )) {
-				global::model.component.ai.aggro.MobAIComponent member = default(global::model.component.ai.aggro.MobAIComponent);
+				global::model.component.ai.MobAIComponent member = default(global::model.component.ai.MobAIComponent);
 				model.entity.ModelComponentRef memberRef = ((model.entity.ModelComponentRef) (members[this.m_index++]) );
-				member = ( ((model.component.ai.aggro.MobAIComponent) (memberRef.component) ));
+				member = ( ((model.component.ai.MobAIComponent) (memberRef.component) ));
 				// The caller itself is never used as a source of a target, even if it is pursuing
 				// something.
 				bool isOther = ( member != ai );
@@ -213,7 +213,7 @@ namespace model.component.ai.aggro
 				
 				case 1224901875:
 				{
-					return this.next(((model.component.ai.aggro.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((model.component.ai.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				default:

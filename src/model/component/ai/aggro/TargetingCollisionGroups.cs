@@ -50,28 +50,28 @@ namespace model.component.ai.aggro
 		/// Pulls from source until a candidate matches or source returns null. Rejected candidates
 		/// are used up for this pass and are not offered again.
 		/// </summary>
-		public virtual model.component.physics.PhysicsComponent next(model.component.ai.aggro.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
+		public virtual model.component.physics.PhysicsComponent next(model.component.ai.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
 		{
 			model.component.physics.PhysicsComponent candidate = default(global::model.component.physics.PhysicsComponent);
 			while (( ( candidate = this.source.next(ai, ability) ) != default(global::model.component.physics.PhysicsComponent) )) {
 				bool isMatch = false;
 				bool targeting = false;
-				global::model.component.ai.aggro.MobAIComponent mobAI = default(global::model.component.ai.aggro.MobAIComponent);
+				global::model.component.ai.MobAIComponent mobAI = default(global::model.component.ai.MobAIComponent);
 				model.entity.ModelEntity entity = candidate.entity;
-				System.Type type = typeof(global::model.component.ai.aggro.MobAIComponent);
-				global::model.component.ai.aggro.MobAIComponent result = default(global::model.component.ai.aggro.MobAIComponent);
+				System.Type type = typeof(global::model.component.ai.MobAIComponent);
+				global::model.component.ai.MobAIComponent result = default(global::model.component.ai.MobAIComponent);
 				global::System.Type lookupType = type;
 				// The type map is checked first. getComponent_ is only the fallback when the type
 				// map has no entry for the type.
 				if (entity.m_componentTypeMap.exists(lookupType)) {
-					result = ( ((model.component.ai.aggro.MobAIComponent) (((model.component.ModelComponent) (entity.m_componentTypeMap.get(lookupType).value) )) ));
+					result = ( ((model.component.ai.MobAIComponent) (((model.component.ModelComponent) (entity.m_componentTypeMap.get(lookupType).value) )) ));
 				}
 				else {
-					result = ((model.component.ai.aggro.MobAIComponent) (entity.getComponent_<object>(type)) );
+					result = ((model.component.ai.MobAIComponent) (entity.getComponent_<object>(type)) );
 				}
 				mobAI = result;
 				// An entity without a MobAIComponent, such as a non-AI body, never matches.
-				if (( mobAI != default(global::model.component.ai.aggro.MobAIComponent) )) {
+				if (( mobAI != default(global::model.component.ai.MobAIComponent) )) {
 					targeting = mobAI.targetingCollisionGroups(this.groups);
 				}
 				isMatch = targeting;
@@ -89,19 +89,19 @@ namespace model.component.ai.aggro
 		public bool isTargeting(model.component.physics.PhysicsComponent potential)
 		{
 			bool targeting = false;
-			global::model.component.ai.aggro.MobAIComponent mobAI = default(global::model.component.ai.aggro.MobAIComponent);
+			global::model.component.ai.MobAIComponent mobAI = default(global::model.component.ai.MobAIComponent);
 			model.entity.ModelEntity entity = potential.entity;
-			System.Type type = typeof(global::model.component.ai.aggro.MobAIComponent);
-			global::model.component.ai.aggro.MobAIComponent result = default(global::model.component.ai.aggro.MobAIComponent);
+			System.Type type = typeof(global::model.component.ai.MobAIComponent);
+			global::model.component.ai.MobAIComponent result = default(global::model.component.ai.MobAIComponent);
 			global::System.Type lookupType = type;
 			if (entity.m_componentTypeMap.exists(lookupType)) {
-				result = ( ((model.component.ai.aggro.MobAIComponent) (((model.component.ModelComponent) (entity.m_componentTypeMap.get(lookupType).value) )) ));
+				result = ( ((model.component.ai.MobAIComponent) (((model.component.ModelComponent) (entity.m_componentTypeMap.get(lookupType).value) )) ));
 			}
 			else {
-				result = ((model.component.ai.aggro.MobAIComponent) (entity.getComponent_<object>(type)) );
+				result = ((model.component.ai.MobAIComponent) (entity.getComponent_<object>(type)) );
 			}
 			mobAI = result;
-			if (( mobAI != default(global::model.component.ai.aggro.MobAIComponent) )) {
+			if (( mobAI != default(global::model.component.ai.MobAIComponent) )) {
 				targeting = mobAI.targetingCollisionGroups(this.groups);
 			}
 			return targeting;
@@ -181,7 +181,7 @@ namespace model.component.ai.aggro
 				
 				case 1224901875:
 				{
-					return this.next(((model.component.ai.aggro.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((model.component.ai.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				case 1204287719:

@@ -68,7 +68,7 @@ namespace model.component.ai.aggro
 		/// call each time and are not remembered. With sources [S1, S2], S2 is only reached once S1
 		/// returns null.
 		/// </summary>
-		public virtual model.component.physics.PhysicsComponent next(model.component.ai.aggro.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
+		public virtual model.component.physics.PhysicsComponent next(model.component.ai.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
 		{
 			global::haxe.root.Array<object> sourceList = this.sources;
 			int sourceIndex = 0;
@@ -168,7 +168,7 @@ namespace model.component.ai.aggro
 				
 				case 1224901875:
 				{
-					return this.next(((model.component.ai.aggro.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((model.component.ai.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				default:

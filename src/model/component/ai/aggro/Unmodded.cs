@@ -50,7 +50,7 @@ namespace model.component.ai.aggro
 		/// Consumes source until an unmodded candidate appears. Candidates with the mod are dropped
 		/// for the rest of the pass.
 		/// </summary>
-		public virtual model.component.physics.PhysicsComponent next(model.component.ai.aggro.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
+		public virtual model.component.physics.PhysicsComponent next(model.component.ai.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
 		{
 			model.component.physics.PhysicsComponent candidate = default(global::model.component.physics.PhysicsComponent);
 			while (( ( candidate = this.source.next(ai, ability) ) != default(global::model.component.physics.PhysicsComponent) )) {
@@ -76,21 +76,21 @@ namespace model.component.ai.aggro
 					modApplied = true;
 				}
 				else {
-					global::model.component.ai.aggro.MobAIComponent mobAI = default(global::model.component.ai.aggro.MobAIComponent);
-					System.Type aiType = typeof(global::model.component.ai.aggro.MobAIComponent);
+					global::model.component.ai.MobAIComponent mobAI = default(global::model.component.ai.MobAIComponent);
+					System.Type aiType = typeof(global::model.component.ai.MobAIComponent);
 					model.entity.ModelEntity aiEntity = candidate.entity;
-					global::model.component.ai.aggro.MobAIComponent aiResult = default(global::model.component.ai.aggro.MobAIComponent);
+					global::model.component.ai.MobAIComponent aiResult = default(global::model.component.ai.MobAIComponent);
 					global::System.Type aiLookupType = aiType;
 					if (aiEntity.m_componentTypeMap.exists(aiLookupType)) {
-						aiResult = ( ((model.component.ai.aggro.MobAIComponent) (((model.component.ModelComponent) (aiEntity.m_componentTypeMap.get(aiLookupType).value) )) ));
+						aiResult = ( ((model.component.ai.MobAIComponent) (((model.component.ModelComponent) (aiEntity.m_componentTypeMap.get(aiLookupType).value) )) ));
 					}
 					else {
-						aiResult = ((model.component.ai.aggro.MobAIComponent) (aiEntity.getComponent_<object>(aiType)) );
+						aiResult = ((model.component.ai.MobAIComponent) (aiEntity.getComponent_<object>(aiType)) );
 					}
 					mobAI = aiResult;
 					// A candidate with neither a ModdableComponent nor a MobAIComponent counts as
 					// unmodded and is returned.
-					if (( mobAI != default(global::model.component.ai.aggro.MobAIComponent) )) {
+					if (( mobAI != default(global::model.component.ai.MobAIComponent) )) {
 						modApplied = mobAI.abilitiesHaveAppliedMod(this.equivalenceClass);
 					}
 				}
@@ -126,19 +126,19 @@ namespace model.component.ai.aggro
 				hasMod = true;
 			}
 			else {
-				global::model.component.ai.aggro.MobAIComponent mobAI = default(global::model.component.ai.aggro.MobAIComponent);
-				System.Type aiType = typeof(global::model.component.ai.aggro.MobAIComponent);
+				global::model.component.ai.MobAIComponent mobAI = default(global::model.component.ai.MobAIComponent);
+				System.Type aiType = typeof(global::model.component.ai.MobAIComponent);
 				model.entity.ModelEntity aiEntity = element.entity;
-				global::model.component.ai.aggro.MobAIComponent aiResult = default(global::model.component.ai.aggro.MobAIComponent);
+				global::model.component.ai.MobAIComponent aiResult = default(global::model.component.ai.MobAIComponent);
 				global::System.Type aiLookupType = aiType;
 				if (aiEntity.m_componentTypeMap.exists(aiLookupType)) {
-					aiResult = ( ((model.component.ai.aggro.MobAIComponent) (((model.component.ModelComponent) (aiEntity.m_componentTypeMap.get(aiLookupType).value) )) ));
+					aiResult = ( ((model.component.ai.MobAIComponent) (((model.component.ModelComponent) (aiEntity.m_componentTypeMap.get(aiLookupType).value) )) ));
 				}
 				else {
-					aiResult = ((model.component.ai.aggro.MobAIComponent) (aiEntity.getComponent_<object>(aiType)) );
+					aiResult = ((model.component.ai.MobAIComponent) (aiEntity.getComponent_<object>(aiType)) );
 				}
 				mobAI = aiResult;
-				if (( mobAI != default(global::model.component.ai.aggro.MobAIComponent) )) {
+				if (( mobAI != default(global::model.component.ai.MobAIComponent) )) {
 					hasMod = mobAI.abilitiesHaveAppliedMod(this.equivalenceClass);
 				}
 			}
@@ -219,7 +219,7 @@ namespace model.component.ai.aggro
 				
 				case 1224901875:
 				{
-					return this.next(((model.component.ai.aggro.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((model.component.ai.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				case 1676441237:

@@ -81,7 +81,7 @@ namespace model.component.ai.aggro
 		/// The caller's physics space is cast to GameMapComponent without a check, so this
 		/// evaluator needs the caller to be inside a game map.
 		/// </summary>
-		public virtual model.component.physics.PhysicsComponent next(model.component.ai.aggro.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
+		public virtual model.component.physics.PhysicsComponent next(model.component.ai.MobAIComponent ai, model.component.ai.ability.AbilityComponent ability)
 		{
 			model.component.gamemap.GameMapComponent space = default(global::model.component.gamemap.GameMapComponent);
 			space = ( ((model.component.gamemap.GameMapComponent) (ai.physics.space) ));
@@ -231,7 +231,7 @@ namespace model.component.ai.aggro
 				
 				case 1224901875:
 				{
-					return this.next(((model.component.ai.aggro.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
+					return this.next(((model.component.ai.MobAIComponent) (dynargs[0]) ), ((model.component.ai.ability.AbilityComponent) (dynargs[1]) ));
 				}
 				
 				default:

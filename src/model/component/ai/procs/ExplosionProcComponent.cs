@@ -141,7 +141,7 @@ namespace model.component.ai.procs
 			}
 		}
 
-		public override global::model.component.Result onInit()
+		public override global::model.Result onInit()
 		{
 			unchecked
 			{
@@ -157,7 +157,7 @@ namespace model.component.ai.procs
 			}
 		}
 
-		public virtual global::model.component.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+		public virtual global::model.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 		{
 			unchecked
 			{
@@ -205,10 +205,10 @@ namespace model.component.ai.procs
 						global::model.component.physics.PhysicsComponent body = ( (global::model.component.physics.PhysicsComponent) (_g1[_g]) );
 						 ++ _g;
 						// Bodies without a hitpoints component are in range but take no damage.
-						global::model.component.HitpointsComponent hitpointsComp = ( (global::model.component.HitpointsComponent) (((global::model.entity.ModelEntity) (body.entity) ).getComponent_<object>(typeof(global::model.component.HitpointsComponent))) );
-						if (( hitpointsComp != default(global::model.component.HitpointsComponent) ))
+						global::model.component.ai.HitpointsComponent hitpointsComp = ( (global::model.component.ai.HitpointsComponent) (((global::model.entity.ModelEntity) (body.entity) ).getComponent_<object>(typeof(global::model.component.ai.HitpointsComponent))) );
+						if (( hitpointsComp != default(global::model.component.ai.HitpointsComponent) ))
 						{
-							((global::model.component.HitpointsComponent) (hitpointsComp) ).takeDamage(this.explosionDamage, source, sourceAbility, new haxe.lang.Null<bool>(true, true), default(haxe.lang.Null<bool>), model.component.DamageType.Normal);
+							((global::model.component.ai.HitpointsComponent) (hitpointsComp) ).takeDamage(this.explosionDamage, source, sourceAbility, new haxe.lang.Null<bool>(true, true), default(haxe.lang.Null<bool>), model.component.ai.DamageType.Normal);
 						}
 						 ;
 					}
@@ -216,7 +216,7 @@ namespace model.component.ai.procs
 				((global::model.component.ai.AIComponent) (explosionDestroyComponent) ).destroyEntity();
 				// Always reports success; failure cases surface as exceptions, such as a missing
 				// physics or AI component.
-				return model.component.Result.Success(((object) (true) ));
+				return model.Result.Success(((object) (true) ));
 			}
 		}
 
@@ -224,7 +224,7 @@ namespace model.component.ai.procs
 		/// Succeeds with true only when the entity has physics, its collision group contains every
 		/// bit of the proc mask, and it shares no bit with the proc excludes mask.
 		/// </summary>
-		public virtual global::model.component.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+		public virtual global::model.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 		{
 			unchecked
 			{
@@ -248,7 +248,7 @@ namespace model.component.ai.procs
 				}
 				 ;
 				bool applied = ( _bool && _bool1 && _bool2 );
-				return model.component.Result.Success(((object) (applied) ));
+				return model.Result.Success(((object) (applied) ));
 			}
 		}
 

@@ -142,32 +142,32 @@ namespace model.component.ai.procs
 			}
 		}
 
-		public virtual global::model.component.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+		public virtual global::model.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 		{
 			unchecked
 			{
 				// Parameters are rebuilt on every call so current field values apply; damage type
 				// is fixed to fire regardless of configuration.
-				global::model.component.ai.procs.IgnitionParameters ignitionParams = new global::model.component.ai.procs.IgnitionParameters(this.dps, global::model.component.DamageType.Fire, this.duration, this.timeBeforeSpread, this.immunityPeriod, this.procChance, this.vfxName, this.igniteCollisionGroups, this.igniteCollisionExcludes);
+				global::model.component.ai.IgnitionParameters ignitionParams = new global::model.component.ai.IgnitionParameters(this.dps, global::model.component.ai.DamageType.Fire, this.duration, this.timeBeforeSpread, this.immunityPeriod, this.procChance, this.vfxName, this.igniteCollisionGroups, this.igniteCollisionExcludes);
 				// apply assumes canApply has already confirmed the flammable component, since a
 				// null component is used without a check.
-				global::model.component.FlammableComponent flammable = ( (global::model.component.FlammableComponent) (entity.getComponent_<object>(typeof(global::model.component.FlammableComponent))) );
+				global::model.component.ai.FlammableComponent flammable = ( (global::model.component.ai.FlammableComponent) (entity.getComponent_<object>(typeof(global::model.component.ai.FlammableComponent))) );
 				// The two trailing optional arguments are passed as absent, leaving their defaults
 				// to ignite.
 				flammable.ignite(ignitionParams, source, sourceAbility, default(haxe.lang.Null<double>), default(haxe.lang.Null<bool>));
 				// Always reports success once ignite returns.
-				return model.component.Result.Success(((object) (true) ));
+				return model.Result.Success(((object) (true) ));
 			}
 		}
 
 		/// <summary>
 		/// Succeeds with true exactly when the entity has a flammable component.
 		/// </summary>
-		public virtual global::model.component.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+		public virtual global::model.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 		{
 			unchecked
 			{
-				return model.component.Result.Success(((object) (! ( ( (global::model.component.FlammableComponent) (entity.getComponent_<object>(typeof(global::model.component.FlammableComponent))) ) == default(global::model.component.FlammableComponent) )) ));
+				return model.Result.Success(((object) (! ( ( (global::model.component.ai.FlammableComponent) (entity.getComponent_<object>(typeof(global::model.component.ai.FlammableComponent))) ) == default(global::model.component.ai.FlammableComponent) )) ));
 			}
 		}
 

@@ -92,17 +92,17 @@ namespace model.component.ai.procs
 			}
 		}
 
-		public virtual global::model.component.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+		public virtual global::model.Result canApply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 		{
 			unchecked
 			{
 				// Only mobs with a mob AI component qualify; physics on the target or the source
 				// is not checked here.
-				return model.component.Result.Success(((object) (entity.hasComponent(typeof(global::model.component.ai.MobAIComponent)))) );
+				return model.Result.Success(((object) (entity.hasComponent(typeof(global::model.component.ai.MobAIComponent)))) );
 			}
 		}
 
-		public virtual global::model.component.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
+		public virtual global::model.Result apply(global::model.entity.ModelEntity entity, global::model.entity.ModelEntity source, global::model.entity.ModelEntity sourceAbility)
 		{
 			unchecked
 			{
@@ -150,10 +150,10 @@ namespace model.component.ai.procs
 					knockbackDirection._x *= this.magnitude;
 					knockbackDirection._y *= this.magnitude;
 					((global::model.component.ai.MobAIComponent) (ai) ).knockback(knockbackDirection, this.stunDuration);
-					return model.component.Result.Success(((object) (true) ));
+					return model.Result.Success(((object) (true) ));
 				}
 				 ;
-				return model.component.Result.Success(((object) (false) ));
+				return model.Result.Success(((object) (false) ));
 			}
 		}
 

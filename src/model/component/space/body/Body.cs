@@ -82,7 +82,7 @@ namespace model.component.space.body
 		/// <summary>
 		/// * $type Manifold
 		/// </summary>
-		public global::model.component.space.body.Manifold manifolds;
+		public global::model.component.space.Manifold manifolds;
 		
 		/// <summary>
 		/// *  IDs
@@ -612,7 +612,7 @@ namespace model.component.space.body
 				
 				case 1529414243:
 				{
-					this.manifolds = ((global::model.component.space.body.Manifold) (value) );
+					this.manifolds = ((global::model.component.space.Manifold) (value) );
 					return value;
 				}
 				

@@ -23,7 +23,7 @@ namespace model.component.steering.controllers{
 		/// </summary>
 		static FollowPath()
 		{
-			model.component.steering.controllers.FollowPath.s_seekOutput = new model.component.steering.controllers.SteeringControllerOutput();
+			model.component.steering.controllers.FollowPath.s_seekOutput = new model.component.steering.SteeringControllerOutput();
 			global::math.Vec2D futurePosVec = global::math.Vec2D.create(default(double), default(double), false);
 			global::math.Vec2D projectPosVec = global::math.Vec2D.create(default(double), default(double), false);
 			global::math.Vec2D seekPosVec = global::math.Vec2D.create(default(double), default(double), false);
@@ -93,7 +93,7 @@ namespace model.component.steering.controllers{
 		}
 
 
-		public static global::model.component.steering.controllers.SteeringControllerOutput s_seekOutput;
+		public static global::model.component.steering.SteeringControllerOutput s_seekOutput;
 		
 		public static global::math.Vec2D s_futurePos;
 		
@@ -148,7 +148,7 @@ namespace model.component.steering.controllers{
 		}
 		
 		
-		public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.controllers.ISteeringVisualizer viz, global::model.component.steering.controllers.SteeringControllerOutput output)
+		public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.ISteeringVisualizer viz, global::model.component.steering.SteeringControllerOutput output)
 		{
 			// consumePath must run first. It can fire completion and clear or replace the path,
 			// and it advances m_curSegment, which the projection below relies on.
@@ -347,7 +347,7 @@ namespace model.component.steering.controllers{
 			outputImpulse._x = seekImpulse._x;
 			outputImpulse._y = seekImpulse._y;
 			output.desiredHeading = global::model.component.steering.controllers.FollowPath.s_seekOutput.desiredHeading;
-			if (viz != default(global::model.component.steering.controllers.ISteeringVisualizer))
+			if (viz != default(global::model.component.steering.ISteeringVisualizer))
 			{
 				viz.setColor(new global::math.Vec3D(0, 0.5, 0));
 				viz.drawCircle(0.1, predictedPos);
@@ -866,7 +866,7 @@ namespace model.component.steering.controllers{
 				
 				case 117802505:
 				{
-					this.update(((double) (global::haxe.lang.Runtime.toDouble(dynargs[0])) ), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::model.component.steering.controllers.ISteeringVisualizer) (dynargs[2]) ), ((global::model.component.steering.controllers.SteeringControllerOutput) (dynargs[3]) ));
+					this.update(((double) (global::haxe.lang.Runtime.toDouble(dynargs[0])) ), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::model.component.steering.ISteeringVisualizer) (dynargs[2]) ), ((global::model.component.steering.SteeringControllerOutput) (dynargs[3]) ));
 					break;
 				}
 				

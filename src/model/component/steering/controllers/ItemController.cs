@@ -111,7 +111,7 @@ namespace model.component.steering.controllers {
         /// adjust them. The two pooled vectors taken here are returned to the pool at the end, so
         /// neither may be kept after this call.
         /// </summary>
-        public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::ISteeringVisualizer viz, global::SteeringControllerOutput output) {
+        public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.ISteeringVisualizer viz, global::model.component.steering.SteeringControllerOutput output) {
             unchecked {
                 #line 34 "src/model/component/steering/controllers/Wander.hx"
                 {
@@ -461,7 +461,7 @@ namespace model.component.steering.controllers {
                     case 117802505:
                     {
                         #line 30 "src/model/component/steering/controllers/Wander.hx"
-                        this.update(global::haxe.lang.Runtime.toDouble(dynargs[0]), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::ISteeringVisualizer) (dynargs[2]) ), ((global::SteeringControllerOutput) (dynargs[3]) ));
+                        this.update(global::haxe.lang.Runtime.toDouble(dynargs[0]), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::model.component.steering.ISteeringVisualizer) (dynargs[2]) ), ((global::model.component.steering.SteeringControllerOutput) (dynargs[3]) ));
                         #line 30 "src/model/component/steering/controllers/Wander.hx"
                         break;
                     }
@@ -646,7 +646,7 @@ namespace model.component.store {
     /// Store item definition. An item is sold either for real money through per-store product IDs,
     /// or for an in-game price given by costItemID and costAmount.
     /// </summary>
-    public class StoreComponent : global::ModelComponent {
+    public class StoreComponent : global::model.component.ModelComponent {
         static StoreComponent() {
             unchecked {
                 #line 10 "src/model/component/store/StoreComponent.hx"
@@ -705,7 +705,7 @@ namespace model.component.store {
         public static void __hx_ctor_model_component_store_StoreComponent(global::model.component.store.StoreComponent self) {
             unchecked {
                 #line 47 "src/model/component/store/StoreComponent.hx"
-                global::ModelComponent.__hx_ctor_model_component_ModelComponent(self);
+                global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(self);
                 #line 47 "src/model/component/store/StoreComponent.hx"
                 // Base component setup runs first so these assignments are not overwritten by it.
                 self.requirements = new global::haxe.root.Array<object>(new object[]{});
@@ -1580,7 +1580,7 @@ namespace model.component.store {
     /// Groups store entries by kind. Pack entries must be in ascending end-date order, and the time
     /// lookups below depend on that order.
     /// </summary>
-    public class StoreGroupComponent : global::ModelComponent {
+    public class StoreGroupComponent : global::model.component.ModelComponent {
         static StoreGroupComponent() {
             unchecked {
                 #line 5 "src/model/component/store/StoreGroupComponent.hx"
@@ -1621,7 +1621,7 @@ namespace model.component.store {
         public static void __hx_ctor_model_component_store_StoreGroupComponent(global::model.component.store.StoreGroupComponent self) {
             unchecked {
                 #line 28 "src/model/component/store/StoreGroupComponent.hx"
-                global::ModelComponent.__hx_ctor_model_component_ModelComponent(self);
+                global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(self);
             }
             #line default
         }

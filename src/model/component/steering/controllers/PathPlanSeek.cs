@@ -117,7 +117,7 @@ namespace model.component.steering.controllers{
 		/// close, run a throttled path search if needed, then follow the path. With no path, the
 		/// unit either stands facing the target or seeks directly, depending on noMovementIfNoPath.
 		/// </summary>
-		public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.controllers.ISteeringVisualizer viz, global::model.component.steering.controllers.SteeringControllerOutput output) {
+		public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.ISteeringVisualizer viz, global::model.component.steering.SteeringControllerOutput output) {
 			global::math.Vec2D targetPos = global::model.component.physics.PhysicsTargeting.resolve(this.target);
 			// When the target can't be resolved, the output is zeroed and the current heading is
 			// kept, so this controller contributes nothing this frame.
@@ -168,7 +168,7 @@ namespace model.component.steering.controllers{
 								ai = ((global::model.component.ai.AIComponent) (entity.getComponent_<object>(componentType)) );
 							}
 							
-							ai.postEvent(((global::statemachine.StateMachineEvent) (new global::statemachine.StateMSignalEvent(this.pathSignal, ((object) (ai) ), ((object) (result.firstSegment) ))) ));
+							ai.postEvent(((global::statemachine.StateMEvent) (new global::statemachine.StateMSignalEvent(this.pathSignal, ((object) (ai) ), ((object) (result.firstSegment) ))) ));
 						}
 						
 					}
@@ -195,7 +195,7 @@ namespace model.component.steering.controllers{
 			}
 			
 			// Red line means no path, white means following a path.
-			if (viz != default(global::model.component.steering.controllers.ISteeringVisualizer)) {
+			if (viz != default(global::model.component.steering.ISteeringVisualizer)) {
 				if (this.m_pathBehavior.path == default(global::math.PathSegment)) {
 					viz.setColor(new global::math.Vec3D(((double) (1) ), ((double) (0) ), ((double) (0) )));
 				}
@@ -279,7 +279,7 @@ namespace model.component.steering.controllers{
 		/// straight at the target with Seek. The previous immediate path is freed first so its
 		/// pooled segments are not leaked.
 		/// </summary>
-		public virtual void directSeek(global::math.Vec2D target, double dt, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.controllers.ISteeringVisualizer viz, global::model.component.steering.controllers.SteeringControllerOutput output) {
+		public virtual void directSeek(global::math.Vec2D target, double dt, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.ISteeringVisualizer viz, global::model.component.steering.SteeringControllerOutput output) {
 			if (this.m_immediatePath != default(global::math.PathSegment)) {
 				global::math.PathSegment.freeAll(this.m_immediatePath);
 			}
@@ -828,13 +828,13 @@ namespace model.component.steering.controllers{
 				
 				case 428033345:
 				{
-					this.directSeek(((global::math.Vec2D) (dynargs[0]) ), haxe.lang.Runtime.toDouble(dynargs[1]), ((global::model.component.physics.PhysicsComponent) (dynargs[2]) ), ((global::model.component.steering.controllers.ISteeringVisualizer) (dynargs[3]) ), ((global::model.component.steering.controllers.SteeringControllerOutput) (dynargs[4]) ));
+					this.directSeek(((global::math.Vec2D) (dynargs[0]) ), haxe.lang.Runtime.toDouble(dynargs[1]), ((global::model.component.physics.PhysicsComponent) (dynargs[2]) ), ((global::model.component.steering.ISteeringVisualizer) (dynargs[3]) ), ((global::model.component.steering.SteeringControllerOutput) (dynargs[4]) ));
 					break;
 				}
 				
 				case 117802505:
 				{
-					this.update(haxe.lang.Runtime.toDouble(dynargs[0]), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::model.component.steering.controllers.ISteeringVisualizer) (dynargs[2]) ), ((global::model.component.steering.controllers.SteeringControllerOutput) (dynargs[3]) ));
+					this.update(haxe.lang.Runtime.toDouble(dynargs[0]), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::model.component.steering.ISteeringVisualizer) (dynargs[2]) ), ((global::model.component.steering.SteeringControllerOutput) (dynargs[3]) ));
 					break;
 				}
 				

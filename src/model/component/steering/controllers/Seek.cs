@@ -9,7 +9,7 @@ namespace model.component.steering.controllers
 	/// speed ramps down linearly, and an optional AvoidObstacles pass is mixed into the same output
 	/// after seeking.
 	/// </summary>
-	public class Seek : global::haxe.lang.HxObject, global::haxe.lang.IHxObject, global::ISteeringController
+	public class Seek : global::haxe.lang.HxObject, global::haxe.lang.IHxObject, global::model.component.steering.ISteeringController
 	{
 		
 		public Seek(global::haxe.lang.EmptyObject empty)
@@ -81,7 +81,7 @@ namespace model.component.steering.controllers
 		/// With no target, targetPos is the default (null) vector, so seekTo clears the output and
 		/// steers nowhere. Only obstacle avoidance can still contribute.
 		/// </summary>
-		public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::ISteeringVisualizer viz, global::model.component.steering.controllers.SteeringControllerOutput output)
+		public virtual void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.ISteeringVisualizer viz, global::model.component.steering.SteeringControllerOutput output)
 		{
 			global::math.Vec2D targetPos = default(global::math.Vec2D);
 			if (this.target != null) {
@@ -99,7 +99,7 @@ namespace model.component.steering.controllers
 		/// current rotation as heading. output.impulse is reused as scratch space for the offset to
 		/// the target, so it must be overwritten before it is read as a result.
 		/// </summary>
-		public virtual void seekTo(global::math.Vec2D targetPos, double deltaTime, global::model.component.physics.PhysicsComponent physics, global::ISteeringVisualizer viz, global::model.component.steering.controllers.SteeringControllerOutput output)
+		public virtual void seekTo(global::math.Vec2D targetPos, double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.ISteeringVisualizer viz, global::model.component.steering.SteeringControllerOutput output)
 		{
 			output.priority = ((double) (0) );
 			output.desiredHeading = physics.m_rotation;
@@ -415,14 +415,14 @@ namespace model.component.steering.controllers
 				{
 					case 1704402195:
 					{
-						this.seekTo(((global::math.Vec2D) (dynargs[0]) ), global::haxe.lang.Runtime.toDouble(dynargs[1]), ((global::model.component.physics.PhysicsComponent) (dynargs[2]) ), ((global::ISteeringVisualizer) (dynargs[3]) ), ((global::model.component.steering.controllers.SteeringControllerOutput) (dynargs[4]) ));
+						this.seekTo(((global::math.Vec2D) (dynargs[0]) ), global::haxe.lang.Runtime.toDouble(dynargs[1]), ((global::model.component.physics.PhysicsComponent) (dynargs[2]) ), ((global::model.component.steering.ISteeringVisualizer) (dynargs[3]) ), ((global::model.component.steering.SteeringControllerOutput) (dynargs[4]) ));
 						break;
 					}
 					
 					
 					case 117802505:
 					{
-						this.update(global::haxe.lang.Runtime.toDouble(dynargs[0]), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::ISteeringVisualizer) (dynargs[2]) ), ((global::model.component.steering.controllers.SteeringControllerOutput) (dynargs[3]) ));
+						this.update(global::haxe.lang.Runtime.toDouble(dynargs[0]), ((global::model.component.physics.PhysicsComponent) (dynargs[1]) ), ((global::model.component.steering.ISteeringVisualizer) (dynargs[2]) ), ((global::model.component.steering.SteeringControllerOutput) (dynargs[3]) ));
 						break;
 					}
 					

@@ -175,7 +175,7 @@ namespace model.component.steering.controllers
 		/// The destination transform is taken weak from the pool and registered in s_weaks, so it
 		/// is temporary for this update only. Do not keep references to it.
 		/// </summary>
-		public override void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::ISteeringVisualizer viz, global::model.component.steering.controllers.SteeringControllerOutput output)
+		public override void update(double deltaTime, global::model.component.physics.PhysicsComponent physics, global::model.component.steering.ISteeringVisualizer viz, global::model.component.steering.SteeringControllerOutput output)
 		{
 			bool insideTargetLeaf = false;
 			global::math.Transform2D pooledTransform = default(global::math.Transform2D);
@@ -281,7 +281,7 @@ namespace model.component.steering.controllers
 					
 				}
 				
-				if (( viz != default(global::ISteeringVisualizer) )) {
+				if (( viz != default(global::model.component.steering.ISteeringVisualizer) )) {
 					viz.setColor(new global::math.Vec3D(((double) (0d) ), ((double) (0d) ), ((double) (1d) )));
 					viz.drawCircle(0.2, destination.m_position);
 					viz.setColor(new global::math.Vec3D(((double) (1d) ), ((double) (1d) ), ((double) (1d) )));

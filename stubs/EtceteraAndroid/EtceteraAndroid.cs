@@ -1,0 +1,64 @@
+// Stand-in for the Prime31 Etcetera Android plugin's EtceteraAndroid: native alerts, the e-mail
+// composer and local notifications. There is no device: it keeps what it was asked to show or
+// schedule and shows nothing, so no alert is ever answered.
+using System;
+using System.Collections.Generic;
+
+public static class EtceteraAndroid
+{
+	/// <summary>A local notification as it was scheduled.</summary>
+	public sealed class Notification
+	{
+		public long secondsFromNow;
+		public string title;
+		public string subtitle;
+		public string tickerText;
+		public string extraData;
+		public string smallIcon;
+		public string largeIcon;
+		public int requestCode;
+	}
+
+	/// <summary>The notifications scheduled and not cancelled, by request code.</summary>
+	public static readonly Dictionary<int, EtceteraAndroid.Notification> notifications = new Dictionary<int, EtceteraAndroid.Notification>();
+
+	/// <summary>The last alert asked for: title, message, positive button, negative button (or null).</summary>
+	public static string[] lastAlert;
+
+	/// <summary>The last e-mail asked for: to, subject, body.</summary>
+	public static string[] lastEmail;
+
+	public static void scheduleNotification(long secondsFromNow, string title, string subtitle, string tickerText, string extraData, string smallIcon, string largeIcon, int requestCode)
+	{
+		EtceteraAndroid.Notification n = new EtceteraAndroid.Notification();
+		n.secondsFromNow = secondsFromNow;
+		n.title = title;
+		n.subtitle = subtitle;
+		n.tickerText = tickerText;
+		n.extraData = extraData;
+		n.smallIcon = smallIcon;
+		n.largeIcon = largeIcon;
+		n.requestCode = requestCode;
+		EtceteraAndroid.notifications[requestCode] = n;
+	}
+
+	public static void cancelNotification(int requestCode)
+	{
+		EtceteraAndroid.notifications.Remove(requestCode);
+	}
+
+	public static void showAlert(string title, string message, string positiveButton)
+	{
+		EtceteraAndroid.lastAlert = new string[] { title, message, positiveButton, null };
+	}
+
+	public static void showAlert(string title, string message, string positiveButton, string negativeButton)
+	{
+		EtceteraAndroid.lastAlert = new string[] { title, message, positiveButton, negativeButton };
+	}
+
+	public static void showEmailComposer(string toAddress, string subject, string text, bool isHTML)
+	{
+		EtceteraAndroid.lastEmail = new string[] { toAddress, subject, text };
+	}
+}

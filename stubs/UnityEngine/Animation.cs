@@ -1,0 +1,35 @@
+// Stand-in for Unity's legacy animation (UnityEngine.Animation, AnimationState): an Animation holds
+// named states that keep their values; nothing is animated.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class Animation : Behaviour
+    {
+        Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
+
+        public AnimationState this[string name]
+        {
+            get
+            {
+                AnimationState s;
+                return name != null && m_states.TryGetValue(name, out s) ? s : null;
+            }
+        }
+
+        internal override void AfterShallowCopy()
+        {
+            var copy = new Dictionary<string, AnimationState>();
+            foreach (var kv in m_states) copy[kv.Key] = kv.Value.Copy();
+            m_states = copy;
+        }
+    }
+
+    public sealed class AnimationState
+    {
+        public bool enabled;
+        public float speed = 1f;
+
+        internal AnimationState Copy() { return (AnimationState)MemberwiseClone(); }
+    }
+}

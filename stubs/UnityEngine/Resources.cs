@@ -1,0 +1,217 @@
+// Stand-in for Unity's UnityEngine.Resources, UnityEngine.TextAsset, UnityEngine.Font and
+// UnityEngine.AsyncOperation. Resources.Load reads the repository's Resources/ folder: the folder
+// named by $STANDIN_RESOURCES_DIR, else the Resources/ beside Game.csproj found by walking up from
+// the current directory or from the program's own folder. A path names a file there without its
+// extension, as in Unity. Text files load as TextAsset (text and bytes); other kinds of asset load
+// as blank placeholders of the kind asked for (a prefab as an empty GameObject outside the scene).
+// A path with no file loads as null, as in Unity.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+    public class AsyncOperation : YieldInstruction
+    {
+        bool m_isDone;
+
+        public bool isDone { get { return m_isDone; } }
+        public float progress { get { return m_isDone ? 1f : 0f; } }
+
+        internal void Complete() { m_isDone = true; }
+    }
+
+    public sealed class TextAsset : Object
+    {
+        readonly byte[] m_bytes;
+
+        internal TextAsset(string name, byte[] bytes)
+        {
+            RawName = name;
+            m_bytes = bytes ?? new byte[0];
+        }
+
+        public string text { get { return new UTF8Encoding(false).GetString(StripBom(m_bytes)); } }
+
+        public byte[] bytes { get { return (byte[])m_bytes.Clone(); } }
+
+        static byte[] StripBom(byte[] b)
+        {
+            if (b.Length >= 3 && b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF)
+            {
+                byte[] r = new byte[b.Length - 3];
+                Array.Copy(b, 3, r, 0, r.Length);
+                return r;
+            }
+            return b;
+        }
+
+        public override string ToString() { return text; }
+    }
+
+    public sealed class Font : Object
+    {
+    }
+
+    public static class Resources
+    {
+        static string s_root;
+        static readonly Dictionary<(string, Type), WeakReference<Object>> s_loaded = new Dictionary<(string, Type), WeakReference<Object>>();
+
+        static readonly HashSet<string> s_textExtensions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "", ".txt", ".json", ".xml", ".bytes", ".csv", ".html", ".htm", ".yaml", ".yml", ".fnt", ".properties", ".mo", ".po", ".tplc",
+        };
+
+        // The repository's Resources/ folder, or null where there is none.
+        internal static string Root
+        {
+            get
+            {
+                if (s_root != null) return s_root.Length == 0 ? null : s_root;
+                string env = Environment.GetEnvironmentVariable("STANDIN_RESOURCES_DIR");
+                if (!string.IsNullOrEmpty(env) && Directory.Exists(env)) return s_root = Path.GetFullPath(env);
+                foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+                {
+                    for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
+                    {
+                        if (File.Exists(Path.Combine(d.FullName, "Game.csproj")))
+                        {
+                            string r = Path.Combine(d.FullName, "Resources");
+                            if (Directory.Exists(r)) return s_root = r;
+                        }
+                    }
+                }
+                s_root = "";
+                return null;
+            }
+        }
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            if (path == null) return null;
+            Type type = systemTypeInstance ?? typeof(Object);
+            lock (s_loaded)
+            {
+                WeakReference<Object> weak;
+                Object cached;
+                if (s_loaded.TryGetValue((path, type), out weak) && weak.TryGetTarget(out cached) && !cached.m_destroyed) return cached;
+                string root = Root;
+                if (root == null) return null;
+                string file = FindAsset(root, path);
+                if (file == null) return null;
+                Object asset = LoadFile(file, type);
+                if (!ReferenceEquals(asset, null)) s_loaded[(path, type)] = new WeakReference<Object>(asset);
+                return asset;
+            }
+        }
+
+        // The file under dir whose path, without its extension, is path ('/'-separated); an exact
+        // match of case first, then any case.
+        internal static string FindAsset(string dir, string path)
+        {
+            string rel = path.Replace('\\', '/').Trim('/');
+            if (rel.Length == 0) return null;
+            string parent = Path.GetDirectoryName(Path.Combine(dir, rel.Replace('/', Path.DirectorySeparatorChar)));
+            string name = Path.GetFileName(rel);
+            if (!Directory.Exists(parent)) return null;
+            string[] candidates = Directory.GetFiles(parent);
+            Array.Sort(candidates, StringComparer.Ordinal);
+            foreach (StringComparison cmp in new[] { StringComparison.Ordinal, StringComparison.OrdinalIgnoreCase })
+            {
+                foreach (string f in candidates)
+                {
+                    if (f.EndsWith(".meta", StringComparison.OrdinalIgnoreCase)) continue;
+                    string fileName = Path.GetFileName(f);
+                    if (string.Equals(fileName, name, cmp) || string.Equals(Path.GetFileNameWithoutExtension(f), name, cmp))
+                        return f;
+                }
+            }
+            return null;
+        }
+
+        // Makes an asset of the asked-for kind from a file (or, for Object, the kind its extension tells).
+        internal static Object LoadFile(string file, Type type)
+        {
+            string name = Path.GetFileNameWithoutExtension(file);
+            string ext = Path.GetExtension(file);
+            if (type == typeof(Object))
+            {
+                if (ext.Equals(".prefab", StringComparison.OrdinalIgnoreCase)) type = typeof(GameObject);
+                else if (ext.Equals(".png", StringComparison.OrdinalIgnoreCase) || ext.Equals(".jpg", StringComparison.OrdinalIgnoreCase)) type = typeof(Texture2D);
+                else if (ext.Equals(".mat", StringComparison.OrdinalIgnoreCase)) type = typeof(Material);
+                else if (ext.Equals(".wav", StringComparison.OrdinalIgnoreCase) || ext.Equals(".ogg", StringComparison.OrdinalIgnoreCase) || ext.Equals(".mp3", StringComparison.OrdinalIgnoreCase)) type = typeof(AudioClip);
+                else if (ext.Equals(".ttf", StringComparison.OrdinalIgnoreCase)) type = typeof(Font);
+                else if (s_textExtensions.Contains(ext)) type = typeof(TextAsset);
+                else return null;
+            }
+            return MakeAsset(name, type, () => File.ReadAllBytes(file));
+        }
+
+        internal static Object MakeAsset(string name, Type type, Func<byte[]> readBytes)
+        {
+            Object asset;
+            if (type == typeof(TextAsset)) asset = new TextAsset(name, readBytes());
+            else if (type == typeof(GameObject)) asset = GameObject.NewAsset(name);
+            else if (type == typeof(Texture2D) || type == typeof(Texture))
+            {
+                int w, h;
+                PngSize(readBytes(), out w, out h);
+                asset = new Texture2D(w, h);
+            }
+            else if (type == typeof(Material)) asset = new Material((Shader)null);
+            else if (type == typeof(Font)) asset = new Font();
+            else if (type == typeof(AudioClip)) asset = new AudioClip();
+            else if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract && !typeof(Component).IsAssignableFrom(type))
+            {
+                try { asset = (Object)Activator.CreateInstance(type, true); }
+                catch (MissingMethodException) { return null; }
+            }
+            else return null;
+            asset.RawName = name;
+            return asset;
+        }
+
+        // Width and height from a PNG header; 0 x 0 for anything else.
+        static void PngSize(byte[] b, out int w, out int h)
+        {
+            w = h = 0;
+            if (b.Length >= 24 && b[0] == 0x89 && b[1] == (byte)'P' && b[2] == (byte)'N' && b[3] == (byte)'G')
+            {
+                w = (b[16] << 24) | (b[17] << 16) | (b[18] << 8) | b[19];
+                h = (b[20] << 24) | (b[21] << 16) | (b[22] << 8) | b[23];
+            }
+        }
+
+        // Unity allows only single assets here, not GameObjects, components or bundles.
+        public static void UnloadAsset(Object assetToUnload)
+        {
+            if (ReferenceEquals(assetToUnload, null)) return;
+            if (assetToUnload is GameObject || assetToUnload is Component || assetToUnload is AssetBundle)
+            {
+                Debug.LogError("UnloadAsset may only be used on individual assets and can not be used on GameObject's / Components or AssetBundles");
+                return;
+            }
+            lock (s_loaded)
+            {
+                foreach (var kv in new List<KeyValuePair<(string, Type), WeakReference<Object>>>(s_loaded))
+                {
+                    Object target;
+                    if (!kv.Value.TryGetTarget(out target) || ReferenceEquals(target, assetToUnload)) s_loaded.Remove(kv.Key);
+                }
+            }
+        }
+
+        // Loaded assets are held weakly, so those nothing uses are already free to go; the
+        // operation completes at once.
+        public static AsyncOperation UnloadUnusedAssets()
+        {
+            AsyncOperation op = new AsyncOperation();
+            op.Complete();
+            return op;
+        }
+    }
+}

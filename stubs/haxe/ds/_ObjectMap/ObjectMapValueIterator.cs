@@ -1,0 +1,59 @@
+// Stand-in for Haxe's standard library for C#: haxe.ds._ObjectMap.ObjectMapValueIterator<K, T>, the
+// value iterator of an ObjectMap (implements src/haxe/ds/_ObjectMap/ObjectMapValueIterator.cs).
+namespace haxe.ds._ObjectMap
+{
+	public class ObjectMapValueIterator<K, T> : global::haxe.lang.HxObject, global::haxe.ds._ObjectMap.ObjectMapValueIterator, global::haxe.lang.Iterator<T>, global::haxe.root.IHxIterator
+	{
+		public global::haxe.ds.ObjectMap<K, T> m;
+
+		public int i;
+
+		public ObjectMapValueIterator(global::haxe.ds.ObjectMap<K, T> m)
+		{
+			this.m = m;
+			this.i = 0;
+		}
+
+		public object haxe_ds__ObjectMap_ObjectMapValueIterator_cast<K_c, T_c>()
+		{
+			if (this is global::haxe.ds._ObjectMap.ObjectMapValueIterator<K_c, T_c> same)
+			{
+				return same;
+			}
+			global::haxe.ds._ObjectMap.ObjectMapValueIterator<K_c, T_c> r = new global::haxe.ds._ObjectMap.ObjectMapValueIterator<K_c, T_c>(global::haxe.ds.ObjectMap<object, object>.__hx_cast<K_c, T_c>(this.m));
+			r.i = this.m.table.liveBefore(this.i);
+			return r;
+		}
+
+		public object haxe_lang_Iterator_cast<T_c>()
+		{
+			return this.haxe_ds__ObjectMap_ObjectMapValueIterator_cast<K, T_c>();
+		}
+
+		public bool hasNext()
+		{
+			this.i = this.m.table.nextLive(this.i);
+			return this.i < this.m.table.used;
+		}
+
+		public T next()
+		{
+			this.i = this.m.table.nextLive(this.i);
+			if (this.i >= this.m.table.used)
+			{
+				return default(T);
+			}
+			return this.m.table.vals[this.i++];
+		}
+
+		bool global::haxe.root.IHxIterator.hxHasNext()
+		{
+			return this.hasNext();
+		}
+
+		object global::haxe.root.IHxIterator.hxNext()
+		{
+			return this.next();
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using Xunit;
+
+// math: the vector pool and the navigation mesh that unit movement in combat rests on.
+public class MathTests
+{
+    [Fact]
+    public void WeakVectorsGoBackToThePool()
+    {
+        math.Vec2D.freeWeaks();
+        math.Vec2D v = math.Vec2D.fromPolar(2, System.Math.PI / 2, new haxe.lang.Null<bool>(true, true));
+        Assert.Equal(0, v._x, 9);
+        Assert.Equal(2, v._y, 9);
+        Assert.Equal(1, math.Vec2D.s_weaks.length);
+        int pooled = math.Vec2D.s_pool.length;
+        math.Vec2D.freeWeaks();
+        Assert.Equal(0, math.Vec2D.s_weaks.length);
+        Assert.Equal(pooled + 1, math.Vec2D.s_pool.length);
+    }
+
+    [Fact]
+    public void PathGoesAroundAWallAndFailsWhenTheWayIsShut()
+    {
+        math.NavMeshBuilder builder = new math.NavMeshBuilder(0.2, 1L);
+        builder.add(0, 0, 10, 10, 0L, 1);
+        builder.add(4, 0, 2, 8, 1L, 1);
+        math.Vec2D start = new math.Vec2D(1, 1), end = new math.Vec2D(9, 1);
+        math.PathResult open = builder.compile().pathTo(start, end, 1L, 0L, null, null);
+        Assert.True(open.validPath);
+        Assert.True(open.distance > 16, "the path climbs over the wall's end: " + open.distance);
+        builder.subtractImpassible(0, 8.5, 10, 1.5);
+        Assert.False(builder.compile().pathTo(start, end, 1L, 0L, null, null).validPath);
+    }
+}
