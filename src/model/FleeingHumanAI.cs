@@ -228,7 +228,7 @@ namespace model
 						object temp1 = default(object);
 						// The flee point is a weighted average of the seen targets' positions
 						// relative to ours; Avoid steers away from it and around pathBlockers.
-						global::model.component.physics.PhysicsTarget temp2 = global::model.component.physics.PhysicsTarget.WeightedAveragePosition(this.self.ourPosition, this.self.seenTargets, default(global::haxe.lang.Null<double>));
+						global::model.component.physics.PhysicsTarget temp2 = global::model.component.physics.PhysicsTarget.WeightedAveragePosition(this.self.ourPosition, this.self.seenTargets, default(global::model.component.physics.IEntityPositionResolver));
 						temp1 = new global::haxe.lang.DynamicObject(new int[]{116192081, 462303447}, new object[]{temp2, this.self.pathBlockers}, new int[]{}, new double[]{});
 						global::model.component.steering.controllers.Avoid temp3 = new global::model.component.steering.controllers.Avoid(1, temp1);
 						global::haxe.root.Array<object> temp4 = new global::haxe.root.Array<object>(new object[]{temp3});

@@ -41,7 +41,7 @@ namespace model {
 							#line 114 "model/component/space/SpaceComponent.hx"
 							// A failed spawn is ignored. The trigger and the removal below still
 							// happen.
-							global::model.Result result = this2.createAndAddEntityAt(this.self.destroyedTemplate, parameters, default(global::utils.StringSet), position, angle);
+							global::model.Result result = this2.createAndAddEntityAt(this.self.destroyedTemplate, parameters, default(string), position, angle);
 							#line 152 "model/components/ai/WallAI.hx"
 							{
 								#line 152 "model/components/ai/WallAI.hx"

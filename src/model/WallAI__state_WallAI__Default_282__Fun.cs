@@ -98,7 +98,7 @@ namespace model {
 							#line 138 "model/components/ai/WallAI.hx"
 							// The hit is applied before the hitpoints check below, so a lethal
 							// charge moves the wall to Dead on this same tick.
-							this.self.m_demolitionHitComponent.apply(this.self.entity, sourceEntity, default(global::model.component.physics.PhysicsComponent));
+							this.self.m_demolitionHitComponent.apply(this.self.entity, sourceEntity, default(global::model.entity.ModelEntity));
 							#line 147 "model/components/ai/WallAI.hx"
 							// Clearing all three charge fields disarms the wall, so
 							// setDemolitionCharge can accept a new charge.

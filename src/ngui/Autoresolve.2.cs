@@ -88,9 +88,9 @@ namespace ngui{
 			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "textGroup/completeText", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(i1, default(global::haxe.root.Array));
 			// All three animations must exist before the intro plays, because its completion
 			// callback goes on to the progress and outro animations.
-			this._g.m_outroAnim = global::UIAnimation.findAndCreateAnim(this._g.gameObject, "autoresolve_outro");
-			this._g.m_progressAnim = global::UIAnimation.findAndCreateAnim(this._g.gameObject, "autoresolve_progress");
-			this._g.m_introAnim = global::UIAnimation.findAndCreateAnim(this._g.gameObject, "autoresolve_intro");
+			this._g.m_outroAnim = global::ngui.UIAnimation.findAndCreateAnim(this._g.gameObject, "autoresolve_outro");
+			this._g.m_progressAnim = global::ngui.UIAnimation.findAndCreateAnim(this._g.gameObject, "autoresolve_progress");
+			this._g.m_introAnim = global::ngui.UIAnimation.findAndCreateAnim(this._g.gameObject, "autoresolve_intro");
 			this._g.m_introAnim.play(default(global::haxe.lang.Null<double>), new global::ngui.Autoresolve_onLoaded_110__Fun(this._g));
 			global::utils.ResourceDomain _g2 = this._g.getUIDomain();
 			// The sound manager is created lazily on first use.

@@ -105,11 +105,11 @@ namespace ngui {
 		
 		public  bool m_rollUpScore;
 		
-		public  global::UIAnimation m_introAnim;
+		public  global::ngui.UIAnimation m_introAnim;
 		
-		public  global::UIAnimation m_progressAnim;
+		public  global::ngui.UIAnimation m_progressAnim;
 		
-		public  global::UIAnimation m_outroAnim;
+		public  global::ngui.UIAnimation m_outroAnim;
 		
 		public override   string getPrefabName(){
 			unchecked {
@@ -486,7 +486,7 @@ namespace ngui {
 				#line 269 "Source/ngui/Autoresolve.hx"
 				this.m_rollUpScore = true;
 				#line 270 "Source/ngui/Autoresolve.hx"
-				if (( this.m_progressAnim != default(global::UIAnimation) )) {
+				if (( this.m_progressAnim != default(global::ngui.UIAnimation) )) {
 					#line 271 "Source/ngui/Autoresolve.hx"
 					this.m_progressAnim.play(default(haxe.lang.Null<double>), new global::ngui.Autoresolve_onIntroAnimComplete_133__Fun(_g));
 				}
@@ -510,7 +510,7 @@ namespace ngui {
 				#line 279 "Source/ngui/Autoresolve.hx"
 				this.m_totalField.text = global::haxe.root.Std.@string(this.m_totalScore);
 				#line 280 "Source/ngui/Autoresolve.hx"
-				if (( this.m_outroAnim != default(global::UIAnimation) )) {
+				if (( this.m_outroAnim != default(global::ngui.UIAnimation) )) {
 					#line 281 "Source/ngui/Autoresolve.hx"
 					this.m_outroAnim.play(default(haxe.lang.Null<double>), new global::ngui.Autoresolve_onProgressAnimComplete_146__Fun(_g));
 				}
@@ -584,21 +584,21 @@ namespace ngui {
 				switch (hash) {
 					case 1446960618:
 					{
-						this.m_outroAnim = ( (global::UIAnimation) (value) );
+						this.m_outroAnim = ( (global::ngui.UIAnimation) (value) );
 						return value;
 					}
 					
 					
 					case 1783273136:
 					{
-						this.m_progressAnim = ( (global::UIAnimation) (value) );
+						this.m_progressAnim = ( (global::ngui.UIAnimation) (value) );
 						return value;
 					}
 					
 					
 					case 1412778251:
 					{
-						this.m_introAnim = ( (global::UIAnimation) (value) );
+						this.m_introAnim = ( (global::ngui.UIAnimation) (value) );
 						return value;
 					}
 					

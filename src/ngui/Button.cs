@@ -114,7 +114,7 @@ namespace ngui {
                             if (((UIToggle) (__temp_me1030.m_toggle) ) == ((UIToggle) (default(UIToggle)) )) {
                                 object cause = default(object);
                                 object fileName_request = cause;
-                                logging.Logger __temp_logger1035 = logging.Logging.getLogger(default(string));
+                                logging.ILogger __temp_logger1035 = logging.Logging.getLogger(default(string));
                                 __temp_logger1035.log(logging.Level.WARNING, "Button wants to be type Tab, but has no UIToggle; reverting to type Button", fileName_request, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"new", "ngui.Button", "Button.hx"}, new int[]{1981972957}, new double[]{109}));
                                 type = ngui.ButtonToggleType.NoToggle;
                             }
@@ -190,7 +190,7 @@ namespace ngui {
                         sound.SoundManager.m_instance = new sound.SoundManager();
                     }
                     soundManager = sound.SoundManager.m_instance;
-                    soundManager.playSound(((string) (null) ), ((string) (this.soundEvent) ), default(global::haxe.lang.Null<double>), ((haxe.lang.Function) (default(haxe.lang.Function)) ));
+                    soundManager.playSound(((UnityEngine.GameObject) (null) ), ((string) (this.soundEvent) ), default(global::haxe.lang.Null<double>), ((utils.ResourceDomain) (null) ));
                     // The press animation is optional; a button without a "btn_pressed" animation
                     // simply gets no animation.
                     ngui.UIAnimation animation = ((ngui.UIAnimation) (ngui.UIAnimation.findAndCreateAnim(this.gameObject, "btn_pressed")) );
@@ -518,7 +518,7 @@ namespace ngui {
                     string text = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("setIcon: ", ((UnityEngine.Object) (this.gameObject) ).name), " does not have a child named \"icon\"");
                     object cause = default(object);
                     object fileName_request = cause;
-                    logging.Logger __temp_logger1126 = logging.Logging.getLogger(default(string));
+                    logging.ILogger __temp_logger1126 = logging.Logging.getLogger(default(string));
                     __temp_logger1126.log(logging.Level.WARNING, text, fileName_request, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"setIcon", "ngui.Button", "Button.hx"}, new int[]{1981972957}, new double[]{262}));
                     return;
                 }
@@ -527,7 +527,7 @@ namespace ngui {
                     string text1 = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("setIcon: ", ((UnityEngine.Object) (this.gameObject) ).name), " icon child does not have a UISprite component");
                     object cause1 = default(object);
                     object fileName_request1 = cause1;
-                    logging.Logger __temp_logger1136 = logging.Logging.getLogger(default(string));
+                    logging.ILogger __temp_logger1136 = logging.Logging.getLogger(default(string));
                     __temp_logger1136.log(logging.Level.WARNING, text1, fileName_request1, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"setIcon", "ngui.Button", "Button.hx"}, new int[]{1981972957}, new double[]{268}));
                     return;
                 }
@@ -545,7 +545,7 @@ namespace ngui {
                     string text1 = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("setJewelLabel: ", ((UnityEngine.Object) (this.gameObject) ).name), " does not have a JewelLabel");
                     object cause = default(object);
                     object fileName_request = cause;
-                    logging.Logger __temp_logger1149 = logging.Logging.getLogger(default(string));
+                    logging.ILogger __temp_logger1149 = logging.Logging.getLogger(default(string));
                     __temp_logger1149.log(logging.Level.WARNING, text1, fileName_request, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"setJewelLabel", "ngui.Button", "Button.hx"}, new int[]{1981972957}, new double[]{279}));
                 }
             }

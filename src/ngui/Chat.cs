@@ -796,7 +796,7 @@ namespace ngui {
 									}
 									
 									model.component.locale.LocaleComponent localeComponent1 = Locale.m_template;
-									global::haxe.root.Array<object> arr = new global::haxe.root.Array<object>(new object[]{utils.StringParams.String(utils.DateUtils.formatTimeRemaining(((double) (coolDownEndsSec) ), default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<bool>)))});
+									global::haxe.root.Array<object> arr = new global::haxe.root.Array<object>(new object[]{utils.StringParams.String(utils.DateUtils.formatTimeRemaining(((double) (coolDownEndsSec) ), null, null))});
 									if (( Locale.m_preload == null )) {
 										model.Result preloadResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::utils.ResourceDomain), typeof(model.component.locale.PreloadLocaleComponent));
 										if (( preloadResult.index == 1 )) {

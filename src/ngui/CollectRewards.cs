@@ -206,9 +206,9 @@ namespace ngui {
 					
 					this1 = global::ngui.Locale.m_template;
 					localeTid = this1.collect_rewards_guild_purchased_by;
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid, ((string) (null) ));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid, null);
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName;
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "rewardField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(store.name, ((string) (null) ));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "rewardField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(store.name, null);
 					rewardsReturn = returnObj;
 					break;
 				}
@@ -245,7 +245,7 @@ namespace ngui {
 					
 					this2 = global::ngui.Locale.m_template;
 					localeTid1 = this2.collect_rewards_guild_purchased_by;
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid1, ((string) (null) ));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid1, null);
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName1;
 					// Reward name comes from the first returned item only; if there are no items
 					// the field is blanked, not left showing an earlier row's text.
@@ -265,7 +265,7 @@ namespace ngui {
 						}
 						
 						item1 = def1;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "rewardField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(item1.name, ((string) (null) ));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "rewardField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(item1.name, null);
 					}
 					 else {
 						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "rewardField", typeof(global::UILabel))) ).text = string.Empty;
@@ -312,7 +312,7 @@ namespace ngui {
 					
 					this3 = global::ngui.Locale.m_template;
 					localeTid2 = this3.collect_rewards_borrowed_by;
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid2, ((string) (null) ));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid2, null);
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName2;
 					global::UnityEngine.GameObject unitSlot = default(global::UnityEngine.GameObject);
 					// The trailing DynamicObject carries method, class and file position info used
@@ -396,7 +396,7 @@ namespace ngui {
 					
 					this4 = global::ngui.Locale.m_template;
 					localeTid3 = this4.collect_rewards_guild_purchased_by;
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid3, ((string) (null) ));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid3, null);
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName3;
 					rewardsReturn = returnObj3;
 					break;
@@ -434,7 +434,7 @@ namespace ngui {
 					
 					this5 = global::ngui.Locale.m_template;
 					localeTid4 = this5.collect_rewards_borrowed_by;
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid4, ((string) (null) ));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid4, null);
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(borrowedGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName4;
 					global::UnityEngine.GameObject unitSlot2 = default(global::UnityEngine.GameObject);
 					global::model.Result _g18 = global::utils.UnityUtils.findRequiredObject(borrowedGroup, "unit", new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_applyDataToViewItem", "ngui.CollectRewards", "CollectRewards.hx"}, new int[]{1981972957}, new double[]{155.0}));

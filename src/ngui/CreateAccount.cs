@@ -106,7 +106,7 @@ public class CreateAccount : ngui.UI {
 			
 			_g1 = ngui.Locale.m_template;
 			_g = _g1.create_account_title;
-			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "fieldTitle", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g, default(haxe.lang.Null<int>));
+			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "fieldTitle", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g, null);
 			int _g3 = 0;
 			model.component.locale.LocaleComponent _g4 = null;
 			if ((ngui.Locale.m_template == null)) {
@@ -127,7 +127,7 @@ public class CreateAccount : ngui.UI {
 			
 			_g4 = ngui.Locale.m_template;
 			_g3 = _g4.create_account_description;
-			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "fieldCreateAccount", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g3, default(haxe.lang.Null<int>));
+			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "fieldCreateAccount", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g3, null);
 			int _g6 = 0;
 			model.component.locale.LocaleComponent _g7 = null;
 			if ((ngui.Locale.m_template == null)) {
@@ -148,7 +148,7 @@ public class CreateAccount : ngui.UI {
 			
 			_g7 = ngui.Locale.m_template;
 			_g6 = _g7.create_account_mailing_list_description;
-			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "mailingListSignupLabel", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g6, default(haxe.lang.Null<int>));
+			((UILabel) (utils.UnityUtils.findComponent<object>(this.gameObject, "mailingListSignupLabel", typeof(UILabel))) ).text = utils.LocaleUtils.translate(_g6, null);
 			UnityEngine.GameObject _g9 = ((UnityEngine.Component) (this.gameObject.transform.Find("textEntryEmail")) ).gameObject;
 			model.component.locale.LocaleComponent _g10 = null;
 			if ((ngui.Locale.m_template == null)) {
@@ -217,7 +217,7 @@ public class CreateAccount : ngui.UI {
 			}
 			
 			_g15 = ngui.Locale.m_template;
-			this.m_createButton.setLabel(_g15.create_account_create_button, default(haxe.lang.Null<ngui.LabelFilter>));
+			this.m_createButton.setLabel(_g15.create_account_create_button, null);
 			// The cancel label comes from the preload locale component. That component is cached
 			// separately in Locale.m_preload.
 			model.component.locale.PreloadLocaleComponent _g17 = null;
@@ -238,7 +238,7 @@ public class CreateAccount : ngui.UI {
 			}
 			
 			_g17 = ngui.Locale.m_preload;
-			this.m_cancelButton.setLabel(_g17.button_cancel, default(haxe.lang.Null<ngui.LabelFilter>));
+			this.m_cancelButton.setLabel(_g17.button_cancel, null);
 			((UnityEngine.Component) (this.gameObject.transform.Find("logo_WZ")) ).gameObject.SetActive(this.m_showLogo);
 			__return.__hx_invoke1_o(0, model.Nothing.Success);
 		}
@@ -640,7 +640,7 @@ public class CreateAccount_onSubmit_83__Fun : haxe.lang.Function {
 							// The server code is mapped to a locale id. The translated text is
 							// then inserted into the generic create-account error message.
 							int errorID = _g3.getErrorForCode(code);
-							string error = utils.LocaleUtils.translate(errorID, default(haxe.lang.Null<int>));
+							string error = utils.LocaleUtils.translate(errorID, null);
 							err.formatError(new haxe.root.Array<object>(new object[]{error}));
 							haxe.lang.Function errorCallback = new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 							ngui.PopupManager _g4 = null;

@@ -833,7 +833,7 @@ namespace ngui {
 			
 			_g = global::ngui.PopupManager.s_instance;
 			_g.@remove(((global::ngui.UI) (this) ));
-			global::ngui.store.StoreTab _g1 = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.Currency("item_currency_cash"), default(global::MetaTabData));
+			global::ngui.store.StoreTab _g1 = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.Currency("item_currency_cash"), default(global::ngui.MetaTabData));
 			// The store modal reports its result to ErrorGameMode.onResult, not back to this
 			// prompt or its caller.
 			global::haxe.lang.Function _g2 = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", ((int) (1748066140) ))) );

@@ -16,7 +16,7 @@ namespace ngui {
 		/// </summary>
 		public static   void __hx_ctor_ngui_DraggableUnitSlot(global::ngui.DraggableUnitSlot __temp_me1059, global::ngui.HUD hud, global::UnityEngine.GameObject ui, string name, global::UIAtlas atlas) {
 			__temp_me1059.hud = hud;
-			global::ngui.UnitSlot.__hx_ctor_ngui_UnitSlot(__temp_me1059, ui, name, atlas, default(global::ngui.HelpTooltip));
+			global::ngui.UnitSlot.__hx_ctor_ngui_UnitSlot(__temp_me1059, ui, name, atlas, default(global::haxe.lang.Function));
 			global::ngui.DraggableUnitSlotBehavior behavior = ((global::ngui.DraggableUnitSlotBehavior) (global::hugs.GameObjectMethods.addTypedComponent<object>(__temp_me1059.gameObject, typeof(global::ngui.DraggableUnitSlotBehavior))) );
 			behavior.sourceSlot = __temp_me1059;
 			// Reads hud.gameMode.worldController, so hud and that chain must be non-null.

@@ -14,7 +14,6 @@ using model.system;
 using sound;
 using ui;
 using utils;
-using libs.light_json;
 
 namespace ngui{
 	/// <summary>

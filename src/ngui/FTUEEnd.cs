@@ -87,7 +87,7 @@ namespace ngui
 				// 1 becomes 2 here and drops back to 1 on completion.
 				int _g1 = value + 1;
 				domain.m_loadingResources.set(id, _g1);
-				domain.getResource_<object>(id, typeof(global::UnityEngine.Texture2D), default(global::haxe.lang.Null<int>), new global::ngui.FTUEEnd_onLoaded_44__Fun(id, _g, onTexture));
+				domain.getResource_<object>(id, typeof(global::UnityEngine.Texture2D), null, new global::ngui.FTUEEnd_onLoaded_44__Fun(id, _g, onTexture));
 			}
 			
 		}
@@ -384,7 +384,7 @@ namespace ngui
 							
 						}
 						
-						((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "calloutGroup/calloutField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(reward, default(global::haxe.lang.Null<int>));
+						((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "calloutGroup/calloutField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(reward, null);
 						{
 							int completed_ = 0;
 							{
@@ -411,7 +411,7 @@ namespace ngui
 								}
 								
 								completed_ = Locale.m_template.ftue_mission_reward_hero;
-								((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "completedField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(completed_, default(global::haxe.lang.Null<int>));
+								((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(this._g.gameObject, "completedField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(completed_, null);
 							}
 							
 							// The accept button calls returnToMap through a closure that uses the
@@ -442,7 +442,7 @@ namespace ngui
 									
 								}
 								
-								btn.setLabel(Locale.m_preload.button_continue, default(global::haxe.lang.Null<int>));
+								btn.setLabel(Locale.m_preload.button_continue, null);
 								{
 									global::model.entity.ModelEntity missionEntity = this._g.m_mission;
 									global::System.Type missionType = typeof(global::model.component.mission.MissionComponent);
@@ -651,7 +651,7 @@ namespace ngui
 			}
 			else
 			{
-				((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1045.m_calloutObj, "nameField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(_charName, default(global::haxe.lang.Null<int>));
+				((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1045.m_calloutObj, "nameField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(_charName, null);
 			}
 			
 			if (( _calloutText == 0 ))
@@ -660,7 +660,7 @@ namespace ngui
 			}
 			else
 			{
-				((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1045.m_calloutObj, "calloutGroup/calloutField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(_calloutText, default(global::haxe.lang.Null<int>));
+				((UILabel) (((UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1045.m_calloutObj, "calloutGroup/calloutField", typeof(global::UILabel)))) )).text = global::utils.LocaleUtils.translate(_calloutText, null);
 			}
 			
 			// The character stays hidden until its texture has loaded, so no empty widget is
@@ -681,7 +681,7 @@ namespace ngui
 				// completes.
 				int _g2 = value + 1;
 				domain.m_loadingResources.set(id, _g2);
-				domain.getResource_<object>(id, typeof(global::UnityEngine.Texture2D), default(global::haxe.lang.Null<int>), new global::ngui.FullUnitCallout___hx_ctor_ngui_FullUnitCallout_43__Fun(id, _g1, __return));
+				domain.getResource_<object>(id, typeof(global::UnityEngine.Texture2D), null, new global::ngui.FullUnitCallout___hx_ctor_ngui_FullUnitCallout_43__Fun(id, _g1, __return));
 			}
 			
 		}

@@ -7,7 +7,6 @@ using model.system;
 using model.component;
 using model.component.locale;
 using model.component.harvestable;
-using service;
 using sound;
 using ngui;
 using ngui.unit;

@@ -1,4 +1,3 @@
-using system;
 using ui;
 using model;
 using haxe.lang;

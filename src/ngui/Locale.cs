@@ -1,4 +1,3 @@
-using cups.popups;
 
 using haxe.lang;
 

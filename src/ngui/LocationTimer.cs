@@ -385,7 +385,7 @@ public sealed class LocationTimer : global::haxe.lang.HxObject, global::continua
 	public string formatTimeRemaining()
 	{
 		// Both optional formatting flags are passed as absent, so DateUtils uses its own defaults.
-		return global::utils.DateUtils.formatTimeRemaining(this.timeLeft, default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<bool>));
+		return global::utils.DateUtils.formatTimeRemaining(this.timeLeft, null, null);
 	}
 	
 	

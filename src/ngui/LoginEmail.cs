@@ -98,7 +98,7 @@ public class LoginEmail : global::ngui.UI
 		instance = global::ngui.Locale.m_template;
 		loginEmailTitle = instance.login_email_title;
 		global::UILabel uILabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "fieldTitle", typeof(global::UILabel))) );
-		uILabel.text = global::utils.LocaleUtils.translate(loginEmailTitle, default(global::haxe.lang.Null<int>));
+		uILabel.text = global::utils.LocaleUtils.translate(loginEmailTitle, null);
 		global::UnityEngine.GameObject m_emailEntry = ((global::UnityEngine.Component) (this.gameObject.transform.Find("textEntryEmail")) ).gameObject;
 		global::model.component.locale.LocaleComponent hx = default(global::model.component.locale.LocaleComponent);
 		if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
@@ -192,7 +192,7 @@ public class LoginEmail : global::ngui.UI
 		
 		
 		hx1 = global::ngui.Locale.m_template;
-		this.m_loginButton.setLabel(hx1.login_email_login_button, default(global::haxe.lang.Null<int>));
+		this.m_loginButton.setLabel(hx1.login_email_login_button, null);
 		global::model.component.locale.LocaleComponent hx2 = default(global::model.component.locale.LocaleComponent);
 		if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 			global::model.Result singleton4 = global::model.entity.ModelEntity.getSingletonComponent<object>(((object) ("locale") ), default(string), typeof(global::model.component.locale.LocaleComponent));
@@ -220,7 +220,7 @@ public class LoginEmail : global::ngui.UI
 		
 		
 		hx2 = global::ngui.Locale.m_template;
-		this.m_createButton.setLabel(hx2.login_email_create_button, default(global::haxe.lang.Null<int>));
+		this.m_createButton.setLabel(hx2.login_email_create_button, null);
 		global::model.component.locale.LocaleComponent hx3 = default(global::model.component.locale.LocaleComponent);
 		if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 			global::model.Result singleton5 = global::model.entity.ModelEntity.getSingletonComponent<object>(((object) ("locale") ), default(string), typeof(global::model.component.locale.LocaleComponent));
@@ -248,7 +248,7 @@ public class LoginEmail : global::ngui.UI
 		
 		
 		hx3 = global::ngui.Locale.m_template;
-		this.m_forgotPasswordButton.setLabel(hx3.login_email_forgot_password_button, default(global::haxe.lang.Null<int>));
+		this.m_forgotPasswordButton.setLabel(hx3.login_email_forgot_password_button, null);
 		global::model.component.locale.PreloadLocaleComponent hx4 = default(global::model.component.locale.PreloadLocaleComponent);
 		// The cancel label comes from the preload locale, a separate singleton cached in
 		// Locale.m_preload, not from the main template.
@@ -278,7 +278,7 @@ public class LoginEmail : global::ngui.UI
 		
 		
 		hx4 = global::ngui.Locale.m_preload;
-		this.m_cancelButton.setLabel(hx4.button_cancel, default(global::haxe.lang.Null<int>));
+		this.m_cancelButton.setLabel(hx4.button_cancel, null);
 		global::UnityEngine.GameObject logo_WZ = ((global::UnityEngine.Component) (this.gameObject.transform.Find("logo_WZ")) ).gameObject;
 		logo_WZ.SetActive(this.m_showLogo);
 		// The loader is told the layout is ready only after every widget is bound and labelled.

@@ -71,7 +71,7 @@ public class LoginEmail_onLogin_88__Fun : global::haxe.lang.Function
 					
 					instance1 = global::account.AccountManager.m_instance;
 					int localeKey = instance1.getErrorForCode(error);
-					string formattedMessage = global::utils.LocaleUtils.translate(((int) (localeKey) ), default(global::haxe.lang.Null<int>));
+					string formattedMessage = global::utils.LocaleUtils.translate(((int) (localeKey) ), null);
 					// The translated reason is filled into the login_email_error template as its
 					// one format argument.
 					content.formatError(new global::haxe.root.Array<object>(new object[]{((string) (formattedMessage) )}));

@@ -1,6 +1,4 @@
-using common;
 using controller.gamemode;
-using dialog;
 using haxe.ds;
 using haxe.root;
 using hugs;
@@ -82,7 +80,7 @@ namespace ngui
 				haxe.root.AnimatedProgressBar b = ((haxe.root.AnimatedProgressBar) (hugs.GameObjectMethods.addTypedComponent<object>(this.toasterGroup, typeof(haxe.root.AnimatedProgressBar))) );
 				// The bar animates from the quest count captured before this mission up to the
 				// quest's current count, out of goalCount.
-				b.play(this.toaster.progressBar, this.toaster.progressField, 1, this.startingValue.@value, ((model.component.player.ActiveDailyQuest) (haxe.lang.Runtime.getField(this.questInfo, "quest", 1575652322, true)) ).currentCount, this.questComponent.goalCount, default(haxe.lang.Null<double>));
+				b.play(this.toaster.progressBar, this.toaster.progressField, 1, this.startingValue.@value, ((model.component.player.ActiveDailyQuest) (haxe.lang.Runtime.getField(this.questInfo, "quest", 1575652322, true)) ).currentCount, this.questComponent.goalCount, default(haxe.lang.Function));
 			}
 			
 			return default(object);
@@ -435,7 +433,7 @@ namespace ngui
 		
 		public static void __hx_ctor_ngui_ScoreList(ngui.ScoreList __temp_me1095, UnityEngine.GameObject gameObject, int title, string score)
 		{
-			((UILabel) (utils.UnityUtils.findComponent<object>(gameObject, "titleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(title, default(haxe.lang.Null<int>));
+			((UILabel) (utils.UnityUtils.findComponent<object>(gameObject, "titleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(title, null);
 			((UILabel) (utils.UnityUtils.findComponent<object>(gameObject, "scoreGroup/scoreField", typeof(UILabel))) ).text = score;
 		}
 		
@@ -536,7 +534,7 @@ namespace ngui
 			
 			model.component.locale.LocaleComponent locale = Locale.m_template;
 			int titleKey = locale.mission_results_wounded;
-			((UILabel) (utils.UnityUtils.findComponent<object>(gameObject, "titleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(titleKey, default(haxe.lang.Null<int>));
+			((UILabel) (utils.UnityUtils.findComponent<object>(gameObject, "titleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(titleKey, null);
 			{
 				// Slots after the last filled one are hidden. With count 3, slots "unit4" through
 				// "unit7" are turned off.

@@ -1141,7 +1141,7 @@ namespace ngui {
                                 ngui.PopupManager.s_instance = new ngui.PopupManager();
                             }
                             
-                            ngui.PopupManager.s_instance.showModal(((ngui.Popup) (ftueEndPopup) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+                            ngui.PopupManager.s_instance.showModal(((ngui.UI) (ftueEndPopup) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                         }
                          else {
                             ngui.MissionRewards rewards = new ngui.MissionRewards(this.m_faction, this.m_mission, this.m_scores, this.m_objectiveScore, this.m_status, default(haxe.lang.Null<bool>));
@@ -1149,7 +1149,7 @@ namespace ngui {
                                 ngui.PopupManager.s_instance = new ngui.PopupManager();
                             }
                             
-                            ngui.PopupManager.s_instance.showModal(((ngui.Popup) (rewards) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+                            ngui.PopupManager.s_instance.showModal(((ngui.UI) (rewards) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                         }
                         
                         break;
@@ -1163,7 +1163,7 @@ namespace ngui {
                                 ngui.PopupManager.s_instance = new ngui.PopupManager();
                             }
                             
-                            ngui.PopupManager.s_instance.showModal(((ngui.Popup) (ftueEndPopup1) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+                            ngui.PopupManager.s_instance.showModal(((ngui.UI) (ftueEndPopup1) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                         }
                          else {
                             ngui.MissionRewards rewards1 = new ngui.MissionRewards(this.m_faction, this.m_mission, this.m_scores, this.m_objectiveScore, this.m_status, default(haxe.lang.Null<bool>));
@@ -1171,7 +1171,7 @@ namespace ngui {
                                 ngui.PopupManager.s_instance = new ngui.PopupManager();
                             }
                             
-                            ngui.PopupManager.s_instance.showModal(((ngui.Popup) (rewards1) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+                            ngui.PopupManager.s_instance.showModal(((ngui.UI) (rewards1) ), default(haxe.lang.Null<bool>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                         }
                         
                         break;

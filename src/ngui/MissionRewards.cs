@@ -56,7 +56,7 @@ namespace ngui {
         
         public bool m_autoresolve;
         
-        public global::UIAnimation m_anim;
+        public global::ngui.UIAnimation m_anim;
         
         /// <summary>
         /// Cached AUTORESOLVE_STAMINA player flag. When false after an autoresolve, returnToMap
@@ -406,7 +406,7 @@ namespace ngui {
                                                         
                                                         // The fail animation is created for every group,
                                                         // whether or not its tier was achieved.
-                                                        global::UIAnimation.findAndCreateAnim(((global::UnityEngine.GameObject) (this.m_rewardGroups[((int) (i) )]) ), "mission_rewards_fail");
+                                                        global::ngui.UIAnimation.findAndCreateAnim(((global::UnityEngine.GameObject) (this.m_rewardGroups[((int) (i) )]) ), "mission_rewards_fail");
                                                         // The flip callback captures the card index, so each
                                                         // card reports its own position.
                                                         global::ngui.RewardCard rewardCard = new global::ngui.RewardCard(global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.m_rewardGroups[((int) (i) )]) ), "card"), this.m_faction, this.getUIDomain(), ((global::haxe.lang.Function) (new global::ngui.MissionRewards_onLoaded_153__Fun(i, _gthis)) ), default(global::haxe.lang.Null<bool>));
@@ -540,7 +540,7 @@ namespace ngui {
                                                         this.m_continueButton.setLabel(key8, null);
                                                     }
                                                     
-                                                    this.m_anim = global::UIAnimation.findAndCreateAnim(this.gameObject, "mission_rewards_intro");
+                                                    this.m_anim = global::ngui.UIAnimation.findAndCreateAnim(this.gameObject, "mission_rewards_intro");
                                                     // The animation callback later reaches
                                                     // onAnimComplete through the captured _gthis.
                                                     this.m_anim.play(default(global::haxe.lang.Null<double>), ((global::haxe.lang.Function) (new global::ngui.MissionRewards_onLoaded_183__Fun(_gthis)) ));
@@ -994,7 +994,7 @@ namespace ngui {
                         
                         template = Locale.m_template;
                         key = template.manage_team_ftue_autoresolve_explanation;
-                        global::model.Result res2 = global::UIUtils.addTalkingHeadTooltip(this.gameObject, key, global::model.TooltipArrowPosition.Center, this.m_faction, null, ((global::haxe.lang.Function) (new global::ngui.MissionRewards_returnToMap_298__Fun(metagameAction, inputBlocker, _gthis)) ));
+                        global::model.Result res2 = global::ngui.UIUtils.addTalkingHeadTooltip(this.gameObject, key, global::model.TooltipArrowPosition.Center, this.m_faction, null, ((global::haxe.lang.Function) (new global::ngui.MissionRewards_returnToMap_298__Fun(metagameAction, inputBlocker, _gthis)) ));
                         switch (res2.index) {
                             case 0:
                             {
@@ -1149,7 +1149,7 @@ namespace ngui {
                 
                 
                 case (int) 141096547: {
-                    this.m_anim = ((global::UIAnimation) (_hx_value) );
+                    this.m_anim = ((global::ngui.UIAnimation) (_hx_value) );
                     return _hx_value;
                 }
                 

@@ -17,10 +17,10 @@ namespace ngui {
 			// flipped, and group 0's tooltip is hidden on any flip.
 			if (this._g4.m_inFTUE1) {
 				if (this.i == 1) {
-					utils.UnityUtils.findGameObject(((UnityEngine.GameObject) (this._g4.m_rewardGroups[this.i]) ), "tooltip", null).SetActive(!(card.flipped));
+					utils.UnityUtils.findGameObject(((UnityEngine.GameObject) (this._g4.m_rewardGroups[this.i]) ), "tooltip").SetActive(!(card.flipped));
 				}
 				
-				utils.UnityUtils.findGameObject(((UnityEngine.GameObject) (this._g4.m_rewardGroups[0]) ), "tooltip", null).SetActive(false);
+				utils.UnityUtils.findGameObject(((UnityEngine.GameObject) (this._g4.m_rewardGroups[0]) ), "tooltip").SetActive(false);
 			}
 			
 			// A showInfo error is returned as-is and stops the continue-button update for this

@@ -399,7 +399,7 @@ namespace ngui{
 				global::UnityEngine.GameObject _g15 = this.gameObject;
 				global::ui.UIPlaceholder.replaceAllPlaceholders(_g15);
 				global::UnityEngine.GameObject _g16 = this.gameObject;
-				global::UIAnimation.initAllAnimations(_g16);
+				global::ngui.UIAnimation.initAllAnimations(_g16);
 				global::UnityEngine.GameObject _g17 = this.gameObject;
 				global::ui.FontReplacer.replaceAllFonts(_g17);
 				global::UnityEngine.GameObject _g18 = this.gameObject;
@@ -545,7 +545,7 @@ namespace ngui{
 						{
 							string time2 = this.m_locationTimer.formatTimeRemaining();
 							this.m_timerLabel.text = time2;
-							global::UIUtils.setSliderValue(this.m_progressBar, ((float) (this.m_locationTimer.getTimeProgress()) ));
+							global::ngui.UIUtils.setSliderValue(this.m_progressBar, ((float) (this.m_locationTimer.getTimeProgress()) ));
 							break;
 						}
 					
@@ -1317,7 +1317,7 @@ namespace ngui{
 				_g1.playSound(default(string), ((string) (_g2) ), default(global::haxe.lang.Null<double>), ((global::utils.ResourceDomain) (soundDomain) ));
 				global::UnityEngine.GameObject _g3 = this.gameObject;
 				string _g4 = "_complete";
-				global::UIAnimation anim = global::UIAnimation.findAndCreateMatchingAnim(_g3, global::ngui.AnimNameMatcher.EndsWith(_g4));
+				global::ngui.UIAnimation anim = global::ngui.UIAnimation.findAndCreateMatchingAnim(_g3, global::ngui.AnimNameMatcher.EndsWith(_g4));
 				anim.play(default(global::haxe.lang.Null<double>), new global::ngui.POIWidget_playCampaignCompleteAnim_483__Fun(this, __return));
 			}
 		}
@@ -1512,7 +1512,7 @@ namespace ngui{
 					if (_g16) {
 						this.m_playingAnimation = true;
 						global::UnityEngine.GameObject _g22 = this.gameObject;
-						global::UIAnimation anim = global::UIAnimation.findAndCreateAnim(_g22, "poi_new");
+						global::ngui.UIAnimation anim = global::ngui.UIAnimation.findAndCreateAnim(_g22, "poi_new");
 						anim.play(default(global::haxe.lang.Null<double>), new global::ngui.POIWidget_updateNewStatus_522__Fun(this));
 						global::model.system.PlayerSystem _g27 = default(global::model.system.PlayerSystem);
 						if (( global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem) )) {
@@ -1614,7 +1614,7 @@ namespace ngui{
 					
 					UILabel _g7 = this.m_activityFeedLabel;
 					UnityEngine.GameObject _g8 = ((global::UnityEngine.GameObject) (((global::UILabel) (_g7) ).gameObject) );
-					global::UIAnimation animation = global::UIAnimation.findAndCreateAnim(_g8, animName);
+					global::ngui.UIAnimation animation = global::ngui.UIAnimation.findAndCreateAnim(_g8, animName);
 					haxe.lang.Function _g16 = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 					animation.play(default(global::haxe.lang.Null<double>), _g16);
 					UILabel _g18 = this.m_activityFeedLabel;

@@ -417,7 +417,7 @@ namespace ngui
 				}
 				
 				global::ui.UIManager.s_instance.widgetHideSemaphore.push();
-				global::MetagameHUD.hideAll();
+				global::ngui.MetagameHUD.hideAll();
 				this.m_isBackgroundClear = true;
 			}
 			
@@ -445,7 +445,7 @@ namespace ngui
 				
 				global::ui.UIManager.s_instance.widgetHideSemaphore.pop();
 				global::ui.UIManager.popHideWorldHUD();
-				global::MetagameHUD.showAll();
+				global::ngui.MetagameHUD.showAll();
 				this.m_isBackgroundClear = false;
 			}
 			
@@ -886,7 +886,7 @@ namespace ngui
 										} else
 		  {
 											global::model.db.LeaderboardEntry entry = ((global::model.db.LeaderboardEntry) (this._g.m_neighbors[index]) );
-											global::ngui.LeaderboardEntryObject entryObject = new global::ngui.LeaderboardEntryObject(this._g, entryObj);
+											global::ngui.poi.LeaderboardEntryObject entryObject = new global::ngui.poi.LeaderboardEntryObject(this._g, entryObj);
 											// Each row gets the reward band for its own rank; -1
 											// when no band covers the rank.
 											global::model.Result __temp_stmt1144 = entryObject.setEntry(global::ngui.leaderboard.LeaderboardViewEntry.Player(entry, this._g.getRankRewardIndex(entry.rank, lastLeagueComponent.rankRewardEntries)), lastLeagueComponent.rankRewardEntries, lastLeagueComponent.defaultRewards, rewardAtlases[0], this.playerID, global::ngui.LeaderboardType.PVP(this._g.m_leagueForPreviousSeason), new global::haxe.lang.Null<bool>(false, true));
@@ -1048,7 +1048,7 @@ namespace ngui
 						// This one-element array is a shared slot, so the atlas callback can hand
 						// the loaded atlases to the row setup that follows.
 						global::haxe.root.Array<object>[] rewardAtlases = new global::haxe.root.Array<object>[]{null};
-						global::UIUtils.loadRewardsAtlases(this._g.m_faction, this._g.getUIDomain(), new global::ngui.PVPSeasonRewards_onLoaded_135__Fun(rewardAtlases, this.playerID, this._g, this.__return));
+						global::ngui.UIUtils.loadRewardsAtlases(this._g.m_faction, this._g.getUIDomain(), new global::ngui.PVPSeasonRewards_onLoaded_135__Fun(rewardAtlases, this.playerID, this._g, this.__return));
 						break;
 					}
 					

@@ -372,7 +372,7 @@ namespace ngui {
 					}
 					
 					popups = global::ngui.PopupManager.s_instance;
-					popups.showModal(((global::ngui.IPopup) (rewards) ), default(global::haxe.lang.Null<bool>), ((haxe.lang.Function) (popup) ));
+					popups.showModal(((global::ngui.UI) (rewards) ), default(global::haxe.lang.Null<bool>), ((haxe.lang.Function) (popup) ));
 				}
 				else {
 					global::ngui.PopupManager popups2 = default(global::ngui.PopupManager);

@@ -101,7 +101,7 @@ namespace ngui {
                             }
                             
                             locale = global::ngui.Locale.m_template;
-                            this._g.m_acceptButton.setLabel(locale.mission_results_view_rewards, default(global::haxe.lang.Null<string>));
+                            this._g.m_acceptButton.setLabel(locale.mission_results_view_rewards, null);
                             // Left and right buttons page through the reward cards; their handlers
                             // change m_shownIndex, which the card flip callbacks use as an offset.
                             this._g.m_leftButton = new global::ngui.Button(((global::UnityEngine.GameObject) (buttonGroup) ), "btnRewardLeft", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g) ), "onClickLeft", (1223841616))) ), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
@@ -109,7 +109,7 @@ namespace ngui {
                             // Quest toasters are set up before the intro animation starts so their
                             // progress bars exist when the animation reveals them.
                             this._g.setupQuestToasters();
-                            global::UIAnimation introAnim = global::UIAnimation.findAndCreateAnim(((global::UnityEngine.GameObject) (this._g.m_rootObj) ), "layout_POIResults_intro1");
+                            global::ngui.UIAnimation introAnim = global::ngui.UIAnimation.findAndCreateAnim(((global::UnityEngine.GameObject) (this._g.m_rootObj) ), "layout_POIResults_intro1");
                             // The intro animation completion callback continues the reveal
                             // sequence; this method returns success without waiting for it.
                             introAnim.play(default(global::haxe.lang.Null<double>), ((global::haxe.lang.Function) (new global::ngui.QuickFightRewards_onLoaded_107__Fun(((global::ngui.QuickFightRewards) (this._g) )))) );
@@ -213,7 +213,7 @@ namespace ngui {
                     }
                     
                     preloadLocale = global::ngui.Locale.m_preload;
-                    this._g3.m_acceptButton.setLabel(preloadLocale.button_continue, default(global::haxe.lang.Null<string>));
+                    this._g3.m_acceptButton.setLabel(preloadLocale.button_continue, null);
                 }
                 
             }
@@ -269,7 +269,7 @@ namespace ngui {
                 global::haxe.root.AnimatedProgressBar progressBar = ((global::haxe.root.AnimatedProgressBar) (global::hugs.GameObjectMethods.addTypedComponent<object>(((global::UnityEngine.GameObject) (this.toasterGroup) ), typeof(global::haxe.root.AnimatedProgressBar))) );
                 // The bar animates from startingValue to the quest's current count, out of
                 // goalCount; startingValue must hold a value because .value is read directly.
-                progressBar.play(this.toaster.progressBar, this.toaster.progressField, 1.0, ((double) (this.startingValue.@value) ), ((global::model.component.player.ActiveDailyQuest) (global::haxe.lang.Runtime.getField(this.questInfo, "quest", 1575652322, true)) ).currentCount, this.questComponent.goalCount, default(global::haxe.lang.Null<global::haxe.lang.Function>));
+                progressBar.play(this.toaster.progressBar, this.toaster.progressField, 1.0, ((double) (this.startingValue.@value) ), ((global::model.component.player.ActiveDailyQuest) (global::haxe.lang.Runtime.getField(this.questInfo, "quest", 1575652322, true)) ).currentCount, this.questComponent.goalCount, default(global::haxe.lang.Function));
             }
             
             return default(object);
@@ -427,7 +427,7 @@ namespace ngui {
             
             popupManager = global::ngui.PopupManager.s_instance;
             // Errors from the popup are routed to ErrorGameMode.onResult.
-            popupManager.show<object>(((global::ngui.Popup) (notification) ), new global::haxe.lang.Null<bool>(true, true), ((global::haxe.lang.Function) (onResult) ));
+            popupManager.show<object>(((global::ngui.UI) (notification) ), new global::haxe.lang.Null<bool>(true, true), ((global::haxe.lang.Function) (onResult) ));
         }
         
         
@@ -689,7 +689,7 @@ namespace ngui {
             }
             
             popupManager = global::ngui.PopupManager.s_instance;
-            popupManager.show<object>(((global::ngui.Popup) (notification) ), new global::haxe.lang.Null<bool>(true, true), ((global::haxe.lang.Function) (onResult) ));
+            popupManager.show<object>(((global::ngui.UI) (notification) ), new global::haxe.lang.Null<bool>(true, true), ((global::haxe.lang.Function) (onResult) ));
         }
         
         

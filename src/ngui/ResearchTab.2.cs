@@ -298,7 +298,7 @@ namespace ngui {
 											// This runs after m_researchButtonsByLevel is filled,
 											// because the tab is passed as the list's generator
 											// parent.
-											global::UIUtils.setupGeneratorList(this._g.gameObject, "upgradesGroup", "list_upgradeSkill", ((global::ngui.IGeneratorParent) (this._g) ), global::ngui.UIListMovement.Horizontal);
+											global::ngui.UIUtils.setupGeneratorList(this._g.gameObject, "upgradesGroup", "list_upgradeSkill", ((global::ngui.IScrollViewItemGenerator) (this._g) ), global::ngui.UIListMovement.Horizontal);
 											#line 155 "src/ngui/ResearchTab.hx"
 											global::ngui._ResearchTab.SkillResearchButton firstResearchButton = default(global::ngui._ResearchTab.SkillResearchButton);
 											// Order of preference: research in progress, then
@@ -983,7 +983,7 @@ namespace ngui._ResearchTab {
 						#line 428 "src/ngui/ResearchTab.hx"
 						// The bar shows remaining time: completion 0.25 sets it to 0.75; at
 						// completion 0 the value is capped at 0.98 rather than 1.0.
-						global::UIUtils.setSliderValue(this.m_researchingSprite, ((float) (global::System.Math.Min(0.98, ( 1.0 - completion ))) ));
+						global::ngui.UIUtils.setSliderValue(this.m_researchingSprite, ((float) (global::System.Math.Min(0.98, ( 1.0 - completion ))) ));
 					}
 					break;
 					

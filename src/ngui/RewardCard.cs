@@ -50,7 +50,7 @@ namespace ngui {
 			// loadCardImage release them without touching the parent domain's resources.
 			__temp_me1123.m_imageDomain = domain.addChild("card");
 			__temp_me1123.m_clickCallback = clickCallback;
-			__temp_me1123.m_flipAnim = global::UIAnimation.findAndCreateAnim(cardObj, "unitCard_open");
+			__temp_me1123.m_flipAnim = global::ngui.UIAnimation.findAndCreateAnim(cardObj, "unitCard_open");
 			// A card with no click callback starts disabled. enable is overridden below, so this
 			// call also runs the card-back logic.
 			__temp_me1123.enable(!(((object) (__temp_me1123.m_clickCallback) == null)));
@@ -99,7 +99,7 @@ namespace ngui {
 		
 		public bool m_hasRewardSet;
 		
-		public global::UIAnimation m_flipAnim;
+		public global::ngui.UIAnimation m_flipAnim;
 		
 		public global::model.component.item.ItemComponent m_itemCom;
 		
@@ -161,7 +161,7 @@ namespace ngui {
 								// Restart the timer that onUpdate uses to close the tooltip once
 								// m_tooltipDelay has passed.
 								this.m_tooltipTime = ((double) (0) );
-								global::UIUtils.addSystemTooltip(this.m_cardObj, this.m_tooltipDescription, global::model.TooltipArrowPosition.Center, null, null);
+								global::ngui.UIUtils.addSystemTooltip(this.m_cardObj, this.m_tooltipDescription, global::model.TooltipArrowPosition.Center, null, null);
 							}
 							else {
 								this.removeInfoTooltip();
@@ -786,7 +786,7 @@ namespace ngui {
 		
 		public  void removeInfoTooltip() {
 			this.m_tooltipShowing = false;
-			global::UIUtils.removeSystemTooltip(this.m_cardObj, null);
+			global::ngui.UIUtils.removeSystemTooltip(this.m_cardObj, null);
 		}
 		
 		
@@ -928,7 +928,7 @@ namespace ngui {
 				
 				case 538386608:
 				{
-					this.m_flipAnim = ((global::UIAnimation) (value) );
+					this.m_flipAnim = ((global::ngui.UIAnimation) (value) );
 					return value;
 				}
 				

@@ -143,7 +143,7 @@ namespace ngui
 			// Captions are integer string ids, and LocaleUtils.translate turns them into display
 			// text.
 			caption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_main;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption) ), default(global::haxe.lang.Null<float>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption) ), null);
 			int caption1 = default(int);
 			global::model.component.locale.LocaleComponent template1 = global::ngui.Locale.m_template;
 			if (( ( template1 == null ) )){
@@ -173,7 +173,7 @@ namespace ngui
 			}
 			
 			caption1 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_audio;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "audioField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption1) ), default(global::haxe.lang.Null<float>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "audioField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption1) ), null);
 			int caption2 = default(int);
 			global::model.component.locale.LocaleComponent template2 = global::ngui.Locale.m_template;
 			if (( ( template2 == null ) )){
@@ -203,7 +203,7 @@ namespace ngui
 			}
 			
 			caption2 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_account;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "accountTitleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption2) ), default(global::haxe.lang.Null<float>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "accountTitleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption2) ), null);
 			int caption3 = default(int);
 			global::model.component.locale.LocaleComponent template3 = global::ngui.Locale.m_template;
 			if (( ( template3 == null ) )){
@@ -233,7 +233,7 @@ namespace ngui
 			}
 			
 			caption3 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_language;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "languageField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption3) ), default(global::haxe.lang.Null<float>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "languageField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption3) ), null);
 			int caption4 = default(int);
 			global::model.component.locale.LocaleComponent template4 = global::ngui.Locale.m_template;
 			if (( ( template4 == null ) )){
@@ -263,7 +263,7 @@ namespace ngui
 			}
 			
 			caption4 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_power_save_mode;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "powerSaveField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption4) ), default(global::haxe.lang.Null<float>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_mainGroup) ), "powerSaveField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (caption4) ), null);
 			// The checkbox value means "music on". The stored preference is "mute", so it is
 			// inverted here and again in onMusicCheck. Both inversions must stay in step.
 			global::ngui.Checkbox this3 = new global::ngui.Checkbox(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("checkboxMusic")) ).gameObject) ), new global::haxe.lang.Closure(this, "onMusicCheck", 1316840418));
@@ -328,7 +328,7 @@ namespace ngui
 			}
 			
 			caption5 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_support;
-			this.m_supportButton.setLabel(((int) (caption5) ), default(global::haxe.lang.Null<float>));
+			this.m_supportButton.setLabel(((int) (caption5) ), null);
 			global::ngui.Button this11 = new global::ngui.Button(this.m_mainGroup, "btnAbout", new global::haxe.lang.Closure(this, "onAboutClick", 379066), default(global::ngui.ButtonToggleType));
 			global::ngui.Button this12 = this11;
 			this.m_aboutButton = ((global::ngui.Button) (this12) );
@@ -361,7 +361,7 @@ namespace ngui
 			}
 			
 			caption6 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_about;
-			this.m_aboutButton.setLabel(((int) (caption6) ), default(global::haxe.lang.Null<float>));
+			this.m_aboutButton.setLabel(((int) (caption6) ), null);
 			global::ngui.Button this13 = new global::ngui.Button(this.m_mainGroup, "btnFaction", new global::haxe.lang.Closure(this, "onFactionClick", 1995999691), default(global::ngui.ButtonToggleType));
 			global::ngui.Button this14 = this13;
 			this.m_factionButton = ((global::ngui.Button) (this14) );
@@ -420,7 +420,7 @@ namespace ngui
 			}
 			
 			caption7 = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_redeem;
-			this.m_redeemButton.setLabel(((int) (caption7) ), default(global::haxe.lang.Null<float>));
+			this.m_redeemButton.setLabel(((int) (caption7) ), null);
 			global::model.system.PlayerSystem this17 = null;
 			if (( global::model.system.PlayerSystem.m_instance == null )){
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
@@ -743,7 +743,7 @@ namespace ngui
 			}
 			
 			a1 = global::ngui.PopupManager.s_instance;
-			a1.showModal(((global::ui.UIPopup) (accountPopup) ), default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (onClose) ));
+			a1.showModal(((global::ngui.UI) (accountPopup) ), default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (onClose) ));
 			return global::model.Nothing.Success;
 		}
 		
@@ -1304,7 +1304,7 @@ namespace ngui
 				}
 				
 				this7 = global::controller.gamemode.GameModeController.s_instance;
-				this7.pushMode(((global::controller.gamemode.IGameMode) (switchFactionGameMode) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (onLoaded) ));
+				this7.pushMode(((global::controller.gamemode.GameMode) (switchFactionGameMode) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (onLoaded) ));
 			}
 			
 			return global::model.Nothing.Success;
@@ -1551,7 +1551,7 @@ namespace ngui
 				musicCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_music_on;
 			}
 			
-			this.m_musicLabel.text = global::utils.LocaleUtils.translate(((int) (musicCaption) ), default(global::haxe.lang.Null<float>));
+			this.m_musicLabel.text = global::utils.LocaleUtils.translate(((int) (musicCaption) ), null);
 			int soundsCaption = default(int);
 			global::preferences.PreferencesManager d = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
@@ -1621,7 +1621,7 @@ namespace ngui
 				soundsCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_sounds_on;
 			}
 			
-			this.m_soundsLabel.text = global::utils.LocaleUtils.translate(((int) (soundsCaption) ), default(global::haxe.lang.Null<float>));
+			this.m_soundsLabel.text = global::utils.LocaleUtils.translate(((int) (soundsCaption) ), null);
 			// The power-save caption follows the button's current state, not the stored
 			// preference. onLoaded sets the button from the preference before update() first runs,
 			// so the two start out equal.
@@ -1687,7 +1687,7 @@ namespace ngui
 				powerCaption = ((global::model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) ).settings_power_save_mode_off;
 			}
 			
-			this.m_powerSaveToggleLabel.text = global::utils.LocaleUtils.translate(((int) (powerCaption) ), default(global::haxe.lang.Null<float>));
+			this.m_powerSaveToggleLabel.text = global::utils.LocaleUtils.translate(((int) (powerCaption) ), null);
 			int caption = default(int);
 			global::preferences.PreferencesManager e = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
@@ -2075,7 +2075,7 @@ namespace ngui
 				
 			}
 			
-			this.m_languageButton.setLabel(((int) (caption) ), default(global::haxe.lang.Null<float>));
+			this.m_languageButton.setLabel(((int) (caption) ), null);
 			return global::model.Nothing.Success;
 		}
 		

@@ -580,7 +580,7 @@ namespace ngui
                 }
                 
                 popupManager = global::ngui.PopupManager.s_instance;
-                ((global::ngui.PopupManager) (popupManager) ).showModal(((global::ngui.Popup) (popup) ), default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (resultHandler) ));
+                ((global::ngui.PopupManager) (popupManager) ).showModal(((global::ngui.UI) (popup) ), default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (resultHandler) ));
                 // The tooltip is removed even when it was not in ForceConsume; in Default state
                 // setState has already removed it.
                 global::model.Result tooltipResult = global::ngui.UIUtils.removeTalkingHeadTooltip(((global::UnityEngine.GameObject) (this.gameObject) ), global::haxe.lang.Runtime.toString("allUnitsGroup/tooltip_anchor"));

@@ -93,7 +93,7 @@ namespace ngui
 					}
 					
 					global::ui.UIPlaceholder.replaceAllPlaceholders(this._g.gameObject);
-					global::UIAnimation.initAllAnimations(this._g.gameObject);
+					global::ngui.UIAnimation.initAllAnimations(this._g.gameObject);
 					global::ui.FontReplacer.replaceAllFonts(this._g.gameObject);
 					object iter = global::hugs.GameObjectMethods.getComponentsInChildrenOfType<object>(this._g.gameObject, typeof(global::UIWidget), default(global::haxe.lang.Null<bool>));
 					while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(iter, "hasNext", 407283053, ((global::haxe.root.Array) (null) ))))
@@ -311,7 +311,7 @@ namespace ngui
 					}
 					
 					global::ui.UIPlaceholder.replaceAllPlaceholders(this._g.gameObject);
-					global::UIAnimation.initAllAnimations(this._g.gameObject);
+					global::ngui.UIAnimation.initAllAnimations(this._g.gameObject);
 					global::ui.FontReplacer.replaceAllFonts(this._g.gameObject);
 					object iter = global::hugs.GameObjectMethods.getComponentsInChildrenOfType<object>(this._g.gameObject, typeof(global::UIWidget), default(global::haxe.lang.Null<bool>));
 					while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(iter, "hasNext", 407283053, ((global::haxe.root.Array) (null) ))))

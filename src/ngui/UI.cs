@@ -15,6 +15,21 @@ namespace ngui
 		{
 		}
 		
+		public UI (haxe.lang.EmptyObject empty) : base ()
+		{
+		}
+		
+		/// <summary>
+		/// The base part of a screen's construction: a screen starts unloaded, not entered, with
+		/// input passing through and no outside clicks.
+		/// </summary>
+		public static void __hx_ctor_ngui_UI(UI __temp_me)
+		{
+			__temp_me.maxDepth = 0;
+			__temp_me.m_hasEntered = false;
+			__temp_me.m_destroyed = false;
+		}
+		
 		public GameObject gameObject = null;
 		public int maxDepth = 0;
 		public bool m_hasEntered = false;

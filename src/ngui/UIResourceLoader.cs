@@ -95,7 +95,7 @@ namespace ngui{
 			#line 66 "UIResourceLoader.hx"
 			_g.m_loadingResources.set(id, v);
 			#line 66 "UIResourceLoader.hx"
-			_g.getResource_<object>(resourcePath, typeof(UnityEngine.Texture2D), default(haxe.lang.Null<bool>), ( new ngui.UIResourceLoader_startLoad_66__Fun(id, _g1, key) ));
+			_g.getResource_<object>(resourcePath, typeof(UnityEngine.Texture2D), null, ( new ngui.UIResourceLoader_startLoad_66__Fun(id, _g1, key) ));
 		}
 		
 		

@@ -1028,20 +1028,20 @@ namespace ngui {
                 double barAmount = ((double) (secondsUntilNextStamina) ) / healTimeStamina;
                 // Full stamina is green, below 2 is red, and anything else is yellow. With a
                 // maximum of 3, a value of 2 shows yellow and 1 or 0 shows red.
-                this.setStaminaBarColor(((currentStamina == this.m_unitCom.staminaMax) ? (global::UIUtils.COLOR_GREEN) : (((currentStamina < 2) ? (global::UIUtils.COLOR_RED) : (global::UIUtils.COLOR_YELLOW)))));
+                this.setStaminaBarColor(((currentStamina == this.m_unitCom.staminaMax) ? (global::ngui.UIUtils.COLOR_GREEN) : (((currentStamina < 2) ? (global::ngui.UIUtils.COLOR_RED) : (global::ngui.UIUtils.COLOR_YELLOW)))));
                 // Full bars are drawn from bar3 downward, and the partial bar is the next empty
                 // one. For example, at 1 point bar3 is full, bar2 fills toward the next point, and
                 // bar1 is empty. At 3 or more, all bars are full.
                 switch (currentStamina) {
                     case 0:
                     {
-                        global::UIUtils.setSliderValue(this.m_staminaBar1, ((float) (0) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar2, ((float) (0) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar3, ((float) (((double) (1) ) - barAmount) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar1, ((float) (0) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar2, ((float) (0) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar3, ((float) (((double) (1) ) - barAmount) ));
                         // The wounded overlay appears only at zero stamina, and only when stamina
                         // is not hidden and the card is not showing harvest.
                         this.m_woundedGroup.SetActive((!this.m_showHarvest && !this.m_forceHideStamina));
-                        global::UIUtils.setSliderValue(this.m_healProgressSlider, ((float) (1) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_healProgressSlider, ((float) (1) ));
                         // The countdown formatter takes milliseconds, so the seconds are scaled
                         // back up by 1000.
                         this.m_healTimerLabel.text = global::utils.DateUtils.formatTimeRemaining((secondsUntilNextStamina * 1000), default(global::haxe.root.Array), default(global::haxe.lang.Null<bool>));
@@ -1051,9 +1051,9 @@ namespace ngui {
                     
                     case 1:
                     {
-                        global::UIUtils.setSliderValue(this.m_staminaBar1, ((float) (0) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar2, ((float) (((double) (1) ) - barAmount) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar3, ((float) (1) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar1, ((float) (0) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar2, ((float) (((double) (1) ) - barAmount) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar3, ((float) (1) ));
                         this.m_woundedGroup.SetActive(false);
                         break;
                     }
@@ -1061,9 +1061,9 @@ namespace ngui {
                     
                     case 2:
                     {
-                        global::UIUtils.setSliderValue(this.m_staminaBar1, ((float) (((double) (1) ) - barAmount) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar2, ((float) (1) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar3, ((float) (1) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar1, ((float) (((double) (1) ) - barAmount) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar2, ((float) (1) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar3, ((float) (1) ));
                         this.m_woundedGroup.SetActive(false);
                         break;
                     }
@@ -1071,9 +1071,9 @@ namespace ngui {
                     
                     default:
                     {
-                        global::UIUtils.setSliderValue(this.m_staminaBar1, ((float) (1) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar2, ((float) (1) ));
-                        global::UIUtils.setSliderValue(this.m_staminaBar3, ((float) (1) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar1, ((float) (1) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar2, ((float) (1) ));
+                        global::ngui.UIUtils.setSliderValue(this.m_staminaBar3, ((float) (1) ));
                         this.m_woundedGroup.SetActive(false);
                         break;
                     }

@@ -98,7 +98,7 @@ namespace ngui
 			
 			global::model.component.locale.LocaleComponent localeComp2 = Locale.m_template;
 			drag = localeComp2.unit_slot_drag;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1058.m_arrow, "arrowPlaceholder/dragField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(drag, default(global::haxe.lang.Null<int>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1058.m_arrow, "arrowPlaceholder/dragField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(drag, null);
 			
 			__temp_me1058.m_tooltip = __temp_me1058.gameObject.transform.Find("tutorialTip/calloutBottomLeft").gameObject;
 			// The tutorial callout's continue button is always hidden for unit slots.
@@ -178,7 +178,7 @@ namespace ngui
 			
 			int value1 = value + 1;
 			global::haxe.lang.Null<int> value2 = new global::haxe.lang.Null<int>(value1, true);
-			domain.m_loadingResources.set(((string) (id) ), value2);
+			domain.m_loadingResources.set(((string) (id) ), value2.@value);
 			domain.getResource_<object>(((string) (id) ), typeof(global::UnityEngine.GameObject), default(global::utils.IProgressObject), ((global::haxe.lang.Function) (new global::ngui.UnitSlot_loadAtlas_61__Fun(((string) (id) ), __temp_stmt1081, f)) ));
 		}
 		
@@ -421,7 +421,7 @@ namespace ngui
 			this.m_tooltip.SetActive(((bool) (showing) ));
 			if (text1 != 0)
 			{
-				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_tooltip, "Label", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(text1, default(global::haxe.lang.Null<int>));
+				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_tooltip, "Label", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(text1, null);
 			}
 			
 		}

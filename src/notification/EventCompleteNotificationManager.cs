@@ -392,7 +392,7 @@ namespace notification
                                         // The POI's name is passed as a translated parameter of
                                         // the notification text key.
                                         global::model.Result _g16 = notifService.scheduleNotification(
-                                            secondsRemaining, "notification_poi_complete_world", new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(((string) (poiLocationComponent.name) ), null)})
+                                            secondsRemaining, "notification_poi_complete_world", new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(poiLocationComponent.name, null)})
                                         );
                                         switch (_g16.index)
                                         {

@@ -139,7 +139,7 @@ namespace preferences
 				{
 					object logger = default(object);
 					object error = logger;
-					global::logging.Logging.getLogger(null).log(((global::logging.Level) (global::logging.Level.DEBUG) ), ((object) ("Resetting prefs") ), ((object) (error) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{71}) )));
+					global::logging.Logging.getLogger(null).log(global::logging.Level.DEBUG, "Resetting prefs", ((object) (error) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{71}) )));
 					// The server addresses must be read before DeleteAll. They are the only values
 					// carried across the wipe. A default(string) value becomes null when the key
 					// is missing, and the null checks below then skip writing it back.
@@ -308,7 +308,7 @@ namespace preferences
 				{
 					object logger = default(object);
 					object error = logger;
-					global::logging.Logging.getLogger(null).log(((global::logging.Level) (global::logging.Level.ERROR) ), ((object) ("Cannot turn Power Save off on non-Metal device.") ), ((object) (error) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"setPowerSave", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{139}) )));
+					global::logging.Logging.getLogger(null).log(global::logging.Level.ERROR, "Cannot turn Power Save off on non-Metal device.", ((object) (error) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"setPowerSave", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{139}) )));
 					powerSave = true;
 				}
 				
@@ -536,7 +536,7 @@ namespace preferences
 						string msg = global::haxe.lang.Runtime.concat(((string) ("Unable to parse language preference: ") ), ((string) (global::UnityEngine.PlayerPrefs.GetString(((string) ("language") ))) ));
 						object err1 = default(object);
 						object error = err1;
-						global::logging.Logging.getLogger(null).log(((global::logging.Level) (global::logging.Level.WARNING) ), ((object) (msg) ), ((object) (error) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"getLanguage", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{199}) )));
+						global::logging.Logging.getLogger(null).log(global::logging.Level.WARNING, msg, ((object) (error) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"getLanguage", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{199}) )));
 					}
 					
 				}
@@ -615,7 +615,7 @@ namespace preferences
 						string msg1 = global::haxe.lang.Runtime.concat(((string) ("Unsupported system language: ") ), global::haxe.root.Std.@string(((object) (global::UnityEngine.Application.systemLanguage) )));
 						object err2 = default(object);
 						object error1 = err2;
-						global::logging.Logging.getLogger(null).log(((global::logging.Level) (global::logging.Level.DEBUG) ), ((object) (msg1) ), ((object) (error1) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"getLanguage", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{217}) )));
+						global::logging.Logging.getLogger(null).log(global::logging.Level.DEBUG, msg1, ((object) (error1) ), ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"getLanguage", "preferences.PreferencesManager", "PreferencesManager.hx"}, new int[]{1981972957}, new double[]{217}) )));
 						return ((global::model.Language) (global::model.Language.English) );
 					}
 					
@@ -1015,7 +1015,7 @@ namespace preferences
 					global::haxe.root.Array<int> __temp_allLocalIDs1468 = new global::haxe.root.Array<int>();
 					int __temp_i1469 = default(int);
 					__temp_i1469 = 0;
-					global::haxe.root.Array<object> idStrings = global::haxe.lang.StringExt.split(((string) (ids) ), ((string) (",") ));
+					global::haxe.root.Array<string> idStrings = global::haxe.lang.StringExt.split(((string) (ids) ), ((string) (",") ));
 					while (( __temp_i1469 < idStrings.length ))
 					{
 						string idString = global::haxe.lang.Runtime.toString(((object) (idStrings[__temp_i1469]) ));

@@ -195,7 +195,7 @@ namespace sound
 						int _g11 = ( _g1.m_loadingResources.exists(id) ? ((int) (_g1.m_loadingResources.@get(id).value) ) : 0 );
 						int _g2 = _g11 + 1;
 						_g1.m_loadingResources.@set(id, _g2);
-						_g1.getResource_<object>(id, typeof(global::UnityEngine.AudioClip), default(global::System.Type), new global::sound._SoundManager.SoundTypeSlot_play__475__Fun(id, _g1, __return1));
+						_g1.getResource_<object>(id, typeof(global::UnityEngine.AudioClip), null, new global::sound._SoundManager.SoundTypeSlot_play__475__Fun(id, _g1, __return1));
 					}
 				}
 			}

@@ -120,7 +120,7 @@ namespace utils {
 			if (this.m_isBooting) {
 				object pos = default(object);
 				object pos1 = pos;
-				global::logging.Logging.getLogger(((global::logging.Logger) (default(global::logging.Logger)) )).log(global::logging.Level.ERROR, "Attempted to initialize BootCrashManager twice", pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.BootCrashManager", "BootCrashManager.hx"}, new int[]{1981972957}, new double[]{62.0} ));
+				global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, "Attempted to initialize BootCrashManager twice", pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.BootCrashManager", "BootCrashManager.hx"}, new int[]{1981972957}, new double[]{62.0} ));
 				return;
 			}
 			
@@ -140,14 +140,14 @@ namespace utils {
 			if (def.hasProperty("HOCKEYAPP_APPID")) {
 				// Reporting is started only when the configuration holds an app id. The callback
 				// method name is invoked on the given object's GameObject.
-				global::PZHockeyAppBridge.StartHockeyManager(def.getString("HOCKEYAPP_APPID", default(global::haxe.lang.Null<string>)), global::BundleSettings.identifier, global::BundleSettings.version, ((global::UnityEngine.Component) (mainObject) ).gameObject, callbackMethodName);
+				global::PZHockeyAppBridge.StartHockeyManager(def.getString("HOCKEYAPP_APPID", default(string)), global::BundleSettings.identifier, global::BundleSettings.version, ((global::UnityEngine.Component) (mainObject) ).gameObject, callbackMethodName);
 				addLogCallback.__hx_invoke1_o(((double) (0) ), new global::haxe.lang.Closure(typeof(global::PZHockeyAppBridge), "LogCallback", 1512793673));
 				this.m_hasPendingUpload = global::PZHockeyAppBridge.HasPendingUpload();
 			}
 			else {
 				object pos = default(object);
 				object pos1 = pos;
-				global::logging.Logging.getLogger(((global::logging.Logger) (default(global::logging.Logger)) )).log(global::logging.Level.DEBUG, "No HOCKEYAPP_APPID found, so HockeyApp has not been started", pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.BootCrashManager", "BootCrashManager.hx"}, new int[]{1981972957}, new double[]{81.0} ));
+				global::logging.Logging.getLogger(default(string)).log(global::logging.Level.DEBUG, "No HOCKEYAPP_APPID found, so HockeyApp has not been started", pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.BootCrashManager", "BootCrashManager.hx"}, new int[]{1981972957}, new double[]{81.0} ));
 			}
 			
 		}
@@ -210,7 +210,7 @@ namespace utils {
 		public virtual void onUploadComplete(global::utils.BootCrashUploadResult result) {
 			object pos = default(object);
 			object pos1 = pos;
-			global::logging.Logging.getLogger(((global::logging.Logger) (default(global::logging.Logger)) )).log(global::logging.Level.DEBUG, global::haxe.lang.Runtime.concat("BootCrashManager upload result: ", global::haxe.root.Std.@string(result)), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onUploadComplete", "utils.BootCrashManager", "BootCrashManager.hx"}, new int[]{1981972957}, new double[]{124.0} ));
+			global::logging.Logging.getLogger(default(string)).log(global::logging.Level.DEBUG, global::haxe.lang.Runtime.concat("BootCrashManager upload result: ", global::haxe.root.Std.@string(result)), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onUploadComplete", "utils.BootCrashManager", "BootCrashManager.hx"}, new int[]{1981972957}, new double[]{124.0} ));
 			// The flag is cleared before dispatch so that any handler which calls
 			// updateBootProgress again is not held a second time.
 			this.m_hasPendingUpload = false;

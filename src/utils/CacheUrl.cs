@@ -55,7 +55,7 @@ namespace utils
             unchecked
             {
                 // The server base URL comes from the SERVER_URL configuration entry.
-                string serverURL = ( (global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) ).getString("SERVER_URL", default(global::haxe.lang.Null<bool>));
+                string serverURL = ( (global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) ).getString("SERVER_URL", default(string));
                 // With server base S and version 12, this fetches S/data/12/templates.tplc into
                 // persistentDataPath/templates.tplc. The local name carries no version, so each
                 // new version overwrites the old file.
@@ -78,7 +78,7 @@ namespace utils
         {
             unchecked
             {
-                string serverURL = ( (global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) ).getString("SERVER_URL", default(global::haxe.lang.Null<bool>));
+                string serverURL = ( (global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) ).getString("SERVER_URL", default(string));
                 string locale = global::utils.LocaleUtils.suffix(language);
                 // The locale is part of the stored version string. Switching language with the
                 // same server version therefore still triggers a download, for example "en.12"

@@ -78,7 +78,7 @@ namespace utils
 					case 0:
 					{
 						object error = ((object) (_g.@params[0]) );
-						global::logging.Logging.getLogger(((object) (null) )).log(global::logging.Level.ERROR, ( "" + global::haxe.lang.Runtime.toString(error) ), ((object) (null) ), new global::haxe.lang.DynamicObject(new int[]{((int) (302979532) ), ((int) (1547539107) ), ((int) (1648581351) )}, new object[]{((string) ("formatTimeRemaining") ), ((string) ("utils.DateUtils") ), ((string) ("DateUtils.hx") )}, new int[]{((int) (1981972957) )}, new double[]{((double) (84) )}));
+						global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, ( "" + global::haxe.lang.Runtime.toString(error) ), ((object) (null) ), new global::haxe.lang.DynamicObject(new int[]{((int) (302979532) ), ((int) (1547539107) ), ((int) (1648581351) )}, new object[]{((string) ("formatTimeRemaining") ), ((string) ("utils.DateUtils") ), ((string) ("DateUtils.hx") )}, new int[]{((int) (1981972957) )}, new double[]{((double) (84) )}));
 						return string.Empty;
 					}
 					
@@ -438,7 +438,7 @@ namespace utils
 			
 			
 			// args may be null for the "just now" key.
-			return global::utils.LocaleUtils.translate(key, ((global::haxe.root.Array) (args) ));
+			return global::utils.LocaleUtils.translate(key, args);
 		}
 		
 		

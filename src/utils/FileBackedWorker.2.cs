@@ -109,7 +109,7 @@ namespace utils
 			{
 				object @params = null;
 				object pos = null;
-				global::logging.Logging.getLogger(@params).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
+				global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
 			}
 			
 			// The write-in-progress flag must be cleared before the caller is notified, so the
@@ -149,7 +149,7 @@ namespace utils
 				{
 					object @params1 = null;
 					object pos1 = null;
-					global::logging.Logging.getLogger(@params1).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
+					global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
 				}
 				
 				this._g.m_writeInProgress = false;
@@ -303,7 +303,7 @@ namespace utils
 			{
 				object @params = null;
 				object pos = null;
-				global::logging.Logging.getLogger(@params).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
+				global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
 			}
 			
 			this._g.m_writeInProgress = false;
@@ -335,7 +335,7 @@ namespace utils
 				{
 					object @params1 = null;
 					object pos1 = null;
-					global::logging.Logging.getLogger(@params1).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
+					global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
 				}
 				
 				this._g.m_writeInProgress = false;
@@ -489,7 +489,7 @@ namespace utils
 					string __temp_error461 = global::haxe.lang.Runtime.toString(writeResult.@params[0]);
 					object @params = null;
 					object pos = null;
-					global::logging.Logging.getLogger(@params).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat("Failed to write entries to disk: ", __temp_error461), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (171) )}));
+					global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat("Failed to write entries to disk: ", __temp_error461), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (171) )}));
 					// After one failed write, m_writeEnabled stays false for this instance.
 					this._g.m_writeEnabled = false;
 					// This test is checked after the error. It falls through to the in-memory path
@@ -572,7 +572,7 @@ namespace utils
 			{
 				object @params = null;
 				object pos = null;
-				global::logging.Logging.getLogger(@params).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
+				global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
 			}
 			
 			this._g.m_writeInProgress = false;
@@ -608,7 +608,7 @@ namespace utils
 				{
 					object @params1 = null;
 					object pos1 = null;
-					global::logging.Logging.getLogger(@params1).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
+					global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Failed to process ", global::haxe.lang.Runtime.toString(( this.entries.length - failed ))), " entries. Write and Update both failed."), pos1, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processEntries", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (193) )}));
 				}
 				
 				this._g.m_writeInProgress = false;

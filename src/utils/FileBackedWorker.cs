@@ -123,7 +123,7 @@ namespace utils {
 							case 0:
 							{
 								string m = global::haxe.lang.Runtime.toString(_g.@params[0]);
-								logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), m, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (102) )}));
+								logging.Logging.getLogger(null).log(global::logging.Level.ERROR, m, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (102) )}));
 							}
 							break;
 							
@@ -144,7 +144,7 @@ namespace utils {
 						case 0:
 						{
 							string m = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-							logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), m, @params1, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (109) )}));
+							logging.Logging.getLogger(null).log(global::logging.Level.ERROR, m, @params1, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"init", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (109) )}));
 						}
 						break;
 						
@@ -337,12 +337,12 @@ namespace utils {
 										object e3 = e2;
 										string msg = ( ( ( "Failed to close file " + path ) + ": " ) + global::haxe.root.Std.@string(e3) );
 										object @params = null;
-										logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"closeFile", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (73) )}));
+										logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"closeFile", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (73) )}));
 									}
 								}
 								string msg1 = ( "Failed to read files: " + global::haxe.root.Std.@string(e1) );
 								object @params1 = null;
-								logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg1, @params1, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doRead", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (338) )}));
+								logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg1, @params1, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doRead", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (338) )}));
 							}
 						}
 					}
@@ -352,7 +352,7 @@ namespace utils {
 					if (( size != len )) {
 						string msg2 = ( ( ( "Expected to read " + global::haxe.lang.Runtime.toString(((object) (len) )) ) + ", instead read " ) + global::haxe.lang.Runtime.toString(((object) (size) )) );
 						object @params2 = null;
-						logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg2, @params2, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doRead", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (343) )}));
+						logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg2, @params2, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doRead", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (343) )}));
 					}
 					else {
 						int begin = 0;
@@ -392,7 +392,7 @@ namespace utils {
 									object e5 = e4;
 									string msg3 = ( ( ( ( "Failed to parse line: " + line ) + ": " ) + global::haxe.root.Std.@string(e5) ) );
 									object @params3 = null;
-									logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg3, @params3, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doRead", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (363) )}));
+									logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg3, @params3, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doRead", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (363) )}));
 								}
 							}
 						}
@@ -456,7 +456,7 @@ namespace utils {
 								object e3 = e2;
 								string msg = ( ( ( "Failed to close file " + file ) + ": " ) + global::haxe.root.Std.@string(e3) );
 								object @params = null;
-								logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"closeFile", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (73) )}));
+								logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"closeFile", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (73) )}));
 							}
 						}
 						// A failure part-way through a batch can leave earlier entries of that
@@ -498,7 +498,7 @@ namespace utils {
 							object e1 = e;
 							string msg = ( "Failed to cleanup files: " + global::haxe.root.Std.@string(e1) );
 							object @params = null;
-							logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doMarkPosition", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (399) )}));
+							logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doMarkPosition", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (399) )}));
 						}
 					}
 				}
@@ -518,7 +518,7 @@ namespace utils {
 						object e3 = e2;
 						string msg1 = ( ( ( ( ( "Failed to write mark file (" + global::haxe.lang.Runtime.toString(((object) (endFile) )) ) + ", " ) + global::haxe.lang.Runtime.toString(((object) (endPosition) )) ) + "): " ) + global::haxe.root.Std.@string(e3) );
 						object @params1 = null;
-						logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg1, @params1, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doMarkPosition", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (406) )}));
+						logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg1, @params1, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"doMarkPosition", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (406) )}));
 					}
 				}
 			}
@@ -621,7 +621,7 @@ namespace utils {
 					global::System.Text.RegularExpressions.Match m = rgx.Match(path);
 					if (( ! ((global::System.Text.RegularExpressions.Group) (m) ).Success )) {
 						object @params = null;
-						logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.WARNING) ), ( "Malformed file name: " + path ), @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"readExistingFiles", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (448) )}));
+						logging.Logging.getLogger(null).log(global::logging.Level.WARNING, ( "Malformed file name: " + path ), @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"readExistingFiles", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (448) )}));
 					}
 					else {
 						global::System.Text.RegularExpressions.Group nStr = m.Groups[1];
@@ -672,7 +672,7 @@ namespace utils {
 						object e1 = e;
 						string msg = ( ( ( "Failed to write last position from " + file ) + ": " ) + global::haxe.root.Std.@string(e1) );
 						object @params = null;
-						logging.Logging.getLogger(null).log(((logging.Level) (global::logging.Level.ERROR) ), msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"getPosition", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (473) )}));
+						logging.Logging.getLogger(null).log(global::logging.Level.ERROR, msg, @params, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"getPosition", "utils.FileBackedWorker", "FileBackedWorker.hx"}, new int[]{1981972957}, new double[]{((double) (473) )}));
 					}
 				}
 				return last;

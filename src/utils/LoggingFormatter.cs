@@ -64,7 +64,7 @@ namespace utils
 			{
 				// Arguments are appended in the map's iteration order, which the shown code does
 				// not fix.
-				var iter = new _StringMap.StringMapKeyIterator<object>((StringMap<object>)StringMap<object>.__hx_cast<object>(record.arguments));
+				var iter = new global::haxe.ds._StringMap.StringMapKeyIterator<object>((StringMap<object>)StringMap<object>.__hx_cast<object>(record.arguments));
 				while (Runtime.toBool(Runtime.callField(iter, "hasNext", 407283053, (Array) null)))
 				{
 					var arg = Runtime.toString(Runtime.callField(iter, "next", 1224901875, (Array) null));

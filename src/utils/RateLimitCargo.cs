@@ -133,7 +133,7 @@ namespace utils
 					if (( ( ( oldLen <= ( this.m_maxOutstanding * 10 ) ) && ( this.m_queued.length > ( this.m_maxOutstanding * 10 ) ) ))) {
 						object this1 = default(object);
 						object arg = this1;
-						global::logging.Logging.getLogger(default(object)).log(global::logging.Level.WARNING, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("RateLimitCargo has backlogged ", global::haxe.lang.Runtime.toString(((object) (this.m_queued.length) ))), " items."), arg, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"queueSingle", "utils.RateLimitCargo", "RateLimitCargo.hx"}, new int[]{1981972957}, new double[]{69}));
+						global::logging.Logging.getLogger(default(string)).log(global::logging.Level.WARNING, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("RateLimitCargo has backlogged ", global::haxe.lang.Runtime.toString(((object) (this.m_queued.length) ))), " items."), arg, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"queueSingle", "utils.RateLimitCargo", "RateLimitCargo.hx"}, new int[]{1981972957}, new double[]{69}));
 					}
 					
 					this.process();

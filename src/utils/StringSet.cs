@@ -33,6 +33,38 @@ namespace utils
 		}
 
 		/// <summary>
+		/// Adds one string; an entry already there is kept once.
+		/// </summary>
+		public virtual void set(string item)
+		{
+			if (!m_map.exists(item))
+			{
+				m_count++;
+				m_map.set(item, 0);
+			}
+		}
+
+		public virtual bool exists(string item)
+		{
+			return m_map.exists(item);
+		}
+
+		/// <summary>
+		/// Whether the string was there before it was taken out.
+		/// </summary>
+		public virtual bool remove(string item)
+		{
+			if (!m_map.exists(item))
+			{
+				return false;
+			}
+
+			m_count--;
+			m_map.remove(item);
+			return true;
+		}
+
+		/// <summary>
 		/// Order follows the map's key iteration, not insertion order.
 		/// </summary>
 		public virtual haxe.root.Array<object> array()

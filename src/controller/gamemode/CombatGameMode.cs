@@ -130,7 +130,7 @@ namespace controller.gamemode
             __temp_me78.m_hordeSpawnersDisabled = false;
             __temp_me78.m_level = 0;
             __temp_me78.m_isGameOver = false;
-            global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me78, default(global::haxe.lang.Null<double>));
+            global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me78, default(global::utils.ResourceDomain));
             __temp_me78.m_gestureManager = new global::controller.gamemode.GameModeGestureManager("res:Prefab/CombatInput");
             global::controller.gamemode.CombatGameMode.faction = faction;
             __temp_me78.m_missionType = mission.templateID;

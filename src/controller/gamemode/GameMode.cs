@@ -641,6 +641,16 @@ namespace controller.gamemode {
 		public static global::controller.gamemode.GameModeController s_instance;
 		
 		/// <summary>
+		/// The one controller, made on first use.
+		/// </summary>
+		public static global::controller.gamemode.GameModeController get_instance() {
+			if (global::controller.gamemode.GameModeController.s_instance == null) {
+				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
+			}
+			return global::controller.gamemode.GameModeController.s_instance;
+		}
+		
+		/// <summary>
 		/// Returns the topmost mode that is an instance of `type`, or default(T) when none is.
 		/// </summary>
 		public   virtual   T getCurrentModeOfType<T>(global::System.Type type) {
@@ -983,6 +993,15 @@ namespace controller.gamemode {
 		/// Leaves and removes the top mode, then resumes the one below it. It must not be called on
 		/// an empty stack, because null is dereferenced when it is empty.
 		/// </summary>
+		/// <summary>
+		/// The mode on top of the stack, or null when the stack is empty.
+		/// </summary>
+		public   virtual   controller.gamemode.GameMode peekMode() {
+			int len = this.m_modeStack.length;
+			return ( len > 0 ) ? ((controller.gamemode.GameMode) (this.m_modeStack[len - 1]) ) : null;
+		}
+		
+		
 		public   virtual   controller.gamemode.GameMode popMode() {
 			controller.gamemode.GameMode currMode = default(controller.gamemode.GameMode);
 			controller.gamemode.GameMode result = default(controller.gamemode.GameMode);

@@ -14,7 +14,7 @@ namespace controller.gamemode {
 			controller.gamemode.InitialGameMode.__hx_ctor_controller_gamemode_InitialGameMode(this);
 		}
 		public static  void __hx_ctor_controller_gamemode_InitialGameMode(controller.gamemode.InitialGameMode __temp_me85) {
-			controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me85, default(haxe.lang.Null<object>));
+			controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me85, default(utils.ResourceDomain));
 			// The signaler is created here; processHandshake binds to it.
 			__temp_me85.m_clientConfigReceivedSignaler = new hsl.DirectSignaler<object>(((object) (__temp_me85) ), default(haxe.lang.Null<bool>));
 		}
@@ -58,7 +58,7 @@ namespace controller.gamemode {
 			controller.gamemode.InitialGameMode _g = this;
 			object info = default(object);
 			object fileName = info;
-			logging.Logging.getLogger().log(logging.Level.DEBUG, "Enter InitialGameMode", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"initialize", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{81.0}));
+			logging.Logging.getLogger(null).log(logging.Level.DEBUG, "Enter InitialGameMode", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"initialize", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{81.0}));
 			ngui.PreloadLoading loading = new ngui.PreloadLoading();
 			haxe.lang.Function cb = new controller.gamemode.InitialGameMode_initialize_82__Fun(_g, __return);
 			ngui.InterstitialManager instance = default(ngui.InterstitialManager);
@@ -91,7 +91,7 @@ namespace controller.gamemode {
 			hsl.Bond bond = instance.signaler.bind(clientEventCB);
 			object info = default(object);
 			object fileName = info;
-			logging.Logging.getLogger().log(logging.Level.DEBUG, "Dispatching handshake..", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processHandshake", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{123.0}));
+			logging.Logging.getLogger(null).log(logging.Level.DEBUG, "Dispatching handshake..", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processHandshake", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{123.0}));
 			model.network.ServerDispatcher instance1 = default(model.network.ServerDispatcher);
 			if (( model.network.ServerDispatcher.m_instance == null )) {
 				model.network.ServerDispatcher.m_instance = new model.network.ServerDispatcher();
@@ -107,7 +107,7 @@ namespace controller.gamemode {
 			controller.gamemode.InitialGameMode _g = this;
 			object info = default(object);
 			object fileName = info;
-			logging.Logging.getLogger().log(logging.Level.DEBUG, "gotoLogin", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"gotoLogin", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{184.0}));
+			logging.Logging.getLogger(null).log(logging.Level.DEBUG, "gotoLogin", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"gotoLogin", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{184.0}));
 			// Display scaling has to be set before the transition to login loads anything.
 			_g.setupDisplay();
 			System.Type beforeLoadMode = typeof(controller.gamemode.RootGameMode);
@@ -1005,7 +1005,7 @@ namespace controller.gamemode {
 					model.Nothing nothing = _n;
 					object info = default(object);
 					object fileName = info;
-					logging.Logging.getLogger().log(logging.Level.DEBUG, "Finished preload", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processHandshake", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{144.0}));
+					logging.Logging.getLogger(null).log(logging.Level.DEBUG, "Finished preload", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"processHandshake", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{144.0}));
 					haxe.lang.Function doNext = new controller.gamemode.InitialGameMode_processHandshake_147__Fun_0(this.sceneProgress, this.assetProgress, this._g, this.__return);
 					utils.BootCrashManager instance = default(utils.BootCrashManager);
 					if (( utils.BootCrashManager.m_instance == null )) {

@@ -6,7 +6,7 @@ namespace controller.gamemode
     /// Game mode for one menu tab. Preload loads the tab scene, the faction background and the tab
     /// UI in parallel; enter instantiates the scene and applies the background texture.
     /// </summary>
-    public class MetaTabGameMode<T> : GameMode
+    public class MetaTabGameMode<T> : GameMode, global::controller.gamemode.MetaTabGameMode
     {
         public int tabIndex;
         public T tabUI;
@@ -17,7 +17,30 @@ namespace controller.gamemode
         public Texture m_bgTexture;
         public utils.Semaphore m_hideTab;
 
+        public MetaTabGameMode(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY)
+        {
+        }
+
         public MetaTabGameMode(int tabIndex, T tabUI, string scenePath) : base(haxe.lang.EmptyObject.EMPTY)
+        {
+            MetaTabGameMode<T>.__hx_ctor_controller_gamemode_MetaTabGameMode<T>(this, tabIndex, tabUI, scenePath);
+        }
+
+        /// <summary>
+        /// The construction that subclasses (TeamPageGameMode, WorldMapGameMode) run on
+        /// themselves.
+        /// </summary>
+        public static void __hx_ctor_controller_gamemode_MetaTabGameMode<T_c>(MetaTabGameMode<T_c> self, int tabIndex, T_c tabUI, string scenePath)
+        {
+            self.initTabMode(tabIndex, tabUI, scenePath);
+        }
+
+        public object controller_gamemode_MetaTabGameMode_cast<T_c>()
+        {
+            return this;
+        }
+
+        void initTabMode(int tabIndex, T tabUI, string scenePath)
         {
             GameMode.__hx_ctor_controller_gamemode_GameMode(this, null);
             this.tabIndex = tabIndex;

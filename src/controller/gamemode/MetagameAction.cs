@@ -207,7 +207,7 @@ namespace controller.gamemode
                         {
                             object data = null;
                             object ex = data;
-                            logging.Logging.getLogger(default(global::haxe.lang.Null<int>)).log(logging.Level.WARNING, "CombatListener recieved a CombatEnd when already out of combat; ignoring.", ex, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onCombatEvent", "controller.gamemode.CombatListener", "RootGameMode.hx"}, new int[]{1981972957}, new double[]{82.0}));
+                            logging.Logging.getLogger(null).log(logging.Level.WARNING, "CombatListener recieved a CombatEnd when already out of combat; ignoring.", ex, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onCombatEvent", "controller.gamemode.CombatListener", "RootGameMode.hx"}, new int[]{1981972957}, new double[]{82.0}));
                         }
                         else
                         {

@@ -7,7 +7,6 @@ using model;
 using model.system;
 using model.component;
 using model.component.mission;
-using animation;
 
 namespace controller.gamemode
 {
@@ -44,7 +43,7 @@ namespace controller.gamemode
         {
             unchecked
             {
-                controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me96, (controller.gamemode.CombatGameMode) (default(controller.gamemode.CombatGameMode)));
+                controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me96, default(utils.ResourceDomain));
                 __temp_me96.m_mission = mission;
                 __temp_me96.m_scores = score;
                 __temp_me96.m_objectiveScore = objectiveScore;

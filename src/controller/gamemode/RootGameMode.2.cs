@@ -1258,7 +1258,7 @@ namespace controller.gamemode {
 		
 		
 		public static    void __hx_ctor_controller_gamemode_SkipGameMode(global::controller.gamemode.SkipGameMode __temp_me102, global::controller.gamemode.SkipGameModeParams @params) {
-			global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me102, default(string));
+			global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me102, default(global::utils.ResourceDomain));
 			__temp_me102.@params = @params;
 		}
 		

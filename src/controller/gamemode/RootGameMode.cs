@@ -30,7 +30,7 @@ namespace controller.gamemode
 		/// </summary>
 		public static   void __hx_ctor_controller_gamemode_RootGameMode(global::controller.gamemode.RootGameMode __temp_me100)
 		{
-			global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me100, default(global::haxe.lang.Null<object>));
+			global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me100, default(global::utils.ResourceDomain));
 			__temp_me100.loaded = true;
 			__temp_me100.m_ftueStepType = global::model.component.player.FTUEStepType.Final;
 			__temp_me100.m_isFTUEStepTypeSet = false;
@@ -442,7 +442,7 @@ namespace controller.gamemode
 			}
 			
 			popupMan1 = global::ngui.PopupManager.s_instance;
-			popupMan1.showModal(((global::ngui.Popup) (popup) ), default(global::haxe.lang.Null<bool>), __return);
+			popupMan1.showModal(((global::ngui.UI) (popup) ), default(global::haxe.lang.Null<bool>), __return);
 		}
 		
 		

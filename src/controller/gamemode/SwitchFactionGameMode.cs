@@ -27,7 +27,7 @@ namespace controller.gamemode {
 		/// opens.
 		/// </summary>
 		public static   void __hx_ctor_controller_gamemode_SwitchFactionGameMode(global::controller.gamemode.SwitchFactionGameMode __temp_me103, global::ngui.NumPlayers players) {
-			global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me103, default(global::model.Result));
+			global::controller.gamemode.GameMode.__hx_ctor_controller_gamemode_GameMode(__temp_me103, default(global::utils.ResourceDomain));
 			__temp_me103.m_players = players;
 		}
 		

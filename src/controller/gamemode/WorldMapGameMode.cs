@@ -1013,7 +1013,7 @@ namespace controller.gamemode{
 				}
 				
 				popupManager = ngui.PopupManager.s_instance;
-				popupManager.showModal(((ngui.Popup) (ftue) ), new haxe.lang.Null<bool>(false, true), onResult);
+				popupManager.showModal(((ngui.UI) (ftue) ), new haxe.lang.Null<bool>(false, true), onResult);
 				return model.Nothing.Success;
 			}
 		}
@@ -1874,7 +1874,7 @@ namespace controller.gamemode{
 				}
 				
 				infoPopupManager = ngui.PopupManager.s_instance;
-				infoPopupManager.showModal(((ngui.Popup) (poiInfo) ), default(haxe.lang.Null<bool>), onInfoResult);
+				infoPopupManager.showModal(((ngui.UI) (poiInfo) ), default(haxe.lang.Null<bool>), onInfoResult);
 				string newPOIFlag = model.component.player.PlayerFlags.getNewPOIFlag(location.templateID);
 				model.system.PlayerSystem playerSystem = default(model.system.PlayerSystem);
 				if ((model.system.PlayerSystem.m_instance == null)) {

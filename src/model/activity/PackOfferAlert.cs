@@ -235,7 +235,7 @@ namespace model.activity
 						
 						// Each argument is the rarity name string with the translated unit name
 						// placed inside it.
-						unitsStringArgs.push(global::utils.StringParams.Translated(global::utils.UnitUtils.formatedUnitNameStringID(itemComponent.rarity), new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(itemComponent.name, default(global::haxe.root.Array))})));
+						unitsStringArgs.push(global::utils.StringParams.Translated(global::utils.UnitUtils.formatedUnitNameStringID(itemComponent.rarity), new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(itemComponent.name, default(global::haxe.root.Array<object>))})));
 					}
 					
 				}
@@ -332,7 +332,7 @@ namespace model.activity
 						}
 						
 						humanLocaleComponent = global::ngui.Locale.m_template;
-						message = global::utils.LocaleUtils.translate(humanLocaleComponent.alert_pack_human_default, default(global::haxe.root.Array));
+						message = global::utils.LocaleUtils.translate(humanLocaleComponent.alert_pack_human_default, default(global::haxe.root.Array<object>));
 						break;
 					}
 					
@@ -360,7 +360,7 @@ namespace model.activity
 						}
 						
 						zombieLocaleComponent = global::ngui.Locale.m_template;
-						message = global::utils.LocaleUtils.translate(zombieLocaleComponent.alert_pack_zombie_default, default(global::haxe.root.Array));
+						message = global::utils.LocaleUtils.translate(zombieLocaleComponent.alert_pack_zombie_default, default(global::haxe.root.Array<object>));
 						break;
 					}
 					
@@ -420,7 +420,7 @@ namespace model.activity
 				// The funnel tracking event is sent before the tab change and is dispatched to the
 				// client only.
 				global::model.service.tracking.PacksMenuFunnelTracker packsMenuTracker = new global::model.service.tracking.PacksMenuFunnelTracker(new global::haxe.lang.Null<bool>(true, true));
-				packsMenuTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(object));
+				packsMenuTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), null, null);
 				// Results of the tab change are passed to ErrorGameMode.onResult.
 				metaGameMode.hud.gotoTab(2, default(global::haxe.lang.Function), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			}

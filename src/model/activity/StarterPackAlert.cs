@@ -553,7 +553,7 @@ namespace model.activity
 					// tell this path apart from others.
 					global::model.service.tracking.CurrencyMenuFunnelTracker tracker = new global::model.service.tracking.CurrencyMenuFunnelTracker("item_currency_cash", global::model.service.tracking.CurrencyMenuFunnelTrackerType.SaleAlert);
 					global::model.service.tracking.CurrencyMenuFunnelTracker @__temp_tracker3 = tracker;
-					@__temp_tracker3.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), null, default(global::haxe.lang.Function));
+					@__temp_tracker3.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), null, null);
 				}
 				
 				return global::model.Nothing.Success;

@@ -137,7 +137,7 @@ namespace model.chat
 				global::model.component.perk.PerkComponent perkComponent = __temp_stmt90;
 				// Three arguments: name, level, perk name. The plain text below takes only the
 				// first two. For example, a name and level 5 give [String(name), Integer(5)].
-				return global::utils.LocaleUtils.translate(locale.guild_activity_level_up_perk, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel), global::utils.StringParams.Translated(perkComponent.name, default(global::haxe.lang.Null<int>))}));
+				return global::utils.LocaleUtils.translate(locale.guild_activity_level_up_perk, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel), global::utils.StringParams.Translated(perkComponent.name, default(global::haxe.root.Array<object>))}));
 			}
 			
 			return global::utils.LocaleUtils.translate(locale.guild_activity_level_up, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel)}));

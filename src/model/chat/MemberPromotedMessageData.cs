@@ -135,7 +135,7 @@ namespace model.chat
 			global::model.component.guild.GuildComponent guildComponent = __temp_stmt95;
 			// getRankName turns the stored rank into a text id, and the text id is translated. The
 			// argument order is playerName, memberName, rank name.
-			return global::utils.LocaleUtils.translate(locale.guild_activity_promoted, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.playerName), global::utils.StringParams.String(this.memberName), global::utils.StringParams.Translated(guildComponent.getRankName(this.rank), default(global::haxe.lang.Null<int>))}));
+			return global::utils.LocaleUtils.translate(locale.guild_activity_promoted, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.playerName), global::utils.StringParams.String(this.memberName), global::utils.StringParams.Translated(guildComponent.getRankName(this.rank), default(global::haxe.root.Array<object>))}));
 		}
 		
 		

@@ -173,7 +173,7 @@ namespace model.chat {
 			// Argument order matters to the localized template: the player name is passed as a
 			// literal string, and the location name goes in second as a key to be translated
 			// again.
-			return ((string) (utils.LocaleUtils.translate(localeNode.guild_activity_raid_canceled, new global::haxe.root.Array<object>(new object[] {utils.StringParams.String(this.playerName), utils.StringParams.Translated(locationNode.name, default(global::haxe.lang.Null<object>))})) ) );
+			return ((string) (utils.LocaleUtils.translate(localeNode.guild_activity_raid_canceled, new global::haxe.root.Array<object>(new object[] {utils.StringParams.String(this.playerName), utils.StringParams.Translated(locationNode.name, default(global::haxe.root.Array<object>))})) ) );
 		}
 		
 		

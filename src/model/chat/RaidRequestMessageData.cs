@@ -138,7 +138,7 @@ namespace model.chat
 			int textID = global::model.chat.RaidMessageHelper.difficultToStringID(locale, this.difficulty);
 			// Argument order is player, location name, difficulty text. It must match the
 			// placeholders of guild_activity_raid_request.
-			return global::utils.LocaleUtils.translate(locale.guild_activity_raid_request, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.playerName), global::utils.StringParams.Translated(worldLocationComponent.name, default(global::haxe.lang.Null<int>)), global::utils.StringParams.Translated(textID, default(global::haxe.lang.Null<int>))}));
+			return global::utils.LocaleUtils.translate(locale.guild_activity_raid_request, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.playerName), global::utils.StringParams.Translated(worldLocationComponent.name, default(global::haxe.root.Array<object>)), global::utils.StringParams.Translated(textID, default(global::haxe.root.Array<object>))}));
 		}
 		
 		

@@ -134,7 +134,7 @@ namespace model.chat
 			global::model.component.world.WorldLocationComponent worldLocation = __temp_stmt91;
 			// The location's name is a text id passed as Translated, so it appears in the reader's
 			// language. The second argument of Translated is left null.
-			return global::utils.LocaleUtils.translate(locale.guild_activity_raid_start, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.playerName), global::utils.StringParams.Translated(worldLocation.name, default(global::haxe.lang.Null<int>))}));
+			return global::utils.LocaleUtils.translate(locale.guild_activity_raid_start, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.playerName), global::utils.StringParams.Translated(worldLocation.name, default(global::haxe.root.Array<object>))}));
 		}
 		
 		

@@ -104,7 +104,7 @@ namespace model.chat {
                 // Both parameters go in as Translated, so each is looked up again as a translation
                 // key rather than shown as stored. The location name comes first and the tier key
                 // from RaidMessageHelper second.
-                return global::utils.LocaleUtils.translate(localeComponent.guild_activity_raid_tier_complete, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(worldLocationComponent.name, default(global::haxe.lang.Null<int>)), global::utils.StringParams.Translated(global::model.chat.RaidMessageHelper.difficultToStringID(localeComponent, this.tier), default(global::haxe.lang.Null<int>))}));
+                return global::utils.LocaleUtils.translate(localeComponent.guild_activity_raid_tier_complete, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(worldLocationComponent.name, default(global::haxe.root.Array<object>)), global::utils.StringParams.Translated(global::model.chat.RaidMessageHelper.difficultToStringID(localeComponent, this.tier), default(global::haxe.root.Array<object>))}));
             }
         }
         /// <summary>

@@ -341,7 +341,7 @@ namespace model.service
 				return;
 			}
 			
-			string gcmID = config.getString("GOOGLE_GCM_SENDER_ID", default(global::haxe.lang.Null<string>));
+			string gcmID = config.getString("GOOGLE_GCM_SENDER_ID", default(string));
 			// The worker captures the current reset count so a later reset can discard its result.
 			global::model.service.GoogleNotifRegister worker = new global::model.service.GoogleNotifRegister(gcmID, this.m_resetCount);
 			worker.go(new global::model.service.GoogleNotificationService_onLogin_49__Fun(worker, _gthis));

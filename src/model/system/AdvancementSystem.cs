@@ -65,6 +65,19 @@ namespace model.system{
 		
 		
 		public static global::model.system.AdvancementSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.AdvancementSystem instance {
+			get {
+				if (( global::model.system.AdvancementSystem.m_instance == null )) {
+					global::model.system.AdvancementSystem.m_instance = new global::model.system.AdvancementSystem();
+				}
+				
+				return global::model.system.AdvancementSystem.m_instance;
+			}
+		}
 		
 		
 		public  hsl.Signaler<object> signaler;

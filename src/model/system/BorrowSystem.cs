@@ -52,6 +52,17 @@ namespace model.system {
 		/// This is a shared instance, created when first used, for example by lend.
 		/// </summary>
 		public static global::model.system.BorrowSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.BorrowSystem getInstance() {
+			if (( global::model.system.BorrowSystem.m_instance == null )) {
+				global::model.system.BorrowSystem.m_instance = new global::model.system.BorrowSystem();
+			}
+			
+			return global::model.system.BorrowSystem.m_instance;
+		}
 		
 		public global::hsl.Signaler<object> signaler;
 		

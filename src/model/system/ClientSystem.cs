@@ -32,7 +32,7 @@ namespace model.system
 				s = "0.0.0";
 			}
 			
-			haxe.root.Array<object> v = haxe.lang.StringExt.split(s, ".");
+			haxe.root.Array<string> v = haxe.lang.StringExt.split(s, ".");
 			if (v.length > 3) {
 				return model.Result.Error(haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("Invalid version format ", s), ", expecting major.minor.build"));
 			}

@@ -163,7 +163,7 @@ namespace model.system {
 																											// The server is told about the deploy only after
 																											// MissionSystem accepts it, so a rejected deploy
 																											// sends nothing.
-																											global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ret[0], this.space), new global::haxe.lang.Null<bool>(false, true));
+																											global::model.network.ServerDispatcher.get_instance().dispatch(global::model.network.ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ret[0], this.space), new global::haxe.lang.Null<bool>(false, true));
 																											this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(ret[0]));
 																											break;
 																										}
@@ -183,7 +183,7 @@ namespace model.system {
 																				}
 																				
 																			} else {
-																				global::model.system.InventorySystem inventory = global::model.system.InventorySystem.instance();
+																				global::model.system.InventorySystem inventory = global::model.system.InventorySystem.instance;
 																				global::model.Result result3 = inventory.getItemByInstanceID(this.unitID, null);
 																				switch (result3.index) {
 																					case 0:
@@ -225,7 +225,7 @@ namespace model.system {
 																										
 																										case 1:
 																										{
-																											global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ret1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
+																											global::model.network.ServerDispatcher.get_instance().dispatch(global::model.network.ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ret1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
 																											this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(ret1[0]));
 																											break;
 																										}
@@ -508,7 +508,7 @@ namespace model.system {
 																					}
 																					// The server request carries the possibly clamped
 																					// point, not the raw tap.
-																					global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatRallyTap(this.spawnerIID, this.pos2D1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
+																					global::model.network.ServerDispatcher.get_instance().dispatch(global::model.network.ServerRequest.CombatRallyTap(this.spawnerIID, this.pos2D1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
 																					this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(true));
 																					break;
 																				}
@@ -626,7 +626,7 @@ namespace model.system {
 											global::model.component.gamemap.GameMapComponent[] mapComponent = new global::model.component.gamemap.GameMapComponent[]{default(global::model.component.gamemap.GameMapComponent)};
 											this._g1.updateMapFromPlayer(player, this.space, new global::model.system.CombatSystem_handleRallyTap_946__Fun(this.spawnerIID, this.space, this.pos2D1, player, mapComponent, this.__return));
 										} else {
-											global::model.network.ServerDispatcher.instance().dispatch(global::model.network.ServerRequest.CombatRallyTap(this.spawnerIID, this.pos2D1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
+											global::model.network.ServerDispatcher.get_instance().dispatch(global::model.network.ServerRequest.CombatRallyTap(this.spawnerIID, this.pos2D1[0], this.space), new global::haxe.lang.Null<bool>(false, true));
 											this.__return.__hx_invoke1_o(default(double), global::model.Result.Success(true));
 										}
 									}

@@ -52,6 +52,17 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 	public static object __meta__;
 	
 	public static global::model.system.CombatSystem m_instance;
+
+	/// <summary>
+	/// The shared instance, created on first use like every m_instance read does.
+	/// </summary>
+	public static global::model.system.CombatSystem getInstance() {
+		if (( global::model.system.CombatSystem.m_instance == null )) {
+			global::model.system.CombatSystem.m_instance = new global::model.system.CombatSystem();
+		}
+		
+		return global::model.system.CombatSystem.m_instance;
+	}
 	
 	public global::hsl.Signaler<object> signaler;
 	
@@ -782,7 +793,7 @@ public class CombatSystem : global::model.system.System, global::continuation.As
 			global::model.entity.ModelEntity[] newish = new global::model.entity.ModelEntity[]{default(global::model.entity.ModelEntity)};
 			// The lookup keeps the player entity's write lock, so the map is loaded with the same
 			// locking as the player.
-			global::model.entity.ModelEntity.@get(mapIID, ((bool) (player.entity.isWriteLocked) ), ((global::haxe.lang.Function) (new global::model.system.CombatSystem_getMapFromPlayer_792__Fun(((global::model.component.player.PlayerComponent) (player) ), ((global::model.entity.ModelEntity[]) (newish) ), ((global::haxe.lang.Function) (__return) ))) ));
+			global::model.entity.ModelEntity.@get(mapIID, ((bool) (player.entity.isLocked()) ), ((global::haxe.lang.Function) (new global::model.system.CombatSystem_getMapFromPlayer_792__Fun(((global::model.component.player.PlayerComponent) (player) ), ((global::model.entity.ModelEntity[]) (newish) ), ((global::haxe.lang.Function) (__return) ))) ));
 		}
 		
 	}

@@ -81,7 +81,7 @@ namespace model.system {
 									ModelEntity spawnedEntity = default(ModelEntity);
 									// The spawned instance ID is looked up as an entity so scoring
 									// receives the placed unit itself.
-									Result entityResult = ((GameMapComponent) (this.mapComponent1[0]) ).getEntityByInstanceID(((int) (((DeployedUnitInfo) (this.deployResult1[0]) ).spawned) ));
+									Result entityResult = ((GameMapComponent) (this.mapComponent1[0]) ).getEntityByInstanceID(((DeployedUnitInfo) (this.deployResult1[0]) ).spawned);
 									switch (((int) (entityResult.index) )) {
 										case 0:
 										{
@@ -114,7 +114,7 @@ namespace model.system {
 											// for tracking. For example, 42.9 is tracked as 42.
 											double flooredTimeLeft = global::System.Math.Floor(((double) (gameTimeLeft) ));
 											forCurrentGame = ((int) (flooredTimeLeft) );
-											CombatPlaceUnitTracker tracker = new CombatPlaceUnitTracker(((ModelEntity) (this.unitComponent1.entity) ), ((ModelEntity) (this.missionComponent.entity) ), ((int) (((DeployedUnitInfo) (this.deployResult1[0]) ).spawner) ), forCurrentGame);
+											CombatPlaceUnitTracker tracker = new CombatPlaceUnitTracker(((ModelEntity) (this.unitComponent1.entity) ), ((ModelEntity) (this.missionComponent.entity) ), ((DeployedUnitInfo) (this.deployResult1[0]) ).spawner, forCurrentGame);
 											tracker.dispatch(TrackingFilter.ClientOnly, default(Null<double>), null, null);
 											// Snapshot saving is optional and runs only when the
 											// service is registered.
@@ -170,7 +170,7 @@ namespace model.system {
 											// If this fails, the scoring and quest events already
 											// queued stay in place, but the server request is
 											// skipped.
-											Result deployUnitResult = MissionSystem.get_Instance().deployUnit(this.unitID, ((double) (now) ));
+											Result deployUnitResult = MissionSystem.getInstance().deployUnit(this.unitID, ((double) (now) ));
 											switch (((int) (deployUnitResult.index) )) {
 												case 0:
 												{
@@ -186,7 +186,7 @@ namespace model.system {
 													// succeed, and success is returned right after the
 													// dispatch.
 													ServerRequest request = ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ((DeployedUnitInfo) (this.deployResult1[0]) ), this.space);
-													ServerDispatcher dispatcher = ServerDispatcher.get_Instance();
+													ServerDispatcher dispatcher = ServerDispatcher.get_instance();
 													dispatcher.dispatch(request, new Null<bool>(false, true));
 													((Function) (this.__return) ).__hx_invoke1_o(((double) (0) ), Result.Success(((object) (this.deployResult1[0])) ));
 													break;

@@ -81,7 +81,7 @@ namespace model.system {
 									ModelEntity spawnedEntity = default(ModelEntity);
 									// The spawned instance ID is resolved back to an entity so
 									// scoring can refer to the actual placed unit.
-									Result entityResult = ((GameMapComponent) (this.mapComponent[0]) ).getEntityByInstanceID(((int) (((DeployedUnitInfo) (this.deployResult[0]) ).spawned) ));
+									Result entityResult = ((GameMapComponent) (this.mapComponent[0]) ).getEntityByInstanceID(((DeployedUnitInfo) (this.deployResult[0]) ).spawned);
 									switch (((int) (entityResult.index) )) {
 										case 0:
 										{
@@ -114,7 +114,7 @@ namespace model.system {
 											// tracking. For example, 42.9 becomes 42.
 											double flooredTimeLeft = global::System.Math.Floor(((double) (gameTimeLeft) ));
 											forCurrentGame = ((int) (flooredTimeLeft) );
-											CombatPlaceUnitTracker tracker = new CombatPlaceUnitTracker(((ModelEntity) (this.unitComponent.entity) ), ((ModelEntity) (this.missionComponent.entity) ), ((int) (((DeployedUnitInfo) (this.deployResult[0]) ).spawner) ), forCurrentGame);
+											CombatPlaceUnitTracker tracker = new CombatPlaceUnitTracker(((ModelEntity) (this.unitComponent.entity) ), ((ModelEntity) (this.missionComponent.entity) ), ((DeployedUnitInfo) (this.deployResult[0]) ).spawner, forCurrentGame);
 											// ClientOnly keeps this tracking event on the client;
 											// it is not reported elsewhere by this call.
 											tracker.dispatch(TrackingFilter.ClientOnly, default(Null<double>), null, null);
@@ -176,7 +176,7 @@ namespace model.system {
 											// Mission bookkeeping happens after the local effects
 											// above. If it fails, those effects remain but the
 											// server is not told.
-											Result deployUnitResult = MissionSystem.get_Instance().deployUnit(this.unitID, ((double) (now) ));
+											Result deployUnitResult = MissionSystem.getInstance().deployUnit(this.unitID, ((double) (now) ));
 											switch (((int) (deployUnitResult.index) )) {
 												case 0:
 												{
@@ -192,7 +192,7 @@ namespace model.system {
 													// step has succeeded, and success is returned right
 													// after dispatch.
 													ServerRequest request = ServerRequest.CombatDeployTap(this.unitID, this.pos2D, ((DeployedUnitInfo) (this.deployResult[0]) ), this.space);
-													ServerDispatcher dispatcher = ServerDispatcher.get_Instance();
+													ServerDispatcher dispatcher = ServerDispatcher.get_instance();
 													dispatcher.dispatch(request, new Null<bool>(false, true));
 													((Function) (this.__return) ).__hx_invoke1_o(((double) (0) ), Result.Success(((object) (this.deployResult[0])) ));
 													break;

@@ -19,6 +19,17 @@ namespace model.system
 		/// Created lazily by other code. This class never assigns it itself.
 		/// </summary>
 		public static global::model.system.DailyQuestSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.DailyQuestSystem instance() {
+			if (( global::model.system.DailyQuestSystem.m_instance == null )) {
+				global::model.system.DailyQuestSystem.m_instance = new global::model.system.DailyQuestSystem();
+			}
+			
+			return global::model.system.DailyQuestSystem.m_instance;
+		}
 		
 		/// <summary>
 		/// Haxe runtime constructor that skips field initialisation. __hx_createEmpty uses it.

@@ -1461,6 +1461,27 @@ namespace model.system
 		/// The cached singleton, cleared by reset.
 		/// </summary>
 		public static global::model.system.GuildSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.GuildSystem getInstance() {
+			if (( global::model.system.GuildSystem.m_instance == null )) {
+				global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
+			}
+			
+			return global::model.system.GuildSystem.m_instance;
+		}
+		
+		public static global::model.system.GuildSystem instance {
+			get {
+				if (( global::model.system.GuildSystem.m_instance == null )) {
+					global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
+				}
+				
+				return global::model.system.GuildSystem.m_instance;
+			}
+		}
 		
 		public hsl.Signaler<object> signaler;
 		

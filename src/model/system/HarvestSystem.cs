@@ -41,6 +41,27 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 	
 	
 	public static global::model.system.HarvestSystem m_instance;
+
+	/// <summary>
+	/// The shared instance, created on first use like every m_instance read does.
+	/// </summary>
+	public static global::model.system.HarvestSystem getInstance() {
+		if (( global::model.system.HarvestSystem.m_instance == null )) {
+			global::model.system.HarvestSystem.m_instance = new global::model.system.HarvestSystem();
+		}
+		
+		return global::model.system.HarvestSystem.m_instance;
+	}
+	
+	public static global::model.system.HarvestSystem instance {
+		get {
+			if (( global::model.system.HarvestSystem.m_instance == null )) {
+				global::model.system.HarvestSystem.m_instance = new global::model.system.HarvestSystem();
+			}
+			
+			return global::model.system.HarvestSystem.m_instance;
+		}
+	}
 	
 	public global::hsl.Signaler<object> signaler;
 	
@@ -850,7 +871,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				}
 				
 				inventorySystem = global::model.system.InventorySystem.m_instance;
-				global::model.Result result = inventorySystem.getItemByInstanceID(unitID, default(string));
+				global::model.Result result = inventorySystem.getItemByInstanceID(unitID, default(global::model.system.InventoryOwner));
 				switch (result.index) {
 					case 0:
 					{
@@ -932,7 +953,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				}
 				
 				inventorySystem = global::model.system.InventorySystem.m_instance;
-				global::model.Result result = inventorySystem.getItemByInstanceID(currentUnitID, default(string));
+				global::model.Result result = inventorySystem.getItemByInstanceID(currentUnitID, default(global::model.system.InventoryOwner));
 				switch (result.index) {
 					case 0:
 					{
@@ -1087,7 +1108,7 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		}
 		
 		inventorySystem = global::model.system.InventorySystem.m_instance;
-		global::model.Result result = inventorySystem.getItemByInstanceID(unitID, default(string));
+		global::model.Result result = inventorySystem.getItemByInstanceID(unitID, default(global::model.system.InventoryOwner));
 		switch (result.index) {
 			case 0:
 			{

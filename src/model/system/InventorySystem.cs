@@ -54,6 +54,27 @@ namespace model.system {
         /// Shared instance; other code creates it on first use and reset clears it.
         /// </summary>
         public static global::model.system.InventorySystem m_instance;
+
+        /// <summary>
+        /// The shared instance, created on first use like every m_instance read does.
+        /// </summary>
+        public static global::model.system.InventorySystem getInstance() {
+            if (( global::model.system.InventorySystem.m_instance == null )) {
+                global::model.system.InventorySystem.m_instance = new global::model.system.InventorySystem();
+            }
+            
+            return global::model.system.InventorySystem.m_instance;
+        }
+        
+        public static global::model.system.InventorySystem instance {
+            get {
+                if (( global::model.system.InventorySystem.m_instance == null )) {
+                    global::model.system.InventorySystem.m_instance = new global::model.system.InventorySystem();
+                }
+                
+                return global::model.system.InventorySystem.m_instance;
+            }
+        }
         
         public global::hsl.Signaler<object> signaler;
         
@@ -1493,14 +1514,14 @@ namespace model.system {
                             // outcome after buy returns.
                             bool[] success = new bool[1];
                             global::haxe.lang.Function onPurchase = new global::model.system.InventorySystem_buyInventoryUpgradeOfType_616__Fun(upgradeEntry, type, success, inventoryComponent, __return);
-                            global::StoreSystem inst = default(global::StoreSystem);
-                            if ((global::StoreSystem.m_instance == default(global::StoreSystem))) {
-                                global::StoreSystem.m_instance = new global::StoreSystem();
+                            global::model.system.StoreSystem inst = default(global::model.system.StoreSystem);
+                            if ((global::model.system.StoreSystem.m_instance == default(global::model.system.StoreSystem))) {
+                                global::model.system.StoreSystem.m_instance = new global::model.system.StoreSystem();
                             }
-                            inst = global::StoreSystem.m_instance;
+                            inst = global::model.system.StoreSystem.m_instance;
                             // Quantity is 1; the other optional store arguments are left at their
                             // defaults.
-                            inst.buy(upgradeEntry.templateID, new global::haxe.lang.Null<double>(1, true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Null<bool>), onPurchase);
+                            inst.buy(upgradeEntry.templateID, new global::haxe.lang.Null<double>(1, true), default(global::haxe.lang.Null<double>), default(global::model.component.store.AppStoreType), default(global::haxe.lang.Null<bool>), onPurchase);
                             break;
                         }
                         

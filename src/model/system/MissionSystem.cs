@@ -10,6 +10,25 @@ namespace model.system {
 	public class MissionSystem : System, global::continuation.Async, global::haxe.lang.IHxObject {
 		public static MissionSystem m_instance;
 
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.MissionSystem getInstance() {
+			if (( global::model.system.MissionSystem.m_instance == null )) {
+				global::model.system.MissionSystem.m_instance = new global::model.system.MissionSystem();
+			}
+			
+			return global::model.system.MissionSystem.m_instance;
+		}
+		
+		public static global::model.system.MissionSystem instance() {
+			if (( global::model.system.MissionSystem.m_instance == null )) {
+				global::model.system.MissionSystem.m_instance = new global::model.system.MissionSystem();
+			}
+			
+			return global::model.system.MissionSystem.m_instance;
+		}
+
 		public Signaler<object> signaler;
 
 		public MissionSystem(global::haxe.lang.EmptyObject empty) : base( global::haxe.lang.EmptyObject.EMPTY ) {}
@@ -294,7 +313,7 @@ namespace model.system {
 
 				// A null type is passed, so the item is looked up by instance ID alone and its
 				// kind is not checked at this step.
-				global::model.Result itemResult = inventorySystem.getItemByInstanceID(((string) (unitID) ), ((global::System.Type) (null) ));
+				global::model.Result itemResult = inventorySystem.getItemByInstanceID(((string) (unitID) ), default(global::model.system.InventoryOwner));
 				switch (((int) (itemResult.index) )) {
 					case 0:
 					{

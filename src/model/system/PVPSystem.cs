@@ -63,6 +63,19 @@ namespace model.system
 		public static   string PVP_RATING_TEMPLATE_ID;
 		
 		public static   global::model.system.PVPSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.PVPSystem instance {
+			get {
+				if (( global::model.system.PVPSystem.m_instance == null )) {
+					global::model.system.PVPSystem.m_instance = new global::model.system.PVPSystem();
+				}
+				
+				return global::model.system.PVPSystem.m_instance;
+			}
+		}
 		
 		public    global::hsl.Signaler<object> signaler;
 		

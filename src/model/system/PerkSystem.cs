@@ -188,8 +188,8 @@ namespace model.system
         }
 
         /// <summary>
-        /// Replaces borrow with the perk's unit for the given side. Parameter 0 holds the offense
-        /// unit and parameter 1 the defense unit. Any faction other than Offense gets the defense
+        /// Replaces borrow with the perk's unit for the given faction. Parameter 0 holds the Human
+        /// unit and parameter 1 the Zombie unit. Any faction other than Human gets the Zombie
         /// unit.
         /// </summary>
         public virtual Result modifyDefaultBorrowableUnit(BorrowableUnit borrow, Faction faction,
@@ -222,7 +222,7 @@ namespace model.system
                     {
                         DefaultBorrowableUnit defenseUnit = (DefaultBorrowableUnit) perkType.@params[1];
                         DefaultBorrowableUnit offenseUnit = (DefaultBorrowableUnit) perkType.@params[0];
-                        if ((int) faction == (int) Faction.Offense)
+                        if ((int) faction == (int) Faction.Human)
                         {
                             borrow = offenseUnit;
                         }

@@ -57,6 +57,27 @@ namespace model.system
 		public static  int PLAYER_NAME_MAX_LENGTH;
 
 		public static  global::model.system.PlayerSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.PlayerSystem getInstance() {
+			if (( global::model.system.PlayerSystem.m_instance == null )) {
+				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
+			}
+			
+			return global::model.system.PlayerSystem.m_instance;
+		}
+		
+		public static global::model.system.PlayerSystem instance {
+			get {
+				if (( global::model.system.PlayerSystem.m_instance == null )) {
+					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
+				}
+				
+				return global::model.system.PlayerSystem.m_instance;
+			}
+		}
 		
 		/// <summary>
 		/// This clears the shared instance so the next lazy access builds a fresh one.
@@ -399,7 +420,7 @@ namespace model.system
 				// changes nothing and returns false.
 				if (currentValue != value)
 				{
-					tmp.flags.set(name, new global::haxe.lang.Null<bool>(value, true));
+					tmp.flags.set(name, value);
 					bool changed = value;
 					this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.PlayerEvent.PlayerFlagChanged(name, value), true), default(object));
 					return global::model.Result.Success(((object) (true) ));
@@ -2462,7 +2483,7 @@ namespace model.system
 								}
 								
 								global::model.service.tracking.UnitTeamTracker radioTO = new global::model.service.tracking.UnitTeamTracker(unitEntity, true);
-								radioTO.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+								radioTO.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(string), default(string));
 							}
 							
 						}
@@ -2568,7 +2589,7 @@ namespace model.system
 								}
 								
 								global::model.service.tracking.UnitTeamTracker radioTO = new global::model.service.tracking.UnitTeamTracker(unitEntity, false);
-								radioTO.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+								radioTO.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(string), default(string));
 							}
 							
 						}

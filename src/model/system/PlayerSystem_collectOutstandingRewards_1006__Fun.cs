@@ -53,7 +53,7 @@ namespace model.system {
 					// playerBorrow is used without a null check, so a player with no
 					// PlayerBorrowUnitComponent throws here.
 					model.service.tracking.LendUnitRewardEconomyTracker tracker = new model.service.tracking.LendUnitRewardEconomyTracker(this.rewards2, this.unitLevel, playerBorrow.requestID);
-					tracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(global::haxe.lang.Null<double>), default(object), default(object));
+					tracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(global::haxe.lang.Null<double>), default(string), default(string));
 					{
 						int[] this1 = this.numLeft;
 						// Decrement must come before continue, since continue reads numLeft to

@@ -49,6 +49,17 @@ namespace model.system {
 		
 		
 		public static RequirementSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.RequirementSystem getInstance() {
+			if (( global::model.system.RequirementSystem.m_instance == null )) {
+				global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
+			}
+			
+			return global::model.system.RequirementSystem.m_instance;
+		}
 		
 		
 		/// <summary>

@@ -56,6 +56,19 @@ namespace model.system
 		/// same way this class creates the other systems.
 		/// </summary>
 		public static global::model.system.SkillSystem m_instance;
+
+		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.SkillSystem instance {
+			get {
+				if (( global::model.system.SkillSystem.m_instance == null )) {
+					global::model.system.SkillSystem.m_instance = new global::model.system.SkillSystem();
+				}
+				
+				return global::model.system.SkillSystem.m_instance;
+			}
+		}
 		
 		/// <summary>
 		/// Listeners receive SkillEvent values here. completeResearch is the only method in this
@@ -374,7 +387,7 @@ namespace model.system
 																	// optional purchase arguments are all left at their
 																	// defaults, and the outcome reaches the caller
 																	// through the callback.
-																	global::model.system.StoreSystem.m_instance.buy(upgradeStoreEntryID, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>), default(string), default(global::haxe.lang.Null<bool>), callback);
+																	global::model.system.StoreSystem.m_instance.buy(upgradeStoreEntryID, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>), default(global::model.component.store.AppStoreType), default(global::haxe.lang.Null<bool>), callback);
 																	break;
 																}
 																

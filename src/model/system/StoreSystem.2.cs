@@ -54,7 +54,7 @@ namespace model.system
 					// that lookup fails below, this event has already gone out even though the
 					// step ends in Error.
 					model.service.tracking.BuyPackEconomyTracker economyTracker = new model.service.tracking.BuyPackEconomyTracker(rewards3[0], @storeEntryID, @totalCost1, this.storeComponent.costItemID, default(haxe.lang.Null<bool>));
-					economyTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+					economyTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(string), default(string));
 					model.entity.ModelEntity currency = null;
 					model.Result __temp_stmt1024 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, null);
 					switch (__temp_stmt1024.index)
@@ -89,7 +89,7 @@ namespace model.system
 							
 							itemComponent = __temp_stmt1025;
 							model.service.tracking.ExchangeEconomyTracker exchangeTracker = new model.service.tracking.ExchangeEconomyTracker(rewards3[0], @storeEntryID, transactionID, @totalCost1, currency, itemComponent, default(haxe.lang.Null<bool>));
-							exchangeTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+							exchangeTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(string), default(string));
 							this.__return.__hx_invoke1_o(0.0, model.Result.Success(((object) (true) )));
 							
 							break;
@@ -273,7 +273,7 @@ namespace model.system
 						// you change the tracking in one, change the other to match.
 						string transactionID = utils.UUID.generate();
 						model.service.tracking.BuyPackEconomyTracker economyTracker = new model.service.tracking.BuyPackEconomyTracker(rewards3[0], @storeEntryID, @totalCost1, this.storeComponent.costItemID, default(haxe.lang.Null<bool>));
-						economyTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+						economyTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(string), default(string));
 						model.entity.ModelEntity currency = null;
 						model.Result __temp_stmt1033 = model.entity.ModelEntity.getSingleton(this.storeComponent.costItemID, null);
 						switch (__temp_stmt1033.index)
@@ -306,7 +306,7 @@ namespace model.system
 								
 								itemComponent = __temp_stmt1034;
 								model.service.tracking.ExchangeEconomyTracker exchangeTracker = new model.service.tracking.ExchangeEconomyTracker(rewards3[0], @storeEntryID, transactionID, @totalCost1, currency, itemComponent, default(haxe.lang.Null<bool>));
-								exchangeTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+								exchangeTracker.dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(string), default(string));
 								this.__return.__hx_invoke1_o(0.0, model.Result.Success(((object) (true) )));
 								
 								break;
@@ -689,9 +689,9 @@ namespace model.system
 					// This tracker needs rewardReturn[0] to be set first, which is why the
 					// assignment comes right before it.
 					model.service.tracking.UnitConsumeEcononmyTracker unitConsumeEcononmyTracker = new model.service.tracking.UnitConsumeEcononmyTracker(@unit, rewardReturn[0]);
-					unitConsumeEcononmyTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+					unitConsumeEcononmyTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(string), default(string));
 					model.service.tracking.UnitConsumeTracker unitConsumeTracker = new model.service.tracking.UnitConsumeTracker(@unit);
-					unitConsumeTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+					unitConsumeTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(string), default(string));
 					haxe.lang.Function collection = new UnitAdvancementSystem_consume_103__Fun(@unitID, @__return);
 					system.InventorySystem __temp_stmt1091 = null;
 					if (( model.system.InventorySystem.m_instance == null ))
@@ -700,7 +700,7 @@ namespace model.system
 					}
 					
 					__temp_stmt1091 = model.system.InventorySystem.m_instance;
-					__temp_stmt1091.removeItem(@unitID, default(haxe.lang.Null<int>), default(model.entity.ModelEntity), ((haxe.lang.Function) (collection) ));
+					__temp_stmt1091.removeItem(@unitID, default(haxe.lang.Null<int>), default(model.system.InventoryOwner), ((haxe.lang.Function) (collection) ));
 					
 					break;
 				}
@@ -829,7 +829,7 @@ namespace model.system
 												model.entity.ModelEntity costEntity2 = ((model.entity.ModelEntity) (__temp_stmt1057.@params[0]) );
 												model.entity.ModelEntity costEntity = costEntity2;
 												model.service.tracking.UnitLevelUpEconomyTracker unitUpgradeEconomyTracker = new model.service.tracking.UnitLevelUpEconomyTracker(@unit, costEntity, @costMult);
-												unitUpgradeEconomyTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+												unitUpgradeEconomyTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(string), default(string));
 												model.component.unitadvancement.UnitAdvancementComponent __temp_stmt1058 = this.unitAC;
 												// The update event carries the stamp from before the
 												// increment. For example, if the stamp was 4, the
@@ -1066,7 +1066,7 @@ namespace model.system
 						}
 						
 						model.service.tracking.UnitEvolveDestroyUnitTracker consumeUnitTracker = new model.service.tracking.UnitEvolveDestroyUnitTracker(@consumedUnits, ((model.service.tracking.UnitEvolveConsumeType) (consumeType) ));
-						consumeUnitTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+						consumeUnitTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(string), default(string));
 						object __temp_stmt1079 = null;
 						// When the ID list is null, the iterator passed to the loop is also null.
 						if (( this.consumedUnitIDs != null ))
@@ -1197,7 +1197,7 @@ namespace model.system
 								model.component.store.StoreComponent storeComponent2 = ((model.component.store.StoreComponent) (__temp_stmt1095.@params[0]) );
 								model.component.store.StoreComponent storeComponent = storeComponent2;
 								model.service.tracking.UnitRespecPurchaseEconomyTracker unitRespecPurchaseEconomyTracker = new model.service.tracking.UnitRespecPurchaseEconomyTracker(this.unitAC.entity, storeComponent);
-								unitRespecPurchaseEconomyTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+								unitRespecPurchaseEconomyTracker.dispatch(model.service.tracking.TrackingFilter.ClientOrServer, default(haxe.lang.Null<double>), default(string), default(string));
 								this.unitAC.respecPerk(@perkID);
 								model.network.ServerRequest req = model.network.ServerRequest.BuyUnitRespecPerk(this.unitAC.entity.instanceID, @perkID);
 								bool __temp_waitForRefTimeout1096 = true;

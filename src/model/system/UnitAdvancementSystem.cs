@@ -26,6 +26,25 @@ namespace model.system {
 		public static UnitAdvancementSystem m_instance;
 
 		/// <summary>
+		/// The shared instance, created on first use like every m_instance read does.
+		/// </summary>
+		public static global::model.system.UnitAdvancementSystem getInstance() {
+			if (( global::model.system.UnitAdvancementSystem.m_instance == null )) {
+				global::model.system.UnitAdvancementSystem.m_instance = new global::model.system.UnitAdvancementSystem();
+			}
+			
+			return global::model.system.UnitAdvancementSystem.m_instance;
+		}
+		
+		public static global::model.system.UnitAdvancementSystem instance() {
+			if (( global::model.system.UnitAdvancementSystem.m_instance == null )) {
+				global::model.system.UnitAdvancementSystem.m_instance = new global::model.system.UnitAdvancementSystem();
+			}
+			
+			return global::model.system.UnitAdvancementSystem.m_instance;
+		}
+
+		/// <summary>
 		/// Raises UnitAdvancementEvent values such as UpgradeCompleted after a level is completed.
 		/// </summary>
 		public hsl.DirectSignaler<object> signaler;
@@ -72,7 +91,7 @@ namespace model.system {
 				InventorySystem.m_instance = new InventorySystem();
 			}
 			InventorySystem inventorySystem = InventorySystem.m_instance;
-			Result result = inventorySystem.getItemsByType(InventoryType.Unit, default(Null<TopLevelTeamType>));
+			Result result = inventorySystem.getItemsByType(InventoryType.Unit, default(InventoryOwner));
 			switch (result.index) {
 				case 0:
 				{
@@ -120,7 +139,7 @@ namespace model.system {
 					if (InventorySystem.m_instance == default(InventorySystem)) {
 						InventorySystem.m_instance = new InventorySystem();
 					}
-					Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(Null<TopLevelTeamType>));
+					Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(InventoryOwner));
 					switch (result1.index) {
 						// error.
 						case 0:
@@ -326,7 +345,7 @@ namespace model.system {
 							if (InventorySystem.m_instance == default(InventorySystem)) {
 								InventorySystem.m_instance = new InventorySystem();
 							}
-							Result result2 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(Null<TopLevelTeamType>));
+							Result result2 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(InventoryOwner));
 							switch (result2.index) {
 								case 0:
 								{
@@ -388,7 +407,7 @@ namespace model.system {
 											}
 											// Buys one unit of the entry (quantity 1) at the
 											// perk-adjusted cost.
-											StoreSystem.m_instance.buy(storeEntryID, new Null<double>(1d, true), new Null<double>(cost, true), default(Null<int>), default(Null<bool>), onBought);
+											StoreSystem.m_instance.buy(storeEntryID, new Null<double>(1d, true), new Null<double>(cost, true), default(global::model.component.store.AppStoreType), default(Null<bool>), onBought);
 										}
 									}
 									break;
@@ -411,7 +430,7 @@ namespace model.system {
 			if (InventorySystem.m_instance == default(InventorySystem)) {
 				InventorySystem.m_instance = new InventorySystem();
 			}
-			Result result = InventorySystem.m_instance.getItemByInstanceID(unitID, default(Null<TopLevelTeamType>));
+			Result result = InventorySystem.m_instance.getItemByInstanceID(unitID, default(InventoryOwner));
 			switch (result.index) {
 				case 0:
 				{
@@ -511,7 +530,7 @@ namespace model.system {
 							if (InventorySystem.m_instance == default(InventorySystem)) {
 								InventorySystem.m_instance = new InventorySystem();
 							}
-							Result result2 = InventorySystem.m_instance.getItemByInstanceID(evolvingUnitID, default(Null<TopLevelTeamType>));
+							Result result2 = InventorySystem.m_instance.getItemByInstanceID(evolvingUnitID, default(InventoryOwner));
 							switch (result2.index) {
 								case 0:
 								{
@@ -578,7 +597,7 @@ namespace model.system {
 													if (InventorySystem.m_instance == default(InventorySystem)) {
 														InventorySystem.m_instance = new InventorySystem();
 													}
-													Result result4 = InventorySystem.m_instance.getItemByInstanceID(consumedUnitID, default(Null<TopLevelTeamType>));
+													Result result4 = InventorySystem.m_instance.getItemByInstanceID(consumedUnitID, default(InventoryOwner));
 													switch (result4.index) {
 														case 0:
 														{
@@ -732,7 +751,7 @@ namespace model.system {
 														// The purchase goes through the same path as
 														// levelling, with quantity 1 and the perk-adjusted
 														// cost.
-														StoreSystem.m_instance.buy(storeEntryID, new Null<double>(1d, true), new Null<double>(cost, true), default(Null<int>), default(Null<bool>), onBought);
+														StoreSystem.m_instance.buy(storeEntryID, new Null<double>(1d, true), new Null<double>(cost, true), default(global::model.component.store.AppStoreType), default(Null<bool>), onBought);
 													}
 												}
 												break;
@@ -760,7 +779,7 @@ namespace model.system {
 			if (InventorySystem.m_instance == default(InventorySystem)) {
 				InventorySystem.m_instance = new InventorySystem();
 			}
-			Result result = InventorySystem.m_instance.getItemByInstanceID(consumedUnitID, default(Null<TopLevelTeamType>));
+			Result result = InventorySystem.m_instance.getItemByInstanceID(consumedUnitID, default(InventoryOwner));
 			switch (result.index) {
 				case 0:
 				{
@@ -841,7 +860,7 @@ namespace model.system {
 			if (InventorySystem.m_instance == default(InventorySystem)) {
 				InventorySystem.m_instance = new InventorySystem();
 			}
-			Result result2 = InventorySystem.m_instance.getItemByInstanceID(evolvingUnitID, default(Null<TopLevelTeamType>));
+			Result result2 = InventorySystem.m_instance.getItemByInstanceID(evolvingUnitID, default(InventoryOwner));
 			switch (result2.index) {
 				case 0:
 				{
@@ -1008,7 +1027,7 @@ namespace model.system {
 			if (InventorySystem.m_instance == default(InventorySystem)) {
 				InventorySystem.m_instance = new InventorySystem();
 			}
-			Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(Null<TopLevelTeamType>));
+			Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(InventoryOwner));
 			switch (result1.index) {
 				case 0:
 				{
@@ -1175,7 +1194,7 @@ namespace model.system {
 			if (InventorySystem.m_instance == default(InventorySystem)) {
 				InventorySystem.m_instance = new InventorySystem();
 			}
-			Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(Null<TopLevelTeamType>));
+			Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(InventoryOwner));
 			switch (result1.index) {
 				case 0:
 				{
@@ -1299,7 +1318,7 @@ namespace model.system {
 			if (InventorySystem.m_instance == default(InventorySystem)) {
 				InventorySystem.m_instance = new InventorySystem();
 			}
-			Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(Null<TopLevelTeamType>));
+			Result result1 = InventorySystem.m_instance.getItemByInstanceID(unitID, default(InventoryOwner));
 			switch (result1.index) {
 				case 0:
 				{

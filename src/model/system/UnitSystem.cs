@@ -25,6 +25,27 @@ namespace model.system {
 
         public static UnitSystem m_instance;
 
+        /// <summary>
+        /// The shared instance, created on first use like every m_instance read does.
+        /// </summary>
+        public static global::model.system.UnitSystem getInstance() {
+            if (( global::model.system.UnitSystem.m_instance == null )) {
+                global::model.system.UnitSystem.m_instance = new global::model.system.UnitSystem();
+            }
+            
+            return global::model.system.UnitSystem.m_instance;
+        }
+        
+        public static global::model.system.UnitSystem instance {
+            get {
+                if (( global::model.system.UnitSystem.m_instance == null )) {
+                    global::model.system.UnitSystem.m_instance = new global::model.system.UnitSystem();
+                }
+                
+                return global::model.system.UnitSystem.m_instance;
+            }
+        }
+
         public hsl.Signaler<object> signaler;
 
         public UnitSystem( haxe.lang.EmptyObject empty ) : base( haxe.lang.EmptyObject.EMPTY ) {
@@ -260,7 +281,7 @@ namespace model.system {
                     InventorySystem.m_instance = new InventorySystem();
                 }
                 InventorySystem inventorySystem = InventorySystem.m_instance;
-                Result result = inventorySystem.getItemsByType( InventoryType.Unit, default(haxe.lang.Null<int>) );
+                Result result = inventorySystem.getItemsByType( InventoryType.Unit, default(global::model.system.InventoryOwner) );
                 switch( result.index ) {
                     case 0: 
                         string error = haxe.lang.Runtime.toString( result.@params[0] );
@@ -395,7 +416,7 @@ namespace model.system {
                 InventorySystem.m_instance = new InventorySystem();
             }
             InventorySystem inventorySystem = InventorySystem.m_instance;
-            return inventorySystem.getItemByInstanceID( unitInstanceID, default(haxe.lang.Null<int>) );
+            return inventorySystem.getItemByInstanceID( unitInstanceID, default(global::model.system.InventoryOwner) );
         }
 
         /// <summary>
@@ -409,7 +430,7 @@ namespace model.system {
                     InventorySystem.m_instance = new InventorySystem();
                 }
                 InventorySystem inventorySystem = InventorySystem.m_instance;
-                Result result = inventorySystem.getItemByInstanceID( instanceID, default(haxe.lang.Null<int>) );
+                Result result = inventorySystem.getItemByInstanceID( instanceID, default(global::model.system.InventoryOwner) );
                 switch( result.index ) {
                     case 0: 
                         string error = haxe.lang.Runtime.toString( result.@params[0] );

@@ -290,7 +290,7 @@ namespace ngui._MetagameHUD {
         public virtual void setLabel(int text) {
             unchecked {
                 #line 77 "src/ngui/_MetagameHUD/NavButton.hx"
-                string translation = utils.LocaleUtils.translate(((int) (text) ), ((string) (null) ));
+                string translation = utils.LocaleUtils.translate(((int) (text) ), null);
                 #line 78 "src/ngui/_MetagameHUD/NavButton.hx"
                 {
                     #line 78 "src/ngui/_MetagameHUD/NavButton.hx"

@@ -236,7 +236,7 @@ namespace ngui.guild {
 					guilds = new global::haxe.root.Array<object>(new object[]{});
 				}
 				
-				global::haxe.root.Array<object> list = ((global::haxe.root.Array<object>) (global::ngui.guild.UIUtils.setupList(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(this.m_shared, "mainGroup", 865631302, true)) ).gameObject, "guildList", "guildEntry", guilds.length, global::ngui.UIListMovement.Vertical, default(global::haxe.lang.Null<bool>))) );
+				global::haxe.root.Array<object> list = ((global::haxe.root.Array<object>) (global::ngui.UIUtils.setupList(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(this.m_shared, "mainGroup", 865631302, true)) ).gameObject, "guildList", "guildEntry", guilds.length, global::ngui.UIListMovement.Vertical, default(global::haxe.lang.Null<bool>))) );
 				int i = 0;
 				int _g1 = guilds.length;
 				while (( i < _g1 )) {

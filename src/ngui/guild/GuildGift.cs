@@ -232,7 +232,7 @@ namespace ngui.guild
 									
 									int newCount = loadingCount + 1;
 									resourceDomain.m_loadingResources.@set(path, newCount);
-									resourceDomain.getResource_<object>(path, typeof(global::UnityEngine.GameObject), default(global::haxe.lang.Null<bool>), new global::ngui.guild.GuildGift_onLoaded_95__Fun(path, resourceDomain, __fn));
+									resourceDomain.getResource_<object>(path, typeof(global::UnityEngine.GameObject), null, new global::ngui.guild.GuildGift_onLoaded_95__Fun(path, resourceDomain, __fn));
 									break;
 								}
 								

@@ -95,7 +95,7 @@ namespace ngui.guild
 						
 						
 						global::model.component.locale.LocaleComponent confirmTemplate = global::ngui.Locale.m_template;
-						this._g2.m_giftButton.setLabel(confirmTemplate.guild_gift_btn_confirm, default(global::haxe.lang.Null<int>));
+						this._g2.m_giftButton.setLabel(confirmTemplate.guild_gift_btn_confirm, null);
 						// Disabled until a recipient is chosen. No code here enables it again.
 						this._g2.m_giftButton.enable(false);
 						{
@@ -188,7 +188,7 @@ namespace ngui.guild
 									
 									global::model.component.locale.LocaleComponent levelTemplate = global::ngui.Locale.m_template;
 									levelLabel = levelTemplate.guild_members_tab_level;
-									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/levelField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(levelLabel, default(global::haxe.lang.Null<int>));
+									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/levelField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(levelLabel, null);
 									int nameLabel = 0;
 									global::model.component.locale.LocaleComponent nameCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (nameCache) ) == default(global::model.component.locale.LocaleComponent) ))
@@ -221,7 +221,7 @@ namespace ngui.guild
 									
 									global::model.component.locale.LocaleComponent nameTemplate = global::ngui.Locale.m_template;
 									nameLabel = nameTemplate.guild_members_tab_name;
-									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/nameField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(nameLabel, default(global::haxe.lang.Null<int>));
+									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/nameField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(nameLabel, null);
 									int titleLabel = 0;
 									global::model.component.locale.LocaleComponent titleCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (titleCache) ) == default(global::model.component.locale.LocaleComponent) ))
@@ -254,7 +254,7 @@ namespace ngui.guild
 									
 									global::model.component.locale.LocaleComponent titleTemplate = global::ngui.Locale.m_template;
 									titleLabel = titleTemplate.guild_members_tab_title;
-									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/titleField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(titleLabel, default(global::haxe.lang.Null<int>));
+									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/titleField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(titleLabel, null);
 									int xpLabel = 0;
 									global::model.component.locale.LocaleComponent xpCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (xpCache) ) == default(global::model.component.locale.LocaleComponent) ))
@@ -287,7 +287,7 @@ namespace ngui.guild
 									
 									global::model.component.locale.LocaleComponent xpTemplate = global::ngui.Locale.m_template;
 									xpLabel = xpTemplate.guild_members_tab_xp;
-									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/guldXPField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(xpLabel, default(global::haxe.lang.Null<int>));
+									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/guldXPField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(xpLabel, null);
 									int amountLabel = 0;
 									global::model.component.locale.LocaleComponent amountCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (amountCache) ) == default(global::model.component.locale.LocaleComponent) ))
@@ -320,7 +320,7 @@ namespace ngui.guild
 									
 									global::model.component.locale.LocaleComponent amountTemplate = global::ngui.Locale.m_template;
 									amountLabel = amountTemplate.guild_gift_tab_amount;
-									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/receivingField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(amountLabel, default(global::haxe.lang.Null<int>));
+									( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "tabGroup/receivingField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(amountLabel, null);
 									// Switches the template list entry from its default view to
 									// the chooser view used for picking an amount.
 									global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "listEntry/defaultGroup").SetActive(false);
@@ -360,7 +360,7 @@ namespace ngui.guild
 									
 									
 									global::model.component.locale.PreloadLocaleComponent cancelTemplate = global::ngui.Locale.m_preload;
-									cancelButton.setLabel(cancelTemplate.button_cancel, default(global::haxe.lang.Null<int>));
+									cancelButton.setLabel(cancelTemplate.button_cancel, null);
 									global::ngui.Button clearButton = new global::ngui.Button(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "btnClear", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g2) ), "onClearCurrencySelect", ((int) (2102383035) ))) ), default(global::ngui.ButtonToggleType));
 									global::model.component.locale.LocaleComponent clearCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (clearCache) ) == default(global::model.component.locale.LocaleComponent) ))
@@ -392,7 +392,7 @@ namespace ngui.guild
 									
 									
 									global::model.component.locale.LocaleComponent clearTemplate = global::ngui.Locale.m_template;
-									clearButton.setLabel(clearTemplate.guild_gift_btn_clear, default(global::haxe.lang.Null<int>));
+									clearButton.setLabel(clearTemplate.guild_gift_btn_clear, null);
 									// In currency mode the dial panel gets its own confirm button,
 									// which ends the amount selection. The main gift button stays
 									// a separate control.
@@ -427,7 +427,7 @@ namespace ngui.guild
 									
 									
 									global::model.component.locale.LocaleComponent dialConfirmTemplate = global::ngui.Locale.m_template;
-									this._g2.m_confirmButton.setLabel(dialConfirmTemplate.guild_gift_btn_confirm, default(global::haxe.lang.Null<int>));
+									this._g2.m_confirmButton.setLabel(dialConfirmTemplate.guild_gift_btn_confirm, null);
 									break;
 								}
 								
@@ -498,7 +498,7 @@ namespace ngui.guild
 							}
 							
 							
-							( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.gameObject) ), "titleField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(currencyLabel, default(global::haxe.lang.Null<int>));
+							( ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.gameObject) ), "titleField", typeof(global::UILabel))) ) ).text = global::utils.LocaleUtils.translate(currencyLabel, null);
 							global::UISprite frame = null;
 							// The DynamicObject carries the caller's position information: method,
 							// class, file and line 151. It is passed along with the lookup of the

@@ -481,7 +481,7 @@ namespace ngui.guild
 			this.m_inventoryData.sort(new global::ngui.guild.GuildInventory_refresh_117__Fun(currencies));
 			// The list is rebuilt only after sorting, so the generator callbacks see the final
 			// order.
-			global::UIUtils.setupGeneratorList(this.m_guildGroup, "list", "btn_storeCurrency", this, global::ngui.UIListMovement.Horizontal);
+			global::ngui.UIUtils.setupGeneratorList(this.m_guildGroup, "list", "btn_storeCurrency", this, global::ngui.UIListMovement.Horizontal);
 			return global::model.Nothing.Success;
 		}
 		

@@ -119,7 +119,7 @@ namespace ngui.guild {
 					this1.m_loadingResources.@set(((string) (id) ), ((int) (_g3) ));
 					// The load callback may run after this method returns; the texture is applied
 					// then, or a warning is logged if the load fails.
-					this1.getResource_<object>(((string) (id) ), typeof(global::UnityEngine.Texture2D), default(haxe.lang.Null<int>), ((haxe.lang.Function) (new global::ngui.guild.GuildInventoryObject_setData_200__Fun(((string) (id) ), ((global::utils.ResourceDomain) (_g11) ), ((haxe.lang.Function) (__return) )))));
+					this1.getResource_<object>(((string) (id) ), typeof(global::UnityEngine.Texture2D), null, ((haxe.lang.Function) (new global::ngui.guild.GuildInventoryObject_setData_200__Fun(((string) (id) ), ((global::utils.ResourceDomain) (_g11) ), ((haxe.lang.Function) (__return) )))));
 				}
 				// Stays 0 if the lookup returns neither an error nor a value.
 				int amount = 0;
@@ -206,7 +206,7 @@ namespace ngui.guild {
 				}
 				else {
 					// The amount is formatted before it goes into the template.
-					string amountStr = global::UIUtils.formatInt(((int) (amount) ));
+					string amountStr = global::ngui.UIUtils.formatInt(((int) (amount) ));
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "currencyGroup/amountField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(countTemplate, new haxe.root.Array<object>(new object[]{global::utils.StringParams.String(amountStr)}));
 					((global::UISprite) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "currencyGroup/currencyIcon", typeof(global::UISprite))) ).spriteName = itemComponent.icon;
 				}
@@ -360,7 +360,7 @@ namespace ngui.guild {
 					}
 					// The closing result goes to ErrorGameMode.onResult so that any error is
 					// reported.
-					global::ngui.PopupManager.s_instance.@show<object>(((global::ngui.PopupWidget) (new global::ngui.Notification(locale.guild_gift_bad_rank_title, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), localeTemplate.guild_gift_bad_rank, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), templatePreload.button_ok, ((haxe.lang.Function) (doNothing) ), ((haxe.lang.Null<int>) (default(haxe.lang.Null<int>)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((global::ngui.NotificationUIType) (default(global::ngui.NotificationUIType)) ))) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
+					global::ngui.PopupManager.s_instance.@show<object>(((global::ngui.UI) (new global::ngui.Notification(locale.guild_gift_bad_rank_title, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), localeTemplate.guild_gift_bad_rank, ((haxe.root.Array<object>) (default(haxe.root.Array<object>)) ), templatePreload.button_ok, ((haxe.lang.Function) (doNothing) ), ((haxe.lang.Null<int>) (default(haxe.lang.Null<int>)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((global::ngui.NotificationUIType) (default(global::ngui.NotificationUIType)) ))) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
 				}
 				else {
 					// The gift popup calls the inventory's refresh, so after a gift the amounts
@@ -371,7 +371,7 @@ namespace ngui.guild {
 					}
 					// The gift popup is recorded on the inventory only when it opens without an
 					// error.
-					global::ngui.PopupManager.s_instance.@show<object>(((global::ngui.PopupWidget) (gift) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new global::ngui.guild.GuildInventoryObject_onClickGive_248__Fun(((global::ngui.guild.GuildGift) (gift) ), ((global::ngui.guild.GuildInventoryObject) (_gthis) ))) ));
+					global::ngui.PopupManager.s_instance.@show<object>(((global::ngui.UI) (gift) ), new haxe.lang.Null<bool>(true, true), ((haxe.lang.Function) (new global::ngui.guild.GuildInventoryObject_onClickGive_248__Fun(((global::ngui.guild.GuildGift) (gift) ), ((global::ngui.guild.GuildInventoryObject) (_gthis) ))) ));
 				}
 				return global::model.Nothing.Success;
 			}

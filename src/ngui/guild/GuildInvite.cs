@@ -382,7 +382,7 @@ namespace ngui.guild {
 				if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
 					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
-				global::ngui.PopupManager.s_instance.showModal(((global::ngui.PopupWidget) (instance) ), ((haxe.lang.Null<bool>) (default(haxe.lang.Null<bool>)) ), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
+				global::ngui.PopupManager.s_instance.showModal(((global::ngui.UI) (instance) ), ((haxe.lang.Null<bool>) (default(haxe.lang.Null<bool>)) ), ((haxe.lang.Function) (new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) ));
 				return global::model.Nothing.Success;
 			}
 		}

@@ -53,7 +53,7 @@ namespace ngui.guild {
             }
             
             localeTemplate = global::ngui.Locale.m_template;
-            self.leaveButton.setLabel(localeTemplate.guild_members_leave, default(global::haxe.lang.Null<object>));
+            self.leaveButton.setLabel(localeTemplate.guild_members_leave, null);
             self.settingsButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnSettings", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onSettings", 1760842018)) ), default(global::ngui.ButtonToggleType));
             self.settingsButton.setIcon("icon_settings");
             // The MOTD edit button and the settings button both call onSettings. Their visibility
@@ -91,7 +91,7 @@ namespace ngui.guild {
             }
             
             localeTemplate1 = global::ngui.Locale.m_template;
-            self.guildStoreButton.setLabel(localeTemplate1.store_title, default(global::haxe.lang.Null<object>));
+            self.guildStoreButton.setLabel(localeTemplate1.store_title, null);
             self.perksButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnPerks", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onPerks", 1446511142)) ), default(global::ngui.ButtonToggleType));
             global::model.component.locale.LocaleComponent localeTemplate2 = default(global::model.component.locale.LocaleComponent);
             if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
@@ -118,7 +118,7 @@ namespace ngui.guild {
             }
             
             localeTemplate2 = global::ngui.Locale.m_template;
-            self.perksButton.setLabel(localeTemplate2.guild_nonmembers_perks, default(global::haxe.lang.Null<object>));
+            self.perksButton.setLabel(localeTemplate2.guild_nonmembers_perks, null);
             self.guildInventoryButton = new global::ngui.Button(((global::UnityEngine.GameObject) (global::haxe.lang.Runtime.getField(self.m_shared, "memberGroup", 469203589, true)) ), "btnGuildInventory", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, "onGuildInventory", 503665640)) ), default(global::ngui.ButtonToggleType));
             global::model.component.locale.LocaleComponent localeTemplate3 = default(global::model.component.locale.LocaleComponent);
             if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
@@ -145,7 +145,7 @@ namespace ngui.guild {
             }
             
             localeTemplate3 = global::ngui.Locale.m_template;
-            self.guildInventoryButton.setLabel(localeTemplate3.guild_inventory_button, default(global::haxe.lang.Null<object>));
+            self.guildInventoryButton.setLabel(localeTemplate3.guild_inventory_button, null);
         }
         
         
@@ -455,7 +455,7 @@ namespace ngui.guild {
                 instance.show<object>(new global::ngui.Notification(localeTemplate.store_guild_error_officer_currency_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), localeTemplate1.store_guild_error_officer_currency_description, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), preloadLocaleTemplate.button_continue, onConfirm, new global::haxe.lang.Null<int>(preloadLocaleTemplate1.button_cancel, true), onCancel, default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), onResult);
             }
             else {
-                global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildCurrency, default(global::ngui.store.MetaTabData));
+                global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildCurrency, default(global::ngui.MetaTabData));
                 global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
                 if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
                     global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
@@ -473,7 +473,7 @@ namespace ngui.guild {
         /// Any member may open the guild store, with no rank check.
         /// </summary>
         public virtual global::model.Result onGuildStore() {
-            global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildStore, default(global::ngui.store.MetaTabData));
+            global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildStore, default(global::ngui.MetaTabData));
             global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
             if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
                 global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
@@ -993,7 +993,7 @@ namespace ngui.guild {
             // Clearing first closes the notice before the store opens, so the store is not stacked
             // on top of it.
             popupManager.clear();
-            global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildCurrency, default(global::ngui.store.MetaTabData));
+            global::ngui.store.StoreTab store = new global::ngui.store.StoreTab(global::ngui.store.StoreMode.GuildCurrency, default(global::ngui.MetaTabData));
             global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
             global::ngui.PopupManager popupManager1 = default(global::ngui.PopupManager);
             if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {

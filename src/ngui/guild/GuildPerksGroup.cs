@@ -37,7 +37,7 @@ namespace ngui.guild {
             
             titleLocale = global::ngui.Locale.m_template;
             titleKey = titleLocale.guild_perks_title;
-            ((UILabel) (global::utils.UnityUtils.findComponent<object>(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "achievementsTitleField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (titleKey) ), default(haxe.lang.Null<int>));
+            ((UILabel) (global::utils.UnityUtils.findComponent<object>(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "achievementsTitleField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (titleKey) ), null);
             self.perksCount = ((UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ).transform.Find("achievementsCountField"), typeof(UILabel))) );
             self.backButton = new global::ngui.Button(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "btnBack", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onBack", ((int) (1671095014) ))) ), default(global::ngui.ButtonToggleType));
             model.component.locale.LocaleComponent backLocale = null;
@@ -64,7 +64,7 @@ namespace ngui.guild {
             }
             
             backLocale = global::ngui.Locale.m_template;
-            self.backButton.setLabel(backLocale.guild_nonmembers_back, default(haxe.lang.Null<int>));
+            self.backButton.setLabel(backLocale.guild_nonmembers_back, null);
             self.donateButton = new global::ngui.Button(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(self.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "btnDonate", ((haxe.lang.Function) (new haxe.lang.Closure(self, "onDonate", ((int) (232187886) ))) ), default(global::ngui.ButtonToggleType));
             model.component.locale.LocaleComponent donateLocale = null;
             if ((global::ngui.Locale.m_template == null)) {
@@ -88,7 +88,7 @@ namespace ngui.guild {
             }
             
             donateLocale = global::ngui.Locale.m_template;
-            self.donateButton.setLabel(donateLocale.guild_members_donate, default(haxe.lang.Null<int>));
+            self.donateButton.setLabel(donateLocale.guild_members_donate, null);
             // The donate button is built and labelled but starts hidden. Nothing in this class
             // shows it again.
             self.donateButton.setShowing(false);
@@ -270,7 +270,7 @@ namespace ngui.guild {
             // The list is sized to the number of perks gathered, and row i is filled from
             // guildPerks[i]. The order rows appear in is therefore the order of the level entries
             // and of the perks within each entry.
-            global::haxe.root.Array<object> list = global::ngui.guild.UIUtils.setupList(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "achievementsListGroup", "listAchievements", ((int) (guildPerks.length) ), global::ngui.UIListMovement.Vertical, default(haxe.lang.Null<bool>));
+            global::haxe.root.Array<object> list = global::ngui.UIUtils.setupList(((UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "perksGroup", ((int) (1542387002) ), true)) ), "achievementsListGroup", "listAchievements", ((int) (guildPerks.length) ), global::ngui.UIListMovement.Vertical, default(haxe.lang.Null<bool>));
             {
                 int listIndex = 0;
                 int listLength = list.length;
@@ -345,9 +345,9 @@ namespace ngui.guild {
                     
                     perk = foundPerk;
                     UnityEngine.GameObject descriptionTemplate = ((UnityEngine.Component) (perkGroup) ).gameObject;
-                    ((UILabel) (global::utils.UnityUtils.findComponent<object>(descriptionTemplate, "nameField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (perk.name) ), default(haxe.lang.Null<int>));
+                    ((UILabel) (global::utils.UnityUtils.findComponent<object>(descriptionTemplate, "nameField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (perk.name) ), null);
                     UnityEngine.GameObject descriptionTemplate1 = ((UnityEngine.Component) (perkGroup) ).gameObject;
-                    ((UILabel) (global::utils.UnityUtils.findComponent<object>(descriptionTemplate1, "guildDescriptionField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (perk.description) ), default(haxe.lang.Null<int>));
+                    ((UILabel) (global::utils.UnityUtils.findComponent<object>(descriptionTemplate1, "guildDescriptionField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(((int) (perk.description) ), null);
                     ((UISprite) (global::hugs.ComponentMethods.getTypedComponent<object>(perkGroup.Find("icon"), typeof(UISprite))) ).spriteName = perk.icon;
                     break;
                 }

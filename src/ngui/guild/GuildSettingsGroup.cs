@@ -57,7 +57,7 @@ namespace ngui.guild {
 				// The locale fields are integer string keys. LocaleUtils.translate turns them into
 				// display text; the label itself is never given the key.
 				___temp_stmt3001 = ___temp_stmt3002.guild_settings_name;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3001, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3001, null);
 				int ___temp_stmt3004 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3005 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -81,7 +81,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3005 = global::ngui.Locale.m_template;
 				___temp_stmt3004 = ___temp_stmt3005.guild_settings_description;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "descriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3004, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "descriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3004, null);
 				int ___temp_stmt3007 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3008 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -105,7 +105,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3008 = global::ngui.Locale.m_template;
 				___temp_stmt3007 = ___temp_stmt3008.guild_settings_level;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "minLevelField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3007, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "minLevelField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3007, null);
 				int ___temp_stmt3010 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3011 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -129,7 +129,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3011 = global::ngui.Locale.m_template;
 				___temp_stmt3010 = ___temp_stmt3011.guild_settings_motd;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "motdField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3010, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "motdField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3010, null);
 				int ___temp_stmt3013 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3014 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -153,7 +153,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3014 = global::ngui.Locale.m_template;
 				___temp_stmt3013 = ___temp_stmt3014.guild_settings_type;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "typeField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3013, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "typeField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3013, null);
 				int ___temp_stmt3016 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3017 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -177,7 +177,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3017 = global::ngui.Locale.m_template;
 				___temp_stmt3016 = ___temp_stmt3017.guild_settings_language;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3016, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3016, null);
 				int ___temp_stmt3019 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3020 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -201,7 +201,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3020 = global::ngui.Locale.m_template;
 				___temp_stmt3019 = ___temp_stmt3020.guild_settings_type_open_desc;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "openDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3019, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "openDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3019, null);
 				int ___temp_stmt3022 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3023 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -225,7 +225,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3023 = global::ngui.Locale.m_template;
 				___temp_stmt3022 = ___temp_stmt3023.guild_settings_type_application_desc;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "applicationOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3022, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "applicationOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3022, null);
 				int ___temp_stmt3025 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3026 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -249,7 +249,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3026 = global::ngui.Locale.m_template;
 				___temp_stmt3025 = ___temp_stmt3026.guild_settings_type_invite_desc;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "inviteOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3025, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "inviteOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3025, null);
 				int ___temp_stmt3028 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3029 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -273,7 +273,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3029 = global::ngui.Locale.m_template;
 				___temp_stmt3028 = ___temp_stmt3029.guild_settings_type_open;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnOpen/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3028, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnOpen/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3028, null);
 				int ___temp_stmt3031 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3032 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -297,7 +297,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3032 = global::ngui.Locale.m_template;
 				___temp_stmt3031 = ___temp_stmt3032.guild_settings_type_application;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnApplicationOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3031, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnApplicationOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3031, null);
 				int ___temp_stmt3034 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3035 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -321,7 +321,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3035 = global::ngui.Locale.m_template;
 				___temp_stmt3034 = ___temp_stmt3035.guild_settings_type_invite;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnInviteOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3034, default(haxe.lang.Null<bool>));
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnInviteOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3034, null);
 				// root is the settingsGroup transform. The text entries and toggles below are
 				// found relative to it, so their names are paths under settingsGroup.
 				global::UnityEngine.Transform root = ((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ).transform;
@@ -448,7 +448,7 @@ namespace ngui.guild {
 				}
 				
 				___temp_stmt3063 = global::ngui.Locale.m_preload;
-				__temp_me1165.cancelButton.setLabel(___temp_stmt3063.button_cancel, default(haxe.lang.Null<bool>));
+				__temp_me1165.cancelButton.setLabel(___temp_stmt3063.button_cancel, null);
 				__temp_me1165.languageButton = new ngui.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageGroup/btnChange", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onLanguage", (int) (1472746647))) ), default(ngui.ButtonToggleType));
 				model.component.locale.PreloadLocaleComponent ___temp_stmt3065 = default(model.component.locale.PreloadLocaleComponent);
 				if (global::ngui.Locale.m_preload == null) {
@@ -471,7 +471,7 @@ namespace ngui.guild {
 				}
 				
 				___temp_stmt3065 = global::ngui.Locale.m_preload;
-				__temp_me1165.languageButton.setLabel(___temp_stmt3065.button_change, default(haxe.lang.Null<bool>));
+				__temp_me1165.languageButton.setLabel(___temp_stmt3065.button_change, null);
 				__temp_me1165.languageText = ((global::UILabel) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("languageGroup/languageNameField"), typeof(global::UILabel), default(object), default(object), default(object), default(object), default(object))) );
 			}
 		}
@@ -522,7 +522,7 @@ namespace ngui.guild {
 					}
 					
 					___temp_stmt3069 = global::ngui.Locale.m_template;
-					this.createButton.setLabel(___temp_stmt3069.guild_settings_create, default(haxe.lang.Null<bool>));
+					this.createButton.setLabel(___temp_stmt3069.guild_settings_create, null);
 					string id = default(string);
 					model.system.GuildSystem ___temp_stmt3072 = default(model.system.GuildSystem);
 					if (model.system.GuildSystem.m_instance == null) {
@@ -598,7 +598,7 @@ namespace ngui.guild {
 					
 					___temp_stmt3076 = global::ngui.Locale.m_template;
 					___temp_stmt3075 = ___temp_stmt3076.guild_find_create;
-					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3075, default(haxe.lang.Null<bool>));
+					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3075, null);
 					// In create mode the name is typed, so the read-only name label group is
 					// hidden and the text entry is shown. Edit mode does the reverse.
 					utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameGroup").SetActive(((bool) (false) ));
@@ -674,7 +674,7 @@ namespace ngui.guild {
 						}
 						
 						___temp_stmt3081 = global::ngui.Locale.m_template;
-						reqDescription = utils.LocaleUtils.translate(___temp_stmt3081.guild_settings_motd_display_text, default(haxe.lang.Null<bool>));
+						reqDescription = utils.LocaleUtils.translate(___temp_stmt3081.guild_settings_motd_display_text, null);
 					}
 					else {
 						reqDescription = global::ngui.Locale.translateRequirement(rc);
@@ -1031,7 +1031,7 @@ namespace ngui.guild {
 						}
 					}
 					
-					this.languageText.text = utils.LocaleUtils.translate(___temp_stmt3089, default(haxe.lang.Null<bool>));
+					this.languageText.text = utils.LocaleUtils.translate(___temp_stmt3089, null);
 					// language keeps the chosen value, which the language popup starts from and
 					// onChangeLanguage replaces.
 					this.language = playerComponent.lastLanguage;
@@ -1061,7 +1061,7 @@ namespace ngui.guild {
 					}
 					
 					___temp_stmt3113 = global::ngui.Locale.m_template;
-					this.saveButton.setLabel(___temp_stmt3113.guild_settings_save, default(haxe.lang.Null<bool>));
+					this.saveButton.setLabel(___temp_stmt3113.guild_settings_save, null);
 					int ___temp_stmt3115 = (int) (0);
 					model.component.locale.LocaleComponent ___temp_stmt3116 = default(model.component.locale.LocaleComponent);
 					if (global::ngui.Locale.m_template == null) {
@@ -1085,7 +1085,7 @@ namespace ngui.guild {
 					
 					___temp_stmt3116 = global::ngui.Locale.m_template;
 					___temp_stmt3115 = ___temp_stmt3116.guild_settings_sub_title;
-					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3115, default(haxe.lang.Null<bool>));
+					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3115, null);
 					model.component.guild.GuildComponent guildComponent = default(model.component.guild.GuildComponent);
 					model.component.guild.GuildComponent ___temp_stmt3120 = default(model.component.guild.GuildComponent);
 					global::System.Type _g2714 = typeof(model.component.guild.GuildComponent);
@@ -1168,7 +1168,7 @@ namespace ngui.guild {
 						}
 						
 						___temp_stmt3125 = global::ngui.Locale.m_template;
-						reqDescription1 = utils.LocaleUtils.translate(___temp_stmt3125.guild_settings_motd_display_text, default(haxe.lang.Null<bool>));
+						reqDescription1 = utils.LocaleUtils.translate(___temp_stmt3125.guild_settings_motd_display_text, null);
 					}
 					else {
 						reqDescription1 = global::ngui.Locale.translateRequirement(rc1);
@@ -1479,7 +1479,7 @@ namespace ngui.guild {
 						}
 					}
 					
-					this.languageText.text = utils.LocaleUtils.translate(___temp_stmt3127, default(haxe.lang.Null<bool>));
+					this.languageText.text = utils.LocaleUtils.translate(___temp_stmt3127, null);
 					this.language = guildComponent.language;
 					string playerID = default(string);
 					model.system.PlayerSystem ___temp_stmt3151 = default(model.system.PlayerSystem);
@@ -1605,7 +1605,7 @@ namespace ngui.guild {
 					cancelKey = ___temp_stmt3155.button_back;
 				}
 				
-				this.cancelButton.setLabel(cancelKey, default(haxe.lang.Null<bool>));
+				this.cancelButton.setLabel(cancelKey, null);
 			}
 		}
 		
@@ -2062,7 +2062,7 @@ namespace ngui.guild {
 					}
 				}
 				
-				this.languageText.text = utils.LocaleUtils.translate(languageText, default(haxe.lang.Null<bool>));
+				this.languageText.text = utils.LocaleUtils.translate(languageText, null);
 				ngui.PopupManager ___temp_stmt3188 = default(ngui.PopupManager);
 				if (ngui.PopupManager.s_instance == null) {
 					ngui.PopupManager.s_instance = new ngui.PopupManager();

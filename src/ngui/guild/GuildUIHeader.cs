@@ -7,7 +7,6 @@ namespace ngui.guild {
 	using global::model.component.skill;
 	using global::ngui.hud;
 	using global::model.component.mission;
-	using ngui.common;
 	using model.component.locale;
 	using utils;
 	using model.service;
@@ -149,9 +148,9 @@ namespace ngui.guild {
 						// The member text has the form "count/max", for example "12/30". The count
 						// comes from Lambda.count over the member collection.
 						this.members.text = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("", global::haxe.lang.Runtime.toString(global::haxe.root.Lambda.count<object>(guildComponent.members, default(global::haxe.lang.Function)))), "/"), global::haxe.lang.Runtime.toString(guildComponent.maxGuildSize));
-						this.xp.text = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("", global::ngui.hud.UIUtils.formatInt(xpCurrent)), "/"), global::ngui.hud.UIUtils.formatInt(xpNeeded));
+						this.xp.text = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("", global::ngui.UIUtils.formatInt(xpCurrent)), "/"), global::ngui.UIUtils.formatInt(xpNeeded));
 						this.level.text = global::haxe.root.Std.@string(advancement.getLevel());
-						global::ngui.hud.UIUtils.setSliderValue(this.xpProgress, ((float) (xpPercent) ));
+						global::ngui.UIUtils.setSliderValue(this.xpProgress, ((float) (xpPercent) ));
 						// Holds a locale key. If the recruitment status matches none of the cases,
 						// it stays 0 and that key is what gets translated.
 						int text = default(int);

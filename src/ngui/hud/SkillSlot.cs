@@ -3,7 +3,6 @@ namespace ngui.hud {
 	using model.component.skill;
 	using model.system;
 	using global::model.component.mission;
-	using ngui.common;
 	using model.entity;
 	/// <summary>
 	/// Hotbar slot for one skill. It shows the icon and drag sprite, drives a cooldown bar, and
@@ -33,7 +32,7 @@ namespace ngui.hud {
 		
 		public object m_skillData;
 		
-		public global::ngui.common.UIAnimation m_reminderAnim;
+		public global::ngui.UIAnimation m_reminderAnim;
 		
 		public double m_reminderTime;
 		
@@ -66,7 +65,7 @@ namespace ngui.hud {
 					me.m_slotButton = new global::ngui.Button(obj, name, ((global::haxe.lang.Function) (new global::haxe.lang.Closure(me, "onClick", 1587288745)) ), default(global::ngui.ButtonToggleType));
 				}
 				global::UnityEngine.GameObject reminderObj = global::utils.UnityUtils.findGameObject(obj, name);
-				me.m_reminderAnim = global::ngui.common.UIAnimation.findAndCreateAnim(reminderObj, "new_pulse_loop");
+				me.m_reminderAnim = global::ngui.UIAnimation.findAndCreateAnim(reminderObj, "new_pulse_loop");
 				me.m_icon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(me.gameObject, "btnGroup/icon_unit_slot", typeof(global::UISprite))) );
 				me.m_dragTarget = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(me.gameObject, "drag_target", typeof(global::UISprite))) );
 				me.m_progressCooldown = ((global::UISlider) (global::utils.UnityUtils.findComponent<object>(me.gameObject, "btnGroup/progressCooldown", typeof(global::UISlider))) );
@@ -75,7 +74,7 @@ namespace ngui.hud {
 				// shows empty until the first updateCooldown.
 				global::NGUITools.SetActive(gameObject, true);
 				me.m_prevProgress = 0.0;
-				global::ngui.hud.UIUtils.setSliderValue(me.m_progressCooldown, ((float) (0) ));
+				global::ngui.UIUtils.setSliderValue(me.m_progressCooldown, ((float) (0) ));
 				// Clearing the skill here does nothing, because m_skillID is already null and
 				// setSkill returns early on an equal ID.
 				me.setSkill(default(string));
@@ -290,7 +289,7 @@ namespace ngui.hud {
 					// The slider is written only when the value changes, so repeated ticks at the
 					// same progress skip the UI update.
 					if (prog != this.m_prevProgress) {
-						global::ngui.hud.UIUtils.setSliderValue(this.m_progressCooldown, ((float) (prog) ));
+						global::ngui.UIUtils.setSliderValue(this.m_progressCooldown, ((float) (prog) ));
 						this.m_prevProgress = prog;
 					}
 					this.m_previousGameTime = gameTime;
@@ -358,7 +357,7 @@ namespace ngui.hud {
 					
 					case 1292304629:
 					{
-						return this.m_reminderAnim = ((global::ngui.common.UIAnimation) (value) );
+						return this.m_reminderAnim = ((global::ngui.UIAnimation) (value) );
 					}
 					
 					

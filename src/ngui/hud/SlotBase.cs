@@ -20,7 +20,21 @@ namespace ngui.hud {
 		public double m_desiredAlpha;
 		public int m_selectionStamp;
 
+		public SlotBase (haxe.lang.EmptyObject empty) {
+		}
+
 		public SlotBase (GameObject obj, string name) {
+			__hx_ctor_ngui_hud_SlotBase(this, obj, name);
+		}
+
+		/// <summary>
+		/// The construction that subclasses (SkillSlot) run on themselves.
+		/// </summary>
+		public static void __hx_ctor_ngui_hud_SlotBase (SlotBase self, GameObject obj, string name) {
+			self.initSlot(obj, name);
+		}
+
+		void initSlot (GameObject obj, string name) {
 			m_selectionStamp = 0;
 			m_desiredAlpha = 1.0;
 			destroyed = false;

@@ -3291,7 +3291,7 @@ namespace ngui.poi
 						global::UISprite frame = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(reward_card, "frame", typeof(global::UISprite))) );
 						((global::UIWidget) (frame) ).color = global::utils.UnitUtils.getRarityColor(rarity);
 						global::UISprite iconSprite = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(reward_card, "icon_unit_slot", typeof(global::UISprite))) );
-						iconSprite.atlas = global::UIUtils.getAtlasForSprite(icon, this.m_rewardsAtlases);
+						iconSprite.atlas = global::ngui.UIUtils.getAtlasForSprite(icon, this.m_rewardsAtlases);
 						iconSprite.spriteName = icon;
 						global::utils.UnityUtils.findGameObject(reward_card, "fx_cardRarity").SetActive(false);
 						global::utils.UnityUtils.findGameObject(reward_card, "selected_pressed").SetActive(false);
@@ -3885,7 +3885,7 @@ namespace ngui.poi
 				global::UnityEngine.GameObject rootContainer = ((global::UnityEngine.GameObject) (this.m_gameObject.transform.parent.gameObject) );
 				global::UnityEngine.GameObject missionNodeGroup = global::utils.UnityUtils.findGameObject(rootContainer, "postcardGroup/missionMapGroup/mapPlaceholder");
 				global::UnityEngine.GameObject raidInfo = global::utils.UnityUtils.findGameObject(missionNodeGroup, ( "node_0" + ( raidTier + 1 ) ));
-				global::UIAnimation showRaidAnim = global::UIAnimation.findAndCreateAnim(raidInfo, "missionNode_raidTier_open");
+				global::ngui.UIAnimation showRaidAnim = global::ngui.UIAnimation.findAndCreateAnim(raidInfo, "missionNode_raidTier_open");
 				// The map is refreshed before the tier icon changes and the animation plays, so
 				// the node objects being animated are the ones already refreshed.
 				global::model.Result _g = ((global::model.Result) (this.m_refreshMapAndInfoCallback.__hx_invoke0_o()) );

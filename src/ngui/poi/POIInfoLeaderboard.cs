@@ -994,7 +994,7 @@ namespace ngui.poi {
             
             // This wires this object as the generator, so the scroll list calls
             // getNumItemsForView, applyDataToViewItem and releaseDataForViewItem.
-            global::UIUtils.setupGeneratorList(this.m_leaderboardGroup, "leaderboardGroup", "leaderboardEntry", ((global::ngui.IScrollViewItemGenerator) (this) ), global::ngui.UIListMovement.Vertical);
+            global::ngui.UIUtils.setupGeneratorList(this.m_leaderboardGroup, "leaderboardGroup", "leaderboardEntry", ((global::ngui.IScrollViewItemGenerator) (this) ), global::ngui.UIListMovement.Vertical);
             global::UnityEngine.GameObject gameObject = global::utils.UnityUtils.findGameObject(this.m_leaderboardGroup, "leaderboardGroup");
             global::UIScrollView scrollView = ((global::UIScrollView) (global::hugs.GameObjectMethods.getTypedComponent<object>(gameObject, typeof(global::UIScrollView))) );
             // Scrolling only happens when the content is taller than the view.

@@ -317,7 +317,7 @@ namespace ngui.poi {
 			// The slider is only set when it was found, so a group without a "progress" child just
 			// skips the value.
 			if (progressBar != null) {
-				global::UIUtils.setSliderValue(progressBar, ((float) (value) ));
+				global::ngui.UIUtils.setSliderValue(progressBar, ((float) (value) ));
 			}
 			
 			return global::model.Nothing.Success;

@@ -122,7 +122,7 @@ namespace ngui.poi {
 			loader.startLoad(leagueComponent.image);
 			global::UILabel name = ((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(this.m_pvpGroup, "leagueNameField", typeof(global::UILabel)))) ));
 			// The label shows the league name after translation, not the raw value.
-			name.text = global::utils.LocaleUtils.translate(leagueComponent.leagueName, default(string));
+			name.text = global::utils.LocaleUtils.translate(leagueComponent.leagueName, null);
 			return global::model.Nothing.Success;
 		}
 		

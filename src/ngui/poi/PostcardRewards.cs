@@ -844,7 +844,7 @@ namespace ngui.poi {
                 }
                 widgetManager = global::ui.UIManager.s_instance;
                 widgetManager.widgetHideSemaphore.push();
-                global::MetagameHUD.hideAll();
+                global::ngui.MetagameHUD.hideAll();
                 this.m_isBackgroundClear = true;
             }
             
@@ -867,7 +867,7 @@ namespace ngui.poi {
                 // The pops run in the same order as the pushes in clearBackground: blur, widgets,
                 // then world HUD, and the MetagameHUD is shown again last.
                 global::ui.UIManager.popHideWorldHUD();
-                global::MetagameHUD.showAll();
+                global::ngui.MetagameHUD.showAll();
                 this.m_isBackgroundClear = false;
             }
             

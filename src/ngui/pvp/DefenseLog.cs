@@ -1016,8 +1016,8 @@ namespace ngui.pvp
             }
             
             global::ui.UIManager.s_instance.widgetHideSemaphore.push();
-            global::MetagameHUD.hideChat();
-            global::MetagameHUD.hideNavBar();
+            global::ngui.MetagameHUD.hideChat();
+            global::ngui.MetagameHUD.hideNavBar();
         }
         
         
@@ -1030,8 +1030,8 @@ namespace ngui.pvp
             
             global::ui.UIManager.s_instance.widgetHideSemaphore.pop();
             global::ui.UIManager.popHideWorldHUD();
-            global::MetagameHUD.showChat();
-            global::MetagameHUD.showNavBar();
+            global::ngui.MetagameHUD.showChat();
+            global::ngui.MetagameHUD.showNavBar();
         }
     }
 }

@@ -261,10 +261,10 @@ namespace ngui.pvp {
 			// Green is used only for strictly positive points. Zero or negative points are red, so
 			// 0 shows as a red "+0".
 			if ( ! ( ( ( __temp_me1182.logEntry.arenaPoints <= 0 ) ) )) {
-				( (global::UIWidget) (@__temp_label75) ).color = global::UIUtils.COLOR_GREEN;
+				( (global::UIWidget) (@__temp_label75) ).color = global::ngui.UIUtils.COLOR_GREEN;
 			}
 			else {
-				( (global::UIWidget) (@__temp_label75) ).color = global::UIUtils.COLOR_RED;
+				( (global::UIWidget) (@__temp_label75) ).color = global::ngui.UIUtils.COLOR_RED;
 			}
 			
 			__temp_me1182.m_revengeButton = new Button(@__temp_group73, "btnRevenge", new haxe.lang.Closure(__temp_me1182, "onClick", 1587288745), default(ButtonToggleType));
@@ -824,7 +824,7 @@ namespace ngui.pvp {
 				@__temp_animName180 = "pvpLeague_rank_down";
 			}
 			
-			global::UIAnimation @__temp_anim181 = global::UIAnimation.findAndCreateAnim(this.m_leagueTurnoverGroup, @__temp_animName180);
+			global::ngui.UIAnimation @__temp_anim181 = global::ngui.UIAnimation.findAndCreateAnim(this.m_leagueTurnoverGroup, @__temp_animName180);
 			@__temp_anim181.play(default(global::haxe.lang.Null<double>), new haxe.lang.Closure(this, "onLeagueChangeAnimFinished", 1000546817));
 		}
 		
@@ -841,7 +841,7 @@ namespace ngui.pvp {
 			global::controller.gamemode.ErrorGameMode.onResult(this.m_cardRewards.start(this.m_rewards, new haxe.lang.Closure(this, "enableClicks", 886876686), new haxe.lang.Closure(this, "updateContinueButton", 1272624546)));
 			if (this.m_didRankUp) {
 				// The closing flourish plays only on promotion.
-				global::UIAnimation @__temp_anim188 = global::UIAnimation.findAndCreateAnim(this.m_leagueTurnoverGroup, "pvpLeague_rank_end");
+				global::ngui.UIAnimation @__temp_anim188 = global::ngui.UIAnimation.findAndCreateAnim(this.m_leagueTurnoverGroup, "pvpLeague_rank_end");
 				@__temp_anim188.play(default(global::haxe.lang.Null<double>), default(global::haxe.lang.Closure));
 			}
 			
@@ -1023,7 +1023,7 @@ namespace ngui.pvp {
 				@__temp_varUIManager165 = global::ui.UIManager.s_instance;
 				@__temp_varUIManager164 = @__temp_varUIManager165;
 				@__temp_varUIManager164.widgetHideSemaphore.push();
-				global::MetagameHUD.hideAll();
+				global::ngui.MetagameHUD.hideAll();
 				this.m_isBackgroundClear = true;
 			}
 			
@@ -1059,7 +1059,7 @@ namespace ngui.pvp {
 				@__temp_varUIManager168 = @__temp_varUIManager169;
 				@__temp_varUIManager168.widgetHideSemaphore.pop();
 				global::ui.UIManager.popHideWorldHUD();
-				global::MetagameHUD.showAll();
+				global::ngui.MetagameHUD.showAll();
 				this.m_isBackgroundClear = false;
 			}
 			
@@ -1437,7 +1437,7 @@ namespace ngui.pvp {
 						@__temp_animName91 = "pvpTurnover_intro_down";
 					}
 					
-					global::UIAnimation @__temp_varAnim92 = global::UIAnimation.findAndCreateAnim(this._g.gameObject, @__temp_animName91);
+					global::ngui.UIAnimation @__temp_varAnim92 = global::ngui.UIAnimation.findAndCreateAnim(this._g.gameObject, @__temp_animName91);
 					// Finishing the intro passes control to onIntroAnimFinished. That method plays
 					// the league change, and the league change then reveals the reward cards.
 					@__temp_varAnim92.play(default(global::haxe.lang.Null<double>), new haxe.lang.Closure(this._g, "onIntroAnimFinished", 650183440));

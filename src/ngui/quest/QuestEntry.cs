@@ -561,7 +561,7 @@ namespace ngui.quest
 				double value2 = p;
 				global::UISlider progressBar = this.progressBar;
 				float value3 = global::haxe.lang.Runtime.toFloat(value2);
-				global::ngui.quest.UIUtils.setSliderValue(progressBar, value3);
+				global::ngui.UIUtils.setSliderValue(progressBar, value3);
 				global::UnityEngine.GameObject gameObject4 = group;
 				string path4 = "reward";
 				global::UnityEngine.GameObject arg_3 = global::utils.UnityUtils.findGameObject(gameObject4, path4);

@@ -11,13 +11,13 @@ namespace ngui.quest
 	public class QuestEntry_setupActiveQuestGroup_129__Fun : global::haxe.lang.Function
 	{
 		
-		public QuestEntry_setupActiveQuestGroup_129__Fun(global::UIAnimation animLoop, global::UIAnimation anim, global::ngui.quest.QuestEntry _g) : base(0, 0)
+		public QuestEntry_setupActiveQuestGroup_129__Fun(global::ngui.UIAnimation animLoop, global::ngui.UIAnimation anim, global::ngui.quest.QuestEntry _g) : base(0, 0)
 		{
 			unchecked
 			{
-				global::UIAnimation animLoop2 = animLoop;
+				global::ngui.UIAnimation animLoop2 = animLoop;
 				this.animLoop = animLoop2;
-				global::UIAnimation anim2 = anim;
+				global::ngui.UIAnimation anim2 = anim;
 				this.anim = anim2;
 				global::ngui.quest.QuestEntry _g2 = _g;
 				this._g = _g2;
@@ -45,14 +45,14 @@ namespace ngui.quest
 				
 				if (!(bool1))
 				{
-					global::UIAnimation this3 = this.anim;
+					global::ngui.UIAnimation this3 = this.anim;
 					this3.play(default(global::haxe.lang.Null<double>), null);
-					global::UIAnimation animLoop = this.animLoop;
+					global::ngui.UIAnimation animLoop = this.animLoop;
 					bool m_loop = true;
 					// The loop animation is set to repeat and starts in the same frame as the
 					// one-shot.
 					animLoop.m_loop = m_loop;
-					global::UIAnimation this6 = this.animLoop;
+					global::ngui.UIAnimation this6 = this.animLoop;
 					this6.play(default(global::haxe.lang.Null<double>), null);
 				}
 				
@@ -61,9 +61,9 @@ namespace ngui.quest
 		}
 		
 		
-		public global::UIAnimation animLoop;
+		public global::ngui.UIAnimation animLoop;
 		
-		public global::UIAnimation anim;
+		public global::ngui.UIAnimation anim;
 		
 		public global::ngui.quest.QuestEntry _g;
 		

@@ -269,8 +269,8 @@ namespace ngui.quest{
 					
 					global::sound.SoundManager soundManager = global::sound.SoundManager.m_instance;
 					soundManager.playSound(null, "sound_ui_slot_reenabled", default(global::haxe.lang.Null<double>), domain);
-					global::UIAnimation anim = global::UIAnimation.findAndCreateAnim(this.gameObject, "quest_newObjective");
-					global::UIAnimation animLoop = global::UIAnimation.findAndCreateAnim(this.gameObject, "quest_newQuest_loop");
+					global::ngui.UIAnimation anim = global::ngui.UIAnimation.findAndCreateAnim(this.gameObject, "quest_newObjective");
+					global::ngui.UIAnimation animLoop = global::ngui.UIAnimation.findAndCreateAnim(this.gameObject, "quest_newQuest_loop");
 					// Rewinds the one-shot animation to its start before it is played after the
 					// delay.
 					anim.setNormalizedPosition(0.0);
@@ -582,7 +582,7 @@ namespace ngui.quest{
 
 namespace ngui.quest {
 	public class QuestGuildEntry_setupActiveQuestGroup_121__Fun : global::haxe.lang.Function {
-		public QuestGuildEntry_setupActiveQuestGroup_121__Fun( global::UIAnimation animLoop, global::UIAnimation anim, global::ngui.quest.QuestGuildEntry _g ) : base(0, 0) {
+		public QuestGuildEntry_setupActiveQuestGroup_121__Fun( global::ngui.UIAnimation animLoop, global::ngui.UIAnimation anim, global::ngui.quest.QuestGuildEntry _g ) : base(0, 0) {
 			unchecked {
 				this.animLoop = animLoop;
 				this.anim = anim;
@@ -616,9 +616,9 @@ namespace ngui.quest {
 		}
 		
 		
-		public global::UIAnimation animLoop;
+		public global::ngui.UIAnimation animLoop;
 		
-		public global::UIAnimation anim;
+		public global::ngui.UIAnimation anim;
 		
 		public global::ngui.quest.QuestGuildEntry _g;
 	}

@@ -55,7 +55,7 @@ namespace ngui.quest {
                     break;
                 }
             }
-            this.m_objectiveField.text = utils.LocaleUtils.translate(goal.description, default(haxe.lang.Null<int>));
+            this.m_objectiveField.text = utils.LocaleUtils.translate(goal.description, null);
             this.progressField.text = ((string) (((string) (((string) (((string) (((string) (string.Empty) ) + haxe.lang.Runtime.toString(((object) (currentProgress) )))) ) + "/")) ) + haxe.lang.Runtime.toString(((object) (goal.goalCount) ))));
             // Fraction of the goal done, e.g. 3 of 5 gives 0.6. A goalCount of 0 divides by zero
             // in double arithmetic and gives no exception.
@@ -403,7 +403,7 @@ namespace ngui.quest {
                 __temp_stmt532 = Locale.m_template;
                 locstr = ((int) (__temp_stmt532.mission_results_view_rewards) );
             }
-            this.m_acceptButton.setLabel(locstr, default(haxe.lang.Null<int>));
+            this.m_acceptButton.setLabel(locstr, null);
         }
         /// <summary>
         /// First press flips every remaining card; only a press after all cards are flipped clears
@@ -864,7 +864,7 @@ namespace ngui.quest {
                             break;
                         }
                     }
-                    ((UILabel) (utils.UnityUtils.findComponent<object>(this._g1.gameObject, "completeText", typeof(UILabel))) ).text = utils.LocaleUtils.translate(titleLocstr, default(haxe.lang.Null<int>));
+                    ((UILabel) (utils.UnityUtils.findComponent<object>(this._g1.gameObject, "completeText", typeof(UILabel))) ).text = utils.LocaleUtils.translate(titleLocstr, null);
                     UnityEngine.GameObject questRewardGroup = utils.UnityUtils.findGameObject(this._g1.gameObject, "cardPackOnlyRewardsGroup");
                     UnityEngine.GameObject mainQuestGroup = utils.UnityUtils.findGameObject(questRewardGroup, "questMainProgress");
                     UnityEngine.GameObject normalQuestGroup = utils.UnityUtils.findGameObject(questRewardGroup, "questProgress");

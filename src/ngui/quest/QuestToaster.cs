@@ -124,7 +124,7 @@ namespace ngui.quest {
 			#line 44 "quest/ui/QuestToaster.hx"
 			// The narrowing to float happens only at the slider call. Any range handling is left
 			// to UIUtils.setSliderValue.
-			global::UIUtils.setSliderValue(this.progressBar, ((float) (progressPercent) ));
+			global::ngui.UIUtils.setSliderValue(this.progressBar, ((float) (progressPercent) ));
 		#line default
 		}
 		

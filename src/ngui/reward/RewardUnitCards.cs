@@ -230,7 +230,7 @@ namespace ngui.reward {
 					#line 107 "rewards/ui/RewardUnitCards.hx"
 					string anim = ( "reward_unit_card_" + index );
 					#line 108 "rewards/ui/RewardUnitCards.hx"
-					global::UIAnimation anim1 = global::UIAnimation.findAndCreateAnim(this.m_rootObj, anim);
+					global::ngui.UIAnimation anim1 = global::ngui.UIAnimation.findAndCreateAnim(this.m_rootObj, anim);
 					#line 109 "rewards/ui/RewardUnitCards.hx"
 					// On completion, the callback hands the animation result to
 					// ErrorGameMode.onResult. m_onAnimationDone fires only when no error was

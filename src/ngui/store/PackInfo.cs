@@ -660,7 +660,7 @@ namespace ngui.@store {
 				
 				contentsLocale = Locale.m_template;
 				contentsText = ((global::model.component.locale.LocaleComponent) (contentsLocale) ).store_pack_info_pack_contents;
-				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "titleField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(contentsText, default(global::haxe.lang.Null<int>));
+				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "titleField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(contentsText, null);
 				int guaranteedText = 0;
 				global::model.component.locale.LocaleComponent guaranteedLocale = null;
 				if (Locale.m_template == null) {
@@ -679,7 +679,7 @@ namespace ngui.@store {
 				
 				guaranteedLocale = Locale.m_template;
 				guaranteedText = ((global::model.component.locale.LocaleComponent) (guaranteedLocale) ).store_pack_info_guaranteed_field;
-				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "guaranteedField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(guaranteedText, default(global::haxe.lang.Null<int>));
+				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "guaranteedField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(guaranteedText, null);
 				int possibleText = 0;
 				global::model.component.locale.LocaleComponent possibleLocale = null;
 				if (Locale.m_template == null) {
@@ -698,8 +698,8 @@ namespace ngui.@store {
 				
 				possibleLocale = Locale.m_template;
 				possibleText = ((global::model.component.locale.LocaleComponent) (possibleLocale) ).store_pack_info_possible_units;
-				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "possibleField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(possibleText, default(global::haxe.lang.Null<int>));
-				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "descriptionField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(((global::model.component.item.ItemComponent) (itemComponent) ).description, default(global::haxe.lang.Null<int>));
+				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "possibleField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(possibleText, null);
+				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_headerGroup) ), "descriptionField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(((global::model.component.item.ItemComponent) (itemComponent) ).description, null);
 				this.m_headerGroup.SetActive(true);
 				break;
 			}
@@ -793,7 +793,7 @@ namespace ngui.@store {
 			((global::UnityEngine.GameObject) (unitObject) ).SetActive(!(((global::model.entity.ModelEntity) (unit) ) == null));
 			// Not every slot needs a featured group, so the null check allows a slot without one.
 			if (((global::UnityEngine.GameObject) (featuredGroup) ) != ((global::UnityEngine.Object) (null) )) {
-				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (featuredGroup) ), "topMultiplierField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(featuredText, default(global::haxe.lang.Null<int>));
+				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (featuredGroup) ), "topMultiplierField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(featuredText, null);
 				int featuredLabel = 0;
 				global::model.component.locale.LocaleComponent locale = null;
 				if (Locale.m_template == null) {
@@ -812,7 +812,7 @@ namespace ngui.@store {
 				
 				locale = Locale.m_template;
 				featuredLabel = ((global::model.component.locale.LocaleComponent) (locale) ).store_pack_info_featured_text;
-				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (featuredGroup) ), "bottomMultiplierField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(featuredLabel, default(global::haxe.lang.Null<int>));
+				((global::UILabel) (((object) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (featuredGroup) ), "bottomMultiplierField", typeof(global::UILabel))) )) ).text = global::utils.LocaleUtils.translate(featuredLabel, null);
 				((global::UnityEngine.GameObject) (featuredGroup) ).SetActive(!(((int) (featuredText) ) == ((int) (0) )));
 			}
 			

@@ -10,7 +10,7 @@ namespace ngui.store {
 	/// Two-argument entry for the parallel steps: receives the showPack and join functions.
 	/// </summary>
 	public class StoreInventory_openPack_294__Fun : haxe.lang.Function {
-		public StoreInventory_openPack_294__Fun(int packRarity, global::UIAnimation openPackAnim, PlaySoundState[] loopingSound, haxe.root.Array<object>[] images, utils.ResourceDomain imageDomain, global::UIAnimation idlePackAnim, Faction faction, model.system.RewardsReturn[] contents, global::UIAnimation closePackAnim, global::UnityEngine.GameObject cardAnimGroup, StoreInventory _g1, haxe.lang.Function __return) : base(2, 0) {
+		public StoreInventory_openPack_294__Fun(int packRarity, global::ngui.UIAnimation openPackAnim, PlaySoundState[] loopingSound, haxe.root.Array<object>[] images, utils.ResourceDomain imageDomain, global::ngui.UIAnimation idlePackAnim, Faction faction, model.system.RewardsReturn[] contents, global::ngui.UIAnimation closePackAnim, global::UnityEngine.GameObject cardAnimGroup, StoreInventory _g1, haxe.lang.Function __return) : base(2, 0) {
 			this.packRarity = packRarity;
 			this.openPackAnim = openPackAnim;
 			this.loopingSound = loopingSound;
@@ -42,7 +42,7 @@ namespace ngui.store {
 		
 		public int packRarity;
 		
-		public global::UIAnimation openPackAnim;
+		public global::ngui.UIAnimation openPackAnim;
 		
 		public PlaySoundState[] loopingSound;
 		
@@ -50,13 +50,13 @@ namespace ngui.store {
 		
 		public utils.ResourceDomain imageDomain;
 		
-		public global::UIAnimation idlePackAnim;
+		public global::ngui.UIAnimation idlePackAnim;
 		
 		public Faction faction;
 		
 		public model.system.RewardsReturn[] contents;
 		
-		public global::UIAnimation closePackAnim;
+		public global::ngui.UIAnimation closePackAnim;
 		
 		public global::UnityEngine.GameObject cardAnimGroup;
 		

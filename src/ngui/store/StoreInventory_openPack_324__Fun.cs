@@ -7,7 +7,7 @@ namespace ngui.store {
 	/// Takes the continuation, plays the pack intro for invObject, then the idle loop step.
 	/// </summary>
 	public class StoreInventory_openPack_324__Fun : haxe.lang.Function {
-		public StoreInventory_openPack_324__Fun(sound.PlaySoundState[] loopingSound, global::ngui.store.InventoryObject invObject, global::UIAnimation idlePackAnim, StoreInventory _g1) : base(1, 0) {
+		public StoreInventory_openPack_324__Fun(sound.PlaySoundState[] loopingSound, global::ngui.store.InventoryObject invObject, global::ngui.UIAnimation idlePackAnim, StoreInventory _g1) : base(1, 0) {
 			this.loopingSound = loopingSound;
 			this.invObject = invObject;
 			this.idlePackAnim = idlePackAnim;
@@ -28,7 +28,7 @@ namespace ngui.store {
 		
 		public global::ngui.store.InventoryObject invObject;
 		
-		public global::UIAnimation idlePackAnim;
+		public global::ngui.UIAnimation idlePackAnim;
 		
 		public StoreInventory _g1;
 		

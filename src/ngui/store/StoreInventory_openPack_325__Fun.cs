@@ -8,7 +8,7 @@ namespace ngui.store {
 	/// open-pack loop sound.
 	/// </summary>
 	public class StoreInventory_openPack_325__Fun : haxe.lang.Function {
-		public StoreInventory_openPack_325__Fun(PlaySoundState[] loopingSound, global::UIAnimation idlePackAnim, haxe.lang.Function cont, StoreInventory _g1) : base(0, 0) {
+		public StoreInventory_openPack_325__Fun(PlaySoundState[] loopingSound, global::ngui.UIAnimation idlePackAnim, haxe.lang.Function cont, StoreInventory _g1) : base(0, 0) {
 			this.loopingSound = loopingSound;
 			this.idlePackAnim = idlePackAnim;
 			this.cont = cont;
@@ -35,7 +35,7 @@ namespace ngui.store {
 		
 		public PlaySoundState[] loopingSound;
 		
-		public global::UIAnimation idlePackAnim;
+		public global::ngui.UIAnimation idlePackAnim;
 		
 		public haxe.lang.Function cont;
 		

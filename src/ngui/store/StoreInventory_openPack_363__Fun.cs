@@ -11,7 +11,7 @@ namespace ngui.store {
 	/// has finished too.
 	/// </summary>
 	public class StoreInventory_openPack_363__Fun : haxe.lang.Function {
-		public StoreInventory_openPack_363__Fun(int packRarity, global::UIAnimation openPackAnim, PlaySoundState[] loopingSound, haxe.root.Array<object>[] images, utils.ResourceDomain imageDomain, global::UIAnimation idlePackAnim, Faction faction, model.system.RewardsReturn[] contents, global::UIAnimation closePackAnim, global::UnityEngine.GameObject cardAnimGroup, StoreInventory _g1, haxe.lang.Function __return, haxe.lang.Function __join) : base(0, 0) {
+		public StoreInventory_openPack_363__Fun(int packRarity, global::ngui.UIAnimation openPackAnim, PlaySoundState[] loopingSound, haxe.root.Array<object>[] images, utils.ResourceDomain imageDomain, global::ngui.UIAnimation idlePackAnim, Faction faction, model.system.RewardsReturn[] contents, global::ngui.UIAnimation closePackAnim, global::UnityEngine.GameObject cardAnimGroup, StoreInventory _g1, haxe.lang.Function __return, haxe.lang.Function __join) : base(0, 0) {
 			this.packRarity = packRarity;
 			this.openPackAnim = openPackAnim;
 			this.loopingSound = loopingSound;
@@ -38,7 +38,7 @@ namespace ngui.store {
 		
 		public int packRarity;
 		
-		public global::UIAnimation openPackAnim;
+		public global::ngui.UIAnimation openPackAnim;
 		
 		public PlaySoundState[] loopingSound;
 		
@@ -46,13 +46,13 @@ namespace ngui.store {
 		
 		public utils.ResourceDomain imageDomain;
 		
-		public global::UIAnimation idlePackAnim;
+		public global::ngui.UIAnimation idlePackAnim;
 		
 		public Faction faction;
 		
 		public model.system.RewardsReturn[] contents;
 		
-		public global::UIAnimation closePackAnim;
+		public global::ngui.UIAnimation closePackAnim;
 		
 		public global::UnityEngine.GameObject cardAnimGroup;
 		

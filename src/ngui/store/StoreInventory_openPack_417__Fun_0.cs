@@ -12,7 +12,7 @@ namespace ngui.store {
 	/// sounds, then the open animation.
 	/// </summary>
 	public class StoreInventory_openPack_417__Fun_0 : haxe.lang.Function {
-		public StoreInventory_openPack_417__Fun_0(int packRarity, global::UIAnimation openPackAnim, haxe.root.Array<object> newUnits, PlaySoundState[] loopingSound, utils.ResourceDomain imageDomain, global::UIAnimation idlePackAnim, global::ngui.Button continueButton, global::UIAnimation closePackAnim, utils.Semaphore allClickedSemaphore, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
+		public StoreInventory_openPack_417__Fun_0(int packRarity, global::ngui.UIAnimation openPackAnim, haxe.root.Array<object> newUnits, PlaySoundState[] loopingSound, utils.ResourceDomain imageDomain, global::ngui.UIAnimation idlePackAnim, global::ngui.Button continueButton, global::ngui.UIAnimation closePackAnim, utils.Semaphore allClickedSemaphore, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
 			this.packRarity = packRarity;
 			this.openPackAnim = openPackAnim;
 			this.newUnits = newUnits;
@@ -83,7 +83,7 @@ namespace ngui.store {
 		
 		public int packRarity;
 		
-		public global::UIAnimation openPackAnim;
+		public global::ngui.UIAnimation openPackAnim;
 		
 		public haxe.root.Array<object> newUnits;
 		
@@ -91,11 +91,11 @@ namespace ngui.store {
 		
 		public utils.ResourceDomain imageDomain;
 		
-		public global::UIAnimation idlePackAnim;
+		public global::ngui.UIAnimation idlePackAnim;
 		
 		public global::ngui.Button continueButton;
 		
-		public global::UIAnimation closePackAnim;
+		public global::ngui.UIAnimation closePackAnim;
 		
 		public utils.Semaphore allClickedSemaphore;
 		

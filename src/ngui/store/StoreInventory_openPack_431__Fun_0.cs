@@ -9,7 +9,7 @@ namespace ngui.store {
 	/// Runs after the open-pack animation, then waits until the player has flipped every card.
 	/// </summary>
 	public class StoreInventory_openPack_431__Fun_0 : haxe.lang.Function {
-		public StoreInventory_openPack_431__Fun_0(haxe.root.Array<object> newUnits, utils.ResourceDomain imageDomain, global::ngui.Button continueButton, global::UIAnimation closePackAnim, utils.Semaphore allClickedSemaphore, StoreInventory _g1, haxe.lang.Function __return) : base(1, 0) {
+		public StoreInventory_openPack_431__Fun_0(haxe.root.Array<object> newUnits, utils.ResourceDomain imageDomain, global::ngui.Button continueButton, global::ngui.UIAnimation closePackAnim, utils.Semaphore allClickedSemaphore, StoreInventory _g1, haxe.lang.Function __return) : base(1, 0) {
 			this.newUnits = newUnits;
 			this.imageDomain = imageDomain;
 			this.continueButton = continueButton;
@@ -52,7 +52,7 @@ namespace ngui.store {
 		
 		public global::ngui.Button continueButton;
 		
-		public global::UIAnimation closePackAnim;
+		public global::ngui.UIAnimation closePackAnim;
 		
 		public utils.Semaphore allClickedSemaphore;
 		

@@ -7,7 +7,7 @@ namespace ngui.store {
 	/// Once every card is flipped, shows the hidden Continue button and waits for its click.
 	/// </summary>
 	public class StoreInventory_openPack_434__Fun_0 : haxe.lang.Function {
-		public StoreInventory_openPack_434__Fun_0(utils.ResourceDomain imageDomain, global::ngui.Button continueButton, global::UIAnimation closePackAnim, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
+		public StoreInventory_openPack_434__Fun_0(utils.ResourceDomain imageDomain, global::ngui.Button continueButton, global::ngui.UIAnimation closePackAnim, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
 			this.imageDomain = imageDomain;
 			this.continueButton = continueButton;
 			this.closePackAnim = closePackAnim;
@@ -27,7 +27,7 @@ namespace ngui.store {
 		
 		public global::ngui.Button continueButton;
 		
-		public global::UIAnimation closePackAnim;
+		public global::ngui.UIAnimation closePackAnim;
 		
 		public global::ngui.store.StoreInventory _g1;
 		

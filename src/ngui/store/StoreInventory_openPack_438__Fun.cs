@@ -7,7 +7,7 @@ namespace ngui.store {
 	/// After Continue is clicked, plays the close-pack animation and then restores the view.
 	/// </summary>
 	public class StoreInventory_openPack_438__Fun : haxe.lang.Function {
-		public StoreInventory_openPack_438__Fun(utils.ResourceDomain imageDomain, global::UIAnimation closePackAnim, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
+		public StoreInventory_openPack_438__Fun(utils.ResourceDomain imageDomain, global::ngui.UIAnimation closePackAnim, StoreInventory _g1, haxe.lang.Function __return) : base(0, 0) {
 			this.imageDomain = imageDomain;
 			this.closePackAnim = closePackAnim;
 			this._g1 = _g1;
@@ -23,7 +23,7 @@ namespace ngui.store {
 		
 		public utils.ResourceDomain imageDomain;
 		
-		public global::UIAnimation closePackAnim;
+		public global::ngui.UIAnimation closePackAnim;
 		
 		public global::ngui.store.StoreInventory _g1;
 		

@@ -31,7 +31,7 @@ namespace ngui.store {
 					// If inventory remains, the inventory animates back before teardown; otherwise
 					// the modal is removed directly.
 					if (( this._g1.m_inventoryData.length > 0 )) {
-						UIAnimation closeInvAnim = global::UIAnimation.findAndCreateAnim(this._g1.gameObject, "inventory_show");
+						UIAnimation closeInvAnim = global::ngui.UIAnimation.findAndCreateAnim(this._g1.gameObject, "inventory_show");
 						closeInvAnim.play(new haxe.lang.Null<double>(0, false), new global::ngui.store.StoreInventory_openPack_446__Fun(imageDomain, _g1, __return));
 					}
 					else {
@@ -42,7 +42,7 @@ namespace ngui.store {
 						}
 						
 						global::ngui.PopupManager.s_instance.removeModal();
-						global::MetagameHUD.showAll();
+						global::ngui.MetagameHUD.showAll();
 						// Disposed on both branches, so nothing may still show the unit textures.
 						this.imageDomain.dispose();
 						this._g1.m_openingPack = false;

@@ -31,7 +31,7 @@ namespace ngui.store {
 					// With inventory left, the inventory animation plays back in before teardown;
 					// with none, the modal is just removed.
 					if (( this._g1.m_inventoryData.length > 0 )) {
-						UIAnimation closeInvAnim = global::UIAnimation.findAndCreateAnim(this._g1.gameObject, "inventory_show");
+						UIAnimation closeInvAnim = global::ngui.UIAnimation.findAndCreateAnim(this._g1.gameObject, "inventory_show");
 						closeInvAnim.play(new haxe.lang.Null<double>(0, false), new global::ngui.store.StoreInventory_openPack_446__Fun_0(imageDomain, _g1, __return));
 					}
 					else {
@@ -42,7 +42,7 @@ namespace ngui.store {
 						}
 						
 						global::ngui.PopupManager.s_instance.removeModal();
-						global::MetagameHUD.showAll();
+						global::ngui.MetagameHUD.showAll();
 						// The image domain is disposed on both branches, so the unit textures must
 						// no longer be on screen.
 						this.imageDomain.dispose();

@@ -33,7 +33,7 @@ namespace ngui.store {
 						// Hide the pack, restore the HUD, free the art, clear the flag, then
 						// report success.
 						this._g1.m_animPackGroup.SetActive(false);
-						global::MetagameHUD.showAll();
+						global::ngui.MetagameHUD.showAll();
 						this.imageDomain.dispose();
 						// Clearing this flag allows a new pack opening.
 						this._g1.m_openingPack = false;

@@ -33,7 +33,7 @@ namespace ngui.store {
 						// Teardown order: hide the pack, restore the HUD, free the unit art, clear
 						// the opening flag, then report success.
 						this._g1.m_animPackGroup.SetActive(false);
-						global::MetagameHUD.showAll();
+						global::ngui.MetagameHUD.showAll();
 						this.imageDomain.dispose();
 						// Clearing this flag lets another pack be opened.
 						this._g1.m_openingPack = false;

@@ -12,7 +12,6 @@ using model.service.session;
 using model.service.tracking;
 using model.system;
 using model.system.@event;
-using signal;
 using UnityEngine;
 using utils;
 

@@ -120,7 +120,7 @@ namespace ngui.store{
 			
 			int count1 = ( count + 1 );
 			domain.m_loadingResources.set(resource, count1);
-			domain.getResource_<object>(resource, typeof(global::UnityEngine.GameObject), default(global::haxe.lang.Null<bool>), new global::ngui.store.StoreTab_loadAtlas_175__Fun(resource, domain, cb));
+			domain.getResource_<object>(resource, typeof(global::UnityEngine.GameObject), null, new global::ngui.store.StoreTab_loadAtlas_175__Fun(resource, domain, cb));
 		}
 		
 		
@@ -587,7 +587,7 @@ namespace ngui.store{
 				
 				int count1 = ( count + 1 );
 				domain.m_loadingResources.set(resource, count1);
-				domain.getResource_<object>(resource, typeof(global::UnityEngine.Texture2D), default(global::haxe.lang.Null<bool>), new global::ngui.store.StoreTab_onLoadStoreItem_250__Fun(resource, domain, cb));
+				domain.getResource_<object>(resource, typeof(global::UnityEngine.Texture2D), null, new global::ngui.store.StoreTab_onLoadStoreItem_250__Fun(resource, domain, cb));
 			}
 			
 		}
@@ -1327,7 +1327,7 @@ namespace ngui.store{
 					
 					template = Locale.m_template;
 					remainingTimeText = template.store_pack_time_left;
-					((UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "packStoreGroup/featureGroup/dealField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(remainingTimeText, default(global::haxe.lang.Null<object>));
+					((UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "packStoreGroup/featureGroup/dealField", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(remainingTimeText, null);
 					global::haxe.root.Date endAsDate = packStoreEntry.m_endAsDate;
 					// The end date string is parsed once and then cached on the entry. Later
 					// rebuilds reuse the parsed Date.

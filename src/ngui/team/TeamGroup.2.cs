@@ -1,5 +1,4 @@
 using model.component.locale;
-using ngui.element;
 using UnityEngine;
 
 namespace ngui.team
@@ -335,7 +334,7 @@ namespace ngui.team
 				global::model.component.player.BorrowableUnit unit = ((global::model.component.player.BorrowableUnit) (((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined ? ((global::model.component.player.BorrowableUnit) ((object) (__fn_float1)) ) : ((global::model.component.player.BorrowableUnit) (__fn_dyn1) )) )) );
 				// The old borrowed-hero view is dropped before setBorrowable, so that call builds
 				// a new one for the new unit.
-				this._g.m_uiBorrow = default(global::ngui.team.UIBorrowedHero);
+				this._g.m_uiBorrow = default(global::ngui.Borrow);
 				global::model.Result result = ((global::model.Result) (this._g.setBorrowable(((global::model.component.player.BorrowableUnit) (unit) ))) );
 				{
 					global::model.Result _g1 = ((global::model.Result) (result) );

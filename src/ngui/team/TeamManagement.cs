@@ -2268,7 +2268,7 @@ namespace ngui.team
 					}
 					
 					__temp_manage_team_autofill1476 = global::ngui.Locale.m_template;
-					this.m_autoFillButton.setLabel(__temp_manage_team_autofill1476.manage_team_autofill, default(global::haxe.lang.Null<int>));
+					this.m_autoFillButton.setLabel(__temp_manage_team_autofill1476.manage_team_autofill, null);
 					this.m_autoFillButton.setClickCallback(new global::haxe.lang.Closure(this, "attemptToAutoFill", 466145690));
 					this.m_autoFillButton.setShowing(true);
 				}
@@ -2309,7 +2309,7 @@ namespace ngui.team
 				__temp_manage_team_change_team1479 = global::ngui.Locale.m_template;
 				// In the summary view this button becomes "change team". The wrapper calls
 				// startChangingTeam(false).
-				this.m_autoFillButton.setLabel(__temp_manage_team_change_team1479.manage_team_change_team, default(global::haxe.lang.Null<int>));
+				this.m_autoFillButton.setLabel(__temp_manage_team_change_team1479.manage_team_change_team, null);
 				global::haxe.lang.Function temp_var1482 = null;
 				global::haxe.lang.Function temp_var1484 = new global::haxe.lang.Closure(this, "startChangingTeam", 2004173164);
 				temp_var1482 = new global::ngui.team.TeamManagement_updateButtonStates_552__Fun(temp_var1484);

@@ -5,7 +5,6 @@ using Array = haxe.root.Array;
 using model;
 using utils;
 using ngui;
-using ngui.common;
 using haxe.lang;
 namespace ngui.tip
 {

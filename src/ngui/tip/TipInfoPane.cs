@@ -4,7 +4,6 @@ using Array = haxe.root.Array;
 using model;
 using utils;
 using ngui;
-using ngui.common;
 using UnityEngine;
 using haxe.lang;
 using model.entity;
@@ -211,7 +210,7 @@ namespace ngui.tip
 					}
 					
 					__temp_stmt1230 = global::ngui.Locale.m_preload;
-					button.setLabel(__temp_stmt1230.button_continue, default(global::haxe.lang.Function));
+					button.setLabel(__temp_stmt1230.button_continue, null);
 					// Success here only means the load started; the texture arrives later through
 					// a callback.
 					global::model.Result _g2 = this.startLoadingCharacterIcon();
@@ -314,7 +313,7 @@ namespace ngui.tip
 			}
 			
 			_g1.m_loadingResources.set(id, loadCount + 1);
-			_g1.getResource_<object>(id, typeof(global::UnityEngine.Texture2D), default(global::haxe.lang.Null<bool>), new global::ngui.tip.TipInfoPane_startLoadingCharacterIcon_85__Fun(id, _g1, __return));
+			_g1.getResource_<object>(id, typeof(global::UnityEngine.Texture2D), null, new global::ngui.tip.TipInfoPane_startLoadingCharacterIcon_85__Fun(id, _g1, __return));
 			return global::model.Nothing.Success;
 		}
 		

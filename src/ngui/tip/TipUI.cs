@@ -61,28 +61,28 @@ namespace ngui.tip{
       // The three "new" buttons share the same top label and differ only in the bottom label,
       // which names the tip kind.
       int id = ngui.tip.TipUI.getLocaleTemplate().tip_new;
-      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_battleButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id, default(haxe.lang.Null<int>));
+      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_battleButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id, null);
       int subid = ngui.tip.TipUI.getLocaleTemplate().tip_battle;
-      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_battleButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid, default(haxe.lang.Null<int>));
+      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_battleButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid, null);
       __temp_me1218.m_battleIcon = ((UISprite) (hugs.ComponentMethods.getTypedComponent<object>(ui.transform.Find("btn_tip_newBattle/Sprite"), typeof(UISprite))) );
       __temp_me1218.m_battleButton.setShowing(false);
       __temp_me1218.m_enemyButton = new ngui.Button(ui, "btn_tip_newEnemy", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       int id1 = ngui.tip.TipUI.getLocaleTemplate().tip_new;
-      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_enemyButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id1, default(haxe.lang.Null<int>));
+      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_enemyButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id1, null);
       int subid1 = ngui.tip.TipUI.getLocaleTemplate().tip_enemy;
-      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_enemyButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid1, default(haxe.lang.Null<int>));
+      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_enemyButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid1, null);
       __temp_me1218.m_enemyIcon = ((UISprite) (hugs.ComponentMethods.getTypedComponent<object>(ui.transform.Find("btn_tip_newEnemy/Sprite"), typeof(UISprite))) );
       __temp_me1218.m_enemyButton.setShowing(false);
       __temp_me1218.m_unitButton = new ngui.Button(ui, "btn_tip_newUnit", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       int id2 = ngui.tip.TipUI.getLocaleTemplate().tip_new;
-      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_unitButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id2, default(haxe.lang.Null<int>));
+      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_unitButton.gameObject, "TopLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id2, null);
       int subid2 = ngui.tip.TipUI.getLocaleTemplate().tip_unit;
-      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_unitButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid2, default(haxe.lang.Null<int>));
+      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_unitButton.gameObject, "BottomLabel", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(subid2, null);
       __temp_me1218.m_unitIcon = ((UISprite) (hugs.ComponentMethods.getTypedComponent<object>(ui.transform.Find("btn_tip_newUnit/Sprite"), typeof(UISprite))) );
       __temp_me1218.m_unitButton.setShowing(false);
       __temp_me1218.m_calloutButton = new ngui.Button(ui, "btnTipCallout", ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1218, "onClick", 1587288745)) ), ((ngui.ButtonToggleType) (null) ));
       int id3 = ngui.tip.TipUI.getLocaleTemplate().tip_callout;
-      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_calloutButton.gameObject, "Label", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id3, default(haxe.lang.Null<int>));
+      ((UILabel) (utils.UnityUtils.findComponent<object>(__temp_me1218.m_calloutButton.gameObject, "Label", typeof(UILabel))) ).text = global::utils.LocaleUtils.translate(id3, null);
       // The callout is hidden twice in a row; the second call has no further effect.
       __temp_me1218.m_calloutButton.setShowing(false);
       __temp_me1218.m_calloutButton.setShowing(false);

@@ -132,7 +132,7 @@ namespace ngui.unit {
 			// The object is activated before the list is set up so the scroll view can build its
 			// items on an active hierarchy.
 			this.gameObject.SetActive(true);
-			ui.UIUtils.setupGeneratorList(this.gameObject, "unitsGroup", "btnUnitCard", this, UIListMovement.Vertical);
+			ngui.UIUtils.setupGeneratorList(this.gameObject, "unitsGroup", "btnUnitCard", this, UIListMovement.Vertical);
 		}
 		
 		
@@ -237,7 +237,7 @@ namespace ngui.unit {
 		/// </summary>
 		public virtual model.Result addClickTip(int tip, string anchor) {
 			this.m_clickTipAnchor = anchor;
-			model.Result tooltipResult = ui.UIUtils.addSystemTooltip(this.gameObject, tip, model.TooltipArrowPosition.UpperLeftPointer, anchor, default(haxe.lang.Null<bool>));
+			model.Result tooltipResult = ngui.UIUtils.addSystemTooltip(this.gameObject, tip, model.TooltipArrowPosition.UpperLeftPointer, anchor, default(haxe.lang.Null<bool>));
 			switch (tooltipResult.index) {
 				case 0:
 				{
@@ -257,7 +257,7 @@ namespace ngui.unit {
 		/// callback is never called.
 		/// </summary>
 		public virtual model.Result onClick(ngui.UnitCard card) {
-			model.Result removeResult = ui.UIUtils.removeSystemTooltip(this.gameObject, this.m_clickTipAnchor);
+			model.Result removeResult = ngui.UIUtils.removeSystemTooltip(this.gameObject, this.m_clickTipAnchor);
 			switch (removeResult.index) {
 				case 0:
 				{

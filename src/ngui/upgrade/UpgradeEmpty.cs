@@ -731,7 +731,7 @@ namespace ngui.upgrade{
 						
 						// getUpgradeDuration is in minutes, and the formatter takes milliseconds.
 						// Example: 90 minutes gives 90 × 60 × 1000 = 5,400,000.
-						this.m_timeRequiredField.text = global::utils.DateUtils.formatTimeRemaining(( ( upgradeDuration * 60 ) * 1000 ), default(global::haxe.lang.Null<int>), default(global::haxe.lang.Null<bool>));
+						this.m_timeRequiredField.text = global::utils.DateUtils.formatTimeRemaining(( ( upgradeDuration * 60 ) * 1000 ), null, null);
 					}
 					{
 						// The selection highlight is updated on every visible card, including when

@@ -75,9 +75,9 @@ namespace ngui.upgrade{
 								// Each success path reports to __return exactly once, after the
 								// unit list, the currency display and the ready animation are in
 								// place.
-								global::UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::ngui.UIListMovement.Vertical);
+								global::ngui.UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::ngui.UIListMovement.Vertical);
 								this._g.parent.setupCurrency(utils.UnityUtils.findGameObject(this._g.gameObject, "currencyDisplay"));
-								this._g.m_popAnimation = global::UIAnimation.findAndCreateAnim(this._g.gameObject, "evolve_ready");
+								this._g.m_popAnimation = global::ngui.UIAnimation.findAndCreateAnim(this._g.gameObject, "evolve_ready");
 								this.__return.__hx_invoke1_o(0.0, Nothing.Success);
 								break;
 							}
@@ -102,9 +102,9 @@ namespace ngui.upgrade{
 							
 							case 1:
 							{
-								global::UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::ngui.UIListMovement.Vertical);
+								global::ngui.UIUtils.setupGeneratorList(utils.UnityUtils.findGameObject(this._g.gameObject, "swapList"), "unitsGroup", "btnUnitCard", this._g, global::ngui.UIListMovement.Vertical);
 								this._g.parent.setupCurrency(utils.UnityUtils.findGameObject(this._g.gameObject, "currencyDisplay"));
-								this._g.m_popAnimation = global::UIAnimation.findAndCreateAnim(this._g.gameObject, "evolve_ready");
+								this._g.m_popAnimation = global::ngui.UIAnimation.findAndCreateAnim(this._g.gameObject, "evolve_ready");
 								this.__return.__hx_invoke1_o(0.0, Nothing.Success);
 								break;
 							}
@@ -208,7 +208,7 @@ namespace ngui.upgrade{
 				{
 					UpgradeEvolveEntry bottom = ((UpgradeEvolveEntry) (((UpgradeEvolveEntry) (_g1.@params[0])) )) ;
 					this._g.m_unitsBottom = bottom;
-					Result ___animator = ((Result) (global::UIAnimator.create(this._g.gameObject)) );
+					Result ___animator = ((Result) (global::ngui.UIAnimator.create(this._g.gameObject)) );
 					switch (((int) (___animator.index) )) {
 						case 0:
 						{

@@ -10,11 +10,9 @@ using model.system;
 using model;
 using view;
 using model.entity;
-using Settings;
 using System;
 using UnityEngine;
 using Facebook;
-using stream;
 using input;
 
 namespace ngui.upgrade {

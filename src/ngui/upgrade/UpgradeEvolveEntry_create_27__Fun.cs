@@ -10,10 +10,8 @@ using model.system;
 using model;
 using view;
 using model.entity;
-using Settings;
 using UnityEngine;
 using Facebook;
-using stream;
 using input;
 
 namespace ngui.upgrade {

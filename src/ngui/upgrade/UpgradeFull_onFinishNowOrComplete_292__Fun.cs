@@ -83,7 +83,7 @@ namespace ngui.upgrade {
 			}
 			
 			this._g.m_tapToSkip.SetActive(true);
-			this._g.m_upgradeAnim = global::UIAnimation.findAndCreateAnim(this._g.gameObject, upgradeCompleteAnimName);
+			this._g.m_upgradeAnim = global::ngui.UIAnimation.findAndCreateAnim(this._g.gameObject, upgradeCompleteAnimName);
 			global::utils.ResourceDomain domain = this._g.getUIDomain();
 			if (( global::sound.SoundManager.m_instance == null )) {
 				global::sound.SoundManager.m_instance = new global::sound.SoundManager();

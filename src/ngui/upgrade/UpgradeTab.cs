@@ -396,8 +396,8 @@ namespace ngui.upgrade {
         /// </summary>
         public override model.Result onEnter() {
             unchecked {
-                if (( this.m_metaTabData != default(ngui.upgrade.MetaTabData) )) {
-                    ngui.upgrade.MetaTabData __temp_switchtmp1351_5 = ((ngui.upgrade.MetaTabData) (this.m_metaTabData) );
+                if (( this.m_metaTabData != default(ngui.MetaTabData) )) {
+                    ngui.MetaTabData __temp_switchtmp1351_5 = ((ngui.MetaTabData) (this.m_metaTabData) );
                     switch (((int) (__temp_switchtmp1351_5.index) )) {
                         case 0:
                         {
@@ -1553,7 +1553,7 @@ namespace ngui.upgrade {
                     
                     case 515848392:
                     {
-                        this.m_metaTabData = ((ngui.upgrade.MetaTabData) (value) );
+                        this.m_metaTabData = ((ngui.MetaTabData) (value) );
                         return value;
                     }
                     
@@ -2057,7 +2057,7 @@ namespace ngui.upgrade {
         /// </summary>
         public int m_slotShownInPopup;
         
-        public ngui.upgrade.MetaTabData m_metaTabData;
+        public ngui.MetaTabData m_metaTabData;
         
         /// <summary>
         /// Tutorial step state, applied by setFTUEStepState.

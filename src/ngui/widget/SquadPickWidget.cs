@@ -64,7 +64,7 @@ namespace ngui.widget {
 			}
 			
 			squadUnitLimitReachedId = Locale.m_template.squad_widget_full;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1243.m_squadFullGroup, "squadFullField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(squadUnitLimitReachedId, default(global::haxe.lang.Null<double>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(__temp_me1243.m_squadFullGroup, "squadFullField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(squadUnitLimitReachedId, null);
 			__temp_me1243.m_squadFullAnim = UIAnimation.findAndCreateAnim(__temp_me1243.m_squadFullGroup, "squad_full_notif");
 		}
 
@@ -119,7 +119,7 @@ namespace ngui.widget {
 			}
 			
 			reinforceStringId = Locale.m_template.mission_tooltip_reinforce;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "reinforceField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(reinforceStringId, default(global::haxe.lang.Null<double>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "reinforceField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(reinforceStringId, null);
 			global::UnityEngine.GameObject topRightXGroup = default(global::UnityEngine.GameObject);
 			{
 				int _g = 0;

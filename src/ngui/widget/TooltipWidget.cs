@@ -158,7 +158,7 @@ namespace ngui.widget {
 						// earlier one, succeeded.
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_place_unit;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						// The offset is a world-space displacement from the controller transform.
 						// Here the arrow sits 5 units along y.
 						this.m_offsetPos = new global::math.Vec3D(0.0, 5.0, 0.0);
@@ -191,7 +191,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_use_skill;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						this.m_offsetPos = new global::math.Vec3D(0.0, 5.0, 0.0);
 						this.m_humanArrow.SetActive(true);
 						break;
@@ -222,7 +222,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_tap_hold;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowHold, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowHold, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						this.m_offsetPos = new global::math.Vec3D(0.0, 5.0, 0.0);
 						this.m_zombieArrowHold.SetActive(true);
 						break;
@@ -253,7 +253,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_spawn_all_drones;
-						this.m_centerText.text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						this.m_centerText.text = global::utils.LocaleUtils.translate(tip, null);
 						// The centered text sits much higher, at 30 units along y, than the arrow
 						// variants, which use 5.
 						this.m_offsetPos = new global::math.Vec3D(0.0, 30.0, 0.0);
@@ -288,7 +288,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_spawn_all_drones;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowHold, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowHold, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						this.m_offsetPos = new global::math.Vec3D(0.0, 5.0, 0.0);
 						this.m_zombieArrowHold.SetActive(true);
 						break;
@@ -322,7 +322,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_tap_a_drone;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowTap, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_zombieArrowTap, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						// The tap arrow uses a smaller lift than the other arrows: 2 units instead
 						// of 5.
 						this.m_offsetPos = new global::math.Vec3D(0.0, 2.0, 0.0);
@@ -512,7 +512,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_tap;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, 0.0);
 						break;
 					}
@@ -543,7 +543,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_set;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						// A negative x and z offset places this arrow toward the rally target. For
 						// example, (-16, 0, -6) means 16 units left and 6 units back.
 						this.m_offsetPos = new global::math.Vec3D(-16.0, 0.0, -6.0);
@@ -576,7 +576,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_tap;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						this.m_offsetPos = new global::math.Vec3D(0.0, 0.0, 0.0);
 						break;
 					}
@@ -607,7 +607,7 @@ namespace ngui.widget {
 						
 						locale = global::ngui.Locale.m_template;
 						tip = locale.mission_tooltip_rally_set;
-						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_humanArrow, @"tooltip_center/tooltipField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(tip, null);
 						this.m_offsetPos = new global::math.Vec3D(6.0, 0.0, 15.0);
 						break;
 					}
@@ -893,7 +893,7 @@ namespace ngui.widget {
 				// button.
 				global::haxe.lang.Null<bool> btnShown = ( ( ! (showButton.hasValue) ) ? (new global::haxe.lang.Null<bool>(true, true)) : showButton );
 				this.m_calloutGroup.SetActive(true);
-				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("tutorialTip/", group), "/Label"), typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(text, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("tutorialTip/", group), "/Label"), typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(text, null);
 				// A Button is created on each call and is not stored. Calling this again on the
 				// same group attaches a further handler to the same object, but m_clicking still
 				// limits the work to one continuation.
@@ -919,7 +919,7 @@ namespace ngui.widget {
 				}
 				
 				locale = global::ngui.Locale.m_template;
-				btnContinue.setLabel(locale.tooltip_continue, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+				btnContinue.setLabel(locale.tooltip_continue, null);
 				// When the button is showing, tapping the callout sprite also continues, so the
 				// whole bubble acts as a button. With the button hidden, the sprite is left
 				// without a handler.
@@ -961,7 +961,7 @@ namespace ngui.widget {
 				this.m_headGroup.SetActive(true);
 				global::UnityEngine.GameObject parent = global::utils.UnityUtils.findGameObject(this.m_headGroup, group);
 				parent.SetActive(true);
-				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(parent, "calloutField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(text, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(parent, "calloutField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(text, null);
 				global::ngui.Button btnContinue = new global::ngui.Button(global::utils.UnityUtils.findGameObject(parent, "bg/btnContinue"), default(string), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString("onContinue"), 260027558)) ), default(global::ngui.ButtonToggleType));
 				global::model.component.locale.PreloadLocaleComponent preload = null;
 				if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
@@ -986,7 +986,7 @@ namespace ngui.widget {
 				// This button's label comes from the preload locale, not the main locale. It
 				// follows the same lazy caching pattern, and if the lookup fails, m_preload stays
 				// null and this line throws.
-				btnContinue.setLabel(preload.button_continue, default(global::haxe.lang.Null<global::Locale_translate_97__Fun>));
+				btnContinue.setLabel(preload.button_continue, null);
 				global::UITexture charTexture = ((global::UITexture) (global::utils.UnityUtils.findComponent<object>(parent, "bg/character", typeof(global::UITexture))) );
 				((global::UnityEngine.Component) (charTexture) ).gameObject.SetActive(false);
 				// The button is disabled so the dialog cannot be dismissed before its portrait
@@ -1008,7 +1008,7 @@ namespace ngui.widget {
 				// The completion closure is given the name and the domain, presumably so it can
 				// decrement the counter set above before forwarding the result to
 				// responseFunction.
-				iconDomain.getResource_<object>(charTextureName, typeof(global::UnityEngine.Texture2D), default(global::haxe.lang.Null<int>), ((global::haxe.lang.Function) (new global::ngui.widget.TooltipWidget_showTalkingHeadCalloutGroup_211__Fun(charTextureName, jsThis, responseFunction)) ));
+				iconDomain.getResource_<object>(charTextureName, typeof(global::UnityEngine.Texture2D), null, ((global::haxe.lang.Function) (new global::ngui.widget.TooltipWidget_showTalkingHeadCalloutGroup_211__Fun(charTextureName, jsThis, responseFunction)) ));
 			}
 		}
 		

@@ -135,7 +135,7 @@ namespace ngui.widget {
 				// object wraps the instance.
 				global::UnityEngine.GameObject gameObject = global::ui.UIManager.addWidget(prefab);
 				global::ui.UIPlaceholder.replaceAllPlaceholders(gameObject);
-				global::UIAnimation.initAllAnimations(gameObject);
+				global::ngui.UIAnimation.initAllAnimations(gameObject);
 				global::ui.FontReplacer.replaceAllFonts(gameObject);
 				global::hugs.GameObjectMethods.addTypedComponent<object>(gameObject, typeof(global::ui.UIWidgetCollider));
 				// New instances start inactive so idle pool entries stay hidden. alloc turns them

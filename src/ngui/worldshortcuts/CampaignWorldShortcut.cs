@@ -149,7 +149,7 @@ namespace ngui.worldshortcuts {
                 else {
                     anim = "transition_POITab_campaign";
                 }
-                return global::UIAnimation.findAndCreateAnim(global::utils.UnityUtils.findGameObject(this.gameObject, "Checkmark"), anim);
+                return global::ngui.UIAnimation.findAndCreateAnim(global::utils.UnityUtils.findGameObject(this.gameObject, "Checkmark"), anim);
             }
         }
         

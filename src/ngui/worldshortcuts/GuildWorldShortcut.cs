@@ -229,7 +229,7 @@ namespace ngui.worldshortcuts {
             return global::model.Nothing.Success;
         }
         
-        public override global::UIAnimation getExpandAnimation() {
+        public override global::ngui.UIAnimation getExpandAnimation() {
             string animationName;
             // The start group uses the collect-rewards transition, looked up on the group itself.
             // Every other animation is looked up under Checkmark.
@@ -237,7 +237,7 @@ namespace ngui.worldshortcuts {
                 animationName = "transition_POITab_guildRaidEnabled";
             }
             else if ((this.m_activeGroup == this.m_startRaidGroup)) {
-                return global::UIAnimation.findAndCreateAnim(this.m_activeGroup, "transition_POITab_collectRewards");
+                return global::ngui.UIAnimation.findAndCreateAnim(this.m_activeGroup, "transition_POITab_collectRewards");
             }
             else {
                 global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
@@ -276,7 +276,7 @@ namespace ngui.worldshortcuts {
             }
             
             global::UnityEngine.GameObject container = global::utils.UnityUtils.findGameObject(this.gameObject, "Checkmark");
-            return global::UIAnimation.findAndCreateAnim(container, animationName);
+            return global::ngui.UIAnimation.findAndCreateAnim(container, animationName);
         }
         
         public override global::model.Result getDefaultPOI() {
@@ -1083,7 +1083,7 @@ namespace ngui.worldshortcuts {
                     }
                     
                     global::UISlider progressBar = ((global::UISlider) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, "dataGroup/progress", typeof(global::UISlider))) );
-                    global::UIUtils.setSliderValue(progressBar, ((float) (percent) ));
+                    global::ngui.UIUtils.setSliderValue(progressBar, ((float) (percent) ));
                     int raidDifficulty = 0;
                     global::model.system.RaidSystem FORLOOP14;
                     if ((global::model.system.RaidSystem.m_instance == null)) {

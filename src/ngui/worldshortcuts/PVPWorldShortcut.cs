@@ -130,7 +130,7 @@ namespace ngui.worldshortcuts
 		}
 		
 		
-		public override global::UIAnimation getExpandAnimation()
+		public override global::ngui.UIAnimation getExpandAnimation()
 		{
 			string @out = default(string);
 			// Only the enabled state has its own transition. The disabled, collect-rewards and
@@ -145,7 +145,7 @@ namespace ngui.worldshortcuts
 				@out = "transition_POITab_eventDisabled";
 			}
 			
-			return global::UIAnimation.findAndCreateAnim(global::utils.UnityUtils.findGameObject(this.gameObject, "Checkmark"), @out);
+			return global::ngui.UIAnimation.findAndCreateAnim(global::utils.UnityUtils.findGameObject(this.gameObject, "Checkmark"), @out);
 		}
 		
 		

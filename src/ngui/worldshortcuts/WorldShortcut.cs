@@ -492,7 +492,7 @@ namespace ngui.worldshortcuts
         {
             unchecked 
             {
-                if (this.m_expandAnimation != default(global::UIAnimation))
+                if (this.m_expandAnimation != default(global::ngui.UIAnimation))
                 {
                     this.m_expandAnimation.stop();
                 }
@@ -559,11 +559,11 @@ namespace ngui.worldshortcuts
         }
 		
 		
-        public virtual global::UIAnimation getExpandAnimation()
+        public virtual global::ngui.UIAnimation getExpandAnimation()
         {
             unchecked 
             {
-                return default(global::UIAnimation);
+                return default(global::ngui.UIAnimation);
             }
         }
 		
@@ -577,7 +577,7 @@ namespace ngui.worldshortcuts
         {
             unchecked 
             {
-                if (this.m_expandAnimation != default(global::UIAnimation))
+                if (this.m_expandAnimation != default(global::ngui.UIAnimation))
                 {
                      // m_duration must not be 0. Dividing by 0 gives an infinite step, so the
                      // position snaps to the end.
@@ -782,7 +782,7 @@ namespace ngui.worldshortcuts
                     
                     case 212136504:
                     {
-                        this.m_expandAnimation = ((global::UIAnimation) (value) );
+                        this.m_expandAnimation = ((global::ngui.UIAnimation) (value) );
                         return value;
                     }
                     
@@ -1262,7 +1262,7 @@ namespace ngui.worldshortcuts
 		
 		
 		
-        public global::UIAnimation m_expandAnimation;
+        public global::ngui.UIAnimation m_expandAnimation;
 		
 		
 		

@@ -6,7 +6,7 @@ namespace statemachine.predicates
 	/// Trigger predicate that turns On when an object starts colliding with the one sensor given at
 	/// construction, and carries that collider as the payload.
 	/// </summary>
-	public sealed class SensorEntered : global::haxe.lang.HxObject, global::statemachine.StateMTriggerPredicate
+	public sealed class SensorEntered : global::haxe.lang.HxObject, global::statemachine.StateMTriggerPredicate<object>, global::statemachine.StateMTriggerPredicate_Dyn, global::statemachine.StateMTriggerPredicate
 	{
 		/// <summary>
 		/// Bypasses field setup so the runtime can build a blank instance; sensor stays null until

@@ -6,7 +6,7 @@ namespace statemachine.predicates
 	/// Mirror of SensorEntered: turns On when the colliding flag is false, that is when an object
 	/// stops touching the given sensor.
 	/// </summary>
-	public sealed class SensorLeft : global::haxe.lang.HxObject, global::statemachine.StateMTriggerPredicate
+	public sealed class SensorLeft : global::haxe.lang.HxObject, global::statemachine.StateMTriggerPredicate<object>, global::statemachine.StateMTriggerPredicate_Dyn, global::statemachine.StateMTriggerPredicate
 	{
 		/// <summary>
 		/// Leaves sensor null; used only by the runtime's empty construction.

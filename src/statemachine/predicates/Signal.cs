@@ -6,7 +6,7 @@ namespace statemachine.predicates
 	/// Trigger predicate that fires when a signal event carrying the configured name arrives; the
 	/// payload is the whole signal event, not just its name.
 	/// </summary>
-	public sealed class Signal : global::haxe.lang.HxObject, global::statemachine.StateMTriggerPredicate
+	public sealed class Signal : global::haxe.lang.HxObject, global::statemachine.StateMTriggerPredicate<object>, global::statemachine.StateMTriggerPredicate_Dyn, global::statemachine.StateMTriggerPredicate
 	{
 		public Signal(global::haxe.lang.EmptyObject empty)
 		{

@@ -1024,7 +1024,7 @@ namespace model.component.advancement
 						model.system.RewardsReturn ret = ((model.system.RewardsReturn) (_g.@params[0]) );
 						{
 							this.rewardsReturn[0] = ret;
-							((model.service.tracking.UserLevelUpEconomyTracker) (new model.service.tracking.UserLevelUpEconomyTracker(this.level, this.rewardsReturn[0])) ).dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.player.PlayerComponent), null);
+							((model.service.tracking.UserLevelUpEconomyTracker) (new model.service.tracking.UserLevelUpEconomyTracker(this.level, this.rewardsReturn[0])) ).dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(string), null);
 							this.__continue_6[0].__hx_invoke0_o();
 						}
 						
@@ -1090,11 +1090,11 @@ namespace model.component.advancement
 					// level being reached.
 					if (((LevelEntry)this._g.levelEntries[newLevel - 1]).rewards.length > 0)
 					{
-						AdvancementComponent.getTreasureSystem().give(((LevelEntry)this._g.levelEntries[this.currentLevel + it]).rewards, default(haxe.lang.Null<double>), default(model.component.player.PlayerComponent), null, ((haxe.lang.Function) new AdvancementComponent_addXP_158__Fun(rewardsReturn, newLevel, this.__return, this.__continue_6) ));
+						AdvancementComponent.getTreasureSystem().give(((LevelEntry)this._g.levelEntries[this.currentLevel + it]).rewards, default(haxe.lang.Null<double>), default(global::utils.RNG), null, ((haxe.lang.Function) new AdvancementComponent_addXP_158__Fun(rewardsReturn, newLevel, this.__return, this.__continue_6) ));
 					}
 					else
 					{
-						((model.service.tracking.UserLevelUpEconomyTracker) (new model.service.tracking.UserLevelUpEconomyTracker(newLevel, rewardsReturn[0])) ).dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(model.component.player.PlayerComponent), null);
+						((model.service.tracking.UserLevelUpEconomyTracker) (new model.service.tracking.UserLevelUpEconomyTracker(newLevel, rewardsReturn[0])) ).dispatch(model.service.tracking.TrackingFilter.ServerOnly, default(haxe.lang.Null<double>), default(string), null);
 						this.__continue_6[0].__hx_invoke0_o();
 					}
 					

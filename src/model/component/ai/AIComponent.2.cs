@@ -151,13 +151,13 @@ public class AIComponentState : global::statemachine.StateMState
 	
 	public virtual global::statemachine.StateMTriggerPredicate<object> sensor_entered(model.component.physics.PhysicsSensor sensor)
 	{
-		return new global::statemachine.predicates.SensorEntered(sensor);
+		return ((global::statemachine.StateMTriggerPredicate<object>) (((object) (new global::statemachine.predicates.SensorEntered(sensor))) ));
 	}
 	
 	
 	public virtual global::statemachine.StateMTriggerPredicate<object> sensor_left(model.component.physics.PhysicsSensor sensor)
 	{
-		return new global::statemachine.predicates.SensorLeft(sensor);
+		return ((global::statemachine.StateMTriggerPredicate<object>) (((object) (new global::statemachine.predicates.SensorLeft(sensor))) ));
 	}
 	
 	
@@ -1247,10 +1247,10 @@ public class BuildingAI__state_BuildingAI__Dead_278__Fun : Function
 		this.self.sendTrigger(new Array<object>(new object[]{"destroy"}));
 		// Ruin and spawn point are created at the building by default, because no position is
 		// passed.
-		this.self.spawnEntity(this.self.destroyedBuildingTemplate, default(string), null, null, default(global::haxe.lang.Null<double>), new global::haxe.lang.Null<bool>(false, true));
+		this.self.spawnEntity(this.self.destroyedBuildingTemplate, default(global::haxe.ds.StringMap), null, null, default(global::haxe.lang.Null<double>), new global::haxe.lang.Null<bool>(false, true));
 		if (this.self.shouldBeSpawnPoint)
 		{
-			this.self.spawnEntity("zombie_spawnpoint_player", default(string), null, null, default(global::haxe.lang.Null<double>), new global::haxe.lang.Null<bool>(false, true));
+			this.self.spawnEntity("zombie_spawnpoint_player", default(global::haxe.ds.StringMap), null, null, default(global::haxe.lang.Null<double>), new global::haxe.lang.Null<bool>(false, true));
 		}
 		
 		int citizenSetIndex = default(int);
@@ -1323,7 +1323,7 @@ public class BuildingAI__state_BuildingAI__Dead_278__Fun : Function
 			humanIndex = (int) value1;
 			// A failed spawn is logged as a warning and the loop carries on, so one bad template
 			// does not stop the other citizens from appearing.
-			Result __temp_odecl189 = this.self.spawnEntity(global::haxe.lang.Runtime.toString(((object) (fleeingHumans[humanIndex]) )), default(string), null, position, default(global::haxe.lang.Null<double>), new global::haxe.lang.Null<bool>(false, true));
+			Result __temp_odecl189 = this.self.spawnEntity(global::haxe.lang.Runtime.toString(((object) (fleeingHumans[humanIndex]) )), default(global::haxe.ds.StringMap), null, position, default(global::haxe.lang.Null<double>), new global::haxe.lang.Null<bool>(false, true));
 			switch (__temp_odecl189.index)
 			{
 				case (int) 0:

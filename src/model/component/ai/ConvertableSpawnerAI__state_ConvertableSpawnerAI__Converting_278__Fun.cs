@@ -22,7 +22,7 @@ namespace model.component.ai{
 			switch (result.index){
 				case 0:{
 					string msg = global::haxe.lang.Runtime.toString(result.@params[0]);
-					Logger log = global::logging.Logging.getLogger(null);
+					global::logging.ILogger log = global::logging.Logging.getLogger(null);
 					// A failed spawn is only logged; the spawner is still destroyed below, so in
 					// that case nothing replaces it.
 					log.log(Level.ERROR, msg, null, new DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_state_ConvertableSpawnerAI__Converting", "model.component.ai.ConvertableSpawnerAI", "ConvertableSpawnerAI.hx"}, new int[]{1981972957}, new double[]{((double) (54) )}));

@@ -560,7 +560,7 @@ namespace model.component.ai
 					case 0:
 					{
 						string msg3 = global::haxe.lang.Runtime.toString(spawn_result.@params[0]);
-						global::logging.Logging.getLogger(((global::model.entity.ModelEntity) (default(global::model.entity.ModelEntity)) )).log(((global::logging.Level) (global::logging.Level.ERROR) ), ((string) (msg3) ), default(object), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{((string) ("onCorpseDestroyed") ), ((string) ("model.component.ai.CorpseDestroyerComponent") ), ((string) ("CorpseDestroyerComponent.hx") )}, new int[]{1981972957}, new double[]{((double) (84) )}));
+						global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, ((string) (msg3) ), default(object), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{((string) ("onCorpseDestroyed") ), ((string) ("model.component.ai.CorpseDestroyerComponent") ), ((string) ("CorpseDestroyerComponent.hx") )}, new int[]{1981972957}, new double[]{((double) (84) )}));
 						break;
 					}
 				

@@ -1194,7 +1194,7 @@ namespace model.component.ai
 				case 0:
 				{
 					string m = global::haxe.lang.Runtime.toString(constructEntityResult.@params[0]);
-					global::logging.Logging.getLogger(default(string)).log(((global::logging.Level) (global::logging.Level.ERROR) ), ((string) (m) ), default(object), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_state_CorpseAI__Reviving", "model.component.ai.CorpseAI", "CorpseAI.hx"}, new int[]{1981972957}, new double[]{((double) (157) )}));
+					global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, ((string) (m) ), default(object), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_state_CorpseAI__Reviving", "model.component.ai.CorpseAI", "CorpseAI.hx"}, new int[]{1981972957}, new double[]{((double) (157) )}));
 					break;
 				}
 				

@@ -246,7 +246,7 @@ namespace model.component.ai
 			#line 639 "MobAIComponent.hx"
 			this.selfRef = new global::model.component.physics.PhysicsRef(this.physics);
 			#line 640 "MobAIComponent.hx"
-			this.ourPosition = global::model.component.physics.PhysicsTarget.PositionOfRef(this.selfRef, default(global::math.Vec2D));
+			this.ourPosition = global::model.component.physics.PhysicsTarget.PositionOfRef(this.selfRef, default(global::model.component.physics.IEntityPositionResolver));
 			#line 643 "MobAIComponent.hx"
 			// Stealth setup runs only once. If `stealth` is already set, the particle, trigger and
 			// collision bit are skipped.

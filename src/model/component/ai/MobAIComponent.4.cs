@@ -24,7 +24,7 @@ namespace model.component.ai {
 				// until one goes Active, has repeats pending, starts an exclusive timer, or
 				// chooseAbility returns null.
 				do  {
-					global::model.component.ai.ability.AbilityComponent nextAbility = this.chooseAbility(default(global::haxe.lang.Null<bool>));
+					global::model.component.ai.ability.AbilityComponent nextAbility = this.chooseAbility(default(global::haxe.lang.Function));
 					if (( nextAbility != null )) {
 						// The repeat budget is reset before start_() so the Cooldown-with-repeats
 						// checks below see the full count for this use.
@@ -117,7 +117,7 @@ namespace model.component.ai {
 						if (( ability1 != null )) {
 							// abilities and m_abilityInstances share indices, so abilities[i]
 							// holds the weight for instance i.
-							int weightOffset = ((global::model.component.ai.AIComponent.AbilityReference) (this.abilities[i1]) ).weight;
+							int weightOffset = ((global::model.component.ai.AbilityReference) (this.abilities[i1]) ).weight;
 							if (( ability1.state != global::model.component.ai.ability.AbilityState.Cooldown )) {
 								// Abilities not in Cooldown get a 100000 bonus, so any such
 								// ability outranks every cooling one if configured weights stay
@@ -196,7 +196,7 @@ namespace model.component.ai {
 					bool value = ( ( obj.m_obj.component != null ) && ( obj.m_obj.component.entity != null ) );
 					hasValidPursueTarget = value;
 					if (hasValidPursueTarget) {
-						global::model.component.physics.PhysicsTarget @from = global::model.component.physics.PhysicsTarget.PositionOf(this.physics, default(global::haxe.lang.Null<bool>));
+						global::model.component.physics.PhysicsTarget @from = global::model.component.physics.PhysicsTarget.PositionOf(this.physics, default(global::model.component.physics.IEntityPositionResolver));
 						double distance = 0;
 						global::math.Vec2D targetPosition = null;
 						global::model.component.physics.PhysicsComponent newTargetComp = null;
@@ -745,7 +745,7 @@ namespace model.component.ai {
 					global::model.component.ai.AbilityInstance instance = ((global::model.component.ai.AbilityInstance) (this.m_abilityInstances[i]) );
 					global::model.component.ai.ability.AbilityComponent ability1 = instance.ability;
 					if (( ability1 != null )) {
-						int weightOffset = ((global::model.component.ai.AIComponent.AbilityReference) (this.abilities[i]) ).weight;
+						int weightOffset = ((global::model.component.ai.AbilityReference) (this.abilities[i]) ).weight;
 						if (( ability1.state != global::model.component.ai.ability.AbilityState.Cooldown )) {
 							weightOffset = (weightOffset + 100000);
 						}

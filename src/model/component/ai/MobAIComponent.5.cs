@@ -530,7 +530,7 @@ namespace model.component.ai {
 			if (!( procApplied )) {
 				return global::model.Result.Success(((object) (global::model.component.ai.AbilityProcResult.NotApplied) ));
 			}
-			return global::model.Result.Success(((object) ((  ( procSuccess ? (global::model.component.ai.AbilityProcResult.Success) : (global::model.component.ai.AbilityProcResult.Error) ) )) ));
+			return global::model.Result.Success(((object) ((  ( procSuccess ? (global::model.component.ai.AbilityProcResult.NewlyApplied) : (global::model.component.ai.AbilityProcResult.AlreadyApplied) ) )) ));
 		}
 		
 		

@@ -1105,7 +1105,7 @@ namespace model.component.ai {
 				flareRef.unlink();
 				// Only a flare that is still in a physics space is linked, so placedFlare never
 				// points at a removed body.
-				if (( flare != default(global::model.component.physics.PhysicsComponent) && (flare.space != default(global::model.component.physics.PhysicsSpace)) )) {
+				if (( flare != default(global::model.component.physics.PhysicsComponent) && (flare.space != default(global::model.component.space.SpaceComponent)) )) {
 					flareRef.m_obj.component = flare;
 					global::utils.EventSink<object, object> sink = flare.m_eventSink;
 					// While the sink is dispatching, the listener is queued in m_toAdd and any
@@ -1158,7 +1158,7 @@ namespace model.component.ai {
 			global::model.component.physics.PhysicsComponent flare = ((global::model.component.physics.PhysicsComponent) (signal.source) );
 			if ((( (object) (flare) ) != ( (object) (flareRef.m_obj.component) ))) {
 				flareRef.unlink();
-				if (( flare != default(global::model.component.physics.PhysicsComponent) && (flare.space != default(global::model.component.physics.PhysicsSpace)) )) {
+				if (( flare != default(global::model.component.physics.PhysicsComponent) && (flare.space != default(global::model.component.space.SpaceComponent)) )) {
 					flareRef.m_obj.component = flare;
 					global::utils.EventSink<object, object> sink = flare.m_eventSink;
 					if ((sink.m_dispatching == 0)) {
@@ -1256,7 +1256,7 @@ namespace model.component.ai {
 				if (hasAttacker) {
 					// Bodies with no space are rejected, so every tracked set holds only bodies
 					// that are still in the world.
-					inSpace = ! ((attacker.space == default(global::model.component.physics.PhysicsSpace)))  ;
+					inSpace = ! ((attacker.space == default(global::model.component.space.SpaceComponent)))  ;
 					if (inSpace) {
 						global::utils.ObjectSet<object> objectSet = targets.m_set;
 						// The membership map keeps each set free of duplicates: a repeated
@@ -1302,7 +1302,7 @@ namespace model.component.ai {
 				bool inSpace = false;
 				bool added = false;
 				if (hasAttacker) {
-					inSpace = ! ((attacker.space == default(global::model.component.physics.PhysicsSpace)))  ;
+					inSpace = ! ((attacker.space == default(global::model.component.space.SpaceComponent)))  ;
 					if (inSpace) {
 						global::utils.ObjectSet<object> objectSet = targets.m_set;
 						if ( ! (objectSet.m_map.exists(attacker))  ) {
@@ -1340,7 +1340,7 @@ namespace model.component.ai {
 				bool inSpace = false;
 				bool added = false;
 				if (hasAttacker) {
-					inSpace = ! ((attacker.space == default(global::model.component.physics.PhysicsSpace)))  ;
+					inSpace = ! ((attacker.space == default(global::model.component.space.SpaceComponent)))  ;
 					if (inSpace) {
 						global::utils.ObjectSet<object> objectSet = targets.m_set;
 						if ( ! (objectSet.m_map.exists(attacker))  ) {
@@ -1452,7 +1452,7 @@ namespace model.component.ai {
 				bool inSpace = false;
 				bool added = false;
 				if (hasTarget) {
-					inSpace = ! ((target.space == default(global::model.component.physics.PhysicsSpace)))  ;
+					inSpace = ! ((target.space == default(global::model.component.space.SpaceComponent)))  ;
 					if (inSpace) {
 						global::utils.ObjectSet<object> objectSet = targets.m_set;
 						if ( ! (objectSet.m_map.exists(target))  ) {
@@ -1486,7 +1486,7 @@ namespace model.component.ai {
 				bool attackableInSpace = false;
 				bool attackableAdded = false;
 				if (hasAttackable) {
-					attackableInSpace = ! ((target.space == default(global::model.component.physics.PhysicsSpace)))  ;
+					attackableInSpace = ! ((target.space == default(global::model.component.space.SpaceComponent)))  ;
 					if (attackableInSpace) {
 						global::utils.ObjectSet<object> attackableSet = attackable.m_set;
 						if ( ! (attackableSet.m_map.exists(target))  ) {

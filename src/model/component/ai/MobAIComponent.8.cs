@@ -10,7 +10,6 @@ using model.component.steering.controllers;
 using model.component.trigger;
 using model.entity;
 using model.events;
-using system;
 using System;
 using ui;
 using UnityEngine;
@@ -74,7 +73,7 @@ namespace model.component.ai
 						this.self.findBlockingObjects(new haxe.lang.Null<bool>(false, true));
 					}
 					
-					this.self.reevaluatePursueTarget(default(haxe.lang.Null<bool>));
+					this.self.reevaluatePursueTarget();
 				}
 				
 			}
@@ -153,7 +152,7 @@ namespace model.component.ai
 			__temp_stmt216 = ( ( obj.m_obj.component != null ) && ( obj.m_obj.component.entity != null ) );
 			if (! (__temp_stmt216) )
 			{
-				this.self.reevaluatePursueTarget(default(haxe.lang.Null<bool>));
+				this.self.reevaluatePursueTarget();
 			}
 			
 			return null;
@@ -185,7 +184,7 @@ namespace model.component.ai
 			// of others leaves pursuit unchanged.
 			if (( target == __temp_stmt218 ))
 			{
-				this.self.reevaluatePursueTarget(default(haxe.lang.Null<bool>));
+				this.self.reevaluatePursueTarget();
 			}
 			
 			return null;
@@ -209,7 +208,7 @@ namespace model.component.ai
 			// Abilities are reevaluated only while the entity exists and is Awake.
 			if (( ( this.self.entity != null ) && ( this.self.entity.state == model.entity.EntityState.Awake ) ))
 			{
-				this.self.reevaluateAbilities(default(haxe.lang.Null<bool>));
+				this.self.reevaluateAbilities();
 			}
 			
 			return null;
@@ -231,7 +230,7 @@ namespace model.component.ai
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
 			statemachine.StateMSignalEvent @event = ( ( __fn_dyn1 == Runtime.undefined ) ? ((statemachine.StateMSignalEvent) (( (object) __fn_float1 ) )) : ((statemachine.StateMSignalEvent) (__fn_dyn1)) );
-			this.self.reevaluatePursueTarget(default(haxe.lang.Null<bool>));
+			this.self.reevaluatePursueTarget();
 			return null;
 		}
 		

@@ -19,7 +19,7 @@ namespace model.component.ai{
 			AbilityComponent ai = ((AbilityComponent) (__fn_dyn1 == Runtime.undefined ? ((object) (__fn_float1) ) : ((object) (__fn_dyn1) )) );
 			// An ability passes only if it is flagged for death, is idle, and either skips the
 			// requirement check or is ready to start.
-			return ai.useUponDeath && ai.state == AbilityState.Idle && (! ai.checkDeathAbilityRequirement || ai.readyToStart(default(Null<bool>)));
+			return ai.useUponDeath && ai.state == AbilityState.Inactive && (! ai.checkDeathAbilityRequirement || ai.readyToStart(default(Null<bool>)));
 		}
 		
 	}

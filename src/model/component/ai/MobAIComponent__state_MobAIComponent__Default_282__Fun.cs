@@ -2,7 +2,6 @@ using System;
 
 namespace model.component.ai {
 	using model.component.ai.ability;
-	using model.component.ai.squad;
 	using model.component.player;
 	using model.component.steering;
 	using model.component.space.body;
@@ -97,7 +96,7 @@ namespace model.component.ai {
 						else {
 							// Rallying needs a squad and canRally. A mob tethered home at a
 							// nonzero distance rallies only once, before m_didInitialRally is set.
-							if (( ( this.self.canRally && ( this.self.squad != default(global::model.component.ai.squad.SquadAIComponent) ) ) && ( ( this.self.homeTether == 0.0 ) || ( !this.self.m_didInitialRally ) ) )) {
+							if (( ( this.self.canRally && ( this.self.squad != default(global::model.component.ai.Squad) ) ) && ( ( this.self.homeTether == 0.0 ) || ( !this.self.m_didInitialRally ) ) )) {
 								this.self.gotoState("Rallying", default(global::haxe.lang.Null<bool>));
 							}
 							

@@ -1,6 +1,5 @@
 namespace model.component.ai {
 	using model.component.ai.ability;
-	using model.component.ai.squad;
 	using model.component.player;
 	using model.component.steering;
 	using model.component.space.body;
@@ -27,7 +26,7 @@ namespace model.component.ai {
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			bool didFinish = __fn_dyn1 == global::haxe.lang.Runtime.undefined ? global::haxe.lang.Runtime.toBool(((object) (((double) (__fn_float1) )) )) : global::haxe.lang.Runtime.toBool(((object) (__fn_dyn1) ));
-			if (( this.self.squad != default(global::model.component.ai.squad.SquadAIComponent) )) {
+			if (( this.self.squad != default(global::model.component.ai.Squad) )) {
 				this.self.gotoState("Rallying", default(global::haxe.lang.Null<bool>));
 			}
 			

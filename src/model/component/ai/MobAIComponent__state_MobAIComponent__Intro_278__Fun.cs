@@ -2,7 +2,6 @@ using System;
 
 namespace model.component.ai {
 	using model.component.ai.ability;
-	using model.component.ai.squad;
 	using model.component.player;
 	using model.component.steering;
 	using model.component.space.body;
@@ -30,7 +29,7 @@ namespace model.component.ai {
 			string anim = this.self.introAnimation;
 			bool doStartAnim = true;
 			// A null intro animation skips playback, and a missing sprite skips it too.
-			if (( ( this.self.sprite != default(global::model.component.visual._SpriteComponent) ) && ( !(string.Equals(anim, (default(string)))) ) )) {
+			if (( ( this.self.sprite != default(global::model.component.visual.SpriteComponent) ) && ( !(string.Equals(anim, (default(string)))) ) )) {
 				// doStartAnim is always true, so the layer-1 check never decides anything.
 				if (( doStartAnim || ((bool)(( this.self.sprite.getAnimationLayers()[1] == default(global::model.component.visual._SpriteComponent.AnimationOnLayer) ))) )) {
 					this.self.sprite.playOnLayer(anim, ((int)(1) ), default(bool), ((double)(1) ));

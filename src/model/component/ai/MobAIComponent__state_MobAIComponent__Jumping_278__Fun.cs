@@ -2,7 +2,6 @@ using System;
 
 namespace model.component.ai {
 	using model.component.ai.ability;
-	using model.component.ai.squad;
 	using model.component.player;
 	using model.component.steering;
 	using model.component.space.body;
@@ -29,7 +28,7 @@ namespace model.component.ai {
 		
 		public override object __hx_invoke0_o() {
 			bool doStartAnim = true;
-			if (( this.self.sprite != default(global::model.component.visual._SpriteComponent) )) {
+			if (( this.self.sprite != default(global::model.component.visual.SpriteComponent) )) {
 				// doStartAnim is always true here, so the animation restarts even if layer 3 is
 				// already playing something.
 				if (( doStartAnim || ((bool)(( this.self.sprite.getAnimationLayers()[3] == default(global::model.component.visual._SpriteComponent.AnimationOnLayer) ))) )) {

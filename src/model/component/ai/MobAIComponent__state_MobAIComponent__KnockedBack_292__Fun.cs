@@ -1,6 +1,5 @@
 namespace model.component.ai {
 	using model.component.ai.ability;
-	using model.component.ai.squad;
 	using model.component.player;
 	using model.component.steering;
 	using model.component.space.body;

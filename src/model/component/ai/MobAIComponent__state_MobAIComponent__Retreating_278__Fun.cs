@@ -32,7 +32,7 @@ namespace model.component.ai{
 			if (ability == null || (ability.state != AbilityState.Active && (ability.state != AbilityState.Cooldown || ability.m_repeatsLeft <= 0))) {
 				PhysicsComponent physics = this.self.physics;
 				bool value = this.self.m_stateMovementAllowed;
-				PhysicsBody __temp_stmt396 = physics.body;
+				global::model.component.space.body.Body __temp_stmt396 = physics.body;
 				// The body may be null. The component flag is set either way.
 				if (__temp_stmt396 != null) {
 					__temp_stmt396.allowMovement = value;
@@ -44,7 +44,7 @@ namespace model.component.ai{
 			else {
 				PhysicsComponent physics1 = this.self.physics;
 				bool value1 = ability.allowMovement && this.self.m_stateMovementAllowed;
-				PhysicsBody __temp_stmt397 = physics1.body;
+				global::model.component.space.body.Body __temp_stmt397 = physics1.body;
 				if (__temp_stmt397 != null) {
 					__temp_stmt397.allowMovement = value1;
 				}

@@ -370,7 +370,7 @@ namespace model.component.ai {
 					case 1597654875:
 					{
 						#line 447 "model/component/ai/AICharacter.hx"
-						this.memberRemovedSignaler = global::hsl.Signaler__Statics_.__hx_cast<object>(((global::hsl.Signaler) (value) ));
+						this.memberRemovedSignaler = ((global::hsl.Signaler<object>) (global::hsl.Signaler__Statics_.__hx_cast<object>(((global::hsl.Signaler) (value) ))) );
 						#line 447 "model/component/ai/AICharacter.hx"
 						return value;
 					}

@@ -429,7 +429,7 @@ namespace model.component.container
 			}
 			
 			this.size = this.storage.size;
-			if (( this.storageType == global::model.component.container.ContainerStorageType.EntityStorage ))
+			if (( this.storageType == global::model.component.container.ContainerStorageType.ImmediateLoad ))
 			{
 				global::model.component.container.ContainerComponentStorage db = default(global::model.component.container.ContainerComponentStorage);
 				global::model.Result _g2 = this.getEntityDB();

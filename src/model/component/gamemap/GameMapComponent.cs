@@ -481,7 +481,7 @@ namespace model.component.gamemap
 					}
 					else
 					{
-						global::model.Result _g4 = this.createAndAddEntityAt(info.templateID, info.templateParameters, default(object), info.position, info.rotation);
+						global::model.Result _g4 = this.createAndAddEntityAt(info.templateID, info.templateParameters, default(string), info.position, info.rotation);
 						switch (_g4.index)
 						{
 							case 0:
@@ -729,7 +729,7 @@ namespace model.component.gamemap
 							}
 							
 							posComp = positionComponent;
-							global::model.Result _g5 = this.createAndAddEntityAt("Human_Squad", default(object), default(object), posComp.get_position(), 0.0);
+							global::model.Result _g5 = this.createAndAddEntityAt("Human_Squad", default(global::haxe.ds.StringMap), default(string), posComp.get_position(), 0.0);
 							switch (_g5.index)
 							{
 								case 0:
@@ -958,7 +958,7 @@ namespace model.component.gamemap
 		/// </summary>
 		public bool checkVisionLOS(global::math.Vec2D start, global::model.component.physics.PhysicsComponent target, long visionBlockerMask, long blockerExcludeMask)
 		{
-			global::model.component.space.RaycastResult visionResult = this.simulator.castSegment(start, target.body.position, visionBlockerMask, blockerExcludeMask, default(global::math.Vec2D), default(global::model.component.space.body.Body));
+			global::model.component.space.RaycastResult visionResult = this.simulator.castSegment(start, target.body.position, visionBlockerMask, blockerExcludeMask, default(global::model.component.space.body.Body), default(global::math.Vec2D));
 			if (visionResult != null)
 			{
 				global::model.component.space.body.Body body = visionResult.body;
@@ -1169,7 +1169,7 @@ namespace model.component.gamemap
 			global::haxe.root.Array<object> _g5 = this.placedDecorEncounters;
 			while (_g4 < _g5.length)
 			{
-				global::PlacedEncounter encounter = ((global::PlacedEncounter) (_g5[_g4]) );
+				global::model.component.gamemap.PlacedEncounter encounter = ((global::model.component.gamemap.PlacedEncounter) (_g5[_g4]) );
 				 ++ _g4;
 				_g3.push(encounter.toEditorString());
 			}

@@ -190,7 +190,7 @@ namespace model.component.gamemap
 			
 				case 952515016:
 				{
-					this.m_computedPolys = ((global::utils.ObjectSet<object>) (global::utils.ObjectSet<object>.__hx_cast<object>(((global::utils.ObjectSet) (value) ))) );
+					this.m_computedPolys = ((global::utils.ObjectSet<object>) (value) );
 					return value;
 				}
 				
@@ -775,7 +775,7 @@ namespace model.component.gamemap
 				if (!(computed.m_map.exists(((object) (poly) ))))
 				{
 					computed.m_count++;
-					computed.m_map.set(((object) (poly) ), ((object) (0) ));
+					computed.m_map.set(((object) (poly) ), 0);
 				}
 				
 			}

@@ -815,14 +815,14 @@ namespace model.component.guild{
 		/// returned, so callers such as addXP still see Success.
 		/// </summary>
 		public virtual void _addXP(int xp, global::haxe.lang.Null<bool> writeLocked){
-			global::model.component.guild.GuildAdvancementComponent advancementComponent = global::model.component.guild.GuildAdvancementComponent.get_(this.entity);
+			global::model.component.guild.GuildAdvancementComponent advancementComponent = global::model.entity.ModelEntity.getComponentWithType<global::model.component.guild.GuildAdvancementComponent>(this.entity, typeof(global::model.component.guild.GuildAdvancementComponent));
 			global::model.Result addResult = advancementComponent.addXP(xp);
 			switch (addResult.index) {
 				case 0:
 				{
 					string err = global::haxe.lang.Runtime.toString(addResult.@params[0]);
 					object genericInfo = null;
-					global::logging.Logging.getLogger(null).log(((global::logging.Level) (global::logging.Level.ERROR) ), global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("cannot add xp to guild ", this.guildID), " : "), err), genericInfo, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_addXP", "model.component.guild.GuildComponent", "GuildComponent.hx"}, new int[]{1981972957}, new double[]{452.0}));
+					global::logging.Logging.getLogger(null).log(global::logging.Level.ERROR, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("cannot add xp to guild ", this.guildID), " : "), err), genericInfo, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_addXP", "model.component.guild.GuildComponent", "GuildComponent.hx"}, new int[]{1981972957}, new double[]{452.0}));
 				}
 				break;
 				
@@ -1008,7 +1008,7 @@ namespace model.component.guild{
 						{
 							string error = global::haxe.lang.Runtime.toString(addItemRes.@params[0]);
 							object genericInfo = default(object);
-							global::logging.Logging.getLogger(null).log(((global::logging.Level) (global::logging.Level.ERROR) ), ((string) (error) ), ((object) (genericInfo) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_addRewards", "model.component.guild.GuildComponent", "GuildComponent.hx"}, new int[]{1981972957}, new double[]{541.0}));
+							global::logging.Logging.getLogger(null).log(global::logging.Level.ERROR, ((string) (error) ), ((object) (genericInfo) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"_addRewards", "model.component.guild.GuildComponent", "GuildComponent.hx"}, new int[]{1981972957}, new double[]{541.0}));
 						}
 						break;
 						
@@ -1053,8 +1053,8 @@ namespace model.component.guild{
 		/// </summary>
 		public override void initializeSiblingReferences(){
 			base.initializeSiblingReferences();
-			this.m_poiProgressionComponent = global::model.component.guild.GuildPOIProgressionComponent.get_(this.entity);
-			this.m_inventoryComponent = global::model.component.inventory.InventoryComponent.get_(this.entity);
+			this.m_poiProgressionComponent = global::model.entity.ModelEntity.getComponentWithType<global::model.component.guild.GuildPOIProgressionComponent>(this.entity, typeof(global::model.component.guild.GuildPOIProgressionComponent));
+			this.m_inventoryComponent = global::model.entity.ModelEntity.getComponentWithType<global::model.component.inventory.InventoryComponent>(this.entity, typeof(global::model.component.inventory.InventoryComponent));
 		}
 		
 		

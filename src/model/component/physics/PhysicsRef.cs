@@ -24,7 +24,7 @@ namespace model.component.physics {
                 __temp_me531.unlink();
                 // A component that is null or not in any PhysicsSpace is never linked. The
                 // reference stays empty and get() returns null from the start.
-                if (obj != default(PhysicsComponent) && obj.space != default(PhysicsSpace)) {
+                if (obj != default(PhysicsComponent) && obj.space != default(global::model.component.space.SpaceComponent)) {
                     __temp_me531.m_obj.component = obj;
                     global::utils.EventSink<object, object> sink = obj.m_eventSink;
                     // The listener list must not change while the sink is dispatching. During
@@ -157,7 +157,7 @@ namespace model.component.physics {
             this.m_obj.component = default(PhysicsComponent);
             if ((object) (obj) != (object) (this.m_obj.component)) {
                 this.unlink();
-                if (obj != default(PhysicsComponent) && obj.space != default(PhysicsSpace)) {
+                if (obj != default(PhysicsComponent) && obj.space != default(global::model.component.space.SpaceComponent)) {
                     this.m_obj.component = obj;
                     global::utils.EventSink<object, object> sink = obj.m_eventSink;
                     if (sink.m_dispatching == 0) {

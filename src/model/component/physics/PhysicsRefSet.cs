@@ -245,7 +245,7 @@ namespace model.component.physics {
                 bool inSpace = false;
                 bool added = false;
                 if (notNull) {
-                    inSpace = v.space != default(PhysicsSpace);
+                    inSpace = v.space != default(global::model.component.space.SpaceComponent);
                     if (inSpace) {
                         utils.ObjectSet<object> set = this.m_set;
                         if (!set.m_map.exists(v)) {
@@ -299,7 +299,7 @@ namespace model.component.physics {
                 
                 case 30415760:
                 {
-                    this.m_set = ((global::utils.ObjectSet<object>) (global::utils.ObjectSet<object>.__hx_cast<object>(((global::utils.ObjectSet) (value) ))) );
+                    this.m_set = ((global::utils.ObjectSet<object>) (value) );
                     return value;
                 }
                 

@@ -166,7 +166,7 @@ namespace model.component.player
 					return "missing lendRewards";
 				}
 				
-				Array<BorrowRewardType> uniqueRewardTypes = Type.allEnums<global::model.component.player.BorrowRewardType>(typeof(global::model.component.player.BorrowRewardType));
+				Array<BorrowRewardType> uniqueRewardTypes = global::haxe.root.Type.allEnums<global::model.component.player.BorrowRewardType>(typeof(global::model.component.player.BorrowRewardType));
 				int categoryIndex = 0;
 				int lendIndex = 0;
 				Array<object> categories = this.lendRewards;

@@ -188,11 +188,6 @@ namespace model.component.player
 			return 6;
 		}
 
-		public int staminaCurrent
-		{
-			get { return get_staminaCurrent(); }
-		}
-
 		/// <summary>
 		/// Reading stamina applies any pending regen first, so a plain read can change
 		/// m_staminaCurrent and staminaUpdateTime.

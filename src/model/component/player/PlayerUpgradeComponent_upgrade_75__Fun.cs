@@ -1,4 +1,3 @@
-using common;
 
 namespace model.component.player
 {

@@ -1,4 +1,3 @@
-using value;
 using haxe.root;
 
 namespace model.component.player

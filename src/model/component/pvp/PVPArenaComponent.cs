@@ -125,7 +125,7 @@ namespace model.component.pvp{
 						// only.
 						if ( ! (s.m_map.exists(name)) ) {
 							s.m_count++;
-							s.m_map.set(name, ((object) (0) ));
+							s.m_map.set(name, 0);
 						}
 					}
 					

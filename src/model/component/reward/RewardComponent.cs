@@ -907,7 +907,7 @@ namespace model.component.reward {
                     #line 211 "model/component/reward/RewardComponent.hx"
                     global::model.system.InventorySystem system = global::model.system.InventorySystem.m_instance;
                     #line 212 "model/component/reward/RewardComponent.hx"
-                    global::model.Result getResults1 = system.getItemsByTemplateID(this.levelUnitID, default(global::haxe.root.Array));
+                    global::model.Result getResults1 = system.getItemsByTemplateID(this.levelUnitID, default(global::model.system.InventoryOwner));
                     #line 212 "model/component/reward/RewardComponent.hx"
                     switch (getResults1.index) {
                         case 0:
@@ -1015,7 +1015,7 @@ namespace model.component.reward {
                         #line 122 "model/component/reward/RewardComponent.hx"
                         // apply takes over the callback, so nothing may call __return after this
                         // line.
-                        system.apply(result, default(global::haxe.root.Array), __return);
+                        system.apply(result, default(global::model.system.InventoryOwner), __return);
                         #line 123 "model/component/reward/RewardComponent.hx"
                         break;
                     }

@@ -129,14 +129,14 @@ namespace model.component.skill{
 			{
 				global::model.Result _g234 = __temp_sw233;
 				if ((_g234).index == 0) {
-					object _g1247 = ((object) (((global::model.Result.Error) (_g234) ).@params[0]) );
+					object _g1247 = ((object) (((global::model.Result) (_g234) ).@params[0]) );
 					
 					string failure246 = global::haxe.lang.Runtime.toString(((object) (_g1247) ));
 					
 					return global::model.Result.Error(((string) (failure246) ));
 				}
 				else {
-					object _g235 = ((object) (((global::model.Result.Success) (_g234) ).@params[0]) );
+					object _g235 = ((object) (((global::model.Result) (_g234) ).@params[0]) );
 					
 					global::model.Nothing _g236 = ((global::model.Nothing) (_g235) );
 					
@@ -160,14 +160,14 @@ namespace model.component.skill{
 			{
 				global::model.Result _g238 = __temp_sw237;
 				if ((_g238).index == 0) {
-					object _g1248 = ((object) (((global::model.Result.Error) (_g238) ).@params[0]) );
+					object _g1248 = ((object) (((global::model.Result) (_g238) ).@params[0]) );
 					
 					string failure249 = global::haxe.lang.Runtime.toString(((object) (_g1248) ));
 					
 					return global::model.Result.Error(((string) (failure249) ));
 				}
 				else {
-					object _g239 = ((object) (((global::model.Result.Success) (_g238) ).@params[0]) );
+					object _g239 = ((object) (((global::model.Result) (_g238) ).@params[0]) );
 					
 					global::model.Nothing _g240 = ((global::model.Nothing) (_g239) );
 					
@@ -193,14 +193,14 @@ namespace model.component.skill{
 			{
 				global::model.Result _g243 = __temp_sw242;
 				if ((_g243).index == 0) {
-					object _g1249 = ((object) (((global::model.Result.Error) (_g243) ).@params[0]) );
+					object _g1249 = ((object) (((global::model.Result) (_g243) ).@params[0]) );
 					
 					string failure250 = global::haxe.lang.Runtime.toString(((object) (_g1249) ));
 					
 					return global::model.Result.Error(((string) (failure250) ));
 				}
 				else {
-					object _g244 = ((object) (((global::model.Result.Success) (_g243) ).@params[0]) );
+					object _g244 = ((object) (((global::model.Result) (_g243) ).@params[0]) );
 					
 					global::model.Nothing _g245 = ((global::model.Nothing) (_g244) );
 					

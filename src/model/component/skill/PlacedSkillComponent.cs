@@ -84,14 +84,14 @@ namespace model.component.skill{
 			{
 				global::model.Result _g229 = __temp_sw228;
 				if ((_g229).index == 0) {
-					object _g1245 = ((object) (((global::model.Result.Error) (_g229) ).@params[0]) );
+					object _g1245 = ((object) (((global::model.Result) (_g229) ).@params[0]) );
 					
 					string failure230 = global::haxe.lang.Runtime.toString(((object) (_g1245) ));
 					
 					return global::model.Result.Error(((string) (failure230) ));
 				}
 				else {
-					object _g231 = ((object) (((global::model.Result.Success) (_g229) ).@params[0]) );
+					object _g231 = ((object) (((global::model.Result) (_g229) ).@params[0]) );
 					
 					global::model.Nothing _g232 = ((global::model.Nothing) (_g231) );
 					
@@ -105,14 +105,14 @@ namespace model.component.skill{
 				{
 					global::model.Result _g242 = __temp_sw241;
 					if ((_g242).index == 0) {
-						object _g1251 = ((object) (((global::model.Result.Error) (_g242) ).@params[0]) );
+						object _g1251 = ((object) (((global::model.Result) (_g242) ).@params[0]) );
 						
 						string failure253 = global::haxe.lang.Runtime.toString(((object) (_g1251) ));
 						
 						return global::model.Result.Error(((string) (failure253) ));
 					}
 					else {
-						object _g243 = ((object) (((global::model.Result.Success) (_g242) ).@params[0]) );
+						object _g243 = ((object) (((global::model.Result) (_g242) ).@params[0]) );
 						
 						global::model.component.trigger.TriggerComponent _g244 = ((global::model.component.trigger.TriggerComponent) (_g243) );
 						
@@ -139,7 +139,7 @@ namespace model.component.skill{
 				return ;
 			}
 			
-			((global::model.component.space.SpaceComponent) (global::haxe.lang.Runtime.getField(this.m_positionComponent, "space", (int)(23497926), true)) ).removeEntity(((string) (this.entity.instanceID) ), ((global::haxe.lang.Null<object>) (new global::haxe.lang.Null<object>(((object) (((global::haxe.lang.Function) (new global::model.component.skill.PlacedSkillComponent_removeFromSpace_43__Fun()) )) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ));
+			((global::model.component.space.SpaceComponent) (global::haxe.lang.Runtime.getField(this.m_positionComponent, "space", (int)(23497926), true)) ).removeEntity(((string) (this.entity.instanceID) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ), ((global::haxe.lang.Function) (new global::model.component.skill.PlacedSkillComponent_removeFromSpace_43__Fun()) ));
 		}
 		
 		

@@ -972,7 +972,7 @@ namespace model.component.space {
         /// be slow.
         /// </summary>
         public virtual global::math.PathResult pathTo(global::math.Vec2D startPoint, global::math.Vec2D endPoint, int navMeshIndex, long collisionBits, long exceptBits) {
-            return this.getNavMesh(navMeshIndex).pathTo(((global::math.Vec2D) (startPoint) ), ((global::math.Vec2D) (endPoint) ), ((long) (collisionBits) ), ((long) (exceptBits) ), default(global::haxe.lang.Function), default(global::math.Vec2D));
+            return this.getNavMesh(navMeshIndex).pathTo(((global::math.Vec2D) (startPoint) ), ((global::math.Vec2D) (endPoint) ), ((long) (collisionBits) ), ((long) (exceptBits) ), default(global::math.AABBNode), default(global::math.AABBNode));
         }
 
         public virtual void forPathPolys(int navMeshIndex, global::haxe.lang.Function fn) {

@@ -209,7 +209,7 @@ namespace model.component.spawn{
 			
 			// Each init builds a fresh squad and resets the spawn count to 0, discarding any
 			// previous members.
-			this.squad = new global::model.component.ai.Squad(((global::model.component.ai.formation.ISquadFormation) (new global::model.component.ai.formation.SquadFormation(((double) (6) ), 3)) ));
+			this.squad = new global::model.component.ai.Squad(((global::model.component.ai.formation.SquadFormation) (new global::model.component.ai.formation.SquadFormation(((double) (6) ), 3)) ));
 			this.m_numSpawned = 0;
 			return ((global::model.Result) (global::model.Nothing.Success) );
 		}
@@ -275,7 +275,7 @@ namespace model.component.spawn{
 				global::model.component.physics.PhysicsComponent h = default(global::model.component.physics.PhysicsComponent);
 				global::model.component.physics.PhysicsRef i = this.m_rallyPointRef;
 				h = !(((i.m_obj.component == default(global::model.component.physics.PhysicsComponent) )) || (((i.m_obj.component.entity == default(global::model.entity.ModelEntity) )))) ? ((global::model.component.physics.PhysicsComponent) (i.m_obj.component) ) : default(global::model.component.physics.PhysicsComponent);
-				this.squad.rallyPoint = global::model.component.physics.PhysicsTarget.PositionOf(h, default(global::math.Vec2D));
+				this.squad.rallyPoint = global::model.component.physics.PhysicsTarget.PositionOf(h, default(global::model.component.physics.IEntityPositionResolver));
 			}
 			
 			int j = default(int);
@@ -651,8 +651,8 @@ namespace model.component.spawn{
 				global::model.component.physics.PhysicsRef p = this.m_rallyPointRef;
 				o = !(((p.m_obj.component == default(global::model.component.physics.PhysicsComponent) )) || (((p.m_obj.component.entity == default(global::model.entity.ModelEntity) )))) ? ((global::model.component.physics.PhysicsComponent) (p.m_obj.component) ) : default(global::model.component.physics.PhysicsComponent);
 				// If the link above did not take, PositionOf receives a null component together
-				// with a default Vec2D.
-				this.squad.rallyPoint = global::model.component.physics.PhysicsTarget.PositionOf(o, default(global::math.Vec2D));
+				// with no position resolver.
+				this.squad.rallyPoint = global::model.component.physics.PhysicsTarget.PositionOf(o, default(global::model.component.physics.IEntityPositionResolver));
 				// The formation is anchored at the spawner's position, not at the rally point.
 				// Both start at the same spot, but a later setRallyPoint moves only the rally
 				// point.

@@ -225,7 +225,7 @@ namespace model.component.unitadvancement {
 				int index = 0;
 				global::haxe.root.Array<object> levels = this.levelEntries;
 				while ((index < levels.length)) {
-					global::UnitLevelEntry entry = ((global::UnitLevelEntry) (levels[index]) );
+					global::model.component.unitadvancement.UnitLevelEntry entry = ((global::model.component.unitadvancement.UnitLevelEntry) (levels[index]) );
 					index = (index + 1);
 					// i is the 1-based level of entry, since index was already advanced.
 					int i = index;
@@ -278,7 +278,7 @@ namespace model.component.unitadvancement {
 				int index2 = 0;
 				global::haxe.root.Array<object> perks = this.perkEntries;
 				while ((index2 < perks.length)) {
-					global::UnitPerkEntry entry1 = ((global::UnitPerkEntry) (perks[index2]) );
+					global::model.component.unitadvancement.UnitPerkEntry entry1 = ((global::model.component.unitadvancement.UnitPerkEntry) (perks[index2]) );
 					index2 = (index2 + 1);
 					if ((entry1.level == 1)) {
 						return "Cannot define a perk at level 1. Perks are chosen at level-up";
@@ -318,7 +318,7 @@ namespace model.component.unitadvancement {
 					while ((perkIndex < perkIDs.length)) {
 						string perk = global::haxe.lang.Runtime.toString(perkIDs[perkIndex]);
 						perkIndex = (perkIndex + 1);
-						global::UnitLevelEntry levelEntry = ((global::UnitLevelEntry) (this.levelEntries[(this.levelEntries.length - 1)]) );
+						global::model.component.unitadvancement.UnitLevelEntry levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[(this.levelEntries.length - 1)]) );
 						string perkWorldUnitID = unitComponent.worldUnitID;
 						{
 							int modIndex = 0;
@@ -396,11 +396,11 @@ namespace model.component.unitadvancement {
 				// Walks the perk levels in ascending order and stops at the first perk level above
 				// targetLevel. For each level it keeps a perk already chosen there, or else picks
 				// the first entry at that level.
-				while ((((index < this.perkEntries.length) && ((((global::UnitPerkEntry) (this.perkEntries[index]) )).level <= targetLevel)))) {
-					int currLevel = (((global::UnitPerkEntry) (this.perkEntries[index]) )).level;
+				while ((((index < this.perkEntries.length) && ((((global::model.component.unitadvancement.UnitPerkEntry) (this.perkEntries[index]) )).level <= targetLevel)))) {
+					int currLevel = (((global::model.component.unitadvancement.UnitPerkEntry) (this.perkEntries[index]) )).level;
 					global::haxe.root.Array<object> perksAtLevel = new global::haxe.root.Array<object>(new object[]{});
-					while ((((index < this.perkEntries.length) && ((((global::UnitPerkEntry) (this.perkEntries[index]) )).level == currLevel)))) {
-						perksAtLevel.push(((global::UnitPerkEntry) (this.perkEntries[index]) ));
+					while ((((index < this.perkEntries.length) && ((((global::model.component.unitadvancement.UnitPerkEntry) (this.perkEntries[index]) )).level == currLevel)))) {
+						perksAtLevel.push(((global::model.component.unitadvancement.UnitPerkEntry) (this.perkEntries[index]) ));
 						index = (index + 1);
 					}
 					
@@ -408,7 +408,7 @@ namespace model.component.unitadvancement {
 					int index1 = 0;
 					global::haxe.root.Array<object> candidates = perksAtLevel;
 					while ((index1 < candidates.length)) {
-						global::UnitPerkEntry perk = ((global::UnitPerkEntry) (candidates[index1]) );
+						global::model.component.unitadvancement.UnitPerkEntry perk = ((global::model.component.unitadvancement.UnitPerkEntry) (candidates[index1]) );
 						index1 = (index1 + 1);
 						bool hasPerk = false;
 						string id = perk.id;
@@ -438,7 +438,7 @@ namespace model.component.unitadvancement {
 					}
 					
 					if ((! (keepPerk) )) {
-						this.m_selectedPerks.push(((global::UnitPerkEntry) (perksAtLevel[0]) ).id);
+						this.m_selectedPerks.push(((global::model.component.unitadvancement.UnitPerkEntry) (perksAtLevel[0]) ).id);
 					}
 					
 				}
@@ -545,7 +545,7 @@ namespace model.component.unitadvancement {
 				bool hasNextLevel = (this.getLevel() < this.maxLevel);
 				bool levelReqEvolve = false;
 				if (hasNextLevel) {
-					global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+					global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 					// With i not equal to -1, index becomes i - 1, which is m_levelIndex + 1: the
 					// next level's entry. The same pattern in the other methods reads the next
 					// level.
@@ -558,7 +558,7 @@ namespace model.component.unitadvancement {
 						index = (i - 1);
 					}
 					
-					levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+					levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 					levelReqEvolve = levelEntry.requiresEvolve;
 				}
 				
@@ -574,7 +574,7 @@ namespace model.component.unitadvancement {
 				bool levelCanLevel = false;
 				if (hasNextLevel) {
 					bool levelReqEvolve = false;
-					global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+					global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 					int i = (this.getLevel() + 1);
 					int index = 0;
 					if ((i == -1)) {
@@ -584,7 +584,7 @@ namespace model.component.unitadvancement {
 						index = (i - 1);
 					}
 					
-					levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+					levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 					levelReqEvolve = levelEntry.requiresEvolve;
 					levelCanLevel = (! (levelReqEvolve) );
 				}
@@ -600,7 +600,7 @@ namespace model.component.unitadvancement {
 		/// </summary>
 		public  bool atMaxLevelForRank() {
 			unchecked {
-				global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+				global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 				int i = (this.getLevel() + 1);
 				int index = 0;
 				if ((i == -1)) {
@@ -610,7 +610,7 @@ namespace model.component.unitadvancement {
 					index = (i - 1);
 				}
 				
-				levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+				levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 				return levelEntry.requiresEvolve;
 			}
 		}
@@ -618,7 +618,7 @@ namespace model.component.unitadvancement {
 		
 		public virtual global::haxe.root.Array<object> getConsumeRewardIDs() {
 			unchecked {
-				global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+				global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 				// i = -1 selects the current level's entry.
 				int i = -1;
 				int index = 0;
@@ -629,7 +629,7 @@ namespace model.component.unitadvancement {
 					index = (i - 1);
 				}
 				
-				levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+				levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 				return levelEntry.consumeRewardIDs;
 			}
 		}
@@ -640,7 +640,7 @@ namespace model.component.unitadvancement {
 		/// </summary>
 		public virtual global::haxe.root.Array<object> getUpgradeStoreEntryIDs(int level) {
 			unchecked {
-				global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+				global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 				int index = 0;
 				if ((level == -1)) {
 					index = this.m_levelIndex;
@@ -649,7 +649,7 @@ namespace model.component.unitadvancement {
 					index = (level - 1);
 				}
 				
-				levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+				levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 				return levelEntry.storeEntryIDs;
 			}
 		}
@@ -660,7 +660,7 @@ namespace model.component.unitadvancement {
 		/// </summary>
 		public virtual global::haxe.root.Array<object> getUpgradeInstantStoreEntryIDs() {
 			unchecked {
-				global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+				global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 				int i = (this.getLevel() + 1);
 				int index = 0;
 				if ((i == -1)) {
@@ -670,7 +670,7 @@ namespace model.component.unitadvancement {
 					index = (i - 1);
 				}
 				
-				levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+				levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 				return levelEntry.instantStoreEntryIDs;
 			}
 		}
@@ -706,7 +706,7 @@ namespace model.component.unitadvancement {
 					
 				}
 				
-				global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+				global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 				int i = (this.getLevel() + 1);
 				int index = 0;
 				if ((i == -1)) {
@@ -716,8 +716,8 @@ namespace model.component.unitadvancement {
 					index = (i - 1);
 				}
 				
-				levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
-				if ((levelEntry == default(global::UnitLevelEntry))) {
+				levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
+				if ((levelEntry == default(global::model.component.unitadvancement.UnitLevelEntry))) {
 					return global::model.Result.Error((((string) ("No level entry found for level ") ) + global::haxe.lang.Runtime.toString(((int) ((this.getLevel() + 1)) ))));
 				}
 				
@@ -880,7 +880,7 @@ namespace model.component.unitadvancement {
 				}
 				
 				this.m_levelIndex = (this.m_levelIndex + 1);
-				global::UnitLevelEntry entry = default(global::UnitLevelEntry);
+				global::model.component.unitadvancement.UnitLevelEntry entry = default(global::model.component.unitadvancement.UnitLevelEntry);
 				int i = -1;
 				int index = 0;
 				if ((i == -1)) {
@@ -890,7 +890,7 @@ namespace model.component.unitadvancement {
 					index = (i - 1);
 				}
 				
-				entry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+				entry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 				if (entry.requiresEvolve) {
 					this.m_rankIndex = (this.m_rankIndex + 1);
 				}
@@ -917,7 +917,7 @@ namespace model.component.unitadvancement {
 		/// </summary>
 		public virtual global::model.Result applyCurrentLevelItemUnitMods() {
 			unchecked {
-				global::UnitLevelEntry levelEntry = default(global::UnitLevelEntry);
+				global::model.component.unitadvancement.UnitLevelEntry levelEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 				int i = -1;
 				int index = 0;
 				if ((i == -1)) {
@@ -927,7 +927,7 @@ namespace model.component.unitadvancement {
 					index = (i - 1);
 				}
 				
-				levelEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+				levelEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 				global::System.Type moddableType = typeof(global::model.component.property.ModdableComponent);
 				int index1 = 0;
 				global::haxe.root.Array<object> levelMods = levelEntry.itemUnitMods;
@@ -969,7 +969,7 @@ namespace model.component.unitadvancement {
 						
 						hasPerk = found;
 						if (hasPerk) {
-							global::UnitPerkEntry perkEntry = default(global::UnitPerkEntry);
+							global::model.component.unitadvancement.UnitPerkEntry perkEntry = default(global::model.component.unitadvancement.UnitPerkEntry);
 							global::model.Result perkResult = this.getPerkEntry(perkID);
 							switch (perkResult.index) {
 								case 0:
@@ -981,7 +981,7 @@ namespace model.component.unitadvancement {
 								
 								case 1:
 								{
-									perkEntry = ((global::UnitPerkEntry) (perkResult.@params[0]) );
+									perkEntry = ((global::model.component.unitadvancement.UnitPerkEntry) (perkResult.@params[0]) );
 									break;
 								}
 								
@@ -1035,7 +1035,7 @@ namespace model.component.unitadvancement {
 						timeSinceStart = ((double) (((elapsed / 60000.0))) );
 					}
 					
-					global::UnitLevelEntry nextLevelUpEntry = default(global::UnitLevelEntry);
+					global::model.component.unitadvancement.UnitLevelEntry nextLevelUpEntry = default(global::model.component.unitadvancement.UnitLevelEntry);
 					int i = (this.getLevel() + 1);
 					int index = 0;
 					if ((i == -1)) {
@@ -1045,8 +1045,8 @@ namespace model.component.unitadvancement {
 						index = (i - 1);
 					}
 					
-					nextLevelUpEntry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
-					if ((nextLevelUpEntry != default(global::UnitLevelEntry))) {
+					nextLevelUpEntry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
+					if ((nextLevelUpEntry != default(global::model.component.unitadvancement.UnitLevelEntry))) {
 						double duration = 0.0;
 						global::model.Result durationResult = this.getUpgradeDuration();
 						switch (durationResult.index) {
@@ -1151,9 +1151,9 @@ namespace model.component.unitadvancement {
 		/// </summary>
 		public virtual global::haxe.ds.StringMap getWorldUnitParamsForLevel(int level, global::haxe.root.Array<object> selectedPerks) {
 			unchecked {
-				global::UnitLevelEntry entry = ((global::UnitLevelEntry) (default(global::UnitLevelEntry)) );
+				global::model.component.unitadvancement.UnitLevelEntry entry = ((global::model.component.unitadvancement.UnitLevelEntry) (default(global::model.component.unitadvancement.UnitLevelEntry)) );
 				int level1 = level;
-				while ((entry == default(global::UnitLevelEntry))) {
+				while ((entry == default(global::model.component.unitadvancement.UnitLevelEntry))) {
 					int i = level1;
 					int index = 0;
 					if ((i == -1)) {
@@ -1163,7 +1163,7 @@ namespace model.component.unitadvancement {
 						index = (i - 1);
 					}
 					
-					entry = ((global::UnitLevelEntry) (this.levelEntries[index]) );
+					entry = ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 					level1 = (level1 - 1);
 				}
 				
@@ -1180,19 +1180,19 @@ namespace model.component.unitadvancement {
 					while ((perkIndex < selectedPerks.length)) {
 						string perkID = global::haxe.lang.Runtime.toString(selectedPerks[perkIndex]);
 						perkIndex = (perkIndex + 1);
-						global::UnitPerkEntry perkEntry = default(global::UnitPerkEntry);
+						global::model.component.unitadvancement.UnitPerkEntry perkEntry = default(global::model.component.unitadvancement.UnitPerkEntry);
 						global::model.Result perkResult = this.getPerkEntry(perkID);
 						switch (perkResult.index) {
 							case 0:
 							{
-								perkEntry = default(global::UnitPerkEntry);
+								perkEntry = default(global::model.component.unitadvancement.UnitPerkEntry);
 								break;
 							}
 							
 							
 							case 1:
 							{
-								perkEntry = ((global::UnitPerkEntry) (perkResult.@params[0]) );
+								perkEntry = ((global::model.component.unitadvancement.UnitPerkEntry) (perkResult.@params[0]) );
 								break;
 							}
 							
@@ -1226,7 +1226,7 @@ namespace model.component.unitadvancement {
 		/// <summary>
 		/// A missing level means the current level; otherwise level is 1-based.
 		/// </summary>
-		public global::UnitLevelEntry getLevelEntry(global::haxe.lang.Null<int> level) {
+		public global::model.component.unitadvancement.UnitLevelEntry getLevelEntry(global::haxe.lang.Null<int> level) {
 			unchecked {
 				int requestedLevel = ((! (level.hasValue)) ? (((int) (-1) )) : (((int) (level.value) )));
 				int index = 0;
@@ -1237,7 +1237,7 @@ namespace model.component.unitadvancement {
 					index = (requestedLevel - 1);
 				}
 				
-				return ((global::UnitLevelEntry) (this.levelEntries[index]) );
+				return ((global::model.component.unitadvancement.UnitLevelEntry) (this.levelEntries[index]) );
 			}
 		}
 		
@@ -1268,7 +1268,7 @@ namespace model.component.unitadvancement {
 				int index = 0;
 				global::haxe.root.Array<object> perks = this.perkEntries;
 				while ((index < perks.length)) {
-					global::UnitPerkEntry perk = ((global::UnitPerkEntry) (perks[index]) );
+					global::model.component.unitadvancement.UnitPerkEntry perk = ((global::model.component.unitadvancement.UnitPerkEntry) (perks[index]) );
 					index = (index + 1);
 					if (string.Equals(perk.id, ((string) (perkID) ))) {
 						return global::model.Result.Success(perk);
@@ -1287,7 +1287,7 @@ namespace model.component.unitadvancement {
 				int index = 0;
 				global::haxe.root.Array<object> perks = this.perkEntries;
 				while ((index < perks.length)) {
-					global::UnitPerkEntry perk = ((global::UnitPerkEntry) (perks[index]) );
+					global::model.component.unitadvancement.UnitPerkEntry perk = ((global::model.component.unitadvancement.UnitPerkEntry) (perks[index]) );
 					index = (index + 1);
 					if ((perk.level == level)) {
 						result.push(perk.id);
@@ -1306,7 +1306,7 @@ namespace model.component.unitadvancement {
 				int index = 0;
 				global::haxe.root.Array<object> perks = this.perkEntries;
 				while ((index < perks.length)) {
-					global::UnitPerkEntry perk = ((global::UnitPerkEntry) (perks[index]) );
+					global::model.component.unitadvancement.UnitPerkEntry perk = ((global::model.component.unitadvancement.UnitPerkEntry) (perks[index]) );
 					index = (index + 1);
 					if ((perk.level == level)) {
 						count++;
@@ -1330,7 +1330,7 @@ namespace model.component.unitadvancement {
 				int index = 0;
 				global::haxe.root.Array<object> perks = this.perkEntries;
 				while ((index < perks.length)) {
-					global::UnitPerkEntry perkEntry = ((global::UnitPerkEntry) (perks[index]) );
+					global::model.component.unitadvancement.UnitPerkEntry perkEntry = ((global::model.component.unitadvancement.UnitPerkEntry) (perks[index]) );
 					index = (index + 1);
 					if ((perkEntry.level > lastLevel)) {
 						lastLevel = perkEntry.level;

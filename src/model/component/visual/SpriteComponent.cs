@@ -519,7 +519,7 @@ namespace model.component.visual {
 				#line 193 "src/model/component/visual/SpriteComponent.hx"
 				int dirValue = 0;
 				#line 195 "src/model/component/visual/SpriteComponent.hx"
-				if (( this.animator.currentData.data != default(global::model.component.anim.AnimationListData_IdData) )) {
+				if (( this.animator.currentData.data != default(global::model.component.anim.OrientedAnimationData) )) {
 					#line 196 "src/model/component/visual/SpriteComponent.hx"
 					dirValue = this.animator.currentData.data.direction;
 				}
@@ -641,7 +641,7 @@ namespace model.component.visual {
 			#line 13 "src/model/component/visual/SpriteComponent.hx"
 			{
 				#line 182 "src/model/component/visual/SpriteComponent.hx"
-				if (( this.animator.currentData.data != default(global::model.component.anim.AnimationListData_IdData) )) {
+				if (( this.animator.currentData.data != default(global::model.component.anim.OrientedAnimationData) )) {
 					#line 183 "src/model/component/visual/SpriteComponent.hx"
 					return this.animator.currentData.data.direction;
 				}
@@ -822,7 +822,7 @@ namespace model.component.visual {
 					#line 245 "src/model/component/visual/SpriteComponent.hx"
 					// isDuration=true makes findNextAnimationToPlay treat scaleOrDuration as
 					// seconds rather than as a speed.
-					this.m_animLayers[layer] = new global::model.component.visual._SpriteComponent.AnimationOnLayer(name, ((global::model.component.anim.LoopMode) (( stickEnd1 ? global::model.component.anim.LoopMode.Stick : global::model.component.anim.LoopMode.PlayOnce )) ), duration, true);
+					this.m_animLayers[layer] = new global::model.component.visual._SpriteComponent.AnimationOnLayer(name, ((global::model.component.anim.LoopMode) (( stickEnd1 ? global::model.component.anim.LoopMode.StickEnd : global::model.component.anim.LoopMode.PlayOnce )) ), duration, true);
 					#line 247 "src/model/component/visual/SpriteComponent.hx"
 					if (( ( this.m_currentLayer == ( - 1 ) ) || ( layer >= this.m_currentLayer ) )) {
 						#line 248 "src/model/component/visual/SpriteComponent.hx"

@@ -322,7 +322,7 @@ namespace model.service.purchase {
         public virtual bool canPurchase(string productID) {
             unchecked {
 #line 157 "GooglePurchaseService.hx"
-                return this.m_products.exists(((object) (productID) ));
+                return this.m_products.exists(productID);
             }
 #line default
         }
@@ -448,7 +448,7 @@ namespace model.service.purchase {
 #line 165 "GooglePurchaseService.hx"
                 global::haxe.lang.Function onResult = ((global::haxe.lang.Function) (onResultFun) );
 #line 175 "GooglePurchaseService.hx"
-                global::ngui.Notification notification = new global::ngui.Notification(((string) (localePreloadComponent.error_title) ), default(global::haxe.root.Array<object>), ((string) (locale.store_iap_disabled_google) ), default(global::haxe.root.Array<object>), ((string) (localePreloadComponent1.button_ok) ), ((global::haxe.lang.Function) (onResult) ), default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
+                global::ngui.Notification notification = new global::ngui.Notification(localePreloadComponent.error_title, default(global::haxe.root.Array<object>), locale.store_iap_disabled_google, default(global::haxe.root.Array<object>), localePreloadComponent1.button_ok, ((global::haxe.lang.Function) (onResult) ), default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 #line 176 "GooglePurchaseService.hx"
                 global::haxe.lang.Function __fn = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
 #line 176 "GooglePurchaseService.hx"
@@ -472,14 +472,14 @@ namespace model.service.purchase {
         public virtual global::model.Result getCost(string productID) {
             unchecked {
 #line 180 "GooglePurchaseService.hx"
-                bool _hx_bool = !this.m_products.exists(((object) (productID) ));
+                bool _hx_bool = !this.m_products.exists(productID);
 #line 180 "GooglePurchaseService.hx"
                 if (_hx_bool) {
 #line 182 "GooglePurchaseService.hx"
                     return ((global::model.Result) (global::model.Result.Error(global::haxe.lang.Runtime.concat("no product info for ", productID))) );
                 }
 #line 185 "GooglePurchaseService.hx"
-                object _this = this.m_products.@get(((object) (productID) ));
+                object _this = this.m_products.@get(productID);
 #line 185 "GooglePurchaseService.hx"
                 // The price is passed on as the store formats it, not as a number.
                 string x = ((global::GoogleSkuInfo) (((global::haxe.lang.Null<object>) (_this) ).value) ).price;
@@ -531,7 +531,7 @@ namespace model.service.purchase {
 #line 217 "GooglePurchaseService.hx"
                 global::model.service.purchase.GooglePurchaseService _g = this;
 #line 219 "GooglePurchaseService.hx"
-                bool _hx_bool = !this.m_pendingTransactions.exists(((object) (transactionID) ));
+                bool _hx_bool = !this.m_pendingTransactions.exists(transactionID);
 #line 219 "GooglePurchaseService.hx"
                 if (_hx_bool) {
 #line 221 "GooglePurchaseService.hx"
@@ -539,7 +539,7 @@ namespace model.service.purchase {
                 }
                 else {
 #line 225 "GooglePurchaseService.hx"
-                    object _this = this.m_pendingTransactions.@get(((object) (transactionID) ));
+                    object _this = this.m_pendingTransactions.@get(transactionID);
 #line 225 "GooglePurchaseService.hx"
                     global::GooglePurchase purchase = ((global::GooglePurchase) (((global::haxe.lang.Null<object>) (_this) ).value) );
 #line 227 "GooglePurchaseService.hx"

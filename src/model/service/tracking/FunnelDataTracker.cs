@@ -19,6 +19,11 @@ namespace model.service.tracking
 			: base()
 		{ }
 
+		public static void __hx_ctor_model_service_tracking_FunnelDataTracker(FunnelDataTracker self)
+		{
+			global::model.service.tracking.DataTracker.__hx_ctor_model_service_tracking_DataTracker(self);
+		}
+
 		public static new string getTableName()
 		{
 			return "funnel";

@@ -99,10 +99,10 @@ namespace ngui.widget.spawninfo {
 			// Yellow marks the first wave and red marks later waves. The same colour is applied to
 			// both captions and to the background.
 			if (firstWave) {
-				color = global::UIUtils.COLOR_YELLOW;
+				color = global::ngui.UIUtils.COLOR_YELLOW;
 			}
 			else {
-				color = global::UIUtils.COLOR_RED;
+				color = global::ngui.UIUtils.COLOR_RED;
 			}
 			((UIWidget) (global::utils.UnityUtils.findComponent<object>(this.m_waveGroup, "incomingField", typeof( UILabel )) ) ).color = color;
 			((UIWidget) (global::utils.UnityUtils.findComponent<object>(this.m_waveGroup, "firstWaveField", typeof( UILabel )) ) ).color = color;

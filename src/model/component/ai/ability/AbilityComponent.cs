@@ -936,7 +936,7 @@ namespace model.component.ai.ability {
 					// Events are appended to the parent's singly linked event queue and stamped
 					// with its current update stamp.
 					global::model.entity.ModelEntity this1 = this.entity.parent;
-					global::model.entity.ModelEntityEvent this2 = global::model.events.ParticleEffectEvent.allocRelativeToPosition(this.m_parentPhysics, default(object), this.particle, false, new global::haxe.lang.Null<bool>(false, true), default(global::haxe.lang.Null<bool>));
+					global::model.entity.ModelEntityEvent this2 = global::model.events.ParticleEffectEvent.allocRelativeToPosition(this.m_parentPhysics, default(global::math.Vec3D), this.particle, false, new global::haxe.lang.Null<bool>(false, true), default(global::haxe.lang.Null<bool>));
 					this2.stamp = this1.updateStamp;
 					this2.next = null;
 					if (this1.m_eventsTail == null) {
@@ -951,7 +951,7 @@ namespace model.component.ai.ability {
 					global::model.entity.ModelEntity this3 = this.entity.parent;
 					// The target particle is placed at the target position on the ground plane.
 					// The 2D y becomes 3D z, at a height of 1.
-					global::model.entity.ModelEntityEvent this4 = global::model.events.ParticleEffectEvent.alloc(new global::math.Vec3D(targetPosition._x, 1d, targetPosition._y), default(global::model.component.physics.PhysicsComponent), this.targetParticle, new global::haxe.lang.Null<bool>(false, true), new global::haxe.lang.Null<bool>(false, true));
+					global::model.entity.ModelEntityEvent this4 = global::model.events.ParticleEffectEvent.alloc(new global::math.Vec3D(targetPosition._x, 1d, targetPosition._y), default(global::model.entity.ModelEntity), this.targetParticle, new global::haxe.lang.Null<bool>(false, true), new global::haxe.lang.Null<bool>(false, true));
 					this4.stamp = this3.updateStamp;
 					this4.next = null;
 					if (this3.m_eventsTail == null) {

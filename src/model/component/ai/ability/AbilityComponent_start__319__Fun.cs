@@ -36,7 +36,7 @@ namespace model.component.ai.ability{
 								model.component.visual.SpriteComponent _this = this._g1.m_parentSprite;
 								// With no current animation data, facing falls back to 0; the
 								// direction indexes positions directly.
-								dir = ( (( _this.animator.currentData.data != default(model.component.anim.AnimationData) )) ?(_this.animator.currentData.data.direction) : (0) );
+								dir = ( (( _this.animator.currentData.data != default(model.component.anim.OrientedAnimationData) )) ?(_this.animator.currentData.data.direction) : (0) );
 							}
 							
 							this._g1.execute(((math.Vec2D) (_g.positions[dir]) ));

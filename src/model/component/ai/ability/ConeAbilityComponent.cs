@@ -74,12 +74,13 @@ namespace model.component.ai.ability {
 					double y1 = targetPosition._y;
 					global::math.Vec2D result = default(global::math.Vec2D);
 					global::math.Vec2D result1 = default(global::math.Vec2D);
+					global::math.Vec2D result2 = default(global::math.Vec2D);
 					unchecked {
 						unchecked {
 							// Temporary vector taken from the shared Vec2D pool when one is free,
 							// flagged weak and recorded in s_weaks. Only its two components are
 							// read before the method returns.
-							global::math.Vec2D result2 = default(global::math.Vec2D);
+							result2 = default(global::math.Vec2D);
 							global::haxe.root.Array<object> s_pool = global::math.Vec2D.s_pool;
 							if (( global::math.Vec2D.s_pool is null )) {
 								global::math.Vec2D.s_pool = new global::haxe.root.Array<object>(((object[]) (new object[]{}) ));
@@ -140,9 +141,10 @@ namespace model.component.ai.ability {
 							double y2 = body.body.position._y;
 							global::math.Vec2D result3 = default(global::math.Vec2D);
 							global::math.Vec2D result4 = default(global::math.Vec2D);
+							global::math.Vec2D result5 = default(global::math.Vec2D);
 							unchecked {
 								unchecked {
-									global::math.Vec2D result5 = default(global::math.Vec2D);
+									result5 = default(global::math.Vec2D);
 									global::haxe.root.Array<object> s_pool1 = global::math.Vec2D.s_pool;
 									if (( global::math.Vec2D.s_pool is null )) {
 										global::math.Vec2D.s_pool = new global::haxe.root.Array<object>(((object[]) (new object[]{}) ));

@@ -160,7 +160,7 @@ namespace model.component.ai.ability {
 				result1._y -= this.m_parentPhysics.body.position._y;
 				result = result1;
 				// Spawned at this unit's body position with no parent entity.
-				global::model.Result result3 = this.m_parentPhysics.space.createAndAddEntityAt(this.projectile, this.projectileParameters, default(global::model.entity.ModelEntity), this.m_parentPhysics.body.position, ( ( ( ( ( result._y == result._x ) && ( result._x == 0 ) ) )) ? (0.0) : (global::System.Math.Atan2(((double) (result._y) ), ((double) (result._x) ))) ));
+				global::model.Result result3 = this.m_parentPhysics.space.createAndAddEntityAt(this.projectile, this.projectileParameters, default(string), this.m_parentPhysics.body.position, ( ( ( ( ( result._y == result._x ) && ( result._x == 0 ) ) )) ? (0.0) : (global::System.Math.Atan2(((double) (result._y) ), ((double) (result._x) ))) ));
 				switch (result3.index) {
 					case 0:
 					{

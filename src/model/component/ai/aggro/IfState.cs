@@ -60,7 +60,7 @@ namespace model.component.ai.aggro
 		{
 			// With no current state the name is compared as an empty string, so a null state field
 			// matches nothing here.
-			if (string.Equals(( ( ( ai.m_currentState != default(global::model.component.FSM) ) ) ? (ai.m_currentState.name) : (string.Empty) ), this.state))
+			if (string.Equals(( ( ( ai.m_currentState != default(global::model.component.ai.AIComponentState) ) ) ? (ai.m_currentState.name) : (string.Empty) ), this.state))
 			{
 				return this.source.next(ai, ability);
 			}

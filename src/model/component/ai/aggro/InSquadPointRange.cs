@@ -100,7 +100,7 @@ namespace model.component.ai.aggro
 		{
 			global::model.component.physics.PhysicsComponent elem = default(global::model.component.physics.PhysicsComponent);
 			global::math.Vec2D position = default(global::math.Vec2D);
-			if (( ( ( ai.squad != default(global::model.component.ai.AISquad) ) ) && ( ( ai.squad.formation != default(global::model.component.ai.formation.AIFormation) ) ) ))
+			if (( ( ( ai.squad != default(global::model.component.ai.Squad) ) ) && ( ( ai.squad.formation != default(global::model.component.ai.formation.SquadFormation) ) ) ))
 			{
 				ai.squad.formation.getDesiredPosition(ai.physics, global::model.component.ai.aggro.InSquadPointRange.s_transform);
 				position = global::model.component.ai.aggro.InSquadPointRange.s_transform.m_position;

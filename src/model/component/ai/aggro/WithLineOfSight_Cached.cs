@@ -102,7 +102,7 @@ namespace model.component.ai.aggro{
 			{
 				model.component.gamemap.GameMapComponent map = default(model.component.gamemap.GameMapComponent);
 				{
-					model.component.space.Space __temp_map203 = ((model.component.space.Space) (ai.physics.space) );
+					model.component.space.SpaceComponent __temp_map203 = ((model.component.space.SpaceComponent) (ai.physics.space) );
 					map = ((model.component.gamemap.GameMapComponent) (__temp_map203) );
 				}
 				

@@ -805,7 +805,7 @@ public class WithinTetherRange : global::haxe.lang.HxObject, global::haxe.lang.I
 			// reset() clears it.
 			if (( this.m_cachedPosition == default(global::math.Vec2D) )) {
 				#line 28 "src/model/component/ai/aggro/WithinTetherRange.hx"
-				if (( ( ai.squad != default(global::model.component.ai._SquadManager.SquadManager) ) && ( ai.squad.formation != default(global::model.component.ai.formation.SquadFormation) ) )) {
+				if (( ( ai.squad != default(global::model.component.ai.Squad) ) && ( ai.squad.formation != default(global::model.component.ai.formation.SquadFormation) ) )) {
 					#line 30 "src/model/component/ai/aggro/WithinTetherRange.hx"
 					ai.squad.formation.getDesiredPosition(ai.physics, global::model.component.ai.aggro.WithinTetherRange.s_transform);
 					#line 31 "src/model/component/ai/aggro/WithinTetherRange.hx"

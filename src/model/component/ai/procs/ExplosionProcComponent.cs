@@ -208,7 +208,7 @@ namespace model.component.ai.procs
 						global::model.component.ai.HitpointsComponent hitpointsComp = ( (global::model.component.ai.HitpointsComponent) (((global::model.entity.ModelEntity) (body.entity) ).getComponent_<object>(typeof(global::model.component.ai.HitpointsComponent))) );
 						if (( hitpointsComp != default(global::model.component.ai.HitpointsComponent) ))
 						{
-							((global::model.component.ai.HitpointsComponent) (hitpointsComp) ).takeDamage(this.explosionDamage, source, sourceAbility, new haxe.lang.Null<bool>(true, true), default(haxe.lang.Null<bool>), model.component.ai.DamageType.Normal);
+							((global::model.component.ai.HitpointsComponent) (hitpointsComp) ).takeDamage(this.explosionDamage, source, sourceAbility, true, default(haxe.lang.Null<bool>), model.component.ai.DamageType.Normal);
 						}
 						 ;
 					}

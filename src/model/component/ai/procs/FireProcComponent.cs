@@ -154,7 +154,7 @@ namespace model.component.ai.procs
 				global::model.component.ai.FlammableComponent flammable = ( (global::model.component.ai.FlammableComponent) (entity.getComponent_<object>(typeof(global::model.component.ai.FlammableComponent))) );
 				// The two trailing optional arguments are passed as absent, leaving their defaults
 				// to ignite.
-				flammable.ignite(ignitionParams, source, sourceAbility, default(haxe.lang.Null<double>), default(haxe.lang.Null<bool>));
+				flammable.ignite(ignitionParams, source, sourceAbility, default(global::utils.RNG), default(haxe.lang.Null<bool>));
 				// Always reports success once ignite returns.
 				return model.Result.Success(((object) (true) ));
 			}

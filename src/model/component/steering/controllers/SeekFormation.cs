@@ -321,7 +321,7 @@ namespace model.component.steering.controllers
 			if (( this.m_lastTargetLeaf == default(global::math.AABBNode) )) {
 				// getLeafAtPoint may return null, for example for an off-mesh target. A null leaf
 				// disables direct pursuit and forces pathing.
-				this.m_lastTargetLeaf = physics.space.getNavMesh(this.navMeshIndex).getLeafAtPoint(pp, default(global::haxe.lang.Null< bool >));
+				this.m_lastTargetLeaf = physics.space.getNavMesh(this.navMeshIndex).getLeafAtPoint(pp, default(global::math.AABBNode));
 				this.m_lastNavMeshID = physics.space.getNavMesh(this.navMeshIndex).uniqueID;
 			}
 			
@@ -345,25 +345,25 @@ namespace model.component.steering.controllers
 			if (this.m_immediatePursuit) {
 				this.pathPlanFailed = false;
 			}
-			 else if (( ( ( this.path == default(global::haxe.root.Array<object>) ) && ! ( this.pathPlanFailed ) ) || ( this.m_pathEndLeaf != pathToLeaf ) )) {
+			 else if (( ( ( this.path == default(global::math.PathSegment) ) && ! ( this.pathPlanFailed ) ) || ( this.m_pathEndLeaf != pathToLeaf ) )) {
 				global::math.Vec2D targetPosition = this.m_cachedTargetPosition;
 				global::math.Vec2D lastDestination = this.m_lastPathDestination;
 				lastDestination._x = ((double) (targetPosition._x) );
 				lastDestination._y = ((double) (targetPosition._y) );
 				global::math.PathResult result = physics.space.pathTo(physics.body.position, targetPosition, this.navMeshIndex, this.obstacleMask, this.obstacleExcludes);
 				if (result.validPath) {
-					this.setPath(result.firstSegment, default(global::haxe.lang.Null< bool >));
+					this.setPath(result.firstSegment, default(global::haxe.lang.Function));
 					this.m_pathEndLeaf = result.endLeaf;
 				}
 				 else {
-					this.setPath(default(global::haxe.root.Array<object>), default(global::haxe.lang.Null< bool >));
+					this.setPath(default(global::math.PathSegment), default(global::haxe.lang.Function));
 					this.m_pathEndLeaf = default(global::math.AABBNode);
 				}
 				
 				// Path results are pooled and must be freed once firstSegment and endLeaf have
 				// been taken.
 				result.free(false);
-				bool hasPath = ( this.path != default(global::haxe.root.Array<object>) );
+				bool hasPath = ( this.path != default(global::math.PathSegment) );
 				// Fallback: the target is redirected to the formation origin and planned once
 				// more. pathPlanFailed stays set only if that plan fails too.
 				if (!( hasPath )) {
@@ -378,16 +378,16 @@ namespace model.component.steering.controllers
 					fallbackDestination._y = ((double) (fallbackPosition._y) );
 					global::math.PathResult result5 = physics.space.pathTo(physics.body.position, fallbackPosition, this.navMeshIndex, this.obstacleMask, this.obstacleExcludes);
 					if (result5.validPath) {
-						this.setPath(result5.firstSegment, default(global::haxe.lang.Null< bool >));
+						this.setPath(result5.firstSegment, default(global::haxe.lang.Function));
 						this.m_pathEndLeaf = result5.endLeaf;
 					}
 					 else {
-						this.setPath(default(global::haxe.root.Array<object>), default(global::haxe.lang.Null< bool >));
+						this.setPath(default(global::math.PathSegment), default(global::haxe.lang.Function));
 						this.m_pathEndLeaf = default(global::math.AABBNode);
 					}
 					
 					result5.free(false);
-					if (( this.path != default(global::haxe.root.Array<object>) )) {
+					if (( this.path != default(global::math.PathSegment) )) {
 						this.pathPlanFailed = false;
 					}
 					

@@ -1,0 +1,185 @@
+// The start of the program: plays Unity's part and no more. It starts the game server's stand-in
+// (stubs/server) on 127.0.0.1, creates the root GameObject and adds the game's MainObject to it
+// through the UnityEngine stand-in (found by its type name, as Unity does from a scene), points
+// SERVER_URL at the stand-in's port, and runs frames with UnityEngine.StandIn.Step. Commands on
+// standard input, one a line:
+//   tap NAME          a tap on the active GameObject NAME (NGUI's UICamera.StandInTap)
+//   type NAME TEXT    TEXT typed into the UIInput of GameObject NAME (UIInput.StandInType)
+//   frames N          N more frames
+//   quit
+// After each command it prints the active screen as text: the current game modes, then each
+// active widget with its name and its label text or value. This text stands in for the renderer.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+
+namespace Host
+{
+    public static class Program
+    {
+        const float FrameTime = 1f / 30f;
+
+        public static int Main(string[] args)
+        {
+            using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(DataFolder()))
+            {
+                string url = server.Start();
+                Console.WriteLine("server " + url);
+
+                System.Type mainType = typeof(GameObject).Assembly.GetType("haxe.root.MainObject", false);
+                if (mainType == null)
+                {
+                    Console.WriteLine("error: haxe.root.MainObject is not in the build (see KeptOut.props)");
+                    return 1;
+                }
+                GameObject root = new GameObject("MainObject");
+                root.AddComponent(mainType);
+                PointServerUrl(url);
+
+                Frames(1);
+                PrintScreen();
+                string line;
+                while (!StandIn.QuitRequested && (line = Console.ReadLine()) != null)
+                {
+                    line = line.Trim();
+                    if (line.Length == 0) continue;
+                    string[] parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                    string command = parts[0];
+                    if (command == "quit") break;
+                    if (command == "frames" && parts.Length >= 2)
+                    {
+                        int n;
+                        if (!int.TryParse(parts[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out n) || n < 0)
+                        {
+                            Console.WriteLine("error: frames takes a count");
+                            continue;
+                        }
+                        Frames(n);
+                    }
+                    else if (command == "tap" && parts.Length >= 2)
+                    {
+                        GameObject target = GameObject.Find(line.Substring(4).Trim());
+                        if (target == null || !UICamera.StandInTap(target)) Console.WriteLine("error: nothing to tap named " + line.Substring(4).Trim());
+                        Frames(1);
+                    }
+                    else if (command == "type" && parts.Length >= 3)
+                    {
+                        GameObject target = GameObject.Find(parts[1]);
+                        UIInput input = target == null ? null : target.GetComponent<UIInput>();
+                        if (input == null) Console.WriteLine("error: no input named " + parts[1]);
+                        else input.StandInType(parts[2]);
+                        Frames(1);
+                    }
+                    else
+                    {
+                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, frames N, quit");
+                        continue;
+                    }
+                    PrintScreen();
+                }
+            }
+            return 0;
+        }
+
+        static void Frames(int n)
+        {
+            for (int i = 0; i < n && !StandIn.QuitRequested; i++) StandIn.Step(FrameTime);
+        }
+
+        // The game reads SERVER_URL from Resources/generated/config through its configuration
+        // service; the host sets the stand-in's real port there (FileConfiguration.setProperty)
+        // before the first frame, so before anything is sent.
+        static void PointServerUrl(string url)
+        {
+            object configuration = model.service.ServiceLocator.getService<object>(typeof(model.service.configuration.IConfiguration));
+            model.service.configuration.FileConfiguration file = configuration as model.service.configuration.FileConfiguration;
+            if (file != null) file.setProperty("SERVER_URL", url);
+            else Console.WriteLine("error: no configuration service to point SERVER_URL at " + url);
+        }
+
+        // The folder whose files the server stand-in serves under /data/ (templates, string tables):
+        // stubs/server/data beside Game.csproj, when there is one.
+        static string DataFolder()
+        {
+            for (DirectoryInfo d = new DirectoryInfo(Directory.GetCurrentDirectory()); d != null; d = d.Parent)
+            {
+                if (!File.Exists(Path.Combine(d.FullName, "Game.csproj"))) continue;
+                string data = Path.Combine(d.FullName, "stubs", "server", "data");
+                return Directory.Exists(data) ? data : null;
+            }
+            return null;
+        }
+
+        // ---- the screen as text ----
+
+        static void PrintScreen()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("== mode: ").Append(GameModes()).Append('\n');
+            foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UIWidget)))
+            {
+                UIWidget w = (UIWidget)o;
+                if (!w.enabled) continue;
+                string text = WidgetText(w);
+                sb.Append(PathOf(w.gameObject)).Append(" [").Append(w.GetType().Name).Append(']');
+                if (text != null) sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
+                sb.Append('\n');
+            }
+            foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UIInput)))
+            {
+                UIInput input = (UIInput)o;
+                sb.Append(PathOf(input.gameObject)).Append(" [UIInput] \"").Append(input.value).Append("\"\n");
+            }
+            foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UIToggle)))
+            {
+                UIToggle toggle = (UIToggle)o;
+                sb.Append(PathOf(toggle.gameObject)).Append(" [UIToggle] ").Append(toggle.value ? "on" : "off").Append('\n');
+            }
+            foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UIProgressBar)))
+            {
+                UIProgressBar bar = (UIProgressBar)o;
+                sb.Append(PathOf(bar.gameObject)).Append(" [").Append(bar.GetType().Name).Append("] ")
+                  .Append(bar.value.ToString("0.##", CultureInfo.InvariantCulture)).Append('\n');
+            }
+            foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(UIButton)))
+            {
+                UIButton button = (UIButton)o;
+                sb.Append(PathOf(button.gameObject)).Append(" [UIButton]\n");
+            }
+            Console.Write(sb.ToString());
+            Console.WriteLine("==");
+        }
+
+        static string WidgetText(UIWidget w)
+        {
+            UILabel label = w as UILabel;
+            return label != null ? label.text : null;
+        }
+
+        static string PathOf(GameObject go)
+        {
+            string path = go.name;
+            for (Transform t = go.transform.parent; t != null; t = t.parent) path = t.gameObject.name + "/" + path;
+            return path;
+        }
+
+        // The game modes on GameModeController's stack, bottom first (looked up by name, as the
+        // game-mode classes may be out of the build).
+        static string GameModes()
+        {
+            System.Type controllerType = typeof(GameObject).Assembly.GetType("controller.gamemode.GameModeController", false);
+            if (controllerType == null) return "(no GameModeController in the build)";
+            object controller = controllerType.GetField("s_instance", BindingFlags.Public | BindingFlags.Static)?.GetValue(null);
+            if (controller == null) return "(none)";
+            haxe.root.Array<object> stack = controllerType.GetField("m_modeStack")?.GetValue(controller) as haxe.root.Array<object>;
+            if (stack == null || stack.length == 0) return "(none)";
+            List<string> names = new List<string>();
+            for (int i = 0; i < stack.length; i++) names.Add(stack[i] == null ? "null" : stack[i].GetType().FullName);
+            return string.Join(" > ", names);
+        }
+    }
+}
