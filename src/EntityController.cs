@@ -36,6 +36,48 @@ namespace haxe.root
 		
 		
 		/// <summary>
+		/// Set when the engine destroyed this object (OnDestroy), so a later dispose knows the
+		/// scene objects are already gone.
+		/// </summary>
+		public bool m_destroyedByEngine;
+		
+		
+		public virtual void OnDestroy()
+		{
+			this.m_destroyedByEngine = true;
+		}
+		
+		
+		/// <summary>
+		/// Hands the entity's queued model events, oldest first, to handleEvent, each unlinked from
+		/// the queue before it is handled (events posted while handling are handled in the same
+		/// pass).
+		/// </summary>
+		public virtual void consumeEvents()
+		{
+			global::model.entity.ModelEntity e = this.m_entity;
+			if (( e == null ))
+			{
+				return;
+			}
+			
+			while (( e.m_eventsHead != null ))
+			{
+				global::model.entity.ModelEntityEvent ev = e.m_eventsHead;
+				e.m_eventsHead = ev.next;
+				if (( e.m_eventsHead == null ))
+				{
+					e.m_eventsTail = null;
+				}
+				
+				ev.next = null;
+				this.handleEvent(ev);
+			}
+			
+		}
+		
+		
+		/// <summary>
 		/// An event of the entity shown.
 		/// </summary>
 		public virtual void handleEvent(global::model.entity.ModelEntityEvent @event)
@@ -44,7 +86,7 @@ namespace haxe.root
 		
 		
 		/// <summary>
-		/// The end of the entity's view: it lets go of the entity.
+		/// The end of the entity's view: it lets go of the entity and counts as disposed.
 		/// </summary>
 		public virtual void dispose()
 		{
@@ -54,7 +96,15 @@ namespace haxe.root
 			}
 			
 			this.m_entity = null;
+			this.m_disposed = true;
 		}
+		
+		
+		/// <summary>
+		/// Set once dispose has run, so work still pending (callbacks of loads, effects) can see
+		/// that the controller has ended.
+		/// </summary>
+		public bool m_disposed;
 		
 		
 		static global::System.Reflection.MemberInfo findMember(global::System.Type type, string field)

@@ -87,7 +87,7 @@ public class GameMapController_doVictoryPointsFX_205__Fun : haxe.lang.Function {
 					sound.SoundManager.m_instance = new sound.SoundManager();
 				}
 				sound.SoundManager soundManager = sound.SoundManager.m_instance;
-				soundManager.playSoundAt(pos, "sound_ui_trophy", default(haxe.lang.Null<double>), ((math.Vec3D) (default(math.Vec3D)) ));
+				soundManager.playSoundAt(pos, "sound_ui_trophy", default(haxe.lang.Null<double>), ((utils.ResourceDomain) (default(utils.ResourceDomain)) ));
 				#line 334 "GameMapController.hx"
 				math.Vec3D p = new math.Vec3D(((double) (pec.transform.position.x) ), ((double) (pec.transform.position.y) ), ((double) (pec.transform.position.z) ));
 				#line 335 "GameMapController.hx"
@@ -95,7 +95,7 @@ public class GameMapController_doVictoryPointsFX_205__Fun : haxe.lang.Function {
 				// its effect at y = 3.
 				p.y += 3;
 				#line 337 "GameMapController.hx"
-				model.events.ParticleEffectEvent @event = model.events.ParticleEffectEvent.alloc(p, default(haxe.root.Entity), particleResource, new haxe.lang.Null<bool>(true, true), new haxe.lang.Null<bool>(false, true));
+				model.events.ParticleEffectEvent @event = model.events.ParticleEffectEvent.alloc(p, default(model.entity.ModelEntity), particleResource, new haxe.lang.Null<bool>(true, true), new haxe.lang.Null<bool>(false, true));
 				#line 338 "GameMapController.hx"
 				// The count is decremented only in the completion callback, so it stays raised
 				// while the particle plays.

@@ -43,7 +43,7 @@ public class GameMapController_loadMapResources__294__Fun : Function {
 		string id2 = global::haxe.lang.Runtime.toString(this.resources[i]);
 		// Each load gets its own fork of the shared progress, which was sized for every resource
 		// plus one extra fork.
-		utils.IProgressObject forkProgress = this.forkingProgress.fork(default(utils.IProgressObject), default(haxe.lang.Null<double>));
+		utils.IProgressObject forkProgress = this.forkingProgress.fork(default(string), default(haxe.lang.Null<double>));
 		GameMapController_loadMapResources__417__Fun_0 onLoaded = new GameMapController_loadMapResources__417__Fun_0(staticBatchXfm, resources, newRoadAtlas, map, i, error, decorations, _g, __return2, d);
 		utils.ResourceDomain _g12 = domain;
 		// The pending-load count for this id is raised before the request so the completion

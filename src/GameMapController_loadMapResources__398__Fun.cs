@@ -77,7 +77,7 @@ public class GameMapController_loadMapResources__398__Fun : Function {
 					
 					utils.ResourceDomain _g12 = this._g.resourceDomain;
 					string id2 = atlasMapKey;
-					utils.IProgressObject _g13 = forkingProgress.fork(default(utils.IProgressObject), default(haxe.lang.Null<double>));
+					utils.IProgressObject _g13 = forkingProgress.fork(default(string), default(haxe.lang.Null<double>));
 					GameMapController_loadMapResources__411__Fun_0 _g21 = new GameMapController_loadMapResources__411__Fun_0(staticBatchXfm, resources, newRoadAtlas, map, range2, forkingProgress, error, decorations, _g, k);
 					GameMapController_loadMapResources__411__Fun _hx_tmp = new GameMapController_loadMapResources__411__Fun(id2, _g12, _g21);
 					int tmp;

@@ -278,9 +278,9 @@ public class GameMapController_loadMapResources__417__Fun_2 : haxe.lang.Function
 												#line 681 "Client/GameMapController.hx"
 												unityRotation2 = new UnityEngine.Quaternion(((float) (value4.x) ), ((float) (value4.y) ), ((float) (value4.z) ), (((float) (value4.w))));
 												#line 682 "Client/GameMapController.hx"
-												LightmapDataConfig lmdc = lmd1.getConfigForRotation(this.map.lightingScene, unityRotation2);
+												haxe.root.LightmapDataConfig lmdc = lmd1.getConfigForRotation(this.map.lightingScene, unityRotation2);
 												#line 683 "Client/GameMapController.hx"
-												if (! (! (( lmdc != default(LightmapDataConfig) )))) {
+												if (! (! (( lmdc != default(haxe.root.LightmapDataConfig) )))) {
 													#line 683 "Client/GameMapController.hx"
 													if (! (utils.StringUtils.isNullOrEmpty(lmdc.lightmapName))) {
 														#line 685 "Client/GameMapController.hx"

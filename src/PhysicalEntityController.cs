@@ -124,10 +124,12 @@ namespace haxe.root
 		
 		
 		/// <summary>
-		/// A physics step: the position it reached becomes the one the object moves to.
+		/// A physics step: the entity's events of the step are handled and the position it reached
+		/// becomes the one the object moves to.
 		/// </summary>
 		public virtual void onFixedUpdate(double dt)
 		{
+			this.consumeEvents();
 			this.m_lastPhysicsPosition = this.m_nextPhysicsPosition;
 			this.m_nextPhysicsPosition = this.getPhysicsPosition();
 		}
@@ -143,6 +145,16 @@ namespace haxe.root
 				this.m_transform.localPosition = this.m_nextPhysicsPosition;
 			}
 			
+		}
+		
+		
+		/// <summary>
+		/// Shows or hides the entity's scene object (markers such as a spawner's rally area and
+		/// rally point are shown only while they matter).
+		/// </summary>
+		public virtual void setShowing(bool showing)
+		{
+			this.gameObject.SetActive(showing);
 		}
 		
 		

@@ -49,5 +49,36 @@ namespace haxe.root
 			return ( config != null ) ? config.lightmapName : null;
 		}
 		
+		
+		/// <summary>
+		/// Lights the batch with its map's lighting scene: every MeshRenderer under this object
+		/// takes the slot of the config's lightmap among the loaded ones and the config's tiling
+		/// and offset. A batch with no config for the scene, or whose lightmap is not loaded, is
+		/// left as it is.
+		/// </summary>
+		public virtual void apply(string lightingScene, global::haxe.ds.StringMap<int> loadedLightmaps)
+		{
+			global::haxe.root.LightmapDataConfig config = this.getConfigForRotation(lightingScene, this.transform.rotation);
+			if (( ( config == null ) || ( loadedLightmaps == null ) || string.IsNullOrEmpty(config.lightmapName) ))
+			{
+				return;
+			}
+			
+			global::haxe.lang.Null<int> index = loadedLightmaps.@get(config.lightmapName);
+			if (!(index.hasValue))
+			{
+				return;
+			}
+			
+			global::UnityEngine.Component[] renderers = this.gameObject.GetComponentsInChildren(typeof(global::UnityEngine.MeshRenderer));
+			for (int i = 0; i < renderers.Length; i++)
+			{
+				global::UnityEngine.Renderer renderer = ((global::UnityEngine.Renderer) (renderers[i]) );
+				renderer.lightmapIndex = index.@value;
+				renderer.lightmapTilingOffset = config.lightmapTilingOffset;
+			}
+			
+		}
+		
 	}
 }

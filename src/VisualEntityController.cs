@@ -16,5 +16,82 @@ namespace haxe.root
 		{
 		}
 		
+		
+		/// <summary>
+		/// The tutorial tooltip shown over this entity (from the combat mode's tooltip pool), or null.
+		/// </summary>
+		public global::ngui.widget.TooltipWidget m_tooltipWidget;
+		
+		
+		/// <summary>
+		/// Shows the tutorial tooltip of type over this entity (set up with the entity's camera
+		/// focus component) or, when showing is false, gives it back to its pool.
+		/// </summary>
+		public virtual void updateTooltipWidget(global::model.TooltipType type, bool showing)
+		{
+			if (!(showing))
+			{
+				if (( this.m_tooltipWidget != null ))
+				{
+					this.m_tooltipWidget.pool.free(this.m_tooltipWidget);
+					this.m_tooltipWidget = null;
+				}
+				
+				return;
+			}
+			
+			if (( this.m_tooltipWidget == null ))
+			{
+				if (( this.m_gameMode == null ))
+				{
+					if (( global::controller.gamemode.GameModeController.s_instance == null ))
+					{
+						global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
+					}
+					
+					this.m_gameMode = ((global::controller.gamemode.CombatGameMode) (global::controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(global::controller.gamemode.CombatGameMode))) );
+				}
+				
+				if (( ( this.m_gameMode == null ) || ( this.m_gameMode.widgetManager == null ) ))
+				{
+					return;
+				}
+				
+				// The tooltip pool is the fifth the combat mode adds (after the two guitar picks,
+				// the health bars and the hospital pick).
+				this.m_tooltipWidget = ((global::ngui.widget.TooltipWidget) (this.m_gameMode.widgetManager.getPool(4).alloc()) );
+			}
+			
+			global::model.component.gamemap.TutorialCameraFocusComponent focus = null;
+			if (( this.m_entity != null ))
+			{
+				focus = ((global::model.component.gamemap.TutorialCameraFocusComponent) (this.m_entity.getComponent_<object>(typeof(global::model.component.gamemap.TutorialCameraFocusComponent))) );
+			}
+			
+			this.m_tooltipWidget.setup(this.transform, type, focus);
+		}
+		
+		
+		public override void dispose()
+		{
+			this.updateTooltipWidget(default(global::model.TooltipType), false);
+			base.dispose();
+		}
+		
+		
+		/// <summary>
+		/// Lights the visual with its map's lighting scene: each baked batch under it
+		/// (PrefabLightmapData) takes its lightmap among the loaded ones.
+		/// </summary>
+		public virtual void applyLighting(string lightingScene, global::haxe.ds.StringMap<int> loadedLightmaps)
+		{
+			global::UnityEngine.Component[] batches = this.gameObject.GetComponentsInChildren(typeof(global::haxe.root.PrefabLightmapData));
+			for (int i = 0; i < batches.Length; i++)
+			{
+				((global::haxe.root.PrefabLightmapData) (batches[i]) ).apply(lightingScene, loadedLightmaps);
+			}
+			
+		}
+		
 	}
 }

@@ -3,7 +3,9 @@
 // once a frame from a coroutine) and then reads response, or exception when no answer came.
 // Progress tells how much of the body has arrived. Send() may be called again after isDone to send
 // the same request once more (retries). Cookies are not kept between requests: the caller sets the
-// Cookie header itself.
+// Cookie header itself. timeout (seconds) limits the whole exchange, body included; a request that
+// overruns it ends with a TimeoutException. Left at 0 it limits only the wait for the response
+// headers, to .NET's usual 100 seconds.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -51,6 +53,9 @@ namespace HTTP
 		/// <summary>Set once the request is done, when no answer came (unreachable host, timeout, ...).</summary>
 		public global::System.Exception exception;
 
+		/// <summary>Seconds the whole exchange may take, read at each Send(); 0 or less: see the top of the file.</summary>
+		public float timeout;
+
 		/// <summary>Number of body bytes sent.</summary>
 		public long bytesSent;
 
@@ -68,7 +73,10 @@ namespace HTTP
 			global::System.Net.Http.SocketsHttpHandler handler = new global::System.Net.Http.SocketsHttpHandler();
 			handler.UseCookies = false;
 			handler.AutomaticDecompression = global::System.Net.DecompressionMethods.All;
-			return new global::System.Net.Http.HttpClient(handler);
+			global::System.Net.Http.HttpClient made = new global::System.Net.Http.HttpClient(handler);
+			// Each request sets its own limit (see run).
+			made.Timeout = global::System.Threading.Timeout.InfiniteTimeSpan;
+			return made;
 		}
 
 		public bool isDone
@@ -117,7 +125,8 @@ namespace HTTP
 				global::System.Threading.Volatile.Write(ref this.state, 2);
 				return;
 			}
-			global::System.Threading.Tasks.Task.Run(() => this.run(message));
+			float limit = this.timeout;
+			global::System.Threading.Tasks.Task.Run(() => this.run(message, limit));
 		}
 
 		private global::System.Net.Http.HttpRequestMessage buildMessage()
@@ -147,15 +156,25 @@ namespace HTTP
 			return message;
 		}
 
-		private async Task run(global::System.Net.Http.HttpRequestMessage message)
+		private async Task run(global::System.Net.Http.HttpRequestMessage message, float limit)
 		{
 			global::HTTP.Response answer = null;
 			global::System.Exception failure = null;
+			bool whole = limit > 0;
+			global::System.TimeSpan span = whole ? global::System.TimeSpan.FromSeconds(limit) : global::System.TimeSpan.FromSeconds(100);
+			global::System.Threading.CancellationTokenSource timer = new global::System.Threading.CancellationTokenSource(span);
+			global::System.Threading.CancellationToken token = timer.Token;
 			try
 			{
+				using (timer)
 				using (message)
-				using (global::System.Net.Http.HttpResponseMessage reply = await global::HTTP.Request.client.SendAsync(message, global::System.Net.Http.HttpCompletionOption.ResponseHeadersRead).ConfigureAwait(false))
+				using (global::System.Net.Http.HttpResponseMessage reply = await global::HTTP.Request.client.SendAsync(message, global::System.Net.Http.HttpCompletionOption.ResponseHeadersRead, token).ConfigureAwait(false))
 				{
+					if (!whole)
+					{
+						// The headers are in: without a timeout of its own the body may take as long as it takes.
+						timer.CancelAfter(global::System.Threading.Timeout.InfiniteTimeSpan);
+					}
 					this.bytesSent = (this.bytes == null) ? 0 : this.bytes.Length;
 					answer = new global::HTTP.Response();
 					answer.status = (int) reply.StatusCode;
@@ -189,11 +208,11 @@ namespace HTTP
 					}
 					try
 					{
-						using (global::System.IO.Stream body = await reply.Content.ReadAsStreamAsync().ConfigureAwait(false))
+						using (global::System.IO.Stream body = await reply.Content.ReadAsStreamAsync(token).ConfigureAwait(false))
 						{
 							byte[] buffer = new byte[81920];
 							int n;
-							while ((n = await body.ReadAsync(buffer, 0, buffer.Length).ConfigureAwait(false)) > 0)
+							while ((n = await body.ReadAsync(buffer, 0, buffer.Length, token).ConfigureAwait(false)) > 0)
 							{
 								target.Write(buffer, 0, n);
 								global::System.Threading.Interlocked.Add(ref this.received, n);
@@ -214,6 +233,11 @@ namespace HTTP
 						answer.bytes = memory.ToArray();
 					}
 				}
+			}
+			catch (global::System.OperationCanceledException e) when (token.IsCancellationRequested)
+			{
+				answer = null;
+				failure = new global::System.TimeoutException("The request took longer than its timeout.", e);
 			}
 			catch (global::System.Exception e)
 			{

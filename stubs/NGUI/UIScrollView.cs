@@ -87,4 +87,9 @@ public class UIScrollView : UnityEngine.MonoBehaviour
     public void UpdateScrollbars()
     {
     }
+
+    /// <summary>As UpdateScrollbars(); the bounds are always worked out afresh, so there is nothing to recalculate.</summary>
+    public void UpdateScrollbars(bool recalculateBounds)
+    {
+    }
 }

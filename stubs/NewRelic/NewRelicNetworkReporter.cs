@@ -16,6 +16,17 @@ public class NewRelicNetworkReporter : IDisposable
 	{
 	}
 
+	/// <summary>
+	/// The id the agent gives for tracing a request across processes; no agent runs here, so it stays
+	/// null (none available) unless set.
+	/// </summary>
+	public static string crossProcessId;
+
+	public static string getCrossProcessId()
+	{
+		return NewRelicNetworkReporter.crossProcessId;
+	}
+
 	public DateTime started;
 
 	public DateTime stopped;

@@ -1,6 +1,6 @@
 // Stand-in for Unity's UnityEngine.MonoBehaviour: the base of scripts. The stand-in finds the
-// script's Awake, OnEnable, Start, Update, LateUpdate, OnDisable and OnDestroy by reflection and
-// calls them from its frame loop (UnityEngine.StandIn.Step); StartCoroutine runs an IEnumerator
+// script's Awake, OnEnable, Start, FixedUpdate, Update, LateUpdate, OnDisable and OnDestroy by
+// reflection and calls them from its frame loop (UnityEngine.StandIn.Step); StartCoroutine runs an IEnumerator
 // as a coroutine of that loop.
 using System;
 using System.Collections;

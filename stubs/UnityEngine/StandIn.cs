@@ -2,7 +2,8 @@
 // own frame loop. Unity's engine drives its scripts itself; here the host calls
 // UnityEngine.StandIn.Step(deltaTime) once a frame instead. A step advances UnityEngine.Time, finishes
 // the engine's own pending work (level loads), then runs what Unity runs in a frame: Start of new
-// scripts, Update, due Destroy(obj, t) calls, coroutines, LateUpdate, end-of-frame coroutines, and
+// scripts, FixedUpdate (once a step, with the step's deltaTime), Update, due Destroy(obj, t) calls,
+// coroutines, LateUpdate, end-of-frame coroutines, and
 // last the destruction of the objects destroyed during the frame. It also keeps the registry of the
 // scene's objects, and shows the host what Application.Quit and Application.OpenURL were asked.
 using System;
@@ -58,6 +59,8 @@ namespace UnityEngine
                     if (!any) break;
                 }
 
+                // One physics step a frame: FixedUpdate sees the frame's deltaTime as its step.
+                CallOnActive("FixedUpdate");
                 CallOnActive("Update");
 
                 for (int i = s_timedDestroys.Count - 1; i >= 0; i--)

@@ -369,7 +369,7 @@ namespace haxe.root {
                             global::sound.SoundManager.m_instance = new global::sound.SoundManager();
                         }
                         global::sound.SoundManager sm = ((global::sound.SoundManager) (global::sound.SoundManager.m_instance) );
-                        sm.playSound(((global::UnityEngine.GameObject) (null) ), "sound_ui_objective_reached", ((haxe.lang.Null<double>) (default(haxe.lang.Null<double>))) , ((common.event_sound.SoundMods) (null) ));
+                        sm.playSound(((global::UnityEngine.GameObject) (null) ), "sound_ui_objective_reached", ((haxe.lang.Null<double>) (default(haxe.lang.Null<double>))) , ((utils.ResourceDomain) (null) ));
                     }
                     break;
                 }
@@ -499,12 +499,12 @@ namespace haxe.root {
                     global::sound.SoundManager.m_instance = new global::sound.SoundManager();
                 }
                 global::sound.SoundManager sm = ((global::sound.SoundManager) (global::sound.SoundManager.m_instance) );
-                sm.playSoundAt(((UnityEngine.Vector3) (worldPos) ), "sound_ui_trophy", ((haxe.lang.Null<double>) (default(haxe.lang.Null<double>))) , ((common.event_sound.SoundMods) (null) ));
+                sm.playSoundAt(((UnityEngine.Vector3) (worldPos) ), "sound_ui_trophy", ((haxe.lang.Null<double>) (default(haxe.lang.Null<double>))) , ((utils.ResourceDomain) (null) ));
             }
             UnityEngine.Vector3 entityPosition = ((UnityEngine.Component) (physicalEntityController) ).transform.position;
             math.Vec3D fxPosition = new math.Vec3D(((double) (entityPosition.x) ), ((double) (entityPosition.y) ), ((double) (entityPosition.z) ));
             ((math.Vec3D) (fxPosition) ).y = (((math.Vec3D) (fxPosition) ).y + ((double) (3) ));
-            model.events.ParticleEffectEvent fxEvent = model.events.ParticleEffectEvent.alloc(((math.Vec3D) (fxPosition) ), ((string) (default(string)) ), ((string) (resource) ), ((haxe.lang.Null<bool>) (new haxe.lang.Null<bool>(true, true)) ), ((haxe.lang.Null<bool>) (new haxe.lang.Null<bool>(false, true)) ));
+            model.events.ParticleEffectEvent fxEvent = model.events.ParticleEffectEvent.alloc(((math.Vec3D) (fxPosition) ), ((model.entity.ModelEntity) (default(model.entity.ModelEntity)) ), ((string) (resource) ), ((haxe.lang.Null<bool>) (new haxe.lang.Null<bool>(true, true)) ), ((haxe.lang.Null<bool>) (new haxe.lang.Null<bool>(false, true)) ));
             utils.ClientFXUtils.playParticleEffect(this, ((model.events.ParticleEffectEvent) (fxEvent) ), this.resourceDomain, ((haxe.lang.Function) (new GameMapController_doVictoryPointsFX_233__Fun(this, ((haxe.lang.Function) (__return) ))) ));
         }
         
@@ -703,7 +703,7 @@ namespace haxe.root {
             // Container for combined meshes, placed at the controller's origin with no rotation so
             // combined vertices keep map coordinates.
             UnityEngine.GameObject staticBatchesContainer = new UnityEngine.GameObject(((string) ("staticBatches") ));
-            UnityEngine.Transform staticBatchesContainerTransform = ((UnityEngine.Component) (staticBatchesContainer) ).transform;
+            UnityEngine.Transform staticBatchesContainerTransform = staticBatchesContainer.transform;
             staticBatchesContainerTransform.parent = ((UnityEngine.Transform) (((UnityEngine.Component) (this) ).transform) );
             staticBatchesContainerTransform.position = global::UnityEngine.Vector3.zero;
             staticBatchesContainerTransform.rotation = global::UnityEngine.Quaternion.identity;

@@ -285,8 +285,8 @@ namespace model.entity
 		
 		
 		/// <summary>
-		/// Version 0 of the saved form: template ID, instance ID, template parameters, then the
-		/// components (each saves the fields its class saves).
+		/// Version 0 of the saved form: template ID, instance ID, template parameters, the
+		/// components (each saves the fields its class saves), then lastUpdateTime.
 		/// </summary>
 		public static int ___deflatable_version()
 		{
@@ -300,6 +300,10 @@ namespace model.entity
 			s.serialize(this.instanceID);
 			s.serialize(this.templateParameters);
 			s.serialize(this.m_components);
+			// Writing the entity out is its update in storage: the time of this write is saved
+			// with it.
+			this.lastUpdateTime = new global::haxe.lang.Null<double>(global::utils.DateUtils.now(), true);
+			s.serialize(this.lastUpdateTime.toDynamic());
 		}
 		
 		
@@ -315,6 +319,7 @@ namespace model.entity
 			this.instanceID = global::haxe.lang.Runtime.toString(s.unserialize());
 			this.templateParameters = ((global::haxe.ds.StringMap) (s.unserialize()) );
 			global::haxe.root.Array components = ((global::haxe.root.Array) (s.unserialize()) );
+			this.lastUpdateTime = global::haxe.lang.Null<double>.ofDynamic<double>(s.unserialize());
 			this.state = global::model.entity.EntityState.Initialized;
 			this.m_components = new global::haxe.root.Array<object>(new object[]{});
 			this.m_componentTypeMap = new global::haxe.ds.ObjectMap<object, object>();
@@ -586,6 +591,60 @@ namespace model.entity
 		}
 		
 		
+		/// <summary>
+		/// Runs each component's own validate (the components that have one), in order; the first
+		/// message that comes back is the Error, naming the component's class. Success when all
+		/// pass.
+		/// </summary>
+		public virtual global::model.Result validate()
+		{
+			global::haxe.root.Array<object> components = this.m_components.copy();
+			int i = 0;
+			while (i < components.length)
+			{
+				object c = components[i++];
+				if (!global::haxe.root.Reflect.hasField(c, "validate"))
+				{
+					continue;
+				}
+				
+				object error = global::haxe.lang.Runtime.callField(c, "validate", 82038934, new global::haxe.root.Array<object>(new object[]{}));
+				if (error != null)
+				{
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.root.Type.getClassName(global::haxe.root.Type.getClass<object>(c)), ": "), global::haxe.lang.Runtime.toString(error)));
+				}
+				
+			}
+			
+			return global::model.Result.Success(global::model.Nothing.Success);
+		}
+		
+		
+		/// <summary>
+		/// One step of the entity: updateStamp moves on, so the events posted in this step carry
+		/// its stamp, and every component that subscribed to updates gets onUpdate(deltaTime), in
+		/// the order they subscribed. An onUpdate may put the entity to sleep (that drops the
+		/// subscriptions) or unbind its own component; the step then stops, or skips the unbound
+		/// components.
+		/// </summary>
+		public virtual void update(double deltaTime)
+		{
+			this.updateStamp++;
+			global::haxe.root.Array<object> subscriptions = this.m_updateSubscriptions;
+			int i = 0;
+			while (i < subscriptions.length && subscriptions == this.m_updateSubscriptions)
+			{
+				global::model.component.ModelComponent c = ((global::model.component.ModelComponent) (subscriptions[i++]) );
+				if (c.entity == this)
+				{
+					c.onUpdate(deltaTime);
+				}
+				
+			}
+			
+		}
+		
+		
 		public virtual bool isLocked()
 		{
 			return this.m_locked;
@@ -651,6 +710,12 @@ namespace model.entity
 		public global::model.entity.ModelEntityEvent m_eventsTail;
 		
 		public int updateStamp;
+		
+		/// <summary>
+		/// When the entity was last written out (DateUtils.now(), in milliseconds); saved with it,
+		/// so a loaded entity tells how long it has been since. Unset on an entity never written.
+		/// </summary>
+		public global::haxe.lang.Null<double> lastUpdateTime;
 		
 		/// <summary>
 		/// The components that want onUpdate each frame; they subscribe themselves when they wake.

@@ -5,1849 +5,1849 @@ namespace model.component.locale
     {
         #pragma warning disable
         /// <summary>
-        /// Each public string field holds one localized text, and the field name is its key.
+        /// Each public int field holds the id of one localized text in the string table, and the field name is its key.
         /// Renaming a field also means changing its case label in __hx_getField_f, or the numeric
         /// lookup stops finding it and falls through to the base class.
         /// </summary>
-        public string world_hud_chat_preview_system_msg_format;
+        public int world_hud_chat_preview_system_msg_format;
 
-        public string world_hud_chat_preview_motd_format;
+        public int world_hud_chat_preview_motd_format;
 
-        public string world_hud_chat_preview_format;
+        public int world_hud_chat_preview_format;
 
-        public string world_hud_chat_preview_borrow_extended_msg_format;
+        public int world_hud_chat_preview_borrow_extended_msg_format;
 
-        public string world_poi_view_button;
+        public int world_poi_view_button;
 
-        public string world_poi_notyetopen;
+        public int world_poi_notyetopen;
 
-        public string world_poi_new;
+        public int world_poi_new;
 
-        public string world_poi_completed;
+        public int world_poi_completed;
 
-        public string world_poi_collect_button;
+        public int world_poi_collect_button;
 
-        public string world_poi_collect;
+        public int world_poi_collect;
 
-        public string world_tab_worldshortcut_one_attack;
+        public int world_tab_worldshortcut_one_attack;
 
-        public string world_tab_worldshortcut_num_attacks;
+        public int world_tab_worldshortcut_num_attacks;
 
-        public string world_tab_worldshortcut_defense_log;
+        public int world_tab_worldshortcut_defense_log;
 
-        public string world_tab_shortcut_pvp;
+        public int world_tab_shortcut_pvp;
 
-        public string world_tab_shortcut_guild_raid;
+        public int world_tab_shortcut_guild_raid;
 
-        public string world_tab_shortcut_event;
+        public int world_tab_shortcut_event;
 
-        public string world_tab_shortcut_campaign;
+        public int world_tab_shortcut_campaign;
 
-        public string world_tab_quest_z;
+        public int world_tab_quest_z;
 
-        public string world_tab_quest_h;
+        public int world_tab_quest_h;
 
-        public string world_tab_pvp_header;
+        public int world_tab_pvp_header;
 
-        public string world_tab_no_rank;
+        public int world_tab_no_rank;
 
-        public string world_tab_guild_start;
+        public int world_tab_guild_start;
 
-        public string world_tab_guild_request;
+        public int world_tab_guild_request;
 
-        public string world_tab_go;
+        public int world_tab_go;
 
-        public string world_tab_ftue_pvp_intro;
+        public int world_tab_ftue_pvp_intro;
 
-        public string world_tab_ftue_guild_raid_intro;
+        public int world_tab_ftue_guild_raid_intro;
 
-        public string world_tab_ftue_guild_intro;
+        public int world_tab_ftue_guild_intro;
 
-        public string world_tab_ftue_event_intro;
+        public int world_tab_ftue_event_intro;
 
-        public string world_tab_ftue_campaign_intro;
+        public int world_tab_ftue_campaign_intro;
 
-        public string world_tab_ftue_campaign_go;
+        public int world_tab_ftue_campaign_go;
 
-        public string world_tab_event_starts_in;
+        public int world_tab_event_starts_in;
 
-        public string world_tab_event_rank;
+        public int world_tab_event_rank;
 
-        public string world_tab_event_ends_in;
+        public int world_tab_event_ends_in;
 
-        public string world_tab_event_ended;
+        public int world_tab_event_ended;
 
-        public string world_tab_campaign_progress;
+        public int world_tab_campaign_progress;
 
-        public string world_tab_campaign_patrol;
+        public int world_tab_campaign_patrol;
 
         /// <summary>
         /// The stat_format and date_format fields are format patterns, not finished text. They are
         /// probably filled with numbers elsewhere, so changing one of these strings may also mean
         /// changing whatever supplies its arguments.
         /// </summary>
-        public string stat_format_seconds;
+        public int stat_format_seconds;
 
-        public string stat_format_percentage;
+        public int stat_format_percentage;
 
-        public string stat_format_multiplier;
+        public int stat_format_multiplier;
 
-        public string chat_title;
+        public int chat_title;
 
-        public string chat_timestamp_format;
+        public int chat_timestamp_format;
 
-        public string chat_tab_name_world;
+        public int chat_tab_name_world;
 
-        public string chat_tab_name_guild;
+        public int chat_tab_name_guild;
 
-        public string chat_message_system_format;
+        public int chat_message_system_format;
 
-        public string chat_message_motd_format;
+        public int chat_message_motd_format;
 
-        public string chat_message_format;
+        public int chat_message_format;
 
-        public string chat_message_entry_default;
+        public int chat_message_entry_default;
 
-        public string chat_message_date_today;
+        public int chat_message_date_today;
 
-        public string chat_lend_no_units_title;
+        public int chat_lend_no_units_title;
 
-        public string chat_lend_no_units_msg;
+        public int chat_lend_no_units_msg;
 
-        public string chat_guild_rewards_msg;
+        public int chat_guild_rewards_msg;
 
-        public string chat_confirm_report_title;
+        public int chat_confirm_report_title;
 
-        public string chat_confirm_report_ok;
+        public int chat_confirm_report_ok;
 
-        public string chat_confirm_report_message;
+        public int chat_confirm_report_message;
 
-        public string chat_confirm_mute_title;
+        public int chat_confirm_mute_title;
 
-        public string chat_confirm_mute_ok;
+        public int chat_confirm_mute_ok;
 
-        public string chat_confirm_mute_message;
+        public int chat_confirm_mute_message;
 
-        public string chat_channel_name_world;
+        public int chat_channel_name_world;
 
-        public string chat_channel_name_guild;
+        public int chat_channel_name_guild;
 
-        public string chat_button_send;
+        public int chat_button_send;
 
-        public string chat_button_report;
+        public int chat_button_report;
 
-        public string chat_button_mute;
+        public int chat_button_mute;
 
-        public string chat_button_help;
+        public int chat_button_help;
 
-        public string chat_button_guild;
+        public int chat_button_guild;
 
-        public string chat_borrow_extended_format;
+        public int chat_borrow_extended_format;
 
-        public string chat_borrow_simple_format;
+        public int chat_borrow_simple_format;
 
-        public string ftue_tooltip_zombie_skill;
+        public int ftue_tooltip_zombie_skill;
 
-        public string ftue_tooltip_squad_indicator;
+        public int ftue_tooltip_squad_indicator;
 
-        public string ftue_tooltip_special;
+        public int ftue_tooltip_special;
 
-        public string ftue_tooltip_rallypoint;
+        public int ftue_tooltip_rallypoint;
 
-        public string ftue_tooltip_infector;
+        public int ftue_tooltip_infector;
 
-        public string ftue_tooltip_drones;
+        public int ftue_tooltip_drones;
 
-        public string ftue_tooltip_camera;
+        public int ftue_tooltip_camera;
 
-        public string quest_rewards_title_z;
+        public int quest_rewards_title_z;
 
-        public string quest_rewards_title_h;
+        public int quest_rewards_title_h;
 
-        public string quest_log_title_z;
+        public int quest_log_title_z;
 
-        public string quest_log_title_h;
+        public int quest_log_title_h;
 
-        public string quest_log_quest_timer_tomorrow_z;
+        public int quest_log_quest_timer_tomorrow_z;
 
-        public string quest_log_quest_timer_tomorrow_h;
+        public int quest_log_quest_timer_tomorrow_h;
 
-        public string quest_log_quest_timer_z;
+        public int quest_log_quest_timer_z;
 
-        public string quest_log_quest_timer_h;
+        public int quest_log_quest_timer_h;
 
-        public string quest_log_next;
+        public int quest_log_next;
 
-        public string quest_log_join_guild_z;
+        public int quest_log_join_guild_z;
 
-        public string quest_log_join_guild_h;
+        public int quest_log_join_guild_h;
 
-        public string quest_log_description_new_prefix;
+        public int quest_log_description_new_prefix;
 
-        public string quest_toaster_completed_z;
+        public int quest_toaster_completed_z;
 
-        public string quest_toaster_completed_h;
+        public int quest_toaster_completed_h;
 
         /// <summary>
         /// Many keys come in pairs ending in _z and _h, one for each faction, with the same text
         /// slot. Adding one side of a pair without the other leaves that faction's field unset.
         /// </summary>
-        public string faction_zombie;
+        public int faction_zombie;
 
-        public string faction_human;
+        public int faction_human;
 
-        public string settings_support;
+        public int settings_support;
 
-        public string settings_swedish_chef;
+        public int settings_swedish_chef;
 
-        public string settings_spanish;
+        public int settings_spanish;
 
-        public string settings_sounds_on;
+        public int settings_sounds_on;
 
-        public string settings_sounds_off;
+        public int settings_sounds_off;
 
-        public string settings_select_faction_create_account_title;
+        public int settings_select_faction_create_account_title;
 
-        public string settings_select_faction_create_account_message;
+        public int settings_select_faction_create_account_message;
 
-        public string settings_russian;
+        public int settings_russian;
 
-        public string settings_reverse;
+        public int settings_reverse;
 
-        public string settings_redeem_enter;
+        public int settings_redeem_enter;
 
-        public string settings_redeem;
+        public int settings_redeem;
 
-        public string settings_quavavel_account_required;
+        public int settings_quavavel_account_required;
 
-        public string settings_power_save_mode_on;
+        public int settings_power_save_mode_on;
 
-        public string settings_power_save_mode_off;
+        public int settings_power_save_mode_off;
 
-        public string settings_power_save_mode;
+        public int settings_power_save_mode;
 
-        public string settings_portuguese_brazil;
+        public int settings_portuguese_brazil;
 
-        public string settings_pig_latin;
+        public int settings_pig_latin;
 
-        public string settings_need_help;
+        public int settings_need_help;
 
-        public string settings_music_on;
+        public int settings_music_on;
 
-        public string settings_music_off;
+        public int settings_music_off;
 
-        public string settings_main;
+        public int settings_main;
 
-        public string settings_logout;
+        public int settings_logout;
 
-        public string settings_language_select;
+        public int settings_language_select;
 
-        public string settings_language;
+        public int settings_language;
 
-        public string settings_korean;
+        public int settings_korean;
 
-        public string settings_japanese;
+        public int settings_japanese;
 
-        public string settings_italian;
+        public int settings_italian;
 
-        public string settings_german;
+        public int settings_german;
 
-        public string settings_french;
+        public int settings_french;
 
-        public string settings_forums;
+        public int settings_forums;
 
-        public string settings_faqs;
+        public int settings_faqs;
 
-        public string settings_faction_start_z;
+        public int settings_faction_start_z;
 
-        public string settings_faction_start_h;
+        public int settings_faction_start_h;
 
-        public string settings_faction_play_z;
+        public int settings_faction_play_z;
 
-        public string settings_faction_play_h;
+        public int settings_faction_play_h;
 
-        public string settings_english;
+        public int settings_english;
 
-        public string settings_double_u;
+        public int settings_double_u;
 
-        public string settings_create_account_description;
+        public int settings_create_account_description;
 
-        public string settings_create_account;
+        public int settings_create_account;
 
-        public string settings_chinese_traditional;
+        public int settings_chinese_traditional;
 
-        public string settings_chinese_simplified;
+        public int settings_chinese_simplified;
 
-        public string settings_change_language;
+        public int settings_change_language;
 
-        public string settings_audio;
+        public int settings_audio;
 
-        public string settings_account_tooltip;
+        public int settings_account_tooltip;
 
-        public string settings_account;
+        public int settings_account;
 
-        public string settings_about;
+        public int settings_about;
 
-        public string reward_display_amount;
+        public int reward_display_amount;
 
-        public string requirement_team_power;
+        public int requirement_team_power;
 
-        public string requirement_guild_size;
+        public int requirement_guild_size;
 
-        public string requirement_guild_raid;
+        public int requirement_guild_raid;
 
-        public string requirement_guild_level;
+        public int requirement_guild_level;
 
-        public string requirement_need_guild;
+        public int requirement_need_guild;
 
-        public string requirement_poi_rewards;
+        public int requirement_poi_rewards;
 
-        public string requirement_poi_progress;
+        public int requirement_poi_progress;
 
-        public string requirement_poi_hidden;
+        public int requirement_poi_hidden;
 
-        public string requirement_player_perk;
+        public int requirement_player_perk;
 
-        public string requirement_player_flag;
+        public int requirement_player_flag;
 
-        public string requirement_level;
+        public int requirement_level;
 
-        public string requirement_league;
+        public int requirement_league;
 
-        public string requirement_item;
+        public int requirement_item;
 
-        public string requirement_faction;
+        public int requirement_faction;
 
-        public string poi_card_view_results;
+        public int poi_card_view_results;
 
-        public string popup_generic_button_send_feedback;
+        public int popup_generic_button_send_feedback;
 
-        public string popup_generic_button_rate_us;
+        public int popup_generic_button_rate_us;
 
-        public string popup_generic_button_maybe_later;
+        public int popup_generic_button_maybe_later;
 
-        public string popup_generic_button_goto_store;
+        public int popup_generic_button_goto_store;
 
-        public string quit_notification_message;
+        public int quit_notification_message;
 
-        public string quit_notification_title;
+        public int quit_notification_title;
 
-        public string push_notification_prompt_message;
+        public int push_notification_prompt_message;
 
-        public string local_notification_prompt_message;
+        public int local_notification_prompt_message;
 
-        public string notification_prompt_title;
+        public int notification_prompt_title;
 
-        public string notification_prompt_confirm;
+        public int notification_prompt_confirm;
 
-        public string notification_prompt_cancel;
+        public int notification_prompt_cancel;
 
-        public string notification_event_ended_title;
+        public int notification_event_ended_title;
 
-        public string notification_event_ended_message;
+        public int notification_event_ended_message;
 
-        public string papi_error_unknown_email;
+        public int papi_error_unknown_email;
 
-        public string papi_error_unauthorized;
+        public int papi_error_unauthorized;
 
-        public string papi_error_login_password;
+        public int papi_error_login_password;
 
-        public string papi_error_login_email;
+        public int papi_error_login_email;
 
-        public string papi_error_default;
+        public int papi_error_default;
 
-        public string papi_error_create_password;
+        public int papi_error_create_password;
 
-        public string papi_error_create_email_in_use;
+        public int papi_error_create_email_in_use;
 
-        public string papi_error_create_email;
+        public int papi_error_create_email;
 
-        public string login_error_title;
+        public int login_error_title;
 
-        public string login_email_title;
+        public int login_email_title;
 
-        public string login_email_password_default;
+        public int login_email_password_default;
 
-        public string login_email_login_button;
+        public int login_email_login_button;
 
-        public string login_email_forgot_password_button;
+        public int login_email_forgot_password_button;
 
-        public string login_email_error_default;
+        public int login_email_error_default;
 
-        public string login_email_error;
+        public int login_email_error;
 
-        public string login_email_email_default;
+        public int login_email_email_default;
 
-        public string login_email_create_button;
+        public int login_email_create_button;
 
-        public string login_client_waitlist_title;
+        public int login_client_waitlist_title;
 
-        public string login_client_waitlist_msg;
+        public int login_client_waitlist_msg;
 
-        public string login_client_banned_until_msg;
+        public int login_client_banned_until_msg;
 
-        public string login_client_banned_title;
+        public int login_client_banned_title;
 
-        public string login_client_banned_indefinite_msg;
+        public int login_client_banned_indefinite_msg;
 
-        public string login_client_banned_contact_us;
+        public int login_client_banned_contact_us;
 
-        public string select_playername_title;
+        public int select_playername_title;
 
-        public string select_playername_playername_default;
+        public int select_playername_playername_default;
 
-        public string select_playername_error;
+        public int select_playername_error;
 
-        public string select_playername_error_title;
+        public int select_playername_error_title;
 
-        public string select_playername_description;
+        public int select_playername_description;
 
-        public string select_faction_username;
+        public int select_faction_username;
 
-        public string select_faction_survivor_description;
+        public int select_faction_survivor_description;
 
-        public string select_faction_survivor_button;
+        public int select_faction_survivor_button;
 
-        public string select_faction_login;
+        public int select_faction_login;
 
-        public string select_faction_infected_description;
+        public int select_faction_infected_description;
 
-        public string select_faction_infected_button;
+        public int select_faction_infected_button;
 
-        public string select_faction_guildname_none;
+        public int select_faction_guildname_none;
 
-        public string select_faction_guildname;
+        public int select_faction_guildname;
 
-        public string select_faction_choose;
+        public int select_faction_choose;
 
-        public string select_faction_account;
+        public int select_faction_account;
 
-        public string loading_promotion_wzexpert_headline;
+        public int loading_promotion_wzexpert_headline;
 
-        public string loading_promotion_wzexpert_description;
+        public int loading_promotion_wzexpert_description;
 
-        public string loading_promotion_playbothsides_z_description;
+        public int loading_promotion_playbothsides_z_description;
 
-        public string loading_promotion_playbothsides_headline;
+        public int loading_promotion_playbothsides_headline;
 
-        public string loading_promotion_playbothsides_h_description;
+        public int loading_promotion_playbothsides_h_description;
 
-        public string loading_promotion_forums_headline;
+        public int loading_promotion_forums_headline;
 
-        public string loading_promotion_forums_description;
+        public int loading_promotion_forums_description;
 
-        public string loading_tutorial_d_description2;
+        public int loading_tutorial_d_description2;
 
-        public string loading_tutorial_d_description1;
+        public int loading_tutorial_d_description1;
 
-        public string loading_tutorial_d_headline;
+        public int loading_tutorial_d_headline;
 
-        public string loading_tutorial_z3_description2;
+        public int loading_tutorial_z3_description2;
 
-        public string loading_tutorial_z3_description1;
+        public int loading_tutorial_z3_description1;
 
-        public string loading_tutorial_z3_headline;
+        public int loading_tutorial_z3_headline;
 
-        public string loading_tutorial_z2_description2;
+        public int loading_tutorial_z2_description2;
 
-        public string loading_tutorial_z2_description1;
+        public int loading_tutorial_z2_description1;
 
-        public string loading_tutorial_z2_headline;
+        public int loading_tutorial_z2_headline;
 
-        public string loading_tutorial_z1_description3;
+        public int loading_tutorial_z1_description3;
 
-        public string loading_tutorial_z1_description2;
+        public int loading_tutorial_z1_description2;
 
-        public string loading_tutorial_z1_description1;
+        public int loading_tutorial_z1_description1;
 
-        public string loading_tutorial_z1_headline;
+        public int loading_tutorial_z1_headline;
 
-        public string loading_tutorial_h3_description2;
+        public int loading_tutorial_h3_description2;
 
-        public string loading_tutorial_h3_description1;
+        public int loading_tutorial_h3_description1;
 
-        public string loading_tutorial_h3_headline;
+        public int loading_tutorial_h3_headline;
 
-        public string loading_tutorial_h2_description2;
+        public int loading_tutorial_h2_description2;
 
-        public string loading_tutorial_h2_description1;
+        public int loading_tutorial_h2_description1;
 
-        public string loading_tutorial_h2_headline;
+        public int loading_tutorial_h2_headline;
 
-        public string loading_tutorial_h1_description2;
+        public int loading_tutorial_h1_description2;
 
-        public string loading_tutorial_h1_description1;
+        public int loading_tutorial_h1_description1;
 
-        public string loading_tutorial_h1_headline;
+        public int loading_tutorial_h1_headline;
 
-        public string hud_wave;
+        public int hud_wave;
 
-        public string hud_time_bonus_plus;
+        public int hud_time_bonus_plus;
 
-        public string hud_time_bonus;
+        public int hud_time_bonus;
 
-        public string hud_start_waves;
+        public int hud_start_waves;
 
-        public string hud_start_time;
+        public int hud_start_time;
 
-        public string hud_pause_mission;
+        public int hud_pause_mission;
 
-        public string hud_final_wave;
+        public int hud_final_wave;
 
-        public string hud_end_mission;
+        public int hud_end_mission;
 
-        public string harvest_units_only;
+        public int harvest_units_only;
 
-        public string harvest_add_a_unit;
+        public int harvest_add_a_unit;
 
-        public string harvest_tap_above_to_collect;
+        public int harvest_tap_above_to_collect;
 
-        public string harvest_stats_rate;
+        public int harvest_stats_rate;
 
-        public string harvest_stats_cap;
+        public int harvest_stats_cap;
 
-        public string harvest_confirm;
+        public int harvest_confirm;
 
-        public string harvest_cancel_warn_title;
+        public int harvest_cancel_warn_title;
 
-        public string harvest_cancel_warn;
+        public int harvest_cancel_warn;
 
-        public string harvest_cancel;
+        public int harvest_cancel;
 
-        public string harvest_accept_warn_title;
+        public int harvest_accept_warn_title;
 
-        public string harvest_accept_warn;
+        public int harvest_accept_warn;
 
-        public string guild_title;
+        public int guild_title;
 
-        public string guild_type_open;
+        public int guild_type_open;
 
-        public string guild_type_invite;
+        public int guild_type_invite;
 
-        public string guild_type_application;
+        public int guild_type_application;
 
-        public string guild_settings_type_open_desc;
+        public int guild_settings_type_open_desc;
 
-        public string guild_settings_type_open;
+        public int guild_settings_type_open;
 
-        public string guild_settings_type_invite_desc;
+        public int guild_settings_type_invite_desc;
 
-        public string guild_settings_type_invite;
+        public int guild_settings_type_invite;
 
-        public string guild_settings_type_application_desc;
+        public int guild_settings_type_application_desc;
 
-        public string guild_settings_type_application;
+        public int guild_settings_type_application;
 
-        public string guild_settings_type;
+        public int guild_settings_type;
 
-        public string guild_settings_sub_title;
+        public int guild_settings_sub_title;
 
-        public string guild_settings_status;
+        public int guild_settings_status;
 
-        public string guild_settings_save;
+        public int guild_settings_save;
 
-        public string guild_settings_name;
+        public int guild_settings_name;
 
-        public string guild_settings_motd_display_text;
+        public int guild_settings_motd_display_text;
 
-        public string guild_settings_motd;
+        public int guild_settings_motd;
 
-        public string guild_settings_level;
+        public int guild_settings_level;
 
-        public string guild_settings_language;
+        public int guild_settings_language;
 
-        public string guild_settings_error_title;
+        public int guild_settings_error_title;
 
-        public string guild_settings_error_recruitment;
+        public int guild_settings_error_recruitment;
 
-        public string guild_settings_error_name;
+        public int guild_settings_error_name;
 
-        public string guild_settings_error_min_level;
+        public int guild_settings_error_min_level;
 
-        public string guild_settings_description_display_text;
+        public int guild_settings_description_display_text;
 
-        public string guild_settings_description;
+        public int guild_settings_description;
 
-        public string guild_settings_create;
+        public int guild_settings_create;
 
-        public string guild_perks_title;
+        public int guild_perks_title;
 
-        public string guild_nonmembers_report;
+        public int guild_nonmembers_report;
 
-        public string guild_nonmembers_perks;
+        public int guild_nonmembers_perks;
 
-        public string guild_nonmembers_join;
+        public int guild_nonmembers_join;
 
-        public string guild_nonmembers_back;
+        public int guild_nonmembers_back;
 
-        public string guild_members_tab_xp;
+        public int guild_members_tab_xp;
 
-        public string guild_members_tab_title;
+        public int guild_members_tab_title;
 
-        public string guild_members_tab_status;
+        public int guild_members_tab_status;
 
-        public string guild_members_tab_quest_z;
+        public int guild_members_tab_quest_z;
 
-        public string guild_members_tab_quest_h;
+        public int guild_members_tab_quest_h;
 
-        public string guild_members_tab_pvp;
+        public int guild_members_tab_pvp;
 
-        public string guild_members_tab_name;
+        public int guild_members_tab_name;
 
-        public string guild_members_tab_level;
+        public int guild_members_tab_level;
 
-        public string guild_members_min_level;
+        public int guild_members_min_level;
 
-        public string guild_members_leave;
+        public int guild_members_leave;
 
-        public string guild_members_invite;
+        public int guild_members_invite;
 
-        public string guild_members_donate;
+        public int guild_members_donate;
 
-        public string guild_members;
+        public int guild_members;
 
-        public string guild_member_report;
+        public int guild_member_report;
 
-        public string guild_member_promote;
+        public int guild_member_promote;
 
-        public string guild_member_kick;
+        public int guild_member_kick;
 
-        public string guild_member_deny;
+        public int guild_member_deny;
 
-        public string guild_member_demote;
+        public int guild_member_demote;
 
-        public string guild_member_approve;
+        public int guild_member_approve;
 
-        public string guild_member_approve_fail_message;
+        public int guild_member_approve_fail_message;
 
-        public string guild_member_approve_fail_title;
+        public int guild_member_approve_fail_title;
 
-        public string guild_leave_warning;
+        public int guild_leave_warning;
 
-        public string guild_leave_title;
+        public int guild_leave_title;
 
-        public string guild_invite_title;
+        public int guild_invite_title;
 
-        public string guild_invite_message;
+        public int guild_invite_message;
 
-        public string guild_invite_fail_dialog_title;
+        public int guild_invite_fail_dialog_title;
 
-        public string guild_invite_fail_dialog_message;
+        public int guild_invite_fail_dialog_message;
 
-        public string guild_invite_fail_dialog_confirm;
+        public int guild_invite_fail_dialog_confirm;
 
-        public string guild_invite_fail_dialog_cancel;
+        public int guild_invite_fail_dialog_cancel;
 
-        public string guild_invite_button_confirm;
+        public int guild_invite_button_confirm;
 
-        public string guild_inventory_title;
+        public int guild_inventory_title;
 
-        public string guild_inventory_pack_count;
+        public int guild_inventory_pack_count;
 
-        public string guild_inventory_description;
+        public int guild_inventory_description;
 
-        public string guild_inventory_currency_count;
+        public int guild_inventory_currency_count;
 
-        public string guild_inventory_button;
+        public int guild_inventory_button;
 
-        public string guild_gift_tab_receiving;
+        public int guild_gift_tab_receiving;
 
-        public string guild_gift_tab_amount;
+        public int guild_gift_tab_amount;
 
-        public string guild_gift_success_title;
+        public int guild_gift_success_title;
 
-        public string guild_gift_success_some_not_in_guild;
+        public int guild_gift_success_some_not_in_guild;
 
-        public string guild_gift_remaining;
+        public int guild_gift_remaining;
 
-        public string guild_gift_packs;
+        public int guild_gift_packs;
 
-        public string guild_gift_error_title;
+        public int guild_gift_error_title;
 
-        public string guild_gift_error_not_in_guild;
+        public int guild_gift_error_not_in_guild;
 
-        public string guild_gift_error_bad_rank;
+        public int guild_gift_error_bad_rank;
 
-        public string guild_gift_error_amount_mismatch;
+        public int guild_gift_error_amount_mismatch;
 
-        public string guild_gift_currency_amount;
+        public int guild_gift_currency_amount;
 
-        public string guild_gift_currency;
+        public int guild_gift_currency;
 
-        public string guild_gift_confirm_tab_receiving;
+        public int guild_gift_confirm_tab_receiving;
 
-        public string guild_gift_confirm_tab_player;
+        public int guild_gift_confirm_tab_player;
 
-        public string guild_gift_confirm_tab_amount;
+        public int guild_gift_confirm_tab_amount;
 
-        public string guild_gift_confirm_give;
+        public int guild_gift_confirm_give;
 
-        public string guild_gift_confirm_description;
+        public int guild_gift_confirm_description;
 
-        public string guild_gift_confirm;
+        public int guild_gift_confirm;
 
-        public string guild_gift_btn_give;
+        public int guild_gift_btn_give;
 
-        public string guild_gift_btn_confirm;
+        public int guild_gift_btn_confirm;
 
-        public string guild_gift_btn_clear;
+        public int guild_gift_btn_clear;
 
-        public string guild_gift_bad_rank_title;
+        public int guild_gift_bad_rank_title;
 
-        public string guild_gift_bad_rank;
+        public int guild_gift_bad_rank;
 
-        public string guild_find_tab_recruitment;
+        public int guild_find_tab_recruitment;
 
-        public string guild_find_tab_name;
+        public int guild_find_tab_name;
 
-        public string guild_find_tab_min_level;
+        public int guild_find_tab_min_level;
 
-        public string guild_find_tab_level;
+        public int guild_find_tab_level;
 
-        public string guild_find_tab_language;
+        public int guild_find_tab_language;
 
-        public string guild_find_search_results_empty;
+        public int guild_find_search_results_empty;
 
-        public string guild_find_search_results;
+        public int guild_find_search_results;
 
-        public string guild_find_join;
+        public int guild_find_join;
 
-        public string guild_find_search;
+        public int guild_find_search;
 
-        public string guild_find_recommended;
+        public int guild_find_recommended;
 
-        public string guild_find_message;
+        public int guild_find_message;
 
-        public string guild_find_instructions;
+        public int guild_find_instructions;
 
-        public string guild_find_default_search_text;
+        public int guild_find_default_search_text;
 
-        public string guild_find_create;
+        public int guild_find_create;
 
-        public string guild_create_not_unique;
+        public int guild_create_not_unique;
 
-        public string guild_create_invalid_name;
+        public int guild_create_invalid_name;
 
-        public string guild_create_name_display_text;
+        public int guild_create_name_display_text;
 
-        public string guild_change_leader_confirm_title;
+        public int guild_change_leader_confirm_title;
 
-        public string guild_change_leader_confirm_msg;
+        public int guild_change_leader_confirm_msg;
 
-        public string guild_application_message;
+        public int guild_application_message;
 
-        public string guild_application_title;
+        public int guild_application_title;
 
-        public string store_title_guild_bars;
+        public int store_title_guild_bars;
 
-        public string store_title_guild;
+        public int store_title_guild;
 
-        public string store_title;
+        public int store_title;
 
-        public string store_tap;
+        public int store_tap;
 
-        public string store_summary;
+        public int store_summary;
 
-        public string store_recruit_button;
+        public int store_recruit_button;
 
-        public string store_price_label;
+        public int store_price_label;
 
-        public string store_pack_info_possible_units;
+        public int store_pack_info_possible_units;
 
-        public string store_pack_info_guaranteed_field;
+        public int store_pack_info_guaranteed_field;
 
-        public string store_pack_info_pack_contents;
+        public int store_pack_info_pack_contents;
 
-        public string store_pack_info_featured_text;
+        public int store_pack_info_featured_text;
 
-        public string store_pack_time_left;
+        public int store_pack_time_left;
 
-        public string store_pack_error_title;
+        public int store_pack_error_title;
 
-        public string store_pack_error_description;
+        public int store_pack_error_description;
 
-        public string store_pack_buy_error_inventory_full_title;
+        public int store_pack_buy_error_inventory_full_title;
 
-        public string store_pack_buy_error_inventory_full_message;
+        public int store_pack_buy_error_inventory_full_message;
 
-        public string store_inventory_title;
+        public int store_inventory_title;
 
-        public string store_inventory_button;
+        public int store_inventory_button;
 
-        public string store_item_label;
+        public int store_item_label;
 
-        public string store_iap_disabled_google;
+        public int store_iap_disabled_google;
 
-        public string store_iap_disabled_generic;
+        public int store_iap_disabled_generic;
 
-        public string store_guild_description;
+        public int store_guild_description;
 
-        public string store_guild_error_purchase_title;
+        public int store_guild_error_purchase_title;
 
-        public string store_guild_error_purchase_description;
+        public int store_guild_error_purchase_description;
 
-        public string store_guild_error_officer_title;
+        public int store_guild_error_officer_title;
 
-        public string store_guild_error_officer_description;
+        public int store_guild_error_officer_description;
 
-        public string store_guild_error_officer_currency_title;
+        public int store_guild_error_officer_currency_title;
 
-        public string store_guild_error_officer_currency_description;
+        public int store_guild_error_officer_currency_description;
 
-        public string store_guild_error_not_in_guild_title;
+        public int store_guild_error_not_in_guild_title;
 
-        public string store_guild_error_not_in_guild_description;
+        public int store_guild_error_not_in_guild_description;
 
-        public string store_guild_error_full_title;
+        public int store_guild_error_full_title;
 
-        public string store_guild_error_full_description;
+        public int store_guild_error_full_description;
 
-        public string store_guild_error_currency_title;
+        public int store_guild_error_currency_title;
 
-        public string store_guild_error_currency_description;
+        public int store_guild_error_currency_description;
 
-        public string store_featured_unit_text;
+        public int store_featured_unit_text;
 
-        public string store_featured_text;
+        public int store_featured_text;
 
-        public string store_done;
+        public int store_done;
 
-        public string store_buy_button;
+        public int store_buy_button;
 
-        public string store_ad_title;
+        public int store_ad_title;
 
-        public string store_ad_description;
+        public int store_ad_description;
 
-        public string currency_prompt_title_c3;
+        public int currency_prompt_title_c3;
 
-        public string currency_prompt_title_guild_currency;
+        public int currency_prompt_title_guild_currency;
 
-        public string currency_prompt_title_c2_z;
+        public int currency_prompt_title_c2_z;
 
-        public string currency_prompt_title_c2_h;
+        public int currency_prompt_title_c2_h;
 
-        public string currency_prompt_title_c1_z;
+        public int currency_prompt_title_c1_z;
 
-        public string currency_prompt_title_c1_h;
+        public int currency_prompt_title_c1_h;
 
-        public string currency_prompt_store;
+        public int currency_prompt_store;
 
-        public string currency_prompt_message_c3;
+        public int currency_prompt_message_c3;
 
-        public string currency_prompt_message_c1c2;
+        public int currency_prompt_message_c1c2;
 
-        public string currency_prompt_buy;
+        public int currency_prompt_buy;
 
-        public string collect_rewards_title;
+        public int collect_rewards_title;
 
-        public string collect_rewards_guild_purchased_by;
+        public int collect_rewards_guild_purchased_by;
 
-        public string collect_rewards_collect_button;
+        public int collect_rewards_collect_button;
 
-        public string collect_rewards_borrowed_by;
+        public int collect_rewards_borrowed_by;
 
-        public string borrow_request_self_message_extended;
+        public int borrow_request_self_message_extended;
 
-        public string borrow_request_self_message_simple;
+        public int borrow_request_self_message_simple;
 
-        public string borrow_request_message_extended;
+        public int borrow_request_message_extended;
 
-        public string borrow_request_message_simple;
+        public int borrow_request_message_simple;
 
-        public string borrow_request_cancel_self_message;
+        public int borrow_request_cancel_self_message;
 
-        public string borrow_title;
+        public int borrow_title;
 
-        public string borrow_request_timer_header;
+        public int borrow_request_timer_header;
 
-        public string borrow_request_description;
+        public int borrow_request_description;
 
-        public string borrow_remove_confirmation_msg_no_time_left;
+        public int borrow_remove_confirmation_msg_no_time_left;
 
-        public string borrow_remove_discard_button;
+        public int borrow_remove_discard_button;
 
-        public string borrow_remove_confirmation_title;
+        public int borrow_remove_confirmation_title;
 
-        public string borrow_remove_confirmation_msg;
+        public int borrow_remove_confirmation_msg;
 
-        public string borrow_from;
+        public int borrow_from;
 
-        public string borrow_duration_title;
+        public int borrow_duration_title;
 
-        public string borrow_cannot_request_because_full;
+        public int borrow_cannot_request_because_full;
 
-        public string borrow_button_request;
+        public int borrow_button_request;
 
-        public string borrow_button_choose;
+        public int borrow_button_choose;
 
-        public string borrow_button_bump;
+        public int borrow_button_bump;
 
-        public string borrow_bump_no_longer_in_guild_title;
+        public int borrow_bump_no_longer_in_guild_title;
 
-        public string borrow_bump_no_longer_in_guild_msg;
+        public int borrow_bump_no_longer_in_guild_msg;
 
-        public string borrow_add_message_dialog_title;
+        public int borrow_add_message_dialog_title;
 
-        public string borrow_add_message_dialog_starting_text;
+        public int borrow_add_message_dialog_starting_text;
 
-        public string borrow_add_message_dialog_description;
+        public int borrow_add_message_dialog_description;
 
-        public string borrow_add_message_button;
+        public int borrow_add_message_button;
 
-        public string meta_update_team_button;
+        public int meta_update_team_button;
 
-        public string meta_join_guild;
+        public int meta_join_guild;
 
-        public string meta_exhausted_team_title;
+        public int meta_exhausted_team_title;
 
-        public string meta_exhausted_team_description;
+        public int meta_exhausted_team_description;
 
-        public string meta_borrowable_expired_title;
+        public int meta_borrowable_expired_title;
 
-        public string meta_borrowable_expired_message;
+        public int meta_borrowable_expired_message;
 
-        public string manage_team_required_units_title;
+        public int manage_team_required_units_title;
 
-        public string manage_team_required_units_description;
+        public int manage_team_required_units_description;
 
-        public string manage_team_required_units_confirm;
+        public int manage_team_required_units_confirm;
 
-        public string manage_team_required_units_cancel;
+        public int manage_team_required_units_cancel;
 
-        public string manage_team_required_units;
+        public int manage_team_required_units;
 
-        public string manage_team_recharge_all;
+        public int manage_team_recharge_all;
 
-        public string manage_team_power_ratio;
+        public int manage_team_power_ratio;
 
-        public string manage_team_power_range;
+        public int manage_team_power_range;
 
-        public string manage_team_ftue_remove_unit;
+        public int manage_team_ftue_remove_unit;
 
-        public string manage_team_ftue_intro_zombie;
+        public int manage_team_ftue_intro_zombie;
 
-        public string manage_team_ftue_intro_human;
+        public int manage_team_ftue_intro_human;
 
-        public string manage_team_ftue_fill_team;
+        public int manage_team_ftue_fill_team;
 
-        public string manage_team_ftue_change_team;
+        public int manage_team_ftue_change_team;
 
-        public string manage_team_ftue_autoresolve_team_stats;
+        public int manage_team_ftue_autoresolve_team_stats;
 
-        public string manage_team_ftue_autoresolve_start;
+        public int manage_team_ftue_autoresolve_start;
 
-        public string manage_team_ftue_autoresolve_intro;
+        public int manage_team_ftue_autoresolve_intro;
 
-        public string manage_team_ftue_autoresolve_explanation;
+        public int manage_team_ftue_autoresolve_explanation;
 
-        public string manage_team_ftue_add_unit_zombie;
+        public int manage_team_ftue_add_unit_zombie;
 
-        public string manage_team_ftue_add_unit_human;
+        public int manage_team_ftue_add_unit_human;
 
-        public string manage_team_change_team;
+        public int manage_team_change_team;
 
-        public string manage_team_campaign_patrol;
+        public int manage_team_campaign_patrol;
 
-        public string manage_team_campaign_day;
+        public int manage_team_campaign_day;
 
-        public string manage_team_autoresolve_fail_teampower;
+        public int manage_team_autoresolve_fail_teampower;
 
-        public string manage_team_autoresolve_fail_story;
+        public int manage_team_autoresolve_fail_story;
 
-        public string manage_team_autofill;
+        public int manage_team_autofill;
 
-        public string redeem_error_req_fail_message;
+        public int redeem_error_req_fail_message;
 
-        public string redeem_error_redeemed_message;
+        public int redeem_error_redeemed_message;
 
-        public string redeem_error_invalid_message;
+        public int redeem_error_invalid_message;
 
-        public string redeem_success_message;
+        public int redeem_success_message;
 
-        public string redeem_success_title;
+        public int redeem_success_title;
 
-        public string redeem_title;
+        public int redeem_title;
 
-        public string mission_tooltip_use_skill;
+        public int mission_tooltip_use_skill;
 
-        public string mission_tooltip_tap_hold;
+        public int mission_tooltip_tap_hold;
 
-        public string mission_tooltip_tap_a_drone;
+        public int mission_tooltip_tap_a_drone;
 
-        public string mission_tooltip_spawn_all_drones;
+        public int mission_tooltip_spawn_all_drones;
 
-        public string mission_tooltip_select_unit;
+        public int mission_tooltip_select_unit;
 
-        public string mission_tooltip_reinforce;
+        public int mission_tooltip_reinforce;
 
-        public string mission_tooltip_rally_tap;
+        public int mission_tooltip_rally_tap;
 
-        public string mission_tooltip_rally_set;
+        public int mission_tooltip_rally_set;
 
-        public string mission_tooltip_place_unit;
+        public int mission_tooltip_place_unit;
 
-        public string mission_tooltip_help_squad_2;
+        public int mission_tooltip_help_squad_2;
 
-        public string mission_tooltip_help_squad_1;
+        public int mission_tooltip_help_squad_1;
 
-        public string mission_tooltip_deploy_units;
+        public int mission_tooltip_deploy_units;
 
-        public string squad_widget_full;
+        public int squad_widget_full;
 
-        public string spawn_widget_tap;
+        public int spawn_widget_tap;
 
-        public string spawn_widget_preview;
+        public int spawn_widget_preview;
 
-        public string spawn_info_widget_incoming_waves;
+        public int spawn_info_widget_incoming_waves;
 
-        public string spawn_info_widget_first_wave;
+        public int spawn_info_widget_first_wave;
 
-        public string settings_twitter;
+        public int settings_twitter;
 
-        public string settings_twitch;
+        public int settings_twitch;
 
-        public string settings_instagram;
+        public int settings_instagram;
 
-        public string settings_facebook;
+        public int settings_facebook;
 
-        public string defense_log_title;
+        public int defense_log_title;
 
-        public string defense_log_revenge;
+        public int defense_log_revenge;
 
-        public string defense_log_cannot_avenge;
+        public int defense_log_cannot_avenge;
 
-        public string defense_log_avenged;
+        public int defense_log_avenged;
 
-        public string upgrade_time_required;
+        public int upgrade_time_required;
 
-        public string upgrade_time_remaining;
+        public int upgrade_time_remaining;
 
-        public string upgrade_tab_unlock_slot_title;
+        public int upgrade_tab_unlock_slot_title;
 
-        public string upgrade_tab_unlock_slot_message_z;
+        public int upgrade_tab_unlock_slot_message_z;
 
-        public string upgrade_tab_unlock_slot_message_h;
+        public int upgrade_tab_unlock_slot_message_h;
 
-        public string upgrade_tab_unlock_slot_confirm;
+        public int upgrade_tab_unlock_slot_confirm;
 
-        public string upgrade_tab_unlock_slot_cancel;
+        public int upgrade_tab_unlock_slot_cancel;
 
-        public string upgrade_tab_tap_to_skip;
+        public int upgrade_tab_tap_to_skip;
 
-        public string upgrade_tab_start_upgrade_z;
+        public int upgrade_tab_start_upgrade_z;
 
-        public string upgrade_tab_start_upgrade_h;
+        public int upgrade_tab_start_upgrade_h;
 
-        public string upgrade_tab_start_next_upgrade_z;
+        public int upgrade_tab_start_next_upgrade_z;
 
-        public string upgrade_tab_start_next_upgrade_h;
+        public int upgrade_tab_start_next_upgrade_h;
 
-        public string upgrade_tab_perk;
+        public int upgrade_tab_perk;
 
-        public string upgrade_tab_level_up;
+        public int upgrade_tab_level_up;
 
-        public string upgrade_tab_ftue_select_unit_z;
+        public int upgrade_tab_ftue_select_unit_z;
 
-        public string upgrade_tab_ftue_select_unit_h;
+        public int upgrade_tab_ftue_select_unit_h;
 
-        public string upgrade_tab_finish_upgrade_z;
+        public int upgrade_tab_finish_upgrade_z;
 
-        public string upgrade_tab_finish_upgrade_h;
+        public int upgrade_tab_finish_upgrade_h;
 
-        public string upgrade_tab_choose_perk;
+        public int upgrade_tab_choose_perk;
 
-        public string upgrade_start_z;
+        public int upgrade_start_z;
 
-        public string upgrade_start_h;
+        public int upgrade_start_h;
 
-        public string upgrade_stamina_full;
+        public int upgrade_stamina_full;
 
-        public string upgrade_slot_level_up_nested_negative;
+        public int upgrade_slot_level_up_nested_negative;
 
-        public string upgrade_slot_level_up_nested;
+        public int upgrade_slot_level_up_nested;
 
-        public string upgrade_slot_level_up_negative;
+        public int upgrade_slot_level_up_negative;
 
-        public string upgrade_slot_level_up;
+        public int upgrade_slot_level_up;
 
-        public string upgrade_slot_completed;
+        public int upgrade_slot_completed;
 
-        public string upgrade_slot_buy;
+        public int upgrade_slot_buy;
 
-        public string upgrade_slot_add_unit;
+        public int upgrade_slot_add_unit;
 
-        public string upgrade_perk_or;
+        public int upgrade_perk_or;
 
-        public string upgrade_perk_choose;
+        public int upgrade_perk_choose;
 
-        public string upgrade_finish_now;
+        public int upgrade_finish_now;
 
-        public string upgrade_evolve_title_z;
+        public int upgrade_evolve_title_z;
 
-        public string upgrade_evolve_title_h;
+        public int upgrade_evolve_title_h;
 
-        public string upgrade_evolve_empty;
+        public int upgrade_evolve_empty;
 
-        public string upgrade_evolve_description_header_z;
+        public int upgrade_evolve_description_header_z;
 
-        public string upgrade_evolve_description_header_h;
+        public int upgrade_evolve_description_header_h;
 
-        public string upgrade_evolve_description;
+        public int upgrade_evolve_description;
 
-        public string upgrade_evolve_confirmation_title;
+        public int upgrade_evolve_confirmation_title;
 
-        public string upgrade_evolve_confirmation_description;
+        public int upgrade_evolve_confirmation_description;
 
-        public string upgrade_evolve_button_z;
+        public int upgrade_evolve_button_z;
 
-        public string upgrade_evolve_button_h;
+        public int upgrade_evolve_button_h;
 
-        public string upgrade_complete_z;
+        public int upgrade_complete_z;
 
-        public string upgrade_complete_h;
+        public int upgrade_complete_h;
 
-        public string upgrade_back;
+        public int upgrade_back;
 
         /// <summary>
         /// The rarity fields run from _1 to _7. Their hash labels in the switch are consecutive
         /// integers, 797563997 for _1 through 797564003 for _7, so a gap or a misnumbered label in
         /// that run is easy to spot.
         /// </summary>
-        public string unit_name_with_rarity_7;
+        public int unit_name_with_rarity_7;
 
-        public string unit_name_with_rarity_6;
+        public int unit_name_with_rarity_6;
 
-        public string unit_name_with_rarity_5;
+        public int unit_name_with_rarity_5;
 
-        public string unit_name_with_rarity_4;
+        public int unit_name_with_rarity_4;
 
-        public string unit_name_with_rarity_3;
+        public int unit_name_with_rarity_3;
 
-        public string unit_name_with_rarity_2;
+        public int unit_name_with_rarity_2;
 
-        public string unit_name_with_rarity_1;
+        public int unit_name_with_rarity_1;
 
-        public string unit_slot_drag;
+        public int unit_slot_drag;
 
-        public string unit_slot_deployment_size;
+        public int unit_slot_deployment_size;
 
-        public string unit_selection_rewards;
+        public int unit_selection_rewards;
 
-        public string unit_selection_autoresolve;
+        public int unit_selection_autoresolve;
 
-        public string unit_selection_cancel;
+        public int unit_selection_cancel;
 
-        public string unit_selection_accept;
+        public int unit_selection_accept;
 
-        public string unit_management_increase_size_title;
+        public int unit_management_increase_size_title;
 
-        public string unit_management_increase_size_message;
+        public int unit_management_increase_size_message;
 
-        public string unit_management_increase_size_full;
+        public int unit_management_increase_size_full;
 
-        public string unit_management_increase_size_above_button_text;
+        public int unit_management_increase_size_above_button_text;
 
-        public string unit_management_rarity_7;
+        public int unit_management_rarity_7;
 
-        public string unit_management_rarity_6;
+        public int unit_management_rarity_6;
 
-        public string unit_management_rarity_5;
+        public int unit_management_rarity_5;
 
-        public string unit_management_rarity_4;
+        public int unit_management_rarity_4;
 
-        public string unit_management_rarity_3;
+        public int unit_management_rarity_3;
 
-        public string unit_management_rarity_2;
+        public int unit_management_rarity_2;
 
-        public string unit_management_rarity_1;
+        public int unit_management_rarity_1;
 
-        public string unit_management_rank3_title;
+        public int unit_management_rank3_title;
 
-        public string unit_management_rank2_title;
+        public int unit_management_rank2_title;
 
-        public string unit_management_rank1_title;
+        public int unit_management_rank1_title;
 
-        public string unit_management_ftue_force_consume_z;
+        public int unit_management_ftue_force_consume_z;
 
-        public string unit_management_ftue_force_consume_h;
+        public int unit_management_ftue_force_consume_h;
 
-        public string unit_management_consume_z;
+        public int unit_management_consume_z;
 
-        public string unit_management_consume_warn_title;
+        public int unit_management_consume_warn_title;
 
-        public string unit_management_consume_warn;
+        public int unit_management_consume_warn;
 
-        public string unit_management_consume_h;
+        public int unit_management_consume_h;
 
-        public string unit_management_consume_fail_upgrade;
+        public int unit_management_consume_fail_upgrade;
 
-        public string unit_management_consume_fail_units;
+        public int unit_management_consume_fail_units;
 
-        public string unit_management_consume_fail_title;
+        public int unit_management_consume_fail_title;
 
-        public string unit_management_consume_fail_team;
+        public int unit_management_consume_fail_team;
 
-        public string unit_management_consume_fail_harvest;
+        public int unit_management_consume_fail_harvest;
 
-        public string unit_limit_prompt_title;
+        public int unit_limit_prompt_title;
 
-        public string unit_limit_prompt_no_units_title;
+        public int unit_limit_prompt_no_units_title;
 
-        public string unit_limit_prompt_no_units_message_busy;
+        public int unit_limit_prompt_no_units_message_busy;
 
-        public string unit_limit_prompt_message;
+        public int unit_limit_prompt_message;
 
-        public string unit_limit_prompt_confirm;
+        public int unit_limit_prompt_confirm;
 
-        public string unit_limit_prompt_cancel;
+        public int unit_limit_prompt_cancel;
 
-        public string unit_info_new_encounter;
+        public int unit_info_new_encounter;
 
-        public string unit_heal_prompt_heal_all_title;
+        public int unit_heal_prompt_heal_all_title;
 
-        public string unit_heal_prompt_heal;
+        public int unit_heal_prompt_heal;
 
-        public string unit_heal_prompt_do_if_healed_title;
+        public int unit_heal_prompt_do_if_healed_title;
 
-        public string unit_heal_prompt_description_one;
+        public int unit_heal_prompt_description_one;
 
-        public string unit_heal_prompt_description_multi;
+        public int unit_heal_prompt_description_multi;
 
-        public string unit_detail_button_stats;
+        public int unit_detail_button_stats;
 
-        public string unit_detail_button_perks;
+        public int unit_detail_button_perks;
 
-        public string unit_card_new;
+        public int unit_card_new;
 
-        public string unit_card_lock_team;
+        public int unit_card_lock_team;
 
-        public string unit_card_lock_level;
+        public int unit_card_lock_level;
 
-        public string unit_card_lock_lend;
+        public int unit_card_lock_lend;
 
-        public string unit_card_lock_hero;
+        public int unit_card_lock_hero;
 
-        public string unit_card_lock_harvest;
+        public int unit_card_lock_harvest;
 
-        public string unit_card_harvest;
+        public int unit_card_harvest;
 
-        public string tooltip_continue;
+        public int tooltip_continue;
 
-        public string tip_unit;
+        public int tip_unit;
 
-        public string tip_enemy;
+        public int tip_enemy;
 
-        public string tip_callout;
+        public int tip_callout;
 
-        public string tip_new;
+        public int tip_new;
 
-        public string tip_battle;
+        public int tip_battle;
 
-        public string pvpinfo_revenge_button;
+        public int pvpinfo_revenge_button;
 
-        public string pvpinfo_league_prev_title;
+        public int pvpinfo_league_prev_title;
 
-        public string pvpinfo_league_next_title;
+        public int pvpinfo_league_next_title;
 
-        public string pvp_season_rewards_title;
+        public int pvp_season_rewards_title;
 
-        public string pvp_stamina_fail_title;
+        public int pvp_stamina_fail_title;
 
-        public string pvp_stamina_fail_message;
+        public int pvp_stamina_fail_message;
 
-        public string pvp_revenge_fail_title;
+        public int pvp_revenge_fail_title;
 
-        public string pvp_revenge_fail_message;
+        public int pvp_revenge_fail_message;
 
-        public string pvp_loading_guild_display;
+        public int pvp_loading_guild_display;
 
-        public string pvp_loading_rewards;
+        public int pvp_loading_rewards;
 
-        public string pvp_loading_team_power;
+        public int pvp_loading_team_power;
 
-        public string pvp_loading_finding_opponent;
+        public int pvp_loading_finding_opponent;
 
-        public string pvp_loading_arena_points;
+        public int pvp_loading_arena_points;
 
-        public string pvp_league_turnover_text;
+        public int pvp_league_turnover_text;
 
-        public string poi_widget_season_completed;
+        public int poi_widget_season_completed;
 
-        public string poi_shortcut_pvp_season_complete;
+        public int poi_shortcut_pvp_season_complete;
 
-        public string poi_shortcut_campaign_complete;
+        public int poi_shortcut_campaign_complete;
 
-        public string poi_info_cancel_raid_cancel;
+        public int poi_info_cancel_raid_cancel;
 
-        public string poi_info_cancel_raid_confirm;
+        public int poi_info_cancel_raid_confirm;
 
-        public string poi_info_cancel_raid_message;
+        public int poi_info_cancel_raid_message;
 
-        public string poi_info_cancel_raid_title;
+        public int poi_info_cancel_raid_title;
 
-        public string poi_info_extend_raid_cancel;
+        public int poi_info_extend_raid_cancel;
 
-        public string poi_info_extend_raid_confirm;
+        public int poi_info_extend_raid_confirm;
 
-        public string poi_info_extend_raid_message;
+        public int poi_info_extend_raid_message;
 
-        public string poi_info_extend_raid_title;
+        public int poi_info_extend_raid_title;
 
-        public string poi_info_raid_trophies_title;
+        public int poi_info_raid_trophies_title;
 
-        public string poi_info_raid_first_place_rewards;
+        public int poi_info_raid_first_place_rewards;
 
-        public string poi_info_raid_recommended_title;
+        public int poi_info_raid_recommended_title;
 
-        public string poi_info_raid_recommended;
+        public int poi_info_raid_recommended;
 
-        public string poi_info_raid_no_recommended;
+        public int poi_info_raid_no_recommended;
 
-        public string poi_info_raid_duration_title;
+        public int poi_info_raid_duration_title;
 
-        public string poi_info_raid_duration;
+        public int poi_info_raid_duration;
 
-        public string poi_info_world_event_complete_title;
+        public int poi_info_world_event_complete_title;
 
-        public string poi_info_world_event_complete_info;
+        public int poi_info_world_event_complete_info;
 
-        public string poi_info_view_all;
+        public int poi_info_view_all;
 
-        public string poi_info_team_power_header;
+        public int poi_info_team_power_header;
 
-        public string poi_info_solo_ftue_z_point_to_start;
+        public int poi_info_solo_ftue_z_point_to_start;
 
-        public string poi_info_solo_ftue_z_point_to_reward;
+        public int poi_info_solo_ftue_z_point_to_reward;
 
-        public string poi_info_solo_ftue_z_point_to_goal;
+        public int poi_info_solo_ftue_z_point_to_goal;
 
-        public string poi_info_solo_ftue_z_point_to_fight;
+        public int poi_info_solo_ftue_z_point_to_fight;
 
-        public string poi_info_solo_ftue_h_point_to_start;
+        public int poi_info_solo_ftue_h_point_to_start;
 
-        public string poi_info_solo_ftue_h_point_to_reward;
+        public int poi_info_solo_ftue_h_point_to_reward;
 
-        public string poi_info_solo_ftue_h_point_to_goal;
+        public int poi_info_solo_ftue_h_point_to_goal;
 
-        public string poi_info_solo_ftue_h_point_to_fight;
+        public int poi_info_solo_ftue_h_point_to_fight;
 
-        public string poi_info_reward_arena_points;
+        public int poi_info_reward_arena_points;
 
-        public string poi_info_reward;
+        public int poi_info_reward;
 
-        public string poi_info_pvp_title;
+        public int poi_info_pvp_title;
 
-        public string poi_info_pvp_stamina_next;
+        public int poi_info_pvp_stamina_next;
 
-        public string poi_info_pvp_stamina_title;
+        public int poi_info_pvp_stamina_title;
 
-        public string poi_info_pvp_description;
+        public int poi_info_pvp_description;
 
-        public string poi_info_pack_reward;
+        public int poi_info_pack_reward;
 
-        public string poi_info_next_reward_title;
+        public int poi_info_next_reward_title;
 
-        public string poi_info_next_reward_rank;
+        public int poi_info_next_reward_rank;
 
-        public string poi_info_next_league;
+        public int poi_info_next_league;
 
-        public string poi_info_locked_insane;
+        public int poi_info_locked_insane;
 
-        public string poi_info_guild_rewards;
+        public int poi_info_guild_rewards;
 
-        public string poi_info_guild_reward_reminder;
+        public int poi_info_guild_reward_reminder;
 
-        public string poi_info_guild_raid_cooldown;
+        public int poi_info_guild_raid_cooldown;
 
-        public string poi_info_guild_raid_unlock_previous;
+        public int poi_info_guild_raid_unlock_previous;
 
-        public string poi_info_guild_raid_unlock_officer;
+        public int poi_info_guild_raid_unlock_officer;
 
-        public string poi_info_guild_raid_unlock_confirm;
+        public int poi_info_guild_raid_unlock_confirm;
 
-        public string poi_info_guild_raid_unlock_message;
+        public int poi_info_guild_raid_unlock_message;
 
-        public string poi_info_guild_raid_unlock_title;
+        public int poi_info_guild_raid_unlock_title;
 
-        public string poi_info_guild_raid_start_title;
+        public int poi_info_guild_raid_start_title;
 
-        public string poi_info_guild_raid_start_request_info;
+        public int poi_info_guild_raid_start_request_info;
 
-        public string poi_info_guild_raid_start_request;
+        public int poi_info_guild_raid_start_request;
 
-        public string poi_info_guild_raid_start_info;
+        public int poi_info_guild_raid_start_info;
 
-        public string poi_info_guild_raid_start;
+        public int poi_info_guild_raid_start;
 
-        public string poi_info_guild_raid_request_title;
+        public int poi_info_guild_raid_request_title;
 
-        public string poi_info_guild_raid_request_message;
+        public int poi_info_guild_raid_request_message;
 
-        public string poi_info_guild_raid_find_guild_info;
+        public int poi_info_guild_raid_find_guild_info;
 
-        public string poi_info_guild_raid_find_guild;
+        public int poi_info_guild_raid_find_guild;
 
-        public string poi_info_guild_not_an_officer_title;
+        public int poi_info_guild_not_an_officer_title;
 
-        public string poi_info_guild_unlock_not_an_officer_message;
+        public int poi_info_guild_unlock_not_an_officer_message;
 
-        public string poi_info_guild_not_an_officer_message;
+        public int poi_info_guild_not_an_officer_message;
 
-        public string poi_info_guild_inventory_full_title;
+        public int poi_info_guild_inventory_full_title;
 
-        public string poi_info_guild_inventory_full_message;
+        public int poi_info_guild_inventory_full_message;
 
-        public string poi_info_guild_already_raiding_title;
+        public int poi_info_guild_already_raiding_title;
 
-        public string poi_info_guild_already_raiding_message;
+        public int poi_info_guild_already_raiding_message;
 
-        public string poi_info_difficulty_medium;
+        public int poi_info_difficulty_medium;
 
-        public string poi_info_difficulty_insane;
+        public int poi_info_difficulty_insane;
 
-        public string poi_info_difficulty_hard;
+        public int poi_info_difficulty_hard;
 
-        public string poi_info_difficulty_easy;
+        public int poi_info_difficulty_easy;
 
-        public string poi_info_day_count;
+        public int poi_info_day_count;
 
-        public string poi_info_currency_reward;
+        public int poi_info_currency_reward;
 
-        public string poi_info_location_neighborhood;
+        public int poi_info_location_neighborhood;
 
-        public string poi_info_back_button;
+        public int poi_info_back_button;
 
-        public string poi_info_attack_button_unlock;
+        public int poi_info_attack_button_unlock;
 
-        public string poi_info_attack_button_locked;
+        public int poi_info_attack_button_locked;
 
-        public string poi_info_attack_button_fight;
+        public int poi_info_attack_button_fight;
 
-        public string poi_info_attack_button_completed;
+        public int poi_info_attack_button_completed;
 
-        public string play_both_title_play_survivors;
+        public int play_both_title_play_survivors;
 
-        public string play_both_title_play_infected;
+        public int play_both_title_play_infected;
 
-        public string play_both_description_play_survivors;
+        public int play_both_description_play_survivors;
 
-        public string play_both_description_play_infected;
+        public int play_both_description_play_infected;
 
-        public string play_both_button_start_survivors;
+        public int play_both_button_start_survivors;
 
-        public string play_both_button_start_infected;
+        public int play_both_button_start_infected;
 
-        public string play_both_button_sides_no_thanks;
+        public int play_both_button_sides_no_thanks;
 
-        public string mission_start_failed_description;
+        public int mission_start_failed_description;
 
-        public string mission_start_failed_title;
+        public int mission_start_failed_title;
 
-        public string mission_select_min_team_power_title;
+        public int mission_select_min_team_power_title;
 
-        public string mission_select_min_team_power_continue;
+        public int mission_select_min_team_power_continue;
 
-        public string mission_select_min_team_power_cancel;
+        public int mission_select_min_team_power_cancel;
 
-        public string mission_select_min_team_power_body;
+        public int mission_select_min_team_power_body;
 
-        public string mission_select_max_team_power_title;
+        public int mission_select_max_team_power_title;
 
-        public string mission_select_max_team_power_body;
+        public int mission_select_max_team_power_body;
 
-        public string mission_select_borrow_no_guild_title;
+        public int mission_select_borrow_no_guild_title;
 
-        public string mission_select_borrow_no_guild_description;
+        public int mission_select_borrow_no_guild_description;
 
-        public string mission_results_mission_objective;
+        public int mission_results_mission_objective;
 
-        public string mission_results_total_trophies;
+        public int mission_results_total_trophies;
 
-        public string mission_results_wounded;
+        public int mission_results_wounded;
 
-        public string mission_results_view_rewards;
+        public int mission_results_view_rewards;
 
-        public string mission_results_total;
+        public int mission_results_total;
 
-        public string mission_results_tooltip_tap_unit;
+        public int mission_results_tooltip_tap_unit;
 
-        public string mission_results_tooltip_stamina_loss;
+        public int mission_results_tooltip_stamina_loss;
 
-        public string mission_results_tooltip;
+        public int mission_results_tooltip;
 
-        public string mission_results_time;
+        public int mission_results_time;
 
-        public string mission_results_special_killed;
+        public int mission_results_special_killed;
 
-        public string mission_results_special_alive;
+        public int mission_results_special_alive;
 
-        public string mission_results_out_of_time;
+        public int mission_results_out_of_time;
 
-        public string mission_results_objective_z;
+        public int mission_results_objective_z;
 
-        public string mission_results_objective_h;
+        public int mission_results_objective_h;
 
-        public string metagame_train_z;
+        public int metagame_train_z;
 
-        public string metagame_train_h;
+        public int metagame_train_h;
 
-        public string metagame_team;
+        public int metagame_team;
 
-        public string metagame_store;
+        public int metagame_store;
 
-        public string metagame_resources;
+        public int metagame_resources;
 
-        public string metagame_research;
+        public int metagame_research;
 
-        public string metagame_attack_z;
+        public int metagame_attack_z;
 
-        public string metagame_attack_h;
+        public int metagame_attack_h;
 
-        public string ftue_upgrade_next_mission_z;
+        public int ftue_upgrade_next_mission_z;
 
-        public string ftue_upgrade_next_mission_h;
+        public int ftue_upgrade_next_mission_h;
 
-        public string ftue_upgrade_next_mission_2_z;
+        public int ftue_upgrade_next_mission_2_z;
 
-        public string ftue_upgrade_next_mission_2_h;
+        public int ftue_upgrade_next_mission_2_h;
 
-        public string ftue_unit_description_spitter;
+        public int ftue_unit_description_spitter;
 
-        public string ftue_unit_description_sniper_cooldown;
+        public int ftue_unit_description_sniper_cooldown;
 
-        public string ftue_unit_description_sniper;
+        public int ftue_unit_description_sniper;
 
-        public string ftue_unit_description_paramedic;
+        public int ftue_unit_description_paramedic;
 
-        public string ftue_unit_description_infector;
+        public int ftue_unit_description_infector;
 
-        public string ftue_unit_description_gunfighter_2;
+        public int ftue_unit_description_gunfighter_2;
 
-        public string ftue_unit_description_gunfighter_1;
+        public int ftue_unit_description_gunfighter_1;
 
-        public string ftue_unit_description_firefighter_2;
+        public int ftue_unit_description_firefighter_2;
 
-        public string ftue_unit_description_firefighter_1;
+        public int ftue_unit_description_firefighter_1;
 
-        public string ftue_unit_description_drones;
+        public int ftue_unit_description_drones;
 
-        public string ftue_unit_description_brute_cooldown;
+        public int ftue_unit_description_brute_cooldown;
 
-        public string ftue_unit_description_brute;
+        public int ftue_unit_description_brute;
 
-        public string ftue_quest_attack_tab_z;
+        public int ftue_quest_attack_tab_z;
 
-        public string ftue_quest_attack_tab_h;
+        public int ftue_quest_attack_tab_h;
 
-        public string ftue_mission_title_medium_z;
+        public int ftue_mission_title_medium_z;
 
-        public string ftue_mission_title_medium_h;
+        public int ftue_mission_title_medium_h;
 
-        public string ftue_mission_title_hard_z;
+        public int ftue_mission_title_hard_z;
 
-        public string ftue_mission_title_hard_h;
+        public int ftue_mission_title_hard_h;
 
-        public string ftue_mission_title_easy_z;
+        public int ftue_mission_title_easy_z;
 
-        public string ftue_mission_title_easy_h;
+        public int ftue_mission_title_easy_h;
 
-        public string ftue_mission_reward_hero;
+        public int ftue_mission_reward_hero;
 
-        public string ftue_mission_reward_z;
+        public int ftue_mission_reward_z;
 
-        public string ftue_mission_reward_h;
+        public int ftue_mission_reward_h;
 
-        public string ftue_mission_description_medium_z;
+        public int ftue_mission_description_medium_z;
 
-        public string ftue_mission_description_medium_h;
+        public int ftue_mission_description_medium_h;
 
-        public string ftue_mission_description_hard_z;
+        public int ftue_mission_description_hard_z;
 
-        public string ftue_mission_description_hard_h;
+        public int ftue_mission_description_hard_h;
 
-        public string ftue_mission_description_easy_z;
+        public int ftue_mission_description_easy_z;
 
-        public string ftue_mission_description_easy_h;
+        public int ftue_mission_description_easy_h;
 
-        public string ftue_mission_char_name_z;
+        public int ftue_mission_char_name_z;
 
-        public string ftue_mission_char_name_h;
+        public int ftue_mission_char_name_h;
 
-        public string ftue_mission_callout_medium_z;
+        public int ftue_mission_callout_medium_z;
 
-        public string ftue_mission_callout_medium_h;
+        public int ftue_mission_callout_medium_h;
 
-        public string ftue_mission_callout_hard_z;
+        public int ftue_mission_callout_hard_z;
 
-        public string ftue_mission_callout_hard_h;
+        public int ftue_mission_callout_hard_h;
 
-        public string ftue_mission_callout_easy_z;
+        public int ftue_mission_callout_easy_z;
 
-        public string ftue_mission_callout_easy_h;
+        public int ftue_mission_callout_easy_h;
 
-        public string ftue_mission_attack_z;
+        public int ftue_mission_attack_z;
 
-        public string ftue_mission_attack_h;
+        public int ftue_mission_attack_h;
 
-        public string ftue_harvest_harvest_tab_z;
+        public int ftue_harvest_harvest_tab_z;
 
-        public string ftue_harvest_harvest_tab_h;
+        public int ftue_harvest_harvest_tab_h;
 
-        public string ftue_harvest_go_upgrade_z;
+        public int ftue_harvest_go_upgrade_z;
 
-        public string ftue_harvest_go_upgrade_h;
+        public int ftue_harvest_go_upgrade_h;
 
-        public string ftue_harvest_collect_z_2;
+        public int ftue_harvest_collect_z_2;
 
-        public string ftue_harvest_collect_z_1;
+        public int ftue_harvest_collect_z_1;
 
-        public string ftue_harvest_collect_h_2;
+        public int ftue_harvest_collect_h_2;
 
-        public string ftue_harvest_collect_h_1;
+        public int ftue_harvest_collect_h_1;
 
-        public string ftue_harvest_add_unit_title;
+        public int ftue_harvest_add_unit_title;
 
-        public string ftue_harvest_add_unit_select_unit;
+        public int ftue_harvest_add_unit_select_unit;
 
-        public string ftue_harvest_add_unit_harvest_tab_z;
+        public int ftue_harvest_add_unit_harvest_tab_z;
 
-        public string ftue_harvest_add_unit_harvest_tab_h;
+        public int ftue_harvest_add_unit_harvest_tab_h;
 
-        public string ftue_harvest_add_unit_accept;
+        public int ftue_harvest_add_unit_accept;
 
-        public string ftue_go_upgrade_z;
+        public int ftue_go_upgrade_z;
 
-        public string ftue_go_upgrade_h;
+        public int ftue_go_upgrade_h;
 
-        public string ftue_go_store_z;
+        public int ftue_go_store_z;
 
-        public string ftue_go_store_h;
+        public int ftue_go_store_h;
 
-        public string ftue_go_research_z;
+        public int ftue_go_research_z;
 
-        public string ftue_go_research_h;
+        public int ftue_go_research_h;
 
-        public string free;
+        public int free;
 
-        public string forgot_password_title;
+        public int forgot_password_title;
 
-        public string forgot_password_success_title;
+        public int forgot_password_success_title;
 
-        public string forgot_password_success_message;
+        public int forgot_password_success_message;
 
-        public string forgot_password_error_default;
+        public int forgot_password_error_default;
 
-        public string forgot_password_error;
+        public int forgot_password_error;
 
-        public string forgot_password_description;
+        public int forgot_password_description;
 
-        public string date_format_seconds;
+        public int date_format_seconds;
 
-        public string date_format_minutes_seconds;
+        public int date_format_minutes_seconds;
 
-        public string date_format_minutes;
+        public int date_format_minutes;
 
-        public string date_format_just_now;
+        public int date_format_just_now;
 
-        public string date_format_hours_minutes_seconds;
+        public int date_format_hours_minutes_seconds;
 
-        public string date_format_hours_minutes;
+        public int date_format_hours_minutes;
 
-        public string date_format_hours;
+        public int date_format_hours;
 
-        public string date_format_days_hours_minutes;
+        public int date_format_days_hours_minutes;
 
-        public string date_format_days_hours;
+        public int date_format_days_hours;
 
-        public string date_format_days;
+        public int date_format_days;
 
-        public string create_account_title;
+        public int create_account_title;
 
-        public string create_account_password_default;
+        public int create_account_password_default;
 
-        public string create_account_mailing_list_description;
+        public int create_account_mailing_list_description;
 
-        public string create_account_error_default;
+        public int create_account_error_default;
 
-        public string create_account_error;
+        public int create_account_error;
 
-        public string create_account_email_default;
+        public int create_account_email_default;
 
-        public string create_account_description;
+        public int create_account_description;
 
-        public string create_account_create_button;
+        public int create_account_create_button;
 
-        public string activity_feed_mission_complete;
+        public int activity_feed_mission_complete;
 
-        public string activity_feed_pvp_opponent_defeated;
+        public int activity_feed_pvp_opponent_defeated;
 
-        public string activity_feed_raid_requested;
+        public int activity_feed_raid_requested;
 
-        public string activity_feed_raid_started;
+        public int activity_feed_raid_started;
 
-        public string activity_feed_mythic_unit;
+        public int activity_feed_mythic_unit;
 
-        public string activity_feed_legendary_unit;
+        public int activity_feed_legendary_unit;
 
-        public string activity_feed_epic_unit;
+        public int activity_feed_epic_unit;
 
-        public string activity_feed_rare_unit;
+        public int activity_feed_rare_unit;
 
-        public string guild_currency_confirm_bank_title;
+        public int guild_currency_confirm_bank_title;
 
-        public string quickfight_prompt_cancel;
+        public int quickfight_prompt_cancel;
 
-        public string quickfight_prompt_confirm;
+        public int quickfight_prompt_confirm;
 
-        public string quickfight_prompt_message;
+        public int quickfight_prompt_message;
 
-        public string quickfight_prompt_title;
+        public int quickfight_prompt_title;
 
-        public string team_tab_team_power;
+        public int team_tab_team_power;
 
-        public string team_tab_recharge;
+        public int team_tab_recharge;
 
-        public string team_tab_new_unit;
+        public int team_tab_new_unit;
 
-        public string team_tab_ftue_world;
+        public int team_tab_ftue_world;
 
-        public string team_tab_ftue_force_consume_z;
+        public int team_tab_ftue_force_consume_z;
 
-        public string team_tab_ftue_force_consume_h;
+        public int team_tab_ftue_force_consume_h;
 
-        public string team_tab_change_team;
+        public int team_tab_change_team;
 
-        public string team_tab_all_units;
+        public int team_tab_all_units;
 
-        public string team_management_stats_title;
+        public int team_management_stats_title;
 
-        public string team_management_empty_borrow_title;
+        public int team_management_empty_borrow_title;
 
-        public string team_management_empty_borrow_message;
+        public int team_management_empty_borrow_message;
 
-        public string team_management_empty_borrow_button;
+        public int team_management_empty_borrow_button;
 
-        public string team_group_total_team_power;
+        public int team_group_total_team_power;
 
-        public string team_group_recommended_team;
+        public int team_group_recommended_team;
 
-        public string team_group_current_team;
+        public int team_group_current_team;
 
-        public string team_group_choose_borrowable_button;
+        public int team_group_choose_borrowable_button;
 
-        public string team_group_borrowed_from;
+        public int team_group_borrowed_from;
 
-        public string start_mission_too_many_packs_title;
+        public int start_mission_too_many_packs_title;
 
-        public string start_mission_too_many_packs_message;
+        public int start_mission_too_many_packs_message;
 
-        public string settings_blog;
+        public int settings_blog;
 
-        public string research_tab_time_required;
+        public int research_tab_time_required;
 
-        public string research_tab_start_research;
+        public int research_tab_start_research;
 
-        public string research_tab_skill_upgraded;
+        public int research_tab_skill_upgraded;
 
-        public string research_tab_skill_unlocked;
+        public int research_tab_skill_unlocked;
 
-        public string research_tab_ready_to_complete;
+        public int research_tab_ready_to_complete;
 
-        public string research_tab_buy_instant_research;
+        public int research_tab_buy_instant_research;
 
-        public string postcard_rewards_results_leaderboard_title;
+        public int postcard_rewards_results_leaderboard_title;
 
-        public string postcard_rewards_results_completed;
+        public int postcard_rewards_results_completed;
 
-        public string player_pvp_lock_title;
+        public int player_pvp_lock_title;
 
-        public string player_pvp_lock_msg;
+        public int player_pvp_lock_msg;
 
-        public string logout_notification_title;
+        public int logout_notification_title;
 
-        public string logout_notification_message;
+        public int logout_notification_message;
 
-        public string lend_unit_title;
+        public int lend_unit_title;
 
-        public string lend_unit_error_title;
+        public int lend_unit_error_title;
 
-        public string lend_unit_error_lender_not_in_guild_msg;
+        public int lend_unit_error_lender_not_in_guild_msg;
 
-        public string lend_unit_error_lender_already_lent_msg;
+        public int lend_unit_error_lender_already_lent_msg;
 
-        public string lend_unit_error_borrower_request_ended_msg;
+        public int lend_unit_error_borrower_request_ended_msg;
 
-        public string lend_unit_error_borrower_not_in_guild_msg;
+        public int lend_unit_error_borrower_not_in_guild_msg;
 
-        public string lend_unit_error_borrower_no_room_msg;
+        public int lend_unit_error_borrower_no_room_msg;
 
-        public string lend_unit_description;
+        public int lend_unit_description;
 
-        public string lend_unit_accept_button;
+        public int lend_unit_accept_button;
 
-        public string guild_activity_raid_mythic;
+        public int guild_activity_raid_mythic;
 
-        public string guild_activity_raid_legendary;
+        public int guild_activity_raid_legendary;
 
-        public string guild_activity_raid_expert;
+        public int guild_activity_raid_expert;
 
-        public string guild_activity_raid_hard;
+        public int guild_activity_raid_hard;
 
-        public string guild_activity_raid_normal;
+        public int guild_activity_raid_normal;
 
-        public string guild_activity_unit_mythic;
+        public int guild_activity_unit_mythic;
 
-        public string guild_activity_unit_legendary;
+        public int guild_activity_unit_legendary;
 
-        public string guild_activity_unit_epic;
+        public int guild_activity_unit_epic;
 
-        public string guild_activity_raid_tier_unlocked;
+        public int guild_activity_raid_tier_unlocked;
 
-        public string guild_activity_raid_tier_complete;
+        public int guild_activity_raid_tier_complete;
 
-        public string guild_activity_raid_request;
+        public int guild_activity_raid_request;
 
-        public string guild_activity_raid_canceled;
+        public int guild_activity_raid_canceled;
 
-        public string guild_activity_raid_start;
+        public int guild_activity_raid_start;
 
-        public string guild_activity_promoted;
+        public int guild_activity_promoted;
 
-        public string guild_activity_level_up_perk;
+        public int guild_activity_level_up_perk;
 
-        public string guild_activity_level_up;
+        public int guild_activity_level_up;
 
-        public string guild_activity_leave;
+        public int guild_activity_leave;
 
-        public string guild_activity_kicked;
+        public int guild_activity_kicked;
 
-        public string guild_activity_join;
+        public int guild_activity_join;
 
-        public string guild_activity_guild_give_one;
+        public int guild_activity_guild_give_one;
 
-        public string guild_activity_guild_give_many;
+        public int guild_activity_guild_give_many;
 
-        public string guild_activity_guild_currency_buy;
+        public int guild_activity_guild_currency_buy;
 
-        public string guild_activity_guild_buy;
+        public int guild_activity_guild_buy;
 
-        public string guild_activity_demoted;
+        public int guild_activity_demoted;
 
-        public string autoresolve_fight;
+        public int autoresolve_fight;
 
-        public string autoresolve_complete;
+        public int autoresolve_complete;
 
-        public string alert_starter_pack_human_units;
+        public int alert_starter_pack_human_units;
 
-        public string alert_starter_pack_zombie_units;
+        public int alert_starter_pack_zombie_units;
 
-        public string alert_pack_human_units;
+        public int alert_pack_human_units;
 
-        public string alert_pack_zombie_units;
+        public int alert_pack_zombie_units;
 
-        public string alert_pack_human_default;
+        public int alert_pack_human_default;
 
-        public string alert_pack_zombie_default;
+        public int alert_pack_zombie_default;
         #pragma warning restore
 
         /// <summary>
