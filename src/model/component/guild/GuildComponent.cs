@@ -19,6 +19,14 @@ namespace model.component.guild{
 	/// lower enum index as a higher rank.
 	/// </summary>
 	public class GuildComponent : ModelComponent, Async, IHxObject, IMessageQueueReader{
+		public static global::model.component.guild.GuildComponent getComponentFromEntity(global::model.entity.ModelEntity entity) {
+			global::System.Type type = typeof(global::model.component.guild.GuildComponent);
+			if (entity.m_componentTypeMap.exists(type)) {
+				return ((global::model.component.guild.GuildComponent) (((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(type).value) )) );
+			}
+			return ((global::model.component.guild.GuildComponent) (entity.getComponent_<object>(type)) );
+		}
+
 		/// <summary>
 		/// Leaves every field at its CLR default until it is set through __hx_setField: members and
 		/// joinRequests are null and minMemberLevel is 0. __hx_createEmpty uses this form.

@@ -22,6 +22,14 @@ namespace model.component.guild
 		public global::haxe.ds.StringMap<int> m_unlockedDifficultiesByPOI;
 		public global::haxe.ds.StringMap<double> m_lastCompletionTimeByPOI;
 		
+		public static global::model.component.guild.GuildPOIProgressionComponent getComponentFromEntity(global::model.entity.ModelEntity entity) {
+			global::System.Type type = typeof(global::model.component.guild.GuildPOIProgressionComponent);
+			if (entity.m_componentTypeMap.exists(type)) {
+				return ((global::model.component.guild.GuildPOIProgressionComponent) (((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(type).value) )) );
+			}
+			return ((global::model.component.guild.GuildPOIProgressionComponent) (entity.getComponent_<object>(type)) );
+		}
+
 		public GuildPOIProgressionComponent(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
 		{
 		}

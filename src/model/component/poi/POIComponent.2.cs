@@ -15,6 +15,14 @@ namespace model.component.poi
     /// </summary>
     public class RaidComponent : ModelComponent, IMissionProvider
     {
+        public static global::model.component.poi.RaidComponent getComponentFromEntity(global::model.entity.ModelEntity entity) {
+            global::System.Type type = typeof(global::model.component.poi.RaidComponent);
+            if (entity.m_componentTypeMap.exists(type)) {
+                return ((global::model.component.poi.RaidComponent) (((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(type).value) )) );
+            }
+            return ((global::model.component.poi.RaidComponent) (entity.getComponent_<object>(type)) );
+        }
+
         public int threshold;
         public int duration;
 
@@ -444,6 +452,14 @@ namespace model.component.poi
 
     public class RaidPOIComponent : ModelComponent
     {
+        public static global::model.component.poi.RaidPOIComponent getComponentFromEntity(global::model.entity.ModelEntity entity) {
+            global::System.Type type = typeof(global::model.component.poi.RaidPOIComponent);
+            if (entity.m_componentTypeMap.exists(type)) {
+                return ((global::model.component.poi.RaidPOIComponent) (((global::model.component.ModelComponent) (entity.m_componentTypeMap.@get(type).value) )) );
+            }
+            return ((global::model.component.poi.RaidPOIComponent) (entity.getComponent_<object>(type)) );
+        }
+
         // An Array of one or more raid templates, referencable as numbered sequential difficulties
         public haxe.root.Array<object> raids;
 

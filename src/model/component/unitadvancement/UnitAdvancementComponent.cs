@@ -1383,6 +1383,56 @@ namespace model.component.unitadvancement {
 		}
 		
 		
+		/// <summary>
+		/// Makes perkID the chosen perk at its own perk level, in place of the perk chosen there
+		/// before. Every level with perks keeps exactly one chosen perk, so the other perks of that
+		/// level leave the list. The unit is then rebuilt at its current level through autoLevel,
+		/// which sorts the list and replaces the old perk's mods with the new one's.
+		/// </summary>
+		public virtual global::model.Result respecPerk(string perkID) {
+			unchecked {
+				global::model.component.unitadvancement.UnitPerkEntry perkEntry = default(global::model.component.unitadvancement.UnitPerkEntry);
+				global::model.Result perkResult = this.getPerkEntry(perkID);
+				switch (perkResult.index) {
+					case 0:
+					{
+						string msg = global::haxe.lang.Runtime.toString(perkResult.@params[0]);
+						return global::model.Result.Error(msg);
+					}
+					
+					
+					case 1:
+					{
+						perkEntry = ((global::model.component.unitadvancement.UnitPerkEntry) (perkResult.@params[0]) );
+						break;
+					}
+					
+				}
+				
+				// A perk above the unit's level cannot be chosen yet; autoLevel would drop it.
+				if ((perkEntry.level > this.getLevel())) {
+					return global::model.Result.Error((((((((string) ((((string) ("Cannot respec perk, unit has not reached its level. level=") ) + global::haxe.lang.Runtime.toString(((int) (perkEntry.level) )))) ) + " perk=")) + perkID))));
+				}
+				
+				global::haxe.root.Array<object> perksAtLevel = this.getPerksAtLevel(perkEntry.level);
+				global::haxe.root.Array<object> perks = new global::haxe.root.Array<object>(new object[]{});
+				int index = 0;
+				global::haxe.root.Array<object> selectedPerks = this.m_selectedPerks;
+				while ((index < selectedPerks.length)) {
+					string selected = global::haxe.lang.Runtime.toString(selectedPerks[index]);
+					index = (index + 1);
+					if ((perksAtLevel.indexOf(selected, default(global::haxe.lang.Null<int>)) == -1)) {
+						perks.push(selected);
+					}
+					
+				}
+				
+				perks.push(perkID);
+				return this.autoLevel((this.m_levelIndex + 1), perks);
+			}
+		}
+		
+		
 		public override double __hx_setField_f(string field, int hash, double value, bool handleProperties) {
 			unchecked {
 				switch (hash) {
