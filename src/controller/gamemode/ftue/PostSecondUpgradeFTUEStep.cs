@@ -2,10 +2,10 @@
 namespace controller.gamemode.ftue
 {
 	/// <summary>
-	/// FTUE step after an upgrade tutorial: it takes the player back to the world map and ends
-	/// once the world map has been entered.
+	/// FTUE step after the second upgrade tutorial: the same as PostFirstUpgradeFTUEStep, it takes
+	/// the player back to the world map and ends once the world map has been entered.
 	/// </summary>
-	public class PostSecondUpgradeFTUEStep : global::controller.gamemode.ftue.MetaFTUEStep
+	public class PostSecondUpgradeFTUEStep : global::controller.gamemode.ftue.PostFirstUpgradeFTUEStep
 	{
 		public PostSecondUpgradeFTUEStep(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
 		{
@@ -28,66 +28,5 @@ namespace controller.gamemode.ftue
 		{
 			return new global::controller.gamemode.ftue.PostSecondUpgradeFTUEStep();
 		}
-		
-		
-		public bool m_done;
-		
-		
-		public override global::model.Result start()
-		{
-			global::model.Result res = base.start();
-			if (( res.index == 0 ))
-			{
-				return res;
-			}
-			
-			this.m_done = false;
-			if (( global::controller.gamemode.GameModeController.s_instance == null ))
-			{
-				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
-			}
-			
-			global::controller.gamemode.GameModeController.s_instance.signaler.bind(new global::haxe.lang.Closure(this, "onGameModeEvent", 644907718));
-			if (( global::controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(global::controller.gamemode.WorldMapGameMode)) != null ))
-			{
-				this.finish();
-			}
-			
-			return global::model.Nothing.Success;
-		}
-		
-		
-		public override global::model.Result end()
-		{
-			if (( global::controller.gamemode.GameModeController.s_instance != null ))
-			{
-				global::controller.gamemode.GameModeController.s_instance.signaler.unbind(new global::haxe.lang.Closure(this, "onGameModeEvent", 644907718));
-			}
-			
-			return base.end();
-		}
-		
-		
-		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
-		{
-			if (( ( @event.index == 1 ) && ( @event.@params[0] is global::controller.gamemode.WorldMapGameMode ) ))
-			{
-				this.finish();
-			}
-			
-		}
-		
-		
-		void finish()
-		{
-			if (this.m_done)
-			{
-				return;
-			}
-			
-			this.m_done = true;
-			this.advanceFTUE();
-		}
-		
 	}
 }
