@@ -22,6 +22,26 @@ namespace haxe.root
 		
 		public global::model.entity.ModelEntity m_entity;
 		
+		/// <summary>
+		/// Where the controller's resources are loaded; with m_ownsResourceDomain the controller
+		/// disposes it at its end.
+		/// </summary>
+		public global::utils.ResourceDomain resourceDomain;
+		
+		public bool m_ownsResourceDomain;
+		
+		
+		public virtual void setResourceDomain(global::utils.ResourceDomain domain, bool owns)
+		{
+			if (( ( this.m_ownsResourceDomain && ( this.resourceDomain != null ) ) && ( this.resourceDomain != domain ) ))
+			{
+				this.resourceDomain.dispose();
+			}
+			
+			this.resourceDomain = domain;
+			this.m_ownsResourceDomain = owns;
+		}
+		
 		
 		public virtual global::model.entity.ModelEntity set_entity(global::model.entity.ModelEntity e)
 		{
@@ -96,6 +116,13 @@ namespace haxe.root
 			}
 			
 			this.m_entity = null;
+			if (( this.m_ownsResourceDomain && ( this.resourceDomain != null ) ))
+			{
+				this.resourceDomain.dispose();
+			}
+			
+			this.resourceDomain = null;
+			this.m_ownsResourceDomain = false;
 			this.m_disposed = true;
 		}
 		

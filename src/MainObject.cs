@@ -46,8 +46,14 @@ namespace haxe.root
 			global::model.service.ServiceLocator.registerService(typeof(global::model.db.IDataStore), new global::model.db.DataStore());
 			global::model.service.ServiceLocator.registerService(typeof(global::model.tpl.ITemplateDataStore), new global::model.tpl.TemplateDataStore());
 			global::model.service.ServiceLocator.registerService(typeof(global::model.service.account.IAccountService), new global::model.service.account.AccountService());
+			global::model.service.ServiceLocator.registerService(typeof(global::model.service.session.ISessionService), new global::model.service.session.SessionService());
+			global::model.service.ServiceLocator.registerService(typeof(global::model.service.chat.IChatService), new global::model.service.chat.ChatService());
+			global::model.service.ServiceLocator.registerService(typeof(global::model.service.metadata.IMetadataService), new global::model.service.metadata.MetadataService());
+			global::model.service.ServiceLocator.registerService(typeof(global::model.db.ILeaderboardService), new global::model.db.LeaderboardService());
+			global::model.service.ServiceLocator.registerService(typeof(global::model.db.IMapSnapshotService), new global::model.db.MapSnapshotService());
 			global::model.service.ServiceLocator.registerService(typeof(global::model.service.profanity.IProfanityService), new global::model.service.profanity.ProfanityService());
 			global::model.service.ServiceLocator.registerService(typeof(global::model.service.translation.ITranslationService), new global::model.service.translation.TranslationService());
+			global::model.service.ServiceLocator.registerService(typeof(global::model.service.tracking.ITrackingService), new global::model.service.tracking.TrackingService());
 			global::model.network.ServerDispatcher.get_instance().registerServer(new global::model.network.Server());
 		}
 		
@@ -76,6 +82,7 @@ namespace haxe.root
 		{
 			double deltaTime = ((double) (global::UnityEngine.Time.deltaTime) );
 			global::haxe.root.MainObject.runCallbacks(this.m_updateCallbacks);
+			global::utils.ClientRequests.get_instance().update(deltaTime);
 			global::model.network.ServerDispatcher.get_instance().onUpdate(deltaTime);
 			if (global::controller.gamemode.GameModeController.s_instance != null)
 			{

@@ -27,8 +27,6 @@ namespace haxe.root
 		
 		public global::controller.gamemode.CombatGameMode m_gameMode;
 		
-		public global::utils.ResourceDomain resourceDomain;
-		
 		public global::UnityEngine.Vector3 m_lastPhysicsPosition;
 		
 		public global::UnityEngine.Vector3 m_nextPhysicsPosition;

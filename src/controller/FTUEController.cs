@@ -40,7 +40,7 @@ namespace controller
 			Closure closure = new Closure(self, "setupLockedTutorial", 132132389);
 			// Locked tutorial setup waits until the physics thread is synchronized, so the
 			// tutorial collision group is queried on a settled map.
-			PhysicsThread.get_instance().whenSynchronized(closure);
+			(PhysicsThread.s_instance ?? (PhysicsThread.s_instance = new PhysicsThread())).whenSynchronized(closure);
 		}
 		
 		public static FTUEController create(string mapID, CombatGameMode mode)
@@ -110,7 +110,7 @@ namespace controller
 			{
 				PhysicsComponent physicsComponent = (PhysicsComponent)array[index];
 				ModelEntity entity = physicsComponent.entity;
-				Type componentType = typeof(TutorialCameraFocusComponent);
+				System.Type componentType = typeof(TutorialCameraFocusComponent);
 				TutorialCameraFocusComponent tutorialCameraFocusComponent;
 				if (entity.m_componentTypeMap.exists(componentType))
 				{

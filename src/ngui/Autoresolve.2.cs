@@ -99,7 +99,7 @@ namespace ngui{
 			}
 			
 			global::sound.SoundManager _g11 = global::sound.SoundManager.m_instance;
-			_g11.playSound(default(string), "sound_ui_quick_fight", default(global::haxe.lang.Null<double>), _g2);
+			_g11.playSound(null, "sound_ui_quick_fight", default(global::haxe.lang.Null<double>), _g2);
 			this._g.enableOutsideClickButton(true);
 			// Success is reported immediately after the intro starts, not when it finishes.
 			this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
@@ -304,7 +304,7 @@ namespace ngui{
 							int _g11 = ( c + 1 );
 							_g1.m_loadingResources.set(id2, _g11);
 							int _g31 = _g11;
-							_g1.getResource_<object>(id2, typeof(global::UnityEngine.Texture2D), default(global::haxe.ds.StringMap), new global::ngui.Autoresolve_onLoaded_91__Fun(id2, _g21, __return1));
+							_g1.getResource_<object>(id2, typeof(global::UnityEngine.Texture2D), null, new global::ngui.Autoresolve_onLoaded_91__Fun(id2, _g21, __return1));
 							break;
 						}
 						
@@ -493,7 +493,7 @@ namespace ngui{
 				global::ngui.Autoresolve_showRewards_198__Fun.__hx_current = __fn;
 			}
 			
-			global::controller.gamemode.RootGameMode.gotoMetagame(action1, progress, default(global::model.Nothing), __fn);
+			global::controller.gamemode.RootGameMode.gotoMetagame(action1, progress, null, __fn);
 			return default(object);
 		}
 		

@@ -313,7 +313,7 @@ namespace ngui {
 				}
 				
 				// The opened channel is marked as seen now, keyed by its enum index.
-				global::preferences.PreferencesManager.m_instance.setLastChatSeen(((int) (this.m_channelShowing.index) ), ((global::haxe.lang.Null<double>) (new haxe.lang.Null<double>(now, true)) ));
+				global::preferences.PreferencesManager.m_instance.setLastChatSeen(((int) (this.m_channelShowing.index) ), now);
 				__return.__hx_invoke1_o(((double) (0) ), ((object) (model.Nothing.Success) ));
 			}
 			
@@ -369,7 +369,7 @@ namespace ngui {
 				}
 				
 				// Records when this channel was last viewed, keyed by the channel's enum index.
-				global::preferences.PreferencesManager.m_instance.setLastChatSeen(((int) (channel.index) ), ((global::haxe.lang.Null<double>) (new haxe.lang.Null<double>(now, true)) ));
+				global::preferences.PreferencesManager.m_instance.setLastChatSeen(((int) (channel.index) ), now);
 			}
 			
 		}
@@ -698,7 +698,7 @@ namespace ngui {
 				// ignored.
 				if (((ngui.ChatMessageObject) (chatMessageObject) ) == null) {
 					string message = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Clicked on a ", global::haxe.root.Std.@string(chatMessage.getType())), " in chat from "), chatMessage.get_senderID()), " that does not exist in m_chatMessageObjects");
-					logging.Logging.getLogger(default(string)).log(logging.Level.DEBUG, ((object) (message) ), default(object), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onClickMsg", "ngui.Chat", "Chat.hx"}, new int[]{1981972957}, new double[]{((double) (285) )}));
+					logging.Logging.getLogger(default(string)).log(logging.Level.DEBUG, ((string) (message) ), default(object), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onClickMsg", "ngui.Chat", "Chat.hx"}, new int[]{1981972957}, new double[]{((double) (285) )}));
 					return model.Nothing.Success;
 				}
 				
@@ -1078,7 +1078,7 @@ namespace ngui {
 					sound.SoundManager.m_instance = new sound.SoundManager();
 				}
 				
-				sound.SoundManager.m_instance.playSound(default(string), "sound_ui_click", default(global::haxe.lang.Null<double>), domain);
+				sound.SoundManager.m_instance.playSound(null, "sound_ui_click", default(global::haxe.lang.Null<double>), domain);
 				this.send();
 				return model.Nothing.Success;
 			}

@@ -125,7 +125,7 @@ namespace ngui
 				{
 					string authKey = ((string) (e.@params[0]) );
 					model.service.tracking.AuthenticateTracker authenticateTracker = new model.service.tracking.AuthenticateTracker();
-					authenticateTracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), default(model.component.TipDisplayComponent), ((model.entity.ModelEntity) (null) ));
+					authenticateTracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), null, null);
 					if (this._g.m_mailingListSignupCheckbox.m_toggle.@value)
 					{
 						account.AccountManager __temp_stmt1108 = null;

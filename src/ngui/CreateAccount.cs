@@ -663,7 +663,7 @@ public class CreateAccount_onSubmit_83__Fun : haxe.lang.Function {
 							model.service.tracking.AuthenticateTracker tracker = new model.service.tracking.AuthenticateTracker();
 							// The authentication tracking event is sent client-side only, before
 							// the screen reports success.
-							tracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), default(haxe.lang.Null<int>), default(haxe.root.Array));
+							tracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), null, null);
 							// The subscription uses the email returned in the result, not the text
 							// field, and is requested only when the opt-in is ticked.
 							if (this._g.m_mailingListSignupCheckbox.m_toggle.value) {

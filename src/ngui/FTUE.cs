@@ -440,7 +440,7 @@ namespace ngui{
 				global::model.system.InventorySystem inventory = global::model.system.InventorySystem.m_instance;
 				#line 161 "src/ngui/FTUE.hx"
 				// The deck is the whole unit inventory, with no filter or limit.
-				global::model.Result itemsResult = inventory.getItemsByType(global::model.system.InventoryType.Unit, default(global::haxe.root.Array));
+				global::model.Result itemsResult = inventory.getItemsByType(global::model.system.InventoryType.Unit, null);
 				
 				switch (itemsResult.index) {
 					case 0:
@@ -740,7 +740,7 @@ namespace ngui{
 								#line 245 "src/ngui/FTUE.hx"
 								// The voice line plays only on the first mission, and only for
 								// Human or Zombie.
-								soundManager.playSound(default(global::libs.light_json.IReadOnlyObject), "sound_vo_human_boss_zeta_1_deploy", default(global::haxe.lang.Null<double>), soundDomain);
+								soundManager.playSound(null, "sound_vo_human_boss_zeta_1_deploy", default(global::haxe.lang.Null<double>), soundDomain);
 								break;
 							}
 							
@@ -821,7 +821,7 @@ namespace ngui{
 								}
 								global::sound.SoundManager soundManager1 = global::sound.SoundManager.m_instance;
 								#line 260 "src/ngui/FTUE.hx"
-								soundManager1.playSound(default(global::libs.light_json.IReadOnlyObject), "sound_vo_zombie_boss_drz_1_deploy", default(global::haxe.lang.Null<double>), soundDomain1);
+								soundManager1.playSound(null, "sound_vo_zombie_boss_drz_1_deploy", default(global::haxe.lang.Null<double>), soundDomain1);
 								break;
 							}
 							

@@ -103,7 +103,7 @@ namespace ngui
 		{
 			// The world map is requested first, with a postcard interstitial for this faction; the
 			// world reload request is dispatched right after it.
-			global::controller.gamemode.RootGameMode.gotoMetagame(global::controller.gamemode.MetagameAction.OpenSoloPOI, true, global::controller.gamemode.InterstitialType.PostcardInterstitial(this.m_faction, default(string), default(global::haxe.lang.Null<int>)), new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			global::controller.gamemode.RootGameMode.gotoMetagame(global::controller.gamemode.MetagameAction.OpenSoloPOI, true, global::controller.gamemode.InterstitialType.PostcardInterstitial(this.m_faction, null, null), new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			global::model.network.ServerDispatcher dispatcher = default(global::model.network.ServerDispatcher);
 			// ServerDispatcher.m_instance is created on first use if no instance exists yet.
 			if (global::model.network.ServerDispatcher.m_instance == default(global::model.network.ServerDispatcher))

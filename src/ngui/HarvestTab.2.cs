@@ -191,7 +191,7 @@ namespace ngui {
                                         else {
                                             this.m_iidC1 = this.m_harvestableC1.instanceID;
                                             this.m_iidC2 = this.m_harvestableC2.instanceID;
-                                            model.Result ftueResult = model.system.PlayerSystem.get_instance().hasReachedFTUEStep(model.component.player.FTUEStepType.HarvestAddUnit);
+                                            model.Result ftueResult = model.system.PlayerSystem.instance.hasReachedFTUEStep(model.component.player.FTUEStepType.HarvestAddUnit);
                                             switch (ftueResult.index) {
                                                 case 0:
                                                 {
@@ -205,7 +205,7 @@ namespace ngui {
                                                     // Slots are shown only once the HarvestAddUnit
                                                     // first-time step has been reached.
                                                     this.m_showSlots = global::haxe.lang.Runtime.toBool(((object) (ftueResult.@params[0]) ));
-                                                    model.Result factionResult = model.system.PlayerSystem.get_instance().getFaction();
+                                                    model.Result factionResult = model.system.PlayerSystem.instance.getFaction();
                                                     switch (factionResult.index) {
                                                         case 0:
                                                         {
@@ -376,7 +376,7 @@ namespace ngui {
         /// </summary>
         public model.Result acceptUnitSelect() {
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -394,7 +394,7 @@ namespace ngui {
             model.entity.ModelEntity unit = default(model.entity.ModelEntity);
             // Only slot 0 decides whether the warning is shown. Units in other slots do not stop
             // the popup when slot 0 is empty.
-            model.Result unitResult = model.system.HarvestSystem.get_instance().getUnit(harvestable, 0);
+            model.Result unitResult = model.system.HarvestSystem.instance.getUnit(harvestable, 0);
             switch (unitResult.index) {
                 case 0:
                 {
@@ -484,7 +484,7 @@ namespace ngui {
         /// </summary>
         public virtual model.Result onCancel() {
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -508,7 +508,7 @@ namespace ngui {
                 model.entity.ModelEntity member = ((model.entity.ModelEntity) (savedUnits[savedIndex]) );
                 savedIndex = ( savedIndex + 1 );
                 model.entity.ModelEntity unit = default(model.entity.ModelEntity);
-                model.Result unitResult = model.system.HarvestSystem.get_instance().getUnit(harvestable, slotIndex);
+                model.Result unitResult = model.system.HarvestSystem.instance.getUnit(harvestable, slotIndex);
                 switch (unitResult.index) {
                     case 0:
                     {
@@ -531,7 +531,7 @@ namespace ngui {
                         // Even a restored unit must pass the slot check. If it fails, the method
                         // stops with an error, slots already restored stay restored, and the tab
                         // remains in unit select.
-                        model.Result fitResult = model.system.HarvestSystem.get_instance().checkUnitForSlot(harvestable, slotIndex, member);
+                        model.Result fitResult = model.system.HarvestSystem.instance.checkUnitForSlot(harvestable, slotIndex, member);
                         switch (fitResult.index) {
                             case 0:
                             {
@@ -550,7 +550,7 @@ namespace ngui {
                             return model.Result.Error("Unit does not meet slot requirements");
                         }
                         
-                        model.Result setResult = model.system.HarvestSystem.get_instance().setUnit(harvestable, slotIndex, member.instanceID);
+                        model.Result setResult = model.system.HarvestSystem.instance.setUnit(harvestable, slotIndex, member.instanceID);
                         switch (setResult.index) {
                             case 0:
                             {
@@ -568,7 +568,7 @@ namespace ngui {
                     else {
                         // A null snapshot entry means the slot was empty on entry, so the slot is
                         // cleared with a null unit ID.
-                        model.Result clearResult = model.system.HarvestSystem.get_instance().setUnit(harvestable, slotIndex, default(string));
+                        model.Result clearResult = model.system.HarvestSystem.instance.setUnit(harvestable, slotIndex, default(string));
                         switch (clearResult.index) {
                             case 0:
                             {
@@ -1103,7 +1103,7 @@ namespace ngui {
         /// </summary>
         public virtual model.Result changesMade() {
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -1126,7 +1126,7 @@ namespace ngui {
                 model.entity.ModelEntity member = ((model.entity.ModelEntity) (savedUnits[savedIndex]) );
                 savedIndex = ( savedIndex + 1 );
                 model.entity.ModelEntity unit = default(model.entity.ModelEntity);
-                model.Result unitResult = model.system.HarvestSystem.get_instance().getUnit(harvestable, slotIndex);
+                model.Result unitResult = model.system.HarvestSystem.instance.getUnit(harvestable, slotIndex);
                 switch (unitResult.index) {
                     case 0:
                     {
@@ -1293,7 +1293,7 @@ namespace ngui {
             ngui.MetagameHUD.hideAll();
             this.m_selectedHarvIID = harvIID;
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -1331,7 +1331,7 @@ namespace ngui {
                                 case 1:
                                 {
                                     bool canCollect = false;
-                                    model.Result canCollectResult = model.system.HarvestSystem.get_instance().canCollect(harvestable);
+                                    model.Result canCollectResult = model.system.HarvestSystem.instance.canCollect(harvestable);
                                     switch (canCollectResult.index) {
                                         case 0:
                                         {
@@ -1382,7 +1382,7 @@ namespace ngui {
                                                                 
                                                             }
                                                             
-                                                            model.Result unitsResult = model.system.InventorySystem.get_instance().getItemsByType(model.system.InventoryType.Unit, default(model.system.InventoryType));
+                                                            model.Result unitsResult = model.system.InventorySystem.instance.getItemsByType(model.system.InventoryType.Unit, null);
                                                             switch (unitsResult.index) {
                                                                 case 0:
                                                                 {
@@ -1497,7 +1497,7 @@ namespace ngui {
                                                     
                                                 }
                                                 
-                                                model.Result unitsResult = model.system.InventorySystem.get_instance().getItemsByType(model.system.InventoryType.Unit, default(model.system.InventoryType));
+                                                model.Result unitsResult = model.system.InventorySystem.instance.getItemsByType(model.system.InventoryType.Unit, null);
                                                 switch (unitsResult.index) {
                                                     case 0:
                                                     {
@@ -1675,7 +1675,7 @@ namespace ngui {
                 // unit select. Tapping the selected slot again clears its unit if it has one.
                 // Tapping another slot moves the highlight there.
                 if (( ( !global::haxe.lang.Runtime.refEq(slot, this.m_selectedSlot) )) ) {
-                    model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+                    model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
                     switch (harvestableResult.index) {
                         case 0:
                         {
@@ -1699,7 +1699,7 @@ namespace ngui {
                                 this.switchToUnitSelectMode(this.m_selectedHarvIID, new ngui.HarvestTab_onClickSlot_952__Fun_0(this, __return));
                             }
                             else if ((global::haxe.lang.Runtime.refEq(slot, this.m_selectedSlot))) {
-                                model.Result selectedResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+                                model.Result selectedResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
                                 switch (selectedResult.index) {
                                     case 0:
                                     {
@@ -1712,7 +1712,7 @@ namespace ngui {
                                     {
                                         model.entity.ModelEntity selectedHarvestable = ((model.entity.ModelEntity) (selectedResult.@params[0]) );
                                         int slotIndex = this.m_selectedSlot.index;
-                                        model.Result unitResult = model.system.HarvestSystem.get_instance().getUnit(selectedHarvestable, slotIndex);
+                                        model.Result unitResult = model.system.HarvestSystem.instance.getUnit(selectedHarvestable, slotIndex);
                                         switch (unitResult.index) {
                                             case 0:
                                             {
@@ -1729,7 +1729,7 @@ namespace ngui {
                                                 // view. An empty selected slot just re-enables the
                                                 // buttons.
                                                 if (( unit != null )) {
-                                                    model.Result clearResult = model.system.HarvestSystem.get_instance().setUnit(selectedHarvestable, slotIndex, default(string));
+                                                    model.Result clearResult = model.system.HarvestSystem.instance.setUnit(selectedHarvestable, slotIndex, default(string));
                                                     switch (clearResult.index) {
                                                         case 0:
                                                         {
@@ -1820,7 +1820,7 @@ namespace ngui {
                     this.switchToUnitSelectMode(this.m_selectedHarvIID, new ngui.HarvestTab_onClickSlot_952__Fun(this, __return));
                 }
                 else if ((global::haxe.lang.Runtime.refEq(slot, this.m_selectedSlot))) {
-                    model.Result selectedResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+                    model.Result selectedResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
                     switch (selectedResult.index) {
                         case 0:
                         {
@@ -1833,7 +1833,7 @@ namespace ngui {
                         {
                             model.entity.ModelEntity selectedHarvestable = ((model.entity.ModelEntity) (selectedResult.@params[0]) );
                             int slotIndex = this.m_selectedSlot.index;
-                            model.Result unitResult = model.system.HarvestSystem.get_instance().getUnit(selectedHarvestable, slotIndex);
+                            model.Result unitResult = model.system.HarvestSystem.instance.getUnit(selectedHarvestable, slotIndex);
                             switch (unitResult.index) {
                                 case 0:
                                 {
@@ -1846,7 +1846,7 @@ namespace ngui {
                                 {
                                     model.entity.ModelEntity unit = ((model.entity.ModelEntity) (unitResult.@params[0]) );
                                     if (( unit != null )) {
-                                        model.Result clearResult = model.system.HarvestSystem.get_instance().setUnit(selectedHarvestable, slotIndex, default(string));
+                                        model.Result clearResult = model.system.HarvestSystem.instance.setUnit(selectedHarvestable, slotIndex, default(string));
                                         switch (clearResult.index) {
                                             case 0:
                                             {
@@ -2002,7 +2002,7 @@ namespace ngui {
         /// </summary>
         public virtual model.Result onCollect(string harvIID) {
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(harvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(harvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -2018,7 +2018,7 @@ namespace ngui {
             }
             
             bool canCollect = false;
-            model.Result canCollectResult = model.system.HarvestSystem.get_instance().canCollect(harvestable);
+            model.Result canCollectResult = model.system.HarvestSystem.instance.canCollect(harvestable);
             switch (canCollectResult.index) {
                 case 0:
                 {
@@ -2063,10 +2063,10 @@ namespace ngui {
                 }
                 
                 haxe.lang.Function onResult = new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-                model.system.HarvestSystem.get_instance().collectReward(harvestable, onResult);
+                model.system.HarvestSystem.instance.collectReward(harvestable, onResult);
                 model.component.harvestable.HarvestableComponent harvestableComp = ((model.component.harvestable.HarvestableComponent) (harvestable.getComponent<model.component.harvestable.HarvestableComponent>(typeof(model.component.harvestable.HarvestableComponent))) );
                 model.Faction faction = model.Faction.Human;
-                model.Result factionResult = model.system.PlayerSystem.get_instance().getFaction();
+                model.Result factionResult = model.system.PlayerSystem.instance.getFaction();
                 switch (factionResult.index) {
                     case 0:
                     {
@@ -2084,7 +2084,7 @@ namespace ngui {
                 utils.ResourceDomain domain = this.getUIDomain();
                 // Faction value 0 picks the human collection sound, and any other value picks the
                 // zombie sound.
-                sound.SoundManager.get_instance().playSound(default(string), ( ( ((int) (faction) == 0) ) ? (harvestableComp.humanCollectionSound) : (harvestableComp.zombieCollectionSound) ), default(haxe.lang.Null<double>), domain);
+                (sound.SoundManager.m_instance ?? (sound.SoundManager.m_instance = new sound.SoundManager())).playSound(null, ( ( ((int) (faction) == 0) ) ? (harvestableComp.humanCollectionSound) : (harvestableComp.zombieCollectionSound) ), default(haxe.lang.Null<double>), domain);
             }
             
             return model.Nothing.Success;
@@ -2099,7 +2099,7 @@ namespace ngui {
         public virtual int getSlotOverlapping(UnityEngine.GameObject dragger, model.entity.ModelEntity unit) {
             UIWidget draggerWidget = ((UIWidget) (global::hugs.GameObjectMethods.getTypedComponent<object>(dragger, typeof(UIWidget))) );
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -2127,7 +2127,7 @@ namespace ngui {
                 global::UnityEngine.Bounds slotBounds = ((UIWidget) (global::hugs.GameObjectMethods.getTypedComponent<object>(slot.gameObject, typeof(UIWidget))) ).CalculateBounds();
                 if (draggerBounds.Intersects(slotBounds)) {
                     haxe.lang.Null<bool> canContain = default(haxe.lang.Null<bool>);
-                    model.Result fitResult = model.system.HarvestSystem.get_instance().checkUnitForSlot(harvestable, i, unit);
+                    model.Result fitResult = model.system.HarvestSystem.instance.checkUnitForSlot(harvestable, i, unit);
                     switch (fitResult.index) {
                         case 0:
                         {
@@ -2160,7 +2160,7 @@ namespace ngui {
         /// </summary>
         public virtual model.Result swapSlotFromDrag(int slotIndex, model.entity.ModelEntity unit) {
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -2176,7 +2176,7 @@ namespace ngui {
             }
             
             bool willFit = false;
-            model.Result fitResult = model.system.HarvestSystem.get_instance().checkUnitForSlot(harvestable, slotIndex, unit);
+            model.Result fitResult = model.system.HarvestSystem.instance.checkUnitForSlot(harvestable, slotIndex, unit);
             switch (fitResult.index) {
                 case 0:
                 {
@@ -2195,7 +2195,7 @@ namespace ngui {
                 return model.Result.Error("Unit does not meet slot requirements");
             }
             
-            model.Result setResult = model.system.HarvestSystem.get_instance().setUnit(harvestable, slotIndex, unit.instanceID);
+            model.Result setResult = model.system.HarvestSystem.instance.setUnit(harvestable, slotIndex, unit.instanceID);
             switch (setResult.index) {
                 case 0:
                 {
@@ -2246,7 +2246,7 @@ namespace ngui {
             
             int slotIndex = this.m_selectedSlot.index;
             model.entity.ModelEntity harvestable = default(model.entity.ModelEntity);
-            model.Result harvestableResult = model.system.HarvestSystem.get_instance().getHarvestableFromInstanceID(this.m_selectedHarvIID);
+            model.Result harvestableResult = model.system.HarvestSystem.instance.getHarvestableFromInstanceID(this.m_selectedHarvIID);
             switch (harvestableResult.index) {
                 case 0:
                 {
@@ -2263,7 +2263,7 @@ namespace ngui {
             
             model.entity.ModelEntity unit = card.m_unit;
             bool willFit = false;
-            model.Result fitResult = model.system.HarvestSystem.get_instance().checkUnitForSlot(harvestable, slotIndex, unit);
+            model.Result fitResult = model.system.HarvestSystem.instance.checkUnitForSlot(harvestable, slotIndex, unit);
             switch (fitResult.index) {
                 case 0:
                 {
@@ -2282,7 +2282,7 @@ namespace ngui {
                 return model.Result.Error(((object) ("Unit does not meet slot requirements") ));
             }
             
-            model.Result setResult = model.system.HarvestSystem.get_instance().setUnit(harvestable, slotIndex, unit.instanceID);
+            model.Result setResult = model.system.HarvestSystem.instance.setUnit(harvestable, slotIndex, unit.instanceID);
             switch (setResult.index) {
                 case 0:
                 {

@@ -665,7 +665,7 @@ namespace ngui
             {
                 // The mission's own settings override both the postcard and the player's loading
                 // rotation, and always use the four-stage map text.
-                db = new global::ngui.Loading(((global::model.Faction) (w) ), cb.loadingTipType, ((global::ngui.ProgressTextType) (global::ngui.ProgressTextType.MapText) ), ((string) (cb.postcard) ));
+                db = new global::ngui.Loading(((global::model.Faction) (w) ), cb.loadingTipType, ((global::ngui.ProgressTextType) (global::ngui.ProgressTextType.MapText) ), cb.postcard);
             }
             else if (!s)
             {

@@ -1272,7 +1272,7 @@ namespace ngui{
 			// The callback receives the path and the domain along with the success closure. The
 			// success closure holds uiTexture and this screen, which is how the loaded Texture2D
 			// reaches the target texture.
-			domain.getResource_<object>(path, typeof(UnityEngine.Texture2D), default(haxe.root.Array), new ngui.Loading_startLoadingPostcard_173__Fun(path, resourceDomain, success));
+			domain.getResource_<object>(path, typeof(UnityEngine.Texture2D), null, new ngui.Loading_startLoadingPostcard_173__Fun(path, resourceDomain, success));
 		}
 		
 		

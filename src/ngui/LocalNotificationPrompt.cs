@@ -94,7 +94,7 @@ namespace ngui
             global::haxe.lang.Function onCancelled = new global::haxe.lang.Closure(((object) (__temp_me1080) ), ((string) ("onCancel") ), ((int) (400614393) ));
             // Base popup setup. The cancel text id is passed as a nullable so the base shows a
             // cancel button. The slots left as default are not set here.
-            global::ngui.Notification.__hx_ctor_ngui_Notification(__temp_me1080, templateAsPopupComponent.notification_prompt_title, default(global::haxe.lang.Null<int>), templateAsPopupComponent1.local_notification_prompt_message, default(global::haxe.lang.Null<int>), templateAsPopupComponent2.notification_prompt_confirm, onConfirmed, new global::haxe.lang.Null<int>(templateAsPopupComponent3.notification_prompt_cancel, true), onCancelled, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Null<int>));
+            global::ngui.Notification.__hx_ctor_ngui_Notification(__temp_me1080, templateAsPopupComponent.notification_prompt_title, null, templateAsPopupComponent1.local_notification_prompt_message, null, templateAsPopupComponent2.notification_prompt_confirm, onConfirmed, new global::haxe.lang.Null<int>(templateAsPopupComponent3.notification_prompt_cancel, true), onCancelled, null, null);
             // Source and callback are stored after the base setup. onClose and sendTracking read
             // them only once a button is pressed.
             __temp_me1080.m_source = source;
@@ -122,7 +122,7 @@ namespace ngui
                 global::haxe.lang.Function onResult = new global::haxe.lang.Closure(((global::System.Type) (typeof(global::controller.gamemode.ErrorGameMode) )), ((string) ("onResult") ), ((int) (1748066140) ));
                 // Creates the PopupManager singleton on first use.
                 global::ngui.PopupManager pm = (global::ngui.PopupManager.s_instance == null) ? (global::ngui.PopupManager.s_instance = new global::ngui.PopupManager()) : global::ngui.PopupManager.s_instance;
-                pm.show<object>(((global::cups.popups.AbstractPopup) (((global::cups.popups.AbstractPopup) (prompt) )) ), new global::haxe.lang.Null<bool>(((bool) (true) ), true), onResult);
+                pm.show<object>(prompt, new global::haxe.lang.Null<bool>(((bool) (true) ), true), onResult);
             }
             else
             {
@@ -162,7 +162,7 @@ namespace ngui
                 global::ngui.LocalNotificationPrompt prompt = new global::ngui.LocalNotificationPrompt(((global::model.service.tracking.NotificationPopupSource) (global::model.service.tracking.NotificationPopupSource.FTUEComplete) ), default(global::haxe.lang.Function));
                 global::haxe.lang.Function onResult = new global::haxe.lang.Closure(((global::System.Type) (typeof(global::controller.gamemode.ErrorGameMode) )), ((string) ("onResult") ), ((int) (1748066140) ));
                 global::ngui.PopupManager pm = (global::ngui.PopupManager.s_instance == null) ? (global::ngui.PopupManager.s_instance = new global::ngui.PopupManager()) : global::ngui.PopupManager.s_instance;
-                pm.show<object>(((global::cups.popups.AbstractPopup) (((global::cups.popups.AbstractPopup) (prompt) )) ), new global::haxe.lang.Null<bool>(((bool) (true) ), true), onResult);
+                pm.show<object>(prompt, new global::haxe.lang.Null<bool>(((bool) (true) ), true), onResult);
                 global::preferences.PreferencesManager preferences1 = (global::preferences.PreferencesManager.m_instance == null) ? (global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager()) : global::preferences.PreferencesManager.m_instance;
                 // The prompt is marked as seen only when it was actually shown. If notifications
                 // were already enabled, nothing is recorded and a later call checks again.

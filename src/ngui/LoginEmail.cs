@@ -371,7 +371,7 @@ public class LoginEmail : global::ngui.UI
 		
 		instance = global::ngui.PopupManager.s_instance;
 		// Shown as a modal over this screen; failures go to ErrorGameMode.onResult.
-		instance.showModal(((object) (content) ), default(global::haxe.lang.Null<bool>), callback);
+		instance.showModal(content, default(global::haxe.lang.Null<bool>), callback);
 		return global::model.Nothing.Success;
 	}
 	
@@ -386,7 +386,7 @@ public class LoginEmail : global::ngui.UI
 		}
 		
 		instance = global::ngui.PopupManager.s_instance;
-		instance.showModal(((object) (content) ), default(global::haxe.lang.Null<bool>), callback);
+		instance.showModal(content, default(global::haxe.lang.Null<bool>), callback);
 		return global::model.Nothing.Success;
 	}
 	

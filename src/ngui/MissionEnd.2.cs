@@ -246,7 +246,7 @@ namespace ngui
 					sound.SoundManager.m_instance = new sound.SoundManager();
 				}
 				 __temp_tmp15 = sound.SoundManager.m_instance;
-				__temp_tmp15.playSound(default(sound.PlaySoundState), "sound_ui_tallyscreen_rewards", default(haxe.lang.Null<double>), domain);
+				__temp_tmp15.playSound(null, "sound_ui_tallyscreen_rewards", default(haxe.lang.Null<double>), domain);
 			}
 			
 			// The score field is rewritten as "total(+delta) / max" only when points were gained.

@@ -74,7 +74,7 @@ namespace ngui {
 				
 				
 				preloadLocaleComponent = Locale.m_preload;
-				this._g4.m_continueButton.setLabel(preloadLocaleComponent.button_continue, default(utils.LocaleParams));
+				this._g4.m_continueButton.setLabel(preloadLocaleComponent.button_continue, null);
 			}
 			
 			return model.Nothing.Success;

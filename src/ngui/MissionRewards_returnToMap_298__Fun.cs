@@ -20,7 +20,7 @@ namespace ngui {
 			UnityEngine.Object.Destroy(((UnityEngine.Object) (val) ));
 			// A failure removing the talking-head tooltip returns early, leaving the stamina flag
 			// unset and auto-resolve unfinished.
-			model.Result __temp_removeTalkingHeadTooltip138 = UIUtils.removeTalkingHeadTooltip(this._g.gameObject, default(model.component.hero_talk.TalkComponent));
+			model.Result __temp_removeTalkingHeadTooltip138 = UIUtils.removeTalkingHeadTooltip(this._g.gameObject, null);
 			switch (__temp_removeTalkingHeadTooltip138.index) {
 				case 0:
 				{

@@ -55,12 +55,12 @@ namespace ngui {
 		public virtual void show() {
 			EtceteraAndroidManager.alertCancelledEvent += new System.Action(this.alertCancelledEvent);
 			EtceteraAndroidManager.alertButtonClickedEvent += new System.Action<string>(this.alertButtonClickedEvent);
-			string english = utils.LocaleUtils.translate(this.m_title, default(utils.LocaleParams));
-			string message = utils.LocaleUtils.translate(this.m_message, default(utils.LocaleParams));
-			string english1 = utils.LocaleUtils.translate(this.m_confirmLabel, default(utils.LocaleParams));
+			string english = utils.LocaleUtils.translate(this.m_title, null);
+			string message = utils.LocaleUtils.translate(this.m_message, null);
+			string english1 = utils.LocaleUtils.translate(this.m_confirmLabel, null);
 			// A cancel button is added only for a non-zero label id.
 			if (( this.m_cancelLabel != 0 )) {
-				string _g = utils.LocaleUtils.translate(this.m_cancelLabel, default(utils.LocaleParams));
+				string _g = utils.LocaleUtils.translate(this.m_cancelLabel, null);
 				{
 					string cancelText = _g;
 					EtceteraAndroid.showAlert(english, message, english1, cancelText);
@@ -88,7 +88,7 @@ namespace ngui {
 			EtceteraAndroidManager.alertButtonClickedEvent -= new System.Action<string>(this.alertButtonClickedEvent);
 			// The button is matched by its translated text, so a cancel label with the same text
 			// as confirm would run confirm.
-			if (System.String.Equals(button, utils.LocaleUtils.translate(this.m_confirmLabel, default(utils.LocaleParams)))) {
+			if (System.String.Equals(button, utils.LocaleUtils.translate(this.m_confirmLabel, null))) {
 				{
 					this.m_confirmCallback.__hx_invoke0_o();
 				}

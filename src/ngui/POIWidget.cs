@@ -1314,7 +1314,7 @@ namespace ngui{
 				
 				_g1 = global::sound.SoundManager.m_instance;
 				string _g2 = "sound_ui_solo_city_complete";
-				_g1.playSound(default(string), ((string) (_g2) ), default(global::haxe.lang.Null<double>), ((global::utils.ResourceDomain) (soundDomain) ));
+				_g1.playSound(null, ((string) (_g2) ), default(global::haxe.lang.Null<double>), ((global::utils.ResourceDomain) (soundDomain) ));
 				global::UnityEngine.GameObject _g3 = this.gameObject;
 				string _g4 = "_complete";
 				global::ngui.UIAnimation anim = global::ngui.UIAnimation.findAndCreateMatchingAnim(_g3, global::ngui.AnimNameMatcher.EndsWith(_g4));

@@ -146,7 +146,7 @@ namespace ngui
             _g4 = ngui.Locale.m_template;
             // Arguments in order: title, message, confirm label, confirm callback, cancel label,
             // cancel callback. The cancel label is passed as a nullable int, not a string.
-            ngui.Notification.__hx_ctor_ngui_Notification(((ngui.Notification)(__temp_me1115)), _g.notification_prompt_title, ((string)(null)), _g1.push_notification_prompt_message, ((string)(null)), _g2.notification_prompt_confirm, _g3, new haxe.lang.Null<int>(_g4.notification_prompt_cancel, true), new haxe.lang.Closure(__temp_me1115, "onCancel", 400614393), default(haxe.lang.Null<bool>), default(haxe.lang.Null<bool>));
+            ngui.Notification.__hx_ctor_ngui_Notification(((ngui.Notification)(__temp_me1115)), _g.notification_prompt_title, null, _g1.push_notification_prompt_message, null, _g2.notification_prompt_confirm, _g3, new haxe.lang.Null<int>(_g4.notification_prompt_cancel, true), new haxe.lang.Closure(__temp_me1115, "onCancel", 400614393), null, null);
             __temp_me1115.m_source = source;
         }
 
@@ -524,7 +524,7 @@ namespace ngui
         public virtual void sendTracking(bool acceptedNotification)
         {
             model.service.tracking.NotificationPermissionTracker tracker = new model.service.tracking.NotificationPermissionTracker(this.m_source, acceptedNotification);
-            tracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), default(haxe.lang.Null<model.service.tracking.TrackingDestination>), default(haxe.lang.Null<int>));
+            tracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), null, null);
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace ngui {
                             }
                             
                             soundManager = global::sound.SoundManager.m_instance;
-                            soundManager.playSound(default(global::haxe.lang.Null<int>), ((string) ("sound_ui_event_raid_collect_rewards") ), default(global::haxe.lang.Null<double>), ((global::utils.ResourceDomain) (uiDomain) ));
+                            soundManager.playSound(null, ((string) ("sound_ui_event_raid_collect_rewards") ), default(global::haxe.lang.Null<double>), ((global::utils.ResourceDomain) (uiDomain) ));
                             // Success is reported right after starting the animation and sound,
                             // not after they finish.
                             this.__return.__hx_invoke1_o(((double) (0) ), ((object) (((global::model.Nothing) (((global::model.Nothing) (global::model.Nothing.Success))) )) ));

@@ -449,11 +449,11 @@ namespace ngui {
                     
                     }
                     
-                    ((UILabel)(utils.UnityUtils.findComponent<object>(this.gameObject, "skillCollectGroup/infoText", typeof(UILabel)))).text = utils.LocaleUtils.translate(upgradeDescriptionStringID, default(int[]));
-                    ((UILabel)(utils.UnityUtils.findComponent<object>(this.gameObject, "skillCollectGroup/levelupText", typeof(UILabel)))).text = utils.LocaleUtils.translate(upgradeStringID, default(int[]));
+                    ((UILabel)(utils.UnityUtils.findComponent<object>(this.gameObject, "skillCollectGroup/infoText", typeof(UILabel)))).text = utils.LocaleUtils.translate(upgradeDescriptionStringID, null);
+                    ((UILabel)(utils.UnityUtils.findComponent<object>(this.gameObject, "skillCollectGroup/levelupText", typeof(UILabel)))).text = utils.LocaleUtils.translate(upgradeStringID, null);
                     // The animation and the completion sound start together, and the sound is
                     // loaded from this tab's UI resource domain.
-                    ngui.UIAnimation.findAndCreateAnim(this.gameObject, "skillsResearch_collect").play(default(haxe.lang.Null<double>), default(string));
+                    ngui.UIAnimation.findAndCreateAnim(this.gameObject, "skillsResearch_collect").play(default(haxe.lang.Null<double>), null);
                     utils.ResourceDomain __temp_arg_pos1612 = this.getUIDomain();
                     sound.SoundManager __temp_stmt1613 = null;
                     if ((sound.SoundManager.m_instance == null)) {
@@ -634,8 +634,8 @@ namespace ngui {
             
             }
             
-            this.m_researchNameLabel.text = utils.LocaleUtils.translate(nameStringID, default(int[]));
-            this.m_researchDescriptionLabel.text = utils.LocaleUtils.translate(descriptionStringID, default(int[]));
+            this.m_researchNameLabel.text = utils.LocaleUtils.translate(nameStringID, null);
+            this.m_researchDescriptionLabel.text = utils.LocaleUtils.translate(descriptionStringID, null);
             // Only levels above 1 have an upgrade icon. For level 1 the icon sprite is hidden and
             // getUpgradeIcon is not called.
             if ((level > 1)) {
@@ -694,7 +694,7 @@ namespace ngui {
                     
                     }
                     
-                    this.m_researchTimeLabel.text = utils.DateUtils.formatTimeRemaining(timeLeft, ((string[])(default(string[]))), default(string));
+                    this.m_researchTimeLabel.text = utils.DateUtils.formatTimeRemaining(timeLeft, null, null);
                     break;
                 }
                 
@@ -720,7 +720,7 @@ namespace ngui {
                     
                     }
                     
-                    this.m_researchTimeLabel.text = utils.DateUtils.formatTimeRemaining(researchTimeMs, ((string[])(default(string[]))), default(string));
+                    this.m_researchTimeLabel.text = utils.DateUtils.formatTimeRemaining(researchTimeMs, null, null);
                     break;
                 }
             
@@ -853,7 +853,7 @@ namespace ngui {
                     }
                     
                     localeTemplate = Locale.m_template;
-                    this.m_buyResearchButton.setLabel(localeTemplate.research_tab_buy_instant_research, default(int[]));
+                    this.m_buyResearchButton.setLabel(localeTemplate.research_tab_buy_instant_research, null);
                     string instantStoreEntry = default(string);
                     model.Result __temp_switchSubj1775 = advancementComponent.getInstantUpgradeStoreEntryID(level);
                     switch (__temp_switchSubj1775.index) {
@@ -951,9 +951,9 @@ namespace ngui {
                     }
                     
                     localeTemplate = Locale.m_template;
-                    this.m_buyResearchButton.setLabel(localeTemplate.research_tab_ready_to_complete, default(int[]));
+                    this.m_buyResearchButton.setLabel(localeTemplate.research_tab_ready_to_complete, null);
                     // Clears the price text, since collecting costs nothing.
-                    this.m_buyResearchButton.setCostText(((string)(default(string))), ((int[])(default(int[]))));
+                    this.m_buyResearchButton.setCostText(null, null);
                     break;
                 }
             
@@ -982,7 +982,7 @@ namespace ngui {
                     }
                     
                     localeTemplate = Locale.m_template;
-                    this.m_buyResearchButton.setLabel(localeTemplate.research_tab_start_research, default(int[]));
+                    this.m_buyResearchButton.setLabel(localeTemplate.research_tab_start_research, null);
                     string storeEntry = default(string);
                     model.Result __temp_switchSubj1824 = advancementComponent.getUpgradeStoreEntryID(level);
                     switch (__temp_switchSubj1824.index) {
@@ -1156,7 +1156,7 @@ namespace ngui {
                     // manager is reached through it.
                     object __temp_stmt1889 = gameModeController.getCurrentModeOfType<object>(objectType);
                     controller.gamemode.MetaGameMode metaGameMode = ((controller.gamemode.MetaGameMode)(__temp_stmt1889));
-                    controller.gamemode.ErrorGameMode.onResult(metaGameMode.tipSpotlightManager.playSpotlight("sptl_research_select", ((ngui._ResearchTab.SkillResearchButton)(((haxe.root.Array<object>)(haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array)(this.m_researchButtonsByLevel[0])))))[1])).gameObject, default(string)));
+                    controller.gamemode.ErrorGameMode.onResult(metaGameMode.tipSpotlightManager.playSpotlight("sptl_research_select", ((ngui._ResearchTab.SkillResearchButton)(((haxe.root.Array<object>)(haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array)(this.m_researchButtonsByLevel[0])))))[1])).gameObject, null));
                     break;
                 }
             
@@ -1174,7 +1174,7 @@ namespace ngui {
                     controller.gamemode.GameModeController gameModeController1 = __temp_stmt1898;
                     object __temp_stmt1899 = gameModeController1.getCurrentModeOfType<object>(objectType1);
                     controller.gamemode.MetaGameMode metaGameMode1 = ((controller.gamemode.MetaGameMode)(__temp_stmt1899));
-                    controller.gamemode.ErrorGameMode.onResult(metaGameMode1.tipSpotlightManager.playSpotlight("sptl_research_start", this.m_buyResearchButton.gameObject, default(string)));
+                    controller.gamemode.ErrorGameMode.onResult(metaGameMode1.tipSpotlightManager.playSpotlight("sptl_research_start", this.m_buyResearchButton.gameObject, null));
                     break;
                 }
             

@@ -83,7 +83,7 @@ namespace ngui{
 			_g = ((model.component.locale.LocaleComponent) (ngui.Locale.m_template) );
 			_title = ((int) (_g.forgot_password_title) );
 			UILabel this1 = ((UILabel) (((UILabel) (utils.UnityUtils.findComponent<object>(((UnityEngine.GameObject) (this.gameObject) ), "fieldTitle", typeof(UILabel)))) ));
-			this1.text = ((string) (((string) (utils.LocaleUtils.translate(((object) (_title) ), default(haxe.root.Array<object>)))) ));
+			this1.text = ((string) (((string) (utils.LocaleUtils.translate(_title, default(haxe.root.Array<object>)))) ));
 
 			
 			int _description = 0;
@@ -116,7 +116,7 @@ namespace ngui{
 			_g1 = ((model.component.locale.LocaleComponent) (ngui.Locale.m_template) );
 			_description = ((int) (_g1.forgot_password_description) );
 			UILabel this2 = ((UILabel) (((UILabel) (utils.UnityUtils.findComponent<object>(((UnityEngine.GameObject) (this.gameObject) ), "fieldCreateUsername", typeof(UILabel)))) ));
-			this2.text = ((string) (((string) (utils.LocaleUtils.translate(((object) (_description) ), default(haxe.root.Array<object>)))) ));
+			this2.text = ((string) (((string) (utils.LocaleUtils.translate(_description, default(haxe.root.Array<object>)))) ));
 
 			UnityEngine.GameObject _g_gameObject = ((UnityEngine.GameObject) (((UnityEngine.Component) (((UnityEngine.Component) (this.gameObject.transform.Find("textEntryUsername"))) )).gameObject) );
 			model.component.locale.LocaleComponent _g2 = null;
@@ -148,7 +148,7 @@ namespace ngui{
 			_g2 = ((model.component.locale.LocaleComponent) (ngui.Locale.m_template) );
 			// The entry is limited to the account manager's email length and uses the Email field
 			// type; its placeholder text is the create-account email hint.
-			m_emailEntry = new ngui.TextField(_g_gameObject, ((int) (account.AccountManager.EMAIL_MAX_LENGTH) ), ((string) (_g2.create_account_email_default) ), new haxe.lang.Null<ngui.TextFieldType>(ngui.TextFieldType.Email, true), default(ngui.UI));
+			m_emailEntry = new ngui.TextField(_g_gameObject, ((int) (account.AccountManager.EMAIL_MAX_LENGTH) ), _g2.create_account_email_default, new haxe.lang.Null<ngui.TextFieldType>(ngui.TextFieldType.Email, true), default(ngui.UI));
 			// The hash passed to each Closure must match the one in the __hx_getField and
 			// __hx_invokeField switches for that method name, or dynamic dispatch will not find
 			// it.
@@ -570,7 +570,7 @@ namespace ngui{
 					
 					account.AccountManager accountManager = ((account.AccountManager) (account.AccountManager.m_instance) );
 					int result1 = ((int) (accountManager.getErrorForCode(((int) (code) ))) );
-					string message1 = ((string) (utils.LocaleUtils.translate(((object) (result1) ), default(haxe.root.Array<object>))) );
+					string message1 = ((string) (utils.LocaleUtils.translate(result1, default(haxe.root.Array<object>))) );
 					haxe.lang.Function __temp_callback77 = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
 					// The translated service error is passed as the single format argument, so the
 					// forgot_password_error text is expected to contain one placeholder for it.

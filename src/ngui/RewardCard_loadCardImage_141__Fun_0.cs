@@ -35,7 +35,7 @@ namespace ngui {
 								object e = null;
 								// Any other failure is logged as a warning, and the continuation
 								// still runs so the caller is never left waiting.
-								logging.Logging.getLogger(((string) (default(string)) )).log(global::logging.Level.WARNING, ((object) (haxe.lang.Runtime.concat("Error getting card icon: ", ((string) (reason) ))) ), e, ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"loadCardImage", "ngui.RewardCard", "RewardCard.hx"}, new int[]{1981972957}, new double[]{((double) (145) )}))) );
+								logging.Logging.getLogger(((string) (default(string)) )).log(global::logging.Level.WARNING, ((string) (haxe.lang.Runtime.concat("Error getting card icon: ", ((string) (reason) ))) ), e, ((global::haxe.lang.DynamicObject) (new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"loadCardImage", "ngui.RewardCard", "RewardCard.hx"}, new int[]{1981972957}, new double[]{((double) (145) )}))) );
 								this.__return.__hx_invoke0_o();
 							}
 							

@@ -128,7 +128,7 @@ namespace ngui
 			
 			_g = global::ngui.Locale.m_template;
 			label = _g.select_playername_title;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "fieldTitle", typeof(global::UILabel)))).text = global::utils.LocaleUtils.translate(label, default(global::haxe.lang.Null<int >));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "fieldTitle", typeof(global::UILabel)))).text = global::utils.LocaleUtils.translate(label, null);
 			int label1 = 0;
 			global::model.component.locale.LocaleComponent _g2;
 			if (global::ngui.Locale.m_template == null)
@@ -167,7 +167,7 @@ namespace ngui
 			
 			_g2 = global::ngui.Locale.m_template;
 			label1 = _g2.select_playername_description;
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "fieldCreateUsername", typeof(global::UILabel)))).text = global::utils.LocaleUtils.translate(label1, default(global::haxe.lang.Null<int >));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "fieldCreateUsername", typeof(global::UILabel)))).text = global::utils.LocaleUtils.translate(label1, null);
 			// The child object "textEntryUsername" must exist in the prefab, or Find returns null
 			// and the cast to gameObject throws.
 			global::UnityEngine.GameObject textEntryUsername = ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.gameObject.transform.Find("textEntryUsername")) )).gameObject );
@@ -253,7 +253,7 @@ namespace ngui
 			}
 			
 			_g4 = global::ngui.Locale.m_preload;
-			this.m_submitButton.setLabel(_g4.button_submit, default(global::haxe.lang.Null<int >));
+			this.m_submitButton.setLabel(_g4.button_submit, null);
 			global::model.component.locale.PreloadLocaleComponent _g5;
 			if (global::ngui.Locale.m_preload == null)
 			{
@@ -290,7 +290,7 @@ namespace ngui
 			}
 			
 			_g5 = global::ngui.Locale.m_preload;
-			this.m_cancelButton.setLabel(_g5.button_cancel, default(global::haxe.lang.Null<int >));
+			this.m_cancelButton.setLabel(_g5.button_cancel, null);
 			global::sound.SoundManager _g6;
 			if (global::sound.SoundManager.m_instance == null)
 			{
@@ -298,7 +298,7 @@ namespace ngui
 			}
 			
 			_g6 = global::sound.SoundManager.m_instance;
-			_g6.playSound(default(global::UnityEngine.GameObject), "sound_ui_tooltip", default(global::haxe.lang.Null<double >), default(global::haxe.lang.Null<bool >));
+			_g6.playSound(default(global::UnityEngine.GameObject), "sound_ui_tooltip", default(global::haxe.lang.Null<double >), null);
 			// Reports completion to the loader. A first argument of 0 with a dynamic Success value
 			// means the object argument is the one that counts.
 			__return.__hx_invoke1_o(((double) (default(double)) ), global::model.Nothing.Success);
@@ -395,7 +395,7 @@ namespace ngui
 			}
 			
 			_g = global::ngui.PopupManager.s_instance;
-			_g.showModal<global::ngui.SelectFaction>(selectFaction, default(global::haxe.lang.Null<bool>), onDestroy);
+			_g.showModal(selectFaction, default(global::haxe.lang.Null<bool>), onDestroy);
 			return global::model.Nothing.Success;
 		}
 		

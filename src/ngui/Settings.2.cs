@@ -29,7 +29,7 @@ namespace ngui
 			{
                 // On failure only the modal is removed; the create-account callback below still
                 // runs with success false.
-                PopupManager .getInstance().removeModal();
+                PopupManager .get_instance().removeModal();
 			}
 			else
 			{
@@ -157,11 +157,11 @@ namespace ngui
 		public override object __hx_invoke0_o()
 		{
 			ActivityIndicator .hide();
-			PopupManager .getInstance().removeModal();
+			PopupManager .get_instance().removeModal();
 			this._g.showTab(((bool) (false) ));
 			Settings popup = new Settings();
 			Function onClosed = new Settings_createPAPIAccount_318__Fun(this._g);
-			PopupManager .getInstance().showModal(popup, default(Null<bool>), onClosed);
+			PopupManager .get_instance().showModal(popup, default(Null<bool>), onClosed);
 			// The continuation runs right after the new modal is shown, not after it closes.
 			this.__return.__hx_invoke0_o();
 			return null;
@@ -256,7 +256,7 @@ namespace ngui
 						// as the current player.
 						LogoutTracker tracker = new LogoutTracker(this.nextPlayerID1[0]);
 						tracker.dispatch(TrackingFilter.ClientOnly, default(Null<double>), null, null);
-						PreferencesManager .getInstance().setPlayerID(this.nextPlayerID1[0]);
+						(PreferencesManager .m_instance ?? (PreferencesManager .m_instance = new PreferencesManager())).setPlayerID(this.nextPlayerID1[0]);
 						// Return to the initial mode after the state above is set, showing a
 						// postcard interstitial for factionToDisplay; results go to
 						// ErrorGameMode.onResult.
@@ -297,7 +297,7 @@ namespace ngui
 		
 		public override object __hx_invoke0_o()
 		{
-			ServerDispatcher dispatcher = ServerDispatcher .getInstance();
+			ServerDispatcher dispatcher = ServerDispatcher .get_instance();
 			// The semaphore push and disableCount increment are never undone in this method or in
 			// the logout callback.
 			dispatcher.m_disableSemaphore.push();
@@ -309,7 +309,7 @@ namespace ngui
 			bool isRegistered = false;
 			if (logoutRequested)
 			{
-				bool anonymous = AccountManager .getInstance().isAnonymous();
+				bool anonymous = (AccountManager .m_instance ?? (AccountManager .m_instance = new AccountManager())).isAnonymous();
 				isRegistered = ! (anonymous);
 			}
 			// Logging out of the account service is skipped for anonymous accounts even when
@@ -317,7 +317,7 @@ namespace ngui
 			bool shouldLogout = logoutRequested && isRegistered;
 			if (shouldLogout)
 			{
-				AccountManager .getInstance().logout(new Settings_logoutThenLogin_356__Fun(result, this.nextPlayerID1, this.factionToDisplay, this.__return));
+				(AccountManager .m_instance ?? (AccountManager .m_instance = new AccountManager())).logout(new Settings_logoutThenLogin_356__Fun(result, this.nextPlayerID1, this.factionToDisplay, this.__return));
 			}
 			else
 			{
@@ -343,7 +343,7 @@ namespace ngui
 							
 							LogoutTracker tracker = new LogoutTracker(this.nextPlayerID1[0]);
 							tracker.dispatch(TrackingFilter.ClientOnly, default(Null<double>), null, null);
-							PreferencesManager .getInstance().setPlayerID(this.nextPlayerID1[0]);
+							(PreferencesManager .m_instance ?? (PreferencesManager .m_instance = new PreferencesManager())).setPlayerID(this.nextPlayerID1[0]);
 							RootGameMode .gotoInitial(InterstitialType.PostcardInterstitial(this.factionToDisplay, null, null), new Closure(typeof(ErrorGameMode), "onResult", 1748066140));
 							break;
 						}

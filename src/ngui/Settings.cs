@@ -1263,14 +1263,14 @@ namespace ngui
 				}
 				
 				global::model.service.tracking.ResumeOtherFactionTracker resumeOtherFactionTracker = new global::model.service.tracking.ResumeOtherFactionTracker(((string) (nextPlayerID) ), ((global::model.Faction) (factionToDisplay) ));
-				resumeOtherFactionTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+				resumeOtherFactionTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), null, null);
 				// logoutOfPAPI is false, so the account stays signed in and only the game player
 				// changes.
 				global::ngui.Settings.logoutThenLogin(false, ((string) (nextPlayerID) ), ((global::model.Faction) (factionToDisplay) ), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			}
 			else {
 				global::model.service.tracking.SettingsFactionStartTracker settingsFactionStartTracker = new global::model.service.tracking.SettingsFactionStartTracker(((global::model.Faction) (factionToDisplay) ));
-				settingsFactionStartTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+				settingsFactionStartTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), null, null);
 				string guildName = string.Empty;
 				if (( guildEntity != null )){
 					global::model.component.guild.GuildComponent guildComponent = default(global::model.component.guild.GuildComponent);
@@ -1304,7 +1304,7 @@ namespace ngui
 				}
 				
 				this7 = global::controller.gamemode.GameModeController.s_instance;
-				this7.pushMode(((global::controller.gamemode.GameMode) (switchFactionGameMode) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (onLoaded) ));
+				this7.pushMode(((global::controller.gamemode.GameMode) (switchFactionGameMode) ), null, ((global::haxe.lang.Function) (onLoaded) ));
 			}
 			
 			return global::model.Nothing.Success;
@@ -1326,7 +1326,7 @@ namespace ngui
 			b = global::preferences.PreferencesManager.m_instance;
 			bool languageChanged = b.setLanguage(((global::model.Language) (language) ));
 			if (languageChanged){
-				global::controller.gamemode.RootGameMode.gotoInitial(global::controller.gamemode.InterstitialType.PostcardInterstitial(((global::model.Faction) (this.m_faction) ), default(global::haxe.lang.Function), default(global::haxe.lang.Function)), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+				global::controller.gamemode.RootGameMode.gotoInitial(global::controller.gamemode.InterstitialType.PostcardInterstitial(((global::model.Faction) (this.m_faction) ), null, null), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			}
 			else {
 				this.m_mode = global::ngui.SettingsMode.Main;
@@ -2181,7 +2181,7 @@ namespace ngui
 					this.m_accountTooltip.SetActive(false);
 					// This requires m_createAccountButton to be set, and onLoaded does not assign
 					// it.
-					global::model.Result a = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_create_account", this.m_createAccountButton.gameObject, default(string));
+					global::model.Result a = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_create_account", this.m_createAccountButton.gameObject, null);
 					switch (a.index){
 						case 0:
 						{
@@ -2207,7 +2207,7 @@ namespace ngui
 				
 				case global::ngui.SettingsFTUEStepState.PlayOtherSide:
 				{
-					global::model.Result a1 = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_switch_sides", this.m_factionButton.gameObject, default(string));
+					global::model.Result a1 = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_switch_sides", this.m_factionButton.gameObject, null);
 					switch (a1.index){
 						case 0:
 						{

@@ -168,7 +168,7 @@ namespace ngui {
 						
 						// The label is set only after one of the four branches has chosen s, so s
 						// is never left at 0 on this path.
-						this._g.m_factionButton.setLabel(s, default(string));
+						this._g.m_factionButton.setLabel(s, null);
 						// Kept on Settings because the logout branch later hides this label.
 						this._g.m_accountLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(this._g.m_mainGroup.transform.Find("accountField"), typeof(global::UILabel))) );
 						int z = 0;
@@ -261,7 +261,7 @@ namespace ngui {
 							}
 							
 							an = ngui.Locale.m_template;
-							this._g.m_createAccountButton.setLabel(an.settings_create_account, default(string));
+							this._g.m_createAccountButton.setLabel(an.settings_create_account, null);
 							int ba = 0;
 							model.component.locale.LocaleComponent bb = default(model.component.locale.LocaleComponent);
 							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
@@ -318,7 +318,7 @@ namespace ngui {
 							}
 							
 							bw = ngui.Locale.m_template;
-							this._g.m_createAccountButton.setLabel(bw.settings_logout, default(string));
+							this._g.m_createAccountButton.setLabel(bw.settings_logout, null);
 							// Signed-in players have no use for the account prompt or the faction
 							// note, so both are hidden.
 							this._g.m_accountLabel.gameObject.SetActive(false);
@@ -759,7 +759,7 @@ namespace ngui {
 									}
 									
 									// idx stays 0 if the enum has a case with no match here.
-									btn.setLabel(idx, default(string));
+									btn.setLabel(idx, null);
 									btn.setShowing(true);
 								}
 								else {
@@ -860,7 +860,7 @@ namespace ngui {
 							}
 							
 							ip = ngui.Locale.m_template;
-							this._g.m_helpshiftButton.setLabel(ip.settings_faqs, default(string));
+							this._g.m_helpshiftButton.setLabel(ip.settings_faqs, null);
 						}
 						else {
 							model.component.locale.LocaleComponent jb = default(model.component.locale.LocaleComponent);
@@ -888,7 +888,7 @@ namespace ngui {
 							}
 							
 							jb = ngui.Locale.m_template;
-							this._g.m_helpshiftButton.setLabel(jb.login_client_banned_contact_us, default(string));
+							this._g.m_helpshiftButton.setLabel(jb.login_client_banned_contact_us, null);
 						}
 						
 						this._g.m_forumsButton = new Button(this._g.m_supportGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ngui.ButtonToggleType));
@@ -917,7 +917,7 @@ namespace ngui {
 						}
 						
 						jl = ngui.Locale.m_template;
-						this._g.m_forumsButton.setLabel(jl.settings_forums, default(string));
+						this._g.m_forumsButton.setLabel(jl.settings_forums, null);
 						this._g.m_aboutGroup = this._g.gameObject.transform.Find("aboutGroup").gameObject;
 						int jp = 0;
 						model.component.locale.LocaleComponent _g61 = default(model.component.locale.LocaleComponent);
@@ -973,7 +973,7 @@ namespace ngui {
 						}
 						
 						ke = ngui.Locale.m_template;
-						this._g.m_blogButton.setLabel(ke.settings_blog, default(string));
+						this._g.m_blogButton.setLabel(ke.settings_blog, null);
 						this._g.m_facebookButton = new Button(this._g.m_aboutGroup, "btnFacebook", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onFacebookClick", 670526083)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent ki = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
@@ -1000,7 +1000,7 @@ namespace ngui {
 						}
 						
 						ki = ngui.Locale.m_template;
-						this._g.m_facebookButton.setLabel(ki.settings_facebook, default(string));
+						this._g.m_facebookButton.setLabel(ki.settings_facebook, null);
 						this._g.m_instagramButton = new Button(this._g.m_aboutGroup, "btnInstagram", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onInstagramClick", 835567925)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent km = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
@@ -1027,7 +1027,7 @@ namespace ngui {
 						}
 						
 						km = ngui.Locale.m_template;
-						this._g.m_instagramButton.setLabel(km.settings_instagram, default(string));
+						this._g.m_instagramButton.setLabel(km.settings_instagram, null);
 						// A second forums button in the about group shares the same handler as the
 						// one in the support group.
 						this._g.m_forumsButtonAbout = new Button(this._g.m_aboutGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ngui.ButtonToggleType));
@@ -1056,7 +1056,7 @@ namespace ngui {
 						}
 						
 						kq = ngui.Locale.m_template;
-						this._g.m_forumsButtonAbout.setLabel(kq.settings_forums, default(string));
+						this._g.m_forumsButtonAbout.setLabel(kq.settings_forums, null);
 						this._g.m_twitchButton = new Button(this._g.m_aboutGroup, "btnTwitch", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitchClick", 531011094)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent kv = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
@@ -1083,7 +1083,7 @@ namespace ngui {
 						}
 						
 						kv = ngui.Locale.m_template;
-						this._g.m_twitchButton.setLabel(kv.settings_twitch, default(string));
+						this._g.m_twitchButton.setLabel(kv.settings_twitch, null);
 						this._g.m_twitterButton = new Button(this._g.m_aboutGroup, "btnTwitter", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitterClick", 319702164)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent lb = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
@@ -1110,7 +1110,7 @@ namespace ngui {
 						}
 						
 						lb = ngui.Locale.m_template;
-						this._g.m_twitterButton.setLabel(lb.settings_twitter, default(string));
+						this._g.m_twitterButton.setLabel(lb.settings_twitter, null);
 						// The mode is set before update so update draws the main page.
 						this._g.m_mode = global::ngui.SettingsMode.Main;
 						// An update error is forwarded as the result; success is reported only

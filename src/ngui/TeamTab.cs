@@ -484,7 +484,7 @@ namespace ngui
                             
                         }
                         
-                        global::model.Result tooltipResult = global::ngui.UIUtils.addTalkingHeadTooltip(((global::UnityEngine.GameObject) (this.gameObject) ), ((int) (tooltipText) ), global::model.TooltipArrowPosition.LowerRightPointer, ((global::model.Faction) (this.m_faction) ), global::haxe.lang.Runtime.toString("allUnitsGroup/tooltip_anchor"), ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ));
+                        global::model.Result tooltipResult = global::ngui.UIUtils.addTalkingHeadTooltip(((global::UnityEngine.GameObject) (this.gameObject) ), ((int) (tooltipText) ), global::model.TooltipArrowPosition.LowerRightPointer, ((global::model.Faction) (this.m_faction) ), global::haxe.lang.Runtime.toString("allUnitsGroup/tooltip_anchor"), null);
                         switch (((int) (tooltipResult.index) ))
                         {
                             case 0:
@@ -899,7 +899,7 @@ namespace ngui
                 }
                 
                 playerSystem = global::model.system.PlayerSystem.m_instance;
-                global::model.Result teamPowerResult = ((global::model.Result) (((global::model.system.PlayerSystem) (playerSystem) ).getTeamPower(((global::model.entity.ModelEntity) (default(global::model.entity.ModelEntity)) ))) );
+                global::model.Result teamPowerResult = ((global::model.Result) (((global::model.system.PlayerSystem) (playerSystem) ).getTeamPower(null)) );
                 switch (((int) (teamPowerResult.index) ))
                 {
                     case 0:
@@ -1064,7 +1064,7 @@ namespace ngui
                 }
                 
                 playerSystem = global::model.system.PlayerSystem.m_instance;
-                global::model.Result teamPowerResult = ((global::model.Result) (((global::model.system.PlayerSystem) (playerSystem) ).getTeamPower(((global::model.entity.ModelEntity) (default(global::model.entity.ModelEntity)) ))) );
+                global::model.Result teamPowerResult = ((global::model.Result) (((global::model.system.PlayerSystem) (playerSystem) ).getTeamPower(null)) );
                 switch (((int) (teamPowerResult.index) ))
                 {
                     case 0:
@@ -1155,7 +1155,7 @@ namespace ngui
                     }
                     
                     requirementSystem = global::model.system.RequirementSystem.m_instance;
-                    global::model.Result checkResult = ((global::model.Result) (((global::model.system.RequirementSystem) (requirementSystem) ).check(((global::model.system.Requirements) (upgradeSlot.requirements) ))) );
+                    global::model.Result checkResult = ((global::model.Result) (((global::model.system.RequirementSystem) (requirementSystem) ).check(upgradeSlot.requirements)) );
                     switch (((int) (checkResult.index) ))
                     {
                         case 0:

@@ -87,7 +87,7 @@ namespace ngui{
 			this.m_characterGraphic = ((global::UITexture) (this.getComponentOfType<object>(((string) ("character") ), ((global::System.Type) (typeof(global::UITexture)) ))) );
 			this.gameObject.transform.localScale = new global::UnityEngine.Vector3(((float) (0) ), ((float) (0) ), ((float) (0) ));
 			string upgradingGroupPath = default(string);
-			if (( faction == global::model.Faction.HUMAN )) {
+			if (( faction == global::model.Faction.Human )) {
 				upgradingGroupPath = "pane/humanUpgradingGroup";
 			}
 			else {

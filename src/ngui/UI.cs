@@ -137,7 +137,7 @@ namespace ngui
 								// The callback only calls enter() when loc_enterNow is true, so
 								// input is blocked and the spinner shown before loading; the
 								// callback hides the spinner on both success and failure.
-								getUIDomain().loadDependencies(this, progress, new LoadDependenciesCallback(this, loc_enterNow, 131, __return));
+								getUIDomain().loadDependencies(this, progress, new UI_addToParent_98__Fun_0(parent, this, loc_startingDepth, loc_enterNow, __return));
 								break;
 						}
 					}
@@ -145,7 +145,7 @@ namespace ngui
 					{
 						// With enterNow false, nothing is blocked and no spinner is shown; the
 						// caller must call enter() later, which creates the blocker then.
-						getUIDomain().loadDependencies(this, progress, new LoadDependenciesCallback(this, loc_enterNow, 101, __return));
+						getUIDomain().loadDependencies(this, progress, new UI_addToParent_98__Fun(parent, this, loc_startingDepth, loc_enterNow, __return));
 					}
 				break;
 			}

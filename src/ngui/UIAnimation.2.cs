@@ -222,6 +222,16 @@ namespace ngui
 		
 		public double m_normalizedPosition;
 		
+		/// <summary>
+		/// Length of the clip in seconds, read from its state; 0 when the clip is missing.
+		/// </summary>
+		public double m_duration {
+			get {
+				global::UnityEngine.AnimationState state = ( ((global::UnityEngine.Object) (this.m_animCom) ) != null ) ? this.m_animCom[this.m_animName] : null;
+				return ( state != null ) ? ((double) (state.length) ) : 0.0;
+			}
+		}
+		
 	}
 }
 

@@ -184,29 +184,15 @@ namespace ngui
 		/// gets one entry (cloned from its child itemName) per item that the generator counts, each
 		/// given its data through applyDataToViewItem after the data of its last use is released.
 		/// </summary>
-		public static void setupGeneratorList(global::UnityEngine.GameObject root, string scrollViewPath, string itemName, global::ngui.IScrollViewItemGenerator generator, global::ngui.UIListMovement movement)
+		public static global::ui.DynamicListFromPool setupGeneratorList(global::UnityEngine.GameObject root, string scrollViewPath, string itemName, global::ngui.IScrollViewItemGenerator generator, global::ngui.UIListMovement movement)
 		{
 			global::UnityEngine.GameObject viewObj = ( scrollViewPath != null ) ? global::utils.UnityUtils.findGameObject(root, scrollViewPath) : root;
 			if (( ((global::UnityEngine.Object) (viewObj) ) == null ) || ( generator == null ))
 			{
-				return;
+				return null;
 			}
 			
-			global::UIScrollView scrollView = viewObj.GetComponent<global::UIScrollView>();
-			int count = generator.getNumItemsForView(scrollView);
-			global::haxe.root.Array<object> items = global::ngui.UIUtils.setupList(viewObj, null, itemName, count, movement, default(global::haxe.lang.Null<bool>));
-			for (int i = 0; i < items.length; i++)
-			{
-				global::UnityEngine.GameObject item = ((global::UnityEngine.GameObject) (items[i]) );
-				generator.releaseDataForViewItem(scrollView, item);
-				generator.applyDataToViewItem(scrollView, item, i);
-			}
-			
-			if (((global::UnityEngine.Object) (scrollView) ) != null)
-			{
-				scrollView.ResetPosition();
-			}
-			
+			return new global::ui.DynamicListFromPool(viewObj, itemName, generator, movement);
 		}
 		
 		
@@ -229,6 +215,16 @@ namespace ngui
 		}
 		
 		
+		/// <summary>
+		/// The same tooltip for a locale text id, as most callers pass it: the text is the id's
+		/// translation.
+		/// </summary>
+		public static global::model.Result addTalkingHeadTooltip(global::UnityEngine.GameObject root, int textID, global::model.TooltipArrowPosition arrowPosition, global::model.Faction faction, string anchorName, global::haxe.lang.Function clickCallback)
+		{
+			return global::ngui.UIUtils.addTalkingHeadTooltip(root, global::utils.LocaleUtils.translate(textID, null), arrowPosition, faction, anchorName, clickCallback);
+		}
+		
+		
 		public static global::model.Result removeTalkingHeadTooltip(global::UnityEngine.GameObject root, string anchorName)
 		{
 			return global::ngui.UIUtils.removeTooltipObject(root, anchorName, global::ngui.UIUtils.TALKING_HEAD_TOOLTIP);
@@ -238,6 +234,16 @@ namespace ngui
 		public static global::model.Result addSystemTooltip(global::UnityEngine.GameObject root, string text, global::model.TooltipArrowPosition arrowPosition, string anchorName, global::haxe.lang.Function clickCallback)
 		{
 			return global::ngui.UIUtils.addTooltipObject(root, anchorName, global::ngui.UIUtils.SYSTEM_TOOLTIP, text, arrowPosition, clickCallback);
+		}
+		
+		
+		/// <summary>
+		/// The same system tooltip for a locale text id, as most callers pass it: the text is the
+		/// id's translation.
+		/// </summary>
+		public static global::model.Result addSystemTooltip(global::UnityEngine.GameObject root, int textID, global::model.TooltipArrowPosition arrowPosition, string anchorName, global::haxe.lang.Function clickCallback)
+		{
+			return global::ngui.UIUtils.addSystemTooltip(root, global::utils.LocaleUtils.translate(textID, null), arrowPosition, anchorName, clickCallback);
 		}
 		
 		

@@ -619,7 +619,7 @@ namespace ngui {
                             
                         }
                     }
-                    addButton.setLabel(global::ngui.Locale.m_preload.button_buy, default(global::haxe.root.Array));
+                    addButton.setLabel(global::ngui.Locale.m_preload.button_buy, null);
                     int maxUnits1 = 0;
                     if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));
@@ -1044,7 +1044,7 @@ namespace ngui {
                         global::ngui.UIUtils.setSliderValue(this.m_healProgressSlider, ((float) (1) ));
                         // The countdown formatter takes milliseconds, so the seconds are scaled
                         // back up by 1000.
-                        this.m_healTimerLabel.text = global::utils.DateUtils.formatTimeRemaining((secondsUntilNextStamina * 1000), default(global::haxe.root.Array), default(global::haxe.lang.Null<bool>));
+                        this.m_healTimerLabel.text = global::utils.DateUtils.formatTimeRemaining((secondsUntilNextStamina * 1000), null, null);
                         break;
                     }
                     
@@ -1124,7 +1124,7 @@ namespace ngui {
                     // minus the cut-off. For example, a unit lent 10 minutes ago with a 30 minute
                     // cooldown shows 20 minutes remaining.
                     double currentTime = ((double) (global::utils.DateUtils.now()) ) - ((double) (borrowUnitCom.unitLendCooldownMins) ) * 60.0 * 1000.0;
-                    global::haxe.root.Array<object> lendParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::utils.DateUtils.formatTimeRemaining((this.m_unitCom.lastLendTime - currentTime), default(global::haxe.root.Array), default(global::haxe.lang.Null<bool>)))});
+                    global::haxe.root.Array<object> lendParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::utils.DateUtils.formatTimeRemaining((this.m_unitCom.lastLendTime - currentTime), null, null))});
                     int lockStringId = 0;
                     if (global::ngui.Locale.m_template == null) {
                         global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.root.Array), typeof(global::model.component.locale.LocaleComponent));

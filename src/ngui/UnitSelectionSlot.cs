@@ -730,7 +730,7 @@ namespace ngui
 			{
 				global::System.String message = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("showAsHint called on ", this.gameObject.name), ", but does nothing without a hintOverlay");
 				object details = default(object);
-				global::logging.ILogger logger = global::logging.Logging.getLogger(default(global::haxe.root.Array<object>));
+				global::logging.ILogger logger = global::logging.Logging.getLogger(null);
 				global::haxe.lang.DynamicObject posInfos = new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"showAsHint", "ngui.UnitSelectionSlot", "UnitSelectionSlot.hx"}, new int[]{1981972957}, new double[]{236});
 				logger.log(global::logging.Level.WARNING, message, details, posInfos);
 			}

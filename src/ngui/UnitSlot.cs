@@ -957,7 +957,7 @@ namespace ngui
 				{
 					int value = __temp_stmt1093.@value - 1;
 					global::haxe.lang.Null<int> value1 = new global::haxe.lang.Null<int>(value, true);
-					this._g.m_loadingResources.set(((string) (this.id) ), value1);
+					this._g.m_loadingResources.set(((string) (this.id) ), value1.@value);
 				}
 				else
 				{

@@ -180,7 +180,7 @@ namespace ngui {
                     }
                     
                     locale = global::ngui.Locale.m_template;
-                    global::ngui.tip.TipHighlighter.createAndPlayOnWidget(goButton, uiDomain, 0.5, locale.world_tab_ftue_campaign_go, global::ngui.tip.HighlighterTooltipType.TalkingHead(((global::model.TooltipArrowPosition) (global::model.TooltipArrowPosition.Auto) )), new global::haxe.lang.Null<bool>(true, true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<int>));
+                    global::ngui.tip.TipHighlighter.createAndPlayOnWidget(goButton, uiDomain, 0.5, locale.world_tab_ftue_campaign_go, global::ngui.tip.HighlighterTooltipType.TalkingHead(((global::model.TooltipArrowPosition) (global::model.TooltipArrowPosition.Auto) )), new global::haxe.lang.Null<bool>(true, true), null, null);
                 }
                 break;
                 
@@ -194,7 +194,7 @@ namespace ngui {
                     global::controller.gamemode.GameModeController modeController = global::controller.gamemode.GameModeController.s_instance;
                     object metaMode = ( modeController.getCurrentModeOfType<object>(metaClass) );
                     global::controller.gamemode.MetaGameMode mode = ((global::controller.gamemode.MetaGameMode) (metaMode) );
-                    global::model.Result spotlightResult = mode.tipSpotlightManager.playSpotlight("sptl_first_quest", this.m_questButton.gameObject, default(global::model.component.tip.TipManagerSpotlightEvents));
+                    global::model.Result spotlightResult = mode.tipSpotlightManager.playSpotlight("sptl_first_quest", this.m_questButton.gameObject, null);
                     switch (spotlightResult.index) {
                         case 0:
                         {
@@ -476,7 +476,7 @@ namespace ngui {
                 global::controller.gamemode.GameModeController modeController = global::controller.gamemode.GameModeController.s_instance;
                 object metaMode = ( modeController.getCurrentModeOfType<object>(metaClass) );
                 global::controller.gamemode.MetaGameMode mode = ((global::controller.gamemode.MetaGameMode) (metaMode) );
-                global::model.Result spotlightResult = mode.tipSpotlightManager.playSpotlight("sptl_insane_campaign_intro", ((global::ngui.worldshortcuts.WorldShortcut) (this.m_worldShortcuts[0]) ).gameObject, default(global::model.component.tip.TipManagerSpotlightEvents));
+                global::model.Result spotlightResult = mode.tipSpotlightManager.playSpotlight("sptl_insane_campaign_intro", ((global::ngui.worldshortcuts.WorldShortcut) (this.m_worldShortcuts[0]) ).gameObject, null);
                 switch (spotlightResult.index) {
                     case 0:
                     {

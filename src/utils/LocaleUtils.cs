@@ -98,6 +98,14 @@ namespace utils
 		}
 
 		/// <summary>
+		/// Form taken by callers that hand the parameters over as a type-erased Haxe array.
+		/// </summary>
+		public static string translate(int id, haxe.root.Array @params)
+		{
+			return translate(id, Array<object>.__hx_cast<object>(@params));
+		}
+
+		/// <summary>
 		/// Maps a Language tag to its locale suffix; any index beyond 10 yields null.
 		/// </summary>
 		public static string suffix(Language language)

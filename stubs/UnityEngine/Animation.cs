@@ -29,6 +29,7 @@ namespace UnityEngine
     {
         public bool enabled;
         public float speed = 1f;
+        public float length;
 
         internal AnimationState Copy() { return (AnimationState)MemberwiseClone(); }
     }

@@ -28,6 +28,7 @@ namespace UnityEngine
             mainTexture = source.mainTexture;
             m_colors = new Dictionary<string, Color>(source.m_colors);
             m_tags = new Dictionary<string, string>(source.m_tags);
+            m_floats = new Dictionary<string, float>(source.m_floats);
             RawName = source.RawName;
         }
 
@@ -35,6 +36,7 @@ namespace UnityEngine
         {
             m_colors = new Dictionary<string, Color>(m_colors);
             m_tags = new Dictionary<string, string>(m_tags);
+            m_floats = new Dictionary<string, float>(m_floats);
         }
 
         public Shader shader { get { return m_shader; } set { m_shader = value; } }
@@ -51,6 +53,11 @@ namespace UnityEngine
         }
 
         public void SetColor(string propertyName, Color color) { m_colors[propertyName] = color; }
+
+        // A float shader property, kept as set (read by the drawing, which the stand-in does not do).
+        Dictionary<string, float> m_floats = new Dictionary<string, float>();
+
+        public void SetFloat(string propertyName, float value) { m_floats[propertyName] = value; }
 
         // The material's tag, or defaultValue where it has none (searchFallbacks has no fallback shaders to search here).
         public string GetTag(string tag, bool searchFallbacks, string defaultValue)

@@ -3,7 +3,8 @@
 // named by $STANDIN_RESOURCES_DIR, else the Resources/ beside Game.csproj found by walking up from
 // the current directory or from the program's own folder. A path names a file there without its
 // extension, as in Unity. Text files load as TextAsset (text and bytes); other kinds of asset load
-// as blank placeholders of the kind asked for (a prefab as an empty GameObject outside the scene).
+// as blank placeholders of the kind asked for (a prefab as a GameObject outside the scene, with
+// the children and components its file lists, see NewPrefab).
 // A path with no file loads as null, as in Unity.
 using System;
 using System.Collections.Generic;
@@ -155,7 +156,7 @@ namespace UnityEngine
         {
             Object asset;
             if (type == typeof(TextAsset)) asset = new TextAsset(name, readBytes());
-            else if (type == typeof(GameObject)) asset = GameObject.NewAsset(name);
+            else if (type == typeof(GameObject)) asset = NewPrefab(name, readBytes());
             else if (type == typeof(Texture2D) || type == typeof(Texture))
             {
                 int w, h;
@@ -173,6 +174,45 @@ namespace UnityEngine
             else return null;
             asset.RawName = name;
             return asset;
+        }
+
+        // A prefab: a GameObject outside the scene. A prefab file that holds text lists the objects
+        // below its root, one a line as a '/'-separated path, each with the names of the components
+        // it carries after a ':' ("." is the root itself); '#' starts a comment line. An empty file
+        // is a bare GameObject.
+        static GameObject NewPrefab(string name, byte[] bytes)
+        {
+            GameObject root = GameObject.NewAsset(name);
+            foreach (string raw in new UTF8Encoding(false).GetString(bytes).Split('\n'))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                int colon = line.IndexOf(':');
+                string path = (colon < 0 ? line : line.Substring(0, colon)).Trim();
+                GameObject go = root;
+                if (path != ".")
+                {
+                    foreach (string part in path.Split('/'))
+                    {
+                        Transform child = go.transform.Find(part);
+                        if (child == null)
+                        {
+                            GameObject made = GameObject.NewAsset(part);
+                            made.transform.parent = go.transform;
+                            child = made.transform;
+                        }
+                        go = child.gameObject;
+                    }
+                }
+                if (colon < 0) continue;
+                foreach (string typeName in line.Substring(colon + 1).Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    Type t = typeof(GameObject).Assembly.GetType(typeName, false);
+                    if (t == null) Debug.LogError("prefab " + name + ": no component type " + typeName);
+                    else go.AddComponent(t);
+                }
+            }
+            return root;
         }
 
         // Width and height from a PNG header; 0 x 0 for anything else.

@@ -5,9 +5,16 @@
 //       account.QuavavelAccountService posts them (email accounts with access tokens);
 //   /token      a new device account: its API token in an AccountCreated event;
 //   /handshake  the client config in a ClientConfig event;
-//   /request    a batch of model.network.ServerRequest values written by serialization.Deflater;
-//               each is read back with serialization.Inflater and kept with its player;
+//   /request    a batch of model.network.ServerRequest values written by serialization.Deflater
+//               (application/vnd.pz.serialized), or the same sealed as model.network.Security does
+//               (application/vnd.pz.encrypted: AES-GCM under SHA-256 of the salt this server gave
+//               the account with AccountLogin, nonce + ciphertext + tag); each is read back with
+//               serialization.Inflater, kept with its player and applied to the state kept for it;
 //   /tracking   tracking payloads, counted per tracking device ID;
+//   /chat       a chat message posted by model.service.ServerCall, kept with its channel (read
+//               back by the ChatLoad request);
+//   /metadata   the metadata of the accounts asked for (model.service.ServerCall);
+//   /snapshot   frames of combat maps (model.service.ServerCall), kept by map;
 //   /data/...   data files the client caches (templates, string tables) from the server's data
 //               folder, when it has one.
 // Replies to /token, /handshake and /request are ServerResponse.Success values (the type info
@@ -52,6 +59,37 @@ namespace GameServerStandIn
             public readonly Dictionary<string, bool> Flags = new Dictionary<string, bool>(StringComparer.Ordinal);
             public object FTUEStep;
             public object Team;
+            /// <summary>The shared secret of the account's sessions, given with AccountLogin;
+            /// encrypted bodies are sealed under it.</summary>
+            public string Salt;
+            /// <summary>The account entity (model.entity.ModelEntity) AccountLogin answers with.</summary>
+            public object Account;
+            public double LastLogin;
+            public readonly HashSet<string> TooltipsShown = new HashSet<string>(StringComparer.Ordinal);
+            public readonly HashSet<string> LoadingPromosSeen = new HashSet<string>(StringComparer.Ordinal);
+            public readonly Dictionary<string, double> PopupsSeen = new Dictionary<string, double>(StringComparer.Ordinal);
+            public readonly HashSet<string> BlockedPlayers = new HashSet<string>(StringComparer.Ordinal);
+            public readonly Dictionary<string, string> Devices = new Dictionary<string, string>(StringComparer.Ordinal);
+            /// <summary>Perks respecced with BuyUnitRespecPerk, by unit instance ID, in order.</summary>
+            public readonly Dictionary<string, List<string>> UnitPerkRespecs = new Dictionary<string, List<string>>(StringComparer.Ordinal);
+            public int PerkRespecsBought;
+            public int NewUnitsClears;
+            /// <summary>The account's players, in the order they were made.</summary>
+            public readonly List<GamePlayer> Players = new List<GamePlayer>();
+            public readonly HashSet<string> BorrowNewFlagsCleared = new HashSet<string>(StringComparer.Ordinal);
+            public string SelectedBorrowable;
+            public int DefenseLogClears;
+            public int DailyQuestNewClears;
+            public readonly Dictionary<string, int> DailyQuestProgress = new Dictionary<string, int>(StringComparer.Ordinal);
+        }
+
+        /// <summary>A player of an account, as PlayerCreate names it.</summary>
+        public sealed class GamePlayer
+        {
+            public string PlayerID;
+            public string Name;
+            public object Faction;
+            public object Language;
         }
 
         readonly object m_lock = new object();
@@ -59,6 +97,10 @@ namespace GameServerStandIn
         readonly Dictionary<string, string> m_accessTokens = new Dictionary<string, string>(StringComparer.Ordinal);
         readonly Dictionary<string, PlayerRecord> m_playersByApiToken = new Dictionary<string, PlayerRecord>(StringComparer.Ordinal);
         readonly Dictionary<string, PlayerRecord> m_playersByAccountID = new Dictionary<string, PlayerRecord>(StringComparer.Ordinal);
+        readonly Dictionary<string, GamePlayer> m_playersByName = new Dictionary<string, GamePlayer>(StringComparer.OrdinalIgnoreCase);
+        readonly Dictionary<string, PlayerRecord> m_accountsByPlayerID = new Dictionary<string, PlayerRecord>(StringComparer.Ordinal);
+        readonly Dictionary<string, List<object>> m_chatByChannel = new Dictionary<string, List<object>>(StringComparer.Ordinal);
+        readonly Dictionary<string, List<object>> m_snapshotsByMap = new Dictionary<string, List<object>>(StringComparer.Ordinal);
         readonly Dictionary<string, int> m_trackingCounts = new Dictionary<string, int>(StringComparer.Ordinal);
         readonly string m_dataDir;
         HttpListener m_listener;
@@ -158,6 +200,9 @@ namespace GameServerStandIn
                 else if (path == "/handshake") HandleHandshake(ctx);
                 else if (path == "/request") HandleRequest(ctx, body);
                 else if (path == "/tracking") HandleTracking(ctx, body);
+                else if (path == "/chat") HandleChat(ctx, body);
+                else if (path == "/metadata") HandleMetadata(ctx, body);
+                else if (path == "/snapshot") HandleSnapshot(ctx, body);
                 else if (path.StartsWith("/data/", StringComparison.Ordinal)) HandleData(ctx, path.Substring("/data/".Length));
                 else Reply(ctx, 404, "text/plain", "Not Found");
             }
@@ -399,19 +444,20 @@ namespace GameServerStandIn
         // from; the reply carries the events the requests give rise to.
         void HandleRequest(HttpListenerContext ctx, byte[] body)
         {
-            if (ctx.Request.ContentType == "application/vnd.pz.encrypted")
-            {
-                Reply(ctx, 400, "text/plain", "Encrypted requests need a session salt, and this server gives none");
-                return;
-            }
-            object batch = serialization.Inflater.run(Encoding.UTF8.GetString(body), null);
-            haxe.root.Array<object> requests = batch as haxe.root.Array<object>;
-            if (requests == null) { Reply(ctx, 400, "text/plain", "Expected an array of requests"); return; }
             List<object> events = new List<object>();
             lock (m_lock)
             {
                 PlayerRecord p = PlayerOf(ctx.Request);
                 if (p == null) { Reply(ctx, 401, "text/plain", "Unknown account"); return; }
+                if (ctx.Request.ContentType == "application/vnd.pz.encrypted")
+                {
+                    if (p.Salt == null) { Reply(ctx, 400, "text/plain", "Encrypted request before AccountLogin gave a salt"); return; }
+                    body = Decrypt(p.Salt, body);
+                    if (body == null) { Reply(ctx, 400, "text/plain", "The encrypted request does not open with the session's salt"); return; }
+                }
+                object batch = serialization.Inflater.run(Encoding.UTF8.GetString(body), null);
+                haxe.root.Array<object> requests = batch as haxe.root.Array<object>;
+                if (requests == null) { Reply(ctx, 400, "text/plain", "Expected an array of requests"); return; }
                 string seq = ctx.Request.Headers["X-PZ-SequenceNumber"];
                 int n;
                 if (seq != null && int.TryParse(seq, out n)) p.LastSequenceNumber = n;
@@ -425,10 +471,116 @@ namespace GameServerStandIn
             ReplyEvents(ctx, events);
         }
 
-        // What one request gives rise to. AccountLogin records the session, and the player's own
-        // settings (flags, tutorial step, team) are kept; the client has applied those itself, so
-        // they give no event. The requests that need the game's model entities (the account and
-        // player entities, the world) are kept with the player and not answered yet.
+        // The value a model.service.ServerCall post carries, opened with the salt of the account
+        // it comes from when it is encrypted; null after an error reply. Call with m_lock held.
+        object ReadCall(HttpListenerContext ctx, byte[] body, out PlayerRecord p)
+        {
+            p = PlayerOf(ctx.Request);
+            if (p == null) { Reply(ctx, 401, "text/plain", "Unknown account"); return null; }
+            if (ctx.Request.ContentType == "application/vnd.pz.encrypted")
+            {
+                if (p.Salt == null) { Reply(ctx, 400, "text/plain", "Encrypted request before AccountLogin gave a salt"); return null; }
+                body = Decrypt(p.Salt, body);
+                if (body == null) { Reply(ctx, 400, "text/plain", "The encrypted request does not open with the session's salt"); return null; }
+            }
+            object value = serialization.Inflater.run(Encoding.UTF8.GetString(body), null);
+            if (value == null) Reply(ctx, 400, "text/plain", "Expected a value");
+            return value;
+        }
+
+        // POST /chat (model.service.ServerCall): [channel, message], kept with its channel; the
+        // answer is the number of messages the channel holds now. ChatLoad reads them back.
+        void HandleChat(HttpListenerContext ctx, byte[] body)
+        {
+            int count;
+            lock (m_lock)
+            {
+                PlayerRecord p;
+                object value = ReadCall(ctx, body, out p);
+                if (value == null) return;
+                haxe.root.Array<object> post = value as haxe.root.Array<object>;
+                if (post == null || post.length < 2 || post[0] == null || post[1] == null) { Reply(ctx, 400, "text/plain", "Expected [channel, message]"); return; }
+                string channel = haxe.root.Std.@string(post[0]);
+                List<object> messages;
+                if (!m_chatByChannel.TryGetValue(channel, out messages))
+                {
+                    messages = new List<object>();
+                    m_chatByChannel[channel] = messages;
+                }
+                messages.Add(post[1]);
+                count = messages.Count;
+            }
+            Reply(ctx, 200, "application/vnd.pz.serialized", serialization.Deflater.run(count, null));
+        }
+
+        // POST /metadata (model.service.ServerCall): [type, ids]; the answer maps each ID the
+        // server has a record of to its model.db.Metadata. Accounts answer with the metadata of
+        // their account entity (AccountComponent.getMetadata); of the other types the server
+        // keeps no entities, so their IDs are left out.
+        void HandleMetadata(HttpListenerContext ctx, byte[] body)
+        {
+            string reply;
+            lock (m_lock)
+            {
+                PlayerRecord p;
+                object value = ReadCall(ctx, body, out p);
+                if (value == null) return;
+                haxe.root.Array<object> post = value as haxe.root.Array<object>;
+                haxe.lang.Enum type = post == null || post.length < 2 ? null : post[0] as haxe.lang.Enum;
+                haxe.root.Array<object> ids = post == null || post.length < 2 ? null : post[1] as haxe.root.Array<object>;
+                if (type == null || ids == null) { Reply(ctx, 400, "text/plain", "Expected [type, ids]"); return; }
+                haxe.ds.StringMap<object> answer = new haxe.ds.StringMap<object>();
+                for (int i = 0; i < ids.length; i++)
+                {
+                    string id = haxe.lang.Runtime.toString(ids[i]);
+                    PlayerRecord owner;
+                    if (id == null || type.getTag() != "Account" || !m_playersByAccountID.TryGetValue(id, out owner)) continue;
+                    model.entity.ModelEntity accountEntity = owner.Account as model.entity.ModelEntity;
+                    model.component.account.AccountComponent ac = accountEntity == null ? null
+                        : accountEntity.getComponent_<model.component.account.AccountComponent>(typeof(model.component.account.AccountComponent));
+                    if (ac != null) answer.set(id, ac.getMetadata(new model.db.Metadata()));
+                }
+                reply = serialization.Deflater.run(answer, null);
+            }
+            Reply(ctx, 200, "application/vnd.pz.serialized", reply);
+        }
+
+        // POST /snapshot (model.service.ServerCall): [map instance ID, update stamp, map entity],
+        // a frame of a combat map, kept in order with its map; the answer is the number of frames
+        // the map has now.
+        void HandleSnapshot(HttpListenerContext ctx, byte[] body)
+        {
+            int count;
+            lock (m_lock)
+            {
+                PlayerRecord p;
+                object value = ReadCall(ctx, body, out p);
+                if (value == null) return;
+                haxe.root.Array<object> frame = value as haxe.root.Array<object>;
+                if (frame == null || frame.length < 3 || frame[0] == null) { Reply(ctx, 400, "text/plain", "Expected [mapID, updateStamp, map]"); return; }
+                string mapID = haxe.lang.Runtime.toString(frame[0]);
+                List<object> frames;
+                if (!m_snapshotsByMap.TryGetValue(mapID, out frames))
+                {
+                    frames = new List<object>();
+                    m_snapshotsByMap[mapID] = frames;
+                }
+                frames.Add(frame);
+                count = frames.Count;
+            }
+            Reply(ctx, 200, "application/vnd.pz.serialized", serialization.Deflater.run(count, null));
+        }
+
+        // What one request gives rise to. AccountLogin records the session and answers with the
+        // account entity and the session's salt; AccountAlias gives the email account's API
+        // token; PlayerCreate adds the player to the account or refuses its name; PlayerGetInfo
+        // tells what is known of the players asked for; ChatLoad gives the channel's messages
+        // posted to /chat; RedeemCode looks the code up. The
+        // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
+        // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
+        // are kept: the client has applied those itself, so they give no event.
+        // The requests that need the game's template data (player and world entities, combat,
+        // store, guilds, leaderboards) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -437,7 +589,118 @@ namespace GameServerStandIn
             switch (name)
             {
                 case "AccountLogin":
-                    p.SessionID = haxe.lang.Runtime.toString(e.@params[0]);
+                    events.Add(Login(p, haxe.lang.Runtime.toString(e.@params[0])));
+                    break;
+                case "AccountAlias":
+                {
+                    // The device account takes on the email account's game account: its API
+                    // token from now on is that account's.
+                    EmailAccount a = AccountOfAccessToken(haxe.lang.Runtime.toString(e.@params[0]));
+                    if (a == null) break;
+                    PlayerRecord q;
+                    if (!m_playersByAccountID.TryGetValue(a.AccountID, out q))
+                    {
+                        q = new PlayerRecord { AccountID = a.AccountID };
+                        m_playersByAccountID[a.AccountID] = q;
+                    }
+                    if (q.ApiToken == null)
+                    {
+                        q.ApiToken = Convert.ToHexString(RandomNumberGenerator.GetBytes(24)).ToLowerInvariant();
+                        m_playersByApiToken[q.ApiToken] = q;
+                    }
+                    q.Salt = p.Salt;
+                    q.SessionID = p.SessionID;
+                    events.Add(ServerEvent("AccountAliased", q.ApiToken));
+                    break;
+                }
+                case "PlayerCreate":
+                {
+                    // A player's name is its own across the server: an empty or taken name is
+                    // refused; otherwise the player joins the account.
+                    string playerName = e.@params[0] == null ? null : haxe.lang.Runtime.toString(e.@params[0]).Trim();
+                    string playerID = haxe.lang.Runtime.toString(e.@params[1]);
+                    if (string.IsNullOrEmpty(playerName) || string.IsNullOrEmpty(playerID) || m_playersByName.ContainsKey(playerName))
+                    {
+                        events.Add(ServerEvent("PlayerCreationDenied", EnumValue("model.system.CreatePlayerReturn", "InvalidName")));
+                        break;
+                    }
+                    GamePlayer gp = new GamePlayer { PlayerID = playerID, Name = playerName, Faction = e.@params[2], Language = e.@params[3] };
+                    m_playersByName[playerName] = gp;
+                    m_accountsByPlayerID[playerID] = p;
+                    p.Players.Add(gp);
+                    model.entity.ModelEntity accountEntity = p.Account as model.entity.ModelEntity;
+                    model.component.account.AccountComponent ac = accountEntity == null ? null
+                        : accountEntity.getComponent_<model.component.account.AccountComponent>(typeof(model.component.account.AccountComponent));
+                    if (ac != null) ac.players.push(playerID);
+                    events.Add(ServerEvent("PlayerAddedToAccount"));
+                    break;
+                }
+                case "PlayerLogout":
+                    p.SessionID = null;
+                    break;
+                case "PlayerGetInfo":
+                {
+                    // What the server knows of each player asked for that it has: ID, name and the
+                    // last login of its account (in the unit of X-PZ-ServerTime). Unknown IDs are
+                    // left out.
+                    haxe.root.Array<object> ids = e.@params[0] as haxe.root.Array<object>;
+                    haxe.ds.StringMap<object> infos = new haxe.ds.StringMap<object>();
+                    for (int i = 0; ids != null && i < ids.length; i++)
+                    {
+                        string id = haxe.lang.Runtime.toString(ids[i]);
+                        PlayerRecord owner;
+                        if (id == null || !m_accountsByPlayerID.TryGetValue(id, out owner)) continue;
+                        GamePlayer known = owner.Players.Find(x => x.PlayerID == id);
+                        model.PlayerInfo info = new model.PlayerInfo();
+                        info.id = id;
+                        info.name = known.Name;
+                        info.lastUpdateTime = owner.LastLogin;
+                        infos.set(id, info);
+                    }
+                    events.Add(ServerEvent("PlayerInfo", infos));
+                    break;
+                }
+                case "BorrowClearNewFlag":
+                    p.BorrowNewFlagsCleared.Add(haxe.lang.Runtime.toString(e.@params[0]));
+                    break;
+                case "BorrowSetSelected":
+                    p.SelectedBorrowable = haxe.lang.Runtime.toString(e.@params[0]);
+                    break;
+                case "PVPClearNewDefenseLogFlag":
+                    p.DefenseLogClears++;
+                    break;
+                case "DailyQuestClearNewFlag":
+                    p.DailyQuestNewClears++;
+                    break;
+                case "DailyQuestAddProgress":
+                {
+                    string type = haxe.root.Std.@string(e.@params[0]);
+                    int have;
+                    p.DailyQuestProgress.TryGetValue(type, out have);
+                    p.DailyQuestProgress[type] = have + haxe.lang.Runtime.toInt(e.@params[1]);
+                    break;
+                }
+                case "ChatLoad":
+                {
+                    // The channel's messages newer than startTime (by their own time field).
+                    object channel = e.@params[0];
+                    double since = e.@params[1] == null ? double.NegativeInfinity : haxe.lang.Runtime.toDouble(e.@params[1]);
+                    haxe.root.Array<object> newer = new haxe.root.Array<object>(new object[0]);
+                    List<object> messages;
+                    if (channel != null && m_chatByChannel.TryGetValue(haxe.root.Std.@string(channel), out messages))
+                    {
+                        foreach (object m in messages)
+                        {
+                            object time = haxe.root.Reflect.field(m, "time");
+                            if (time == null || haxe.lang.Runtime.toDouble(time) > since) newer.push(m);
+                        }
+                    }
+                    events.Add(ServerEvent("ChatUpdated", channel, newer));
+                    break;
+                }
+                case "RedeemCode":
+                    // This server holds no promotion codes, so no code is one it knows.
+                    events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
                     break;
                 case "PlayerSetFlag":
                     p.Flags[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toBool(e.@params[1]);
@@ -445,9 +708,91 @@ namespace GameServerStandIn
                 case "PlayerSetFTUEStep":
                     p.FTUEStep = e.@params[0];
                     break;
+                case "PlayerSetFTUETooltipShown":
+                    p.TooltipsShown.Add(haxe.root.Std.@string(e.@params[0]));
+                    break;
+                case "PlayerSawLoading":
+                    p.LoadingPromosSeen.Add(haxe.root.Std.@string(e.@params[0]));
+                    break;
+                case "PlayerSawPopup":
+                    p.PopupsSeen[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toDouble(e.@params[1]);
+                    break;
+                case "PlayerClearNewUnits":
+                    p.NewUnitsClears++;
+                    break;
                 case "PlayerSetTeam":
                     p.Team = e.@params[0];
                     break;
+                case "ChatBlock":
+                    p.BlockedPlayers.Add(haxe.lang.Runtime.toString(e.@params[0]));
+                    break;
+                case "RegisterDevice":
+                    p.Devices[haxe.lang.Runtime.toString(e.@params[0])] = haxe.root.Std.@string(e.@params[1]);
+                    break;
+                case "BuyUnitRespecPerk":
+                {
+                    // The client has bought the respec from the store and respecced the unit's
+                    // perk itself; the server keeps the respec with the unit.
+                    string unitID = haxe.lang.Runtime.toString(e.@params[0]);
+                    string perkID = haxe.lang.Runtime.toString(e.@params[1]);
+                    List<string> perks;
+                    if (!p.UnitPerkRespecs.TryGetValue(unitID, out perks))
+                    {
+                        perks = new List<string>();
+                        p.UnitPerkRespecs[unitID] = perks;
+                    }
+                    perks.Add(perkID);
+                    p.PerkRespecsBought++;
+                    break;
+                }
+            }
+        }
+
+        // AccountLogin: the session is recorded with the account, the account gets its salt (one
+        // for its life, so that requests sealed before a second login still open) and the client
+        // gets the account entity, built anew from what is kept: an entity with an
+        // AccountComponent that holds the account ID, its players' IDs, the session and the last
+        // login.
+        object Login(PlayerRecord p, string sessionID)
+        {
+            double now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            p.SessionID = sessionID;
+            if (p.Salt == null) p.Salt = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
+            model.component.account.AccountComponent account = new model.component.account.AccountComponent();
+            account.createAccount(p.AccountID, default(haxe.lang.Null<int>));
+            account.recordSession(sessionID);
+            if (p.LastLogin > 0) account.latestLogin = new haxe.lang.Null<double>(p.LastLogin, true);
+            p.LastLogin = now;
+            foreach (GamePlayer gp in p.Players) account.players.push(gp.PlayerID);
+            model.entity.ModelEntity entity = new model.entity.ModelEntity("account", null, p.AccountID);
+            entity.addComponent(account);
+            p.Account = entity;
+            return ServerEvent("AccountLogin", now, entity, p.Salt);
+        }
+
+        // Opens a body that model.network.Security sealed: nonce (12 bytes), then the AES-GCM
+        // ciphertext and its 16-byte tag, under SHA-256 of the salt's UTF-8 bytes. Null when it
+        // does not open (another key, or altered on the way).
+        static byte[] Decrypt(string salt, byte[] sealedBody)
+        {
+            const int NonceLength = 12;
+            if (sealedBody.Length < NonceLength + 16) return null;
+            byte[] key = SHA256.HashData(Encoding.UTF8.GetBytes(salt));
+            byte[] nonce = new byte[NonceLength];
+            Array.Copy(sealedBody, 0, nonce, 0, NonceLength);
+            Org.BouncyCastle.Crypto.Modes.GcmBlockCipher cipher = new Org.BouncyCastle.Crypto.Modes.GcmBlockCipher(new Org.BouncyCastle.Crypto.Engines.AesEngine());
+            cipher.Init(false, new Org.BouncyCastle.Crypto.Parameters.AeadParameters(new Org.BouncyCastle.Crypto.Parameters.KeyParameter(key), 128, nonce));
+            byte[] plain = new byte[cipher.GetOutputSize(sealedBody.Length - NonceLength)];
+            try
+            {
+                int n = cipher.ProcessBytes(sealedBody, NonceLength, sealedBody.Length - NonceLength, plain, 0);
+                n += cipher.DoFinal(plain, n);
+                if (n != plain.Length) Array.Resize(ref plain, n);
+                return plain;
+            }
+            catch (Org.BouncyCastle.Crypto.InvalidCipherTextException)
+            {
+                return null;
             }
         }
 

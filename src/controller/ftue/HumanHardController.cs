@@ -254,7 +254,7 @@ namespace controller.ftue {
 					s1.push(vec);
 					targetVec = vec;
 					// Second argument is 200 here, against 320 for the other two focus calls.
-					this.m_combatGameMode.cameraManager.animateFocus(targetVec, new global::haxe.lang.Null<double>(200, true), default(global::model.entity.ModelEntity), default(global::haxe.lang.Null<double>));
+					this.m_combatGameMode.cameraManager.animateFocus(targetVec, new global::haxe.lang.Null<double>(200, true), null, default(global::haxe.lang.Null<double>));
 					this.showMapTooltips(true);
 				}
 				else if ((this.m_unitsHit > 20 && ! (this.m_wave1Fight)))  {
@@ -292,7 +292,7 @@ namespace controller.ftue {
 					s3 = global::math.Vec2D.s_weaks;
 					s3.push(vec1);
 					targetVec1 = vec1;
-					this.m_combatGameMode.cameraManager.animateFocus(targetVec1, new global::haxe.lang.Null<double>(320, true), default(global::model.entity.ModelEntity), default(global::haxe.lang.Null<double>));
+					this.m_combatGameMode.cameraManager.animateFocus(targetVec1, new global::haxe.lang.Null<double>(320, true), null, default(global::haxe.lang.Null<double>));
 				}
 				else if ((this.m_wave1Fight && this.m_combatGameMode.hud.isSlotEnabled(5)) && !(this.m_placeAgain))  {
 					this.m_placeAgain = true;
@@ -372,7 +372,7 @@ namespace controller.ftue {
 				s1 = global::math.Vec2D.s_weaks;
 				s1.push(vec);
 				targetVec = vec;
-				this.m_combatGameMode.cameraManager.animateFocus(targetVec, new global::haxe.lang.Null<double>(320, true), default(global::model.entity.ModelEntity), default(global::haxe.lang.Null<double>));
+				this.m_combatGameMode.cameraManager.animateFocus(targetVec, new global::haxe.lang.Null<double>(320, true), null, default(global::haxe.lang.Null<double>));
 				this.m_combatGameMode.hud.setActiveTooltipDeployUnits(true);
 				this.m_combatGameMode.hud.showSlotArrows(false);
 				// Events are appended to the entity's singly linked queue; an empty tail means an

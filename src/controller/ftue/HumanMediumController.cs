@@ -375,7 +375,7 @@ namespace controller.ftue {
                     math.Vec2D camPos = weakVec2D(this.m_centralSquad.body.position._x, this.m_centralSquad.body.position._y);
                     // The values 200, 280, 300 and 320 passed to animateFocus differ per step. The
                     // remaining arguments are left null.
-                    this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(200, true), default(haxe.lang.Null<int>), default(haxe.lang.Null<double>));
+                    this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(200, true), null, default(haxe.lang.Null<double>));
                     this.showMapTooltips(true);
                 }
                 else if ((((((this.m_medicPlaced && this.m_unitHit) && !(this.m_rallyPointShowing)) && !(this.m_waitingForRally)) && !(this.m_firstWaveFinished)) && !(this.m_rallyPointDone1))) {
@@ -404,7 +404,7 @@ namespace controller.ftue {
                         this.m_tooltipType = model.TooltipType.HelpSquad1;
                         this.m_tooltipTargets = new haxe.root.Array<object>(new object[]{this.m_westSquad});
                         math.Vec2D camPos = weakVec2D(((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._x, ((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._y);
-                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), default(haxe.lang.Null<int>), default(haxe.lang.Null<double>));
+                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), null, default(haxe.lang.Null<double>));
                         this.showMapTooltips(true);
                     }
                     else {
@@ -416,7 +416,7 @@ namespace controller.ftue {
                         ((model.component.spawn.HumanSpawnerComponent) (this.m_centralSquad.entity.getComponent_<object>(typeof(model.component.spawn.HumanSpawnerComponent))) ).setInactive(false);
                         this.showMapTooltips(true);
                         math.Vec2D camPos = weakVec2D(((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._x, ((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._y);
-                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), default(haxe.lang.Null<int>), default(haxe.lang.Null<double>));
+                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), null, default(haxe.lang.Null<double>));
                     }
                     
                 }
@@ -484,7 +484,7 @@ namespace controller.ftue {
                         }
                         
                         math.Vec2D camPos = weakVec2D(((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._x, ((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._y);
-                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), default(haxe.lang.Null<int>), default(haxe.lang.Null<double>));
+                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), null, default(haxe.lang.Null<double>));
                         this.showMapTooltips(true);
                     }
                     else {
@@ -494,7 +494,7 @@ namespace controller.ftue {
                         this.showMapTooltips(true);
                         ((model.component.spawn.HumanSpawnerComponent) (this.m_centralSquad.entity.getComponent_<object>(typeof(model.component.spawn.HumanSpawnerComponent))) ).setInactive(false);
                         math.Vec2D camPos = weakVec2D(((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._x, ((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._y);
-                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), default(haxe.lang.Null<int>), default(haxe.lang.Null<double>));
+                        this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(280, true), null, default(haxe.lang.Null<double>));
                     }
                     
                 }
@@ -508,7 +508,7 @@ namespace controller.ftue {
                     this.m_tooltipType = model.TooltipType.EnterTheFight;
                     this.showMapTooltips(true);
                     math.Vec2D camPos = weakVec2D(((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._x, ((model.component.physics.PhysicsComponent) (this.m_tooltipTargets[0]) ).body.position._y);
-                    this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(320, true), default(haxe.lang.Null<int>), default(haxe.lang.Null<double>));
+                    this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(320, true), null, default(haxe.lang.Null<double>));
                 }
                 
             }
@@ -533,10 +533,10 @@ namespace controller.ftue {
                 this.m_combatGameMode.hud.setActiveTooltipDeployUnits(true);
                 this.m_combatGameMode.hud.showSlotArrows(false);
                 math.Vec2D camPos = weakVec2D(this.m_southSquad.body.position._x, this.m_southSquad.body.position._y);
-                this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(300, true), default(haxe.lang.Null<int>), default(haxe.lang.Null<double>));
+                this.m_combatGameMode.cameraManager.animateFocus(camPos, new haxe.lang.Null<double>(300, true), null, default(haxe.lang.Null<double>));
                 // Placing the medic reveals the other slots, points the camera at the south squad
                 // and signals every squad, including the central one, to show its pick state.
-                this.m_centralSquad.entity.@emit(new model.entity.ModelEntityEvent("ShowSquadPickEvent"));
+                this.m_centralSquad.entity.postModelEvent(new model.entity.ModelEntityEvent("ShowSquadPickEvent"));
                 {
                     int i = 0;
                     haxe.root.Array<object> squads = this.m_otherSquads;
@@ -544,7 +544,7 @@ namespace controller.ftue {
                         model.component.physics.PhysicsComponent squad = ((model.component.physics.PhysicsComponent) (squads[i]) );
                         i++;
                         ((model.component.spawn.HumanSpawnerComponent) (squad.entity.getComponent_<object>(typeof(model.component.spawn.HumanSpawnerComponent))) ).setInactive(false);
-                        squad.entity.@emit(new model.entity.ModelEntityEvent("ShowSquadPickEvent"));
+                        squad.entity.postModelEvent(new model.entity.ModelEntityEvent("ShowSquadPickEvent"));
                     }
                     
                 }

@@ -456,7 +456,7 @@ namespace controller.ftue{
 								position = this11;
 								// The second argument, 240, is passed to animateFocus. Other
 								// stages pass 120, 320 or 350 for their own targets.
-								this.m_combatGameMode.cameraManager.animateFocus(position, new global::haxe.lang.Null<double>(((double) (240) ), true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+								this.m_combatGameMode.cameraManager.animateFocus(position, new global::haxe.lang.Null<double>(((double) (240) ), true), null, default(global::haxe.lang.Null<double>));
 							}
 							else  {
 								this.m_tooltipType = global::model.TooltipType.SpawnAllDrones;
@@ -507,7 +507,7 @@ namespace controller.ftue{
 								_gthis3 = global::math.Vec2D.s_weaks;
 								_gthis3.push(this12);
 								position1 = this12;
-								this.m_combatGameMode.cameraManager.animateFocus(position1, new global::haxe.lang.Null<double>(((double) (320) ), true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+								this.m_combatGameMode.cameraManager.animateFocus(position1, new global::haxe.lang.Null<double>(((double) (320) ), true), null, default(global::haxe.lang.Null<double>));
 							}
 							
 							
@@ -602,7 +602,7 @@ namespace controller.ftue{
 							_gthis5 = global::math.Vec2D.s_weaks;
 							_gthis5.push(this13);
 							position2 = this13;
-							this.m_combatGameMode.cameraManager.animateFocus(position2, new global::haxe.lang.Null<double>(((double) (320) ), true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+							this.m_combatGameMode.cameraManager.animateFocus(position2, new global::haxe.lang.Null<double>(((double) (320) ), true), null, default(global::haxe.lang.Null<double>));
 							this.m_combatGameMode.hud.showSlotArrows(((bool) (false) ));
 						}
 						
@@ -695,7 +695,7 @@ namespace controller.ftue{
 									_gthis7 = global::math.Vec2D.s_weaks;
 									_gthis7.push(this14);
 									position3 = this14;
-									this.m_combatGameMode.cameraManager.animateFocus(position3, new global::haxe.lang.Null<double>(((double) (120) ), true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+									this.m_combatGameMode.cameraManager.animateFocus(position3, new global::haxe.lang.Null<double>(((double) (120) ), true), null, default(global::haxe.lang.Null<double>));
 									{
 										global::UnityEngine.GameObject gameObject3 = this.m_combatGameMode.hud.gameObject;
 										
@@ -774,7 +774,7 @@ namespace controller.ftue{
 						_gthis9 = global::math.Vec2D.s_weaks;
 						_gthis9.push(this15);
 						position4 = this15;
-						this.m_combatGameMode.cameraManager.animateFocus(position4, new global::haxe.lang.Null<double>(((double) (350) ), true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+						this.m_combatGameMode.cameraManager.animateFocus(position4, new global::haxe.lang.Null<double>(((double) (350) ), true), null, default(global::haxe.lang.Null<double>));
 						this.showMapTooltips(((bool) (true) ));
 						this.m_combatGameMode.hud.showSlot(0, ((bool) (true) ));
 						this.m_combatGameMode.hud.showSlot(1, ((bool) (true) ));
@@ -851,7 +851,7 @@ namespace controller.ftue{
 					_gthis1 = global::math.Vec2D.s_weaks;
 					_gthis1.push(this1);
 					position = this1;
-					this.m_combatGameMode.cameraManager.animateFocus(position, new global::haxe.lang.Null<double>(((double) (320) ), true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+					this.m_combatGameMode.cameraManager.animateFocus(position, new global::haxe.lang.Null<double>(((double) (320) ), true), null, default(global::haxe.lang.Null<double>));
 				}
 				else if (( ( this.m_unitsPlaced > 4 ) && ( ! (this.m_infectorPlaced) ) )) {
 					this.m_combatGameMode.pauseMobs(((bool) (false) ));
@@ -905,7 +905,7 @@ namespace controller.ftue{
 							_gthis3 = global::math.Vec2D.s_weaks;
 							_gthis3.push(this2);
 							position1 = this2;
-							this.m_combatGameMode.cameraManager.animateFocus(position1, new global::haxe.lang.Null<double>(((double) (320) ), true), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+							this.m_combatGameMode.cameraManager.animateFocus(position1, new global::haxe.lang.Null<double>(((double) (320) ), true), null, default(global::haxe.lang.Null<double>));
 							break;
 						}
 						

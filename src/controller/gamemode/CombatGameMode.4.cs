@@ -174,7 +174,7 @@ namespace controller.gamemode{
 									global::model.system.CombatSystem.m_instance = new global::model.system.CombatSystem();
 								}
 								
-								global::model.system.CombatSystem.m_instance.handleSpawnerTap(spawner1.instanceID, this.pos2d, default(global::haxe.root.Array<object>), response1, onSpawnerResponse);
+								global::model.system.CombatSystem.m_instance.handleSpawnerTap(spawner1.instanceID, this.pos2d, default(global::model.system.DeployedHordeInfo), response1, onSpawnerResponse);
 							}
 							else {
 								this._g.onInvalidTap(this.gesture, default(global::haxe.lang.Null<InvalidTapType>));
@@ -414,7 +414,7 @@ namespace controller.gamemode{
 				global::model.system.CombatSystem.m_instance = new global::model.system.CombatSystem();
 			}
 			
-			global::model.system.CombatSystem.m_instance.handleLongPress(this.pos2d, default(global::haxe.root.Array<object>), response, onResponse);
+			global::model.system.CombatSystem.m_instance.handleLongPress(this.pos2d, default(global::model.system.DeployedHordeInfo), response, onResponse);
 			return default(object);
 		}
 		

@@ -85,7 +85,7 @@ namespace controller.gamemode
 				}
 				
 				market_path23 = GameModeController.s_instance;
-				market_path23.pushMode(resultsMode2, default(object), callback4);
+				market_path23.pushMode(resultsMode2, default(InterstitialType), callback4);
 				return null;
 			}
 		}
@@ -181,7 +181,7 @@ namespace controller.gamemode
 				}
 				
 				market_path23 = GameModeController.s_instance;
-				market_path23.pushMode(resultsMode2, default(object), callback4);
+				market_path23.pushMode(resultsMode2, default(InterstitialType), callback4);
 				return null;
 			}
 		}

@@ -367,7 +367,7 @@ namespace controller.gamemode
             int downloadSize = global::bundle.AssetBundleLoader.totalSizeDownloaded;
             string appVersion = global::bundle.AssetBundleLoader.bundleVersion;
             bool isWifi = ((global::UnityEngine.NetworkReachability) (global::UnityEngine.Application.internetReachability) ) == ((global::UnityEngine.NetworkReachability) (global::UnityEngine.NetworkReachability.ReachableViaLocalAreaNetwork) );
-            new global::model.service.tracking.MissionLoadTracker(((int) (loadTime) ), ((int) (downloadSize) ), ((string) (appVersion) ), ((bool) (isWifi) ), ((global::model.entity.ModelEntity) (this.m_mission) ), ((int) (this.m_seed) )).dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+            new global::model.service.tracking.MissionLoadTracker(((int) (loadTime) ), ((int) (downloadSize) ), ((string) (appVersion) ), ((bool) (isWifi) ), ((global::model.entity.ModelEntity) (this.m_mission) ), ((int) (this.m_seed) )).dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), null, null);
             global::math.Vec2D org = default(global::math.Vec2D);
             double __temp_ternary381 = 0.0;
             double __temp_binop382 = default(double);
@@ -551,7 +551,7 @@ namespace controller.gamemode
                     
                     __temp_expr498 = global::model.system.InventorySystem.m_instance;
                     global::model.system.InventorySystem inventorySystem = __temp_expr498;
-                    global::model.Result __temp_expr501 = inventorySystem.getItemByInstanceID(((string) (instanceID) ), default(global::haxe.lang.Null<bool>));
+                    global::model.Result __temp_expr501 = inventorySystem.getItemByInstanceID(((string) (instanceID) ), default(global::model.system.InventoryOwner));
                     switch (__temp_expr501.index)
                     {
                         case 0:
@@ -1325,7 +1325,7 @@ namespace controller.gamemode
                 // send-early UI for humans.
                 if (global::haxe.lang.Runtime.eq(tapType.toDynamic(), ((object) (global::controller.gamemode.InvalidTapType.Rally) )))
                 {
-                    global::model.events.ParticleEffectEvent __temp_expr721 = global::model.events.ParticleEffectEvent.alloc(((global::math.Vec3D) (validClick) ), default(string), ((string) (fxResource) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ), default(global::haxe.lang.Null<bool>));
+                    global::model.events.ParticleEffectEvent __temp_expr721 = global::model.events.ParticleEffectEvent.alloc(((global::math.Vec3D) (validClick) ), default(global::model.entity.ModelEntity), ((string) (fxResource) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ), default(global::haxe.lang.Null<bool>));
                     global::utils.ClientFXUtils.playParticleEffect(this.worldController, ((global::model.events.ParticleEffectEvent) (__temp_expr721) ), base.resourceDomain, new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                 }
                 
@@ -1345,7 +1345,7 @@ namespace controller.gamemode
             
             __temp_expr724 = global::sound.SoundManager.m_instance;
             global::sound.SoundManager sm = __temp_expr724;
-            sm.playSound(default(global::model.entity.ModelEntity), "sound_ui_rally_point_open", default(global::haxe.lang.Null<double>), default(global::math.Vec3D));
+            sm.playSound(null, "sound_ui_rally_point_open", default(global::haxe.lang.Null<double>), null);
             // Selecting a spawner replaces any earlier selection, so only one rally point is ever
             // open.
             this.m_spawnerForSelectedRallyPoint = spawner;
@@ -1367,7 +1367,7 @@ namespace controller.gamemode
                     // Events are appended to each entity's singly linked queue. When the tail is
                     // null the queue is empty, so head and tail both point at the new event.
                     global::model.entity.ModelEntityEvent entityEvent = new global::model.entity.ModelEntityEvent("HordeSpawnClearSendEarly");
-                    entityEvent.stamp = ((double) (entity.updateStamp) );
+                    entityEvent.stamp = entity.updateStamp;
                     entityEvent.next = default(global::model.entity.ModelEntityEvent);
                     if (( entity.m_eventsTail == default(global::model.entity.ModelEntityEvent) ))
                     {
@@ -1626,7 +1626,7 @@ namespace controller.gamemode
                         _g++;
                         global::model.entity.ModelEntity entity = physicsComponent.entity;
                         global::model.entity.ModelEntityEvent entityEvent = new global::model.entity.ModelEntityEvent("HumanStartWavesEvent");
-                        entityEvent.stamp = ((double) (entity.updateStamp) );
+                        entityEvent.stamp = entity.updateStamp;
                         entityEvent.next = default(global::model.entity.ModelEntityEvent);
                         if (( entity.m_eventsTail == default(global::model.entity.ModelEntityEvent) ))
                         {
@@ -2038,7 +2038,7 @@ namespace controller.gamemode
                 
                 __temp_expr967 = global::sound.SoundManager.m_instance;
                 global::sound.SoundManager __temp_expr969 = __temp_expr967;
-                __temp_expr969.playSound(default(global::model.entity.ModelEntity), ((string) (__temp_switch964) ), default(global::haxe.lang.Null<double>), default(global::math.Vec3D));
+                __temp_expr969.playSound(null, ((string) (__temp_switch964) ), default(global::haxe.lang.Null<double>), null);
                 this.cameraManager.lockInput(true);
                 global::math.Vec2D center = default(global::math.Vec2D);
                 double __temp_ternary971 = 0.0;
@@ -2076,7 +2076,7 @@ namespace controller.gamemode
                 }
                 
                 center = __temp_strict_ternary1003;
-                this.cameraManager.animateFocus(((global::math.Vec2D) (center) ), new global::haxe.lang.Null<double>(600.0, true), default(global::math.Vec3D), default(global::haxe.lang.Null<double>));
+                this.cameraManager.animateFocus(((global::math.Vec2D) (center) ), new global::haxe.lang.Null<double>(600.0, true), null, default(global::haxe.lang.Null<double>));
                 double t = ((double) (global::haxe.Timer.stamp()) );
                 global::haxe.ds.StringMap<int> seatedUnits = new global::haxe.ds.StringMap<int>();
                 // Only non-borrowed deployed units get stamina entries. A unit that fails lookup
@@ -2103,7 +2103,7 @@ namespace controller.gamemode
                                 
                                 __temp_expr988 = global::model.system.InventorySystem.m_instance;
                                 global::model.system.InventorySystem inventorySystem = __temp_expr988;
-                                global::model.Result __temp_expr991 = inventorySystem.getItemByInstanceID(((string) (instanceID) ), default(global::haxe.lang.Null<bool>));
+                                global::model.Result __temp_expr991 = inventorySystem.getItemByInstanceID(((string) (instanceID) ), default(global::model.system.InventoryOwner));
                                 switch (__temp_expr991.index)
                                 {
                                     case 0:
@@ -2253,7 +2253,7 @@ namespace controller.gamemode
                         
                         __temp_expr1030 = global::ngui.PopupManager.s_instance;
                         global::ngui.PopupManager pm = __temp_expr1030;
-                        pm.loadForLater(missionEnd, default(global::UnityEngine.Camera), ((global::haxe.lang.Function) (nextPopupCommand) ));
+                        pm.loadForLater(missionEnd, null, ((global::haxe.lang.Function) (nextPopupCommand) ));
                         break;
                     }
                     

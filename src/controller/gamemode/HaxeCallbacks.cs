@@ -100,5 +100,38 @@ namespace controller.gamemode
             }
             return GameModeController.s_instance;
         }
+
+        /// <summary>
+        /// The locale component, looked up once and kept on Locale.m_template.
+        /// </summary>
+        public static model.component.locale.LocaleComponent locale()
+        {
+            if (ngui.Locale.m_template == null)
+            {
+                model.Result result = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                if (result.index == ResultIndex.Success)
+                {
+                    ngui.Locale.m_template = (model.component.locale.LocaleComponent)result.@params[0];
+                }
+            }
+            return ngui.Locale.m_template;
+        }
+
+        /// <summary>
+        /// The preload locale component (the texts shown before the game data loads), looked up
+        /// once and kept on Locale.m_preload.
+        /// </summary>
+        public static model.component.locale.PreloadLocaleComponent preloadLocale()
+        {
+            if (ngui.Locale.m_preload == null)
+            {
+                model.Result result = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
+                if (result.index == ResultIndex.Success)
+                {
+                    ngui.Locale.m_preload = (model.component.locale.PreloadLocaleComponent)result.@params[0];
+                }
+            }
+            return ngui.Locale.m_preload;
+        }
     }
 }

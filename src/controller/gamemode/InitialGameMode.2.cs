@@ -118,7 +118,7 @@ namespace controller.gamemode {
 			    	// exists. The field is then cleared, so a later Destroy call cannot reach a
 			    	// stale reference.
 			    	UnityEngine.Object.Destroy(((UnityEngine.Object) (this._g.m_tempAudioListener) ));
-			    	this._g.m_tempAudioListener = default(UnityEngine.AudioListener);
+			    	this._g.m_tempAudioListener = default(UnityEngine.GameObject);
 			    	haxe.lang.Function onSuccessStep = new controller.gamemode.InitialGameMode_processHandshake_168__Fun(this.mode1, this._g, this.__return);
 			    	utils.BootCrashManager bootCrashManager = default(utils.BootCrashManager);
 			    	// Lazy singleton: the first caller creates the boot-crash manager. The same
@@ -353,7 +353,7 @@ namespace controller.gamemode {
 			// straight to AfterBundlePreload and the chain goes on to global assets.
 			if ((bundle.AssetBundleLoader.s_instance != null)) {
 				object extra = default(object);
-				logging.Logging.getLogger(default(string)).log(((logging.Level) (logging.Level.DEBUG) ), ((string) (@"Start preload") ), ((object) (extra) ), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{@"processHandshake", @"controller.gamemode.InitialGameMode", @"InitialGameMode.hx"}, new int[]{1981972957}, new double[]{142}));
+				logging.Logging.getLogger(default(string)).log(logging.Level.DEBUG, ((string) (@"Start preload") ), ((object) (extra) ), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{@"processHandshake", @"controller.gamemode.InitialGameMode", @"InitialGameMode.hx"}, new int[]{1981972957}, new double[]{142}));
 				// When a loader exists, the preload reports into downloadProgress, and its
 				// completion callback carries the chain forward from here.
 				bundle.AssetBundleLoader.s_instance.downloadAllBundlesToPreload(this.downloadProgress, new controller.gamemode.InitialGameMode_processHandshake_143__Fun(this.sceneProgress, this.assetProgress, this._g, this.__return));
@@ -421,7 +421,7 @@ namespace controller.gamemode {
 			    {
 			    	model.Nothing nothing = ((model.Nothing) (configResult.@params[0]) );
 			    	object extra = default(object);
-			    	logging.Logging.getLogger(default(string)).log(((logging.Level) (logging.Level.DEBUG) ), ((string) (@"Client config received!") ), ((object) (extra) ), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{@"processHandshake", @"controller.gamemode.InitialGameMode", @"InitialGameMode.hx"}, new int[]{1981972957}, new double[]{128}));
+			    	logging.Logging.getLogger(default(string)).log(logging.Level.DEBUG, ((string) (@"Client config received!") ), ((object) (extra) ), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{@"processHandshake", @"controller.gamemode.InitialGameMode", @"InitialGameMode.hx"}, new int[]{1981972957}, new double[]{128}));
 			    	// The client-config binding is destroyed before anything else on success. This
 			    	// way a second dispatch cannot restart the chain. On error the binding is left
 			    	// in place.
@@ -494,7 +494,7 @@ namespace controller.gamemode {
 			    	model.service.tracking.UILoadTracker tracker = new model.service.tracking.UILoadTracker(((model.service.tracking.UILoadType) (model.service.tracking.UILoadType.SessionLoad) ), ((int) (loadSeconds) ), ((int) (downloadedSize) ), ((string) (bundleVersion) ), ((bool) (isLocalAreaNetwork) ));
 			    	// The tracking event is dispatched client-only, with every other optional
 			    	// argument left at its default.
-			    	tracker.dispatch(((model.service.tracking.TrackingFilter) (model.service.tracking.TrackingFilter.ClientOnly) ), default(haxe.lang.Null<double>), default(system.delegates.IFunction), default(haxe.root.Array<object>));
+			    	tracker.dispatch(((model.service.tracking.TrackingFilter) (model.service.tracking.TrackingFilter.ClientOnly) ), default(haxe.lang.Null<double>), null, null);
 			    	// Background downloads start only after the login screen has reported success,
 			    	// so they do not compete with the session load.
 			    	if ((bundle.AssetBundleLoader.s_instance != null)) {
@@ -908,7 +908,7 @@ namespace controller.gamemode {
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			model.Result result = ((model.Result) (((__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((object) (__fn_float1) ) : __fn_dyn1) ) );
-			this._g.m_clientConfigReceivedSignaler.dispatch(((haxe.lang.Null<object>) (new haxe.lang.Null<object>(((model.Result) (result) ), true)) ), default(system.delegates.IFunction));
+			this._g.m_clientConfigReceivedSignaler.dispatch(((haxe.lang.Null<object>) (new haxe.lang.Null<object>(((model.Result) (result) ), true)) ), null);
 			return default(object);
 		}
 		

@@ -119,7 +119,7 @@ namespace controller.gamemode {
 			instance = controller.gamemode.GameModeController.s_instance;
 			// Goes through RootGameMode before loading the login mode. The callback runs after the
 			// load.
-			instance.transitionTo(loginMode, default(haxe.lang.Null<object>), beforeLoadMode, afterLoadMode);
+			instance.transitionTo(loginMode, default(controller.gamemode.InterstitialType), beforeLoadMode, afterLoadMode);
 		}
 		public  model.Result loadTemplateData(serialization.stream.IInflateStream stream) {
 			try {
@@ -223,7 +223,7 @@ namespace controller.gamemode {
 			// right after dispatch, so the install event goes out once per flag.
 			if (isNewPlayerHack) {
 				model.service.tracking.InstallTracker installTracker = new model.service.tracking.InstallTracker();
-				installTracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), default(haxe.lang.Null<double>), default(haxe.lang.Null<int>));
+				installTracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), null, null);
 				preferences.PreferencesManager instance1 = default(preferences.PreferencesManager);
 				if (( preferences.PreferencesManager.m_instance == null )) {
 					preferences.PreferencesManager.m_instance = new preferences.PreferencesManager();
@@ -243,8 +243,8 @@ namespace controller.gamemode {
 			int screenWidth = ((int) (UnityEngine.Screen.width) );
 			int screenHeight = ((int) (UnityEngine.Screen.height) );
 			// Device details are read from SystemInfo and Screen at the moment of sending.
-			model.service.tracking.DeviceTracker deviceTracker = new model.service.tracking.DeviceTracker(platform, deviceModel, screenWidth, screenHeight, ((string) (UnityEngine.SystemInfo.operatingSystem) ), ((int) (UnityEngine.SystemInfo.graphicsMemorySize) ), ((int) (UnityEngine.SystemInfo.systemMemorySize) ), ((double) (UnityEngine.SystemInfo.graphicsPixelFillrate) ), ((int) (UnityEngine.SystemInfo.processorCount) ), ((string) (UnityEngine.SystemInfo.processorType) ), haxe.root.Std.@string(UnityEngine.SystemInfo.deviceType));
-			deviceTracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), default(haxe.lang.Null<double>), default(haxe.lang.Null<int>));
+			model.service.tracking.DeviceTracker deviceTracker = new model.service.tracking.DeviceTracker(platform, deviceModel, screenWidth, screenHeight, ((string) (UnityEngine.SystemInfo.operatingSystem) ), ((int) (UnityEngine.SystemInfo.graphicsMemorySize) ), ((int) (UnityEngine.SystemInfo.systemMemorySize) ), ((int) (UnityEngine.SystemInfo.graphicsPixelFillrate) ), ((int) (UnityEngine.SystemInfo.processorCount) ), ((string) (UnityEngine.SystemInfo.processorType) ), haxe.root.Std.@string(UnityEngine.SystemInfo.deviceType));
+			deviceTracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), null, null);
 		}
 		/// <summary>
 		/// Dispatch keys are field-name hashes and must match the hashes used elsewhere.

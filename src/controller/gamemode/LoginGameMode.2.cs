@@ -181,27 +181,39 @@ namespace controller.gamemode
 				
 				case global::controller.gamemode.LoginState.Banned:
 				{
-					global::controller.gamemode.ErrorGameMode.onResultDisplay(global::model.Result.Error("This account is banned"), global::controller.gamemode.ErrorType.ServerError);
+					global::controller.gamemode.LoginGameMode.showBlocked(global::controller.gamemode.Singletons.locale().login_client_banned_indefinite_msg);
 					break;
 				}
 				
 				
 				case global::controller.gamemode.LoginState.WaitListed:
 				{
-					global::controller.gamemode.ErrorGameMode.onResultDisplay(global::model.Result.Error("The game is full; this account is on the wait list"), global::controller.gamemode.ErrorType.ServerError);
+					global::controller.gamemode.LoginGameMode.showBlocked(global::controller.gamemode.Singletons.locale().login_client_waitlist_msg);
 					break;
 				}
 				
 				
 				case global::controller.gamemode.LoginState.LockedOut:
 				{
-					global::controller.gamemode.ErrorGameMode.onResultDisplay(global::model.Result.Error("This player is locked"), global::controller.gamemode.ErrorType.ServerError);
+					global::controller.gamemode.LoginGameMode.showBlocked(global::controller.gamemode.Singletons.locale().login_client_banned_contact_us);
 					break;
 				}
 				
 				
 			}
 			
+		}
+		
+		
+		/// <summary>
+		/// A banned, wait-listed or locked account: the screens close and the login error popup
+		/// shows the locale's message; the flow goes no further.
+		/// </summary>
+		public static void showBlocked(int message)
+		{
+			global::controller.gamemode.LoginGameMode.popupManager().clear();
+			global::ngui.LoginError error = new global::ngui.LoginError(message, default(global::haxe.lang.Function));
+			global::controller.gamemode.LoginGameMode.popupManager().show<object>(error, new global::haxe.lang.Null<bool>(true, true), global::controller.gamemode.LoginGameMode.onResult());
 		}
 		
 		

@@ -18,23 +18,25 @@ namespace controller.gamemode
             }
             else
             {
-                if ((object)MainMenu.s_instance.currentTab is HarvestTab && ((HarvestTab)(object)MainMenu.s_instance.currentTab).showingSelectionUI()) // Only handle back presses if the popup manager is closed or N/A
+                MetaTabGameMode<object> tabMode = Singletons.gameModeController().getCurrentModeOfType<MetaTabGameMode<object>>(typeof(MetaTabGameMode<object>));
+                object currentTab = (tabMode != null) ? tabMode.tabUI : null;
+                if (currentTab is HarvestTab && ((HarvestTab)currentTab).showingSelectionUI()) // Only handle back presses if the popup manager is closed or N/A
                 {
-                    ErrorGameMode.onResult((model.Result)haxe.root.Reflect.callMethod(MainMenu.s_instance.currentTab, haxe.root.Reflect.field(MainMenu.s_instance.currentTab, "onBack"), new haxe.root.Array<object>()));
+                    ErrorGameMode.onResult((model.Result)haxe.root.Reflect.callMethod(currentTab, haxe.root.Reflect.field(currentTab, "onBack"), new haxe.root.Array<object>()));
                 }
                 else
                 {
                     // Confirm quits the application; cancel clears the popups to dismiss the
                     // confirmation.
-                    popupMan.openConfirmation(new ActionCallback(() =>
+                    new NativeNotification(Singletons.locale().quit_notification_title, Singletons.locale().quit_notification_message, Singletons.preloadLocale().button_ok, new ActionCallback(() =>
                     {
                         UnityEngine.Application.Quit();
                         return model.Nothing.Success;
-                    }), new ActionCallback(() =>
+                    }), new haxe.lang.Null<int>(Singletons.preloadLocale().button_cancel, true), new ActionCallback(() =>
                     {
                         Singletons.popupManager().clear();
                         return model.Nothing.Success;
-                    }), LangStrings.getVariable("exit_game"), LangStrings.getVariable("leave_game"), null);
+                    }));
                 }
             }
             return false;

@@ -282,7 +282,7 @@ namespace controller.gamemode{
 						}
 						
 						inventorySystem = model.system.InventorySystem.m_instance;
-						model.Result itemResult = inventorySystem.getItemByInstanceID(unitID, default(string));
+						model.Result itemResult = inventorySystem.getItemByInstanceID(unitID, default(model.system.InventoryOwner));
 						switch (itemResult.index) {
 							case 0:
 							{
@@ -1895,7 +1895,7 @@ namespace controller.gamemode{
 					tracker = new model.service.tracking.ClickPVPFunnelTracker(location, false);
 				}
 				
-				tracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), default(haxe.lang.Function), default(haxe.lang.Function));
+				tracker.dispatch(model.service.tracking.TrackingFilter.ClientOnly, default(haxe.lang.Null<double>), null, null);
 				return model.Nothing.Success;
 			}
 		}

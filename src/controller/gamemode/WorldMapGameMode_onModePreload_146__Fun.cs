@@ -52,7 +52,7 @@ namespace controller.gamemode{
 						global::model.service.tracking.UILoadTracker tracker = new global::model.service.tracking.UILoadTracker(global::model.service.tracking.UILoadType.ReturnToWorldMapLoad, timeSinceLoadBegan, sizeToday, version, isOffline);
 						// The tracking event is dispatched client-only with no numeric extras. It
 						// is sent before success is forwarded.
-						tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, ((global::haxe.lang.Null<double>) (default(global::haxe.lang.Null<double>))), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+						tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, ((global::haxe.lang.Null<double>) (default(global::haxe.lang.Null<double>))), null, null);
 					}
 					
 					

@@ -42,6 +42,37 @@ namespace model.db
 		}
 		
 		
+		/// <summary>
+		/// The values answer as fields of the metadata, so Reflect.field and Reflect.hasField
+		/// (utils.MetadataUtils) read them by name.
+		/// </summary>
+		public override object __hx_getField(string field, int hash, bool throwErrors, bool isCheck, bool handleProperties)
+		{
+			if (( ( this.values != null ) && this.values.exists(field) ))
+			{
+				return this.values.@get(field).@value;
+			}
+			
+			return base.__hx_getField(field, hash, throwErrors, isCheck, handleProperties);
+		}
+		
+		
+		public override void __hx_getFields(global::haxe.root.Array<object> baseArr)
+		{
+			if (( this.values != null ))
+			{
+				object keys = this.values.keys();
+				while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(keys, "hasNext", 407283053, null)))
+				{
+					baseArr.push(global::haxe.lang.Runtime.callField(keys, "next", 1224901875, null));
+				}
+				
+			}
+			
+			base.__hx_getFields(baseArr);
+		}
+		
+		
 		public global::haxe.ds.StringMap<object> values;
 		
 	}

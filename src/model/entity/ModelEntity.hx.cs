@@ -201,6 +201,32 @@ namespace model.entity
 		
 		
 		/// <summary>
+		/// Adds to dependencies the resources that this entity needs, as each of its own components
+		/// that is an IResourceDependency names them (an instance may differ from its template).
+		/// </summary>
+		public virtual global::model.Result getInstanceResourceDependencies(global::utils.StringSet dependencies)
+		{
+			int i = 0;
+			while (i < this.m_components.length)
+			{
+				object c = this.m_components[i++];
+				if (c is global::model.component.IResourceDependency)
+				{
+					global::model.Result dr = ((global::model.component.IResourceDependency) (c) ).getResourceDependencies(dependencies);
+					if (dr.index == 0)
+					{
+						return dr;
+					}
+					
+				}
+				
+			}
+			
+			return global::model.Result.Success(global::model.Nothing.Success);
+		}
+		
+		
+		/// <summary>
 		/// The entity of this template ID that the whole model shares: built and awakened on first
 		/// use, then kept.
 		/// </summary>

@@ -836,7 +836,7 @@ namespace model.system {
                     _g = _g + 1;
                     // A key that does not parse as a UnitPowerType ends the whole call with an
                     // error before any team is built.
-                    UnitPowerType powerType1 = ((UnitPowerType) utils.TypeUtils.parseEnum<object>( typeof( UnitPowerType ), powerTypeStr1, default(haxe.lang.Null<bool>) ));
+                    UnitPowerType powerType1 = ((UnitPowerType) utils.TypeUtils.parseEnum<object>( typeof( UnitPowerType ), powerTypeStr1, null ));
                     if (powerType1 == null){
                         return Result.Error( haxe.lang.Runtime.concat(haxe.lang.Runtime.concat("could not parse \"", powerTypeStr1), "\" as UnitPowerType") );
                     }

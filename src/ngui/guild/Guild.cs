@@ -102,7 +102,7 @@ namespace ngui.guild
 			{
 				System.Type tabGameMode = typeof(global::controller.gamemode.MetaTabGameMode<object>);
 				{
-					global::controller.gamemode.GameModeController.getInstance();
+					if (global::controller.gamemode.GameModeController.s_instance == null) global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 					global::controller.gamemode.GameModeController tmp = global::controller.gamemode.GameModeController.s_instance;
 					object tmp1 = tmp.getCurrentModeOfType<object>(((System.Type) (tabGameMode) ));
 					((global::controller.gamemode.MetaTabGameMode) (tmp1) ).hideTab();
@@ -194,7 +194,7 @@ namespace ngui.guild
 			{
 				System.Type tabGameMode = typeof(global::controller.gamemode.MetaTabGameMode<object>);
 				{
-					global::controller.gamemode.GameModeController.getInstance();
+					if (global::controller.gamemode.GameModeController.s_instance == null) global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 					global::controller.gamemode.GameModeController tmp = global::controller.gamemode.GameModeController.s_instance;
 					object tmp1 = tmp.getCurrentModeOfType<object>(((System.Type) (tabGameMode) ));
 					((global::controller.gamemode.MetaTabGameMode) (tmp1) ).showTab();

@@ -183,7 +183,7 @@ namespace ngui.guild {
 				if (this.selectCallback != null) {
 					this.selectCallback.__hx_invoke1_o(((double) (0) ), guildID);
 					global::model.service.tracking.GuildShowInfoFunnelTracker __temp_tracker74 = new global::model.service.tracking.GuildShowInfoFunnelTracker(( this.m_mode == global::ngui.guild.GuildSearchMode.Search ), guildID);
-					__temp_tracker74.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOnly) ), default(global::haxe.lang.Null<double>), default(string), default(global::haxe.root.Array<object>));
+					__temp_tracker74.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOnly) ), default(global::haxe.lang.Null<double>), default(string), default(string));
 				}
 				
 			}

@@ -149,7 +149,7 @@ namespace ngui.guild
 								itemComponent = ((global::model.component.item.ItemComponent) (giftItem.getComponent_<object>(itemType)) );
 							}
 							
-							((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_inventoryGroup, "rewardField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(itemComponent.name, default(global::haxe.lang.Null<global::haxe.root.Array<object>>));
+							((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_inventoryGroup, "rewardField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(itemComponent.name, default(global::haxe.root.Array<object>));
 							int format = 0;
 							global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
 							// The locale template is looked up on first use and kept in a static
@@ -179,7 +179,7 @@ namespace ngui.guild
 							
 							locale = Locale.m_template;
 							format = locale.guild_gift_remaining;
-							((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_inventoryGroup, "playerNameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(format, default(global::haxe.lang.Null<global::haxe.root.Array<object>>));
+							((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_inventoryGroup, "playerNameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(format, default(global::haxe.root.Array<object>));
 							global::utils.UnityUtils.findGameObject(this.m_inventoryGroup, "reward/defaultMissionGroup").SetActive(false);
 							global::UnityEngine.GameObject rewardGroup = global::utils.UnityUtils.findGameObject(this.m_inventoryGroup, "reward/rewardGroup");
 							global::utils.UnityUtils.findGameObject(rewardGroup, "selected_pressed").SetActive(false);
@@ -641,8 +641,8 @@ namespace ngui.guild
 		public  global::model.Result onGift()
 		{
 			// The confirmation is given the pending gifts and the stock, and gets onClose as its
-			// close callback so the inventory refreshes after it shuts.
-			global::model.Result popupResult = GuildGiftConfirmation.show(this.m_giftTID, this.m_gifts, this.m_currentAmount, this.m_atlas, new global::haxe.lang.Closure(this, "onClose", 1587590681), default(global::haxe.lang.Null<bool>));
+			// give callback so the inventory refreshes once the gift is sent.
+			global::model.Result popupResult = GuildGiftConfirmation.show(this.m_giftTID, this.m_gifts, this.m_currentAmount, this.m_atlas, new global::haxe.lang.Closure(this, "onClose", 1587590681), null);
 			switch (popupResult.index)
 			{
 				case 0:

@@ -57,7 +57,7 @@ namespace ngui.guild
 						// rewardSprite needs this atlas before either gift-state branch sets its
 						// spriteName below.
 						this.rewardSprite.atlas = this._g2.m_atlas;
-						this._g2.m_memberGroup = global::utils.UnityUtils.findGameObject(((global::UnityEngine.Object) (this._g2.gameObject) ), "memberGroup");
+						this._g2.m_memberGroup = global::utils.UnityUtils.findGameObject(this._g2.gameObject, "memberGroup");
 						// The gift button starts disabled further down. Its handle is kept because
 						// the packs branch reuses it as m_confirmButton.
 						this._g2.m_giftButton = new global::ngui.Button(((global::UnityEngine.GameObject) (this._g2.m_memberGroup) ), "btnConfirm", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g2) ), "onGift", ((int) (1726941359) ))) ), default(global::ngui.ButtonToggleType));
@@ -155,7 +155,7 @@ namespace ngui.guild
 									this._g2.m_remainingLabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_inventoryGroup) ), "currencyField", typeof(global::UILabel))) );
 									global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this._g2.m_inventoryGroup) ), "packsField").SetActive(false);
 									((global::UnityEngine.Component) (this._g2.m_remainingLabel) ).gameObject.SetActive(true);
-									this._g2.m_currencyDialsGroup = global::utils.UnityUtils.findGameObject(((global::UnityEngine.Object) (this._g2.gameObject) ), "currencyDialsGroup");
+									this._g2.m_currencyDialsGroup = global::utils.UnityUtils.findGameObject(this._g2.gameObject, "currencyDialsGroup");
 									int levelLabel = 0;
 									global::model.component.locale.LocaleComponent levelCache = global::ngui.Locale.m_template;
 									if (( ((global::model.component.locale.LocaleComponent) (levelCache) ) == default(global::model.component.locale.LocaleComponent) ))
@@ -325,7 +325,7 @@ namespace ngui.guild
 									// the chooser view used for picking an amount.
 									global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "listEntry/defaultGroup").SetActive(false);
 									global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "listEntry/chooserGroup").SetActive(true);
-									this._g2.m_currencySelectionWidgetGroup = global::utils.UnityUtils.findGameObject(((global::UnityEngine.Object) (this._g2.m_currencyDialsGroup) ), "Placeholder");
+									this._g2.m_currencySelectionWidgetGroup = global::utils.UnityUtils.findGameObject(this._g2.m_currencyDialsGroup, "Placeholder");
 									global::ngui.Button cancelButton = new global::ngui.Button(((global::UnityEngine.GameObject) (this._g2.m_currencyDialsGroup) ), "btnCancel", ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this._g2) ), "onCancelCurrencySelect", ((int) (200442630) ))) ), default(global::ngui.ButtonToggleType));
 									// The Cancel label comes from the preload locale
 									// ("preload_locale"), not the guild template. That singleton
@@ -485,7 +485,7 @@ namespace ngui.guild
 									
 									this.rewardSprite.spriteName = pack.rewardIcon;
 									this._g2.m_remainingLabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<global::UILabel>(((global::UnityEngine.GameObject) (this._g2.m_inventoryGroup) ), "packsField", typeof(global::UILabel))) );
-									global::utils.UnityUtils.findGameObject(((global::UnityEngine.Object) (this._g2.m_inventoryGroup) ), "currencyField").SetActive(false);
+									global::utils.UnityUtils.findGameObject(this._g2.m_inventoryGroup, "currencyField").SetActive(false);
 									((global::UnityEngine.Component) (this._g2.m_remainingLabel) ).gameObject.SetActive(true);
 									selectRecipient = new global::haxe.lang.Closure(((object) (this._g2) ), "onPackSelect", ((int) (85143732) ));
 									// Both fields now refer to the same Button, so anything that

@@ -53,7 +53,7 @@ namespace ngui.guild {
 					}
 				}
 				templateToLocalize = global::ngui.Locale.m_template;
-				__temp_me1153.m_giveButton.setLabel(templateToLocalize.guild_gift_btn_give, default(haxe.lang.Null<haxe.root.Array<object>>));
+				__temp_me1153.m_giveButton.setLabel(templateToLocalize.guild_gift_btn_give, default(global::haxe.root.Array<object>));
 				__temp_me1153.m_giveButton.setShowing(true);
 			}
 		}
@@ -100,7 +100,7 @@ namespace ngui.guild {
 				else {
 					itemComponent = ((global::model.component.item.ItemComponent) (item.getComponent_<object>(itemType)) );
 				}
-				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "itemNameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(itemComponent.name, default(haxe.lang.Null<haxe.root.Array<object>>));
+				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "itemNameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(itemComponent.name, default(global::haxe.root.Array<object>));
 				// Pack items show a count with no currency icon; other items show a formatted
 				// number next to the item's own icon sprite.
 				bool hasPack = item.hasComponent(typeof(global::model.component.pack.PackComponent));

@@ -90,7 +90,7 @@ namespace ngui.guild {
 				// the read throws.
 				int titleStr = ( global::ngui.Locale.m_template ).guild_invite_title;
 				{
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(titleStr, default(haxe.lang.Null<haxe.root.Array<object>>));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "titleField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(titleStr, default(global::haxe.root.Array<object>));
 				}
 				if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 					{
@@ -130,7 +130,7 @@ namespace ngui.guild {
 						}
 					}
 				}
-				confirmButton.setLabel(( global::ngui.Locale.m_template ).guild_invite_button_confirm, default(haxe.lang.Null<haxe.root.Array<object>>));
+				confirmButton.setLabel(( global::ngui.Locale.m_template ).guild_invite_button_confirm, default(global::haxe.root.Array<object>));
 				if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
 					{
 						global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(string), typeof(global::model.component.locale.PreloadLocaleComponent));
@@ -148,7 +148,7 @@ namespace ngui.guild {
 						}
 					}
 				}
-				cancelButton.setLabel(( global::ngui.Locale.m_preload ).button_cancel, default(haxe.lang.Null<haxe.root.Array<object>>));
+				cancelButton.setLabel(( global::ngui.Locale.m_preload ).button_cancel, default(global::haxe.root.Array<object>));
 				UnityEngine.GameObject guildEntryObject = global::utils.UnityUtils.findGameObject(this.gameObject, "guildEntry");
 				// There is no click handler here; the entry only displays the guild.
 				this.m_guildListEntry = new global::ngui.guild.GuildListEntry(guildEntryObject, ((haxe.lang.Function) (default(haxe.lang.Function)) ));

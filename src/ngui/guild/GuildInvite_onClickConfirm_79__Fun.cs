@@ -52,7 +52,7 @@ namespace ngui.guild {
 				}
 				
 				g = global::model.system.GuildSystem.m_instance;
-				bool isPlayerInGuild = g.isPlayerInGuild(player1, default(global::haxe.lang.Null<int>));
+				bool isPlayerInGuild = g.isPlayerInGuild(player1, null);
 				if (isPlayerInGuild) {
 					global::ngui.PopupManager this2 = default(global::ngui.PopupManager);
 					if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {

@@ -983,9 +983,9 @@ namespace ngui.guild
 				
 				case 7:
 				{
-					// The quest tab label depends on the faction. Vikings get one text and every
+					// The quest tab label depends on the faction. Humans get one text and every
 					// other faction gets the other.
-					if (__temp_me1158.m_faction == global::model.Faction.Vikings)
+					if (__temp_me1158.m_faction == global::model.Faction.Human)
 					{
 						global::model.component.locale.LocaleComponent locale6 = null;
 						if (global::ngui.Locale.m_template == null)

@@ -230,7 +230,7 @@ namespace ngui.guild {
                     int xp = ((int) (((( minXP > earnedXP )) ? (minXP) : (earnedXP)) ) );
                     string memberXPText = UIUtils.formatInt(xp);
                     this.memberXP.text = memberXPText;
-                    this.memberTitle.text = global::utils.LocaleUtils.translate(guildComponent.getRankName(rank), default(global::model.component.locale.LocaleComponent));
+                    this.memberTitle.text = global::utils.LocaleUtils.translate(guildComponent.getRankName(rank), default(global::haxe.root.Array<object>));
                     this.memberOffline.text = global::utils.ClientDateUtils.formatDate(this.playerInfo.lastUpdateTime, "MM/dd/yy");
                     // The member counts as online while the time since lastUpdateTime is at most
                     // OFFLINE_TIME, and a gap of exactly 300000 still counts. Exactly one of the
@@ -360,7 +360,7 @@ namespace ngui.guild {
                     this.applicantLevel.text = global::haxe.root.Std.@string(this.playerInfo.level);
                     // Applicants always show the Recruit rank name, whatever rank lookup returns
                     // for them.
-                    this.applicantTitle.text = global::utils.LocaleUtils.translate(guildComponent.getRankName(((global::model.component.guild.GuildRank) (global::model.component.guild.GuildRank.Recruit) )), default(global::model.component.locale.LocaleComponent));
+                    this.applicantTitle.text = global::utils.LocaleUtils.translate(guildComponent.getRankName(((global::model.component.guild.GuildRank) (global::model.component.guild.GuildRank.Recruit) )), default(global::haxe.root.Array<object>));
                     break;
                 }
                 
@@ -380,7 +380,7 @@ namespace ngui.guild {
                     GiftState giftState = ((GiftState) (mode.@params[0]) );
                     // The gift view repeats the rank, level, name and clamped XP of the default
                     // view in the chooser group's own labels.
-                    this.giftTitle.text = global::utils.LocaleUtils.translate(guildComponent.getRankName(rank), default(global::model.component.locale.LocaleComponent));
+                    this.giftTitle.text = global::utils.LocaleUtils.translate(guildComponent.getRankName(rank), default(global::haxe.root.Array<object>));
                     this.giftLevel.text = global::haxe.root.Std.@string(this.playerInfo.level);
                     this.giftName.text = this.playerInfo.name;
                     int minXP = 0;

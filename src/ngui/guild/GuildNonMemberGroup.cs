@@ -131,7 +131,7 @@ namespace ngui.guild {
             }
             header.setGuild(guild);
             GuildComponent guildComponent = null;
-            System.Type guildType = typeof(GuildComponent);
+            global::System.Type guildType = typeof(GuildComponent);
             if (guild.m_componentTypeMap.exists(guildType)) {
                 guildComponent = ((GuildComponent) (guild.m_componentTypeMap.@get(guildType).value));
             } else {
@@ -183,7 +183,7 @@ namespace ngui.guild {
             }
 
             PlayerComponent player = null;
-            System.Type playerType = typeof(PlayerComponent);
+            global::System.Type playerType = typeof(PlayerComponent);
             if (playerEntity.m_componentTypeMap.exists(playerType)) {
                 player = ((PlayerComponent) (playerEntity.m_componentTypeMap.@get(playerType).value));
             } else {

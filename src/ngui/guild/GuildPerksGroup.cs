@@ -131,13 +131,13 @@ namespace ngui.guild {
         
         
         /// <summary>
-        /// The callback gets the mode to go back to: Members when the player belongs to the guild
-        /// last set, NonMembers otherwise. With no callback set, back does nothing and still
+        /// The callback gets the mode to go back to: Member when the player belongs to the guild
+        /// last set, NonMember otherwise. With no callback set, back does nothing and still
         /// reports success.
         /// </summary>
         public virtual model.Result onBack() {
             if ((this.backCallback != null)) {
-                this.backCallback.__hx_invoke1_o(((double) (0.0) ), ((object) ((this.m_isGuildMember ? global::ngui.guild.GuildMode.Members : global::ngui.guild.GuildMode.NonMembers)) ));
+                this.backCallback.__hx_invoke1_o(((double) (0.0) ), ((object) ((this.m_isGuildMember ? global::ngui.guild.GuildMode.Member : global::ngui.guild.GuildMode.NonMember)) ));
             }
             
             return model.Nothing.Success;
@@ -319,7 +319,7 @@ namespace ngui.guild {
                     object ex = default(object);
                     {
                         object o = ex;
-                        logging.Logging.getLogger(null).log(((logging.Level) (logging.Level.ERROR) ), ((string) (err) ), ((object) (o) ), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"createPerkListEntry", "ngui.guild.GuildPerksGroup", "GuildPerksGroup.hx"}, new int[]{1981972957}, new double[]{((double) (124) )}));
+                        logging.Logging.getLogger(null).log(logging.Level.ERROR, ((string) (err) ), ((object) (o) ), new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"createPerkListEntry", "ngui.guild.GuildPerksGroup", "GuildPerksGroup.hx"}, new int[]{1981972957}, new double[]{((double) (124) )}));
                     }
                     
                     break;

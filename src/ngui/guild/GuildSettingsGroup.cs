@@ -57,7 +57,7 @@ namespace ngui.guild {
 				// The locale fields are integer string keys. LocaleUtils.translate turns them into
 				// display text; the label itself is never given the key.
 				___temp_stmt3001 = ___temp_stmt3002.guild_settings_name;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3001, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3001, null);
 				int ___temp_stmt3004 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3005 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -81,7 +81,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3005 = global::ngui.Locale.m_template;
 				___temp_stmt3004 = ___temp_stmt3005.guild_settings_description;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "descriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3004, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "descriptionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3004, null);
 				int ___temp_stmt3007 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3008 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -105,7 +105,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3008 = global::ngui.Locale.m_template;
 				___temp_stmt3007 = ___temp_stmt3008.guild_settings_level;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "minLevelField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3007, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "minLevelField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3007, null);
 				int ___temp_stmt3010 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3011 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -129,7 +129,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3011 = global::ngui.Locale.m_template;
 				___temp_stmt3010 = ___temp_stmt3011.guild_settings_motd;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "motdField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3010, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "motdField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3010, null);
 				int ___temp_stmt3013 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3014 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -153,7 +153,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3014 = global::ngui.Locale.m_template;
 				___temp_stmt3013 = ___temp_stmt3014.guild_settings_type;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "typeField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3013, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "typeField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3013, null);
 				int ___temp_stmt3016 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3017 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -177,7 +177,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3017 = global::ngui.Locale.m_template;
 				___temp_stmt3016 = ___temp_stmt3017.guild_settings_language;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3016, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "languageField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3016, null);
 				int ___temp_stmt3019 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3020 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -201,7 +201,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3020 = global::ngui.Locale.m_template;
 				___temp_stmt3019 = ___temp_stmt3020.guild_settings_type_open_desc;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "openDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3019, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "openDescriptionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3019, null);
 				int ___temp_stmt3022 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3023 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -225,7 +225,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3023 = global::ngui.Locale.m_template;
 				___temp_stmt3022 = ___temp_stmt3023.guild_settings_type_application_desc;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "applicationOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3022, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "applicationOnlyDescriptionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3022, null);
 				int ___temp_stmt3025 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3026 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -249,7 +249,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3026 = global::ngui.Locale.m_template;
 				___temp_stmt3025 = ___temp_stmt3026.guild_settings_type_invite_desc;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "inviteOnlyDescriptionField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3025, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "inviteOnlyDescriptionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3025, null);
 				int ___temp_stmt3028 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3029 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -273,7 +273,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3029 = global::ngui.Locale.m_template;
 				___temp_stmt3028 = ___temp_stmt3029.guild_settings_type_open;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnOpen/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3028, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnOpen/Label", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3028, null);
 				int ___temp_stmt3031 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3032 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -297,7 +297,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3032 = global::ngui.Locale.m_template;
 				___temp_stmt3031 = ___temp_stmt3032.guild_settings_type_application;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnApplicationOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3031, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnApplicationOnly/Label", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3031, null);
 				int ___temp_stmt3034 = (int) (0);
 				model.component.locale.LocaleComponent ___temp_stmt3035 = default(model.component.locale.LocaleComponent);
 				if (global::ngui.Locale.m_template == null) {
@@ -321,7 +321,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3035 = global::ngui.Locale.m_template;
 				___temp_stmt3034 = ___temp_stmt3035.guild_settings_type_invite;
-				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnInviteOnly/Label", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3034, null);
+				((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "radioBtnInviteOnly/Label", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3034, null);
 				// root is the settingsGroup transform. The text entries and toggles below are
 				// found relative to it, so their names are paths under settingsGroup.
 				global::UnityEngine.Transform root = ((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ).transform;
@@ -403,9 +403,9 @@ namespace ngui.guild {
 				// The message-of-the-day entry is capped at 200 characters. Its placeholder is
 				// replaced in setGuild by a requirement description.
 				__temp_me1165.motdTextEntry = new ngui.TextField(___temp_stmt3043, ((int) (200) ), ___temp_stmt3044.guild_settings_motd_display_text, default(haxe.lang.Null<ngui.TextFieldType>), default(ngui.UI));
-				__temp_me1165.openButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnOpen"), typeof(global::UIToggle), default(object), default(object), default(object), default(object), default(object))) );
-				__temp_me1165.applicationOnlyButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnApplicationOnly"), typeof(global::UIToggle), default(object), default(object), default(object), default(object), default(object))) );
-				__temp_me1165.inviteOnlyButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnInviteOnly"), typeof(global::UIToggle), default(object), default(object), default(object), default(object), default(object))) );
+				__temp_me1165.openButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnOpen"), typeof(global::UIToggle))) );
+				__temp_me1165.applicationOnlyButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnApplicationOnly"), typeof(global::UIToggle))) );
+				__temp_me1165.inviteOnlyButton = ((global::UIToggle) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("radioBtnInviteOnly"), typeof(global::UIToggle))) );
 				global::UIToggle _g268 = __temp_me1165.openButton;
 				global::UIToggle _g11 = __temp_me1165.applicationOnlyButton;
 				// All three toggles get NGUI group 1, which makes them a radio set where turning
@@ -420,7 +420,7 @@ namespace ngui.guild {
 				int ___temp_stmt3060 = (int) (___temp_stmt3059);
 				_g268.group = ___temp_stmt3060;
 				((global::UnityEngine.Component) (__temp_me1165.inviteOnlyButton) ).gameObject.SetActive(((bool) (false) ));
-				((global::UnityEngine.Component) (((global::UILabel) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("inviteOnlyDescriptionField"), typeof(global::UILabel), default(object), default(object), default(object), default(object), default(object))) )) ).gameObject.SetActive(((bool) (false) ));
+				((global::UnityEngine.Component) (((global::UILabel) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("inviteOnlyDescriptionField"), typeof(global::UILabel))) )) ).gameObject.SetActive(((bool) (false) ));
 				__temp_me1165.saveButton = new ngui.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnSave", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onSave", (int) (1859621884))) ), default(ngui.ButtonToggleType));
 				__temp_me1165.cancelButton = new ngui.Button(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(__temp_me1165.m_shared, "settingsGroup", (int) (1216745308), true)) ), "btnCancel", ((haxe.lang.Function) (new haxe.lang.Closure(((haxe.lang.IHxObject) (__temp_me1165) ), "onCancel", (int) (400614393))) ), default(ngui.ButtonToggleType));
 				// Create and Save both call onSave. setGuild shows only one of them, and
@@ -472,7 +472,7 @@ namespace ngui.guild {
 				
 				___temp_stmt3065 = global::ngui.Locale.m_preload;
 				__temp_me1165.languageButton.setLabel(___temp_stmt3065.button_change, null);
-				__temp_me1165.languageText = ((global::UILabel) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("languageGroup/languageNameField"), typeof(global::UILabel), default(object), default(object), default(object), default(object), default(object))) );
+				__temp_me1165.languageText = ((global::UILabel) (hugs.ComponentMethods.getTypedComponent<object>(root.Find("languageGroup/languageNameField"), typeof(global::UILabel))) );
 			}
 		}
 		public static    object __hx_createEmpty(){
@@ -598,7 +598,7 @@ namespace ngui.guild {
 					
 					___temp_stmt3076 = global::ngui.Locale.m_template;
 					___temp_stmt3075 = ___temp_stmt3076.guild_find_create;
-					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3075, null);
+					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3075, null);
 					// In create mode the name is typed, so the read-only name label group is
 					// hidden and the text entry is shown. Edit mode does the reverse.
 					utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameGroup").SetActive(((bool) (false) ));
@@ -696,7 +696,7 @@ namespace ngui.guild {
 					___temp_stmt3086 = model.system.PlayerSystem.m_instance;
 					// The player comes from the session service. The PlayerSystem instance fetched
 					// just above is not used for this.
-					model.Result _g2711 = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService), default(haxe.lang.Null<bool>))) ).getPlayer();
+					model.Result _g2711 = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
 					switch (_g2711.index) {
 						case 0:
 						{
@@ -1085,7 +1085,7 @@ namespace ngui.guild {
 					
 					___temp_stmt3116 = global::ngui.Locale.m_template;
 					___temp_stmt3115 = ___temp_stmt3116.guild_settings_sub_title;
-					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = utils.LocaleUtils.translate(___temp_stmt3115, null);
+					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(___temp_stmt3115, null);
 					model.component.guild.GuildComponent guildComponent = default(model.component.guild.GuildComponent);
 					model.component.guild.GuildComponent ___temp_stmt3120 = default(model.component.guild.GuildComponent);
 					global::System.Type _g2714 = typeof(model.component.guild.GuildComponent);
@@ -1104,7 +1104,7 @@ namespace ngui.guild {
 					this.nameTextEntry.setText(guildComponent.name);
 					this.nameTextEntry.setInputEnabled(((bool) (false) ));
 					utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameGroup").SetActive(((bool) (true) ));
-					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameGroup/guildNameField", typeof(global::UILabel), default(haxe.lang.Null<bool>))) ).text = guildComponent.name;
+					((global::UILabel) (utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (haxe.lang.Runtime.getField(this.m_shared, "settingsGroup", (int) (1216745308), true)) ), "nameGroup/guildNameField", typeof(global::UILabel))) ).text = guildComponent.name;
 					this.descriptionTextEntry.setText(guildComponent.description);
 					this.minLevelTextEntry.setInt(guildComponent.minMemberLevel);
 					model.system.RequirementCheck rc1 = default(model.system.RequirementCheck);
@@ -1488,7 +1488,7 @@ namespace ngui.guild {
 					}
 					
 					___temp_stmt3151 = model.system.PlayerSystem.m_instance;
-					playerID = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService), default(haxe.lang.Null<bool>))) ).get_playerID();
+					playerID = ((model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).get_playerID();
 					bool _g2730 = false;
 					switch (rc1.index) {
 						case 0:
@@ -2122,7 +2122,7 @@ namespace ngui.guild {
 				}
 				
 				___temp_stmt3189 = sound.SoundManager.m_instance;
-				___temp_stmt3189.playSound(default(global::UnityEngine.AudioSource), "sound_ui_click", default(haxe.lang.Null<double>), default(haxe.lang.Null<bool>));
+				___temp_stmt3189.playSound(default(global::UnityEngine.GameObject), "sound_ui_click", default(haxe.lang.Null<double>), default(global::utils.ResourceDomain));
 				this.onChange();
 			}
 		}

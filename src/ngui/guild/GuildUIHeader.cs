@@ -11,7 +11,6 @@ namespace ngui.guild {
 	using utils;
 	using model.service;
 	using model.component.guild;
-	using global::model.component.level;
 	/// <summary>
 	/// Header panel for a guild view. Widgets are looked up once by child path in the constructor,
 	/// and setGuild fills them from a guild entity.

@@ -279,7 +279,7 @@ namespace ngui.hud {
 						// The check runs before the time is added, so the first pulse fires on the
 						// tick after the accumulated time passes REMINDERDELAY.
 						if (this.m_reminderTime > global::ngui.hud.SkillSlot.REMINDERDELAY) {
-							this.m_reminderAnim.play(new global::haxe.lang.Null<double>(4, true), default(global::haxe.lang.Null<double>));
+							this.m_reminderAnim.play(new global::haxe.lang.Null<double>(4, true), default(global::haxe.lang.Function));
 							this.m_reminderTime = 0.0;
 						}
 						// The time delta relies on m_previousGameTime, which starts at 0. The
@@ -584,7 +584,7 @@ namespace ngui.hud {
 					{
 						// onPreEnabled is routed through slowCallField rather than called
 						// directly.
-						return global::haxe.lang.Runtime.slowCallField(((object) (this) ), ((string) (field) ), ((object) (dynargs) ));
+						return global::haxe.lang.Runtime.slowCallField(((object) (this) ), ((string) (field) ), dynargs);
 					}
 					
 					

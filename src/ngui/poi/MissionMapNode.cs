@@ -704,7 +704,7 @@ namespace ngui.poi
 						global::sound.SoundManager.m_instance = new sound.SoundManager();
 					}
 					_g = sound.SoundManager.m_instance;
-					_g.playSound(default(string), "sound_ui_solo_mission_complete_rewards", default(haxe.lang.Null<double>), domain);
+					_g.playSound(default(global::UnityEngine.GameObject), "sound_ui_solo_mission_complete_rewards", default(haxe.lang.Null<double>), domain);
 				}
 				else
 				{
@@ -714,7 +714,7 @@ namespace ngui.poi
 						global::sound.SoundManager.m_instance = new sound.SoundManager();
 					}
 					_g1 = sound.SoundManager.m_instance;
-					_g1.playSound(default(string), "sound_ui_solo_mission_complete", default(haxe.lang.Null<double>), domain);
+					_g1.playSound(default(global::UnityEngine.GameObject), "sound_ui_solo_mission_complete", default(haxe.lang.Null<double>), domain);
 				}
 				UIAnimation animation = UIAnimation.findAndCreateAnim(this.m_gameObject, "missionNode_completed");
 				// m_completionGroup stays null unless a pack or currency effect was found for the

@@ -556,7 +556,7 @@ namespace ngui.poi
 																// Completion is looked up by the entity's instance
 																// id, so it reflects this particular point rather
 																// than its template.
-																Result __temp_ret1543 = poiSystem.isCompleted(((int) (this._g.m_poi.instanceID) ));
+																Result __temp_ret1543 = poiSystem.isCompleted(this._g.m_poi.instanceID);
 																
 																switch (__temp_ret1543.index)
 																{
@@ -742,7 +742,7 @@ namespace ngui.poi
 																										
 																										raidInstance = raidEntity1;
 																										
-																										Result __temp_ret1548 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, ((int) (raidInstance.templateID) ));
+																										Result __temp_ret1548 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, raidInstance.templateID);
 																										
 																										switch (__temp_ret1548.index)
 																										{
@@ -955,7 +955,7 @@ namespace ngui.poi
 																								
 																								raidInstance1 = raidEntity3;
 																								
-																								Result __temp_ret1553 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, ((int) (raidInstance1.templateID) ));
+																								Result __temp_ret1553 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, raidInstance1.templateID);
 																								
 																								switch (__temp_ret1553.index)
 																								{
@@ -1099,11 +1099,11 @@ namespace ngui.poi
 																				
 																				this._g.m_selectedMissionCom = missionCom;
 																				
-																				this._g.m_selectedMissionTID = ((int) (missionCom.entity.templateID) );
+																				this._g.m_selectedMissionTID = missionCom.entity.templateID;
 																				
 																				// The selected mission is shown with its tier-3
 																				// completion rewards.
-																				Result __temp_ret1557 = this._g.m_missionInfo.setSelectedMission(this._g.m_selectedMissionCom, ((int) (this._g.m_selectedMissionCom.completionRewardsTier3) ));
+																				Result __temp_ret1557 = this._g.m_missionInfo.setSelectedMission(this._g.m_selectedMissionCom, this._g.m_selectedMissionCom.completionRewardsTier3);
 																				
 																				switch (__temp_ret1557.index)
 																				{
@@ -1186,7 +1186,7 @@ namespace ngui.poi
 																								
 																								this._g.m_leaderboard = new POIInfoLeaderboard(this._g, leaderboardGroup, this._g.m_rewardsAtlases);
 																								
-																								Result __temp_ret1560 = this._g.m_leaderboard.requestPvpLeaderboard(this._g.m_seasonID, ((int) (league.league) ));
+																								Result __temp_ret1560 = this._g.m_leaderboard.requestPvpLeaderboard(this._g.m_seasonID, league.league);
 																								
 																								switch (__temp_ret1560.index)
 																								{
@@ -1484,7 +1484,7 @@ namespace ngui.poi
 														
 														POISystem poiSystem1 = POISystem.m_instance;
 														
-														Result __temp_ret1564 = poiSystem1.isCompleted(((int) (this._g.m_poi.instanceID) ));
+														Result __temp_ret1564 = poiSystem1.isCompleted(this._g.m_poi.instanceID);
 														
 														switch (__temp_ret1564.index)
 														{
@@ -1646,7 +1646,7 @@ namespace ngui.poi
 																								
 																								raidInstance2 = raidEntity5;
 																								
-																								Result __temp_ret1569 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, ((int) (raidInstance2.templateID) ));
+																								Result __temp_ret1569 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, raidInstance2.templateID);
 																								
 																								switch (__temp_ret1569.index)
 																								{
@@ -1854,7 +1854,7 @@ namespace ngui.poi
 																						
 																						raidInstance3 = raidEntity7;
 																						
-																						Result __temp_ret1574 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, ((int) (raidInstance3.templateID) ));
+																						Result __temp_ret1574 = this._g.m_leaderboard.requestGuildRaidLeaderboard(this._g.m_poi, raidInstance3.templateID);
 																						
 																						switch (__temp_ret1574.index)
 																						{
@@ -1991,9 +1991,9 @@ namespace ngui.poi
 																		
 																		this._g.m_selectedMissionCom = missionCom2;
 																		
-																		this._g.m_selectedMissionTID = ((int) (missionCom2.entity.templateID) );
+																		this._g.m_selectedMissionTID = missionCom2.entity.templateID;
 																		
-																		Result __temp_ret1578 = this._g.m_missionInfo.setSelectedMission(this._g.m_selectedMissionCom, ((int) (this._g.m_selectedMissionCom.completionRewardsTier3) ));
+																		Result __temp_ret1578 = this._g.m_missionInfo.setSelectedMission(this._g.m_selectedMissionCom, this._g.m_selectedMissionCom.completionRewardsTier3);
 																		
 																		switch (__temp_ret1578.index)
 																		{
@@ -2069,7 +2069,7 @@ namespace ngui.poi
 																						
 																						this._g.m_leaderboard = new POIInfoLeaderboard(this._g, leaderboardGroup1, this._g.m_rewardsAtlases);
 																						
-																						Result __temp_ret1581 = this._g.m_leaderboard.requestPvpLeaderboard(this._g.m_seasonID, ((int) (league1.league) ));
+																						Result __temp_ret1581 = this._g.m_leaderboard.requestPvpLeaderboard(this._g.m_seasonID, league1.league);
 																						
 																						switch (__temp_ret1581.index)
 																						{

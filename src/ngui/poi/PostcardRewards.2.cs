@@ -519,7 +519,7 @@ namespace ngui.poi {
                                 this._g.m_acceptButton.setLabel(preload.button_continue, null);
                                 // The leaderboard is shown only for event POIs, and the rank group
                                 // only for raid rewards, so both flags can be false at once.
-                                bool hasLeaderboard = !((this._g.m_eventCom == default(model.component.poi.EventPOIComponent)));
+                                bool hasLeaderboard = !((this._g.m_eventCom == default(model.component.poi.POIComponent)));
                                 bool isRaidReward = !((this._g.m_raidCom == default(model.component.poi.RaidPOIComponent)));
                                 this._g.m_leaderboardObject = ((UnityEngine.Component) (this._g.m_rootObj.transform.Find("leaderboardGroup")) ).gameObject;
                                 this._g.m_leaderboardObject.SetActive(hasLeaderboard);
@@ -634,7 +634,7 @@ namespace ngui.poi {
                                     // Event POIs also refresh the leaderboard. If that request
                                     // fails, the error is returned and the atlases are never
                                     // loaded.
-                                    if ((this._g.m_eventCom != default(model.component.poi.EventPOIComponent))) {
+                                    if ((this._g.m_eventCom != default(model.component.poi.POIComponent))) {
                                         model.Result __temp_switchtmp1152 = this._g.requestLeaderboardUpdate();
                                         switch (__temp_switchtmp1152.index) {
                                             case 0:

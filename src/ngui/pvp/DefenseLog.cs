@@ -640,7 +640,7 @@ namespace ngui.pvp
             
             // The tracking event is sent before either check, so blocked attempts are counted too.
             model.service.tracking.SelectRevengeFunnelTracker tracker = new global::model.service.tracking.SelectRevengeFunnelTracker(pvpArenaEntity, logEntry.attackerPID);
-            tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(haxe.lang.Closure), default(haxe.lang.Closure));
+            tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
             if ((this.m_viewModel != null) && this.m_viewModel.m_mapPlayerInfo.exists(logEntry.attackerPID))
             {
                 // Shield expiry is compared with the current time, and an unexpired shield blocks

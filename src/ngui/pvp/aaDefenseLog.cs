@@ -316,7 +316,7 @@ namespace ngui.pvp {
 					int @__temp_varKey81 = (@__temp_varLocaleComponent79.defense_log_revenge);
 					// The button gets the locale key, not translated text, while the labels below
 					// are given text that has already been translated.
-					__temp_me1182.m_revengeButton.setLabel(@__temp_varKey81, default(haxe.root.Array));
+					__temp_me1182.m_revengeButton.setLabel(@__temp_varKey81, default(global::haxe.root.Array<object>));
 					break;
 				}
 				
@@ -405,7 +405,7 @@ namespace ngui.pvp {
 			
 			// The row shows time elapsed since the attack, counting up. It is calculated once here
 			// and never refreshed.
-			__temp_me1182.m_timeLabel.text = global::utils.DateUtils.formatTimeRemaining(( global::utils.DateUtils.now() - __temp_me1182.logEntry.time ), global::utils.FormatTimeMinuteType.CountUp, default(global::haxe.lang.Null<int>));
+			__temp_me1182.m_timeLabel.text = global::utils.DateUtils.formatTimeRemaining(( global::utils.DateUtils.now() - __temp_me1182.logEntry.time ), global::utils.FormatTimeMinuteType.CountUp, default(global::utils.FormatTimeSigFigsType));
 		}
 		
 		
@@ -918,7 +918,7 @@ namespace ngui.pvp {
 			}
 			
 			int @__temp_viewRewardsTranslated191 = @__temp_varKey168;
-			this.m_continueButton.setLabel(@__temp_viewRewardsTranslated191, default(haxe.root.Array));
+			this.m_continueButton.setLabel(@__temp_viewRewardsTranslated191, default(global::haxe.root.Array<object>));
 		}
 		
 		

@@ -534,7 +534,7 @@ namespace ngui.quest
 						this3 = a2;
 					}
 					
-					string description = this1.description;
+					int description = this1.description;
 					object obj5 = global::utils.StringParams.Translated(description, null);
 					global::haxe.root.Array<object> rest = new global::haxe.root.Array<object>(new object[]{obj5});
 					int prefixId = this3.quest_log_description_new_prefix;
@@ -543,7 +543,7 @@ namespace ngui.quest
 				}
 				else
 				{
-					string description2 = this1.description;
+					int description2 = this1.description;
 					string s2 = global::utils.LocaleUtils.translate(description2, null);
 					string text3 = s2;
 					text = text3;

@@ -769,7 +769,7 @@ namespace ngui.quest {
                             }
                             __temp_sound292 = sound.SoundManager.m_instance;
                             // Sound loads from this screen's UI domain.
-                            __temp_sound292.playSound(default(haxe.lang.Null<int>), "sound_ui_event_raid_collect_rewards", default(haxe.lang.Null<double>), uiDomain);
+                            __temp_sound292.playSound(default(global::UnityEngine.GameObject), "sound_ui_event_raid_collect_rewards", default(haxe.lang.Null<double>), uiDomain);
                             this.__return.__hx_invoke1_o(((double) (0) ), ((object) (model.Nothing.Success) ));
                             break;
                         }

@@ -225,7 +225,7 @@ namespace ngui.store {
             return Locale.m_preload;
         }
 
-        private static void ShowError(string title, string description, string button, haxe.lang.Function callback) {
+        private static void ShowError(int title, int description, int button, haxe.lang.Function callback) {
             // Each popup gets a closure over ErrorGameMode.onResult. The number is the runtime's
             // identifier for that method name.
             haxe.lang.Function onResult = new haxe.lang.Closure(typeof(ErrorGameMode), "onResult", 1748066140);

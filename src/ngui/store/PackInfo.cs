@@ -347,7 +347,7 @@ namespace ngui.@store {
 						// the number of distinct units.
 						if (!(unitList.m_map.exists(itemEntity))) {
 							unitList.m_count++;
-							unitList.m_map.@set(itemEntity, ((object) (0) ));
+							unitList.m_map.@set(itemEntity, 0);
 						}
 					}
 					
@@ -445,7 +445,7 @@ namespace ngui.@store {
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			popupManager = global::ngui.PopupManager.s_instance;
-			popupManager.remove(((object) (this) ));
+			popupManager.remove(this);
 			return global::model.Nothing.Success;
 		}
 		public override object __hx_setField(string @field, int hash, object value, bool handleProperties) {
@@ -546,7 +546,7 @@ namespace ngui.@store {
 			
 			case 939751134:
 			{
-				return ((object) (this.getItemsInReward(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Runtime.toInt(dynargs[1]), ((global::utils.ObjectSet<object>) (global::utils.ObjectSet<object>.__hx_cast<object>(((global::utils.ObjectSet) (dynargs[2]) ))) ))) );
+				return ((object) (this.getItemsInReward(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.lang.Runtime.toInt(dynargs[1]), ((global::utils.ObjectSet<object>) (dynargs[2]) ))) );
 			}
 			
 			case 41431420:

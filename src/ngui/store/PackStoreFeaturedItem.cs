@@ -332,7 +332,7 @@ namespace ngui.store
 												// Asynchronous load: the texture is assigned later
 												// by the inner callback, after this method has
 												// already returned Success.
-												_g4.getResource_<object>(id2, typeof(global::UnityEngine.Texture2D), default(global::haxe.root.Array<object>), new global::ngui.store.PackStoreFeaturedItem_refresh_93__Fun(id2, _g4, __return));
+												_g4.getResource_<object>(id2, typeof(global::UnityEngine.Texture2D), default(global::utils.IProgressObject), new global::ngui.store.PackStoreFeaturedItem_refresh_93__Fun(id2, _g4, __return));
 											}
 										}
 									}

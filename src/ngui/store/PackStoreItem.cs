@@ -204,7 +204,7 @@ namespace ngui.store
 				// Tracking is sent only after the info view opened without error.
 				global::model.service.tracking.PacksInfoFunnelTracker tracker = new global::model.service.tracking.PacksInfoFunnelTracker(this.packTemplateID, true);
 				#line 74 "src/ngui/store/PackStoreItem.hx"
-				tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Null<bool>));
+				tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 			}
 			#line 77 "src/ngui/store/PackStoreItem.hx"
 			return global::model.Nothing.Success;

@@ -117,7 +117,7 @@ namespace ngui.store {
 				#line 27 "ngui/store/PackStoreNonfeaturedItem.hx"
 				locale = Locale.m_template;
 				#line 27 "ngui/store/PackStoreNonfeaturedItem.hx"
-				buyButton.setLabel(locale.store_buy_button, default(global::haxe.root.Array));
+				buyButton.setLabel(locale.store_buy_button, default(global::haxe.root.Array<object>));
 				#line 28 "ngui/store/PackStoreNonfeaturedItem.hx"
 				buyButton.soundEvent = "sound_ui_pack_open";
 				#line 29 "ngui/store/PackStoreNonfeaturedItem.hx"

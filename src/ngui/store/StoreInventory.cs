@@ -276,7 +276,7 @@ namespace ngui.store
 						return Result.Error(haxe.lang.Runtime.toString(hideResult.@params[0]));
 				}
 			}
-			else if (m_state == StoreFtueState.FirstPackOpen)
+			else if (m_state == StoreFtueState.ForceRecruit)
 			{
 				// The spotlight targets the first generated slot. If no slot has been generated
 				// yet, no spotlight is shown and success is returned.

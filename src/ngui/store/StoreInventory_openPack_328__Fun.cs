@@ -26,8 +26,8 @@ namespace ngui.store {
 						object e = ((object) (s.@params[0]) );
 						string s1 = ( "failed to play open pack loop: " + global::haxe.lang.Runtime.toString(((object) (e) )) );
 						object pos = default(object);
-						global::logging.Level level = global::logging.Level.WARNING;
-						global::logging.Logging.getLogger(null).log(level, ((object) (s1) ), ((object) (pos) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"openPack", "ngui.store.StoreInventory", "StoreInventory.hx"}, new int[]{1981972957}, new double[]{((double) (330) )}));
+						int level = global::logging.Level.WARNING;
+						global::logging.Logging.getLogger(null).log(level, s1, ((object) (pos) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"openPack", "ngui.store.StoreInventory", "StoreInventory.hx"}, new int[]{1981972957}, new double[]{((double) (330) )}));
 						// Clearing the slot means the later step skips free() when no loop
 						// started.
 						this.loopingSound[0] = null;

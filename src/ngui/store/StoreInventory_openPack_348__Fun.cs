@@ -26,8 +26,8 @@ namespace ngui.store {
 						object e = ((object) (s.@params[0]) );
 						string s1 = ( "failed to load unit images in open pack loop: " + global::haxe.lang.Runtime.toString(((object) (e) )) );
 						object pos = default(object);
-						global::logging.Level level = global::logging.Level.WARNING;
-						global::logging.Logging.getLogger(null).log(level, ((object) (s1) ), ((object) (pos) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"openPack", "ngui.store.StoreInventory", "StoreInventory.hx"}, new int[]{1981972957}, new double[]{((double) (351) )}));
+						int level = global::logging.Level.WARNING;
+						global::logging.Logging.getLogger(null).log(level, s1, ((object) (pos) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"openPack", "ngui.store.StoreInventory", "StoreInventory.hx"}, new int[]{1981972957}, new double[]{((double) (351) )}));
 						// On failure images[0] keeps its earlier value, so the art step reads
 						// whatever was there.
 						break;

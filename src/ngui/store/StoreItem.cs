@@ -970,7 +970,7 @@ namespace ngui.store
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			StoreEvent data = ((StoreEvent) (((StoreEvent) (((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((StoreEvent) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((StoreEvent) (__fn_dyn1) )) ))) )) );
+			StoreEvent data = ((StoreEvent) (((StoreEvent) (((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((StoreEvent) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((StoreEvent) (__fn_dyn1) )) ))) )) );
 			PurchaseCompleteReturn _g = ((PurchaseCompleteReturn) (data.@params[1]) );
 			
 			switch (_g.index)
@@ -1115,7 +1115,7 @@ namespace ngui.store
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			Result _g = ((Result) (((Result) (((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((Result) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((Result) (__fn_dyn1) )) ))) )) );
+			Result _g = ((Result) (((Result) (((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((Result) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((Result) (__fn_dyn1) )) ))) )) );
 			
 			switch (_g.index)
 			{
@@ -1280,7 +1280,7 @@ namespace ngui.store
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			Result _g = ((Result) (((Result) (((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((Result) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((Result) (__fn_dyn1) )) ))) )) );
+			Result _g = ((Result) (((Result) (((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((Result) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((Result) (__fn_dyn1) )) ))) )) );
 			
 			switch (_g.index)
 			{
@@ -1376,7 +1376,7 @@ namespace ngui.store
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			StoreEvent data = ((StoreEvent) (((StoreEvent) (((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((StoreEvent) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((StoreEvent) (__fn_dyn1) )) ))) )) );
+			StoreEvent data = ((StoreEvent) (((StoreEvent) (((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((StoreEvent) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((StoreEvent) (__fn_dyn1) )) ))) )) );
 			PurchaseCompleteReturn _g = ((PurchaseCompleteReturn) (data.@params[1]) );
 			
 			switch (_g.index)
@@ -1453,7 +1453,7 @@ namespace ngui.store
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			Result _g = ((Result) (((Result) (((object) (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((Result) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((Result) (__fn_dyn1) )) ))) )) );
+			Result _g = ((Result) (((Result) (((__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? ((object) (((Result) (((object) (((double) (__fn_float1) )) )) )) ) : ((object) (((Result) (__fn_dyn1) )) ))) )) );
 			
 			switch (_g.index)
 			{

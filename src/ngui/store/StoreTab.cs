@@ -771,7 +771,7 @@ namespace ngui.store{
 			// The funnel tracking event is sent on every open, after any state reset. It is sent
 			// client-side only.
 			global::model.service.tracking.PacksInventoryFunnelTracker inventoryFunnelTracker = new global::model.service.tracking.PacksInventoryFunnelTracker();
-			inventoryFunnelTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<bool>), default(global::haxe.lang.Null<bool>));
+			inventoryFunnelTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 			return global::model.Nothing.Success;
 		}
 		

@@ -554,7 +554,7 @@ namespace ngui.store {
             uiDomain.m_loadingResources.@set(resourceId, ( loadingCount + 1 ));
             // The texture arrives asynchronously, so setData returns before the icon is set; a
             // load failure is only logged and does not fail setData.
-            uiDomain.getResource_<object>(resourceId, typeof(UnityEngine.Texture2D), default(haxe.root.Array<object>), new ngui.store.InventoryObject_setData_516__Fun(resourceId, uiDomain, new ngui.store.InventoryObject_setData_516__Fun_0(cardIcon, iconPath)));
+            uiDomain.getResource_<object>(resourceId, typeof(UnityEngine.Texture2D), default(utils.IProgressObject), new ngui.store.InventoryObject_setData_516__Fun(resourceId, uiDomain, new ngui.store.InventoryObject_setData_516__Fun_0(cardIcon, iconPath)));
             if (pack.hideUnitIcon) {
                 utils.UnityUtils.findGameObject(this.gameObject, "packBackGroup/unitGroup").SetActive(false);
             }

@@ -67,7 +67,7 @@ public class RequiredUnitObject : haxe.lang.HxObject, continuation.Async {
 		// icon `foo` becomes sprite `foo_reward`.
 		unitSprite.spriteName = ((string) (global::haxe.lang.Runtime.concat(itemComponent.icon, "_reward")) );
 		UISprite frameSprite = ((UISprite) (global::utils.UnityUtils.findComponent< object >(((UnityEngine.GameObject) (unitObj) ), "frame", typeof(UISprite))) );
-		((UIWidget) (frameSprite) ).color = ((UnityEngine.Color) (global::utils.UnitUtils.getRarityColor(((string) (itemComponent.rarity) ))) );
+		((UIWidget) (frameSprite) ).color = ((UnityEngine.Color) (global::utils.UnitUtils.getRarityColor(itemComponent.rarity)) );
 		UISprite levelSprite = ((UISprite) (global::utils.UnityUtils.findComponent< object >(((UnityEngine.GameObject) (unitObj) ), "levelIcon", typeof(UISprite))) );
 		// The level sprite name is `icon_level` followed by the level number, so level 3 needs a
 		// sprite named `icon_level3` in the atlas.

@@ -143,7 +143,7 @@ namespace ngui.team
 							
 							cmp = Locale.m_template;
 							// The label text comes from the locale table, not from the prefab.
-							btnChoose.setLabel(((string) (cmp.team_group_choose_borrowable_button) ), default(global::ngui.element.IButtonStyle));
+							btnChoose.setLabel(cmp.team_group_choose_borrowable_button, default(global::haxe.root.Array<object>));
 							global::model.Result jewelCreateResult = ((global::model.Result) (global::ngui.JewelNotification.create(((UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(this._g.gameObject, "slotGroup/borrowedGroup/notification")) ))) );
 							switch (jewelCreateResult.index) {
 								case 0:

@@ -1250,7 +1250,7 @@ namespace ngui.team {
                     PopupManager instance = ((PopupManager) (PopupManager.s_instance) );
                     __temp_discExpr747 = instance;
                 }
-                __temp_discExpr746 = __temp_discExpr747.show<object>(this.m_uiBorrow, new global::haxe.lang.Null<bool>(allowsCancelling, true), callback);
+                __temp_discExpr747.show<object>(this.m_uiBorrow, new global::haxe.lang.Null<bool>(allowsCancelling, true), callback);
                 return ((global::model.Result) (model.Nothing.Success) );
             }
         }
@@ -1454,7 +1454,7 @@ namespace ngui.team {
             unchecked {
                 string text = ((string) (this.m_poi.templateID) );
                 model.service.tracking.GuildOpenFromMissionUnitSelectFunnelTracker funnelTracker = ((model.service.tracking.GuildOpenFromMissionUnitSelectFunnelTracker) (new model.service.tracking.GuildOpenFromMissionUnitSelectFunnelTracker(text)) );
-                funnelTracker.dispatch(((model.service.tracking.TrackingFilter) (model.service.tracking.TrackingFilter.ClientOnly) ), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+                funnelTracker.dispatch(((model.service.tracking.TrackingFilter) (model.service.tracking.TrackingFilter.ClientOnly) ), default(global::haxe.lang.Null<double>), default(string), default(string));
                 ngui.guild.Guild guild = new ngui.guild.Guild(default(string), default(global::haxe.lang.Null<bool>));
                 global::haxe.lang.Function callback = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
                 model.Result __temp_discExpr754 = default(model.Result);
@@ -1466,7 +1466,7 @@ namespace ngui.team {
                     PopupManager instance = ((PopupManager) (PopupManager.s_instance) );
                     __temp_discExpr755 = instance;
                 }
-                __temp_discExpr754 = __temp_discExpr755.showModal(guild, default(global::haxe.lang.Null<bool>), callback);
+                __temp_discExpr755.showModal(guild, default(global::haxe.lang.Null<bool>), callback);
                 return ((global::model.Result) (model.Nothing.Success) );
             }
         }

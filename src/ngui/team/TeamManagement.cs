@@ -589,9 +589,9 @@ namespace ngui.team
 				this.m_unitList.show(items, new global::haxe.root.Array<object>(new object[]{global::model.component.unit.UnitSortType.Unit(this.m_tutorialNewUnit)}).concat(global::model.component.unit.UnitSort.DEFAULT_SORT));
 			}
 			
-			// Faction picks the intro text. Any faction other than Player gets the zombie variant.
+			// Faction picks the intro text. Any faction other than Human gets the zombie variant.
 			int tutorialStoryID = ((int) (0) );
-			if (this.m_faction == global::model.Faction.Player)
+			if (this.m_faction == global::model.Faction.Human)
 			{
 				global::model.component.locale.LocaleComponent __temp_manage_team_ftue_intro_human1346 = null;
 				if (global::ngui.Locale.m_template == null)
@@ -957,12 +957,12 @@ namespace ngui.team
 				if (this.m_poi != null)
 				{
 					global::model.service.tracking.POIUpdateTeamFunnelTracker tracker = new global::model.service.tracking.POIUpdateTeamFunnelTracker(this.m_poi, this.m_missionCom.entity, timesYouEnteredTeamchangeTab, teampower);
-					tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+					tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 				}
 				else
 				{
 					global::model.service.tracking.TeamTabUpdateTeamFunnelTracker tracker1 = new global::model.service.tracking.TeamTabUpdateTeamFunnelTracker(timesYouEnteredTeamchangeTab, teampower);
-					tracker1.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Function), default(global::haxe.lang.Function));
+					tracker1.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 				}
 				
 				// Set after tracking and before updateButtonStates, which reads this flag to pick
@@ -1132,7 +1132,7 @@ namespace ngui.team
 				
 				case global::ngui.team._TeamManagement.TutorialState.TapToRemoveUnit:
 				{
-					global::model.Result __temp_result1388 = global::ngui.UIUtils.removeArrow(this.m_acceptButton.gameObject, default(global::haxe.lang.Function));
+					global::model.Result __temp_result1388 = global::ngui.UIUtils.removeArrow(this.m_acceptButton.gameObject, default(string));
 					switch (((int) (__temp_result1388.index) ))
 					{
 						case 0:
@@ -1271,7 +1271,7 @@ namespace ngui.team
 						
 					}
 					
-					global::model.Result __temp_result1401 = global::ngui.UIUtils.removeArrow(this.m_acceptButton.gameObject, default(global::haxe.lang.Function));
+					global::model.Result __temp_result1401 = global::ngui.UIUtils.removeArrow(this.m_acceptButton.gameObject, default(string));
 					switch (((int) (__temp_result1401.index) ))
 					{
 						case 0:
@@ -1312,7 +1312,7 @@ namespace ngui.team
 					}
 					
 					int tutorialStoryID = ((int) (0) );
-					if (this.m_faction == global::model.Faction.Player)
+					if (this.m_faction == global::model.Faction.Human)
 					{
 						global::model.component.locale.LocaleComponent __temp_manage_team_ftue_add_unit_human1405 = null;
 						if (global::ngui.Locale.m_template == null)
@@ -1427,7 +1427,7 @@ namespace ngui.team
 					}
 					
 					this.m_acceptButton.setShowing(true);
-					global::model.Result __temp_result1415 = global::ngui.UIUtils.addArrow(this.m_acceptButton.gameObject, default(global::haxe.lang.Function));
+					global::model.Result __temp_result1415 = global::ngui.UIUtils.addArrow(this.m_acceptButton.gameObject, default(string));
 					switch (((int) (__temp_result1415.index) ))
 					{
 						case 0:
@@ -1456,7 +1456,7 @@ namespace ngui.team
 				// prompts the player to fill them, and close stays hidden.
 				case global::ngui.team._TeamManagement.TutorialState.FillTeam:
 				{
-					global::model.Result __temp_result1417 = global::ngui.UIUtils.removeArrow(this.m_acceptButton.gameObject, default(global::haxe.lang.Function));
+					global::model.Result __temp_result1417 = global::ngui.UIUtils.removeArrow(this.m_acceptButton.gameObject, default(string));
 					switch (((int) (__temp_result1417.index) ))
 					{
 						case 0:

@@ -613,7 +613,7 @@ namespace ngui.tip {
                         
                         }
                         #line 289 "TipHighlighter.hx"
-                        global::model.Result result1 = ((global::model.Result) (global::ngui.UIUtils.addTalkingHeadTooltip(((global::UnityEngine.GameObject) (this.m_anchorObject) ), this.m_tooltipText, type3, ((global::model.Faction) (faction) ), default(global::model.raw.RawUnit), onContinue)) );
+                        global::model.Result result1 = ((global::model.Result) (global::ngui.UIUtils.addTalkingHeadTooltip(((global::UnityEngine.GameObject) (this.m_anchorObject) ), this.m_tooltipText, type3, ((global::model.Faction) (faction) ), default(string), onContinue)) );
                         #line 290 "TipHighlighter.hx"
                         global::model.Result _g3 = result1;
                         #line 290 "TipHighlighter.hx"
@@ -671,7 +671,7 @@ namespace ngui.tip {
                     case 0:
                     {
                         #line 311 "TipHighlighter.hx"
-                        global::model.Result result = ((global::model.Result) (global::ngui.UIUtils.removeSystemTooltip(((global::UnityEngine.GameObject) (this.m_anchorObject) ), default(global::UnityEngine.GameObject))) );
+                        global::model.Result result = ((global::model.Result) (global::ngui.UIUtils.removeSystemTooltip(((global::UnityEngine.GameObject) (this.m_anchorObject) ), default(string))) );
                         #line 312 "TipHighlighter.hx"
                         global::model.Result _g1 = result;
                         #line 312 "TipHighlighter.hx"
@@ -706,7 +706,7 @@ namespace ngui.tip {
                     case 1:
                     {
                         #line 321 "TipHighlighter.hx"
-                        global::model.Result result1 = ((global::model.Result) (global::ngui.UIUtils.removeTalkingHeadTooltip(((global::UnityEngine.GameObject) (this.m_anchorObject) ), default(global::UnityEngine.GameObject))) );
+                        global::model.Result result1 = ((global::model.Result) (global::ngui.UIUtils.removeTalkingHeadTooltip(((global::UnityEngine.GameObject) (this.m_anchorObject) ), default(string))) );
                         #line 322 "TipHighlighter.hx"
                         global::model.Result _g2 = result1;
                         #line 322 "TipHighlighter.hx"

@@ -173,11 +173,11 @@ namespace ngui.tip
 					
 					__temp_stmt1224 = __temp_expr1228;
 					unitComponent = __temp_stmt1224;
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/unitNameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(item.name, default(global::haxe.lang.Function));
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/unitDescriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(item.description, default(global::haxe.lang.Function));
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/bulletpoint1Group/descriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(this.enemy ? unitComponent.enemyTip1 : unitComponent.tip1, default(global::haxe.lang.Function));
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/bulletpoint2Group/descriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(this.enemy ? unitComponent.enemyTip2 : unitComponent.tip2, default(global::haxe.lang.Function));
-					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/bulletpoint3Group/descriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(this.enemy ? unitComponent.enemyTip3 : unitComponent.tip3, default(global::haxe.lang.Function));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/unitNameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(item.name, default(global::haxe.root.Array<object>));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/unitDescriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(item.description, default(global::haxe.root.Array<object>));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/bulletpoint1Group/descriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(this.enemy ? unitComponent.enemyTip1 : unitComponent.tip1, default(global::haxe.root.Array<object>));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/bulletpoint2Group/descriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(this.enemy ? unitComponent.enemyTip2 : unitComponent.tip2, default(global::haxe.root.Array<object>));
+					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "unitInfo/bulletpoint3Group/descriptionField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(this.enemy ? unitComponent.enemyTip3 : unitComponent.tip3, default(global::haxe.root.Array<object>));
 					// The button calls back through the hashed closure, so the hash must match the
 					// onClick entry in __hx_getField and __hx_invokeField.
 					global::ngui.Button button = new global::ngui.Button(this.gameObject, "unitInfo/btnOK", new global::haxe.lang.Closure(this, "onClick", 1587288745), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));

@@ -52,7 +52,7 @@ namespace ngui.tip{
         __temp_me1220.unitTemplateID = templateID;
         __temp_me1220.worldUnitTemplateID = worldUnitTemplateID;
         __temp_me1220.unitFaction = faction;
-        ngui.tip.FTUETip.__hx_ctor_ngui_tip_FTUETip(__temp_me1220, default(string), new haxe.lang.Null<int>(_priority, true), ((haxe.lang.Function) (default(haxe.lang.Function)) ), ((ngui.tip.TipType) (default(ngui.tip.TipType)) ), ((ngui.tip.TipShowState) (onActiveState) ), ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1220, "tipClicked", 1951526540)) ));
+        ngui.tip.FTUETip.__hx_ctor_ngui_tip_FTUETip(__temp_me1220, default(ngui.tip.TipType), new haxe.lang.Null<int>(_priority, true), default(string), default(string), ((ngui.tip.TipShowState) (onActiveState) ), ((haxe.lang.Function) (new haxe.lang.Closure(__temp_me1220, "tipClicked", 1951526540)) ));
       }
     }
     
@@ -271,7 +271,7 @@ namespace ngui.tip{
                 {
                   // A failed item lookup for any owned unit aborts the whole check with that
                   // error, not just that unit.
-                  model.Result itemResult = global::model.system.InventorySystem.m_instance.getItemByInstanceID(id1, default(string));
+                  model.Result itemResult = global::model.system.InventorySystem.m_instance.getItemByInstanceID(id1, default(global::model.system.InventoryOwner));
                   switch (itemResult.index) {
                     case 0:
                     {

@@ -32,7 +32,7 @@ namespace ngui.unit {
 		public static void __hx_ctor_ngui_unit_DraggableUnitCard(global::ngui.unit.DraggableUnitCard __temp_me1224, ngui.unit.UnitList unitList, UnityEngine.GameObject cardObj, model.Faction faction, utils.ResourceDomain domain, haxe.lang.Function clickCallback) {
 			// The base setup runs first so m_gameObj exists before the drag behavior is added to
 			// it.
-			global::ngui.UnitCard.__hx_ctor_ngui_UnitCard(((ngui.UnitCard) (__temp_me1224) ), cardObj, faction, domain, clickCallback, default(haxe.lang.Null<bool>));
+			global::ngui.UnitCard.__hx_ctor_ngui_UnitCard(((ngui.UnitCard) (__temp_me1224) ), cardObj, faction, domain, clickCallback, default(haxe.lang.Function));
 			__temp_me1224.unitList = unitList;
 			// ensureComponent is used because scroll view items are reused, so the behavior may
 			// already be on the object; its card is pointed at this new card each time.

@@ -237,7 +237,7 @@ namespace ngui.unit {
 		/// </summary>
 		public virtual model.Result addClickTip(int tip, string anchor) {
 			this.m_clickTipAnchor = anchor;
-			model.Result tooltipResult = ngui.UIUtils.addSystemTooltip(this.gameObject, tip, model.TooltipArrowPosition.UpperLeftPointer, anchor, default(haxe.lang.Null<bool>));
+			model.Result tooltipResult = ngui.UIUtils.addSystemTooltip(this.gameObject, tip, model.TooltipArrowPosition.UpperLeftPointer, anchor, default(haxe.lang.Function));
 			switch (tooltipResult.index) {
 				case 0:
 				{

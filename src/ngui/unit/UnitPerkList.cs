@@ -232,8 +232,8 @@ namespace ngui.unit
 			this.m_nameLabel.gameObject.SetActive(( ! (( this.m_selectedPerk == default(global::ngui.unit.UnitPerkButton) )) ));
 			this.m_descriptionLabel.gameObject.SetActive(( ! (( this.m_selectedPerk == default(global::ngui.unit.UnitPerkButton) )) ));
 			if (( this.m_selectedPerk != default(global::ngui.unit.UnitPerkButton) )) {
-				this.m_nameLabel.text = global::haxe.lang.Runtime.toString(global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toString(selectedPerk.perkEntry.name), null));
-				this.m_descriptionLabel.text = global::haxe.lang.Runtime.toString(global::utils.LocaleUtils.translate(global::haxe.lang.Runtime.toString(selectedPerk.perkEntry.description), null));
+				this.m_nameLabel.text = global::haxe.lang.Runtime.toString(global::utils.LocaleUtils.translate(selectedPerk.perkEntry.name, null));
+				this.m_descriptionLabel.text = global::haxe.lang.Runtime.toString(global::utils.LocaleUtils.translate(selectedPerk.perkEntry.description, null));
 				this.m_selectedPerk.setSelected(true);
 			}
 			

@@ -386,7 +386,7 @@ namespace ngui.upgrade{
 					}
 					inventorySystem = global::model.system.InventorySystem.m_instance;
 				}
-				global::model.Result allUnitsResult = inventorySystem.getItemsByType(global::model.system.InventoryType.Unit, default(global::haxe.root.Array));
+				global::model.Result allUnitsResult = inventorySystem.getItemsByType(global::model.system.InventoryType.Unit, default(global::model.system.InventoryOwner));
 				switch (allUnitsResult.index) {
 					case 0:
 					{
@@ -604,7 +604,7 @@ namespace ngui.upgrade{
 								localeComponent = global::ngui.Locale.m_template;
 								key = localeComponent.upgrade_evolve_description;
 							}
-							global::haxe.root.Array<object> paramsAsObjects = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(unitItemComponent.name, default(global::haxe.root.Array)), global::utils.StringParams.Translated(global::ngui.Locale.getRarityText(unitItemComponent.rarity), default(global::haxe.root.Array))});
+							global::haxe.root.Array<object> paramsAsObjects = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(unitItemComponent.name, default(global::haxe.root.Array<object>)), global::utils.StringParams.Translated(global::ngui.Locale.getRarityText(unitItemComponent.rarity), default(global::haxe.root.Array<object>))});
 							global::UILabel descriptionField = ((global::UILabel) (((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_evolveGroup, "evolveDescription", typeof(global::UILabel)))) ));
 							descriptionField.text = global::utils.LocaleUtils.translate(key, paramsAsObjects);
 							// Example: an icon named "x" loads "UI/Layouts/characters/x_full".
@@ -1027,7 +1027,7 @@ namespace ngui.upgrade{
 					else {
 						if (advancementComponent.canEvolve()) {
 							global::model.service.tracking.UnitUpgradeEvolveFunnelTracker evolveTracker = new global::model.service.tracking.UnitUpgradeEvolveFunnelTracker(this.m_selectedUnit, global::model.service.tracking.UnitUpgradeEvolveFunnelTrackerType.Menu);
-							evolveTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::haxe.root.Array), default(global::haxe.root.Array));
+							evolveTracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 							global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 							{
 								if (global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager)) {
@@ -1096,7 +1096,7 @@ namespace ngui.upgrade{
 					}
 					
 					global::UnityEngine.GameObject nextButton = this.m_startUpgradeButton.gameObject;
-					global::model.Result result1 = global::ngui.UIUtils.addArrow(nextButton, default(global::haxe.root.Array));
+					global::model.Result result1 = global::ngui.UIUtils.addArrow(nextButton, default(string));
 					switch (result1.index) {
 						case 0:
 						{

@@ -294,7 +294,7 @@ namespace ngui.upgrade {
 		public virtual global::model.Result showConfirmation() {
 			if (( this.m_selectedUnits.length > 0 )) {
 				global::model.service.tracking.UnitUpgradeEvolveFunnelTracker tracker = new global::model.service.tracking.UnitUpgradeEvolveFunnelTracker(this.m_evolvingUnit, global::model.service.tracking.UnitUpgradeEvolveFunnelTrackerType.Start);
-				tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(global::model.entity.ModelEntity), default(global::model.entity.ModelEntity));
+				tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, default(global::haxe.lang.Null<double>), default(string), default(string));
 				global::model.Result result = global::ngui.upgrade.EvolveConfirmation.show(this.m_selectedUnits, new global::haxe.lang.Closure(this, "onStartUpgrade", 2127362073));
 				switch (result.index) {
 					case 0:
@@ -348,7 +348,7 @@ namespace ngui.upgrade {
 					}
 					
 					__temp_assign531 = global::model.system.InventorySystem.m_instance;
-					global::model.Result unitsResult = __temp_assign531.getItemsByType(global::model.system.InventoryType.Unit, default(global::haxe.lang.Null<int>));
+					global::model.Result unitsResult = __temp_assign531.getItemsByType(global::model.system.InventoryType.Unit, default(global::model.system.InventoryOwner));
 					switch (unitsResult.index) {
 						case 0:
 						{
@@ -498,7 +498,7 @@ namespace ngui.upgrade {
 				// disabled to enabled, so repeated refreshes don't replay the animation.
 				if ( ! (this.m_startUpgradeButton.m_enabled)) {
 					this.m_startUpgradeButton.enable(true);
-					this.m_popAnimation.play(new global::haxe.lang.Null<double>(1, true), default(global::haxe.lang.Null<bool>));
+					this.m_popAnimation.play(new global::haxe.lang.Null<double>(1, true), default(global::haxe.lang.Function));
 					this.m_rarityGroup.SetActive(true);
 				}
 				

@@ -265,7 +265,7 @@ namespace ngui.upgrade{
 									// milliseconds for formatting; 90 gives 90 * 60 * 1000 =
 									// 5,400,000 ms. Large minute counts overflow int, since the
 									// product is computed in int.
-									timerField.text = utils.DateUtils.formatTimeRemaining(((int) ((((int) (timer) )) * 60 * 1000) ), default(haxe.root.Array<object>), null);
+									timerField.text = utils.DateUtils.formatTimeRemaining(((int) ((((int) (timer) )) * 60 * 1000) ), default(global::utils.FormatTimeMinuteType), null);
 									this._g.m_emptyGroup = utils.UnityUtils.findGameObject(this._g.gameObject, "emptyGroup");
 									int emptyUpgradeTranslationKey = 0;
 									model.component.locale.LocaleComponent c2 = default(model.component.locale.LocaleComponent);
@@ -932,7 +932,7 @@ namespace ngui.upgrade{
 			___unitAdvancementSystem = model.system.UnitAdvancementSystem.m_instance;
 			// Both m_slotIndex and the evolving unit's instanceID are read at send time, not when
 			// the confirmation was built.
-			___unitAdvancementSystem.evolveStart(((int) (this._g.m_slotIndex) ), ((int) (this._g.m_evolvingUnit.instanceID) ), ((global::haxe.root.Array<object>) (materials) ), this.storeEntryID, ((Function) (callback) ));
+			___unitAdvancementSystem.evolveStart(((int) (this._g.m_slotIndex) ), this._g.m_evolvingUnit.instanceID, ((global::haxe.root.Array<object>) (materials) ), this.storeEntryID, ((Function) (callback) ));
 			return null;
 		}
 		

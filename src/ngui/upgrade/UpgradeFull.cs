@@ -215,7 +215,7 @@ namespace ngui.upgrade {
 		/// </summary>
 		public virtual   model.Result setUpgradeComplete() {
 			unchecked {
-				string text = default(string);
+				int text = default(int);
 				
 				int _g = ((int) (this.m_faction) );
 				
@@ -251,7 +251,7 @@ namespace ngui.upgrade {
 							}
 						}
 						
-						text = ((string) (global::ngui.Locale.m_template.upgrade_complete_h) );
+						text = global::ngui.Locale.m_template.upgrade_complete_h;
 						
 					}
 					
@@ -286,7 +286,7 @@ namespace ngui.upgrade {
 							}
 						}
 						
-						text = ((string) (global::ngui.Locale.m_template.upgrade_complete_z) );
+						text = global::ngui.Locale.m_template.upgrade_complete_z;
 						
 					}
 					
@@ -294,7 +294,7 @@ namespace ngui.upgrade {
 					break;
 				}
 				
-				this.m_finishNowButton.setLabel(((string) (text) ), default(string));
+				this.m_finishNowButton.setLabel(text, default(global::haxe.root.Array<object>));
 				
 				this.m_finishNowButton.setCostText(default(string), default(string));
 				
@@ -391,7 +391,7 @@ namespace ngui.upgrade {
 						break;
 					}
 					
-					this.m_timerField.text = global::utils.DateUtils.formatTimeRemaining(((double) (left.value) ), default(Null<int>), default(Null<bool>));
+					this.m_timerField.text = global::utils.DateUtils.formatTimeRemaining(((double) (left.value) ), default(global::utils.FormatTimeMinuteType), default(global::utils.FormatTimeSigFigsType));
 					
 					// Zero or negative time left moves to the complete state, and since that
 					// clears m_upgrading this branch runs once; otherwise the price is recomputed
@@ -662,7 +662,7 @@ namespace ngui.upgrade {
 				
 				comp2 = ((model.component.locale.LocaleComponent) (global::ngui.Locale.m_template) );
 				
-				this.m_finishNowButton.setLabel(((string) (comp2.upgrade_finish_now) ), default(string));
+				this.m_finishNowButton.setLabel(comp2.upgrade_finish_now, default(global::haxe.root.Array<object>));
 				
 				this.m_finishNowButton.setCost(((string) (cashEntry.costItemID) ), ((int) (instantCost) ));
 				
@@ -799,7 +799,7 @@ namespace ngui.upgrade {
 					
 					soundManager = ((SoundManager) (SoundManager.m_instance) );
 					
-					soundManager.playSound(default(UnityEngine.Object), "sound_ui_upgrade_complete", default(Null<double>), default(string));
+					soundManager.playSound(default(UnityEngine.GameObject), "sound_ui_upgrade_complete", default(Null<double>), default(utils.ResourceDomain));
 					
 				} else {
 					// m_playingCloseAnim keeps repeated clicks from starting the close animation

@@ -89,7 +89,7 @@ namespace ngui.upgrade {
 				global::sound.SoundManager.m_instance = new global::sound.SoundManager();
 			}
 			
-			global::sound.SoundManager.m_instance.playSound(default(string), "sound_ui_upgrade_complete", default(global::haxe.lang.Null<double>), domain);
+			global::sound.SoundManager.m_instance.playSound(default(global::UnityEngine.GameObject), "sound_ui_upgrade_complete", default(global::haxe.lang.Null<double>), domain);
 			// The callback runs after 5.5 seconds whether or not the animation has ended.
 			global::utils.ClientAsyncOps.waitForSeconds(5.5, new global::ngui.upgrade.UpgradeFull_onFinishNowOrComplete_292__Fun_1(this._g));
 			this._g.m_upgradeAnim.play(new global::haxe.lang.Null<double>(1, true), new global::ngui.upgrade.UpgradeFull_onFinishNowOrComplete_292__Fun_0(this._g));

@@ -182,9 +182,9 @@ namespace ngui.worldshortcuts {
                             global::sound.SoundManager.m_instance = new global::sound.SoundManager();
                         }
                         soundManager = global::sound.SoundManager.m_instance;
-                        // No entity, volume or callback is passed, so the sound plays once with
+                        // No object, loop duration or domain is passed, so the sound plays once with
                         // the manager's defaults.
-                        soundManager.playSound(default(global::model.entity.ModelEntity), "sound_ui_negative", default(global::haxe.lang.Null<double>), default(global::sound.SoundManager.SoundCallback));
+                        soundManager.playSound(default(global::UnityEngine.GameObject), "sound_ui_negative", default(global::haxe.lang.Null<double>), default(global::utils.ResourceDomain));
                     }
                     // When the location cannot be opened, the refusal sound plays and the tab is
                     // collapsed instead of expanded. The base expand path is skipped entirely.

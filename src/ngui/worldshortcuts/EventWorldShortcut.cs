@@ -659,7 +659,7 @@ namespace ngui.worldshortcuts {
 				// collect text instead.
 				this.m_activeGroup = this.m_collectRewardsGroup;
 				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, @"dataGroup/timerField", typeof(global::UILabel))) ).text = string.Empty;
-				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, @"dataGroup/POInameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((string) (worldLocationComponent.name) ), default(global::haxe.root.Array<object>));
+				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, @"dataGroup/POInameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(worldLocationComponent.name, default(global::haxe.root.Array<object>));
 				int hash = 0;
 				global::model.component.locale.LocaleComponent temp_object8 = default(global::model.component.locale.LocaleComponent);
 				if (Locale.m_template is null) {
@@ -850,7 +850,7 @@ namespace ngui.worldshortcuts {
 				
 			}
 			
-			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, @"dataGroup/POInameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(((string) (worldLocationComponent.name) ), default(global::haxe.root.Array<object>));
+			((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, @"dataGroup/POInameField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(worldLocationComponent.name, default(global::haxe.root.Array<object>));
 			{
 				// The timer is filled in after m_activeGroup is chosen, because updateTimeLeft
 				// writes into the active group's timer field.

@@ -1024,7 +1024,7 @@ namespace ngui.worldshortcuts
 				
 				localeTemplate = Locale.m_template;
 				int textId = localeTemplate.world_tab_event_ends_in;
-				global::haxe.root.Array<object> timeParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.TimeRemaining(secondsRemaining, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Null<int>))});
+				global::haxe.root.Array<object> timeParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.TimeRemaining(secondsRemaining, default(global::utils.FormatTimeMinuteType), default(global::utils.FormatTimeSigFigsType))});
 				string timerText = global::utils.LocaleUtils.translate(textId, timeParams);
 				timerField.text = timerText;
 			}

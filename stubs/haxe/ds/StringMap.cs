@@ -1,15 +1,13 @@
 // Stand-in for Haxe's standard library for C#: haxe.ds.StringMap<T>, Haxe's string-keyed map,
 // implementing the interfaces src/haxe/ds/StringMap.cs and src/haxe/IMap.2.cs (get gives a Null<T>,
-// no value for a missing key). Iteration walks the entries in insertion order.
+// no value for a missing key). Iteration walks the entries in insertion order; the members it shares with
+// the other maps stand in HxMapBase.cs.
 namespace haxe.ds
 {
-	public class StringMap<T> : global::haxe.lang.HxObject, global::haxe.ds.StringMap, global::haxe.IMap<string, T>, global::haxe.ds.IHxDynMap, global::haxe.root.IHxIterable
+	public class StringMap<T> : global::haxe.ds.HxMapBase<string, T>, global::haxe.ds.StringMap, global::haxe.IMap<string, T>
 	{
-		internal global::haxe.ds.HxTable<string, T> table;
-
-		public StringMap()
+		public StringMap() : base(System.StringComparer.Ordinal)
 		{
-			this.table = new global::haxe.ds.HxTable<string, T>(System.StringComparer.Ordinal);
 		}
 
 		public StringMap(global::haxe.lang.EmptyObject empty) : this()
@@ -47,117 +45,21 @@ namespace haxe.ds
 			return new global::haxe.ds.HxMapView<K_c, V_c>(this);
 		}
 
-		public int lookup(string key)
+		protected override string dynKey(object k)
 		{
-			return this.table.lookup(key);
-		}
-
-		public void resize(int newNBuckets)
-		{
-			this.table.resize(newNBuckets);
-		}
-
-		public void set(string key, T @value)
-		{
-			this.table.set(key, @value);
-		}
-
-		public global::haxe.lang.Null<T> @get(string key)
-		{
-			T v;
-			if (this.table.tryGet(key, out v))
-			{
-				return new global::haxe.lang.Null<T>(v, true);
-			}
-			return default(global::haxe.lang.Null<T>);
-		}
-
-		public bool exists(string key)
-		{
-			return this.table.lookup(key) >= 0;
-		}
-
-		public bool remove(string key)
-		{
-			return this.table.remove(key);
+			return (k == null) ? null : global::haxe.lang.Runtime.toString(k);
 		}
 
 		/// <summary>An iterator over the keys (a StringMapKeyIterator).</summary>
-		public object keys()
+		public override object keys()
 		{
 			return new global::haxe.ds._StringMap.StringMapKeyIterator<T>(this);
 		}
 
 		/// <summary>An iterator over the values (a StringMapValueIterator).</summary>
-		public object iterator()
+		public override object iterator()
 		{
 			return new global::haxe.ds._StringMap.StringMapValueIterator<T>(this);
-		}
-
-		public string toString()
-		{
-			return this.table.toString();
-		}
-
-		public override string ToString()
-		{
-			return this.table.toString();
-		}
-
-		bool global::haxe.ds.IHxDynMap.dynTryGet(object k, out object v)
-		{
-			T t;
-			bool found = this.table.tryGet(k as string, out t);
-			v = t;
-			return found;
-		}
-
-		void global::haxe.ds.IHxDynMap.dynSet(object k, object v)
-		{
-			this.table.set((string) k, global::haxe.root.HxStdUtil.cast<T>(v));
-		}
-
-		bool global::haxe.ds.IHxDynMap.dynExists(object k)
-		{
-			return this.table.lookup(k as string) >= 0;
-		}
-
-		bool global::haxe.ds.IHxDynMap.dynRemove(object k)
-		{
-			return this.table.remove(k as string);
-		}
-
-		object global::haxe.root.IHxIterable.hxIterator()
-		{
-			return this.iterator();
-		}
-
-		/// <summary>Dynamic calls (Runtime.callField) of the map's methods; get answers the value
-		/// or null.</summary>
-		public override object __hx_invokeField(string field, int hash, global::haxe.root.Array dynargs)
-		{
-			switch (field)
-			{
-				case "get":
-				{
-					T v;
-					return this.table.tryGet(global::haxe.lang.Runtime.toString(dynargs[0]), out v) ? (object) v : null;
-				}
-				case "set":
-					this.set(global::haxe.lang.Runtime.toString(dynargs[0]), global::haxe.root.HxStdUtil.cast<T>(dynargs[1]));
-					return null;
-				case "exists":
-					return this.exists(global::haxe.lang.Runtime.toString(dynargs[0]));
-				case "remove":
-					return this.remove(global::haxe.lang.Runtime.toString(dynargs[0]));
-				case "keys":
-					return this.keys();
-				case "iterator":
-					return this.iterator();
-				case "toString":
-					return this.toString();
-			}
-			return base.__hx_invokeField(field, hash, dynargs);
 		}
 	}
 }

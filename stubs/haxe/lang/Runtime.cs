@@ -264,7 +264,7 @@ namespace haxe.lang
 		{
 			if (obj == null || obj == undefined)
 			{
-				return (obj == null) ? "null" : "undefined";
+				return (obj == null) ? null : "undefined";
 			}
 			string s = obj as string;
 			if (s != null)
@@ -449,7 +449,7 @@ namespace haxe.lang
 		/// <summary>String concatenation: null prints as "null".</summary>
 		public static string concat(object s1, object s2)
 		{
-			return toString(s1) + toString(s2);
+			return (toString(s1) ?? "null") + (toString(s2) ?? "null");
 		}
 
 		/// <summary>Dynamic +: joins as strings when one side is a string, else adds numbers.</summary>
@@ -457,7 +457,7 @@ namespace haxe.lang
 		{
 			if (v1 is string || v2 is string)
 			{
-				return toString(v1) + toString(v2);
+				return (toString(v1) ?? "null") + (toString(v2) ?? "null");
 			}
 			v1 = unwrapNull(v1);
 			v2 = unwrapNull(v2);

@@ -11,7 +11,7 @@ namespace haxe.root
 		/// Haxe prints them, other objects by their toString (the runtime's Runtime.toString).</summary>
 		public static string @string(object s)
 		{
-			return global::haxe.lang.Runtime.toString(s);
+			return global::haxe.lang.Runtime.toString(s) ?? "null";
 		}
 
 		/// <summary>True when v is of type t (a System.Type): Int takes integral numbers, Float any

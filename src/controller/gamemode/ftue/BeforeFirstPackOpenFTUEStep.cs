@@ -280,7 +280,7 @@ namespace controller.gamemode.ftue{
 			system = global::model.system.InventorySystem.m_instance;
 			
 			// The two null arguments leave hasItem's optional limits unset.
-			global::model.Result obj1 = system.hasItem(packTemplate, default(global::haxe.lang.Null<int>), default(global::haxe.lang.Null<int>));
+			global::model.Result obj1 = system.hasItem(packTemplate, default(global::haxe.lang.Null<int>), default(global::model.system.InventoryOwner));
 			global::model.Result _g2 = obj1;
 			switch (_g2.index){
 				case 0:

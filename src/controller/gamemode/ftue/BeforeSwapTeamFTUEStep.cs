@@ -293,7 +293,7 @@ namespace controller.gamemode.ftue{
 				}
 				
 				_g = model.system.InventorySystem.m_instance;
-				model.Result _g1 = _g.getAmountByType(model.system.InventoryType.Unit, default(string));
+				model.Result _g1 = _g.getAmountByType(model.system.InventoryType.Unit, default(model.system.InventoryOwner));
 				switch (((int) (_g1.index) ))
 				{
 					case 0:

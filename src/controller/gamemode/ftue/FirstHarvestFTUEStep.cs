@@ -220,7 +220,7 @@ namespace controller.gamemode.ftue
 					{
 						global::model.Nothing result1 = ((global::model.Nothing) (__temp_result_00f6b59bdfec449aa658e6ec5dbb94258.@params[0]) );
 						
-						global::model.Nothing _g4 = result1;
+						global::model.Nothing _g41 = result1;
 						
 						break;
 					}

@@ -314,7 +314,7 @@ namespace controller.gamemode.ftue
                 case 1:
                 {
                     global::controller.gamemode.GameMode mode = ((global::controller.gamemode.GameMode)(@event.@params[0]));
-                    global::controller.gamemode.ErrorGameMode.onResult(((object)(this.update())));
+                    global::controller.gamemode.ErrorGameMode.onResult(this.update());
                     break;
                 }
                 
@@ -329,7 +329,7 @@ namespace controller.gamemode.ftue
         /// </summary>
         public virtual void onTreasureEvent(global::model.system.@event.TreasureEvent @event)
         {
-            global::controller.gamemode.ErrorGameMode.onResult(((object)(this.update())));
+            global::controller.gamemode.ErrorGameMode.onResult(this.update());
         }
         #endregion
         
@@ -364,7 +364,7 @@ namespace controller.gamemode.ftue
             int packCount = default(int);
             // A count of 0 means the pack has been opened or was never granted. Both cases advance
             // the step.
-            global::model.Result getAmountByTemplateIDResult = getInventorySystem().getAmountByTemplateID(templateID, default(global::haxe.root.Array));
+            global::model.Result getAmountByTemplateIDResult = getInventorySystem().getAmountByTemplateID(templateID, default(global::model.system.InventoryOwner));
             switch (getAmountByTemplateIDResult.index)
             {
                 case 0:
@@ -504,7 +504,7 @@ namespace controller.gamemode.ftue
                             tooltipKey = getLocale().ftue_go_store_z;
                         }
                         
-                        global::model.Result addToolResult = global::ngui.UIUtils.addTalkingHeadTooltip(navBar, tooltipKey, global::model.TooltipArrowPosition.LowerRightPointer, faction, "widget_anchor_store", default(global::haxe.root.Array));
+                        global::model.Result addToolResult = global::ngui.UIUtils.addTalkingHeadTooltip(navBar, tooltipKey, global::model.TooltipArrowPosition.LowerRightPointer, faction, "widget_anchor_store", default(global::haxe.lang.Function));
                         switch (addToolResult.index)
                         {
                             case 0:
@@ -537,7 +537,7 @@ namespace controller.gamemode.ftue
         /// </summary>
         public override global::controller.gamemode.MetaTabGameMode createTabMode(global::controller.gamemode.MetagameAction enterAction, bool returningFromMission)
         {
-            return new global::controller.gamemode.WorldMapGameMode(((global::controller.gamemode.MetagameAction)(global::controller.gamemode.MetagameAction.Default(default(global::haxe.root.Array)))), returningFromMission);
+            return new global::controller.gamemode.WorldMapGameMode(((global::controller.gamemode.MetagameAction)(global::controller.gamemode.MetagameAction.Default(default(string)))), returningFromMission);
         }
         #endregion
 

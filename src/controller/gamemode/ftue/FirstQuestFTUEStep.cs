@@ -220,7 +220,7 @@ namespace controller.gamemode.ftue
                             // casts here have no null or type check.
                             global::controller.gamemode.MetaTabGameMode storeTabMode = ((global::controller.gamemode.MetaTabGameMode)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))));
                             global::ngui.WorldTab storeTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true)));
-                            global::controller.gamemode.ErrorGameMode.onResult(((object)(storeTab.setState(global::ngui.WorldTabState.Default))));
+                            global::controller.gamemode.ErrorGameMode.onResult(storeTab.setState(global::ngui.WorldTabState.Default));
                             // This pop balances the push made in update on the attack tab. Each
                             // call of update in case 3 pushes once, while only this path pops
                             // once.
@@ -231,7 +231,7 @@ namespace controller.gamemode.ftue
                     }
                     else if (mode is global::controller.gamemode.MetaTabGameMode)
                     {
-                        global::controller.gamemode.ErrorGameMode.onResult(((object)(this.update())));
+                        global::controller.gamemode.ErrorGameMode.onResult(this.update());
                     }
                     
                     break;
@@ -358,7 +358,7 @@ namespace controller.gamemode.ftue
                         
                     }
                     
-                    global::model.Result addToolResult = global::ngui.UIUtils.addTalkingHeadTooltip(utils.UnityUtils.findGameObject(metaMode.hud.gameObject, "navBar"), tooltipKey, global::model.TooltipArrowPosition.LowerRightPointer, this.m_faction, "widget_anchor_attack", default(global::haxe.root.Array));
+                    global::model.Result addToolResult = global::ngui.UIUtils.addTalkingHeadTooltip(utils.UnityUtils.findGameObject(metaMode.hud.gameObject, "navBar"), tooltipKey, global::model.TooltipArrowPosition.LowerRightPointer, this.m_faction, "widget_anchor_attack", default(global::haxe.lang.Function));
                     switch (addToolResult.index)
                     {
                         case 0:
@@ -386,7 +386,7 @@ namespace controller.gamemode.ftue
         #region Abstraction
         public override global::controller.gamemode.MetaTabGameMode createTabMode(global::controller.gamemode.MetagameAction enterAction, bool returningFromMission)
         {
-            return new global::controller.gamemode.WorldMapGameMode(((global::controller.gamemode.MetagameAction)(global::controller.gamemode.MetagameAction.Default(default(global::haxe.root.Array)))), returningFromMission);
+            return new global::controller.gamemode.WorldMapGameMode(((global::controller.gamemode.MetagameAction)(global::controller.gamemode.MetagameAction.Default(default(string)))), returningFromMission);
         }
         #endregion
 

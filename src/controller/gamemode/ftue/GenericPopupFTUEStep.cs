@@ -24,7 +24,7 @@ namespace controller.gamemode.ftue
 		public static Result findNextPopup() {
 			PlayerSystem this1 = PlayerSystem.m_instance != null ? PlayerSystem.m_instance : (PlayerSystem.m_instance = new PlayerSystem());
 			{
-				Result result = this1.getReadyPopup(((string)(null)));
+				Result result = this1.getReadyPopup(((utils.RNG)(null)));
 				switch(result.index) {
 					case 0:
 						{

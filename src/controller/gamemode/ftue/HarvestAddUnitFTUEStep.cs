@@ -564,7 +564,7 @@ namespace controller.gamemode.ftue{
 			#line 147 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 			{
 				#line 147 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-				global::model.Result _g = inventorySystem.getItemsByType(global::model.system.InventoryType.Unit, default(global::haxe.root.Array<object>));
+				global::model.Result _g = inventorySystem.getItemsByType(global::model.system.InventoryType.Unit, default(global::model.system.InventoryOwner));
 				
 				#line 147 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 				switch (_g.index) {
@@ -1081,7 +1081,7 @@ namespace controller.gamemode.ftue{
 						#line 279 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 						{
 							#line 279 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-							global::model.Result _g33 = ngui.UIUtils.addTalkingHeadTooltip(gml, idKey, global::model.TooltipArrowPosition.LowerRightPointer, this.m_faction, "widget_anchor_resources", default(object));
+							global::model.Result _g33 = ngui.UIUtils.addTalkingHeadTooltip(gml, idKey, global::model.TooltipArrowPosition.LowerRightPointer, this.m_faction, "widget_anchor_resources", default(global::haxe.lang.Function));
 							
 							#line 279 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 							switch (_g33.index) {

@@ -35,14 +35,14 @@ namespace controller.gamemode.ftue
             haxe.lang.Function onHarvestEventFunctionRef = new haxe.lang.Closure(this, "onHarvestEvent", 969786800);
             HarvestSystem.getInstance().signaler.bind(onHarvestEventFunctionRef);
             haxe.lang.Function onGameModeEventFunctionRef = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-            GameModeController.getInstance().signaler.bind(onGameModeEventFunctionRef);
+            GameModeController.get_instance().signaler.bind(onGameModeEventFunctionRef);
             haxe.lang.Function onUnitAdvancementEventFunctionRef = new haxe.lang.Closure(this, "onUnitAdvancementEvent", 257577533);
             UnitAdvancementSystem.getInstance().signaler.bind(onUnitAdvancementEventFunctionRef);
             haxe.lang.Function onCombatEventFunctionRef = new haxe.lang.Closure(this, "onCombatEvent", 2068514919);
             CombatSystem.getInstance().signaler.bind(onCombatEventFunctionRef);
             // If no MetaGameMode is open yet, the tabs are not locked here. update() locks them
             // again on the next event that reaches it.
-            MetaGameMode mode = (MetaGameMode)GameModeController.getInstance().getCurrentModeOfType<object>(typeof(MetaGameMode));
+            MetaGameMode mode = (MetaGameMode)GameModeController.get_instance().getCurrentModeOfType<object>(typeof(MetaGameMode));
             if (mode != null)
             {
                 Result hudResult = mode.hud.setHUDState(MetagameHUDState.DisableTabs(lockedHudTabs()));
@@ -62,14 +62,14 @@ namespace controller.gamemode.ftue
             haxe.lang.Function onHarvestEventFunctionRef = new haxe.lang.Closure(this, "onHarvestEvent", 969786800);
             HarvestSystem.getInstance().signaler.unbind(onHarvestEventFunctionRef);
             haxe.lang.Function onGameModeEventFunctionRef = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-            GameModeController.getInstance().signaler.unbind(onGameModeEventFunctionRef);
+            GameModeController.get_instance().signaler.unbind(onGameModeEventFunctionRef);
             haxe.lang.Function onUnitAdvancementEventFunctionRef = new haxe.lang.Closure(this, "onUnitAdvancementEvent", 257577533);
             UnitAdvancementSystem.getInstance().signaler.unbind(onUnitAdvancementEventFunctionRef);
             haxe.lang.Function onCombatEventFunctionRef = new haxe.lang.Closure(this, "onCombatEvent", 2068514919);
             CombatSystem.getInstance().signaler.unbind(onCombatEventFunctionRef);
             // The HUD goes back to Default before the world tab is reset, so the tabs locked in
             // start() and update() open again when the step ends.
-            MetaGameMode mode = (MetaGameMode)GameModeController.getInstance().getCurrentModeOfType<object>(typeof(MetaGameMode));
+            MetaGameMode mode = (MetaGameMode)GameModeController.get_instance().getCurrentModeOfType<object>(typeof(MetaGameMode));
             if (mode != null)
             {
                 Result hudResult = mode.hud.setHUDState(MetagameHUDState.Default);
@@ -79,7 +79,7 @@ namespace controller.gamemode.ftue
                 }
             }
 
-            WorldMapGameMode worldMode = (WorldMapGameMode)GameModeController.getInstance().getCurrentModeOfType<object>(typeof(WorldMapGameMode));
+            WorldMapGameMode worldMode = (WorldMapGameMode)GameModeController.get_instance().getCurrentModeOfType<object>(typeof(WorldMapGameMode));
             if (worldMode != null)
             {
                 // This undoes the ForceClickCampaign state that update() sets on the world tab.
@@ -178,12 +178,12 @@ namespace controller.gamemode.ftue
         public virtual Result update()
         {
             // Bail from wrong game modes.
-            MetaTabGameMode tabMode = (MetaTabGameMode)GameModeController.getInstance().getCurrentModeOfType<object>(typeof(MetaTabGameMode<object>));
+            MetaTabGameMode tabMode = (MetaTabGameMode)GameModeController.get_instance().getCurrentModeOfType<object>(typeof(MetaTabGameMode<object>));
             if (tabMode == null)
             {
                 return Nothing.Success;
             }
-            MetaGameMode metaGameMode = (MetaGameMode)GameModeController.getInstance().getCurrentModeOfType<object>(typeof(MetaGameMode));
+            MetaGameMode metaGameMode = (MetaGameMode)GameModeController.get_instance().getCurrentModeOfType<object>(typeof(MetaGameMode));
             // Handle new team tab event here.  Its this step's responsibility, since the next step needs the tab open.
             UnityEngine.GameObject navBar = utils.UnityUtils.findGameObject(metaGameMode.hud.gameObject, "navBar");
             // On the world tab, selection is locked, the team-tab tooltip is removed, and only the

@@ -423,7 +423,7 @@ namespace controller.gamemode.ftue
 							// The tooltip is anchored at "widget_anchor_store" under navBar.
 							// cleanUp removes it by the same anchor name, so the two strings must
 							// stay equal.
-							model.Result tooltipResult = ngui.UIUtils.addTalkingHeadTooltip(((UnityEngine.GameObject) (navBar) ), ((int) (storeWidgetLocaleID) ), ((model.TooltipArrowPosition) (model.TooltipArrowPosition.LowerRightPointer) ), ((model.Faction) (faction) ), ((string) ("widget_anchor_store") ), default(model.Expr));
+							model.Result tooltipResult = ngui.UIUtils.addTalkingHeadTooltip(((UnityEngine.GameObject) (navBar) ), ((int) (storeWidgetLocaleID) ), ((model.TooltipArrowPosition) (model.TooltipArrowPosition.LowerRightPointer) ), ((model.Faction) (faction) ), ((string) ("widget_anchor_store") ), default(haxe.lang.Function));
 							switch (tooltipResult.index)
 							{
 								case 0:

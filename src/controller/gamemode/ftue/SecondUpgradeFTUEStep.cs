@@ -49,7 +49,7 @@ namespace controller.gamemode.ftue
 
 			// We also want to stay notified when the game mode is popped.
 			haxe.lang.Function onGameModeEventDelegate = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			GameModeController modeController = GameModeController.instance();
+			GameModeController modeController = GameModeController.get_instance();
 			modeController.signaler.bind(onGameModeEventDelegate);
 			
 			// Do the checks now.
@@ -89,7 +89,7 @@ namespace controller.gamemode.ftue
 			
 			// Stop listening for game mode events.
 			haxe.lang.Function onGameModeEventDelegate = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			GameModeController modeController = GameModeController.instance();
+			GameModeController modeController = GameModeController.get_instance();
 			modeController.signaler.unbind(onGameModeEventDelegate);
 			
 			// Next, try to see if there's a tab mode active, so we can set the tab UI state.
@@ -215,7 +215,7 @@ namespace controller.gamemode.ftue
 		public virtual Result update()
 		{
 			// We need the root game mode so we can set the metagame HUD state.
-			GameModeController modeController = GameModeController.instance();
+			GameModeController modeController = GameModeController.get_instance();
 			MetaGameMode rootGameMode = (MetaGameMode)(modeController.getCurrentModeOfType<object>(typeof( MetaGameMode )));
 			MetaTabGameMode activeTabGameMode = (MetaTabGameMode)(modeController.getCurrentModeOfType<object>(typeof( MetaTabGameMode<object> )));
 			
@@ -243,7 +243,7 @@ namespace controller.gamemode.ftue
 
 			// Determine factionType.
 			model.Faction factionType = model.Faction.Human;
-			Result taskResult = model.system.PlayerSystem.instance().getFaction();
+			Result taskResult = model.system.PlayerSystem.instance.getFaction();
 			switch (taskResult.index) { case 0: { 
 				string reason = Runtime.toString(taskResult.@params[0]);
 				return Result.Error(reason);
@@ -398,7 +398,7 @@ namespace controller.gamemode.ftue
 		{
 			// Fetch the player.
 			model.entity.ModelEntity playerEntity = default(model.entity.ModelEntity);
-			model.system.PlayerSystem playerSystem = model.system.PlayerSystem.instance();
+			model.system.PlayerSystem playerSystem = model.system.PlayerSystem.instance;
 			// Only the first slot of upgradingUnits is checked, so only one upgrading unit is
 			// considered.
 			Result someResult = ((model.service.session.ISessionService)model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))).getPlayer();
@@ -424,7 +424,7 @@ namespace controller.gamemode.ftue
 			
 			// Now fetch the upgradingUnit itself.
 			model.entity.ModelEntity upgradingUnit = default(model.entity.ModelEntity);
-			someResult = model.system.InventorySystem.instance().getItemByInstanceID(upgradingUnitInstanceID, default(haxe.lang.Null<model.system.InventoryType>));
+			someResult = model.system.InventorySystem.getInstance().getItemByInstanceID(upgradingUnitInstanceID, default(model.system.InventoryOwner));
 			switch (someResult.index) { case 0: { 
 				// We should never see this;
 				string reason = Runtime.toString(someResult.@params[0]);

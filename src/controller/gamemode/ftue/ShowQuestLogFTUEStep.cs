@@ -19,7 +19,7 @@ namespace controller.gamemode.ftue
 		{
 			// First, we need to see if we've already viewed the quest log.
 			bool hasSeenQuestLogFlag = false;
-			Result taskResult = model.system.PlayerSystem.instance().getFlag(model.component.player.PlayerFlags.QUEST_LOG_VIEWED);
+			Result taskResult = model.system.PlayerSystem.instance.getFlag(model.component.player.PlayerFlags.QUEST_LOG_VIEWED);
 			switch (taskResult.index) { case 0: { 
 				string reason = Runtime.toString(taskResult.@params[0]);
 				return Result.Error(reason);
@@ -63,7 +63,7 @@ namespace controller.gamemode.ftue
 			
 			// We also want to stay notified when the game mode is popped.
 			haxe.lang.Function onGameModeEventDelegate = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			GameModeController modeController = GameModeController.instance();
+			GameModeController modeController = GameModeController.get_instance();
 			modeController.signaler.bind(onGameModeEventDelegate);
 			
 			// Do the checks now.
@@ -94,7 +94,7 @@ namespace controller.gamemode.ftue
 			
 			// Stop listening for game mode events.
 			haxe.lang.Function onGameModeEventDelegate = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
-			GameModeController modeController = GameModeController.instance();
+			GameModeController modeController = GameModeController.get_instance();
 			modeController.signaler.unbind(onGameModeEventDelegate);
 			
 			return Nothing.Success;
@@ -122,7 +122,7 @@ namespace controller.gamemode.ftue
 		{
 			// Get the active game mode.
 			GameMode activeGameMode = default(GameMode);
-			GameModeController gameModeController = GameModeController.instance();
+			GameModeController gameModeController = GameModeController.get_instance();
 			// The top of the mode stack is the active mode. An empty stack gives null, which fails
 			// the world map test and so does nothing.
 			int numGameModesInStack = gameModeController.m_modeStack.length;
@@ -141,7 +141,7 @@ namespace controller.gamemode.ftue
 				
 				// In order to cause the FTUE to appropriately be processed again after closing the quest log, we need to see if the quest log ever shows, and then continue the FTUE from whence it left, if it did.
 				haxe.lang.Function onResultCallback = new haxe.lang.Closure(typeof( ErrorGameMode ), "onResult", 1748066140);
-				ngui.PopupManager.instance().showModal(questLogUI, default(haxe.lang.Null<bool>), onResultCallback);
+				ngui.PopupManager.get_instance().showModal(questLogUI, default(haxe.lang.Null<bool>), onResultCallback);
 				
 				// Resume the FTUE on the root game mode.
 				rootGameMode.resumeFTUE();
@@ -158,7 +158,7 @@ namespace controller.gamemode.ftue
 		public override MetaTabGameMode createTabMode(MetagameAction enterAction, bool returningFromMission)
 		{
 			// Open the worldMapScreen by default, and pass on the returnFromMission boolean.
-			return new WorldMapGameMode(MetagameAction.Default(default(model.entity.ModelEntity)), returningFromMission);
+			return new WorldMapGameMode(MetagameAction.Default(default(string)), returningFromMission);
 		}
 
 		/// Constructor

@@ -66,7 +66,7 @@ namespace model.service.tracking
 						
 						// This is a separate check, not an else branch. Because an item has only
 						// one inventoryType, at most one row is added per item.
-						if (itemComponent.inventoryType == model.system.InventoryType.Inventory)
+						if (itemComponent.inventoryType == model.system.InventoryType.Consumable)
 						{
 							string itemInstanceID = null;
 							// An instance ID names a single entity, so it is recorded only when

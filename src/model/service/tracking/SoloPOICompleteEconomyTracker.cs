@@ -52,7 +52,7 @@ namespace model.service.tracking
 							__temp_me797.addParams(new haxe.root.Array<object>(new object[]{"poi_complete", locationData.typeName, "earn", itemID, item.amountModded, locationData.poiTemplateID, vpData.cumulativePlayerVPs, poiProgressID, 1}));
 						}
 						
-						if (itemComponent.inventoryType == model.system.InventoryType.Inventory)
+						if (itemComponent.inventoryType == model.system.InventoryType.Consumable)
 						{
 							string itemInstanceID = null;
 							// The item's instance ID is kept only for a single unit. For a stack

@@ -370,8 +370,8 @@ namespace ngui.widget.spawner {
 				
 				tapLocale = global::ngui.Locale.m_template;
 				tapTextID = tapLocale.spawn_widget_tap;
-				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.Object) (this.m_sendEarlyObject) ), "tooltip_multiline/tapAgainField", typeof ( global::UILabel ))) ).text = global::utils.LocaleUtils.translate(tapTextID, default(global::haxe.root.Array<object>));
-				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.Object) (this.m_sendEarlyObject) ), "tooltip_multiline/unitsField", typeof ( global::UILabel ))) ).text = lines.join("\n");
+				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_sendEarlyObject, "tooltip_multiline/tapAgainField", typeof ( global::UILabel ))) ).text = global::utils.LocaleUtils.translate(tapTextID, default(global::haxe.root.Array<object>));
+				((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_sendEarlyObject, "tooltip_multiline/unitsField", typeof ( global::UILabel ))) ).text = lines.join("\n");
 				// Keeps the tip open across a corner change if the player has already tapped once.
 				this.m_sendEarlyObject.SetActive(this.m_tapped);
 				{
@@ -381,7 +381,7 @@ namespace ngui.widget.spawner {
 						int slotNumber = ( unitSlot )++;
 						// Icons go into the layout picked by slotCount: "xK/wave1_unitN", where N
 						// is 1 to K and maps to m_units[N-1].
-						global::UISprite unitSprite = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.Object) (direction) ), global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("x", global::haxe.lang.Runtime.toString(((object) (slotCount) ))), "/wave1_unit"), global::haxe.lang.Runtime.toString(((object) (slotNumber) ))), typeof ( global::UISprite ))) );
+						global::UISprite unitSprite = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(direction, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("x", global::haxe.lang.Runtime.toString(((object) (slotCount) ))), "/wave1_unit"), global::haxe.lang.Runtime.toString(((object) (slotNumber) ))), typeof ( global::UISprite ))) );
 						unitSprite.spriteName = global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("", ((global::model.component.item.ItemComponent) (this.m_units[( (( int) (slotNumber) )) - 1]) ).icon), "_reward");
 					}
 					
@@ -390,7 +390,7 @@ namespace ngui.widget.spawner {
 				// With no units, m_timer keeps the slider from the previous anchor, or null if
 				// there was none, and the bar is not refreshed here.
 				if (( slotCount > 0 )) {
-					this.m_timer = ((global::UISlider) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.Object) (direction) ), global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("x", global::haxe.lang.Runtime.toString(((object) (slotCount) ))), "/timer"), typeof ( global::UISlider ))) );
+					this.m_timer = ((global::UISlider) (global::utils.UnityUtils.findComponent<object>(direction, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("x", global::haxe.lang.Runtime.toString(((object) (slotCount) ))), "/timer"), typeof ( global::UISlider ))) );
 					((global::UnityEngine.Component) (this.m_timer) ).gameObject.SetActive(true);
 					// Fill ratio is time left over duration, for example 3 of 10 seconds gives
 					// 0.3. A duration of 0 produces a non-finite value.

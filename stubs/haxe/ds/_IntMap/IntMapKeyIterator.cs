@@ -1,17 +1,25 @@
 // Stand-in for Haxe's standard library for C#: haxe.ds._IntMap.IntMapKeyIterator<T>, the key
-// iterator of an IntMap (implements the interface src/haxe/ds/_IntMap/IntMapKeyIterator.cs).
+// iterator of an IntMap (implements the interface src/haxe/ds/_IntMap/IntMapKeyIterator.cs); the walk itself is HxTableIterator's (HxMapBase.cs).
 namespace haxe.ds._IntMap
 {
-	public class IntMapKeyIterator<T> : global::haxe.lang.HxObject, global::haxe.ds._IntMap.IntMapKeyIterator, global::haxe.lang.Iterator<int>, global::haxe.root.IHxIterator
+	public class IntMapKeyIterator<T> : global::haxe.ds.HxTableIterator<int, T, int>, global::haxe.ds._IntMap.IntMapKeyIterator
 	{
 		public global::haxe.ds.IntMap<T> m;
-
-		public int i;
 
 		public IntMapKeyIterator(global::haxe.ds.IntMap<T> m)
 		{
 			this.m = m;
 			this.i = 0;
+		}
+
+		internal override global::haxe.ds.HxTable<int, T> entries
+		{
+			get { return this.m.table; }
+		}
+
+		internal override int entry(int index)
+		{
+			return this.m.table.keys[index];
 		}
 
 		public object haxe_ds__IntMap_IntMapKeyIterator_cast<T_c>()
@@ -23,37 +31,6 @@ namespace haxe.ds._IntMap
 			global::haxe.ds._IntMap.IntMapKeyIterator<T_c> r = new global::haxe.ds._IntMap.IntMapKeyIterator<T_c>(global::haxe.ds.IntMap<object>.__hx_cast<T_c>(this.m));
 			r.i = this.m.table.liveBefore(this.i);
 			return r;
-		}
-
-		public object haxe_lang_Iterator_cast<T_c>()
-		{
-			return this;
-		}
-
-		public bool hasNext()
-		{
-			this.i = this.m.table.nextLive(this.i);
-			return this.i < this.m.table.used;
-		}
-
-		public int next()
-		{
-			this.i = this.m.table.nextLive(this.i);
-			if (this.i >= this.m.table.used)
-			{
-				return 0;
-			}
-			return this.m.table.keys[this.i++];
-		}
-
-		bool global::haxe.root.IHxIterator.hxHasNext()
-		{
-			return this.hasNext();
-		}
-
-		object global::haxe.root.IHxIterator.hxNext()
-		{
-			return this.next();
 		}
 	}
 }

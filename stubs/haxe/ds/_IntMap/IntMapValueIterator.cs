@@ -1,17 +1,25 @@
-// Stand-in for Haxe's standard library for C#: haxe.ds._IntMap.IntMapValueIterator<T>, the
-// value iterator of an IntMap (implements src/haxe/ds/_IntMap/IntMapValueIterator.cs).
+// Stand-in for Haxe's standard library for C#: haxe.ds._IntMap.IntMapValueIterator<T>, the value
+// iterator of an IntMap (implements the interface src/haxe/ds/_IntMap/IntMapValueIterator.cs); the walk itself is HxTableIterator's (HxMapBase.cs).
 namespace haxe.ds._IntMap
 {
-	public class IntMapValueIterator<T> : global::haxe.lang.HxObject, global::haxe.ds._IntMap.IntMapValueIterator, global::haxe.lang.Iterator<T>, global::haxe.root.IHxIterator
+	public class IntMapValueIterator<T> : global::haxe.ds.HxTableIterator<int, T, T>, global::haxe.ds._IntMap.IntMapValueIterator
 	{
 		public global::haxe.ds.IntMap<T> m;
-
-		public int i;
 
 		public IntMapValueIterator(global::haxe.ds.IntMap<T> m)
 		{
 			this.m = m;
 			this.i = 0;
+		}
+
+		internal override global::haxe.ds.HxTable<int, T> entries
+		{
+			get { return this.m.table; }
+		}
+
+		internal override T entry(int index)
+		{
+			return this.m.table.vals[index];
 		}
 
 		public object haxe_ds__IntMap_IntMapValueIterator_cast<T_c>()
@@ -25,35 +33,9 @@ namespace haxe.ds._IntMap
 			return r;
 		}
 
-		public object haxe_lang_Iterator_cast<T_c>()
+		public override object haxe_lang_Iterator_cast<T_c>()
 		{
 			return this.haxe_ds__IntMap_IntMapValueIterator_cast<T_c>();
-		}
-
-		public bool hasNext()
-		{
-			this.i = this.m.table.nextLive(this.i);
-			return this.i < this.m.table.used;
-		}
-
-		public T next()
-		{
-			this.i = this.m.table.nextLive(this.i);
-			if (this.i >= this.m.table.used)
-			{
-				return default(T);
-			}
-			return this.m.table.vals[this.i++];
-		}
-
-		bool global::haxe.root.IHxIterator.hxHasNext()
-		{
-			return this.hasNext();
-		}
-
-		object global::haxe.root.IHxIterator.hxNext()
-		{
-			return this.next();
 		}
 	}
 }
