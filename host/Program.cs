@@ -1,5 +1,6 @@
 // The start of the program: plays Unity's part and no more. It starts the game server's stand-in
-// (stubs/server) on 127.0.0.1, creates the root GameObject and adds the game's MainObject to it
+// (stubs/server) on 127.0.0.1, instantiates the scene's UI root (Resources/UI/UIRoot.prefab),
+// creates the root GameObject and adds the game's MainObject to it
 // through the UnityEngine stand-in (found by its type name, as Unity does from a scene), points
 // SERVER_URL at the stand-in's port, and runs frames with UnityEngine.StandIn.Step. Commands on
 // standard input, one a line:
@@ -36,7 +37,10 @@ namespace Host
                     Console.WriteLine("error: haxe.root.MainObject is not in the build (see KeptOut.props)");
                     return 1;
                 }
-                GameObject root = new GameObject("MainObject");
+                // The scene's UI root, which the game's screens attach to (UIRoot(Clone)/Camera/Anchor).
+                UnityEngine.Object.Instantiate(Resources.Load("UI/UIRoot", typeof(GameObject)));
+                // The scene's object that carries MainObject; the game finds it by the name GameDemo.
+                GameObject root = new GameObject("GameDemo");
                 root.AddComponent(mainType);
                 PointServerUrl(url);
 

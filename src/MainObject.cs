@@ -113,8 +113,13 @@ namespace haxe.root
 				return;
 			}
 			
-			global::haxe.lang.Function[] due = callbacks.ToArray();
-			callbacks.Clear();
+			global::haxe.lang.Function[] due;
+			lock (callbacks)
+			{
+				due = callbacks.ToArray();
+				callbacks.Clear();
+			}
+			
 			for (int i = 0; i < due.Length; i++)
 			{
 				due[i].__hx_invoke0_o();
@@ -124,11 +129,14 @@ namespace haxe.root
 		
 		
 		/// <summary>
-		/// Runs f once, in the next frame's Update.
+		/// Runs f once, in the next frame's Update; workers' threads add theirs too.
 		/// </summary>
 		public virtual void addUpdateCallback(global::haxe.lang.Function f)
 		{
-			this.m_updateCallbacks.Add(f);
+			lock (this.m_updateCallbacks)
+			{
+				this.m_updateCallbacks.Add(f);
+			}
 		}
 		
 		

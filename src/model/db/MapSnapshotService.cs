@@ -41,7 +41,7 @@ namespace model.db
 			global::haxe.root.Array<object> frame = new global::haxe.root.Array<object>(new object[]{map.instanceID, map.updateStamp, map});
 			try
 			{
-				global::model.service.ServerCall.post("snapshot", frame, new global::model.db.MapSnapshotService_saveFrame_Fun(completion));
+				global::model.service.ServerCall.post("snapshot", frame, new global::model.service.ServerCall_nothing_Fun(completion));
 			}
 			catch (global::System.Exception error)
 			{
@@ -58,35 +58,6 @@ namespace model.db
 			
 		}
 		
-		
-	}
-	
-	
-	public class MapSnapshotService_saveFrame_Fun : global::haxe.lang.Function
-	{
-		public MapSnapshotService_saveFrame_Fun(global::haxe.lang.Function completion) : base(1, 0)
-		{
-			this.completion = completion;
-		}
-		
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
-		{
-			global::model.Result result = ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::model.Result) ((object) (__fn_float1) )) : ((global::model.Result) (__fn_dyn1) );
-			if (( result.index == 0 ))
-			{
-				this.completion.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(result.@params[0])));
-			}
-			else
-			{
-				this.completion.__hx_invoke1_o(0.0, global::model.Nothing.Success);
-			}
-			
-			return null;
-		}
-		
-		
-		public global::haxe.lang.Function completion;
 		
 	}
 }

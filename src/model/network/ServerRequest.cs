@@ -15,7 +15,7 @@ namespace model.network
 		}
 		
 		
-		public static readonly string[] __hx_constructs = new string[]{"APITokenRequest", "AccountLogin", "AccountAlias", "PlayerCreate", "PlayerLogout", "PlayerGetInfo", "PlayerSetFlag", "PlayerSetTeam", "PlayerSetFTUEStep", "PlayerSetFTUETooltipShown", "PlayerSawLoading", "PlayerSawPopup", "PlayerClearNewUnits", "PlayerUpdateOutstandingRewards", "PlayerCollectOutstandingRewards", "WorldLoad", "RequestWorldTabData", "GuildCreate", "GuildUpdate", "GuildDisplay", "GuildGetInfo", "GuildSearch", "GuildRecommend", "GuildJoin", "GuildLeave", "GuildAddMember", "GuildBuy", "GuildGive", "GuildGetPlayerRank", "GuildRaidRequest", "GuildRaidStart", "GuildRaidUnlock", "UnitHeal", "UnitConsume", "UnitLevelStart", "UnitLevelComplete", "UnitEvolveStart", "UnitBuyUpgrade", "CombatDeployTap", "CombatSpawnerTap", "CombatStart", "CombatRallyTap", "CombatSkillTap", "CombatLongPress", "CombatLongPressEnd", "CombatSendWaveEarly", "CombatStartWaves", "CombatComplete", "UnitBuyUpgradeSlot", "Buy", "BuyUnitRespecPerk", "OpenPack", "VerifyReceipt", "RedeemCode", "RegisterDevice", "InventoryUpgrade", "HarvestSetUnit", "HarvestCollect", "SkillCompleteResearch", "SkillBuyInstantResearch", "BorrowGetBorrowables", "BorrowRequestUnits", "BorrowRequestBump", "BorrowLend", "BorrowSetSelected", "BorrowRemoveBorrowable", "BorrowClearNewFlag", "ChatLoad", "ChatBlock", "ActivityLoad", "LeaderboardLoadNeighbors", "POILeaderboardGetRank", "POILeaderboardLoadRangeAndPlayerWindow", "CollectPOIRewards", "PVPLockOpponent", "PVPSeasonComplete", "PVPClearNewDefenseLogFlag", "DailyQuestAddProgress", "DailyQuestReroll", "DailyQuestClearNewFlag"};
+		public static readonly string[] __hx_constructs = new string[]{"APITokenRequest", "AccountLogin", "AccountAlias", "PlayerCreate", "PlayerLogout", "PlayerGetInfo", "PlayerSetFlag", "PlayerSetTeam", "PlayerSetFTUEStep", "PlayerSetFTUETooltipShown", "PlayerSawLoading", "PlayerSawPopup", "PlayerClearNewUnits", "PlayerUpdateOutstandingRewards", "PlayerCollectOutstandingRewards", "WorldLoad", "RequestWorldTabData", "GuildCreate", "GuildUpdate", "GuildDisplay", "GuildGetInfo", "GuildSearch", "GuildRecommend", "GuildJoin", "GuildLeave", "GuildAddMember", "GuildBuy", "GuildGive", "GuildGetPlayerRank", "GuildRaidRequest", "GuildRaidStart", "GuildRaidUnlock", "UnitHeal", "UnitConsume", "UnitLevelStart", "UnitLevelComplete", "UnitEvolveStart", "UnitBuyUpgrade", "CombatDeployTap", "CombatSpawnerTap", "CombatStart", "CombatRallyTap", "CombatSkillTap", "CombatLongPress", "CombatLongPressEnd", "CombatSendWaveEarly", "CombatStartWaves", "CombatComplete", "UnitBuyUpgradeSlot", "Buy", "BuyUnitRespecPerk", "OpenPack", "VerifyReceipt", "RedeemCode", "RegisterDevice", "InventoryUpgrade", "HarvestSetUnit", "HarvestCollect", "SkillCompleteResearch", "SkillBuyInstantResearch", "BorrowGetBorrowables", "BorrowRequestUnits", "BorrowRequestBump", "BorrowLend", "BorrowSetSelected", "BorrowRemoveBorrowable", "BorrowClearNewFlag", "ChatLoad", "ChatBlock", "ActivityLoad", "LeaderboardLoadNeighbors", "POILeaderboardGetRank", "POILeaderboardLoadRangeAndPlayerWindow", "CollectPOIRewards", "PVPLockOpponent", "PVPSeasonComplete", "PVPClearNewDefenseLogFlag", "DailyQuestAddProgress", "DailyQuestReroll", "DailyQuestClearNewFlag", "GuildRaidCancel", "GuildRaidExtend"};
 		
 		public static readonly global::model.network.ServerRequest APITokenRequest = new global::model.network.ServerRequest(0, null);
 		
@@ -448,6 +448,18 @@ namespace model.network
 		
 		
 		public static readonly global::model.network.ServerRequest DailyQuestClearNewFlag = new global::model.network.ServerRequest(79, null);
+		
+		public static global::model.network.ServerRequest GuildRaidCancel(object poiID)
+		{
+			return new global::model.network.ServerRequest(80, new object[]{poiID});
+		}
+		
+		
+		public static global::model.network.ServerRequest GuildRaidExtend(object poiID)
+		{
+			return new global::model.network.ServerRequest(81, new object[]{poiID});
+		}
+		
 		
 		public override string getTag()
 		{

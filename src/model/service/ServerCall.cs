@@ -124,4 +124,37 @@ namespace model.service
 		public global::haxe.lang.Function __return;
 		
 	}
+
+	
+	/// <summary>
+	/// The reply of a post whose answer the caller does not need: an Error passes on, anything else
+	/// is Nothing.Success.
+	/// </summary>
+	public class ServerCall_nothing_Fun : global::haxe.lang.Function
+	{
+		public ServerCall_nothing_Fun(global::haxe.lang.Function __return) : base(1, 0)
+		{
+			this.__return = __return;
+		}
+		
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
+		{
+			global::model.Result result = ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::model.Result) ((object) (__fn_float1) )) : ((global::model.Result) (__fn_dyn1) );
+			if (( result.index == 0 ))
+			{
+				this.__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(result.@params[0])));
+			}
+			else
+			{
+				this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
+			}
+			
+			return null;
+		}
+		
+		
+		public global::haxe.lang.Function __return;
+		
+	}
 }

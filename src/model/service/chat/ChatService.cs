@@ -37,41 +37,9 @@ namespace model.service.chat
 				return;
 			}
 			
-			global::model.service.ServerCall.post("chat", new global::haxe.root.Array<object>(new object[]{channel, message}), new global::model.service.chat.ChatService_addMessage_Fun(__return));
+			global::model.service.ServerCall.post("chat", new global::haxe.root.Array<object>(new object[]{channel, message}), new global::model.service.ServerCall_nothing_Fun(__return));
 		}
 		
-		
-	}
-	
-	
-	/// <summary>
-	/// The server's answer to a posted message: Nothing.Success, or the Error.
-	/// </summary>
-	public class ChatService_addMessage_Fun : global::haxe.lang.Function
-	{
-		public ChatService_addMessage_Fun(global::haxe.lang.Function __return) : base(1, 0)
-		{
-			this.__return = __return;
-		}
-		
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
-		{
-			global::model.Result result = ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::model.Result) ((object) (__fn_float1) )) : ((global::model.Result) (__fn_dyn1) );
-			if (( result.index == 0 ))
-			{
-				this.__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(result.@params[0])));
-			}
-			else
-			{
-				this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
-			}
-			
-			return null;
-		}
-		
-		
-		public global::haxe.lang.Function __return;
 		
 	}
 }

@@ -1,0 +1,239 @@
+// Writes the data files that the start reads, from host/datatool/templates.txt, with the game's
+// own classes: templates as model.tpl.ModelEntityTemplate values written by serialization.Deflater
+// into the TPLC layout that model.tpl.TemplateCompilerOutputData reads (magic "TPLC", the shared
+// type info text and a NUL, a big-endian count and the flat IDs of the component priority list, a
+// big-endian count and (flat ID, length) pairs, then the template bodies back to back, values
+// only), and string tables in the MO layout that model.service.translation.StringTableData reads
+// (little-endian header, original and translated string tables). A locale id is
+// utils.FNVUtils.fnvHash of its name and the name is its text.
+// Run from the repository root: dotnet run --project host/datatool [templates.txt]
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Text;
+
+namespace DataTool
+{
+    public static class Program
+    {
+        sealed class Bundle
+        {
+            public string File;
+            public readonly List<global::model.tpl.ModelEntityTemplate> Templates = new List<global::model.tpl.ModelEntityTemplate>();
+            public readonly List<string> Components = new List<string>();
+        }
+
+        sealed class Table
+        {
+            public string File;
+            public readonly SortedSet<string> Names = new SortedSet<string>(StringComparer.Ordinal);
+        }
+
+        static Table s_table;
+
+        public static int Main(string[] args)
+        {
+            string source = args.Length > 0 ? args[0] : Path.Combine("host", "datatool", "templates.txt");
+            List<string> languages = new List<string>();
+            List<Bundle> bundles = new List<Bundle>();
+            List<Table> tables = new List<Table>();
+            Bundle bundle = null;
+            global::model.tpl.ModelEntityTemplate template = null;
+            global::model.tpl.ComponentDefinition component = null;
+            int lineNo = 0;
+            foreach (string raw in File.ReadAllLines(source))
+            {
+                lineNo++;
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                try
+                {
+                    switch (words[0])
+                    {
+                        case "languages":
+                            for (int i = 1; i < words.Length; i++) languages.Add(words[i]);
+                            break;
+                        case "bundle":
+                            bundle = new Bundle { File = words[1] };
+                            bundles.Add(bundle);
+                            break;
+                        case "strings":
+                            s_table = new Table { File = words[1] };
+                            tables.Add(s_table);
+                            break;
+                        case "template":
+                            template = new global::model.tpl.ModelEntityTemplate(words[1], new global::haxe.ds.StringMap<object>(), new global::haxe.root.Array<object>(new object[] { }));
+                            bundle.Templates.Add(template);
+                            break;
+                        case "component":
+                            component = new global::model.tpl.ComponentDefinition();
+                            component.name = words[1];
+                            component.autoConstruct = true;
+                            component.templateData = new global::haxe.root.Array<object>(new object[] { });
+                            template.componentDefinitions.@set(words[1], component);
+                            if (!bundle.Components.Contains(words[1])) bundle.Components.Add(words[1]);
+                            if (words.Length > 2 && words[2] == "*") AllLocaleFields(component);
+                            break;
+                        default:
+                            int eq = line.IndexOf('=');
+                            if (eq < 0) throw new FormatException("expected FIELD = VALUE");
+                            string field = line.Substring(0, eq).Trim();
+                            int pos = eq + 1;
+                            object value = ParseValue(line, ref pos);
+                            component.templateData.push(new global::model.tpl.ComponentPropertyDefinition(field, value));
+                            break;
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine(source + ":" + lineNo + ": " + e.Message);
+                    return 1;
+                }
+            }
+            foreach (Bundle b in bundles) WriteBundle(b);
+            foreach (Table t in tables)
+                foreach (string lang in languages) WriteTable(t.File.Replace("{lang}", lang), t.Names);
+            return 0;
+        }
+
+        // Each int and Array<int> field of the component's class: the locale id of its own name.
+        static void AllLocaleFields(global::model.tpl.ComponentDefinition component)
+        {
+            Type cls = global::haxe.root.Type.resolveClass(component.name);
+            if (cls == null) throw new FormatException("no class " + component.name);
+            foreach (FieldInfo f in cls.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            {
+                object value;
+                if (f.FieldType == typeof(int)) value = LocaleID(f.Name);
+                else if (f.FieldType == typeof(global::haxe.root.Array<int>)) value = new global::haxe.root.Array<int>(new int[] { LocaleID(f.Name + "_1") });
+                else continue;
+                component.templateData.push(new global::model.tpl.ComponentPropertyDefinition(f.Name, value));
+            }
+        }
+
+        static int LocaleID(string name)
+        {
+            if (s_table == null) throw new FormatException("a locale name before any strings line");
+            s_table.Names.Add(name);
+            return global::utils.FNVUtils.fnvHash(name);
+        }
+
+        static object ParseValue(string s, ref int pos)
+        {
+            while (pos < s.Length && s[pos] == ' ') pos++;
+            if (pos >= s.Length) throw new FormatException("missing value");
+            if (s[pos] == '[')
+            {
+                pos++;
+                List<object> items = new List<object>();
+                bool ints = true;
+                while (true)
+                {
+                    while (pos < s.Length && (s[pos] == ' ' || s[pos] == ',')) pos++;
+                    if (pos >= s.Length) throw new FormatException("unclosed [");
+                    if (s[pos] == ']') { pos++; break; }
+                    object item = ParseValue(s, ref pos);
+                    ints &= item is int;
+                    items.Add(item);
+                }
+                if (ints && items.Count > 0)
+                {
+                    int[] a = new int[items.Count];
+                    for (int i = 0; i < a.Length; i++) a[i] = (int)items[i];
+                    return new global::haxe.root.Array<int>(a);
+                }
+                return new global::haxe.root.Array<object>(items.ToArray());
+            }
+            if (s[pos] == '"')
+            {
+                int end = s.IndexOf('"', pos + 1);
+                if (end < 0) throw new FormatException("unclosed string");
+                string text = s.Substring(pos + 1, end - pos - 1);
+                pos = end + 1;
+                return text;
+            }
+            int start = pos;
+            while (pos < s.Length && s[pos] != ',' && s[pos] != ']' && s[pos] != ' ') pos++;
+            string word = s.Substring(start, pos - start);
+            if (word.StartsWith("@")) return LocaleID(word.Substring(1));
+            if (word == "true") return true;
+            if (word == "false") return false;
+            int n;
+            if (int.TryParse(word, NumberStyles.Integer, CultureInfo.InvariantCulture, out n)) return n;
+            double d;
+            if (double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return d;
+            throw new FormatException("bad value " + word);
+        }
+
+        static void WriteBundle(Bundle b)
+        {
+            global::serialization.Deflater types = new global::serialization.Deflater((object)null);
+            global::haxe.lang.DynamicObject options = new global::haxe.lang.DynamicObject(new int[] { }, new object[] { }, new int[] { }, new double[] { });
+            global::haxe.root.Reflect.setField(options, "typeDeflater", types);
+            List<byte[]> bodies = new List<byte[]>();
+            foreach (global::model.tpl.ModelEntityTemplate t in b.Templates)
+            {
+                global::serialization.Deflater d = new global::serialization.Deflater(options);
+                d.serialize(t);
+                // The body is the values only: the header ("HXS1" and 'E') is left out, as the
+                // reader takes the types from the shared type info (skipHeader).
+                string text = d.toString();
+                bodies.Add(Encoding.UTF8.GetBytes(text.Substring(global::serialization.Deflater.HEADER.Length + 1)));
+            }
+            List<int> priorityIDs = new List<int>();
+            foreach (string c in b.Components) priorityIDs.Add(types.rtree.insert(c));
+            List<int> templateIDs = new List<int>();
+            foreach (global::model.tpl.ModelEntityTemplate t in b.Templates) templateIDs.Add(types.rtree.insert(t.templateID));
+            byte[] typeInfo = Encoding.UTF8.GetBytes(types.toString());
+
+            MemoryStream o = new MemoryStream();
+            o.Write(Encoding.ASCII.GetBytes("TPLC"));
+            o.Write(typeInfo);
+            o.WriteByte(0);
+            WriteBE(o, priorityIDs.Count);
+            foreach (int id in priorityIDs) WriteBE(o, id);
+            WriteBE(o, templateIDs.Count);
+            for (int i = 0; i < templateIDs.Count; i++)
+            {
+                WriteBE(o, templateIDs[i]);
+                WriteBE(o, bodies[i].Length);
+            }
+            foreach (byte[] body in bodies) o.Write(body);
+            File.WriteAllBytes(b.File, o.ToArray());
+            Console.WriteLine(b.File + ": " + b.Templates.Count + " templates, " + o.Length + " bytes");
+        }
+
+        static void WriteBE(Stream o, int v)
+        {
+            o.WriteByte((byte)(v >> 24)); o.WriteByte((byte)(v >> 16)); o.WriteByte((byte)(v >> 8)); o.WriteByte((byte)v);
+        }
+
+        static void WriteLE(Stream o, int v)
+        {
+            o.WriteByte((byte)v); o.WriteByte((byte)(v >> 8)); o.WriteByte((byte)(v >> 16)); o.WriteByte((byte)(v >> 24));
+        }
+
+        // MO: magic, revision 0, count, offset of the original table, offset of the translated
+        // table, hash table size 0 and offset; each table a (length, offset) pair a string; then
+        // the strings, each ending with a NUL. Each name is its own text.
+        static void WriteTable(string file, SortedSet<string> names)
+        {
+            List<byte[]> strings = new List<byte[]>();
+            foreach (string n in names) strings.Add(Encoding.UTF8.GetBytes(n));
+            int count = strings.Count;
+            int originals = 28, translations = originals + 8 * count, data = translations + 8 * count;
+            MemoryStream o = new MemoryStream();
+            WriteLE(o, unchecked((int)0x950412de)); WriteLE(o, 0); WriteLE(o, count);
+            WriteLE(o, originals); WriteLE(o, translations); WriteLE(o, 0); WriteLE(o, data);
+            int pos = data;
+            for (int pass = 0; pass < 2; pass++)
+                foreach (byte[] s in strings) { WriteLE(o, s.Length); WriteLE(o, pos); pos += s.Length + 1; }
+            for (int pass = 0; pass < 2; pass++)
+                foreach (byte[] s in strings) { o.Write(s); o.WriteByte(0); }
+            File.WriteAllBytes(file, o.ToArray());
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using Xunit;
+using model;
+using model.entity;
+using model.component.mission;
+
+// Combat: the player fights the mission it is on; the end of the fight takes the mission and its
+// map off the player and tells the game how it went.
+[Collection("game")]
+public class CombatTests
+{
+    static ModelEntity Mission(out MissionComponent mission)
+    {
+        mission = new MissionComponent();
+        mission.completionVictoryPointsTier1 = 10;
+        mission.completionVictoryPointsTier2 = 20;
+        mission.completionVictoryPointsTier3 = 30;
+        mission.units = new haxe.ds.StringMap<object>();
+        mission.deployedUnits = new haxe.ds.StringMap<int>();
+        return WorldGame.Entity("mission_lima", "mission_1", mission, new BorrowedUnitsComponent());
+    }
+
+    // The session's player, on the mission, with the given units.
+    static ModelEntity OnMission(out MissionComponent mission, params ModelEntity[] units)
+    {
+        ModelEntity missionEntity = Mission(out mission);
+        WorldGame.Player(units);
+        model.component.player.PlayerComponent player = WorldGame.Session.getPlayerComponent();
+        Assert.Equal(1, player.addEntity(missionEntity).index);
+        player.set_currentMissionID("mission_1");
+        return missionEntity;
+    }
+
+    // A unit picked for the mission, as the mission holds it: its cooldown in seconds and when it
+    // was last sent in (negative: never).
+    static void Picked(MissionComponent mission, string unitID, double cooldown)
+    {
+        haxe.lang.DynamicObject entry = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+        haxe.lang.Runtime.setField_f(entry, "cooldown", 2040679339, cooldown);
+        haxe.lang.Runtime.setField_f(entry, "lastActivatedTime", 788176328, -1);
+        mission.units.set(unitID, entry);
+    }
+
+    // A mission fought to its end with 25 points: the session's player is on it until the end,
+    // which deletes the stored map, takes the mission off the player and announces the result.
+    [Fact]
+    public void AMissionFoughtToItsEndLeavesThePlayer()
+    {
+        using (new WorldGame())
+        {
+            MissionComponent mission;
+            ModelEntity missionEntity = OnMission(out mission);
+            model.component.player.PlayerComponent player = WorldGame.Session.getPlayerComponent();
+            model.db.IDataStore store = (model.db.IDataStore)model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore));
+            Assert.Equal(1, WorldGame.Await(f => store.createBlob("map_1", WorldGame.Entity("map_lima", "map_1"), f)).index);
+            player.currentMapID = "map_1";
+            model.system.MissionSystem missions = new model.system.MissionSystem();
+            Assert.Same(mission, WorldGame.Value<MissionComponent>(missions.getMission()));
+
+            model.system.CombatSystem combat = new model.system.CombatSystem();
+            WorldGame.Listener ended = new WorldGame.Listener();
+            combat.signaler.bind(ended);
+            Assert.True(WorldGame.Value<bool>(WorldGame.Await(f => combat.dispatchEndEvent(missionEntity, 25, true, f))));
+            model.system.@event.CombatEvent end = (model.system.@event.CombatEvent)Assert.Single(ended.Got);
+            Assert.Equal("CombatEnd", haxe.root.Type.enumConstructor(end));
+            Assert.Same(missionEntity, end.@params[0]);
+            Assert.Equal(25, haxe.lang.Runtime.toInt(end.@params[1]));
+            Assert.Equal(true, end.@params[2]);
+            Assert.Null(player.currentMapID);
+            Assert.False(WorldGame.Value<bool>(WorldGame.Await(f => store.hasBlob("map_1", f))));
+            Assert.Contains("not on a mission", WorldGame.Error(missions.getMission()));
+            Assert.Equal(2, mission.getRewardTierForVictoryPoints(25));
+        }
+    }
+
+    // In a fight a picked unit is sent in again only after its cooldown, one without a cooldown
+    // only once, a unit not picked or away harvesting not at all; the points won decide the
+    // reward tier.
+    [Fact]
+    public void UnitsAreSentInByTheMissionsRulesAndPointsGiveTheRewardTier()
+    {
+        using (new WorldGame())
+        {
+            model.component.unit.UnitComponent a, b, c;
+            MissionComponent mission;
+            OnMission(out mission, WorldGame.Unit("unit_1", 5, out a), WorldGame.Unit("unit_2", 5, out b), WorldGame.Unit("unit_3", 5, out c));
+            Picked(mission, "unit_1", 10);
+            Picked(mission, "unit_2", 0);
+            Picked(mission, "unit_3", 10);
+            c.setHarvesting("harvestable_1", utils.DateUtils.now());
+            model.system.MissionSystem missions = new model.system.MissionSystem();
+
+            Assert.Equal(1, missions.deployUnit("unit_1", 100).index);
+            Assert.Contains("5 seconds left", WorldGame.Error(missions.deployUnit("unit_1", 105)));
+            Assert.Equal(1, missions.deployUnit("unit_1", 111).index);
+            Assert.Equal(2, mission.deployedUnits.get("unit_1").value);
+            Assert.Equal(1, missions.deployUnit("unit_2", 100).index);
+            WorldGame.Error(missions.deployUnit("unit_2", 500));
+            Assert.Contains("not selected", WorldGame.Error(missions.deployUnit("unit_4", 100)));
+            Assert.Contains("harvesting", WorldGame.Error(missions.deployUnit("unit_3", 100)));
+
+            Assert.Equal(0, mission.getRewardTierForVictoryPoints(9));
+            Assert.Equal(1, mission.getRewardTierForVictoryPoints(10));
+            Assert.Equal(2, mission.getRewardTierForVictoryPoints(29));
+            Assert.Equal(3, mission.getRewardTierForVictoryPoints(30));
+            WorldGame.Error(mission.getRewardTIDForTier(0));
+        }
+    }
+}

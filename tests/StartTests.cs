@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+// start-up: the program starts as the host starts it (the server stand-in on 127.0.0.1, the
+// scene's UI root, MainObject on the scene's GameDemo object, SERVER_URL at the stand-in), shows
+// the loading screen with the preload templates' text, hands the handshake to the server and
+// takes the template data the server serves for the version its client config names.
+[Collection("game")]
+public class StartTests : IDisposable
+{
+    GameServerStandIn.GameServer m_server;
+    UnityEngine.GameObject m_uiRoot;
+    UnityEngine.GameObject m_root;
+
+    // The statics a start fills in: each starts empty, as in a fresh process, and gets its
+    // value back afterwards (other tests keep their game in them).
+    static readonly System.Reflection.FieldInfo[] s_statics =
+    {
+        typeof(haxe.root.MainObject).GetField("instance"),
+        typeof(controller.gamemode.GameModeController).GetField("s_instance"),
+        typeof(model.network.ServerDispatcher).GetField("m_instance"),
+        typeof(utils.ClientRequests).GetField("m_instance"),
+        typeof(model.system.ClientSystem).GetField("m_instance"),
+        typeof(account.AccountManager).GetField("m_instance"),
+        typeof(ngui.InterstitialManager).GetField("s_instance"),
+        typeof(ngui.PopupManager).GetField("s_instance"),
+        typeof(ui.UIManager).GetField("s_instance"),
+        typeof(ngui.Locale).GetField("m_preload"),
+        typeof(model.tpl.TemplateDataStore).GetField("m_data"),
+        typeof(model.service.translation.TranslationService).GetField("m_data"),
+    };
+    readonly object[] m_saved = new object[s_statics.Length];
+    readonly System.Collections.Generic.Dictionary<Type, object> m_savedServices;
+    readonly haxe.ds.StringMap<object> m_savedSingletons;
+
+    public StartTests()
+    {
+        for (int i = 0; i < s_statics.Length; i++)
+        {
+            m_saved[i] = s_statics[i].GetValue(null);
+            s_statics[i].SetValue(null, null);
+        }
+        m_savedServices = new System.Collections.Generic.Dictionary<Type, object>(model.service.ServiceLocator.s_services);
+        model.service.ServiceLocator.s_services.Clear();
+        m_savedSingletons = model.entity.ModelEntity.s_singletons;
+        model.entity.ModelEntity.s_singletons = new haxe.ds.StringMap<object>();
+        // As a first start: no template data or string table cached from the server yet.
+        utils.CacheUrl.clearTemplateKey();
+        utils.CacheUrl.clearStringTableKey();
+    }
+
+    public void Dispose()
+    {
+        if (m_root != null) UnityEngine.Object.Destroy(m_root);
+        if (m_uiRoot != null) UnityEngine.Object.Destroy(m_uiRoot);
+        UnityEngine.StandIn.Step(1f / 30f);
+        if (m_server != null) m_server.Dispose();
+        for (int i = 0; i < s_statics.Length; i++) s_statics[i].SetValue(null, m_saved[i]);
+        model.service.ServiceLocator.s_services.Clear();
+        foreach (var kv in m_savedServices) model.service.ServiceLocator.s_services[kv.Key] = kv.Value;
+        model.entity.ModelEntity.s_singletons = m_savedSingletons;
+        utils.CacheUrl.clearTemplateKey();
+        utils.CacheUrl.clearStringTableKey();
+    }
+
+    // The repository's root: the folder of Game.csproj above the working or the program's folder,
+    // else the parent of $STANDIN_RESOURCES_DIR.
+    static string RepositoryRoot()
+    {
+        foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+            for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
+                if (File.Exists(Path.Combine(d.FullName, "Game.csproj"))) return d.FullName;
+        string resources = Environment.GetEnvironmentVariable("STANDIN_RESOURCES_DIR");
+        return resources == null ? null : Path.GetDirectoryName(Path.GetFullPath(resources).TrimEnd('/'));
+    }
+
+    static void FramesUntil(Func<bool> done, string what)
+    {
+        for (int i = 0; i < 1500; i++)
+        {
+            if (done()) return;
+            UnityEngine.StandIn.Step(1f / 30f);
+            Thread.Sleep(2);
+        }
+        Assert.Fail("no " + what + " after 1500 frames");
+    }
+
+    static UILabel LoadingText()
+    {
+        UnityEngine.GameObject field = UnityEngine.GameObject.Find("UIRoot(Clone)/Camera/Anchor/layout_Loading(Clone)/loadingField");
+        return field == null ? null : field.GetComponent<UILabel>();
+    }
+
+    static bool HasTemplate(model.tpl.ITemplateDataStore store, string id)
+    {
+        haxe.root.Array<object> ids = store.getTemplateIDs();
+        for (int i = 0; i < ids.length; i++) if ((string)ids[i] == id) return true;
+        return false;
+    }
+
+    [Fact]
+    public void StartShowsTheLoadingScreenAndTakesTheServersTemplates()
+    {
+        string root = RepositoryRoot();
+        Assert.NotNull(root);
+        m_server = new GameServerStandIn.GameServer(Path.Combine(root, "stubs", "server", "data"));
+        string url = m_server.Start();
+        m_uiRoot = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("UI/UIRoot", typeof(UnityEngine.GameObject)));
+        m_root = new UnityEngine.GameObject("GameDemo");
+        m_root.AddComponent(typeof(haxe.root.MainObject));
+        object config = model.service.ServiceLocator.getService<object>(typeof(model.service.configuration.IConfiguration));
+        ((model.service.configuration.FileConfiguration)config).setProperty("SERVER_URL", url);
+
+        // The loading screen of the initial mode, its text from the preload templates' locale.
+        FramesUntil(() => LoadingText() != null && !string.IsNullOrEmpty(LoadingText().text), "loading screen");
+        Assert.Equal("loading_msg_login", LoadingText().text);
+        Assert.IsType<controller.gamemode.InitialGameMode>(controller.gamemode.GameModeController.s_instance.m_modeStack[1]);
+
+        // The handshake's client config names the server's data version; the client fetches
+        // that version's templates from the server and loads them in place of the preload ones.
+        model.tpl.ITemplateDataStore store = (model.tpl.ITemplateDataStore)model.service.ServiceLocator.getService<object>(typeof(model.tpl.ITemplateDataStore));
+        Assert.False(HasTemplate(store, "locale"));
+        FramesUntil(() => HasTemplate(store, "locale"), "server templates");
+        Assert.NotNull(model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent)).@params[0]);
+    }
+}
