@@ -184,6 +184,14 @@ namespace haxe.root
 				global::model.service.ServiceLocator.registerService(typeof(global::model.service.INotificationService), new global::model.service.DefaultNotificationService());
 			}
 			
+			// The templates are loaded before the client config arrives, so the store's product
+			// ids (the "in_app_purchases" singleton) are known here.
+			global::model.Result iap = global::model.entity.ModelEntity.getSingletonComponent<object>("in_app_purchases", default(object), typeof(global::model.component.store.StoreIAPComponent));
+			if (iap.index == 1)
+			{
+				((global::model.service.purchase.IPurchaseService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.purchase.IPurchaseService))) ).setProductIDs(((global::model.component.store.StoreIAPComponent) (iap.@params[0]) ));
+			}
+			
 			global::model.service.ServiceLocator.registerService(typeof(global::model.service.tracking.ITrackingService), new global::model.service.tracking.TrackingService());
 		}
 		

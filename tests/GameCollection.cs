@@ -5,4 +5,11 @@ using Xunit;
 [CollectionDefinition("game", DisableParallelization = true)]
 public class GameCollection
 {
+    // Each run keeps its PlayerPrefs and data files in a folder of its own, as a fresh install would.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void FreshDataFolder()
+    {
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid().ToString("N"));
+        System.Environment.SetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH", path);
+    }
 }

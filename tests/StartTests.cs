@@ -40,7 +40,8 @@ public class StartTests : IDisposable
         for (int i = 0; i < s_statics.Length; i++)
         {
             m_saved[i] = s_statics[i].GetValue(null);
-            s_statics[i].SetValue(null, null);
+            // MainObject.instance keeps its value: workers of earlier tests may still hand work to it.
+            if (i > 0) s_statics[i].SetValue(null, null);
         }
         m_savedServices = new System.Collections.Generic.Dictionary<Type, object>(model.service.ServiceLocator.s_services);
         model.service.ServiceLocator.s_services.Clear();
@@ -57,7 +58,7 @@ public class StartTests : IDisposable
         if (m_uiRoot != null) UnityEngine.Object.Destroy(m_uiRoot);
         UnityEngine.StandIn.Step(1f / 30f);
         if (m_server != null) m_server.Dispose();
-        for (int i = 0; i < s_statics.Length; i++) s_statics[i].SetValue(null, m_saved[i]);
+        for (int i = 0; i < s_statics.Length; i++) if (i > 0 || m_saved[i] != null) s_statics[i].SetValue(null, m_saved[i]);
         model.service.ServiceLocator.s_services.Clear();
         foreach (var kv in m_savedServices) model.service.ServiceLocator.s_services[kv.Key] = kv.Value;
         model.entity.ModelEntity.s_singletons = m_savedSingletons;

@@ -167,7 +167,8 @@ public sealed class WorldGame : IDisposable
         model.service.ServiceLocator.s_services.Clear();
         foreach (System.Collections.Generic.KeyValuePair<System.Type, object> service in m_previousServices) model.service.ServiceLocator.s_services[service.Key] = service.Value;
         model.network.ServerDispatcher.m_instance = m_previousDispatcher;
-        haxe.root.MainObject.instance = m_previousMain;
+        // Never back to null: the tracking service's worker may still hand its start to MainObject.instance.
+        if (m_previousMain != null) haxe.root.MainObject.instance = m_previousMain;
         model.system.WorldSystem.reset();
         model.system.UnitSystem.reset();
         model.system.InventorySystem.reset();

@@ -27,13 +27,14 @@ namespace ngui
 		/// <summary>
 		/// Resource ids of the reward atlases of each faction (index = model.Faction) and of the
 		/// assets that every screen uses; loadRewardsAtlases, preloadGlobalResources and
-		/// loadGlobalAssets load these through the UI's ResourceDomain.
+		/// loadGlobalAssets load these through the UI's ResourceDomain. UI.blockInput reads the
+		/// input blocker from the root domain before a panel loads its own dependencies.
 		/// </summary>
 		public static global::haxe.root.Array<object>[] REWARDS_ATLASES = new global::haxe.root.Array<object>[]{new global::haxe.root.Array<object>(new object[]{}), new global::haxe.root.Array<object>(new object[]{})};
 		
 		public static global::haxe.root.Array<object> GLOBAL_RESOURCES = new global::haxe.root.Array<object>(new object[]{});
 		
-		public static global::haxe.root.Array<object> GLOBAL_ASSETS = new global::haxe.root.Array<object>(new object[]{});
+		public static global::haxe.root.Array<object> GLOBAL_ASSETS = new global::haxe.root.Array<object>(new object[]{"res:UI/input_blocker"});
 		
 		public const string TALKING_HEAD_TOOLTIP = "talkingHeadTooltip";
 		

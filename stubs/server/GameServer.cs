@@ -16,7 +16,9 @@
 //   /metadata   the metadata of the accounts asked for (model.service.ServerCall);
 //   /snapshot   frames of combat maps (model.service.ServerCall), kept by map;
 //   /data/...   data files the client caches (templates, string tables) from the server's data
-//               folder, when it has one.
+//               folder, when it has one;
+//   /assets/... the asset bundles and their manifests from data/assets (a bundle is its folder
+//               under data/assets/bundles sent as a zip), announced by the handshake when there.
 // Replies to /token, /handshake and /request are ServerResponse.Success values (the type info
 // and the serialized events) written with the client's Deflater. The client's
 // model.network types are looked up by name, so this file builds while they are kept out.
@@ -111,6 +113,10 @@ namespace GameServerStandIn
         /// data/VERSION/.</summary>
         public string ServerVersion = "1";
 
+        /// <summary>The asset-bundle version the handshake announces when the data folder holds
+        /// bundles (data/assets).</summary>
+        public string BundleVersion = "1";
+
         /// <param name="dataDir">Folder of the files served under /data/ (null: none).</param>
         public GameServer(string dataDir)
         {
@@ -204,6 +210,7 @@ namespace GameServerStandIn
                 else if (path == "/metadata") HandleMetadata(ctx, body);
                 else if (path == "/snapshot") HandleSnapshot(ctx, body);
                 else if (path.StartsWith("/data/", StringComparison.Ordinal)) HandleData(ctx, path.Substring("/data/".Length));
+                else if (path.StartsWith("/assets/", StringComparison.Ordinal)) HandleAssets(ctx, path.Substring("/assets/".Length));
                 else Reply(ctx, 404, "text/plain", "Not Found");
             }
             catch (Exception e)
@@ -430,12 +437,19 @@ namespace GameServerStandIn
             ReplyEvents(ctx, new List<object> { ServerEvent("AccountCreated", p.ApiToken) });
         }
 
-        // GET /handshake: the client config. No bundleVersion: the client takes its template data
-        // and string tables from /data/SERVERVERSION/.
+        // GET /handshake: the client config. The client takes its template data and string tables
+        // from /data/SERVERVERSION/; when the data folder holds asset bundles (data/assets), the
+        // config also names their version and base URL (/assets), from which the client loads its
+        // scenes and layouts.
         void HandleHandshake(HttpListenerContext ctx)
         {
             haxe.lang.DynamicObject config = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
             haxe.root.Reflect.setField(config, "serverVersion", ServerVersion);
+            if (m_dataDir != null && Directory.Exists(Path.Combine(m_dataDir, "assets")))
+            {
+                haxe.root.Reflect.setField(config, "bundleVersion", BundleVersion);
+                haxe.root.Reflect.setField(config, "baseAssetURL", Url + "/assets");
+            }
             haxe.root.Reflect.setField(config, "clientConfig", new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]));
             ReplyEvents(ctx, new List<object> { ServerEvent("ClientConfig", config) });
         }
@@ -575,7 +589,8 @@ namespace GameServerStandIn
         // account entity and the session's salt; AccountAlias gives the email account's API
         // token; PlayerCreate adds the player to the account or refuses its name; PlayerGetInfo
         // tells what is known of the players asked for; ChatLoad gives the channel's messages
-        // posted to /chat; RedeemCode looks the code up. The
+        // posted to /chat; RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find
+        // no active raid (no guilds are kept). The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
@@ -702,6 +717,14 @@ namespace GameServerStandIn
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
                     break;
+                case "GuildRaidCancel":
+                    // This server keeps no guilds, so no raid is active at any location and it
+                    // has no guild entity to send (null).
+                    events.Add(ServerEvent("GuildCancelRaidResponse", null, model.system.RaidCancelReturn.RaidNotActive));
+                    break;
+                case "GuildRaidExtend":
+                    events.Add(ServerEvent("GuildExtendRaidResponse", null, model.system.RaidExtendReturn.RaidNotActive));
+                    break;
                 case "PlayerSetFlag":
                     p.Flags[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toBool(e.@params[1]);
                     break;
@@ -823,6 +846,62 @@ namespace GameServerStandIn
                 return;
             }
             Reply(ctx, 200, "application/octet-stream", File.ReadAllBytes(full));
+        }
+
+        // GET /assets/PLATFORM/...: the asset bundles and their manifests, from data/assets.
+        // A file that is there is sent as it is. A "NAME.gz" that is not there is NAME (the
+        // manifests are kept as plain text) sent gzipped with Content-Encoding gzip, as a file
+        // host sends a .gz, so that the client's HTTP reads the text. "PLATFORM/vN/BID.unity3d" is the bundle
+        // BID: the files of data/assets/bundles/BID/ as a zip archive, each under its asset path.
+        void HandleAssets(HttpListenerContext ctx, string relative)
+        {
+            if (m_dataDir == null) { Reply(ctx, 404, "text/plain", "No data folder"); return; }
+            string root = Path.GetFullPath(Path.Combine(m_dataDir, "assets"));
+            string full = Path.GetFullPath(Path.Combine(root, relative.Replace('/', Path.DirectorySeparatorChar)));
+            if (!full.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.Ordinal)) { Reply(ctx, 404, "text/plain", "Not Found"); return; }
+            if (File.Exists(full)) { Reply(ctx, 200, "application/octet-stream", File.ReadAllBytes(full)); return; }
+            if (full.EndsWith(".gz", StringComparison.Ordinal) && File.Exists(full.Substring(0, full.Length - 3)))
+            {
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    using (System.IO.Compression.GZipStream gz = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionLevel.Optimal, true))
+                    {
+                        byte[] plain = File.ReadAllBytes(full.Substring(0, full.Length - 3));
+                        gz.Write(plain, 0, plain.Length);
+                    }
+                    ctx.Response.Headers["Content-Encoding"] = "gzip";
+                    Reply(ctx, 200, "application/octet-stream", ms.ToArray());
+                }
+                return;
+            }
+            string[] parts = relative.Split('/');
+            if (parts.Length == 3 && parts[1].StartsWith("v", StringComparison.Ordinal) && parts[2].EndsWith(".unity3d", StringComparison.Ordinal))
+            {
+                string bid = parts[2].Substring(0, parts[2].Length - ".unity3d".Length);
+                string folder = Path.GetFullPath(Path.Combine(root, "bundles", bid));
+                if (folder.StartsWith(root + Path.DirectorySeparatorChar, StringComparison.Ordinal) && Directory.Exists(folder))
+                {
+                    using (MemoryStream ms = new MemoryStream())
+                    {
+                        using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+                        {
+                            foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                            {
+                                string name = Path.GetRelativePath(folder, file).Replace(Path.DirectorySeparatorChar, '/');
+                                System.IO.Compression.ZipArchiveEntry entry = zip.CreateEntry(name);
+                                using (Stream s = entry.Open())
+                                {
+                                    byte[] bytes = File.ReadAllBytes(file);
+                                    s.Write(bytes, 0, bytes.Length);
+                                }
+                            }
+                        }
+                        Reply(ctx, 200, "application/octet-stream", ms.ToArray());
+                    }
+                    return;
+                }
+            }
+            Reply(ctx, 404, "text/plain", "Not Found");
         }
     }
 }

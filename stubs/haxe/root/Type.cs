@@ -314,6 +314,9 @@ namespace haxe.root
 
 		public static int enumIndex(object e)
 		{
+			// Haxe's C# target emits enums without parameters as native .NET enums: their index is
+			// their place among the enum's values.
+			if (e is System.Enum) return System.Array.IndexOf(System.Enum.GetValues(e.GetType()), e);
 			return ((global::haxe.lang.Enum) (e)).index;
 		}
 

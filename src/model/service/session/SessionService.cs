@@ -266,7 +266,7 @@ namespace model.service.session
 				global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
 			}
 			
-			global::model.system.GuildSystem.m_instance.getGuild(guildID, new global::haxe.lang.Null<bool>(loadPlayerInfo, true), new global::model.service.session.SessionService_loadGuild_Fun(this, __return));
+			global::model.system.GuildSystem.m_instance.getGuild(guildID, new global::haxe.lang.Null<bool>(loadPlayerInfo, true), new global::model.service.session.SessionService_load_Fun(this, false, __return));
 		}
 		
 		
@@ -281,7 +281,7 @@ namespace model.service.session
 				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			global::model.system.WorldSystem.m_instance.loadWorld(new global::model.service.session.SessionService_loadWorld_Fun(this, __return));
+			global::model.system.WorldSystem.m_instance.loadWorld(new global::model.service.session.SessionService_load_Fun(this, true, __return));
 		}
 		
 		
@@ -362,13 +362,15 @@ namespace model.service.session
 	
 	
 	/// <summary>
-	/// loadGuild's step after GuildSystem.getGuild: the loaded guild becomes the session's guild.
+	/// loadGuild's step after GuildSystem.getGuild and loadWorld's after WorldSystem.loadWorld: the
+	/// loaded entity becomes the session's guild, or its world.
 	/// </summary>
-	public class SessionService_loadGuild_Fun : global::haxe.lang.Function
+	public class SessionService_load_Fun : global::haxe.lang.Function
 	{
-		public SessionService_loadGuild_Fun(global::model.service.session.SessionService session, global::haxe.lang.Function __return) : base(1, 0)
+		public SessionService_load_Fun(global::model.service.session.SessionService session, bool world, global::haxe.lang.Function __return) : base(1, 0)
 		{
 			this.session = session;
+			this.world = world;
 			this.__return = __return;
 		}
 		
@@ -387,7 +389,15 @@ namespace model.service.session
 				
 				case 1:
 				{
-					this.session.m_guild = ((global::model.entity.ModelEntity) (result.@params[0]) );
+					if (this.world)
+					{
+						this.session.m_world = ((global::model.entity.ModelEntity) (result.@params[0]) );
+					}
+					else
+					{
+						this.session.m_guild = ((global::model.entity.ModelEntity) (result.@params[0]) );
+					}
+					
 					this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 					break;
 				}
@@ -401,50 +411,7 @@ namespace model.service.session
 		
 		public global::model.service.session.SessionService session;
 		
-		public global::haxe.lang.Function __return;
-		
-	}
-	
-	
-	/// <summary>
-	/// loadWorld's step after WorldSystem.loadWorld: the loaded world becomes the session's world.
-	/// </summary>
-	public class SessionService_loadWorld_Fun : global::haxe.lang.Function
-	{
-		public SessionService_loadWorld_Fun(global::model.service.session.SessionService session, global::haxe.lang.Function __return) : base(1, 0)
-		{
-			this.session = session;
-			this.__return = __return;
-		}
-		
-		
-		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
-		{
-			global::model.Result result = ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::model.Result) ((object) (__fn_float1) )) : ((global::model.Result) (__fn_dyn1) );
-			switch (result.index)
-			{
-				case 0:
-				{
-					this.__return.__hx_invoke1_o(0.0, global::model.Result.Error(global::haxe.lang.Runtime.toString(result.@params[0])));
-					break;
-				}
-				
-				
-				case 1:
-				{
-					this.session.m_world = ((global::model.entity.ModelEntity) (result.@params[0]) );
-					this.__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
-					break;
-				}
-				
-				
-			}
-			
-			return null;
-		}
-		
-		
-		public global::model.service.session.SessionService session;
+		public bool world;
 		
 		public global::haxe.lang.Function __return;
 		

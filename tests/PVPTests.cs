@@ -1,0 +1,322 @@
+using Xunit;
+using model;
+using model.entity;
+
+// PVP seasons and leagues: the world holds the season clock, the player its PVP record, and the
+// rating template ("pvp_rating") ranks the leagues that are template singletons.
+public static class PVPGame
+{
+    // Leagues bronze, silver and gold from 0, 100 and 500 points; K 32 below 1000 points, 16 above;
+    // gains inflated by a tenth.
+    public static model.component.pvp.PVPRatingComponent Leagues()
+    {
+        string[] ids = { "league_bronze", "league_silver", "league_gold" };
+        int[] minimums = { 0, 100, 500 };
+        for (int i = 0; i < ids.Length; i++)
+        {
+            model.component.pvp.PVPLeagueComponent league = new model.component.pvp.PVPLeagueComponent();
+            league.minPointsRequired = minimums[i];
+            league.rankRewardEntries = new haxe.root.Array<object>(new object[0]);
+            league.defaultRewards = new haxe.root.Array<object>(new object[0]);
+            ModelEntity.s_singletons.set(ids[i], WorldGame.Entity(ids[i], ids[i], league));
+        }
+        model.component.pvp.PVPRatingComponent rating = new model.component.pvp.PVPRatingComponent();
+        rating.leagues = new haxe.root.Array<object>(ids);
+        rating.kFactorEntries = new haxe.root.Array<object>(new object[] { new model.component.pvp.KFactorEntry(0, 32), new model.component.pvp.KFactorEntry(1000, 16) });
+        rating.inflationFactor = 0.1;
+        ModelEntity.s_singletons.set("pvp_rating", WorldGame.Entity("pvp_rating", "pvp_rating", rating));
+        return rating;
+    }
+
+    // The session's player with a PVP record; a new one starts in the league of its default rating.
+    public static model.component.player.PlayerPVPComponent Player()
+    {
+        model.component.player.PlayerPVPComponent pvp = new model.component.player.PlayerPVPComponent();
+        ModelEntity player = WorldGame.Entity("player", "player_1", new model.component.player.PlayerComponent(), pvp);
+        Assert.Equal(1, WorldGame.Session.setPlayer(player).index);
+        return pvp;
+    }
+
+    // The stored world with a season clock of 24-hour seasons, loaded into the session.
+    public static model.component.pvp.PVPSeasonComponent World()
+    {
+        model.component.pvp.PVPSeasonComponent season = new model.component.pvp.PVPSeasonComponent();
+        season.seasonEntries = new haxe.root.Array<object>(new object[] { new model.component.pvp.SeasonEntry("2020-01-01 00:00:00", 24) });
+        ModelEntity world = WorldGame.Entity("world", "wz:{world}:data", new model.component.world.WorldComponent(), new model.component.schedule.ScheduleComponent(), season);
+        model.db.IDataStore store = (model.db.IDataStore)model.service.ServiceLocator.getService<object>(typeof(model.db.IDataStore));
+        Assert.Equal(1, WorldGame.Await(f => store.createBlob("wz:{world}:data", world, f)).index);
+        Assert.Equal(1, WorldGame.Await(f => WorldGame.Session.loadWorld(f)).index);
+        ModelEntity loaded = WorldGame.Value<ModelEntity>(WorldGame.Session.getWorld());
+        return loaded.getComponent<model.component.pvp.PVPSeasonComponent>(typeof(model.component.pvp.PVPSeasonComponent));
+    }
+}
+
+[Collection("game")]
+public class PVPTests : System.IDisposable
+{
+    // The PVP and leaderboard systems keep their signalers (and the listeners bound to them) in statics.
+    public void Dispose()
+    {
+        model.system.PVPSystem.m_instance = null;
+        model.system.LeaderboardSystem.reset();
+    }
+
+    // A season ends: once the world's season has moved past the player's, closing it puts the
+    // player in the league of the points held, raises the highest league reached, tells the
+    // server, and cannot be done twice.
+    [Fact]
+    public void AFinishedSeasonIsClosedIntoTheLeagueOfThePoints()
+    {
+        using (new WorldGame())
+        {
+            PVPGame.Leagues();
+            model.component.player.PlayerPVPComponent pvp = PVPGame.Player();
+            Assert.Equal("league_bronze", pvp.league);
+            model.component.pvp.PVPSeasonComponent season = PVPGame.World();
+            model.system.PVPSystem system = model.system.PVPSystem.instance;
+            pvp.activeSeasonID = season.getSeasonID();
+            pvp.arenaPoints = 250;
+            pvp.highestAchievedLeague = "league_gold";
+            Assert.False((bool)WorldGame.Value<object>(system.hasCompletedSeason()));
+            Assert.Contains("No complete season", WorldGame.Error(WorldGame.Await(f => system.completeSeason(f))));
+            Assert.InRange(haxe.lang.Runtime.toDouble(WorldGame.Value<object>(system.getSeasonTimeLeft())), 23 * 3600000.0, 24 * 3600000.0);
+            Assert.Equal(24 * 3600000.0, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(system.getSeasonDuration())));
+
+            season.setSeasonStartTime(utils.DateUtils.now() - 25 * 3600000.0);
+            Assert.Equal(pvp.activeSeasonID + 1, haxe.lang.Runtime.toInt(WorldGame.Value<object>(system.getSeason())));
+            Assert.True((bool)WorldGame.Value<object>(system.hasCompletedSeason()));
+            Assert.Equal(1, WorldGame.Await(f => system.completeSeason(f)).index);
+            Assert.Equal(-1, pvp.activeSeasonID);
+            Assert.Equal("league_silver", pvp.league);
+            Assert.Equal("league_gold", pvp.highestAchievedLeague);
+            Assert.Same(model.network.ServerRequest.PVPSeasonComplete, HarvestTests.Queued()[HarvestTests.Queued().length - 1]);
+            Assert.Contains("No complete season", WorldGame.Error(WorldGame.Await(f => system.completeSeason(f))));
+
+            pvp.activeSeasonID = season.getSeasonID() - 1;
+            pvp.arenaPoints = 900;
+            Assert.Equal(1, WorldGame.Await(f => system.completeSeason(f)).index);
+            Assert.Equal("league_gold", pvp.league);
+            pvp.activeSeasonID = season.getSeasonID() - 1;
+            pvp.arenaPoints = 600;
+            pvp.highestAchievedLeague = "league_bronze";
+            Assert.Equal(1, WorldGame.Await(f => system.completeSeason(f)).index);
+            Assert.Equal("league_gold", pvp.highestAchievedLeague);
+        }
+    }
+
+    static int[] Rating(int attacker, int defender, double percent, bool won, model.component.pvp.PVPRatingComponent rating)
+    {
+        object change = WorldGame.Value<object>(model.system.PVPSystem.instance.calculateRating(attacker, defender, percent, won, rating));
+        return new[] { haxe.lang.Runtime.toInt(haxe.root.Reflect.field(change, "attackerPoints")), haxe.lang.Runtime.toInt(haxe.root.Reflect.field(change, "defenderPoints")) };
+    }
+
+    // Rating after a fight: Elo odds with the attacker's share never below 0.2, K from the
+    // attacker's band, gains inflated and rounded up, any loss at least a point, a win never a
+    // loss, and the defender moving by the same amount the other way.
+    [Fact]
+    public void FightsMoveRatingByEloOddsAndTheRulesOfTheBands()
+    {
+        using (new WorldGame())
+        {
+            model.component.pvp.PVPRatingComponent rating = PVPGame.Leagues();
+            Assert.Equal(new[] { 18, -18 }, Rating(500, 500, 1.0, true, rating));
+            Assert.Equal(new[] { 9, -9 }, Rating(1200, 1200, 1.0, true, rating));
+            Assert.Equal(new[] { -8, 8 }, Rating(1200, 1200, 0.0, false, rating));
+            Assert.Equal(new[] { -1, 1 }, Rating(500, 500, 0.49, false, rating));
+            Assert.Equal(new[] { 0, 0 }, Rating(500, 500, 0.3, true, rating));
+            // 800 against 1200: odds of 0.09 are raised to 0.2, so 20% done neither gains nor
+            // loses, and anything short of it costs a point.
+            Assert.Equal(new[] { 0, 0 }, Rating(800, 1200, 0.2, false, rating));
+            Assert.Equal(new[] { -1, 1 }, Rating(800, 1200, 0.19, false, rating));
+            Assert.Equal(new[] { 29, -29 }, Rating(800, 1200, 1.0, true, rating));
+        }
+    }
+
+    // Leagues rank by their place in the rating template; a league's points run up to the next
+    // league's minimum, the top league's are open-ended, and an unknown league is an error.
+    [Fact]
+    public void LeaguesRankInTemplateOrderAndShowTheirPointRange()
+    {
+        using (new WorldGame())
+        {
+            PVPGame.Leagues();
+            model.system.PVPSystem system = model.system.PVPSystem.instance;
+            Assert.True(haxe.lang.Runtime.toInt(WorldGame.Value<object>(system.compareLeagues("league_gold", "league_silver"))) > 0);
+            Assert.True(haxe.lang.Runtime.toInt(WorldGame.Value<object>(system.compareLeagues("league_bronze", "league_silver"))) < 0);
+            Assert.Equal(0, haxe.lang.Runtime.toInt(WorldGame.Value<object>(system.compareLeagues("league_silver", "league_silver"))));
+            Assert.True(haxe.lang.Runtime.toInt(WorldGame.Value<object>(system.compareLeagues("league_none", "league_bronze"))) < 0);
+            Assert.Equal("100 - 499", WorldGame.Value<string>(system.getLeaguePointRange("league_silver")));
+            Assert.Equal("0 - 99", WorldGame.Value<string>(system.getLeaguePointRange("league_bronze")));
+            Assert.Equal("500", WorldGame.Value<string>(system.getLeaguePointRange("league_gold")));
+            WorldGame.Error(system.getLeaguePointRange("league_none"));
+        }
+    }
+
+    // The defence log: attacks on the player are kept newest first, at most maxDefenseLogSize of
+    // them and none older than maxDefenseLogAgeInHours, each counted as new; clearing the "new"
+    // flag zeroes the count and tells the server and the listeners once; with nothing new it
+    // sends nothing.
+    [Fact]
+    public void TheDefenseLogFlagIsClearedOnceAndAnnounced()
+    {
+        using (new WorldGame())
+        {
+            PVPGame.Leagues();
+            model.component.player.PlayerPVPComponent pvp = PVPGame.Player();
+            model.system.PVPSystem system = model.system.PVPSystem.instance;
+            WorldGame.Listener announced = new WorldGame.Listener();
+            system.signaler.bind(announced);
+            pvp.maxDefenseLogSize = 2;
+            pvp.maxDefenseLogAgeInHours = 2;
+            double now = utils.DateUtils.now();
+            pvp.logAttack("player_old", now - 3 * 3600000.0, true, 10, model.system.PVPRevengeState.CanRevenge);
+            Assert.Equal(0, pvp.getDefenseLog().length);
+            pvp.logAttack("player_a", now - 60000, true, 10, model.system.PVPRevengeState.CanRevenge);
+            pvp.logAttack("player_b", now, false, 12, model.system.PVPRevengeState.CanRevenge);
+            pvp.logAttack("player_c", now - 120000, true, 14, model.system.PVPRevengeState.CanRevenge);
+            Assert.Equal(2, pvp.getDefenseLog().length);
+            Assert.Equal("player_b", ((model.component.player.DefenseLogEntry)pvp.getDefenseLog()[0]).attackerPID);
+            Assert.Equal("player_a", ((model.component.player.DefenseLogEntry)pvp.getDefenseLog()[1]).attackerPID);
+            Assert.Equal(4, pvp.numNewAttacks);
+            int before = HarvestTests.Queued().length;
+            Assert.Same(Nothing.Success, system.clearDefenseLogNewFlag());
+            Assert.Equal(0, pvp.numNewAttacks);
+            Assert.Same(model.network.ServerRequest.PVPClearNewDefenseLogFlag, HarvestTests.Queued()[HarvestTests.Queued().length - 1]);
+            Assert.Same(model.system.@event.PVPEvent.PVPNewDefenseLogFlagUpdated, Assert.Single(announced.Got));
+            int after = HarvestTests.Queued().length;
+            Assert.Same(Nothing.Success, system.clearDefenseLogNewFlag());
+            Assert.Equal(after, HarvestTests.Queued().length);
+            Assert.Single(announced.Got);
+            Assert.True(after > before);
+        }
+    }
+
+    static RankRewardEntry Band(int minRank, int maxRank, haxe.root.Array<object> rewards)
+    {
+        RankRewardEntry band = new RankRewardEntry();
+        band.minRank = minRank;
+        band.maxRank = maxRank;
+        band.rewards = rewards;
+        return band;
+    }
+
+    // Season rewards: a rank inside one of the league's bands (ends included, the first listed
+    // winning) gets that band's rewards; outside them, a player whose points held the league gets
+    // the league's default rewards, one who fell below it nothing, and an unknown league is an error.
+    [Fact]
+    public void SeasonRewardsGoByRankBandThenByHoldingTheLeague()
+    {
+        using (new WorldGame())
+        {
+            PVPGame.Leagues();
+            model.component.pvp.PVPLeagueComponent silver = WorldGame.Value<model.component.pvp.PVPLeagueComponent>(ModelEntity.getSingletonComponent<object>("league_silver", null, typeof(model.component.pvp.PVPLeagueComponent)));
+            haxe.root.Array<object> top = new haxe.root.Array<object>(new object[] { "reward_top" });
+            haxe.root.Array<object> high = new haxe.root.Array<object>(new object[] { "reward_high" });
+            silver.rankRewardEntries = new haxe.root.Array<object>(new object[] { Band(1, 3, top), Band(3, 10, high) });
+            silver.defaultRewards = new haxe.root.Array<object>(new object[] { "reward_default" });
+            model.component.pvp.PVPSeasonComponent season = new model.component.pvp.PVPSeasonComponent();
+            season.seasonEntries = new haxe.root.Array<object>(new object[] { new model.component.pvp.SeasonEntry("2020-01-01 00:00:00", 24) });
+            WorldGame.Entity("world", "world_1", season);
+
+            Assert.Same(top, WorldGame.Value<haxe.root.Array<object>>(season.getRewardsForRank(1, 0, "league_silver")));
+            Assert.Same(top, WorldGame.Value<haxe.root.Array<object>>(season.getRewardsForRank(3, 0, "league_silver")));
+            Assert.Same(high, WorldGame.Value<haxe.root.Array<object>>(season.getRewardsForRank(10, 0, "league_silver")));
+            Assert.Same(silver.defaultRewards, WorldGame.Value<haxe.root.Array<object>>(season.getRewardsForRank(11, 150, "league_silver")));
+            Assert.Same(silver.defaultRewards, WorldGame.Value<haxe.root.Array<object>>(season.getRewardsForRank(11, 700, "league_silver")));
+            Assert.Equal(0, WorldGame.Value<haxe.root.Array<object>>(season.getRewardsForRank(11, 50, "league_silver")).length);
+            WorldGame.Error(season.getRewardsForRank(1, 0, "league_none"));
+        }
+    }
+
+    // Season history: eight seasons back keep their data (and their leaderboards: the cleanup has
+    // nothing to drop and answers at once); older and future seasons have none.
+    [Fact]
+    public void EightSeasonsOfHistoryAreKept()
+    {
+        using (new WorldGame())
+        {
+            PVPGame.Leagues();
+            model.component.pvp.PVPSeasonComponent season = new model.component.pvp.PVPSeasonComponent();
+            season.seasonEntries = new haxe.root.Array<object>(new object[] { new model.component.pvp.SeasonEntry("2020-01-01 00:00:00", 24) });
+            WorldGame.Entity("world", "world_1", season);
+            season.setSeasonID(8);
+            Assert.Same(Nothing.Success, WorldGame.Await(f => season.update(f)));
+            Assert.Equal(0, season.m_oldestAvailableSeason);
+            Assert.True(season.hasSeasonData(0));
+            Assert.True(season.hasSeasonData(8));
+            Assert.False(season.hasSeasonData(9));
+            season.setSeasonID(9);
+            Assert.False(season.hasSeasonData(0));
+            Assert.True(season.hasSeasonData(1));
+        }
+    }
+
+    sealed class Go : haxe.lang.Function
+    {
+        public int Calls;
+        public Go() : base(0, 0) { }
+        public override object __hx_invoke0_o() { Calls++; return null; }
+    }
+
+    // Opponent lock: before a PVP fight the opponent is locked on the server, and the fight
+    // starts once the server answers that the lock held. (The activity indicator shown meanwhile
+    // makes the UI manager: it is put back as it was.)
+    [Fact]
+    public void AFightStartsOnceTheOpponentIsLocked()
+    {
+        ui.UIManager previousUI = ui.UIManager.s_instance;
+        UnityEngine.GameObject previousIndicator = ui.ActivityIndicator.s_indicatorObj;
+        int previousCount = ui.ActivityIndicator.s_count;
+        try
+        {
+            Locked();
+        }
+        finally
+        {
+            ui.UIManager.s_instance = previousUI;
+            ui.ActivityIndicator.s_indicatorObj = previousIndicator;
+            ui.ActivityIndicator.s_count = previousCount;
+        }
+    }
+
+    static void Locked()
+    {
+        using (new WorldGame())
+        {
+            Go fight = new Go();
+            ngui.StartMissionHelper.checkOpponent("player_7", fight);
+            model.network.ServerRequest sent = (model.network.ServerRequest)HarvestTests.Queued()[HarvestTests.Queued().length - 1];
+            Assert.Equal("PVPLockOpponent", haxe.root.Type.enumConstructor(sent));
+            Assert.Equal("player_7", sent.@params[0]);
+            Assert.Equal(0, fight.Calls);
+            Assert.Equal(1, WorldGame.Await(f => model.network.ServerEventHandler.handleEvent(model.network.ServerEvent.PVPOpponent("player_7", true), f)).index);
+            Assert.Equal(1, fight.Calls);
+        }
+    }
+
+    // Leaderboards: a board is asked for with the players around the player's own rank, and the
+    // server's answer is announced to the board's listeners; a board without an id is not dropped.
+    [Fact]
+    public void ALeaderboardIsAskedForAndItsAnswerAnnounced()
+    {
+        using (new WorldGame())
+        {
+            model.system.LeaderboardSystem.m_instance = new model.system.LeaderboardSystem();
+            WorldGame.Listener announced = new WorldGame.Listener();
+            model.system.LeaderboardSystem.m_instance.signaler.bind(announced);
+            model.system.LeaderboardSystem.m_instance.loadLeaderboard("wz:pvp:season:3:leaderboard");
+            model.network.ServerRequest sent = (model.network.ServerRequest)HarvestTests.Queued()[HarvestTests.Queued().length - 1];
+            Assert.Equal("LeaderboardLoadNeighbors", haxe.root.Type.enumConstructor(sent));
+            Assert.Equal("wz:pvp:season:3:leaderboard", sent.@params[0]);
+            Assert.Equal(model.system.LeaderboardSystem.LOAD_COUNT, haxe.lang.Runtime.toInt(sent.@params[1]));
+
+            haxe.root.Array<object> entries = new haxe.root.Array<object>(new object[] { new model.db.LeaderboardEntry("player_7", 1, 1500) });
+            Assert.Equal(1, WorldGame.Await(f => model.network.ServerEventHandler.handleEvent(model.network.ServerEvent.LeaderboardUpdated("wz:pvp:season:3:leaderboard", entries), f)).index);
+            model.system.@event.LeaderboardEvent got = (model.system.@event.LeaderboardEvent)Assert.Single(announced.Got);
+            Assert.Equal("LeaderboardUpdated", haxe.root.Type.enumConstructor(got));
+            Assert.Equal("wz:pvp:season:3:leaderboard", got.@params[0]);
+            Assert.Same(entries, got.@params[1]);
+            Assert.Contains("No leaderboard id", WorldGame.Error(WorldGame.Await(f => new model.db.LeaderboardService().destroy(null, f))));
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using Xunit;
+using model;
+using model.entity;
+using model.component.guild;
+
+// Raids: a guild requests a raid at a raid location of the world map, runs it until its
+// victory points or its time run out, and unlocks the location's next difficulty.
+[Collection("game")]
+public class RaidTests
+{
+    // The world map (stored and loaded as the game loads it) with a raid location of two
+    // difficulties and a plain location; the raid templates are held as template singletons.
+    static void RaidWorld()
+    {
+        model.component.world.WorldComponent world = new model.component.world.WorldComponent();
+        ModelEntity worldEntity = WorldGame.Entity("world", "wz:{world}:data", world, new model.component.schedule.ScheduleComponent());
+        model.component.poi.RaidPOIComponent raid = new model.component.poi.RaidPOIComponent();
+        raid.raids = new haxe.root.Array<object>(new object[] { "raid_easy", "raid_hard" });
+        Assert.Equal(1, world.addEntity(WorldGame.Entity("poi_raid_lima", "raid_1", new model.component.world.WorldLocationComponent(), new model.component.poi.POIComponent(), raid)).index);
+        Assert.Equal(1, world.addEntity(WorldGame.Entity("poi_lima", "lima_1", new model.component.world.WorldLocationComponent(), new model.component.poi.POIComponent())).index);
+        Assert.Equal(1, WorldGame.Await(f => GuildGame.Store.createBlob(worldEntity.instanceID, worldEntity, f)).index);
+        Assert.Equal(1, WorldGame.Await(f => WorldGame.Session.loadWorld(f)).index);
+        foreach (string id in new[] { "raid_easy", "raid_hard" })
+        {
+            model.component.poi.RaidComponent template = new model.component.poi.RaidComponent();
+            template.threshold = 100;
+            template.duration = 60;
+            template.cooldownDurationMinutes = 30;
+            ModelEntity.s_singletons.set(id, WorldGame.Entity(id, id, template));
+        }
+    }
+
+    // A guild member asks for a raid: the request goes to the server and is stamped, and another
+    // request within the hour is not sent. Only a raid location's own difficulties can be asked for.
+    [Fact]
+    public void AGuildMemberRequestsARaidOnceAnHour()
+    {
+        using (new GuildGame())
+        {
+            GuildGame.JoinedGuild(("player_1", GuildRank.Member));
+            RaidWorld();
+            model.system.RaidSystem raids = new model.system.RaidSystem();
+            Assert.True((bool)WorldGame.Value<object>(raids.canSendRaidRequest()));
+
+            Assert.Equal(1, WorldGame.Await(f => raids.requestRaid("raid_1", 1, f)).index);
+            model.network.ServerRequest sent = (model.network.ServerRequest)GuildGame.Last();
+            Assert.Equal("GuildRaidRequest", haxe.root.Type.enumConstructor(sent));
+            Assert.Equal("raid_1", sent.@params[0]);
+            Assert.Equal(1, haxe.lang.Runtime.toInt(sent.@params[1]));
+            Assert.True(WorldGame.Session.getPlayerComponent().lastRaidRequest.hasValue);
+            Assert.False((bool)WorldGame.Value<object>(raids.canSendRaidRequest()));
+            int queued = HarvestTests.Queued().length;
+            Assert.Equal(1, WorldGame.Await(f => raids.requestRaid("raid_1", 0, f)).index);
+            Assert.Equal(queued, HarvestTests.Queued().length);
+
+            Assert.Contains("has no difficulty 2", WorldGame.Error(WorldGame.Await(f => raids.requestRaid("raid_1", 2, f))));
+            Assert.Contains("poi lima_1 is not a raid", WorldGame.Error(WorldGame.Await(f => raids.requestRaid("lima_1", 0, f))));
+            WorldGame.Error(WorldGame.Await(f => raids.requestRaid("raid_9", 0, f)));
+            WorldGame.Session.getPlayerComponent().guildID = null;
+            Assert.Equal("Player is not in a guild", WorldGame.Error(WorldGame.Await(f => raids.requestRaid("raid_1", 0, f))));
+        }
+    }
+
+    // A started raid is the guild's one active raid: it counts the victory points of its own ID
+    // only, and ends when they reach the threshold or its time (plus extensions) has passed, or
+    // when it is cancelled.
+    [Fact]
+    public void ARaidRunsUntilItsPointsOrItsTimeRunOut()
+    {
+        using (new GuildGame())
+        {
+            ModelEntity guild = GuildGame.JoinedGuild(("player_1", GuildRank.Leader));
+            RaidWorld();
+            GuildPOIProgressionComponent progress = GuildGame.Component<GuildPOIProgressionComponent>(guild);
+            model.system.RaidSystem raids = new model.system.RaidSystem();
+            Assert.Null(WorldGame.Value<object>(raids.getActiveRaidID()));
+
+            string raidID = WorldGame.Value<string>(progress.startRaid("raid_1", "raid_easy"));
+            Assert.Contains("already active", WorldGame.Error(progress.startRaid("raid_1", "raid_hard")));
+            Assert.Equal(raidID, WorldGame.Value<string>(raids.getActiveRaidID()));
+            Assert.Contains("Invalid raid ID", WorldGame.Error(progress.recordProgression("raid_other", 50)));
+            Assert.Equal(1, progress.recordProgression(raidID, 60).index);
+            Assert.Equal(1, progress.recordProgression(raidID, -20).index);
+            Assert.Equal(60, progress.getVictoryPoints(raidID));
+            Assert.True((bool)WorldGame.Value<object>(raids.checkRaidStillActive(guild, raidID)));
+            Assert.False((bool)WorldGame.Value<object>(raids.checkRaidStillActive(guild, "raid_other")));
+
+            progress.get_activeRaidProgress().startTime -= 61 * 60000;
+            Assert.False((bool)WorldGame.Value<object>(raids.checkRaidStillActive(guild, raidID)));
+            Assert.Equal(1, progress.addTimeExtension(raidID, 30).index);
+            Assert.True((bool)WorldGame.Value<object>(raids.checkRaidStillActive(guild, raidID)));
+            Assert.Equal(1, progress.recordProgression(raidID, 40).index);
+            Assert.False((bool)WorldGame.Value<object>(raids.checkRaidStillActive(guild, raidID)));
+            Assert.Null(WorldGame.Value<object>(raids.getActiveRaidID()));
+
+            Assert.Contains("Invalid raid ID", WorldGame.Error(progress.cancelRaid("player_1", "raid_other")));
+            Assert.Equal(1, progress.cancelRaid("player_1", raidID).index);
+            Assert.Null(progress.activeRaidID);
+            Assert.True(progress.hasProgression(raidID));
+        }
+    }
+
+    // Difficulties of a raid location unlock one after another for the guild, and a finished
+    // difficulty cools down for its template's cooldown.
+    [Fact]
+    public void DifficultiesUnlockInTurnAndCoolDownAfterARaid()
+    {
+        using (new GuildGame())
+        {
+            ModelEntity guild = GuildGame.JoinedGuild(("player_1", GuildRank.Leader));
+            RaidWorld();
+            GuildPOIProgressionComponent progress = GuildGame.Component<GuildPOIProgressionComponent>(guild);
+            model.system.RaidSystem raids = new model.system.RaidSystem();
+
+            Assert.Equal(-1, haxe.lang.Runtime.toInt(WorldGame.Value<object>(raids.getRaidDifficultyUnlocked("raid_1"))));
+            progress.unlockNextDifficulty("poi_raid_lima");
+            Assert.Equal(0, haxe.lang.Runtime.toInt(WorldGame.Value<object>(raids.getRaidDifficultyUnlocked("raid_1"))));
+            Assert.False(progress.hasUnlockedDifficulty("poi_raid_lima", 1));
+            progress.unlockNextDifficulty("poi_raid_lima");
+            Assert.True(progress.hasUnlockedDifficulty("poi_raid_lima", 1));
+
+            Assert.Equal(0.0, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidCooldownRemaining("raid_1", 1))));
+            progress.setLastCompletionTime("poi_raid_lima", 1, utils.DateUtils.now() - 10 * 60000);
+            Assert.InRange(haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidCooldownRemaining("raid_1", 1))), 19 * 60000, 20 * 60000);
+            Assert.Equal(0.0, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidCooldownRemaining("raid_1", 0))));
+            Assert.Contains("has no difficulty 2", WorldGame.Error(raids.getRaidCooldownRemaining("raid_1", 2)));
+        }
+    }
+}
