@@ -37,6 +37,8 @@ namespace Host
                     Console.WriteLine("error: haxe.root.MainObject is not in the build (see KeptOut.props)");
                     return 1;
                 }
+                // The game's warnings and errors go to standard error, as Unity's console shows them.
+                logging.Logging.getLogger(null).addHandler(new ConsoleLogHandler());
                 // The scene's UI root, which the game's screens attach to (UIRoot(Clone)/Camera/Anchor).
                 UnityEngine.Object.Instantiate(Resources.Load("UI/UIRoot", typeof(GameObject)));
                 // The scene's object that carries MainObject; the game finds it by the name GameDemo.
@@ -173,6 +175,17 @@ namespace Host
 
         // The game modes on GameModeController's stack, bottom first (looked up by name, as the
         // game-mode classes may be out of the build).
+        // Writes each log record of level WARNING and above to standard error.
+        sealed class ConsoleLogHandler : logging.Handler
+        {
+            public ConsoleLogHandler() : base(new haxe.lang.Null<int>(logging.Level.WARNING, true)) { }
+
+            public override void emit(logging.LogRecord record)
+            {
+                Console.Error.WriteLine("log " + record.levelname + ": " + record.message + " (" + record.pathname + ":" + record.lineno + ")");
+            }
+        }
+
         static string GameModes()
         {
             System.Type controllerType = typeof(GameObject).Assembly.GetType("controller.gamemode.GameModeController", false);
@@ -182,7 +195,14 @@ namespace Host
             haxe.root.Array<object> stack = controllerType.GetField("m_modeStack")?.GetValue(controller) as haxe.root.Array<object>;
             if (stack == null || stack.length == 0) return "(none)";
             List<string> names = new List<string>();
-            for (int i = 0; i < stack.length; i++) names.Add(stack[i] == null ? "null" : stack[i].GetType().FullName);
+            for (int i = 0; i < stack.length; i++)
+            {
+                if (stack[i] == null) { names.Add("null"); continue; }
+                // A mode that carries its kind (the error mode's m_type) shows it after its name.
+                FieldInfo kind = stack[i].GetType().GetField("m_type");
+                object value = kind == null ? null : kind.GetValue(stack[i]);
+                names.Add(stack[i].GetType().FullName + (value == null ? "" : "(" + haxe.root.Std.@string(value) + ")"));
+            }
             return string.Join(" > ", names);
         }
     }

@@ -198,6 +198,8 @@ public class GuildTests
             Assert.Equal(GuildRank.Recruit, (GuildRank)haxe.lang.Runtime.toInt(WorldGame.Value<object>(guild.getMemberRank("player_2"))));
             Assert.False(done(f => guilds.promote("player_9", f)));
             Assert.False(done(f => guilds.removeMember("player_1", f)));
+            Assert.True(done(f => guilds.removeMember("player_3", f)));
+            Assert.Equal(0, guild.getMemberRank("player_3").index);
 
             Assert.False(done(f => guilds.leaveGuild(f)));
             Assert.Equal("guild_1", WorldGame.Session.getPlayerComponent().guildID);

@@ -62,7 +62,8 @@ namespace model.system
 						}
 						else
 						{
-							Result removeResult = guildComponent.removeMember(this.playerID);
+							guildComponent._remove(this.playerID);
+							Result removeResult = global::model.Nothing.Success;
 							new global::model.system.GuildSystem_leaveGuild_607__Fun(success, this.playerComponent, this.player, leaveTracker, this.guildID, this._g, this.__return).__hx_invoke1_o(default(double), removeResult);
 						}
 						

@@ -41,7 +41,8 @@ namespace model.system
 						// the member may remove them; otherwise Success(false) and nothing changes.
 						if (( ! (string.Equals(this.playerID, this.memberID)) && guildComponent.canPerformGuildAction(this.memberID, this.playerID) ))
 						{
-							Result changeResult = guildComponent.removeMember(this.memberID);
+							guildComponent._remove(this.memberID);
+							Result changeResult = global::model.Nothing.Success;
 							switch (changeResult.index)
 							{
 								case 0:
