@@ -137,19 +137,19 @@ namespace UnityEngine
         // Makes an asset of the asked-for kind from a file (or, for Object, the kind its extension tells).
         internal static Object LoadFile(string file, Type type)
         {
-            string name = Path.GetFileNameWithoutExtension(file);
-            string ext = Path.GetExtension(file);
-            if (type == typeof(Object))
-            {
-                if (ext.Equals(".prefab", StringComparison.OrdinalIgnoreCase)) type = typeof(GameObject);
-                else if (ext.Equals(".png", StringComparison.OrdinalIgnoreCase) || ext.Equals(".jpg", StringComparison.OrdinalIgnoreCase)) type = typeof(Texture2D);
-                else if (ext.Equals(".mat", StringComparison.OrdinalIgnoreCase)) type = typeof(Material);
-                else if (ext.Equals(".wav", StringComparison.OrdinalIgnoreCase) || ext.Equals(".ogg", StringComparison.OrdinalIgnoreCase) || ext.Equals(".mp3", StringComparison.OrdinalIgnoreCase)) type = typeof(AudioClip);
-                else if (ext.Equals(".ttf", StringComparison.OrdinalIgnoreCase)) type = typeof(Font);
-                else if (s_textExtensions.Contains(ext)) type = typeof(TextAsset);
-                else return null;
-            }
-            return MakeAsset(name, type, () => File.ReadAllBytes(file));
+            if (type == typeof(Object)) type = KindOf(Path.GetExtension(file));
+            return type == null ? null : MakeAsset(Path.GetFileNameWithoutExtension(file), type, () => File.ReadAllBytes(file));
+        }
+
+        // The kind of asset a file's extension tells, or null for one it can't read.
+        internal static Type KindOf(string ext)
+        {
+            if (ext.Equals(".prefab", StringComparison.OrdinalIgnoreCase)) return typeof(GameObject);
+            if (ext.Equals(".png", StringComparison.OrdinalIgnoreCase) || ext.Equals(".jpg", StringComparison.OrdinalIgnoreCase)) return typeof(Texture2D);
+            if (ext.Equals(".mat", StringComparison.OrdinalIgnoreCase)) return typeof(Material);
+            if (ext.Equals(".wav", StringComparison.OrdinalIgnoreCase) || ext.Equals(".ogg", StringComparison.OrdinalIgnoreCase) || ext.Equals(".mp3", StringComparison.OrdinalIgnoreCase)) return typeof(AudioClip);
+            if (ext.Equals(".ttf", StringComparison.OrdinalIgnoreCase)) return typeof(Font);
+            return s_textExtensions.Contains(ext) ? typeof(TextAsset) : null;
         }
 
         internal static Object MakeAsset(string name, Type type, Func<byte[]> readBytes)

@@ -191,12 +191,16 @@ namespace UnityEngine
             }
             string key = name.Replace('\\', '/').Trim('/');
             string ext = Path.GetExtension(key);
-            byte[] bytes;
-            if (!m_entries.TryGetValue(key, out bytes))
+            if (!m_entries.ContainsKey(key))
             {
-                if (ext.Length == 0 || !m_entries.TryGetValue(key.Substring(0, key.Length - ext.Length), out bytes)) return null;
+                if (ext.Length == 0) return null;
+                key = key.Substring(0, key.Length - ext.Length);
             }
-            return Resources.MakeAsset(Path.GetFileNameWithoutExtension(key), type ?? typeof(TextAsset), () => bytes);
+            byte[] bytes;
+            if (!m_entries.TryGetValue(key, out bytes)) return null;
+            // Object (or no type) asks for the kind the entry's extension tells, as Resources.LoadFile does.
+            if (type == null || type == typeof(Object)) type = Resources.KindOf(m_extensions[key]) ?? typeof(TextAsset);
+            return Resources.MakeAsset(Path.GetFileNameWithoutExtension(key), type, () => bytes);
         }
 
         // The load is done at once; the request is complete when it is returned.
