@@ -167,8 +167,8 @@ namespace haxe.root
 		
 		/// <summary>
 		/// Services that read settings the handshake's client config brings: the store (its public
-		/// key), push notifications (the sender ID) and tracking. The Google ones are for Android
-		/// only.
+		/// key) and push notifications (the sender ID); tracking, registered in Awake, reads its settings
+		/// when it first sends. The Google ones are for Android only.
 		/// </summary>
 		public static void initializeServicesAfterHandshake()
 		{
@@ -191,8 +191,6 @@ namespace haxe.root
 			{
 				((global::model.service.purchase.IPurchaseService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.purchase.IPurchaseService))) ).setProductIDs(((global::model.component.store.StoreIAPComponent) (iap.@params[0]) ));
 			}
-			
-			global::model.service.ServiceLocator.registerService(typeof(global::model.service.tracking.ITrackingService), new global::model.service.tracking.TrackingService());
 		}
 		
 		
