@@ -39,8 +39,9 @@ namespace Host
                 }
                 // The game's warnings and errors go to standard error, as Unity's console shows them.
                 logging.Logging.getLogger(null).addHandler(new ConsoleLogHandler());
-                // The scene's UI root, which the game's screens attach to (UIRoot(Clone)/Camera/Anchor).
-                UnityEngine.Object.Instantiate(Resources.Load("UI/UIRoot", typeof(GameObject)));
+                // The scene's UI root, which the game's screens attach to (UIRoot(Clone)/Camera/Anchor);
+                // it stays through the game's level loads, as the loading screen on it does.
+                UnityEngine.Object.DontDestroyOnLoad(UnityEngine.Object.Instantiate(Resources.Load("UI/UIRoot", typeof(GameObject))));
                 // The scene's object that carries MainObject; the game finds it by the name GameDemo.
                 GameObject root = new GameObject("GameDemo");
                 root.AddComponent(mainType);
@@ -91,9 +92,16 @@ namespace Host
             return 0;
         }
 
+        // Frames take their time, as Unity's do: the server's answers arrive while they run.
         static void Frames(int n)
         {
-            for (int i = 0; i < n && !StandIn.QuitRequested; i++) StandIn.Step(FrameTime);
+            for (int i = 0; i < n && !StandIn.QuitRequested; i++)
+            {
+                System.Diagnostics.Stopwatch frame = System.Diagnostics.Stopwatch.StartNew();
+                StandIn.Step(FrameTime);
+                int left = (int)(FrameTime * 1000) - (int)frame.ElapsedMilliseconds;
+                if (left > 0) System.Threading.Thread.Sleep(left);
+            }
         }
 
         // The game reads SERVER_URL from Resources/generated/config through its configuration

@@ -6,7 +6,8 @@ using Xunit;
 // start-up: the program starts as the host starts it (the server stand-in on 127.0.0.1, the
 // scene's UI root, MainObject on the scene's GameDemo object, SERVER_URL at the stand-in), shows
 // the loading screen with the preload templates' text, hands the handshake to the server and
-// takes the template data the server serves for the version its client config names.
+// takes the template data the server serves for the version its client config names; a new
+// device then gets its account and is shown the login screen.
 [Collection("game")]
 public class StartTests : IDisposable
 {
@@ -24,6 +25,7 @@ public class StartTests : IDisposable
         typeof(utils.ClientRequests).GetField("m_instance"),
         typeof(model.system.ClientSystem).GetField("m_instance"),
         typeof(account.AccountManager).GetField("m_instance"),
+        typeof(model.system.PlayerSystem).GetField("m_instance"),
         typeof(ngui.InterstitialManager).GetField("s_instance"),
         typeof(ngui.PopupManager).GetField("s_instance"),
         typeof(ui.UIManager).GetField("s_instance"),
@@ -34,6 +36,7 @@ public class StartTests : IDisposable
     readonly object[] m_saved = new object[s_statics.Length];
     readonly System.Collections.Generic.Dictionary<Type, object> m_savedServices;
     readonly haxe.ds.StringMap<object> m_savedSingletons;
+    readonly string[] m_savedTokens;
 
     public StartTests()
     {
@@ -47,7 +50,9 @@ public class StartTests : IDisposable
         model.service.ServiceLocator.s_services.Clear();
         m_savedSingletons = model.entity.ModelEntity.s_singletons;
         model.entity.ModelEntity.s_singletons = new haxe.ds.StringMap<object>();
-        // As a first start: no template data or string table cached from the server yet.
+        // As a first start: no account on the device, no template data or string table cached
+        // from the server yet.
+        m_savedTokens = JobGame.PutTokensAside();
         utils.CacheUrl.clearTemplateKey();
         utils.CacheUrl.clearStringTableKey();
     }
@@ -64,6 +69,7 @@ public class StartTests : IDisposable
         model.entity.ModelEntity.s_singletons = m_savedSingletons;
         utils.CacheUrl.clearTemplateKey();
         utils.CacheUrl.clearStringTableKey();
+        JobGame.GiveTokensBack(m_savedTokens);
     }
 
     // The repository's root: the folder of Game.csproj above the working or the program's folder,
@@ -109,6 +115,7 @@ public class StartTests : IDisposable
         m_server = new GameServerStandIn.GameServer(Path.Combine(root, "stubs", "server", "data"));
         string url = m_server.Start();
         m_uiRoot = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("UI/UIRoot", typeof(UnityEngine.GameObject)));
+        UnityEngine.Object.DontDestroyOnLoad(m_uiRoot);
         m_root = new UnityEngine.GameObject("GameDemo");
         m_root.AddComponent(typeof(haxe.root.MainObject));
         object config = model.service.ServiceLocator.getService<object>(typeof(model.service.configuration.IConfiguration));
@@ -125,5 +132,11 @@ public class StartTests : IDisposable
         Assert.False(HasTemplate(store, "locale"));
         FramesUntil(() => HasTemplate(store, "locale"), "server templates");
         Assert.NotNull(model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent)).@params[0]);
+
+        // A new device gets its API token from the server, logs in and is shown the login
+        // screen: the choice of faction for its first player.
+        FramesUntil(() => account.AccountManager.getInstance().get_apiToken() != null, "API token");
+        FramesUntil(() => UnityEngine.GameObject.Find("UIRoot(Clone)/Camera/Anchor/layout_FactionSelect(Clone)/btnJoinSurvivors") != null, "faction choice");
+        Assert.IsType<controller.gamemode.LoginGameMode>(controller.gamemode.GameModeController.s_instance.m_modeStack[1]);
     }
 }

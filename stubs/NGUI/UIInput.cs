@@ -37,6 +37,14 @@ public class UIInput : UnityEngine.MonoBehaviour
     string m_value = "";
     string m_defaultText;
 
+    // The label is a reference set in Unity's editor, which a stand-in prefab cannot hold: an unset
+    // label is the UILabel on the field or below it.
+    void Awake()
+    {
+        UILabel[] labels = gameObject.GetComponentsInChildren<UILabel>(true);
+        if (label == null && labels.Length > 0) label = labels[0];
+    }
+
     public string value
     {
         get { return m_value; }

@@ -135,6 +135,18 @@ namespace controller.gamemode
 					}
 					
 					global::ui.ActivityIndicator.show();
+					// A device with no account yet asks the server for one first; the AccountLogin
+					// waits in the queue until the token has come.
+					if (( global::account.AccountManager.getInstance().get_apiToken() == null ) && global::account.AccountManager.getInstance().isAnonymous())
+					{
+						if (( global::model.network.ServerDispatcher.m_instance == null ))
+						{
+							global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
+						}
+						
+						global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.APITokenRequest, default(global::haxe.lang.Null<bool>));
+					}
+					
 					global::model.system.ClientSystem.m_instance.handleLogin(global::utils.UUID.generate(), new global::haxe.lang.Closure(this, "onSessionLogin", 863386098));
 					break;
 				}
