@@ -26,6 +26,10 @@ namespace Host
 
         public static int Main(string[] args)
         {
+            // The server stand-in keeps its accounts only while it runs, so the device's saved data
+            // (PlayerPrefs, cached bundles) starts afresh too, unless STANDIN_PERSISTENT_DATA_PATH names a folder.
+            if (Environment.GetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH") == null)
+                Environment.SetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory("game-").FullName);
             using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(DataFolder()))
             {
                 string url = server.Start();

@@ -92,6 +92,9 @@ namespace GameServerStandIn
             public string Name;
             public object Faction;
             public object Language;
+            /// <summary>The player's entity (model.entity.ModelEntity), made from the "player"
+            /// template; null when the data folder has none.</summary>
+            public object Entity;
         }
 
         readonly object m_lock = new object();
@@ -105,6 +108,7 @@ namespace GameServerStandIn
         readonly Dictionary<string, List<object>> m_snapshotsByMap = new Dictionary<string, List<object>>(StringComparer.Ordinal);
         readonly Dictionary<string, int> m_trackingCounts = new Dictionary<string, int>(StringComparer.Ordinal);
         readonly string m_dataDir;
+        model.tpl.TemplateCompilerOutput m_templates;
         HttpListener m_listener;
         Thread m_thread;
         int m_nextID;
@@ -647,6 +651,8 @@ namespace GameServerStandIn
                     model.component.account.AccountComponent ac = accountEntity == null ? null
                         : accountEntity.getComponent_<model.component.account.AccountComponent>(typeof(model.component.account.AccountComponent));
                     if (ac != null) ac.players.push(playerID);
+                    gp.Entity = NewPlayerEntity(gp);
+                    if (gp.Entity != null) events.Add(ServerEvent("PlayerUpdated", gp.Entity));
                     events.Add(ServerEvent("PlayerAddedToAccount"));
                     break;
                 }
@@ -791,6 +797,37 @@ namespace GameServerStandIn
             entity.addComponent(account);
             p.Account = entity;
             return ServerEvent("AccountLogin", now, entity, p.Salt);
+        }
+
+        // A new player's entity: made from the "player" template of the data the server serves
+        // (data/VERSION/templates.tplc, read with the game's own classes) and given the name,
+        // faction and language it was asked for. Null when there is no such template.
+        model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
+        {
+            model.tpl.ModelEntityTemplate template = Template("player");
+            if (template == null) return null;
+            model.Result made = model.entity.ModelEntity.create(template, null, gp.PlayerID);
+            if (made.index != 1) return null;
+            model.entity.ModelEntity entity = (model.entity.ModelEntity)made.@params[0];
+            model.component.player.PlayerComponent player = entity.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
+            if (player == null) return null;
+            player.playerID = gp.PlayerID;
+            player.displayName = gp.Name;
+            player.faction = (model.Faction)gp.Faction;
+            player.lastLanguage = (model.Language)gp.Language;
+            return entity;
+        }
+
+        // A template of the served data by its ID (each read once); null when there is none.
+        model.tpl.ModelEntityTemplate Template(string templateID)
+        {
+            if (m_templates == null)
+            {
+                string file = m_dataDir == null ? null : Path.Combine(m_dataDir, ServerVersion, "templates.tplc");
+                if (file == null || !File.Exists(file)) return null;
+                m_templates = new model.tpl.TemplateCompilerOutput(new model.tpl.TemplateCompilerOutputData(new utils.FileInflateStream(file, default(haxe.lang.Null<int>), default(haxe.lang.Null<int>))));
+            }
+            return m_templates.getTemplate(templateID);
         }
 
         // Opens a body that model.network.Security sealed: nonce (12 bytes), then the AES-GCM
