@@ -26,6 +26,15 @@ namespace Host
 
         public static int Main(string[] args)
         {
+            // Unity ends the process with all its threads when the game quits (the game's physics
+            // thread runs until then).
+            int code = Run();
+            Environment.Exit(code);
+            return code;
+        }
+
+        static int Run()
+        {
             // The server stand-in keeps its accounts only while it runs, so the device's saved data
             // (PlayerPrefs, cached bundles) starts afresh too, unless STANDIN_PERSISTENT_DATA_PATH names a folder.
             if (Environment.GetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH") == null)

@@ -147,6 +147,27 @@ namespace DataTool
                 }
                 return new global::haxe.root.Array<object>(items.ToArray());
             }
+            if (s[pos] == '{')
+            {
+                // {CLASS FIELD = VALUE, ...}: an instance of the class (made as the inflater makes
+                // one) with those fields set.
+                int nameStart = ++pos;
+                while (pos < s.Length && s[pos] != ' ' && s[pos] != '}') pos++;
+                Type cls = global::haxe.root.Type.resolveClass(s.Substring(nameStart, pos - nameStart));
+                if (cls == null) throw new FormatException("no class " + s.Substring(nameStart, pos - nameStart));
+                object obj = global::serialization.Inflater.createEmpty(cls);
+                while (true)
+                {
+                    while (pos < s.Length && (s[pos] == ' ' || s[pos] == ',')) pos++;
+                    if (pos >= s.Length) throw new FormatException("unclosed {");
+                    if (s[pos] == '}') { pos++; return obj; }
+                    int eq = s.IndexOf('=', pos);
+                    if (eq < 0) throw new FormatException("expected FIELD = VALUE in {}");
+                    string field = s.Substring(pos, eq - pos).Trim();
+                    pos = eq + 1;
+                    global::haxe.root.Reflect.setField(obj, field, ParseValue(s, ref pos));
+                }
+            }
             if (s[pos] == '"')
             {
                 int end = s.IndexOf('"', pos + 1);
@@ -156,7 +177,7 @@ namespace DataTool
                 return text;
             }
             int start = pos;
-            while (pos < s.Length && s[pos] != ',' && s[pos] != ']' && s[pos] != ' ') pos++;
+            while (pos < s.Length && s[pos] != ',' && s[pos] != ']' && s[pos] != '}' && s[pos] != ' ') pos++;
             string word = s.Substring(start, pos - start);
             if (word.StartsWith("@")) return LocaleID(word.Substring(1));
             if (word == "true") return true;

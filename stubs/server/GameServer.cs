@@ -9,7 +9,9 @@
 //               (application/vnd.pz.serialized), or the same sealed as model.network.Security does
 //               (application/vnd.pz.encrypted: AES-GCM under SHA-256 of the salt this server gave
 //               the account with AccountLogin, nonce + ciphertext + tag); each is read back with
-//               serialization.Inflater, kept with its player and applied to the state kept for it;
+//               serialization.Inflater, kept with its player and applied to the state kept for it
+//               (the player and world entities are made from the "player", "inventory" and
+//               "world" templates of the data folder, read with the game's own classes);
 //   /tracking   tracking payloads, counted per tracking device ID;
 //   /chat       a chat message posted by model.service.ServerCall, kept with its channel (read
 //               back by the ChatLoad request);
@@ -83,6 +85,10 @@ namespace GameServerStandIn
             public int DefenseLogClears;
             public int DailyQuestNewClears;
             public readonly Dictionary<string, int> DailyQuestProgress = new Dictionary<string, int>(StringComparer.Ordinal);
+            /// <summary>The world entity (model.entity.ModelEntity) the account's world requests
+            /// answer with, made from the "world" template on first use; null when the data folder
+            /// has none.</summary>
+            public object World;
         }
 
         /// <summary>A player of an account, as PlayerCreate names it.</summary>
@@ -591,15 +597,17 @@ namespace GameServerStandIn
 
         // What one request gives rise to. AccountLogin records the session and answers with the
         // account entity and the session's salt; AccountAlias gives the email account's API
-        // token; PlayerCreate adds the player to the account or refuses its name; PlayerGetInfo
-        // tells what is known of the players asked for; ChatLoad gives the channel's messages
-        // posted to /chat; RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find
-        // no active raid (no guilds are kept). The
+        // token; PlayerCreate adds the player to the account or refuses its name, and sends the
+        // new player's entity first when the data has a "player" template; PlayerGetInfo
+        // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
+        // the account's world entity when the data has a "world" template; ChatLoad gives the
+        // channel's messages posted to /chat; RedeemCode looks the code up; GuildRaidCancel and
+        // GuildRaidExtend find no active raid (no guilds are kept). The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
-        // The requests that need the game's template data (player and world entities, combat,
-        // store, guilds, leaderboards) are kept with the player and not answered yet.
+        // The other requests that need the game's template data (combat, store, guilds,
+        // leaderboards, ...) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -659,6 +667,14 @@ namespace GameServerStandIn
                 case "PlayerLogout":
                     p.SessionID = null;
                     break;
+                case "WorldLoad":
+                case "RequestWorldTabData":
+                {
+                    // Both ask for the world as it is now.
+                    model.entity.ModelEntity world = WorldOf(p);
+                    if (world != null) events.Add(ServerEvent("WorldUpdated", world));
+                    break;
+                }
                 case "PlayerGetInfo":
                 {
                     // What the server knows of each player asked for that it has: ID, name and the
@@ -800,8 +816,9 @@ namespace GameServerStandIn
         }
 
         // A new player's entity: made from the "player" template of the data the server serves
-        // (data/VERSION/templates.tplc, read with the game's own classes) and given the name,
-        // faction and language it was asked for. Null when there is no such template.
+        // (data/VERSION/templates.tplc, read with the game's own classes), given the name,
+        // faction and language it was asked for and an empty inventory. Null when there is no
+        // such template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
             model.tpl.ModelEntityTemplate template = Template("player");
@@ -815,7 +832,30 @@ namespace GameServerStandIn
             player.displayName = gp.Name;
             player.faction = (model.Faction)gp.Faction;
             player.lastLanguage = (model.Language)gp.Language;
+            // The player's units and items are kept in an inventory it contains (found by its
+            // InventoryComponent, PlayerComponent.get_inventoryID), made from the "inventory"
+            // template, empty.
+            model.tpl.ModelEntityTemplate inventoryTemplate = Template("inventory");
+            if (inventoryTemplate == null) return null;
+            model.Result inventory = model.entity.ModelEntity.create(inventoryTemplate, null, gp.PlayerID + ":inventory");
+            if (inventory.index != 1 || player.addEntity((model.entity.ModelEntity)inventory.@params[0]).index != 1) return null;
             return entity;
+        }
+
+        // The world the account's client is sent: made once from the "world" template of the
+        // served data under the key the client stores and loads it by ("wz:{world}:data",
+        // WorldSystem.loadWorld), then kept. Null when there is no such template.
+        model.entity.ModelEntity WorldOf(PlayerRecord p)
+        {
+            if (p.World == null)
+            {
+                model.tpl.ModelEntityTemplate template = Template("world");
+                if (template == null) return null;
+                model.Result made = model.entity.ModelEntity.create(template, null, "wz:{world}:data");
+                if (made.index != 1) return null;
+                p.World = made.@params[0];
+            }
+            return (model.entity.ModelEntity)p.World;
         }
 
         // A template of the served data by its ID (each read once); null when there is none.
