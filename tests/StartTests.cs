@@ -7,7 +7,8 @@ using Xunit;
 // scene's UI root, MainObject on the scene's GameDemo object, SERVER_URL at the stand-in), shows
 // the loading screen with the preload templates' text, hands the handshake to the server and
 // takes the template data the server serves for the version its client config names; a new
-// device then gets its account and is shown the login screen.
+// device then gets its account, is shown the login screen, makes its first player and reaches the
+// world map.
 [Collection("game")]
 public class StartTests : IDisposable
 {
@@ -16,23 +17,24 @@ public class StartTests : IDisposable
     UnityEngine.GameObject m_root;
 
     // The statics a start fills in: each starts empty, as in a fresh process, and gets its
-    // value back afterwards (other tests keep their game in them).
-    static readonly System.Reflection.FieldInfo[] s_statics =
+    // value back afterwards (other tests keep their game in them). The game's systems
+    // (model.system) too: the screens of the start listen to them.
+    static readonly System.Reflection.FieldInfo[] s_statics = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(new[]
     {
         typeof(haxe.root.MainObject).GetField("instance"),
         typeof(controller.gamemode.GameModeController).GetField("s_instance"),
         typeof(model.network.ServerDispatcher).GetField("m_instance"),
         typeof(utils.ClientRequests).GetField("m_instance"),
-        typeof(model.system.ClientSystem).GetField("m_instance"),
         typeof(account.AccountManager).GetField("m_instance"),
-        typeof(model.system.PlayerSystem).GetField("m_instance"),
         typeof(ngui.InterstitialManager).GetField("s_instance"),
         typeof(ngui.PopupManager).GetField("s_instance"),
         typeof(ui.UIManager).GetField("s_instance"),
         typeof(ngui.Locale).GetField("m_preload"),
+        typeof(ngui.Locale).GetField("m_template"),
         typeof(model.tpl.TemplateDataStore).GetField("m_data"),
         typeof(model.service.translation.TranslationService).GetField("m_data"),
-    };
+    }, System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(typeof(model.system.PlayerSystem).Assembly.GetTypes(),
+        t => t.Namespace == "model.system" && !t.IsGenericTypeDefinition ? t.GetField("m_instance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly) : null), f => f != null)));
     readonly object[] m_saved = new object[s_statics.Length];
     readonly System.Collections.Generic.Dictionary<Type, object> m_savedServices;
     readonly haxe.ds.StringMap<object> m_savedSingletons;
@@ -94,6 +96,13 @@ public class StartTests : IDisposable
         Assert.Fail("no " + what + " after 1500 frames");
     }
 
+    static bool InMode(Type mode)
+    {
+        haxe.root.Array<object> stack = controller.gamemode.GameModeController.s_instance.m_modeStack;
+        for (int i = 0; i < stack.length; i++) if (stack[i] != null && stack[i].GetType() == mode) return true;
+        return false;
+    }
+
     static UILabel LoadingText()
     {
         UnityEngine.GameObject field = UnityEngine.GameObject.Find("UIRoot(Clone)/Camera/Anchor/layout_Loading(Clone)/loadingField");
@@ -138,5 +147,17 @@ public class StartTests : IDisposable
         FramesUntil(() => account.AccountManager.getInstance().get_apiToken() != null, "API token");
         FramesUntil(() => UnityEngine.GameObject.Find("UIRoot(Clone)/Camera/Anchor/layout_FactionSelect(Clone)/btnJoinSurvivors") != null, "faction choice");
         Assert.IsType<controller.gamemode.LoginGameMode>(controller.gamemode.GameModeController.s_instance.m_modeStack[1]);
+
+        // The player picks a faction and a name; the server makes the player, and the game goes
+        // on to the world map with the metagame's HUD.
+        Assert.True(UICamera.StandInTap(UnityEngine.GameObject.Find("btnJoinSurvivors")));
+        FramesUntil(() => UnityEngine.GameObject.Find("textEntryUsername") != null, "name entry");
+        UnityEngine.GameObject.Find("textEntryUsername").GetComponent<UIInput>().StandInType("Starter" + Guid.NewGuid().ToString("N").Substring(0, 6));
+        Assert.True(UICamera.StandInTap(UnityEngine.GameObject.Find("btnSubmit")));
+        FramesUntil(() => InMode(typeof(controller.gamemode.WorldMapGameMode))
+            && UnityEngine.GameObject.Find("UIRoot(Clone)/Camera/Anchor/layout_MetagameHUD(Clone)/topBar") != null, "world map");
+        model.component.player.PlayerComponent player = ((model.service.session.SessionService)model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))).getPlayerComponent();
+        Assert.Equal(model.Faction.Human, player.faction);
+        Assert.StartsWith("Starter", player.displayName);
     }
 }

@@ -186,6 +186,10 @@ namespace DataTool
             if (int.TryParse(word, NumberStyles.Integer, CultureInfo.InvariantCulture, out n)) return n;
             double d;
             if (double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return d;
+            // ENUM.CONSTRUCTOR: a value of a game enum without parameters.
+            int dot = word.LastIndexOf('.');
+            Type e = dot < 0 ? null : global::haxe.root.Type.resolveEnum(word.Substring(0, dot));
+            if (e != null) return global::haxe.root.Type.createEnum<object>(e, word.Substring(dot + 1), null);
             throw new FormatException("bad value " + word);
         }
 

@@ -17,6 +17,9 @@ namespace UnityEngine
             }
         }
 
+        // A prefab stand-in's clip (Resources.NewPrefab): a named state of no length.
+        internal void AddPlaceholderClip(string name) { m_states[name] = new AnimationState(); }
+
         internal override void AfterShallowCopy()
         {
             var copy = new Dictionary<string, AnimationState>();

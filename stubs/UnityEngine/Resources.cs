@@ -179,7 +179,8 @@ namespace UnityEngine
         // A prefab: a GameObject outside the scene. A prefab file that holds text lists the objects
         // below its root, one a line as a '/'-separated path, each with the names of the components
         // it carries after a ':' ("." is the root itself); '#' starts a comment line. An empty file
-        // is a bare GameObject.
+        // is a bare GameObject. A renderer gets a blank material; UnityEngine.Animation(a,b) is an
+        // Animation with clips a and b of no length.
         static GameObject NewPrefab(string name, byte[] bytes)
         {
             GameObject root = GameObject.NewAsset(name);
@@ -205,11 +206,24 @@ namespace UnityEngine
                     }
                 }
                 if (colon < 0) continue;
-                foreach (string typeName in line.Substring(colon + 1).Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string token in line.Substring(colon + 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 {
+                    // UnityEngine.Animation(a,b): an Animation with clips named a and b.
+                    int paren = token.IndexOf('(');
+                    string typeName = paren < 0 ? token : token.Substring(0, paren);
                     Type t = typeof(GameObject).Assembly.GetType(typeName, false);
                     if (t == null) Debug.LogError("prefab " + name + ": no component type " + typeName);
-                    else go.AddComponent(t);
+                    else
+                    {
+                        Component c = go.AddComponent(t);
+                        // A renderer's material is art too: a blank placeholder.
+                        Renderer r = c as Renderer;
+                        if (r != null) r.sharedMaterial = new Material((Shader)null);
+                        Animation a = c as Animation;
+                        if (a != null && paren >= 0)
+                            foreach (string clip in token.Substring(paren + 1).TrimEnd(')').Split(','))
+                                a.AddPlaceholderClip(clip);
+                    }
                 }
             }
             return root;

@@ -844,7 +844,8 @@ namespace GameServerStandIn
 
         // The world the account's client is sent: made once from the "world" template of the
         // served data under the key the client stores and loads it by ("wz:{world}:data",
-        // WorldSystem.loadWorld), then kept. Null when there is no such template.
+        // WorldSystem.loadWorld), holding a location of each world location template, then kept.
+        // Null when there is no such template.
         model.entity.ModelEntity WorldOf(PlayerRecord p)
         {
             if (p.World == null)
@@ -853,7 +854,22 @@ namespace GameServerStandIn
                 if (template == null) return null;
                 model.Result made = model.entity.ModelEntity.create(template, null, "wz:{world}:data");
                 if (made.index != 1) return null;
-                p.World = made.@params[0];
+                // Its locations: one entity of each template of the data that is a world location.
+                model.entity.ModelEntity world = (model.entity.ModelEntity)made.@params[0];
+                model.component.world.WorldComponent locations = world.getComponent_<model.component.world.WorldComponent>(typeof(model.component.world.WorldComponent));
+                haxe.root.Array<object> ids = m_templates.getTemplateIDs();
+                for (int i = 0; i < ids.length; i++)
+                {
+                    model.tpl.ModelEntityTemplate t = Template((string)ids[i]);
+                    bool isLocation = false;
+                    haxe.root.Array<object> names = t.get_sortedComponents();
+                    for (int j = 0; j < names.length; j++)
+                        if (((model.tpl.ComponentDefinition)t.componentDefinitions.@get((string)names[j]).@value).get_cls() == typeof(model.component.world.WorldLocationComponent)) isLocation = true;
+                    if (!isLocation) continue;
+                    model.Result location = model.entity.ModelEntity.create(t, null, t.templateID);
+                    if (location.index != 1 || locations.addEntity((model.entity.ModelEntity)location.@params[0]).index != 1) return null;
+                }
+                p.World = world;
             }
             return (model.entity.ModelEntity)p.World;
         }

@@ -524,7 +524,7 @@ namespace model.component.poi
         }
     }
 
-    public class SoloCampaignDayEntry
+    public class SoloCampaignDayEntry : haxe.lang.HxObject
     {
         public SoloCampaignDayEntry(string mission, haxe.root.Array<object> rewards, int description)
         {
@@ -540,7 +540,7 @@ namespace model.component.poi
         public int description;
     }
 
-    public class SoloCampaignEntry
+    public class SoloCampaignEntry : haxe.lang.HxObject
     {
         public SoloCampaignType campaignType;
 

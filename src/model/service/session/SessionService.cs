@@ -219,13 +219,12 @@ namespace model.service.session
 		}
 		
 		
+		/// <summary>
+		/// The session's guild; Success(null) while none is loaded (a player without a guild), as
+		/// its callers read it.
+		/// </summary>
 		public virtual global::model.Result getGuild()
 		{
-			if (( this.m_guild == null ))
-			{
-				return global::model.Result.Error("No guild is loaded in the session");
-			}
-			
 			return global::model.Result.Success(((object) (this.m_guild) ));
 		}
 		
