@@ -159,5 +159,7 @@ public class StartTests : IDisposable
         model.component.player.PlayerComponent player = ((model.service.session.SessionService)model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))).getPlayerComponent();
         Assert.Equal(model.Faction.Human, player.faction);
         Assert.StartsWith("Starter", player.displayName);
+        // The start's loading screen went with the login.
+        Assert.Null(LoadingText());
     }
 }

@@ -80,6 +80,13 @@ namespace controller.gamemode
 				this.m_scene = null;
 			}
 			
+			// The start's loading screen, handed on by the initial mode, stays up through the login
+			// and goes with it.
+			if (( ( global::ngui.InterstitialManager.s_instance != null ) && ( global::ngui.InterstitialManager.s_instance.activeInterstitial == this.m_loadingScreen ) ))
+			{
+				global::ngui.InterstitialManager.s_instance.remove();
+			}
+			
 			base.onModeLeave();
 		}
 		
