@@ -821,11 +821,8 @@ namespace GameServerStandIn
         // such template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
-            model.tpl.ModelEntityTemplate template = Template("player");
-            if (template == null) return null;
-            model.Result made = model.entity.ModelEntity.create(template, null, gp.PlayerID);
-            if (made.index != 1) return null;
-            model.entity.ModelEntity entity = (model.entity.ModelEntity)made.@params[0];
+            model.entity.ModelEntity entity = Create(Template("player"), gp.PlayerID);
+            if (entity == null) return null;
             model.component.player.PlayerComponent player = entity.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
             if (player == null) return null;
             player.playerID = gp.PlayerID;
@@ -835,10 +832,8 @@ namespace GameServerStandIn
             // The player's units and items are kept in an inventory it contains (found by its
             // InventoryComponent, PlayerComponent.get_inventoryID), made from the "inventory"
             // template, empty.
-            model.tpl.ModelEntityTemplate inventoryTemplate = Template("inventory");
-            if (inventoryTemplate == null) return null;
-            model.Result inventory = model.entity.ModelEntity.create(inventoryTemplate, null, gp.PlayerID + ":inventory");
-            if (inventory.index != 1 || player.addEntity((model.entity.ModelEntity)inventory.@params[0]).index != 1) return null;
+            model.entity.ModelEntity inventory = Create(Template("inventory"), gp.PlayerID + ":inventory");
+            if (inventory == null || player.addEntity(inventory).index != 1) return null;
             return entity;
         }
 
@@ -850,12 +845,9 @@ namespace GameServerStandIn
         {
             if (p.World == null)
             {
-                model.tpl.ModelEntityTemplate template = Template("world");
-                if (template == null) return null;
-                model.Result made = model.entity.ModelEntity.create(template, null, "wz:{world}:data");
-                if (made.index != 1) return null;
+                model.entity.ModelEntity world = Create(Template("world"), "wz:{world}:data");
+                if (world == null) return null;
                 // Its locations: one entity of each template of the data that is a world location.
-                model.entity.ModelEntity world = (model.entity.ModelEntity)made.@params[0];
                 model.component.world.WorldComponent locations = world.getComponent_<model.component.world.WorldComponent>(typeof(model.component.world.WorldComponent));
                 haxe.root.Array<object> ids = m_templates.getTemplateIDs();
                 for (int i = 0; i < ids.length; i++)
@@ -866,12 +858,21 @@ namespace GameServerStandIn
                     for (int j = 0; j < names.length; j++)
                         if (((model.tpl.ComponentDefinition)t.componentDefinitions.@get((string)names[j]).@value).get_cls() == typeof(model.component.world.WorldLocationComponent)) isLocation = true;
                     if (!isLocation) continue;
-                    model.Result location = model.entity.ModelEntity.create(t, null, t.templateID);
-                    if (location.index != 1 || locations.addEntity((model.entity.ModelEntity)location.@params[0]).index != 1) return null;
+                    model.entity.ModelEntity location = Create(t, t.templateID);
+                    if (location == null || locations.addEntity(location).index != 1) return null;
                 }
                 p.World = world;
             }
             return (model.entity.ModelEntity)p.World;
+        }
+
+        // An entity made from a template with the game's own classes; null when there is no template
+        // or the entity can't be made.
+        static model.entity.ModelEntity Create(model.tpl.ModelEntityTemplate template, string instanceID)
+        {
+            if (template == null) return null;
+            model.Result made = model.entity.ModelEntity.create(template, null, instanceID);
+            return made.index == 1 ? (model.entity.ModelEntity)made.@params[0] : null;
         }
 
         // A template of the served data by its ID (each read once); null when there is none.
