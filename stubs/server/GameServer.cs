@@ -38,7 +38,7 @@ using System.Threading;
 
 namespace GameServerStandIn
 {
-    public sealed class GameServer : IDisposable
+    public sealed partial class GameServer : IDisposable
     {
         /// <summary>An email account of the account endpoints.</summary>
         public sealed class EmailAccount
