@@ -37,6 +37,9 @@ namespace Host
         {
             // The server stand-in keeps its accounts only while it runs, so the device's saved data
             // (PlayerPrefs, cached bundles) starts afresh too, unless STANDIN_PERSISTENT_DATA_PATH names a folder.
+            // The game ships for Android: the device is an Android one unless STANDIN_PLATFORM names another.
+            if (Environment.GetEnvironmentVariable("STANDIN_PLATFORM") == null)
+                Environment.SetEnvironmentVariable("STANDIN_PLATFORM", "Android");
             if (Environment.GetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH") == null)
                 Environment.SetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory("game-").FullName);
             using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(DataFolder()))

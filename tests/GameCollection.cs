@@ -11,5 +11,7 @@ public class GameCollection
     {
         string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid().ToString("N"));
         System.Environment.SetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH", path);
+        // The device the game ships for, as the host runs it.
+        System.Environment.SetEnvironmentVariable("STANDIN_PLATFORM", "Android");
     }
 }

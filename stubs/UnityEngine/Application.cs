@@ -70,10 +70,14 @@ namespace UnityEngine
             }
         }
 
+        // The device the player runs on: STANDIN_PLATFORM names it (a RuntimePlatform name, such
+        // as Android, which the host sets); otherwise the desktop player of this machine's OS.
         public static RuntimePlatform platform
         {
             get
             {
+                RuntimePlatform named;
+                if (Enum.TryParse(Environment.GetEnvironmentVariable("STANDIN_PLATFORM"), out named)) return named;
                 if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows)) return RuntimePlatform.WindowsPlayer;
                 if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX)) return RuntimePlatform.OSXPlayer;
                 return RuntimePlatform.LinuxPlayer;
@@ -186,8 +190,9 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Stand-in for Unity's UnityEngine.AndroidJavaClass: this is not Android and there is no Java VM,
-    /// so calls on it throw, as Unity's does off Android.
+    /// Stand-in for Unity's UnityEngine.AndroidJavaClass: off Android there is no Java VM, so calls on
+    /// it throw, as Unity's does. On the Android stand-in device, GLES20.glGetString(GL_EXTENSIONS)
+    /// answers the extensions of its renderer, which draws nothing and has none.
     /// </summary>
     public sealed class AndroidJavaClass
     {
@@ -197,6 +202,9 @@ namespace UnityEngine
 
         public T CallStatic<T>(string methodName, params object[] args)
         {
+            if (Application.platform == RuntimePlatform.Android && m_className == "android.opengl.GLES20" && methodName == "glGetString"
+                && args.Length == 1 && Convert.ToInt32(args[0]) == 7939 && typeof(T) == typeof(string))
+                return (T)(object)"";
             throw new PlatformNotSupportedException("AndroidJavaClass " + m_className + "." + methodName + ": no Java VM outside Android");
         }
     }
