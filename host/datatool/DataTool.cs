@@ -82,7 +82,7 @@ namespace DataTool
                             if (eq < 0) throw new FormatException("expected FIELD = VALUE");
                             string field = line.Substring(0, eq).Trim();
                             int pos = eq + 1;
-                            object value = ParseValue(line, ref pos);
+                            object value = ParseValue(line, ref pos, FieldType(global::haxe.root.Type.resolveClass(component.name), field));
                             component.templateData.push(new global::model.tpl.ComponentPropertyDefinition(field, value));
                             break;
                     }
@@ -121,10 +121,38 @@ namespace DataTool
             return global::utils.FNVUtils.fnvHash(name);
         }
 
-        static object ParseValue(string s, ref int pos)
+        // The declared type of a field of the class; null when it has none of that name.
+        static Type FieldType(Type cls, string field)
+        {
+            FieldInfo f = cls == null ? null : cls.GetField(field, BindingFlags.Public | BindingFlags.Instance);
+            return f == null ? null : f.FieldType;
+        }
+
+        // A value; target is the type of the field it goes to, where known.
+        static object ParseValue(string s, ref int pos, Type target = null)
         {
             while (pos < s.Length && s[pos] == ' ') pos++;
             if (pos >= s.Length) throw new FormatException("missing value");
+            if (s[pos] == '{' && target != null && target.IsGenericType && target.GetGenericTypeDefinition() == typeof(global::haxe.ds.StringMap<>))
+            {
+                // {"KEY" = VALUE, ...}: a map of the field's own type.
+                pos++;
+                object map = Activator.CreateInstance(target);
+                Type valueType = target.GetGenericArguments()[0];
+                MethodInfo set = target.GetMethod("set");
+                while (true)
+                {
+                    while (pos < s.Length && (s[pos] == ' ' || s[pos] == ',')) pos++;
+                    if (pos >= s.Length) throw new FormatException("unclosed {");
+                    if (s[pos] == '}') { pos++; return map; }
+                    string key = ParseValue(s, ref pos) as string;
+                    while (pos < s.Length && s[pos] == ' ') pos++;
+                    if (key == null || pos >= s.Length || s[pos] != '=') throw new FormatException("expected \"KEY\" = VALUE in a map");
+                    pos++;
+                    object value = ParseValue(s, ref pos, valueType);
+                    set.Invoke(map, new[] { key, valueType == typeof(object) ? value : Convert.ChangeType(value, valueType, CultureInfo.InvariantCulture) });
+                }
+            }
             if (s[pos] == '[')
             {
                 pos++;
@@ -165,7 +193,7 @@ namespace DataTool
                     if (eq < 0) throw new FormatException("expected FIELD = VALUE in {}");
                     string field = s.Substring(pos, eq - pos).Trim();
                     pos = eq + 1;
-                    global::haxe.root.Reflect.setField(obj, field, ParseValue(s, ref pos));
+                    global::haxe.root.Reflect.setField(obj, field, ParseValue(s, ref pos, FieldType(cls, field)));
                 }
             }
             if (s[pos] == '"')
