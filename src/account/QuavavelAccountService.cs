@@ -103,12 +103,40 @@ namespace account
 		
 		
 		/// <summary>
-		/// The translation ID of the text for a service error code: the service sends it as its
-		/// error code.
+		/// The translation ID of the text for a service error code (the service sends the HTTP
+		/// status as its code): a wrong sign-in (401), an unknown address (404), an address in use
+		/// (409); any other code has the default text.
 		/// </summary>
 		public virtual int getErrorForCode(int code)
 		{
-			return code;
+			global::model.component.locale.LocaleComponent locale = global::controller.gamemode.Singletons.locale();
+			switch (code)
+			{
+				case 401:
+				{
+					return locale.papi_error_login_password;
+				}
+				
+				
+				case 404:
+				{
+					return locale.papi_error_unknown_email;
+				}
+				
+				
+				case 409:
+				{
+					return locale.papi_error_create_email_in_use;
+				}
+				
+				
+				default:
+				{
+					return locale.papi_error_default;
+				}
+				
+			}
+			
 		}
 		
 		

@@ -48,11 +48,17 @@ namespace ngui
 		
 		
 		/// <summary>
-		/// The values that the message's placeholders take (an error code's text, say).
+		/// The values that the message's placeholders take (an error code's text, say), as the
+		/// callers hand them: each is put in as text.
 		/// </summary>
 		public virtual void formatError(global::haxe.root.Array<object> @params)
 		{
-			this.m_messageParams = @params;
+			this.m_messageParams = new global::haxe.root.Array<object>(new object[]{});
+			for (int i = 0; i < @params.length; i++)
+			{
+				this.m_messageParams.push(global::utils.StringParams.String(global::haxe.lang.Runtime.toString(@params[i])));
+			}
+			
 			if (( ((global::UnityEngine.Object) (this.m_messageLabel) ) != null ))
 			{
 				this.m_messageLabel.text = global::utils.LocaleUtils.translate(this.m_message, this.m_messageParams);
