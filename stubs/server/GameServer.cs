@@ -596,9 +596,10 @@ namespace GameServerStandIn
         }
 
         // What one request gives rise to. AccountLogin records the session and answers with the
-        // account entity and the session's salt; AccountAlias gives the email account's API
-        // token; PlayerCreate adds the player to the account or refuses its name, and sends the
-        // new player's entity first when the data has a "player" template; PlayerGetInfo
+        // account's latest player, then the account entity and the session's salt; AccountAlias
+        // gives an API token of the email account's game account; PlayerCreate adds the player
+        // to the account or refuses its name, and sends the new player's entity first when the
+        // data has a "player" template; PlayerGetInfo
         // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
         // the account's world entity when the data has a "world" template; ChatLoad gives the
         // channel's messages posted to /chat; RedeemCode looks the code up; GuildRaidCancel and
@@ -616,25 +617,26 @@ namespace GameServerStandIn
             switch (name)
             {
                 case "AccountLogin":
+                    // An account that has a player is sent its latest one first, so that the
+                    // client holds it when the login answer comes.
+                    if (p.Players.Count > 0 && p.Players[p.Players.Count - 1].Entity != null)
+                        events.Add(ServerEvent("PlayerUpdated", p.Players[p.Players.Count - 1].Entity));
                     events.Add(Login(p, haxe.lang.Runtime.toString(e.@params[0])));
                     break;
                 case "AccountAlias":
                 {
-                    // The device account takes on the email account's game account: its API
-                    // token from now on is that account's.
+                    // The device takes on the email account's game account (a new email
+                    // account's is this device's own) under an API token of its own from now on.
                     EmailAccount a = AccountOfAccessToken(haxe.lang.Runtime.toString(e.@params[0]));
                     if (a == null) break;
                     PlayerRecord q;
                     if (!m_playersByAccountID.TryGetValue(a.AccountID, out q))
                     {
-                        q = new PlayerRecord { AccountID = a.AccountID };
+                        q = p;
                         m_playersByAccountID[a.AccountID] = q;
                     }
-                    if (q.ApiToken == null)
-                    {
-                        q.ApiToken = Convert.ToHexString(RandomNumberGenerator.GetBytes(24)).ToLowerInvariant();
-                        m_playersByApiToken[q.ApiToken] = q;
-                    }
+                    q.ApiToken = Convert.ToHexString(RandomNumberGenerator.GetBytes(24)).ToLowerInvariant();
+                    m_playersByApiToken[q.ApiToken] = q;
                     q.Salt = p.Salt;
                     q.SessionID = p.SessionID;
                     events.Add(ServerEvent("AccountAliased", q.ApiToken));

@@ -175,7 +175,7 @@ namespace controller.gamemode
 				
 				case global::controller.gamemode.LoginState.CreatePlayer:
 				{
-					global::ngui.SelectFaction select = new global::ngui.SelectFaction(new global::haxe.lang.Closure(this, "createPlayer", 1510878077), new global::controller.gamemode.LoginGameMode_updateState_PAPIStart__Fun(this), default(global::haxe.lang.Function), global::ngui.NumPlayers.NoPlayers);
+					global::ngui.SelectFaction select = new global::ngui.SelectFaction(new global::haxe.lang.Closure(this, "createPlayer", 1510878077), new global::controller.gamemode.LoginGameMode_updateState_PAPI__Fun(this), default(global::haxe.lang.Function), global::ngui.NumPlayers.NoPlayers);
 					global::controller.gamemode.LoginGameMode.popupManager().showModal(select, default(global::haxe.lang.Null<bool>), global::controller.gamemode.LoginGameMode.onResult());
 					break;
 				}
@@ -183,7 +183,7 @@ namespace controller.gamemode
 				
 				case global::controller.gamemode.LoginState.RetryPlayerName:
 				{
-					global::ngui.SelectPlayerName select = new global::ngui.SelectPlayerName(this.m_faction, new global::haxe.lang.Closure(this, "createPlayer", 1510878077), new global::controller.gamemode.LoginGameMode_updateState_PAPIStart__Fun(this), default(global::haxe.lang.Function), global::ngui.NumPlayers.NoPlayers);
+					global::ngui.SelectPlayerName select = new global::ngui.SelectPlayerName(this.m_faction, new global::haxe.lang.Closure(this, "createPlayer", 1510878077), new global::controller.gamemode.LoginGameMode_updateState_PAPI__Fun(this), default(global::haxe.lang.Function), global::ngui.NumPlayers.NoPlayers);
 					global::controller.gamemode.LoginGameMode.popupManager().showModal(select, default(global::haxe.lang.Null<bool>), global::controller.gamemode.LoginGameMode.onResult());
 					break;
 				}
@@ -237,18 +237,30 @@ namespace controller.gamemode
 		
 		
 		/// <summary>
-		/// The session's login: an account with a player goes on to the game, one without picks a
-		/// faction and a name first.
+		/// The session's login, sent: it is done when the server's AccountLogin answer has come
+		/// (onAccountLogin).
 		/// </summary>
 		public virtual void onSessionLogin(global::model.Result result)
 		{
-			global::ui.ActivityIndicator.hide();
 			if (( result.index == 0 ))
 			{
+				global::ui.ActivityIndicator.hide();
 				global::controller.gamemode.ErrorGameMode.onResult(result);
 				return;
 			}
 			
+			global::utils.ClientAsyncOps.waitForSignalFiltered<object>(global::account.AccountManager.getInstance().signaler, new global::controller.gamemode.LoginGameMode_accountEvent__Fun(3), new global::haxe.lang.Closure(this, "onAccountLogin", 750950715));
+		}
+		
+		
+		/// <summary>
+		/// The server's answer to the session's login (with the player of an account that has
+		/// one): an account with a player goes on to the game, one without picks a faction and a
+		/// name first.
+		/// </summary>
+		public virtual void onAccountLogin()
+		{
+			global::ui.ActivityIndicator.hide();
 			global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 			global::model.Result playerResult = sessionService.getPlayer();
 			bool hasPlayer = ( ( playerResult.index == 1 ) && ( playerResult.@params[0] != null ) );
@@ -258,8 +270,8 @@ namespace controller.gamemode
 		
 		/// <summary>
 		/// The end of a login step: on success the flow goes on to the step given (after an email
-		/// login or account creation, the session logs in again under the new account); on failure
-		/// the step is offered again.
+		/// login or account creation, the game server aliases the account to the email account and
+		/// the session logs in again under it); on failure the step is offered again.
 		/// </summary>
 		public virtual void onLogin(bool success, global::controller.gamemode.LoginState attemptedState)
 		{
@@ -268,7 +280,22 @@ namespace controller.gamemode
 				case global::controller.gamemode.LoginState.PAPILogin:
 				case global::controller.gamemode.LoginState.CreateAccountAndPlayer:
 				{
-					this.updateState(( success ) ? global::controller.gamemode.LoginState.WZLogin : global::controller.gamemode.LoginState.CreatePlayer);
+					global::controller.gamemode.LoginGameMode.clearPopups();
+					if (success)
+					{
+						if (( global::model.network.ServerDispatcher.m_instance == null ))
+						{
+							global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
+						}
+						
+						global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.AccountAlias(global::account.AccountManager.getInstance().nextAccessToken), default(global::haxe.lang.Null<bool>));
+						global::utils.ClientAsyncOps.waitForSignalFiltered<object>(global::account.AccountManager.getInstance().signaler, new global::controller.gamemode.LoginGameMode_accountEvent__Fun(1), new global::haxe.lang.Closure(this, "onAccountAliased", 2056324673));
+					}
+					else
+					{
+						this.updateState(global::controller.gamemode.LoginState.CreatePlayer);
+					}
+					
 					break;
 				}
 				
@@ -298,6 +325,15 @@ namespace controller.gamemode
 				
 			}
 			
+		}
+		
+		
+		/// <summary>
+		/// The device's account answers to the email account now: its session logs in again.
+		/// </summary>
+		public virtual void onAccountAliased()
+		{
+			this.updateState(global::controller.gamemode.LoginState.WZLogin);
 		}
 		
 		
@@ -408,25 +444,25 @@ namespace controller.gamemode
 namespace controller.gamemode
 {
 	/// <summary>
-	/// "Log in" on the faction and name screens: opens the email login.
+	/// Takes the account event that a login step waits for (by its index in AccountEvent) and no
+	/// other.
 	/// </summary>
-	public class LoginGameMode_updateState_PAPIStart__Fun : global::haxe.lang.Function
+	public class LoginGameMode_accountEvent__Fun : global::haxe.lang.Function
 	{
-		public LoginGameMode_updateState_PAPIStart__Fun(global::controller.gamemode.LoginGameMode _g) : base(0, 0)
+		public LoginGameMode_accountEvent__Fun(int index) : base(1, 0)
 		{
-			this._g = _g;
+			this.index = index;
 		}
 		
 		
-		public override object __hx_invoke0_o()
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			global::controller.gamemode.LoginGameMode.clearPopups();
-			this._g.updateState(global::controller.gamemode.LoginState.PAPILogin);
-			return global::model.Nothing.Success;
+			global::account.AccountEvent @event = ( __fn_dyn1 == global::haxe.lang.Runtime.undefined ) ? ((global::account.AccountEvent) (((object) (__fn_float1) )) ) : ((global::account.AccountEvent) (__fn_dyn1) );
+			return ( @event.index == this.index );
 		}
 		
 		
-		public global::controller.gamemode.LoginGameMode _g;
+		public int index;
 		
 	}
 }
