@@ -152,7 +152,8 @@ namespace ngui
 		
 		public override global::model.Result onEnter()
 		{
-			return this.updateTabLocks();
+			global::model.Result refreshed = this.refreshTopBar();
+			return ( refreshed.index == 0 ) ? refreshed : this.updateTabLocks();
 		}
 		
 		
@@ -636,7 +637,8 @@ namespace ngui
 		
 		
 		/// <summary>
-		/// Brings the top bar up to date: the currencies the player holds.
+		/// Brings the top bar up to date: the player's name, level and progress to the next level
+		/// (full at the top level), and the currencies the player holds.
 		/// </summary>
 		public virtual global::model.Result refreshTopBar()
 		{
@@ -645,6 +647,19 @@ namespace ngui
 				return global::model.Nothing.Success;
 			}
 			
+			global::model.system.AdvancementSystem advancement = global::model.system.AdvancementSystem.instance;
+			global::model.Result level = advancement.getLevel();
+			global::model.Result xp = advancement.getXP();
+			global::model.Result xpForNextLevel = advancement.getXPForNextLevel();
+			if (( level.index == 0 ))
+			{
+				return level;
+			}
+			
+			int span = global::haxe.lang.Runtime.toInt(xpForNextLevel.@params[0]);
+			global::model.entity.ModelEntity player = ((global::model.entity.ModelEntity) (((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer().@params[0]) );
+			string name = player.getComponent<global::model.component.player.PlayerComponent>(typeof(global::model.component.player.PlayerComponent)).displayName;
+			this.m_playerInfo.refresh(name, global::haxe.lang.Runtime.toInt(level.@params[0]), ( span == 0 ) ? 1.0 : ( global::haxe.lang.Runtime.toInt(xp.@params[0]) / ((double) (span) ) ));
 			for (int i = 0; i < this.m_currencyDisplays.Length; i++)
 			{
 				if (( this.m_currencyDisplays[i] != null ))
