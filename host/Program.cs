@@ -35,14 +35,14 @@ namespace Host
 
         static int Run()
         {
-            // The server stand-in keeps its accounts only while it runs, so the device's saved data
-            // (PlayerPrefs, cached bundles) starts afresh too, unless STANDIN_PERSISTENT_DATA_PATH names a folder.
+            // The device's saved data (PlayerPrefs, cached bundles) and the server stand-in's accounts
+            // start afresh, unless STANDIN_PERSISTENT_DATA_PATH names a folder that holds them from before.
             // The game ships for Android: the device is an Android one unless STANDIN_PLATFORM names another.
             if (Environment.GetEnvironmentVariable("STANDIN_PLATFORM") == null)
                 Environment.SetEnvironmentVariable("STANDIN_PLATFORM", "Android");
             if (Environment.GetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH") == null)
                 Environment.SetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory("game-").FullName);
-            using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(DataFolder()))
+            using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(DataFolder()) { StateFolder = Environment.GetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH") })
             {
                 string url = server.Start();
                 Console.WriteLine("server " + url);

@@ -36,7 +36,8 @@ public sealed class StartedGame : IDisposable
     readonly haxe.ds.StringMap<object> m_savedSingletons;
     readonly string[] m_savedTokens;
 
-    public StartedGame()
+    // stateFolder: where the server stand-in keeps its accounts between starts (none: in memory).
+    public StartedGame(string stateFolder = null)
     {
         for (int i = 0; i < s_statics.Length; i++)
         {
@@ -56,7 +57,7 @@ public sealed class StartedGame : IDisposable
 
         string root = RepositoryRoot();
         Assert.NotNull(root);
-        Server = new GameServerStandIn.GameServer(Path.Combine(root, "stubs", "server", "data"));
+        Server = new GameServerStandIn.GameServer(Path.Combine(root, "stubs", "server", "data")) { StateFolder = stateFolder };
         string url = Server.Start();
         m_uiRoot = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("UI/UIRoot", typeof(UnityEngine.GameObject)));
         UnityEngine.Object.DontDestroyOnLoad(m_uiRoot);

@@ -24,7 +24,8 @@
 // Replies to /token, /handshake and /request are ServerResponse.Success values (the type info
 // and the serialized events) written with the client's Deflater. The client's
 // model.network types are looked up by name, so this file builds while they are kept out.
-// Everything is kept in memory for the life of the process.
+// Everything is kept in memory for the life of the process; the accounts also in a file when the
+// host names a folder for them (StateFolder, Account.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -143,6 +144,7 @@ namespace GameServerStandIn
         /// <summary>Starts listening on a free port of 127.0.0.1 and returns the URL.</summary>
         public string Start()
         {
+            lock (m_lock) LoadState();
             for (int attempt = 0; ; attempt++)
             {
                 TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -222,6 +224,7 @@ namespace GameServerStandIn
                 else if (path.StartsWith("/data/", StringComparison.Ordinal)) HandleData(ctx, path.Substring("/data/".Length));
                 else if (path.StartsWith("/assets/", StringComparison.Ordinal)) HandleAssets(ctx, path.Substring("/assets/".Length));
                 else Reply(ctx, 404, "text/plain", "Not Found");
+                if (path.StartsWith("/account/", StringComparison.Ordinal) || path == "/token" || path == "/request") lock (m_lock) SaveState();
             }
             catch (Exception e)
             {

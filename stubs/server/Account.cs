@@ -1,0 +1,89 @@
+// Stand-in for the game's server (see GameServer.cs): the accounts it keeps, written to a file
+// where the host tells it (StateFolder), so that a second start with the same folder knows the
+// device and its email accounts again. The file (server-state.json) is plain JSON: the email
+// accounts and their access tokens, and each game account with the API tokens and account IDs
+// that find it, its salt, last login and players; a player's own values (faction, language and
+// entity) are written with the game's own serialization (serialization.Deflater).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+
+namespace GameServerStandIn
+{
+    public sealed partial class GameServer
+    {
+        /// <summary>The folder the server keeps its accounts in between starts (null: only in
+        /// memory).</summary>
+        public string StateFolder;
+
+        sealed class SavedState
+        {
+            public List<EmailAccount> Emails = new List<EmailAccount>();
+            public Dictionary<string, string> AccessTokens = new Dictionary<string, string>();
+            public List<SavedAccount> Accounts = new List<SavedAccount>();
+        }
+
+        sealed class SavedAccount
+        {
+            public List<string> ApiTokens = new List<string>();
+            public List<string> AccountIDs = new List<string>();
+            public string AccountID;
+            public string Salt;
+            public double LastLogin;
+            /// <summary>Each player as [playerID, name, faction, language, entity], deflated.</summary>
+            public List<string> Players = new List<string>();
+        }
+
+        static readonly JsonSerializerOptions s_stateJson = new JsonSerializerOptions { IncludeFields = true };
+
+        string StateFile { get { return StateFolder == null ? null : Path.Combine(StateFolder, "server-state.json"); } }
+
+        // Writes what is kept (call with m_lock held); the file is replaced whole.
+        void SaveState()
+        {
+            if (StateFile == null) return;
+            SavedState state = new SavedState { Emails = new List<EmailAccount>(m_accountsByEmail.Values), AccessTokens = new Dictionary<string, string>(m_accessTokens) };
+            Dictionary<PlayerRecord, SavedAccount> saved = new Dictionary<PlayerRecord, SavedAccount>();
+            foreach (KeyValuePair<string, PlayerRecord> kv in m_playersByAccountID) Saved(saved, state, kv.Value).AccountIDs.Add(kv.Key);
+            foreach (KeyValuePair<string, PlayerRecord> kv in m_playersByApiToken) Saved(saved, state, kv.Value).ApiTokens.Add(kv.Key);
+            File.WriteAllText(StateFile + ".new", JsonSerializer.Serialize(state, s_stateJson));
+            File.Move(StateFile + ".new", StateFile, true);
+        }
+
+        static SavedAccount Saved(Dictionary<PlayerRecord, SavedAccount> saved, SavedState state, PlayerRecord p)
+        {
+            SavedAccount s;
+            if (saved.TryGetValue(p, out s)) return s;
+            s = new SavedAccount { AccountID = p.AccountID, Salt = p.Salt, LastLogin = p.LastLogin };
+            foreach (GamePlayer gp in p.Players)
+                s.Players.Add(serialization.Deflater.run(new haxe.root.Array<object>(new object[] { gp.PlayerID, gp.Name, gp.Faction, gp.Language, gp.Entity }), null));
+            saved[p] = s;
+            state.Accounts.Add(s);
+            return s;
+        }
+
+        // Reads what an earlier start kept, when the folder holds it.
+        void LoadState()
+        {
+            if (StateFile == null || !File.Exists(StateFile)) return;
+            SavedState state = JsonSerializer.Deserialize<SavedState>(File.ReadAllText(StateFile), s_stateJson);
+            foreach (EmailAccount a in state.Emails) m_accountsByEmail[a.Email] = a;
+            foreach (KeyValuePair<string, string> kv in state.AccessTokens) m_accessTokens[kv.Key] = kv.Value;
+            foreach (SavedAccount s in state.Accounts)
+            {
+                PlayerRecord p = new PlayerRecord { AccountID = s.AccountID, Salt = s.Salt, LastLogin = s.LastLogin };
+                foreach (string id in s.AccountIDs) m_playersByAccountID[id] = p;
+                foreach (string token in s.ApiTokens) m_playersByApiToken[p.ApiToken = token] = p;
+                foreach (string deflated in s.Players)
+                {
+                    haxe.root.Array<object> v = (haxe.root.Array<object>)serialization.Inflater.run(deflated, null);
+                    GamePlayer gp = new GamePlayer { PlayerID = (string)v[0], Name = (string)v[1], Faction = v[2], Language = v[3], Entity = v[4] };
+                    p.Players.Add(gp);
+                    m_playersByName[gp.Name] = gp;
+                    m_accountsByPlayerID[gp.PlayerID] = p;
+                }
+            }
+        }
+    }
+}
