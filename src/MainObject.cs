@@ -151,7 +151,8 @@ namespace haxe.root
 		
 		/// <summary>
 		/// Called as the initial mode starts over: the server queue and the session are dropped,
-		/// so nothing of the previous session is sent or read.
+		/// so nothing of the previous session is sent or read, and the notification managers stop
+		/// until the services after the handshake start them again.
 		/// </summary>
 		public virtual void reset()
 		{
@@ -162,6 +163,7 @@ namespace haxe.root
 				((global::model.service.session.ISessionService) (session) ).reset();
 			}
 			
+			global::notification.LocalNotificationManager.reset();
 		}
 		
 		
@@ -183,6 +185,10 @@ namespace haxe.root
 				global::model.service.ServiceLocator.registerService(typeof(global::model.service.purchase.IPurchaseService), new global::model.service.purchase.DefaultPurchaseService());
 				global::model.service.ServiceLocator.registerService(typeof(global::model.service.INotificationService), new global::model.service.DefaultNotificationService());
 			}
+			
+			// The local notification managers start with the notification service; their init
+			// clears what an earlier session left scheduled.
+			global::notification.LocalNotificationManager.init();
 			
 			// The templates are loaded before the client config arrives, so the store's product
 			// ids (the "in_app_purchases" singleton) are known here.

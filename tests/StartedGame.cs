@@ -38,6 +38,9 @@ public sealed class StartedGame : IDisposable
 
     public StartedGame()
     {
+        // A MainObject that an earlier test added and ran no frame for starts now, on that test's
+        // statics: its Start would otherwise push a second root mode onto this game's controller.
+        UnityEngine.StandIn.Step(1f / 30f);
         for (int i = 0; i < s_statics.Length; i++)
         {
             m_saved[i] = s_statics[i].GetValue(null);
@@ -68,6 +71,12 @@ public sealed class StartedGame : IDisposable
 
     public void Dispose()
     {
+        // The game's template data and string table files are closed, as at the end of its
+        // process: the next start writes them anew.
+        model.tpl.TemplateDataStore templates = (model.tpl.TemplateDataStore)model.service.ServiceLocator.getService<object>(typeof(model.tpl.ITemplateDataStore));
+        if (templates != null && templates.m_stream != null) templates.m_stream.dispose();
+        model.service.translation.TranslationService strings = (model.service.translation.TranslationService)model.service.ServiceLocator.getService<object>(typeof(model.service.translation.ITranslationService));
+        if (strings != null && strings.m_stream != null) strings.m_stream.dispose();
         if (m_root != null) UnityEngine.Object.Destroy(m_root);
         if (m_uiRoot != null) UnityEngine.Object.Destroy(m_uiRoot);
         UnityEngine.StandIn.Step(1f / 30f);

@@ -104,6 +104,18 @@ namespace notification {
 		}
 		
 		
+		/// <summary>
+		/// A unit was updated (its stamina used or healed, its harvest or upgrade changed): the
+		/// shared reminder is moved later when this unit heals after it. Errors are dropped, as in
+		/// onPlayerEvent.
+		/// </summary>
+		public static   void onUnitEvent(UnitEvent @event) {
+			if (global::notification.LocalNotificationManager.enabled()) {
+				global::notification.UnitHealNotificationManager.setHealNotificationForUnit(global::haxe.lang.Runtime.toString(@event.@params[0]));
+			}
+		}
+		
+		
 		public static   Result setHealNotification() {
 			double nextTimeAllUnitsGetFullyHealed = 0;
 			model.system.UnitSystem method2 = null;

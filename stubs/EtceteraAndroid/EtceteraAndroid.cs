@@ -1,6 +1,7 @@
 // Stand-in for the Prime31 Etcetera Android plugin's EtceteraAndroid: native alerts, the e-mail
 // composer and local notifications. There is no device: it keeps what it was asked to show or
-// schedule and shows nothing, so no alert is ever answered.
+// schedule and shows nothing, so no alert is ever answered; each local notification it schedules
+// or cancels is written as one line to standard output, as the device's notification list.
 using System;
 using System.Collections.Generic;
 
@@ -40,11 +41,15 @@ public static class EtceteraAndroid
 		n.largeIcon = largeIcon;
 		n.requestCode = requestCode;
 		EtceteraAndroid.notifications[requestCode] = n;
+		Console.WriteLine("notification " + requestCode + " scheduled in " + secondsFromNow + " s: \"" + title + "\" \"" + subtitle + "\"");
 	}
 
 	public static void cancelNotification(int requestCode)
 	{
-		EtceteraAndroid.notifications.Remove(requestCode);
+		if (EtceteraAndroid.notifications.Remove(requestCode))
+		{
+			Console.WriteLine("notification " + requestCode + " cancelled");
+		}
 	}
 
 	public static void showAlert(string title, string message, string positiveButton)

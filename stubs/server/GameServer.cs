@@ -123,6 +123,10 @@ namespace GameServerStandIn
         /// data/VERSION/.</summary>
         public string ServerVersion = "1";
 
+        /// <summary>The push notification sender (Google Cloud Messaging's project number) the
+        /// handshake's client config names.</summary>
+        public string GcmSenderID = "0";
+
         /// <summary>The asset-bundle version the handshake announces when the data folder holds
         /// bundles (data/assets).</summary>
         public string BundleVersion = "1";
@@ -460,7 +464,11 @@ namespace GameServerStandIn
                 haxe.root.Reflect.setField(config, "bundleVersion", BundleVersion);
                 haxe.root.Reflect.setField(config, "baseAssetURL", Url + "/assets");
             }
-            haxe.root.Reflect.setField(config, "clientConfig", new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]));
+            // The client copies its clientConfig into its configuration: the push sender that the
+            // device registers with once logged in.
+            haxe.lang.DynamicObject clientConfig = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+            haxe.root.Reflect.setField(clientConfig, "GOOGLE_GCM_SENDER_ID", GcmSenderID);
+            haxe.root.Reflect.setField(config, "clientConfig", clientConfig);
             ReplyEvents(ctx, new List<object> { ServerEvent("ClientConfig", config) });
         }
 

@@ -249,6 +249,8 @@ namespace controller.gamemode
 				return;
 			}
 			
+			// The session is logged in: the device registers for push notifications.
+			((global::model.service.INotificationService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.INotificationService))) ).onLogin();
 			global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 			global::model.Result playerResult = sessionService.getPlayer();
 			bool hasPlayer = ( ( playerResult.index == 1 ) && ( playerResult.@params[0] != null ) );
@@ -322,6 +324,15 @@ namespace controller.gamemode
 		
 		
 		/// <summary>
+		/// A new player goes on to the game.
+		/// </summary>
+		public virtual void onPlayerCreated()
+		{
+			this.onLogin(true, global::controller.gamemode.LoginState.LoginPlayer);
+		}
+		
+		
+		/// <summary>
 		/// The server's answer to a new player (added to the account, or its name refused) and the
 		/// lock of a player.
 		/// </summary>
@@ -345,7 +356,9 @@ namespace controller.gamemode
 						global::controller.gamemode.LoginGameMode.preferences().setPlayerID(this.m_newPlayerID);
 					}
 					
-					this.onLogin(true, global::controller.gamemode.LoginState.LoginPlayer);
+					// A new player: the device is asked to allow local notifications (unless they
+					// are on) before the player goes on to the game.
+					global::ngui.LocalNotificationPrompt.onPlayerCreate(new global::haxe.lang.Closure(this, "onPlayerCreated", 275249128));
 					break;
 				}
 				
