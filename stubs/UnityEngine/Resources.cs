@@ -4,7 +4,7 @@
 // the current directory or from the program's own folder. A path names a file there without its
 // extension, as in Unity. Text files load as TextAsset (text and bytes); other kinds of asset load
 // as blank placeholders of the kind asked for (a prefab as a GameObject outside the scene, with
-// the children and components its file lists, see NewPrefab).
+// the children and components its file lists, see NewPrefab; an audio clip as long as its WAV file's sound).
 // A path with no file loads as null, as in Unity.
 using System;
 using System.Collections.Generic;
@@ -165,7 +165,7 @@ namespace UnityEngine
             }
             else if (type == typeof(Material)) asset = new Material((Shader)null);
             else if (type == typeof(Font)) asset = new Font();
-            else if (type == typeof(AudioClip)) asset = new AudioClip();
+            else if (type == typeof(AudioClip)) asset = new AudioClip { m_length = WavLength(readBytes()) };
             else if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract && !typeof(Component).IsAssignableFrom(type))
             {
                 try { asset = (Object)Activator.CreateInstance(type, true); }
@@ -230,6 +230,21 @@ namespace UnityEngine
         }
 
         // Width and height from a PNG header; 0 x 0 for anything else.
+        // The length in seconds of a WAV file's sound: its data chunk's size over the byte rate of
+        // its fmt chunk (0 for another kind of file).
+        static float WavLength(byte[] b)
+        {
+            if (b.Length < 12 || Encoding.ASCII.GetString(b, 0, 4) != "RIFF") return 0f;
+            int byteRate = 0;
+            for (int at = 12; at + 8 <= b.Length; at += 8 + BitConverter.ToInt32(b, at + 4))
+            {
+                string chunk = Encoding.ASCII.GetString(b, at, 4);
+                if (chunk == "fmt " && at + 16 <= b.Length) byteRate = BitConverter.ToInt32(b, at + 16);
+                else if (chunk == "data" && byteRate > 0) return BitConverter.ToInt32(b, at + 4) / (float)byteRate;
+            }
+            return 0f;
+        }
+
         static void PngSize(byte[] b, out int w, out int h)
         {
             w = h = 0;
