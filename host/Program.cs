@@ -7,6 +7,7 @@
 //   tap NAME          a tap on the active GameObject NAME (NGUI's UICamera.StandInTap)
 //   type NAME TEXT    TEXT typed into the UIInput of GameObject NAME (UIInput.StandInType)
 //   frames N          N more frames
+//   tracking          the tracking events the server stand-in has received, one a line
 //   quit
 // After each command it prints the active screen as text: the current game modes, then each
 // active widget with its name and its label text or value. This text stands in for the renderer.
@@ -97,9 +98,14 @@ namespace Host
                         else input.StandInType(parts[2]);
                         Frames(1);
                     }
+                    else if (command == "tracking")
+                    {
+                        foreach (GameServerStandIn.GameServer.TrackedEvent e in server.TrackedEvents) Console.WriteLine("tracking " + e);
+                        continue;
+                    }
                     else
                     {
-                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, frames N, quit");
+                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, frames N, tracking, quit");
                         continue;
                     }
                     PrintScreen();

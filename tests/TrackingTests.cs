@@ -1,38 +1,23 @@
 using System;
 using Xunit;
 
-// tracking: a tracker the game dispatches is queued by TrackingService on disk, read back and
-// posted to the game server's /tracking; rows the client must not send never leave it.
+// tracking: a tracker the game dispatches is queued by TrackingService on disk (read back and
+// posted to the game server's /tracking, see TrackingStartTests); rows the client must not send
+// never leave it.
 [Collection("game")]
 public class TrackingTests
 {
     readonly model.service.tracking.TrackingService m_tracking;
-    readonly GameServerStandIn.GameServer m_server;
 
     public TrackingTests()
     {
-        m_server = JobGame.Boot();
+        JobGame.Boot();
         m_tracking = JobGame.Tracking();
-    }
-
-    int Received()
-    {
-        if (preferences.PreferencesManager.m_instance == null) preferences.PreferencesManager.m_instance = new preferences.PreferencesManager();
-        int n;
-        return m_server.TrackingCounts.TryGetValue(preferences.PreferencesManager.m_instance.getTrackingDeviceID(), out n) ? n : 0;
     }
 
     static void Track(model.service.tracking.TrackingFilter filter)
     {
         new model.service.tracking.FactionSelectTracker(model.Faction.Zombie).dispatch(filter, default(haxe.lang.Null<double>), null, null);
-    }
-
-    [Fact]
-    public void DispatchedTrackerIsPostedToTheServer()
-    {
-        int before = Received();
-        Track(model.service.tracking.TrackingFilter.ClientOnly);
-        JobGame.FramesUntil(() => Received() > before, "tracking post");
     }
 
     // Rows go to the worker's files on disk before they are posted: rows the client must not

@@ -12,7 +12,7 @@
 //               serialization.Inflater, kept with its player and applied to the state kept for it
 //               (the player and world entities are made from the "player", "inventory" and
 //               "world" templates of the data folder, read with the game's own classes);
-//   /tracking   tracking payloads, counted per tracking device ID;
+//   /tracking   tracking events, kept as they were sent (Tracking.cs);
 //   /chat       a chat message posted by model.service.ServerCall, kept with its channel (read
 //               back by the ChatLoad request);
 //   /metadata   the metadata of the accounts asked for (model.service.ServerCall);
@@ -112,7 +112,6 @@ namespace GameServerStandIn
         readonly Dictionary<string, PlayerRecord> m_accountsByPlayerID = new Dictionary<string, PlayerRecord>(StringComparer.Ordinal);
         readonly Dictionary<string, List<object>> m_chatByChannel = new Dictionary<string, List<object>>(StringComparer.Ordinal);
         readonly Dictionary<string, List<object>> m_snapshotsByMap = new Dictionary<string, List<object>>(StringComparer.Ordinal);
-        readonly Dictionary<string, int> m_trackingCounts = new Dictionary<string, int>(StringComparer.Ordinal);
         readonly string m_dataDir;
         model.tpl.TemplateCompilerOutput m_templates;
         HttpListener m_listener;
@@ -141,8 +140,6 @@ namespace GameServerStandIn
         public string Url { get; private set; }
 
         public int Port { get; private set; }
-
-        public IReadOnlyDictionary<string, int> TrackingCounts { get { lock (m_lock) return new Dictionary<string, int>(m_trackingCounts); } }
 
         /// <summary>Starts listening on a free port of 127.0.0.1 and returns the URL.</summary>
         public string Start()
@@ -919,21 +916,6 @@ namespace GameServerStandIn
             {
                 return null;
             }
-        }
-
-        // POST /tracking: counted per tracking device.
-        void HandleTracking(HttpListenerContext ctx, byte[] body)
-        {
-            object payload = serialization.Inflater.run(Encoding.UTF8.GetString(body), null);
-            haxe.root.Array<object> items = payload as haxe.root.Array<object>;
-            string device = ctx.Request.Headers["X-PZ-TrackingDeviceID"] ?? "";
-            lock (m_lock)
-            {
-                int c;
-                m_trackingCounts.TryGetValue(device, out c);
-                m_trackingCounts[device] = c + (items == null ? 1 : items.length);
-            }
-            Reply(ctx, 200, "text/plain", "");
         }
 
         // GET /data/VERSION/...: files of the data folder.
