@@ -29,6 +29,7 @@ public sealed class StartedGame : IDisposable
         typeof(ngui.Locale).GetField("m_template"),
         typeof(model.tpl.TemplateDataStore).GetField("m_data"),
         typeof(model.service.translation.TranslationService).GetField("m_data"),
+        typeof(sound.SoundManager).GetField("m_instance"),
     }, System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(typeof(model.system.PlayerSystem).Assembly.GetTypes(),
         t => t.Namespace == "model.system" && !t.IsGenericTypeDefinition ? t.GetField("m_instance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly) : null), f => f != null)));
     readonly object[] m_saved = new object[s_statics.Length];
@@ -39,6 +40,9 @@ public sealed class StartedGame : IDisposable
     // stateFolder: where the server stand-in keeps its accounts between starts (none: in memory).
     public StartedGame(string stateFolder = null)
     {
+        // A MainObject that an earlier test added and ran no frame for starts now, on that test's
+        // statics: its Start would otherwise push a second root mode onto this game's controller.
+        UnityEngine.StandIn.Step(1f / 30f);
         for (int i = 0; i < s_statics.Length; i++)
         {
             m_saved[i] = s_statics[i].GetValue(null);
@@ -69,6 +73,12 @@ public sealed class StartedGame : IDisposable
 
     public void Dispose()
     {
+        // The game's template data and string table files are closed, as at the end of its
+        // process: the next start writes them anew.
+        model.tpl.TemplateDataStore templates = (model.tpl.TemplateDataStore)model.service.ServiceLocator.getService<object>(typeof(model.tpl.ITemplateDataStore));
+        if (templates != null && templates.m_stream != null) templates.m_stream.dispose();
+        model.service.translation.TranslationService strings = (model.service.translation.TranslationService)model.service.ServiceLocator.getService<object>(typeof(model.service.translation.ITranslationService));
+        if (strings != null && strings.m_stream != null) strings.m_stream.dispose();
         if (m_root != null) UnityEngine.Object.Destroy(m_root);
         if (m_uiRoot != null) UnityEngine.Object.Destroy(m_uiRoot);
         UnityEngine.StandIn.Step(1f / 30f);

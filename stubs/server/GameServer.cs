@@ -12,7 +12,7 @@
 //               serialization.Inflater, kept with its player and applied to the state kept for it
 //               (the player and world entities are made from the "player", "inventory" and
 //               "world" templates of the data folder, read with the game's own classes);
-//   /tracking   tracking payloads, counted per tracking device ID;
+//   /tracking   tracking events, kept as they were sent (Tracking.cs);
 //   /chat       a chat message posted by model.service.ServerCall, kept with its channel (read
 //               back by the ChatLoad request);
 //   /metadata   the metadata of the accounts asked for (model.service.ServerCall);
@@ -113,7 +113,6 @@ namespace GameServerStandIn
         readonly Dictionary<string, PlayerRecord> m_accountsByPlayerID = new Dictionary<string, PlayerRecord>(StringComparer.Ordinal);
         readonly Dictionary<string, List<object>> m_chatByChannel = new Dictionary<string, List<object>>(StringComparer.Ordinal);
         readonly Dictionary<string, List<object>> m_snapshotsByMap = new Dictionary<string, List<object>>(StringComparer.Ordinal);
-        readonly Dictionary<string, int> m_trackingCounts = new Dictionary<string, int>(StringComparer.Ordinal);
         readonly string m_dataDir;
         model.tpl.TemplateCompilerOutput m_templates;
         HttpListener m_listener;
@@ -123,6 +122,10 @@ namespace GameServerStandIn
         /// <summary>The version the handshake announces; the data folder holds its files under
         /// data/VERSION/.</summary>
         public string ServerVersion = "1";
+
+        /// <summary>The push notification sender (Google Cloud Messaging's project number) the
+        /// handshake's client config names.</summary>
+        public string GcmSenderID = "0";
 
         /// <summary>The asset-bundle version the handshake announces when the data folder holds
         /// bundles (data/assets).</summary>
@@ -138,8 +141,6 @@ namespace GameServerStandIn
         public string Url { get; private set; }
 
         public int Port { get; private set; }
-
-        public IReadOnlyDictionary<string, int> TrackingCounts { get { lock (m_lock) return new Dictionary<string, int>(m_trackingCounts); } }
 
         /// <summary>Starts listening on a free port of 127.0.0.1 and returns the URL.</summary>
         public string Start()
@@ -463,7 +464,11 @@ namespace GameServerStandIn
                 haxe.root.Reflect.setField(config, "bundleVersion", BundleVersion);
                 haxe.root.Reflect.setField(config, "baseAssetURL", Url + "/assets");
             }
-            haxe.root.Reflect.setField(config, "clientConfig", new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]));
+            // The client copies its clientConfig into its configuration: the push sender that the
+            // device registers with once logged in.
+            haxe.lang.DynamicObject clientConfig = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+            haxe.root.Reflect.setField(clientConfig, "GOOGLE_GCM_SENDER_ID", GcmSenderID);
+            haxe.root.Reflect.setField(config, "clientConfig", clientConfig);
             ReplyEvents(ctx, new List<object> { ServerEvent("ClientConfig", config) });
         }
 
@@ -916,21 +921,6 @@ namespace GameServerStandIn
             {
                 return null;
             }
-        }
-
-        // POST /tracking: counted per tracking device.
-        void HandleTracking(HttpListenerContext ctx, byte[] body)
-        {
-            object payload = serialization.Inflater.run(Encoding.UTF8.GetString(body), null);
-            haxe.root.Array<object> items = payload as haxe.root.Array<object>;
-            string device = ctx.Request.Headers["X-PZ-TrackingDeviceID"] ?? "";
-            lock (m_lock)
-            {
-                int c;
-                m_trackingCounts.TryGetValue(device, out c);
-                m_trackingCounts[device] = c + (items == null ? 1 : items.length);
-            }
-            Reply(ctx, 200, "text/plain", "");
         }
 
         // GET /data/VERSION/...: files of the data folder.
