@@ -83,12 +83,6 @@ public sealed class StartedGame : IDisposable
         if (m_uiRoot != null) UnityEngine.Object.Destroy(m_uiRoot);
         UnityEngine.StandIn.Step(1f / 30f);
         Server.Dispose();
-        // The data files the game holds open (templates, string table) are closed, as at its
-        // process's end, so that a next start can fetch them anew.
-        model.tpl.TemplateDataStore store = model.service.ServiceLocator.getService<object>(typeof(model.tpl.ITemplateDataStore)) as model.tpl.TemplateDataStore;
-        model.service.translation.TranslationService strings = model.service.ServiceLocator.getService<object>(typeof(model.service.translation.ITranslationService)) as model.service.translation.TranslationService;
-        if (store != null && store.m_stream != null) store.m_stream.dispose();
-        if (strings != null && strings.m_stream != null) strings.m_stream.dispose();
         for (int i = 0; i < s_statics.Length; i++) if (i > 0 || m_saved[i] != null) s_statics[i].SetValue(null, m_saved[i]);
         model.service.ServiceLocator.s_services.Clear();
         foreach (var kv in m_savedServices) model.service.ServiceLocator.s_services[kv.Key] = kv.Value;
