@@ -25,8 +25,9 @@ namespace haxe.root
 		public static global::haxe.root.MainObject instance;
 		
 		/// <summary>
-		/// The help-desk SDK; stays null where none is set up, and then openHelpshift answers false
-		/// so its callers fall back to their own contact path.
+		/// The help-desk SDK, set up in Awake on the Android device the game ships for; elsewhere it
+		/// stays null, and then openHelpshift answers false so its callers fall back to their own
+		/// contact path.
 		/// </summary>
 		public global::Helpshift.HelpshiftSdk helpShift;
 		
@@ -55,6 +56,11 @@ namespace haxe.root
 			global::model.service.ServiceLocator.registerService(typeof(global::model.service.translation.ITranslationService), new global::model.service.translation.TranslationService());
 			global::model.service.ServiceLocator.registerService(typeof(global::model.service.tracking.ITrackingService), new global::model.service.tracking.TrackingService());
 			global::model.network.ServerDispatcher.get_instance().registerServer(new global::model.network.Server());
+			if (global::UnityEngine.Application.platform == global::UnityEngine.RuntimePlatform.Android)
+			{
+				this.helpShift = global::Helpshift.HelpshiftSdk.getInstance();
+			}
+			
 		}
 		
 		
@@ -228,8 +234,8 @@ namespace haxe.root
 		
 		/// <summary>
 		/// Answers false when there is no help-desk SDK, and the caller uses its own contact path.
-		/// Otherwise it reads whether the account has paid (payer[0]) for the help-desk and
-		/// answers true.
+		/// Otherwise it reads whether the account has paid (payer[0]), opens the help desk's FAQs
+		/// (faq) or a conversation with that in its custom metadata, and answers true.
 		/// </summary>
 		public virtual bool openHelpshift(bool faq)
 		{
@@ -241,6 +247,19 @@ namespace haxe.root
 			bool[] payer = new bool[]{false};
 			global::model.service.account.IAccountService accountService = ((global::model.service.account.IAccountService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.account.IAccountService))) );
 			accountService.getAccount(default(global::haxe.lang.Null<bool>), new global::MainObject_openHelpshift_491__Fun(payer));
+			global::System.Collections.Generic.Dictionary<string, object> metadata = new global::System.Collections.Generic.Dictionary<string, object>();
+			metadata["payer"] = payer[0];
+			global::System.Collections.Generic.Dictionary<string, object> config = new global::System.Collections.Generic.Dictionary<string, object>();
+			config[global::Helpshift.HelpshiftSdk.HSCUSTOMMETADATAKEY] = metadata;
+			if (faq)
+			{
+				this.helpShift.showFAQs(config);
+			}
+			else
+			{
+				this.helpShift.showConversation(config);
+			}
+			
 			return true;
 		}
 		

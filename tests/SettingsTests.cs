@@ -2,7 +2,8 @@ using System;
 using Xunit;
 
 // settings: the sound toggles, the language and the help button of the settings screen, through
-// PreferencesManager (what the screen's toggles call) and the screen's own help handler.
+// PreferencesManager (what the screen's toggles call) and the screen's own help handler; a new
+// language's string table taking the place of the one the game has open.
 [Collection("game")]
 public class SettingsTests : IDisposable
 {
@@ -83,6 +84,9 @@ public class SettingsTests : IDisposable
         me.playerID = "player-42";
         Assert.Equal(1, session.setPlayer(player).index);
         EtceteraAndroid.lastEmail = null;
+        // A device without the help desk (the game sets it up on Android only).
+        Helpshift.HelpshiftSdk helpDesk = haxe.root.MainObject.instance.helpShift;
+        haxe.root.MainObject.instance.helpShift = null;
         try
         {
             ngui.Settings screen = new ngui.Settings(haxe.lang.EmptyObject.EMPTY);
@@ -90,11 +94,45 @@ public class SettingsTests : IDisposable
         }
         finally
         {
+            haxe.root.MainObject.instance.helpShift = helpDesk;
             session.reset();
             if (supportBefore != null) config.setProperty("SUPPORT_EMAIL", supportBefore);
         }
         Assert.Equal("support@example.com", EtceteraAndroid.lastEmail[0]);
         Assert.Equal("WZ Support: Player - player-42", EtceteraAndroid.lastEmail[1]);
+    }
+
+    // On Android the help desk opens a conversation, told whether the account has paid.
+    [Fact]
+    public void HelpOnAndroidOpensAHelpDeskConversation()
+    {
+        Helpshift.HelpshiftSdk helpDesk = haxe.root.MainObject.instance.helpShift;
+        Assert.NotNull(helpDesk);
+        helpDesk.lastOpened = null;
+        Assert.Equal(1, new ngui.Settings(haxe.lang.EmptyObject.EMPTY).onHelpshiftClick().index);
+        Assert.Equal("conversation", helpDesk.lastOpened);
+        System.Collections.Generic.Dictionary<string, object> metadata = (System.Collections.Generic.Dictionary<string, object>)helpDesk.lastConfig[Helpshift.HelpshiftSdk.HSCUSTOMMETADATAKEY];
+        Assert.Equal(false, metadata["payer"]);
+    }
+
+    // A new language's string table is downloaded to the file the current one is read from, which
+    // the game keeps open (the translations are read on demand).
+    [Fact]
+    public void ANewStringTableIsCachedOverTheOpenOne()
+    {
+        string path = System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, "locale-" + Guid.NewGuid().ToString("N") + ".mo");
+        System.IO.File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
+        utils.FileInflateStream current = new utils.FileInflateStream(path, default(haxe.lang.Null<int>), default(haxe.lang.Null<int>));
+        try
+        {
+            using (System.IO.Stream next = new utils.CacheDelegate(path).Create()) next.Write(new byte[] { 4, 5 }, 0, 2);
+            Assert.Equal(new byte[] { 4, 5 }, System.IO.File.ReadAllBytes(path));
+        }
+        finally
+        {
+            current.dispose();
+            System.IO.File.Delete(path);
+        }
     }
 
     // Switching faction makes a second player of the other faction on the account.

@@ -399,7 +399,7 @@ namespace utils
 
         /// <summary>
         /// The response body is streamed straight into path through CacheDelegate.Create.
-        /// File.Create truncates an existing file, so the cached copy is overwritten as soon as the
+        /// Create truncates an existing file, so the cached copy is overwritten as soon as the
         /// body is written, whether or not the status later proves to be 200.
         /// </summary>
         public static void downloadData(string url, string path, global::haxe.lang.Function __return)
@@ -843,11 +843,15 @@ namespace utils
 
         public string path;
 
+        /// <summary>
+        /// Creates (or truncates) the file for writing, sharing it with the readers that keep the
+        /// cached copy open (FileInflateStream, such as the string table's, read on demand).
+        /// </summary>
         public virtual global::System.IO.Stream Create()
         {
             unchecked
             {
-                return global::System.IO.File.Create(this.path);
+                return new global::System.IO.FileStream(this.path, global::System.IO.FileMode.Create, global::System.IO.FileAccess.Write, global::System.IO.FileShare.ReadWrite);
             }
         }
 

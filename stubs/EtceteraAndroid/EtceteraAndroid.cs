@@ -1,6 +1,7 @@
 // Stand-in for the Prime31 Etcetera Android plugin's EtceteraAndroid: native alerts, the e-mail
 // composer and local notifications. There is no device: it keeps what it was asked to show or
-// schedule and shows nothing, so no alert is ever answered.
+// schedule; an alert or an e-mail is printed (one line, as the device would show it), and no alert
+// is ever answered.
 using System;
 using System.Collections.Generic;
 
@@ -49,16 +50,18 @@ public static class EtceteraAndroid
 
 	public static void showAlert(string title, string message, string positiveButton)
 	{
-		EtceteraAndroid.lastAlert = new string[] { title, message, positiveButton, null };
+		EtceteraAndroid.showAlert(title, message, positiveButton, null);
 	}
 
 	public static void showAlert(string title, string message, string positiveButton, string negativeButton)
 	{
 		EtceteraAndroid.lastAlert = new string[] { title, message, positiveButton, negativeButton };
+		Console.WriteLine("device: alert \"" + title + "\": \"" + message + "\" [" + positiveButton + (negativeButton == null ? "" : "] [" + negativeButton) + "]");
 	}
 
 	public static void showEmailComposer(string toAddress, string subject, string text, bool isHTML)
 	{
 		EtceteraAndroid.lastEmail = new string[] { toAddress, subject, text };
+		Console.WriteLine("device: e-mail to " + toAddress + ", subject \"" + subject + "\", text \"" + text + "\"");
 	}
 }

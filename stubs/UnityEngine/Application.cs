@@ -4,7 +4,7 @@
 // $STANDIN_PERSISTENT_DATA_PATH when set). Levels have no scene files here: loading one destroys the
 // scene's objects (but those kept by DontDestroyOnLoad), as Unity does, and loads nothing in their
 // place. OpenURL and Quit are recorded, not carried out (UnityEngine.StandIn.LastOpenedURL and
-// QuitRequested).
+// QuitRequested); OpenURL prints the page it was asked to open, as the device's browser would show it.
 using System;
 using System.Globalization;
 using System.IO;
@@ -128,8 +128,13 @@ namespace UnityEngine
 
         public static bool isPlaying { get { return true; } }
 
-        // The stand-in opens no browser; the host can read the URL from UnityEngine.StandIn.LastOpenedURL.
-        public static void OpenURL(string url) { StandIn.LastOpenedURL = url; }
+        // The stand-in opens no browser: it prints the URL (one line) and keeps it in
+        // UnityEngine.StandIn.LastOpenedURL.
+        public static void OpenURL(string url)
+        {
+            StandIn.LastOpenedURL = url;
+            Console.WriteLine("device: browser opens " + url);
+        }
 
         public static void Quit() { StandIn.QuitRequested = true; }
 
