@@ -156,6 +156,10 @@ namespace DataTool
             if (s[pos] == '[')
             {
                 pos++;
+                // A field that is an Array of a plain enum (Array<model.system.InventoryType>)
+                // takes an array of that type.
+                Type element = target != null && target.IsGenericType && target.GetGenericTypeDefinition() == typeof(global::haxe.root.Array<>)
+                    && target.GetGenericArguments()[0].IsEnum ? target.GetGenericArguments()[0] : null;
                 List<object> items = new List<object>();
                 bool ints = true;
                 while (true)
@@ -163,9 +167,15 @@ namespace DataTool
                     while (pos < s.Length && (s[pos] == ' ' || s[pos] == ',')) pos++;
                     if (pos >= s.Length) throw new FormatException("unclosed [");
                     if (s[pos] == ']') { pos++; break; }
-                    object item = ParseValue(s, ref pos);
+                    object item = ParseValue(s, ref pos, element);
                     ints &= item is int;
                     items.Add(item);
+                }
+                if (element != null)
+                {
+                    Array typed = Array.CreateInstance(element, items.Count);
+                    for (int i = 0; i < typed.Length; i++) typed.SetValue(items[i], i);
+                    return Activator.CreateInstance(target, typed);
                 }
                 if (ints && items.Count > 0)
                 {
@@ -214,8 +224,10 @@ namespace DataTool
             if (int.TryParse(word, NumberStyles.Integer, CultureInfo.InvariantCulture, out n)) return n;
             double d;
             if (double.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return d;
-            // ENUM.CONSTRUCTOR: a value of a game enum without parameters.
+            // ENUM.CONSTRUCTOR: a value of a game enum without parameters (a Haxe enum, or a
+            // plain one such as model.system.InventoryType for a field of that type).
             int dot = word.LastIndexOf('.');
+            if (dot >= 0 && target != null && target.IsEnum && target.FullName == word.Substring(0, dot)) return Enum.Parse(target, word.Substring(dot + 1));
             Type e = dot < 0 ? null : global::haxe.root.Type.resolveEnum(word.Substring(0, dot));
             if (e != null) return global::haxe.root.Type.createEnum<object>(e, word.Substring(dot + 1), null);
             throw new FormatException("bad value " + word);

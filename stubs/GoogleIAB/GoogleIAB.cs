@@ -1,8 +1,10 @@
 // Stand-in for the Prime31 Google In-App Billing plugin's GoogleIAB: the calls into the store. It
 // answers at once through GoogleIABManager's events, and it answers unpaid: billing is reported
-// as supported, the inventory holds no purchases and no product details, every purchase is
-// cancelled by the user (response -1005) and nothing can be consumed since nothing is owned. Only a
-// test's own call changes that: the statics named test... below.
+// as supported, the inventory holds no purchases, each product asked about is listed (the app's
+// products are published) with no price known, every purchase is cancelled by the user (response
+// -1005, printed as the device would show it) and nothing can be consumed since nothing is owned.
+// Only a test's own call changes that: the statics named test... below (a product's details with
+// its price, a paid purchase).
 using System;
 using System.Collections.Generic;
 
@@ -14,8 +16,11 @@ public static class GoogleIAB
 	/// <summary>Purchases the store holds and has not consumed; empty unless a test puts some.</summary>
 	private static readonly List<GooglePurchase> owned = new List<GooglePurchase>();
 
-	/// <summary>Product details the store reports; empty unless a test puts some.</summary>
+	/// <summary>Product details with a price, put by tests; others asked about are listed without one.</summary>
 	private static readonly List<GoogleSkuInfo> catalogue = new List<GoogleSkuInfo>();
+
+	/// <summary>The product of the last purchase asked for.</summary>
+	public static string lastPurchase;
 
 	/// <summary>Set only by testCompleteNextPurchase: the answer to the next purchase.</summary>
 	private static GooglePurchase nextPurchase;
@@ -30,22 +35,22 @@ public static class GoogleIAB
 	{
 		List<GooglePurchase> purchases = new List<GooglePurchase>(GoogleIAB.owned);
 		List<GoogleSkuInfo> details = new List<GoogleSkuInfo>();
-		foreach (GoogleSkuInfo info in GoogleIAB.catalogue)
+		foreach (string sku in skus ?? new string[0])
 		{
-			if (skus != null && Array.IndexOf(skus, info.productId) >= 0)
-			{
-				details.Add(info);
-			}
+			GoogleSkuInfo info = GoogleIAB.catalogue.Find(p => p.productId == sku);
+			details.Add(info ?? new GoogleSkuInfo { productId = sku });
 		}
 		GoogleIABManager.raiseQueryInventorySucceeded(purchases, details);
 	}
 
 	public static void purchaseProduct(string sku, string developerPayload)
 	{
+		GoogleIAB.lastPurchase = sku;
 		GooglePurchase answer = GoogleIAB.nextPurchase;
 		GoogleIAB.nextPurchase = null;
 		if (answer == null)
 		{
+			Console.WriteLine("device: store purchase of " + sku + ", cancelled by the user");
 			GoogleIABManager.raisePurchaseFailed("User canceled. (response: -1005:User cancelled)", -1005);
 			return;
 		}
@@ -81,6 +86,7 @@ public static class GoogleIAB
 	public static void testReset()
 	{
 		GoogleIAB.key = null;
+		GoogleIAB.lastPurchase = null;
 		GoogleIAB.owned.Clear();
 		GoogleIAB.catalogue.Clear();
 		GoogleIAB.nextPurchase = null;

@@ -450,7 +450,9 @@ namespace GameServerStandIn
         // GET /handshake: the client config. The client takes its template data and string tables
         // from /data/SERVERVERSION/; when the data folder holds asset bundles (data/assets), the
         // config also names their version and base URL (/assets), from which the client loads its
-        // scenes and layouts.
+        // scenes and layouts. The settings it copies into its configuration (clientConfig) name the
+        // app store's public key, with which the client sets up its store (the billing stand-in
+        // checks no signature and answers unpaid).
         void HandleHandshake(HttpListenerContext ctx)
         {
             haxe.lang.DynamicObject config = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
@@ -460,7 +462,9 @@ namespace GameServerStandIn
                 haxe.root.Reflect.setField(config, "bundleVersion", BundleVersion);
                 haxe.root.Reflect.setField(config, "baseAssetURL", Url + "/assets");
             }
-            haxe.root.Reflect.setField(config, "clientConfig", new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]));
+            haxe.lang.DynamicObject clientConfig = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+            haxe.root.Reflect.setField(clientConfig, "GOOGLE_PLAY_PUBLIC_KEY", "stand-in-public-key");
+            haxe.root.Reflect.setField(config, "clientConfig", clientConfig);
             ReplyEvents(ctx, new List<object> { ServerEvent("ClientConfig", config) });
         }
 
@@ -601,12 +605,13 @@ namespace GameServerStandIn
         // new player's entity first when the data has a "player" template; PlayerGetInfo
         // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
         // the account's world entity when the data has a "world" template; ChatLoad gives the
-        // channel's messages posted to /chat; RedeemCode looks the code up; GuildRaidCancel and
-        // GuildRaidExtend find no active raid (no guilds are kept). The
+        // channel's messages posted to /chat; Buy buys a store entry (Store.cs); RedeemCode looks
+        // the code up; GuildRaidCancel and GuildRaidExtend find no active raid (no guilds are
+        // kept). The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
-        // The other requests that need the game's template data (combat, store, guilds,
+        // The other requests that need the game's template data (combat, packs, guilds,
         // leaderboards, ...) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
@@ -735,6 +740,9 @@ namespace GameServerStandIn
                     events.Add(ServerEvent("ChatUpdated", channel, newer));
                     break;
                 }
+                case "Buy":
+                    Buy(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
+                    break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
@@ -817,8 +825,8 @@ namespace GameServerStandIn
 
         // A new player's entity: made from the "player" template of the data the server serves
         // (data/VERSION/templates.tplc, read with the game's own classes), given the name,
-        // faction and language it was asked for and an empty inventory. Null when there is no
-        // such template.
+        // faction and language it was asked for and an inventory holding its starting items.
+        // Null when there is no such template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
             model.entity.ModelEntity entity = Create(Template("player"), gp.PlayerID);
@@ -831,9 +839,9 @@ namespace GameServerStandIn
             player.lastLanguage = (model.Language)gp.Language;
             // The player's units and items are kept in an inventory it contains (found by its
             // InventoryComponent, PlayerComponent.get_inventoryID), made from the "inventory"
-            // template, empty.
+            // template, holding its starting items (Store.cs).
             model.entity.ModelEntity inventory = Create(Template("inventory"), gp.PlayerID + ":inventory");
-            if (inventory == null || player.addEntity(inventory).index != 1) return null;
+            if (inventory == null || player.addEntity(inventory).index != 1 || !GiveStartingItems(entity, inventory)) return null;
             return entity;
         }
 

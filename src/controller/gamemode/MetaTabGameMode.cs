@@ -249,10 +249,13 @@ namespace controller.gamemode
             if (m_tabScene != null)
                 m_tabScene = (GameObject)UnityEngine.Object.Instantiate(m_tabScene, Vector3.zero, Quaternion.identity);
 
-            // This assumes a loaded scene containing a "Background" object whose renderer receives
-            // the faction texture.
-            m_background = utils.UnityUtils.findGameObject(m_tabScene, "Background");
-            m_background.renderer.material.mainTexture = m_bgTexture;
+            // A tab scene holds a "Background" object whose renderer receives the faction texture;
+            // a tab without a scene of its own (a null scene path) has none to give it.
+            if (m_tabScene != null)
+            {
+                m_background = utils.UnityUtils.findGameObject(m_tabScene, "Background");
+                m_background.renderer.material.mainTexture = m_bgTexture;
+            }
             return model.Nothing.Success;
         }
 

@@ -22,7 +22,9 @@ namespace ngui.store{
 			UI.__hx_ctor_ngui_UI(self);
 			{
 				// When data is present, storeMode is ignored. mode is taken from data only when
-				// its index is 1, using its first parameter.
+				// its index is 1, using its first parameter. Without either, the store opens on
+				// its packs (the nav bar's store tab).
+				self.mode = global::ngui.store.StoreMode.Packs;
 				if (data != null) {
 					int dataIndex = data.index;
 					if (dataIndex == 1) {
