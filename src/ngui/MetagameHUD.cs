@@ -295,7 +295,9 @@ namespace ngui
 		
 		
 		/// <summary>
-		/// The game mode of a tab, opened on data when given.
+		/// The game mode of a tab, opened on data when given, with its scene (each tab's scene holds
+		/// the Background that MetaTabGameMode gives the tab's faction background); the nav bar's
+		/// store tab opens on its packs.
 		/// </summary>
 		public virtual global::controller.gamemode.MetaTabGameMode createTabMode(int tab, global::ngui.MetaTabData data)
 		{
@@ -303,7 +305,7 @@ namespace ngui
 			{
 				case 0:
 				{
-					return new global::controller.gamemode.MetaTabGameMode<object>(0, new global::ngui.upgrade.UpgradeTab(data), null);
+					return new global::controller.gamemode.MetaTabGameMode<object>(0, new global::ngui.upgrade.UpgradeTab(data), "scenes/upgrade");
 				}
 				
 				
@@ -315,7 +317,7 @@ namespace ngui
 				
 				case 2:
 				{
-					return new global::controller.gamemode.MetaTabGameMode<object>(2, new global::ngui.store.StoreTab(null, data), null);
+					return new global::controller.gamemode.MetaTabGameMode<object>(2, new global::ngui.store.StoreTab(global::ngui.store.StoreMode.Packs, data), "scenes/store");
 				}
 				
 				
@@ -327,13 +329,13 @@ namespace ngui
 				
 				case 4:
 				{
-					return new global::controller.gamemode.MetaTabGameMode<object>(4, new global::ngui.HarvestTab(), null);
+					return new global::controller.gamemode.MetaTabGameMode<object>(4, new global::ngui.HarvestTab(), "scenes/harvest");
 				}
 				
 				
 				case 5:
 				{
-					return new global::controller.gamemode.MetaTabGameMode<object>(5, new global::ngui.ResearchTab(), null);
+					return new global::controller.gamemode.MetaTabGameMode<object>(5, new global::ngui.ResearchTab(), "scenes/research");
 				}
 				
 				
