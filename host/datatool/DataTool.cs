@@ -205,8 +205,25 @@ namespace DataTool
                 return text;
             }
             int start = pos;
-            while (pos < s.Length && s[pos] != ',' && s[pos] != ']' && s[pos] != '}' && s[pos] != ' ') pos++;
+            while (pos < s.Length && s[pos] != ',' && s[pos] != ']' && s[pos] != '}' && s[pos] != ' ' && s[pos] != '(' && s[pos] != ')') pos++;
             string word = s.Substring(start, pos - start);
+            if (pos < s.Length && s[pos] == '(')
+            {
+                // ENUM.CONSTRUCTOR(VALUE, ...): a value of a game enum with parameters.
+                List<object> args = new List<object>();
+                pos++;
+                while (true)
+                {
+                    while (pos < s.Length && (s[pos] == ' ' || s[pos] == ',')) pos++;
+                    if (pos >= s.Length) throw new FormatException("unclosed (");
+                    if (s[pos] == ')') { pos++; break; }
+                    args.Add(ParseValue(s, ref pos));
+                }
+                int dotArgs = word.LastIndexOf('.');
+                Type withArgs = dotArgs < 0 ? null : global::haxe.root.Type.resolveEnum(word.Substring(0, dotArgs));
+                if (withArgs == null) throw new FormatException("no enum " + word);
+                return global::haxe.root.Type.createEnum<object>(withArgs, word.Substring(dotArgs + 1), new global::haxe.root.Array<object>(args.ToArray()));
+            }
             if (word.StartsWith("@")) return LocaleID(word.Substring(1));
             if (word == "true") return true;
             if (word == "false") return false;
@@ -218,6 +235,9 @@ namespace DataTool
             int dot = word.LastIndexOf('.');
             Type e = dot < 0 ? null : global::haxe.root.Type.resolveEnum(word.Substring(0, dot));
             if (e != null) return global::haxe.root.Type.createEnum<object>(e, word.Substring(dot + 1), null);
+            // ENUM.MEMBER of a plain enum of the game (model.Faction.Human).
+            Type plain = dot < 0 ? null : typeof(global::model.Faction).Assembly.GetType(word.Substring(0, dot), false);
+            if (plain != null && plain.IsEnum) return Enum.Parse(plain, word.Substring(dot + 1));
             throw new FormatException("bad value " + word);
         }
 

@@ -1,10 +1,12 @@
 // Stand-in for Unity's legacy animation (UnityEngine.Animation, AnimationState): an Animation holds
-// named states that keep their values; nothing is animated.
+// named states that keep their values; nothing is animated. As in Unity, enumerating an Animation
+// gives its states, each with its name.
+using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public sealed class Animation : Behaviour
+    public sealed class Animation : Behaviour, IEnumerable
     {
         Dictionary<string, AnimationState> m_states = new Dictionary<string, AnimationState>();
 
@@ -18,7 +20,9 @@ namespace UnityEngine
         }
 
         // A prefab stand-in's clip (Resources.NewPrefab): a named state of no length.
-        internal void AddPlaceholderClip(string name) { m_states[name] = new AnimationState(); }
+        internal void AddPlaceholderClip(string name) { m_states[name] = new AnimationState { name = name }; }
+
+        public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
 
         internal override void AfterShallowCopy()
         {
@@ -30,6 +34,7 @@ namespace UnityEngine
 
     public sealed class AnimationState
     {
+        public string name;
         public bool enabled;
         public float speed = 1f;
         public float length;

@@ -180,7 +180,7 @@ namespace UnityEngine
         // below its root, one a line as a '/'-separated path, each with the names of the components
         // it carries after a ':' ("." is the root itself); '#' starts a comment line. An empty file
         // is a bare GameObject. A renderer gets a blank material; UnityEngine.Animation(a,b) is an
-        // Animation with clips a and b of no length.
+        // Animation with clips a and b of no length; tag=NAME tags the object (e.g. MainCamera).
         static GameObject NewPrefab(string name, byte[] bytes)
         {
             GameObject root = GameObject.NewAsset(name);
@@ -208,6 +208,7 @@ namespace UnityEngine
                 if (colon < 0) continue;
                 foreach (string token in line.Substring(colon + 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 {
+                    if (token.StartsWith("tag=", StringComparison.Ordinal)) { go.tag = token.Substring(4); continue; }
                     // UnityEngine.Animation(a,b): an Animation with clips named a and b.
                     int paren = token.IndexOf('(');
                     string typeName = paren < 0 ? token : token.Substring(0, paren);

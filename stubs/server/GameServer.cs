@@ -602,11 +602,12 @@ namespace GameServerStandIn
         // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
         // the account's world entity when the data has a "world" template; ChatLoad gives the
         // channel's messages posted to /chat; RedeemCode looks the code up; GuildRaidCancel and
-        // GuildRaidExtend find no active raid (no guilds are kept). The
+        // GuildRaidExtend find no active raid (no guilds are kept); CombatStart, CombatComplete
+        // and the combat taps are answered in Combat.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
-        // The other requests that need the game's template data (combat, store, guilds,
+        // The other requests that need the game's template data (store, guilds,
         // leaderboards, ...) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
@@ -739,6 +740,22 @@ namespace GameServerStandIn
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
                     break;
+                case "CombatStart":
+                    StartCombat(p, e, events);
+                    break;
+                case "CombatComplete":
+                    CompleteCombat(p, e, events);
+                    break;
+                case "CombatDeployTap":
+                case "CombatSpawnerTap":
+                case "CombatRallyTap":
+                case "CombatSkillTap":
+                case "CombatLongPress":
+                case "CombatLongPressEnd":
+                case "CombatSendWaveEarly":
+                case "CombatStartWaves":
+                    KeepCombatTap(p, request);
+                    break;
                 case "GuildRaidCancel":
                     // This server keeps no guilds, so no raid is active at any location and it
                     // has no guild entity to send (null).
@@ -817,8 +834,8 @@ namespace GameServerStandIn
 
         // A new player's entity: made from the "player" template of the data the server serves
         // (data/VERSION/templates.tplc, read with the game's own classes), given the name,
-        // faction and language it was asked for and an empty inventory. Null when there is no
-        // such template.
+        // faction and language it was asked for and its inventory. Null when there is no such
+        // template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
             model.entity.ModelEntity entity = Create(Template("player"), gp.PlayerID);
@@ -831,9 +848,9 @@ namespace GameServerStandIn
             player.lastLanguage = (model.Language)gp.Language;
             // The player's units and items are kept in an inventory it contains (found by its
             // InventoryComponent, PlayerComponent.get_inventoryID), made from the "inventory"
-            // template, empty.
+            // template, holding its starting items of the player's faction.
             model.entity.ModelEntity inventory = Create(Template("inventory"), gp.PlayerID + ":inventory");
-            if (inventory == null || player.addEntity(inventory).index != 1) return null;
+            if (inventory == null || !GiveStartingItems(inventory, player.faction) || player.addEntity(inventory).index != 1) return null;
             return entity;
         }
 

@@ -78,8 +78,11 @@ namespace model.entity
 		/// <summary>
 		/// Builds one component for each definition of the template, in priority order, fills each
 		/// from its template data, adds the components their dependencies name and are missing,
-		/// checks that the required ones are there, sorts them by priority and runs onInit on each.
-		/// The first error stops it. The entity comes back initialized, not yet awake.
+		/// checks that the required ones are there, sorts them by priority, runs onInit on each and
+		/// wakes the entity. The first error stops it. The entity comes back awake (not held), as
+		/// its callers use it: a new mob's components already listen to its body when the space
+		/// places it, an ability made for a mob is never woken otherwise, and the resources of an
+		/// entity are asked of its awake components.
 		/// </summary>
 		public static global::model.Result create(global::model.tpl.ModelEntityTemplate template, global::haxe.ds.StringMap templateParameters, string instanceID)
 		{
@@ -146,6 +149,12 @@ namespace model.entity
 			if (init.index == 0)
 			{
 				return init;
+			}
+			
+			global::model.Result awake = entity.awaken(false);
+			if (awake.index == 0)
+			{
+				return awake;
 			}
 			
 			return global::model.Result.Success(entity);
@@ -250,12 +259,6 @@ namespace model.entity
 			}
 			
 			global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (r.@params[0]) );
-			global::model.Result awake = entity.awaken(false);
-			if (awake.index == 0)
-			{
-				return awake;
-			}
-			
 			global::model.entity.ModelEntity.s_singletons.@set(id, entity);
 			return global::model.Result.Success(entity);
 		}

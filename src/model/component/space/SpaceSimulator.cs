@@ -63,6 +63,31 @@ namespace model.component.space {
 		public global::math.Vec2D m_norm;
 		public global::System.Collections.Generic.List<global::model.component.space.RaycastResult> m_hits;
 
+		/// <summary>
+		/// A simulator read back from a saved map holds its bodies by id; the static and mobile
+		/// lists and the ray-cast results, which are not saved, are made again from them (in id
+		/// order).
+		/// </summary>
+		public virtual void postUnserialize() {
+			this.m_staticList = new global::utils._FastArray._FastArray<global::model.component.space.body.Body>();
+			this.m_mobileList = new global::utils._FastArray._FastArray<global::model.component.space.body.Body>();
+			this.m_hits = new global::System.Collections.Generic.List<global::model.component.space.RaycastResult>();
+			global::haxe.ds.IntMap<object> bodies = this.m_bodies;
+			this.m_bodies = new global::haxe.ds.IntMap<object>();
+			if (( bodies == null )) {
+				return;
+			}
+			global::System.Collections.Generic.List<int> ids = new global::System.Collections.Generic.List<int>();
+			object keys = bodies.keys();
+			while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(keys, "hasNext", 407283053, null))) {
+				ids.Add(global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.callField(keys, "next", 1224901875, null)));
+			}
+			ids.Sort();
+			foreach (int id in ids) {
+				this.addBody(((global::model.component.space.body.Body) (bodies.@get(id).value) ));
+			}
+		}
+
 		public virtual void addBody(global::model.component.space.body.Body body) {
 			if (( body == null || this.m_bodies.exists(body.id) )) {
 				return;
