@@ -615,11 +615,11 @@ namespace GameServerStandIn
         // the account's world entity when the data has a "world" template; ChatLoad gives the
         // channel's messages posted to /chat; Buy buys a store entry (Store.cs); RedeemCode looks
         // the code up; GuildRaidCancel and GuildRaidExtend find no active raid (no guilds are
-        // kept). The
+        // kept); CombatStart, CombatComplete and the combat taps are answered in Combat.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
-        // The other requests that need the game's template data (combat, packs, guilds,
+        // The other requests that need the game's template data (packs, guilds,
         // leaderboards, ...) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
@@ -756,6 +756,22 @@ namespace GameServerStandIn
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
                     break;
+                case "CombatStart":
+                    StartCombat(p, e, events);
+                    break;
+                case "CombatComplete":
+                    CompleteCombat(p, e, events);
+                    break;
+                case "CombatDeployTap":
+                case "CombatSpawnerTap":
+                case "CombatRallyTap":
+                case "CombatSkillTap":
+                case "CombatLongPress":
+                case "CombatLongPressEnd":
+                case "CombatSendWaveEarly":
+                case "CombatStartWaves":
+                    KeepCombatTap(p, request);
+                    break;
                 case "GuildRaidCancel":
                     // This server keeps no guilds, so no raid is active at any location and it
                     // has no guild entity to send (null).
@@ -848,7 +864,7 @@ namespace GameServerStandIn
             player.lastLanguage = (model.Language)gp.Language;
             // The player's units and items are kept in an inventory it contains (found by its
             // InventoryComponent, PlayerComponent.get_inventoryID), made from the "inventory"
-            // template, holding its starting items (Store.cs).
+            // template, holding its starting items of the player's faction (Store.cs).
             model.entity.ModelEntity inventory = Create(Template("inventory"), gp.PlayerID + ":inventory");
             if (inventory == null || player.addEntity(inventory).index != 1 || !GiveStartingItems(entity, inventory)) return null;
             return entity;

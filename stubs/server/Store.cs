@@ -57,15 +57,20 @@ namespace GameServerStandIn
         }
 
         // A new player's starting items: InventoryComponent.startingItemEntries of its inventory,
-        // each added to it. False when one can't be added.
+        // each added to it, but for a unit of the other faction (each faction has its own
+        // starting deck). False when one can't be added.
         bool GiveStartingItems(model.entity.ModelEntity player, model.entity.ModelEntity inventory)
         {
             model.component.inventory.InventoryComponent items = inventory.getComponent_<model.component.inventory.InventoryComponent>(typeof(model.component.inventory.InventoryComponent));
             haxe.root.Array<object> entries = items == null ? null : items.startingItemEntries;
+            model.Faction faction = player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent)).faction;
             PlayerInventory rules = new PlayerInventory(player);
             for (int i = 0; entries != null && i < entries.length; i++)
             {
                 model.component.inventory.StartingItemEntry entry = (model.component.inventory.StartingItemEntry)entries[i];
+                model.tpl.ModelEntityTemplate template = Template(entry.templateID);
+                if (template != null && template.componentDefinitions.exists("model.component.unit.UnitComponent")
+                    && ((model.component.unit.UnitComponent)Create(template, null).getComponent_<model.component.unit.UnitComponent>(typeof(model.component.unit.UnitComponent))).faction != faction) continue;
                 if (!rules.Add(this, entry.templateID, null, entry.itemAmount)) return false;
             }
             return true;
