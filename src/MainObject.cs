@@ -89,6 +89,11 @@ namespace haxe.root
 				global::controller.gamemode.GameModeController.s_instance.onUpdate(deltaTime);
 			}
 			
+			if (global::ngui.HUDManager.s_instance != null)
+			{
+				global::ngui.HUDManager.s_instance.update(deltaTime);
+			}
+			
 		}
 		
 		

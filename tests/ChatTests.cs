@@ -48,7 +48,7 @@ public class ChatTests : IDisposable
         finally { bond.destroy(); }
         model.system.ChatEvent ev = (model.system.ChatEvent)updated.Value;
         Assert.Equal("ChatUpdated", ev.getTag());
-        haxe.root.Array<object> messages = (haxe.root.Array<object>)ev.@params[1];
+        haxe.root.Array<object> messages = (haxe.root.Array<object>)haxe.root.Reflect.field(ev.@params[1], "messages");
         Assert.Contains(text, Enumerable(messages));
     }
 
@@ -57,6 +57,39 @@ public class ChatTests : IDisposable
         System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
         for (int i = 0; i < messages.length; i++) texts.Add(((model.service.chat.IChatMessageData)messages[i]).getMessage());
         return texts;
+    }
+
+    // A channel's update reaches the chat view model as the server gives it ({messages,
+    // playerInfo}): the messages newer than the newest it took join the channel in time order, of
+    // its messages of the day only the newest; what the update tells of the senders is kept.
+    [Fact]
+    public void ChatUpdatesAddTheNewerMessagesInTimeOrder()
+    {
+        ngui.ChatViewModel view = new ngui.ChatViewModel();
+        try
+        {
+            model.ChatChannel channel = model.ChatChannel.Guild("guild_1");
+            model.PlayerInfo bob = new model.PlayerInfo();
+            bob.id = "player-b";
+            bob.name = "Bob";
+            Arrives(channel, bob, new model.service.chat.MessageData("player-b", "second", 2000), new model.service.chat.MessageData("player-c", "first", 1000),
+                new model.chat.MOTDMessageData("old news", new haxe.lang.Null<double>(500, true)), new model.chat.MOTDMessageData("raid at nine", new haxe.lang.Null<double>(1500, true)));
+            Arrives(channel, null, new model.service.chat.MessageData("player-c", "first again", 1000), new model.service.chat.MessageData("player-c", "third", 3000));
+            Assert.Equal(new[] { "first", "raid at nine", "second", "third" }, Enumerable(view.getMsgs(channel)));
+            Assert.Equal("Bob", view.getPlayerInfo("player-b").name);
+            Assert.Equal("third", view.getPreviewText());
+        }
+        finally { view.destroy(); }
+    }
+
+    static void Arrives(model.ChatChannel channel, model.PlayerInfo sender, params model.service.chat.IChatMessageData[] messages)
+    {
+        haxe.ds.StringMap<object> senders = new haxe.ds.StringMap<object>();
+        if (sender != null) senders.set(sender.id, sender);
+        haxe.lang.DynamicObject update = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+        haxe.root.Reflect.setField(update, "messages", new haxe.root.Array<object>(messages));
+        haxe.root.Reflect.setField(update, "playerInfo", senders);
+        Assert.Equal(1, ((model.Result)JobGame.Wait(f => model.network.ServerEventHandler.handleEvent(model.network.ServerEvent.ChatUpdated(channel, update), f), "ChatUpdated handled")).index);
     }
 
     [Fact]

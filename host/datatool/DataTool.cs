@@ -5,7 +5,7 @@
 // big-endian count and (flat ID, length) pairs, then the template bodies back to back, values
 // only), and string tables in the MO layout that model.service.translation.StringTableData reads
 // (little-endian header, original and translated string tables). A locale id is
-// utils.FNVUtils.fnvHash of its name and the name is its text.
+// utils.FNVUtils.fnvHash of its name and the name is its text, unless a text line gives another.
 // Run from the repository root: dotnet run --project host/datatool [templates.txt]
 using System;
 using System.Collections.Generic;
@@ -29,6 +29,7 @@ namespace DataTool
         {
             public string File;
             public readonly SortedSet<string> Names = new SortedSet<string>(StringComparer.Ordinal);
+            public readonly Dictionary<string, string> Texts = new Dictionary<string, string>(StringComparer.Ordinal);
         }
 
         static Table s_table;
@@ -64,6 +65,15 @@ namespace DataTool
                             s_table = new Table { File = words[1] };
                             tables.Add(s_table);
                             break;
+                        case "text":
+                        {
+                            // text NAME "TEXT": the locale name's text, in place of the name itself.
+                            int at = line.IndexOf('"');
+                            if (words.Length < 3 || at < 0) throw new FormatException("expected text NAME \"TEXT\"");
+                            LocaleID(words[1]);
+                            s_table.Texts[words[1]] = (string)ParseValue(line, ref at);
+                            break;
+                        }
                         case "template":
                             template = new global::model.tpl.ModelEntityTemplate(words[1], new global::haxe.ds.StringMap<object>(), new global::haxe.root.Array<object>(new object[] { }));
                             bundle.Templates.Add(template);
@@ -95,7 +105,7 @@ namespace DataTool
             }
             foreach (Bundle b in bundles) WriteBundle(b);
             foreach (Table t in tables)
-                foreach (string lang in languages) WriteTable(t.File.Replace("{lang}", lang), t.Names);
+                foreach (string lang in languages) WriteTable(t.File.Replace("{lang}", lang), t);
             return 0;
         }
 
@@ -271,21 +281,20 @@ namespace DataTool
 
         // MO: magic, revision 0, count, offset of the original table, offset of the translated
         // table, hash table size 0 and offset; each table a (length, offset) pair a string; then
-        // the strings, each ending with a NUL. Each name is its own text.
-        static void WriteTable(string file, SortedSet<string> names)
+        // the strings, each ending with a NUL. Each name is its own text unless a text line gave it one.
+        static void WriteTable(string file, Table table)
         {
             List<byte[]> strings = new List<byte[]>();
-            foreach (string n in names) strings.Add(Encoding.UTF8.GetBytes(n));
-            int count = strings.Count;
+            foreach (string n in table.Names) strings.Add(Encoding.UTF8.GetBytes(n));
+            foreach (string n in table.Names) strings.Add(Encoding.UTF8.GetBytes(table.Texts.TryGetValue(n, out string text) ? text : n));
+            int count = strings.Count / 2;
             int originals = 28, translations = originals + 8 * count, data = translations + 8 * count;
             MemoryStream o = new MemoryStream();
             WriteLE(o, unchecked((int)0x950412de)); WriteLE(o, 0); WriteLE(o, count);
             WriteLE(o, originals); WriteLE(o, translations); WriteLE(o, 0); WriteLE(o, data);
             int pos = data;
-            for (int pass = 0; pass < 2; pass++)
-                foreach (byte[] s in strings) { WriteLE(o, s.Length); WriteLE(o, pos); pos += s.Length + 1; }
-            for (int pass = 0; pass < 2; pass++)
-                foreach (byte[] s in strings) { o.Write(s); o.WriteByte(0); }
+            foreach (byte[] s in strings) { WriteLE(o, s.Length); WriteLE(o, pos); pos += s.Length + 1; }
+            foreach (byte[] s in strings) { o.Write(s); o.WriteByte(0); }
             File.WriteAllBytes(file, o.ToArray());
         }
     }

@@ -201,3 +201,33 @@ namespace ngui {
 	}
 	
 }
+
+
+namespace ngui {
+	/// <summary>
+	/// The end of a chat post: once the server has the message, its channel is loaded again
+	/// (ChatViewModel.send).
+	/// </summary>
+	public class ChatViewModel_send__Fun : haxe.lang.Function {
+		public ChatViewModel_send__Fun(ngui.ChatViewModel _g, model.ChatChannel channel) : base(1, 0) {
+			this._g = _g;
+			this.channel = channel;
+		}
+		
+		
+		public ngui.ChatViewModel _g;
+		
+		public model.ChatChannel channel;
+		
+		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+			model.Result o = __fn_dyn1 == haxe.lang.Runtime.undefined ? ((model.Result) (((object) (__fn_float1)) )) : ((model.Result) (__fn_dyn1) );
+			if (( o.@index == 1 )) {
+				this._g.refresh(this.channel);
+			}
+			
+			return null;
+		}
+		
+	}
+	
+}

@@ -88,6 +88,20 @@ namespace ngui
 		}
 		
 		
+		/// <summary>
+		/// Brings the current HUD up to date each frame (MainObject.Update), under the game
+		/// modes and the popups shown over them.
+		/// </summary>
+		public virtual void update(double deltaTime)
+		{
+			if (( ( this.m_hud != null ) && ( ((global::UnityEngine.Object) (this.m_hud.gameObject) ) != null ) ))
+			{
+				this.m_hud.onUpdate(deltaTime);
+			}
+			
+		}
+		
+		
 		public global::ngui.UI m_hud;
 		
 	}

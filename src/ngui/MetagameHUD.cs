@@ -590,9 +590,25 @@ namespace ngui
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			global::ngui.PopupManager.s_instance.show<object>(new global::ngui.Chat(this.m_chatViewModel), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			global::ngui.PopupManager.s_instance.showModal(new global::ngui.Chat(this.m_chatViewModel), default(global::haxe.lang.Null<bool>), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			this.m_chatViewModel.markAllRead();
 			return this.updateChatJewel();
+		}
+		
+		
+		/// <summary>
+		/// Each frame the chat is brought up to date (the open chat view's channel, at its
+		/// interval) and the chat preview shows it.
+		/// </summary>
+		public override void onUpdate(double deltaTime)
+		{
+			base.onUpdate(deltaTime);
+			if (( this.m_chatViewModel != null ))
+			{
+				this.m_chatViewModel.checkRefresh();
+			}
+			
+			global::controller.gamemode.ErrorGameMode.onResult(this.updateChatJewel());
 		}
 		
 		

@@ -14,7 +14,7 @@
 //               "world" templates of the data folder, read with the game's own classes);
 //   /tracking   tracking payloads, counted per tracking device ID;
 //   /chat       a chat message posted by model.service.ServerCall, kept with its channel (read
-//               back by the ChatLoad request);
+//               back by the ChatLoad request, Chat.cs);
 //   /metadata   the metadata of the accounts asked for (model.service.ServerCall);
 //   /snapshot   frames of combat maps (model.service.ServerCall), kept by map;
 //   /data/...   data files the client caches (templates, string tables) from the server's data
@@ -600,8 +600,9 @@ namespace GameServerStandIn
         // token; PlayerCreate adds the player to the account or refuses its name, and sends the
         // new player's entity first when the data has a "player" template; PlayerGetInfo
         // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
-        // the account's world entity when the data has a "world" template; ChatLoad gives the
-        // channel's messages posted to /chat; RedeemCode looks the code up; GuildRaidCancel and
+        // the account's world entity when the data has a "world" template; ChatLoad and
+        // ActivityLoad give the chat channel's and the activity feeds' messages (Chat.cs);
+        // RedeemCode looks the code up; GuildRaidCancel and
         // GuildRaidExtend find no active raid (no guilds are kept). The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
@@ -677,22 +678,14 @@ namespace GameServerStandIn
                 }
                 case "PlayerGetInfo":
                 {
-                    // What the server knows of each player asked for that it has: ID, name and the
-                    // last login of its account (in the unit of X-PZ-ServerTime). Unknown IDs are
-                    // left out.
+                    // What the server knows of each player asked for that it has (PlayerInfoOf).
+                    // Unknown IDs are left out.
                     haxe.root.Array<object> ids = e.@params[0] as haxe.root.Array<object>;
                     haxe.ds.StringMap<object> infos = new haxe.ds.StringMap<object>();
                     for (int i = 0; ids != null && i < ids.length; i++)
                     {
-                        string id = haxe.lang.Runtime.toString(ids[i]);
-                        PlayerRecord owner;
-                        if (id == null || !m_accountsByPlayerID.TryGetValue(id, out owner)) continue;
-                        GamePlayer known = owner.Players.Find(x => x.PlayerID == id);
-                        model.PlayerInfo info = new model.PlayerInfo();
-                        info.id = id;
-                        info.name = known.Name;
-                        info.lastUpdateTime = owner.LastLogin;
-                        infos.set(id, info);
+                        model.PlayerInfo info = PlayerInfoOf(haxe.lang.Runtime.toString(ids[i]));
+                        if (info != null) infos.set(info.id, info);
                     }
                     events.Add(ServerEvent("PlayerInfo", infos));
                     break;
@@ -718,23 +711,11 @@ namespace GameServerStandIn
                     break;
                 }
                 case "ChatLoad":
-                {
-                    // The channel's messages newer than startTime (by their own time field).
-                    object channel = e.@params[0];
-                    double since = e.@params[1] == null ? double.NegativeInfinity : haxe.lang.Runtime.toDouble(e.@params[1]);
-                    haxe.root.Array<object> newer = new haxe.root.Array<object>(new object[0]);
-                    List<object> messages;
-                    if (channel != null && m_chatByChannel.TryGetValue(haxe.root.Std.@string(channel), out messages))
-                    {
-                        foreach (object m in messages)
-                        {
-                            object time = haxe.root.Reflect.field(m, "time");
-                            if (time == null || haxe.lang.Runtime.toDouble(time) > since) newer.push(m);
-                        }
-                    }
-                    events.Add(ServerEvent("ChatUpdated", channel, newer));
+                    ChatLoad(p, e, events);
                     break;
-                }
+                case "ActivityLoad":
+                    ActivityLoad(e, events);
+                    break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));

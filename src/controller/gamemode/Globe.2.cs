@@ -301,8 +301,9 @@ namespace controller.gamemode
 		
 		
 		/// <summary>
-		/// Once a frame: the spin after a drag slows down, the widgets follow their beacons and the
-		/// POI nearest the camera becomes the closest one (its widget expanded).
+		/// Once a frame: the spin after a drag slows down, the POI nearest the camera becomes the
+		/// closest one (its widget expanded) and the widgets are brought up to date (they follow
+		/// their beacons and show their locations' activity).
 		/// </summary>
 		public virtual global::model.Result onUpdate(double deltaTime)
 		{
@@ -348,7 +349,7 @@ namespace controller.gamemode
 				widget.m_expanded = string.Equals(widget.locationIID, this.closestPOI);
 				if (( ((global::UnityEngine.Object) (widget.beacon) ) != null ))
 				{
-					widget.updatePosition();
+					widget.onUpdate(deltaTime);
 				}
 				
 			}

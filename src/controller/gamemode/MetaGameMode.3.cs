@@ -99,6 +99,16 @@ namespace controller.gamemode
 		}
 		
 		
+		/// <summary>
+		/// The activity feed polls the server at its interval while the metagame runs.
+		/// </summary>
+		public override bool onUpdate(double deltaTime)
+		{
+			global::controller.gamemode.ErrorGameMode.onResult(this.activityFeedViewModel.onUpdate(deltaTime));
+			return base.onUpdate(deltaTime);
+		}
+		
+		
 		public override void onModeLeave()
 		{
 			if (( global::ngui.HUDManager.s_instance != null ))
