@@ -1,5 +1,6 @@
 // The start of the program: plays Unity's part and no more. It starts the game server's stand-in
-// (stubs/server) on 127.0.0.1, instantiates the scene's UI root (Resources/UI/UIRoot.prefab),
+// (stubs/server) on 127.0.0.1 (or, as a second device, uses the one at STANDIN_SERVER_URL),
+// instantiates the scene's UI root (Resources/UI/UIRoot.prefab),
 // creates the root GameObject and adds the game's MainObject to it
 // through the UnityEngine stand-in (found by its type name, as Unity does from a scene), points
 // SERVER_URL at the stand-in's port, and runs frames with UnityEngine.StandIn.Step. Commands on
@@ -42,9 +43,12 @@ namespace Host
                 Environment.SetEnvironmentVariable("STANDIN_PLATFORM", "Android");
             if (Environment.GetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH") == null)
                 Environment.SetEnvironmentVariable("STANDIN_PERSISTENT_DATA_PATH", Directory.CreateTempSubdirectory("game-").FullName);
-            using (GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(DataFolder()))
+            // A second device plays on the server of a host that runs already when
+            // STANDIN_SERVER_URL names it.
+            string shared = Environment.GetEnvironmentVariable("STANDIN_SERVER_URL");
+            using (GameServerStandIn.GameServer server = shared == null ? new GameServerStandIn.GameServer(DataFolder()) : null)
             {
-                string url = server.Start();
+                string url = shared ?? server.Start();
                 Console.WriteLine("server " + url);
 
                 System.Type mainType = typeof(GameObject).Assembly.GetType("haxe.root.MainObject", false);

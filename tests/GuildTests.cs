@@ -285,4 +285,27 @@ public class GuildTests
             Assert.Equal(12, guild.minMemberLevel);
         }
     }
+
+    // What the guild lists show of a guild is read back from its metadata: name, faction,
+    // recruitment, language, member count and minimum level.
+    [Fact]
+    public void AGuildsListingIsReadFromItsMetadata()
+    {
+        GuildComponent guild = new GuildComponent();
+        guild.name = "Zeta";
+        guild.faction = Faction.Zombie;
+        guild.recruitmentStatus = GuildRecruitmentStatus.Open;
+        guild.language = Language.French;
+        guild.minMemberLevel = 7;
+        guild.setMemberRank("player_1", GuildRank.Leader);
+        guild.setMemberRank("player_2", GuildRank.Recruit);
+        model.db.GuildInfo info = model.db.GuildInfo.create("guild_1", guild.getMetadata(new model.db.Metadata()), true);
+        Assert.Equal("guild_1", info.id);
+        Assert.Equal("Zeta", info.name);
+        Assert.Equal(Faction.Zombie, info.faction);
+        Assert.Equal(GuildRecruitmentStatus.Open, info.recruitment);
+        Assert.Same(Language.French, info.language);
+        Assert.Equal(2, info.members);
+        Assert.Equal(7, info.minLevel);
+    }
 }

@@ -16,4 +16,28 @@ public class SerializationTests
         Assert.Same(first, back[1]);
         Assert.Equal("end", back[2]);
     }
+
+    // A field kept out of the store but sent to the client (@:nostore("client"), as a guild's
+    // member infos) is written only for the purpose it names; a plain nostore field never is.
+    [Fact]
+    public void FieldsKeptFromTheStoreGoOnlyForThePurposeTheyName()
+    {
+        model.component.guild.GuildComponent guild = new model.component.guild.GuildComponent();
+        guild.name = "Zeta";
+        guild.memberInfo = new haxe.root.Array<object>(new object[] { new model.PlayerInfo() });
+        Assert.Null(Back(guild, null).memberInfo);
+        Assert.Null(Back(guild, "editor").memberInfo);
+        model.component.guild.GuildComponent sent = Back(guild, "client");
+        Assert.Equal("Zeta", sent.name);
+        Assert.Equal(1, sent.memberInfo.length);
+    }
+
+    static model.component.guild.GuildComponent Back(object value, string purpose)
+    {
+        haxe.lang.DynamicObject options = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+        if (purpose != null) haxe.root.Reflect.setField(options, "purpose", purpose);
+        serialization.Deflater d = new serialization.Deflater(options);
+        d.serialize(value);
+        return (model.component.guild.GuildComponent)serialization.Inflater.run(d.toString(), null);
+    }
 }

@@ -35,7 +35,8 @@ namespace serialization
 		/// options is an anonymous object with any of useEnumIndex (enum values are read back by
 		/// constructor index instead of name), typeDeflater (a Deflater that keeps the type info
 		/// for this one and for others, so several outputs share one table) and purpose (read by
-		/// classes that write differently for the editor). A bool is taken as useEnumIndex; null
+		/// classes that write differently for the editor, and by the nostore fields that name it;
+		/// the type info's deflater decides the fields). A bool is taken as useEnumIndex; null
 		/// or anything else means no options.
 		/// </summary>
 		public Deflater(object options)
@@ -646,7 +647,7 @@ namespace serialization
 			string name = global::haxe.root.Type.getClassName(t);
 			bool custom = ( global::serialization.Deflater.findMethod(t, "hxSerialize", new global::System.Type[]{typeof(global::serialization.Deflater)}) != null );
 			int version = global::serialization.Deflater.deflatableVersion(t);
-			global::System.Reflection.FieldInfo[] fis = ( (custom) ? (new global::System.Reflection.FieldInfo[]{}) : (global::serialization.Deflater.savedFields(t)) );
+			global::System.Reflection.FieldInfo[] fis = ( (custom) ? (new global::System.Reflection.FieldInfo[]{}) : (global::serialization.Deflater.savedFields(t, global::haxe.lang.Runtime.toString(global::haxe.root.Reflect.field(this.options, "purpose")))) );
 			global::System.Collections.Generic.List<global::serialization.DeflatedClass> stale = null;
 			if (this.m_staleClasses.TryGetValue(name, out stale))
 			{
@@ -870,20 +871,21 @@ namespace serialization
 		}
 		
 		
-		private static readonly global::System.Collections.Generic.Dictionary<global::System.Type, global::System.Reflection.FieldInfo[]> s_savedFields = new global::System.Collections.Generic.Dictionary<global::System.Type, global::System.Reflection.FieldInfo[]>();
+		private static readonly global::System.Collections.Generic.Dictionary<(global::System.Type, string), global::System.Reflection.FieldInfo[]> s_savedFields = new global::System.Collections.Generic.Dictionary<(global::System.Type, string), global::System.Reflection.FieldInfo[]>();
 		
 		/// <summary>
 		/// The fields t itself declares that are saved: public instance fields that are not
-		/// marked transient or nostore in __meta__, that a _NAME_shouldSerializeField of the class
-		/// chain does not turn down, and whose type can be saved at all (no functions, no objects
-		/// of outside libraries), in declaration order.
+		/// marked transient or nostore in __meta__ (a nostore that names purposes, as
+		/// @:nostore("client"), lets the field through for those purposes), that a
+		/// _NAME_shouldSerializeField of the class chain does not turn down, and whose type can be
+		/// saved at all (no functions, no objects of outside libraries), in declaration order.
 		/// </summary>
-		public static global::System.Reflection.FieldInfo[] savedFields(global::System.Type t)
+		public static global::System.Reflection.FieldInfo[] savedFields(global::System.Type t, string purpose = null)
 		{
 			lock (global::serialization.Deflater.s_savedFields)
 			{
 				global::System.Reflection.FieldInfo[] cached = null;
-				if (global::serialization.Deflater.s_savedFields.TryGetValue(t, out cached))
+				if (global::serialization.Deflater.s_savedFields.TryGetValue((t, purpose), out cached))
 				{
 					return cached;
 				}
@@ -907,7 +909,8 @@ namespace serialization
 						continue;
 					}
 					
-					if (( global::serialization.@internal.TypeUtils.declaredFieldHasMeta(t, fi.Name, "transient") || global::serialization.@internal.TypeUtils.declaredFieldHasMeta(t, fi.Name, "nostore") ))
+					global::haxe.root.Array<object> nostoreFor = global::serialization.@internal.TypeUtils.declaredFieldMetaArgs(t, fi.Name, "nostore");
+					if (( global::serialization.@internal.TypeUtils.declaredFieldHasMeta(t, fi.Name, "transient") || ( global::serialization.@internal.TypeUtils.declaredFieldHasMeta(t, fi.Name, "nostore") && ( ( purpose == null ) || ( nostoreFor == null ) || ( nostoreFor.indexOf(purpose, default(global::haxe.lang.Null<int>)) < 0 ) ) ) ))
 					{
 						continue;
 					}
@@ -921,7 +924,7 @@ namespace serialization
 				}
 				
 				cached = list.ToArray();
-				global::serialization.Deflater.s_savedFields[t] = cached;
+				global::serialization.Deflater.s_savedFields[(t, purpose)] = cached;
 				return cached;
 			}
 			

@@ -79,7 +79,9 @@ public class UIInput : UnityEngine.MonoBehaviour
     /// <summary>The stand-in's own entry: types text at the end of the field, one character at a time.</summary>
     public void StandInType(string text)
     {
-        if (text == null) return;
+        // A field whose collider is off can't be selected, so it takes no typing.
+        UnityEngine.Collider selectable = GetComponent<UnityEngine.Collider>();
+        if (text == null || (selectable != null && !selectable.enabled)) return;
         string v = m_value;
         foreach (char typed in text)
         {

@@ -412,10 +412,13 @@ namespace GameServerStandIn
         }
 
         // ServerResponse.Success: the type info and the events, each written with a deflater that
-        // shares one type table.
+        // shares one type table, for the client (purpose "client": the fields sent to the client
+        // and not stored, such as a guild's member infos, go too).
         static string EventsResponse(List<object> events)
         {
-            serialization.Deflater types = new serialization.Deflater(null);
+            haxe.lang.DynamicObject typeOptions = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+            haxe.root.Reflect.setField(typeOptions, "purpose", "client");
+            serialization.Deflater types = new serialization.Deflater(typeOptions);
             haxe.lang.DynamicObject options = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
             haxe.root.Reflect.setField(options, "typeDeflater", types);
             haxe.root.Array<object> serialized = new haxe.root.Array<object>(new object[0]);
@@ -491,6 +494,8 @@ namespace GameServerStandIn
                     p.Requests.Add(request);
                     HandleGameRequest(p, request, events);
                 }
+                // What other players' requests left for this one (Guild.cs).
+                TakePendingEvents(p, events);
             }
             ReplyEvents(ctx, events);
         }
@@ -601,14 +606,14 @@ namespace GameServerStandIn
         // new player's entity first when the data has a "player" template; PlayerGetInfo
         // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
         // the account's world entity when the data has a "world" template; ChatLoad and
-        // ActivityLoad give the chat channel's and the activity feeds' messages (Chat.cs);
-        // RedeemCode looks the code up; GuildRaidCancel and
-        // GuildRaidExtend find no active raid (no guilds are kept). The
+        // ActivityLoad give the chat channel's and the activity feeds' messages (Chat.cs); the
+        // guild requests are answered from the guilds kept (Guild.cs); RedeemCode looks the code
+        // up; GuildRaidCancel and GuildRaidExtend find no active raid (no raids are kept). The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
-        // The other requests that need the game's template data (combat, store, guilds,
-        // leaderboards, ...) are kept with the player and not answered yet.
+        // The other requests that need the game's template data (combat, store, guild store and
+        // gifts, leaderboards, ...) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -716,13 +721,24 @@ namespace GameServerStandIn
                 case "ActivityLoad":
                     ActivityLoad(e, events);
                     break;
+                case "GuildRecommend":
+                case "GuildSearch":
+                case "GuildDisplay":
+                case "GuildGetInfo":
+                case "GuildCreate":
+                case "GuildJoin":
+                case "GuildLeave":
+                case "GuildAddMember":
+                case "GuildUpdate":
+                    HandleGuildRequest(p, e, events);
+                    break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
                     break;
                 case "GuildRaidCancel":
-                    // This server keeps no guilds, so no raid is active at any location and it
-                    // has no guild entity to send (null).
+                    // This server keeps no raids, so no raid is active at any location and it
+                    // sends no guild entity (null).
                     events.Add(ServerEvent("GuildCancelRaidResponse", null, model.system.RaidCancelReturn.RaidNotActive));
                     break;
                 case "GuildRaidExtend":
@@ -797,12 +813,13 @@ namespace GameServerStandIn
         }
 
         // A new player's entity: made from the "player" template of the data the server serves
-        // (data/VERSION/templates.tplc, read with the game's own classes), given the name,
+        // (data/VERSION/templates.tplc, read with the game's own classes) under the key the
+        // client stores and loads it by ("wz:{player:id:ID}:data", PlayerSystem.loadPlayer), given the name,
         // faction and language it was asked for and an empty inventory. Null when there is no
         // such template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
-            model.entity.ModelEntity entity = Create(Template("player"), gp.PlayerID);
+            model.entity.ModelEntity entity = Create(Template("player"), "wz:{player:id:" + gp.PlayerID + "}:data");
             if (entity == null) return null;
             model.component.player.PlayerComponent player = entity.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
             if (player == null) return null;

@@ -83,6 +83,18 @@ namespace serialization.@internal
 		
 		
 		/// <summary>
+		/// The arguments of a field's meta in cls itself (an array, or null when it has none or
+		/// no such meta).
+		/// </summary>
+		public static global::haxe.root.Array<object> declaredFieldMetaArgs(global::System.Type cls, string field, string meta)
+		{
+			object fields = global::serialization.@internal.TypeUtils.declaredFieldsMeta(cls);
+			object fieldMeta = ( ( fields == null ) || ( field == null ) ) ? null : global::haxe.root.Reflect.field(fields, field);
+			return ( fieldMeta == null ) ? null : ( global::haxe.root.Reflect.field(fieldMeta, meta) as global::haxe.root.Array<object> );
+		}
+		
+		
+		/// <summary>
 		/// __meta__.fields of cls itself, or null.
 		/// </summary>
 		private static object declaredFieldsMeta(global::System.Type cls)

@@ -232,6 +232,8 @@ namespace haxe.root
 		/// <summary>The names of the enum's constructors, in index order.</summary>
 		public static string[] constructsOf(System.Type e)
 		{
+			// A Haxe enum of plain constructors is a C# enum: its names in value order.
+			if (e != null && e.IsEnum) return System.Enum.GetNames(e);
 			for (System.Type t = e; t != null; t = t.BaseType)
 			{
 				FieldInfo fi = t.GetField("__hx_constructs", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly);

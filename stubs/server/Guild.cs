@@ -1,0 +1,248 @@
+// The game server stand-in's guilds (see GameServer.cs): guild entities made from the "Guild"
+// template of the served data and kept in memory, with their members' guild IDs on the players'
+// entities. The rules of who may join, leave or be approved are the game's own
+// (model.component.guild.GuildComponent); the search and recommendations stay plain. What a
+// request changes for another player (an approved applicant) waits for that player's next request.
+using System;
+using System.Collections.Generic;
+
+namespace GameServerStandIn
+{
+    public sealed partial class GameServer
+    {
+        /// <summary>The guilds (model.entity.ModelEntity), by guild ID, in the order they were made.</summary>
+        readonly Dictionary<string, model.entity.ModelEntity> m_guilds = new Dictionary<string, model.entity.ModelEntity>(StringComparer.Ordinal);
+
+        /// <summary>Events for a player (by player ID), sent with the answer to its next request.</summary>
+        readonly Dictionary<string, List<object>> m_pendingEvents = new Dictionary<string, List<object>>(StringComparer.Ordinal);
+
+        // The player an account plays as: the one it made last.
+        static GamePlayer ActingPlayer(PlayerRecord p)
+        {
+            return p.Players.Count == 0 ? null : p.Players[p.Players.Count - 1];
+        }
+
+        // The PlayerComponent of a player's entity; null for an unknown player.
+        model.component.player.PlayerComponent PlayerComponentOf(string playerID)
+        {
+            PlayerRecord owner;
+            if (playerID == null || !m_accountsByPlayerID.TryGetValue(playerID, out owner)) return null;
+            model.entity.ModelEntity entity = owner.Players.Find(x => x.PlayerID == playerID).Entity as model.entity.ModelEntity;
+            return entity == null ? null : entity.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
+        }
+
+        static model.component.guild.GuildComponent GuildComponentOf(model.entity.ModelEntity guild)
+        {
+            return model.component.guild.GuildComponent.getComponentFromEntity(guild);
+        }
+
+        // What the guild lists show of a guild: its metadata as GuildInfo reads it.
+        static model.db.GuildInfo GuildInfoOf(model.entity.ModelEntity guild)
+        {
+            return model.db.GuildInfo.create(GuildComponentOf(guild).guildID, model.service.metadata.MetadataService.entityMetadata(guild), true);
+        }
+
+        // PlayerAddPerk (or PlayerRemovePerk) for each perk that the levels the guild has reached
+        // give a member of the faction.
+        static void GuildPerkEvents(model.entity.ModelEntity guild, model.Faction faction, bool add, List<object> events)
+        {
+            model.component.guild.GuildAdvancementComponent advancement = guild.getComponent_<model.component.guild.GuildAdvancementComponent>(typeof(model.component.guild.GuildAdvancementComponent));
+            double now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            for (int level = 1; level <= advancement.getLevel(); level++)
+            {
+                haxe.root.Array<object> perks = advancement.getPerksForLevel(faction, level);
+                for (int i = 0; i < perks.length; i++)
+                    events.Add(add ? ServerEvent("PlayerAddPerk", perks[i], model.component.perk.PerkAttribution.GuildLevel, now) : ServerEvent("PlayerRemovePerk", perks[i]));
+            }
+        }
+
+        // GuildUpdated with the guild as the client is sent it: with what the server knows of its
+        // members and applicants (GuildComponent.memberInfo, applicantInfo).
+        object GuildUpdated(model.entity.ModelEntity guild)
+        {
+            model.component.guild.GuildComponent c = GuildComponentOf(guild);
+            c.memberInfo = new haxe.root.Array<object>(new object[0]);
+            c.applicantInfo = new haxe.root.Array<object>(new object[0]);
+            object ids = c.members.keys();
+            while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(ids, "hasNext", 407283053, null)))
+            {
+                model.PlayerInfo info = PlayerInfoOf(haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null)));
+                if (info != null) c.memberInfo.push(info);
+            }
+            for (int i = 0; i < c.joinRequests.length; i++)
+            {
+                model.PlayerInfo info = PlayerInfoOf(haxe.lang.Runtime.toString(c.joinRequests[i]));
+                if (info != null) c.applicantInfo.push(info);
+            }
+            return ServerEvent("GuildUpdated", guild);
+        }
+
+        void AddPendingEvent(string playerID, object ev)
+        {
+            List<object> pending;
+            if (!m_pendingEvents.TryGetValue(playerID, out pending)) m_pendingEvents[playerID] = pending = new List<object>();
+            pending.Add(ev);
+        }
+
+        // The events kept for the account's player, taken out.
+        void TakePendingEvents(PlayerRecord p, List<object> events)
+        {
+            GamePlayer gp = ActingPlayer(p);
+            List<object> pending;
+            if (gp == null || !m_pendingEvents.TryGetValue(gp.PlayerID, out pending)) return;
+            m_pendingEvents.Remove(gp.PlayerID);
+            events.AddRange(pending);
+        }
+
+        // A new member is told of its guild first (GuildJoin), then sent it (GuildUpdated), so
+        // that the guild the client stores is its session's guild when the screens hear of it.
+        // The guild requests of the account's player. GuildRecommend lists the guilds of the
+        // player's faction it could join or apply to (a member is sent its own guild and
+        // membership instead, which the guild screen opens on); GuildSearch those of its faction whose name
+        // holds the text; GuildDisplay sends the guild, GuildGetInfo its GuildInfo. GuildCreate
+        // makes a guild led by the player, unless its name is empty or taken; GuildJoin adds the
+        // player to an open guild or its application to one that takes applications; GuildLeave
+        // mirrors what the client did (a member leaves, a leader alone ends the guild);
+        // GuildAddMember lets an officer or the leader approve an applicant; GuildUpdate takes an
+        // officer's or the leader's settings.
+        void HandleGuildRequest(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
+        {
+            GamePlayer gp = ActingPlayer(p);
+            model.component.player.PlayerComponent player = gp == null ? null : PlayerComponentOf(gp.PlayerID);
+            if (player == null) return;
+            model.entity.ModelEntity guild = null;
+            if (player.guildID != null) m_guilds.TryGetValue(player.guildID, out guild);
+            switch (haxe.root.Type.enumConstructor(e))
+            {
+                case "GuildRecommend":
+                case "GuildSearch":
+                {
+                    bool search = haxe.root.Type.enumConstructor(e) == "GuildSearch";
+                    if (!search && guild != null)
+                    {
+                        // A member is shown its own guild.
+                        events.Add(GuildUpdated(guild));
+                        events.Add(ServerEvent("GuildJoin", player.guildID));
+                        break;
+                    }
+                    string text = search ? haxe.lang.Runtime.toString(e.@params[0]) ?? "" : null;
+                    haxe.root.Array<object> infos = new haxe.root.Array<object>(new object[0]);
+                    foreach (model.entity.ModelEntity g in m_guilds.Values)
+                    {
+                        model.component.guild.GuildComponent c = GuildComponentOf(g);
+                        if (c.faction != player.faction) continue;
+                        if (search ? c.name.IndexOf(text.Trim(), StringComparison.OrdinalIgnoreCase) < 0
+                            : c.members.exists(gp.PlayerID) || !(c.canAddPlayer(gp.PlayerID) || c.canRequestMembership())) continue;
+                        infos.push(GuildInfoOf(g));
+                    }
+                    events.Add(ServerEvent(search ? "GuildSearchResults" : "GuildRecommendResults", infos));
+                    break;
+                }
+                case "GuildDisplay":
+                case "GuildGetInfo":
+                {
+                    model.entity.ModelEntity shown;
+                    if (!m_guilds.TryGetValue(haxe.lang.Runtime.toString(e.@params[0]) ?? "", out shown)) break;
+                    events.Add(haxe.root.Type.enumConstructor(e) == "GuildDisplay" ? GuildUpdated(shown) : ServerEvent("GuildInfo", GuildInfoOf(shown)));
+                    break;
+                }
+                case "GuildCreate":
+                {
+                    string name = e.@params[0] == null ? "" : haxe.lang.Runtime.toString(e.@params[0]).Trim();
+                    if (guild != null) break;
+                    if (name.Length == 0)
+                    {
+                        events.Add(ServerEvent("GuildCreationDenied", model.system.CreateGuildReturn.InvalidName));
+                        break;
+                    }
+                    foreach (model.entity.ModelEntity g in m_guilds.Values)
+                        if (string.Equals(GuildComponentOf(g).name, name, StringComparison.OrdinalIgnoreCase)) name = null;
+                    if (name == null)
+                    {
+                        events.Add(ServerEvent("GuildCreationDenied", model.system.CreateGuildReturn.NotUnique));
+                        break;
+                    }
+                    string guildID = NewID("guild");
+                    guild = Create(Template("Guild"), "wz:{guild:id:" + guildID + "}:data");
+                    if (guild == null) break;
+                    model.component.guild.GuildComponent made = GuildComponentOf(guild);
+                    made.guildID = guildID;
+                    made.name = name;
+                    made.faction = player.faction;
+                    made.updateData(haxe.lang.Runtime.toString(e.@params[1]), haxe.lang.Runtime.toString(e.@params[2]), haxe.lang.Runtime.toInt(e.@params[3]),
+                        (model.component.guild.GuildRecruitmentStatus)haxe.lang.Runtime.toInt(e.@params[4]), (model.Language)e.@params[5]);
+                    made.setMemberRank(gp.PlayerID, model.component.guild.GuildRank.Leader);
+                    m_guilds[guildID] = guild;
+                    player.setGuildID(guildID);
+                    events.Add(ServerEvent("GuildJoin", guildID));
+                    events.Add(GuildUpdated(guild));
+                    GuildPerkEvents(guild, player.faction, true, events);
+                    break;
+                }
+                case "GuildJoin":
+                {
+                    model.entity.ModelEntity joined;
+                    if (guild != null || !m_guilds.TryGetValue(haxe.lang.Runtime.toString(e.@params[0]) ?? "", out joined)) break;
+                    model.component.guild.GuildComponent c = GuildComponentOf(joined);
+                    if (c.canAddPlayer(gp.PlayerID) && c.addMember(gp.PlayerID).index == 1)
+                    {
+                        player.setGuildID(c.guildID);
+                        events.Add(ServerEvent("GuildJoin", c.guildID));
+                        events.Add(GuildUpdated(joined));
+                        GuildPerkEvents(joined, player.faction, true, events);
+                    }
+                    else if (c.canRequestMembership())
+                    {
+                        if (c.joinRequests.indexOf(gp.PlayerID, default(haxe.lang.Null<int>)) < 0) c.joinRequests.push(gp.PlayerID);
+                        player.requestToJoinGuild(c.guildID);
+                        events.Add(GuildUpdated(joined));
+                        events.Add(ServerEvent("GuildRequested", c.guildID));
+                    }
+                    else events.Add(GuildUpdated(joined));
+                    break;
+                }
+                case "GuildLeave":
+                {
+                    if (guild == null) break;
+                    model.component.guild.GuildComponent c = GuildComponentOf(guild);
+                    if (c.checkRank(gp.PlayerID, model.component.guild.GuildRank.Leader, default(haxe.lang.Null<bool>)))
+                    {
+                        if (haxe.root.Lambda.count<object>(c.members, null) > 1) break;
+                        m_guilds.Remove(c.guildID);
+                    }
+                    else c.removeMember(gp.PlayerID);
+                    player.setGuildID(null);
+                    GuildPerkEvents(guild, player.faction, false, events);
+                    break;
+                }
+                case "GuildAddMember":
+                {
+                    string memberID = haxe.lang.Runtime.toString(e.@params[0]);
+                    if (guild == null) break;
+                    model.component.guild.GuildComponent c = GuildComponentOf(guild);
+                    model.component.player.PlayerComponent member = PlayerComponentOf(memberID);
+                    bool added = member != null && member.guildID == null && c.checkRank(gp.PlayerID, model.component.guild.GuildRank.Officer, new haxe.lang.Null<bool>(true, true))
+                        && c.onMemberApproval(memberID, true).index == 1;
+                    if (added)
+                    {
+                        member.setGuildID(c.guildID);
+                        List<object> joinedEvents = new List<object> { ServerEvent("GuildJoin", c.guildID), GuildUpdated(guild) };
+                        GuildPerkEvents(guild, member.faction, true, joinedEvents);
+                        foreach (object ev in joinedEvents) AddPendingEvent(memberID, ev);
+                    }
+                    events.Add(ServerEvent("GuildMemberApproved", memberID, added));
+                    break;
+                }
+                case "GuildUpdate":
+                {
+                    if (guild == null) break;
+                    model.component.guild.GuildComponent c = GuildComponentOf(guild);
+                    if (!c.checkRank(gp.PlayerID, model.component.guild.GuildRank.Officer, new haxe.lang.Null<bool>(true, true))) break;
+                    c.updateData(haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toString(e.@params[1]), haxe.lang.Runtime.toInt(e.@params[2]),
+                        (model.component.guild.GuildRecruitmentStatus)haxe.lang.Runtime.toInt(e.@params[3]), (model.Language)e.@params[4]);
+                    break;
+                }
+            }
+        }
+    }
+}
