@@ -25,6 +25,7 @@ public sealed class StartedGame : IDisposable
         typeof(ngui.InterstitialManager).GetField("s_instance"),
         typeof(ngui.PopupManager).GetField("s_instance"),
         typeof(ui.UIManager).GetField("s_instance"),
+        typeof(ngui.HUDManager).GetField("s_instance"),
         typeof(ngui.Locale).GetField("m_preload"),
         typeof(ngui.Locale).GetField("m_template"),
         typeof(model.tpl.TemplateDataStore).GetField("m_data"),
@@ -72,6 +73,11 @@ public sealed class StartedGame : IDisposable
         if (m_uiRoot != null) UnityEngine.Object.Destroy(m_uiRoot);
         UnityEngine.StandIn.Step(1f / 30f);
         Server.Dispose();
+        // The template data and string table the game took from the server stay open in the
+        // device's cache; the next start writes those files anew.
+        model.tpl.TemplateDataStore templates = model.service.ServiceLocator.getService<object>(typeof(model.tpl.ITemplateDataStore)) as model.tpl.TemplateDataStore;
+        if (templates != null && templates.m_stream != null) templates.m_stream.dispose();
+        if (model.service.translation.TranslationService.m_data != null) model.service.translation.TranslationService.m_data.stream.dispose();
         for (int i = 0; i < s_statics.Length; i++) if (i > 0 || m_saved[i] != null) s_statics[i].SetValue(null, m_saved[i]);
         model.service.ServiceLocator.s_services.Clear();
         foreach (var kv in m_savedServices) model.service.ServiceLocator.s_services[kv.Key] = kv.Value;
