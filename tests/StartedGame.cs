@@ -25,6 +25,7 @@ public sealed class StartedGame : IDisposable
         typeof(ngui.InterstitialManager).GetField("s_instance"),
         typeof(ngui.PopupManager).GetField("s_instance"),
         typeof(ui.UIManager).GetField("s_instance"),
+        typeof(ngui.HUDManager).GetField("s_instance"),
         typeof(ngui.Locale).GetField("m_preload"),
         typeof(ngui.Locale).GetField("m_template"),
         typeof(model.tpl.TemplateDataStore).GetField("m_data"),
