@@ -328,7 +328,7 @@ namespace ngui
 				global::NGUITools.Destroy(t.gameObject);
 			}
 			
-			return global::model.Result.Success(true);
+			return global::model.Nothing.Success;
 		}
 		
 		
