@@ -613,7 +613,8 @@ namespace GameServerStandIn
         // data has a "player" template; PlayerGetInfo
         // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
         // the account's world entity when the data has a "world" template; ChatLoad gives the
-        // channel's messages posted to /chat; Buy buys a store entry (Store.cs); RedeemCode looks
+        // channel's messages posted to /chat; Buy buys a store entry (Store.cs); OpenPack opens one of
+        // the player's packs (Inventory.cs); RedeemCode looks
         // the code up; GuildRaidCancel and GuildRaidExtend find no active raid (no guilds are
         // kept); CombatStart, CombatComplete and the combat taps are answered in Combat.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
@@ -751,6 +752,9 @@ namespace GameServerStandIn
                 }
                 case "Buy":
                     Buy(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
+                    break;
+                case "OpenPack":
+                    OpenPack(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
