@@ -619,7 +619,8 @@ namespace GameServerStandIn
         // kept); CombatStart, CombatComplete and the combat taps are answered in Combat.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
-        // are kept: the client has applied those itself, so they give no event.
+        // are kept: the client has applied those itself, so they give no event (the team also on the
+        // kept player, Team.cs).
         // The other requests that need the game's template data (packs, guilds,
         // leaderboards, ...) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
@@ -803,7 +804,7 @@ namespace GameServerStandIn
                     p.NewUnitsClears++;
                     break;
                 case "PlayerSetTeam":
-                    p.Team = e.@params[0];
+                    SetTeam(p, e.@params[0]);
                     break;
                 case "ChatBlock":
                     p.BlockedPlayers.Add(haxe.lang.Runtime.toString(e.@params[0]));
