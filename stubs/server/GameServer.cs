@@ -615,19 +615,14 @@ namespace GameServerStandIn
         // account's latest player, then the account entity and the session's salt; AccountAlias
         // gives an API token of the email account's game account; PlayerCreate adds the player
         // to the account or refuses its name, and sends the new player's entity first when the
-        // data has a "player" template; PlayerGetInfo
-        // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
-        // the account's world entity when the data has a "world" template; ChatLoad and
-        // ActivityLoad give the chat channel's and the activity feeds' messages (Chat.cs); the
-        // guild requests are answered from the guilds kept (Guild.cs); Buy buys a store entry
-        // (Store.cs); RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find no
-        // active raid (no raids are kept); CombatStart, CombatComplete and the combat taps are
-        // answered in Combat.cs. The
-        // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
-        // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
-        // are kept: the client has applied those itself, so they give no event.
-        // The other requests that need the game's template data (packs, guild store and gifts,
-        // leaderboards, ...) are kept with the player and not answered yet.
+        // data has a "player" template; PlayerGetInfo tells what is known of the players asked
+        // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
+        // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
+        // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Combat.cs, ...),
+        // each case naming its handler. The player's own settings (flags, tutorial step,
+        // tooltips and popups seen, blocked players, devices, cleared "new" marks, daily quest
+        // progress) and the perks bought back are kept: the client has applied those itself, so
+        // they give no event. The other requests are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -750,6 +745,9 @@ namespace GameServerStandIn
                 case "Buy":
                     Buy(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
                     break;
+                case "OpenPack":
+                    OpenPack(p, haxe.lang.Runtime.toString(e.@params[0]), events);
+                    break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
@@ -797,7 +795,7 @@ namespace GameServerStandIn
                     p.NewUnitsClears++;
                     break;
                 case "PlayerSetTeam":
-                    p.Team = e.@params[0];
+                    SetTeam(p, e.@params[0]);
                     break;
                 case "ChatBlock":
                     p.BlockedPlayers.Add(haxe.lang.Runtime.toString(e.@params[0]));
