@@ -209,6 +209,16 @@ namespace UnityEngine
                 foreach (string token in line.Substring(colon + 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (token.StartsWith("tag=", StringComparison.Ordinal)) { go.tag = token.Substring(4); continue; }
+                    // text=WORD (after the label's component): the text its label was given in the editor.
+                    if (token.StartsWith("text=", StringComparison.Ordinal))
+                    {
+                        foreach (Component c in go.GetComponents<Component>())
+                        {
+                            System.Reflection.PropertyInfo text = c.GetType().GetProperty("text");
+                            if (text != null && text.CanWrite && text.PropertyType == typeof(string)) text.SetValue(c, token.Substring(5));
+                        }
+                        continue;
+                    }
                     // UnityEngine.Animation(a,b): an Animation with clips named a and b.
                     int paren = token.IndexOf('(');
                     string typeName = paren < 0 ? token : token.Substring(0, paren);
