@@ -1,8 +1,10 @@
 using Xunit;
 using UnityEngine;
 
-// What the location info screen rests on: a placeholder of a layout takes the prefab given to it
-// in its place (the info screen finds its mission map under the placeholder's name).
+// What the location info screen and the way back from a quick fight rest on: a placeholder of a
+// layout takes the prefab given to it in its place (the info screen finds its mission map under
+// the placeholder's name), and the metagame made anew after a quick fight shows its own HUD while
+// the one of the metagame that leaves goes.
 [Collection("game")]
 public class POIInfoTests
 {
@@ -37,6 +39,25 @@ public class POIInfoTests
         Assert.Null(unfilled.GetComponent<ui.UIPlaceholder>());
         Object.Destroy(layout);
         Object.Destroy(prefab);
+        UnityEngine.StandIn.Step(1f / 30f);
+    }
+
+    [Fact]
+    public void TheHUDOfTheModeThatLeavesGoesAfterTheNextModeLoadedItsOwn()
+    {
+        GameObject root = new GameObject("hudRoot");
+        ngui.UI leaving = new ngui.UI { gameObject = Child(root, "leavingHUD") };
+        ngui.UI next = new ngui.UI { gameObject = Child(root, "nextHUD") };
+        ngui.HUDManager manager = new ngui.HUDManager();
+        Assert.Equal(1, manager.show(leaving).index);
+
+        Assert.Equal(1, WorldGame.Await(f => manager.load(next, null, f)).index);
+        manager.remove();
+        Assert.True(leaving.m_destroyed);
+        Assert.False(next.m_destroyed);
+        Assert.Equal(1, manager.show(next).index);
+        Assert.True(next.m_hasEntered);
+        Object.Destroy(root);
         UnityEngine.StandIn.Step(1f / 30f);
     }
 }

@@ -3,8 +3,9 @@ namespace ngui
 {
 	/// <summary>
 	/// Keeps the one HUD of the current game mode (the metagame's MetagameHUD or the combat HUD)
-	/// in the UI root: load adds it without entering it, show enters it, remove destroys it. One
-	/// instance, made on first use (s_instance).
+	/// in the UI root: load adds it without entering it, show enters it and makes it the current
+	/// one, remove destroys the current one (the HUD of the mode that leaves, also when the next
+	/// mode has loaded its own already). One instance, made on first use (s_instance).
 	/// </summary>
 	public class HUDManager : global::haxe.lang.HxObject
 	{
@@ -47,12 +48,10 @@ namespace ngui
 			
 			if (( hud.gameObject != null ))
 			{
-				this.m_hud = hud;
 				__return.__hx_invoke1_o(0.0, global::model.Nothing.Success);
 				return;
 			}
 			
-			this.m_hud = hud;
 			global::UnityEngine.GameObject root = global::UnityEngine.GameObject.Find(global::ui.UIManager.ROOT_NAME);
 			hud.addToParent(root, new global::haxe.lang.Null<int>(global::ngui.HUDManager.HUD_DEPTH, true), progress, new global::haxe.lang.Null<bool>(false, true), new global::ngui.HUDManager_load_42__Fun(__return));
 		}

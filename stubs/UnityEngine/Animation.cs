@@ -1,6 +1,8 @@
 // Stand-in for Unity's legacy animation (UnityEngine.Animation, AnimationState): an Animation holds
-// named states that keep their values; nothing is animated. As in Unity, enumerating an Animation
-// gives its states, each with its name.
+// named states that keep their values; nothing is drawn. A state that plays (enabled, at a speed)
+// runs its clip's time each frame, and, as a clip plays once in Unity, stops (is no longer enabled)
+// at the frame it reaches its end. As in Unity, enumerating an Animation gives its states, each
+// with its name.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -24,6 +26,19 @@ namespace UnityEngine
 
         public IEnumerator GetEnumerator() { return new List<AnimationState>(m_states.Values).GetEnumerator(); }
 
+        // One frame of deltaTime seconds for the playing states (StandIn.Step).
+        internal void Sample(float deltaTime)
+        {
+            foreach (AnimationState s in m_states.Values)
+            {
+                if (!s.enabled || s.speed == 0f) continue;
+                s.time += deltaTime * s.speed;
+                if (s.speed > 0f ? s.time < s.length : s.time > 0f) continue;
+                s.time = s.speed > 0f ? s.length : 0f;
+                s.enabled = false;
+            }
+        }
+
         internal override void AfterShallowCopy()
         {
             var copy = new Dictionary<string, AnimationState>();
@@ -38,6 +53,7 @@ namespace UnityEngine
         public bool enabled;
         public float speed = 1f;
         public float length;
+        public float time;
 
         internal AnimationState Copy() { return (AnimationState)MemberwiseClone(); }
     }

@@ -180,10 +180,14 @@ namespace UnityEngine
         // below its root, one a line as a '/'-separated path, each with the names of the components
         // it carries after a ':' ("." is the root itself); '#' starts a comment line. An empty file
         // is a bare GameObject. A renderer gets a blank material; UnityEngine.Animation(a,b) is an
-        // Animation with clips a and b of no length; tag=NAME tags the object (e.g. MainCamera).
+        // Animation with clips a and b of no length; another component's (FIELD=PATH) sets its
+        // field to the object at that path below the root, or to that object's component of the
+        // field's type, as the editor links them (UISlider(foregroundWidget=bar/fg)); tag=NAME tags
+        // the object (e.g. MainCamera).
         static GameObject NewPrefab(string name, byte[] bytes)
         {
             GameObject root = GameObject.NewAsset(name);
+            List<KeyValuePair<Component, string>> links = new List<KeyValuePair<Component, string>>();
             foreach (string raw in new UTF8Encoding(false).GetString(bytes).Split('\n'))
             {
                 string line = raw.Trim();
@@ -234,8 +238,19 @@ namespace UnityEngine
                         if (a != null && paren >= 0)
                             foreach (string clip in token.Substring(paren + 1).TrimEnd(')').Split(','))
                                 a.AddPlaceholderClip(clip);
+                        else if (paren >= 0)
+                            foreach (string link in token.Substring(paren + 1).TrimEnd(')').Split(','))
+                                links.Add(new KeyValuePair<Component, string>(c, link));
                     }
                 }
+            }
+            foreach (KeyValuePair<Component, string> link in links)
+            {
+                string[] fieldAndPath = link.Value.Split('=');
+                System.Reflection.FieldInfo field = link.Key.GetType().GetField(fieldAndPath[0]);
+                Transform target = root.transform.Find(fieldAndPath[1]);
+                if (field == null || target == null) { Debug.LogError("prefab " + name + ": no field or object for " + link.Value); continue; }
+                field.SetValue(link.Key, field.FieldType == typeof(GameObject) ? (object)target.gameObject : target.gameObject.GetComponent(field.FieldType));
             }
             return root;
         }

@@ -2,7 +2,8 @@
 // own frame loop. Unity's engine drives its scripts itself; here the host calls
 // UnityEngine.StandIn.Step(deltaTime) once a frame instead. A step advances UnityEngine.Time, finishes
 // the engine's own pending work (level loads), then runs what Unity runs in a frame: Start of new
-// scripts, FixedUpdate (once a step, with the step's deltaTime), Update, due Destroy(obj, t) calls,
+// scripts, FixedUpdate (once a step, with the step's deltaTime), Update, the playing animations,
+// due Destroy(obj, t) calls,
 // coroutines, LateUpdate, end-of-frame coroutines, and
 // last the destruction of the objects destroyed during the frame. It also keeps the registry of the
 // scene's objects, and shows the host what Application.Quit and Application.OpenURL were asked.
@@ -62,6 +63,10 @@ namespace UnityEngine
                 // One physics step a frame: FixedUpdate sees the frame's deltaTime as its step.
                 CallOnActive("FixedUpdate");
                 CallOnActive("Update");
+                foreach (GameObject go in s_sceneObjects.ToArray())
+                    if (go.activeInHierarchy)
+                        foreach (Animation a in go.GetComponents<Animation>())
+                            if (a.enabled) a.Sample(Time.deltaTime);
 
                 for (int i = s_timedDestroys.Count - 1; i >= 0; i--)
                 {

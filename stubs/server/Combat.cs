@@ -36,6 +36,7 @@ namespace GameServerStandIn
         // (CombatStartFailed).
         void StartCombat(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
+            if (StartAutoresolve(p, e, events)) return;
             GamePlayer gp = CurrentPlayer(p);
             model.entity.ModelEntity player = gp == null ? null : gp.Entity as model.entity.ModelEntity;
             model.entity.ModelEntity mission = player == null ? null : NewMission(gp, player, e);

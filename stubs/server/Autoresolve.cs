@@ -1,0 +1,111 @@
+// The game server stand-in's autoresolve (quick fight; see GameServer.cs for the server itself):
+// a CombatStart of an Autoresolve type is fought out here at once instead of on the client. The
+// mission is made as for a fight (Combat.cs) from what the request names; its score is reckoned
+// from the team sent against the power the mission asks of each kind (autoresolvePowerTypes); the
+// player gets the result by the game's own rules: a win of the location's next campaign day
+// counts in its progression (PlayerProgressionStatsComponent), and the rewards of each tier the
+// score reaches (MissionComponent.getAllMissionRewardsForVictoryPoints) go to its inventory. The
+// client is sent the player as it is then (PlayerUpdated), then the mission and its score
+// (AutoresolveEnd), from which it shows the same rewards.
+using System;
+using System.Collections.Generic;
+
+namespace GameServerStandIn
+{
+    public sealed partial class GameServer
+    {
+        // CombatStart(missionID, worldLocationID, combatType, unitIDs, borrowedUnitIDs, seed) of combat
+        // type Autoresolve or AutoresolveFullStamina, answered as above; a mission the data does not
+        // hold or a unit the player does not have is refused (CombatStartFailed). False for the other
+        // combat types, which are fought on the client.
+        bool StartAutoresolve(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
+        {
+            string combatType = haxe.root.Type.enumConstructor(e.@params[2]);
+            if (combatType != "Autoresolve" && combatType != "AutoresolveFullStamina") return false;
+            GamePlayer gp = CurrentPlayer(p);
+            model.entity.ModelEntity player = gp == null ? null : gp.Entity as model.entity.ModelEntity;
+            model.entity.ModelEntity mission = player == null ? null : NewMission(gp, player, e);
+            model.component.mission.MissionComponent m = mission == null ? null
+                : mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
+            if (m == null)
+            {
+                events.Add(ServerEvent("CombatStartFailed"));
+                return true;
+            }
+            int score = AutoresolveScore(m, TeamPower(InventoryOf(player), e.@params[3] as haxe.root.Array<object>));
+            m.vpsEarned = score;
+            GiveMissionResult(gp, player, m, score);
+            events.Add(ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
+            events.Add(ServerEvent("AutoresolveEnd", new haxe.root.Array<object>(new object[] { mission }), new haxe.root.Array<int>(new int[] { score })));
+            return true;
+        }
+
+        // The power of the team sent, by kind (UnitPowerType name): the sum of its units' power.
+        static Dictionary<string, int> TeamPower(model.entity.ModelEntity inventory, haxe.root.Array<object> unitIDs)
+        {
+            Dictionary<string, int> power = new Dictionary<string, int>(StringComparer.Ordinal);
+            model.component.container.ContainerComponent items = inventory == null ? null
+                : inventory.getComponent_<model.component.container.ContainerComponent>(typeof(model.component.container.ContainerComponent));
+            for (int i = 0; items != null && unitIDs != null && i < unitIDs.length; i++)
+            {
+                model.Result found = items.getEntityByInstanceID(haxe.lang.Runtime.toString(unitIDs[i]));
+                model.entity.ModelEntity unitEntity = found.index == 1 ? found.@params[0] as model.entity.ModelEntity : null;
+                model.component.unit.UnitComponent unit = unitEntity == null ? null
+                    : unitEntity.getComponent_<model.component.unit.UnitComponent>(typeof(model.component.unit.UnitComponent));
+                if (unit == null) continue;
+                string kind = haxe.root.Type.enumConstructor(unit.powerType);
+                int sum;
+                power.TryGetValue(kind, out sum);
+                power[kind] = sum + unit.power;
+            }
+            return power;
+        }
+
+        // The score: the mission's full points, in the share the team has of the power it asks in
+        // its weakest kind (all of them when the team meets every kind, or when none is asked).
+        // E.g. 100 points, 20 offensive power sent for 50 asked: 40.
+        static int AutoresolveScore(model.component.mission.MissionComponent m, Dictionary<string, int> teamPower)
+        {
+            double share = 1;
+            object kinds = m.autoresolvePowerTypes == null ? null : new haxe.ds._StringMap.StringMapKeyIterator<int>(m.autoresolvePowerTypes);
+            while (kinds != null && haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(kinds, "hasNext", 407283053, null)))
+            {
+                string kind = haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(kinds, "next", 1224901875, null));
+                int asked = m.autoresolvePowerTypes.@get(kind).value;
+                int sent;
+                teamPower.TryGetValue(kind, out sent);
+                if (asked > 0) share = Math.Min(share, Math.Min(1.0, (double)sent / asked));
+            }
+            return (int)Math.Round(m.maxVictoryPoints * share);
+        }
+
+        // The result for the player: a score that reaches the first reward tier wins; a win of the
+        // location's next campaign day is counted (and completes the campaign on its last day), and
+        // the rewards of each tier reached are added to the inventory by the game's inventory rules.
+        void GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score)
+        {
+            bool won = m.getRewardTierForVictoryPoints(score) > 0;
+            model.component.player.PlayerProgressionStatsComponent progression = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
+            model.tpl.ModelEntityTemplate location = Template(m.locationIID);
+            model.entity.ModelEntity locationEntity = location == null ? null : Create(location, m.locationIID);
+            model.component.poi.SoloPOIComponent solo = locationEntity == null ? null
+                : locationEntity.getComponent_<model.component.poi.SoloPOIComponent>(typeof(model.component.poi.SoloPOIComponent));
+            model.Result wins = progression == null || solo == null ? null : progression.getWins(location.templateID, model.SoloCampaignType.Normal);
+            if (wins != null && wins.index == 1 && m.day == haxe.lang.Runtime.toInt(wins.@params[0]) + 1)
+            {
+                progression.addMissionResult(location.templateID, model.SoloCampaignType.Normal, won);
+                if (won && m.day == solo.getCampaignLength((model.Faction)gp.Faction, model.SoloCampaignType.Normal))
+                    progression.addCompletion(location.templateID, model.SoloCampaignType.Normal);
+            }
+            model.Result rewards = m.getAllMissionRewardsForVictoryPoints(score);
+            if (rewards.index != 1) return;
+            PlayerInventory rules = new PlayerInventory(player);
+            haxe.root.Array<object> items = ((model.system.RewardsReturn)rewards.@params[0]).items;
+            for (int i = 0; i < items.length; i++)
+            {
+                model.system.RewardsReturnItemEntry reward = (model.system.RewardsReturnItemEntry)items[i];
+                rules.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded);
+            }
+        }
+    }
+}
