@@ -7,11 +7,13 @@
 // standard input, one a line:
 //   tap NAME          a tap on the active GameObject NAME (NGUI's UICamera.StandInTap)
 //   type NAME TEXT    TEXT typed into the UIInput of GameObject NAME (UIInput.StandInType)
+//   drag NAME X Y     the active GameObject NAME dragged to screen point X Y (UICamera.StandInDrag)
 //   frames N          N more frames
 //   tracking          the tracking events the server stand-in has received, one a line
 //   quit
 // After each command it prints the active screen as text: the current game modes, then each
-// active widget with its name and its label text or value. This text stands in for the renderer.
+// active widget with its name and its label text or value, then the objects on a battlefield with
+// the screen point they are seen at. This text stands in for the renderer.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -107,9 +109,20 @@ namespace Host
                         foreach (GameServerStandIn.GameServer.TrackedEvent e in server.TrackedEvents) Console.WriteLine("tracking " + e);
                         continue;
                     }
+                    else if (command == "drag" && parts.Length >= 3)
+                    {
+                        string[] args = line.Substring(4).Trim().Split(' ');
+                        float x, y;
+                        GameObject target = args.Length < 3 ? null : GameObject.Find(string.Join(" ", args, 0, args.Length - 2));
+                        if (target == null || !float.TryParse(args[args.Length - 2], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                            || !float.TryParse(args[args.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)
+                            || !UICamera.StandInDrag(target, new Vector2(x, y)))
+                            Console.WriteLine("error: nothing to drag named " + line.Substring(4).Trim());
+                        Frames(1);
+                    }
                     else
                     {
-                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, frames N, tracking, quit");
+                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, drag NAME X Y, frames N, tracking, quit");
                         continue;
                     }
                     PrintScreen();
@@ -189,6 +202,20 @@ namespace Host
             {
                 UIButton button = (UIButton)o;
                 sb.Append(PathOf(button.gameObject)).Append(" [UIButton]\n");
+            }
+            // The battlefield's objects (each has the game's PhysicalEntityController), where the
+            // main camera shows them.
+            System.Type entityType = typeof(GameObject).Assembly.GetType("haxe.root.PhysicalEntityController", false);
+            Camera camera = Camera.main;
+            if (entityType != null && camera != null)
+            {
+                foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(entityType))
+                {
+                    Vector3 p = camera.WorldToScreenPoint(((Component)o).transform.position);
+                    if (p.z <= 0) continue;
+                    sb.Append(((Component)o).gameObject.name).Append(" [map] at ")
+                      .Append(Mathf.RoundToInt(p.x)).Append(' ').Append(Mathf.RoundToInt(p.y)).Append('\n');
+                }
             }
             Console.Write(sb.ToString());
             Console.WriteLine("==");

@@ -105,19 +105,21 @@ namespace haxe.root
 				return ( ((global::UnityEngine.Object) (this.m_transform) ) != null ) ? this.m_transform.localPosition : global::UnityEngine.Vector3.zero;
 			}
 			
-			object physics = this.m_entity.getComponent_<object>(typeof(global::model.component.physics.PhysicsComponent));
+			global::model.component.physics.PhysicsComponent physics = ((global::model.component.physics.PhysicsComponent) (this.m_entity.getComponent_<object>(typeof(global::model.component.physics.PhysicsComponent))) );
 			if (( physics == null ))
 			{
 				return ( ((global::UnityEngine.Object) (this.m_transform) ) != null ) ? this.m_transform.localPosition : global::UnityEngine.Vector3.zero;
 			}
 			
-			object pos = global::haxe.lang.Runtime.getField(physics, "position", 1257939113, false);
+			// The body's position (PhysicsComponent.position is read through its getter); none
+			// while the entity has no body.
+			global::math.Vec2D pos = ( (physics.body == null) ? null : physics.get_position() );
 			if (( pos == null ))
 			{
 				return this.m_nextPhysicsPosition;
 			}
 			
-			return new global::UnityEngine.Vector3(((float) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(pos, "x", 120, false))) ), 0f, ((float) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(pos, "y", 121, false))) ));
+			return new global::UnityEngine.Vector3(((float) (pos._x) ), 0f, ((float) (pos._y) ));
 		}
 		
 		

@@ -877,8 +877,10 @@ namespace serialization
 		/// The fields t itself declares that are saved: public instance fields that are not
 		/// marked transient or nostore in __meta__ (a nostore that names purposes, as
 		/// @:nostore("client"), lets the field through for those purposes), that a
-		/// _NAME_shouldSerializeField of the class chain does not turn down, and whose type can be
-		/// saved at all (no functions, no objects of outside libraries), in declaration order.
+		/// _NAME_shouldSerializeField of the class chain does not turn down, whose type can be
+		/// saved at all (no functions, no objects of outside libraries) and that are not a
+		/// component's links to other components and entities or its listener lists, in
+		/// declaration order.
 		/// </summary>
 		public static global::System.Reflection.FieldInfo[] savedFields(global::System.Type t, string purpose = null)
 		{
@@ -916,6 +918,14 @@ namespace serialization
 					}
 					
 					if (( ( filter != null ) && ! (global::System.Convert.ToBoolean(global::serialization.Deflater.invoke(filter, null, new object[]{t, fi.Name}))) ))
+					{
+						continue;
+					}
+					
+					// A component's links to other components and entities (its siblings, the space
+					// it is in) and its listener lists are bound again when it wakes: they are no
+					// part of its saved state, also where its class marks none of them.
+					if (( typeof(global::model.component.ModelComponent).IsAssignableFrom(t) && ( ( typeof(global::model.component.ModelComponent).IsAssignableFrom(fi.FieldType) || typeof(global::model.entity.ModelEntity).IsAssignableFrom(fi.FieldType) ) || ( fi.FieldType.IsGenericType && ( fi.FieldType.GetGenericTypeDefinition() == typeof(global::utils.EventSink<, >) ) ) ) ))
 					{
 						continue;
 					}

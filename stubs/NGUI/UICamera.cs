@@ -7,6 +7,10 @@
 //   OnClick go to every MonoBehaviour of target that has such a method (UIButton runs its onClick
 //   list, UIToggle flips, the game's own scripts run their OnClick). A target that is not active,
 //   or whose colliders are all switched off, gets nothing; the result says whether it was delivered.
+//   UICamera.StandInDrag(GameObject target, Vector2 screenPos) drags target to screenPos the way NGUI
+//   does: the touch goes down on target (at screen position (0, 0)), OnPress(true) and OnDragStart go
+//   to it, then OnDrag with the move (screenPos) as the touch moves there, then OnDragEnd and
+//   OnPress(false) as it is lifted.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -59,6 +63,20 @@ public class UICamera : UnityEngine.MonoBehaviour
         Notify(target, "OnPress", true);
         Notify(target, "OnPress", false);
         Notify(target, "OnClick", null);
+        return true;
+    }
+
+    /// <summary>The stand-in's own entry: a drag of target to screenPos (see the top of this file).</summary>
+    public static bool StandInDrag(GameObject target, Vector2 screenPos)
+    {
+        if (!Touchable(target)) return false;
+        currentTouch.pos = Vector2.zero;
+        Notify(target, "OnPress", true);
+        Notify(target, "OnDragStart", null);
+        currentTouch.pos = screenPos;
+        Notify(target, "OnDrag", screenPos);
+        Notify(target, "OnDragEnd", null);
+        Notify(target, "OnPress", false);
         return true;
     }
 

@@ -16,6 +16,8 @@ namespace UnityEngine
 
         public float nearClipPlane { get { return m_nearClipPlane; } set { m_nearClipPlane = value; } }
 
+        public float fieldOfView { get { return m_fieldOfView; } set { m_fieldOfView = value; } }
+
         // Every camera made, in order; destroyed ones are dropped as they are met.
         static readonly System.Collections.Generic.List<Camera> s_cameras = new System.Collections.Generic.List<Camera>();
 

@@ -180,7 +180,9 @@ namespace UnityEngine
         // below its root, one a line as a '/'-separated path, each with the names of the components
         // it carries after a ':' ("." is the root itself); '#' starts a comment line. An empty file
         // is a bare GameObject. A renderer gets a blank material; UnityEngine.Animation(a,b) is an
-        // Animation with clips a and b of no length; tag=NAME tags the object (e.g. MainCamera).
+        // Animation with clips a and b of no length; tag=NAME tags the object (e.g. MainCamera) and
+        // rotation=X,Y,Z turns it (Euler angles in degrees, e.g. a scene's camera looking down);
+        // fieldOfView=N sets the vertical field of view of its Camera.
         static GameObject NewPrefab(string name, byte[] bytes)
         {
             GameObject root = GameObject.NewAsset(name);
@@ -209,6 +211,18 @@ namespace UnityEngine
                 foreach (string token in line.Substring(colon + 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (token.StartsWith("tag=", StringComparison.Ordinal)) { go.tag = token.Substring(4); continue; }
+                    if (token.StartsWith("fieldOfView=", StringComparison.Ordinal))
+                    {
+                        go.GetComponent<Camera>().fieldOfView = float.Parse(token.Substring(12), System.Globalization.CultureInfo.InvariantCulture);
+                        continue;
+                    }
+                    if (token.StartsWith("rotation=", StringComparison.Ordinal))
+                    {
+                        string[] a = token.Substring(9).Split(',');
+                        go.transform.localRotation = Quaternion.Euler(float.Parse(a[0], System.Globalization.CultureInfo.InvariantCulture),
+                            float.Parse(a[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(a[2], System.Globalization.CultureInfo.InvariantCulture));
+                        continue;
+                    }
                     // UnityEngine.Animation(a,b): an Animation with clips named a and b.
                     int paren = token.IndexOf('(');
                     string typeName = paren < 0 ? token : token.Substring(0, paren);

@@ -63,7 +63,8 @@ namespace GameServerStandIn
 
         // The mission entity: the template's, at the location and with the seed the request names,
         // its day in the location's solo campaign (1-based, -1 outside it), and each unit sent with
-        // its cooldown, never deployed yet. Null when a unit is not the player's.
+        // its cooldown, never deployed yet (ready from the start). Null when a unit is not the
+        // player's.
         model.entity.ModelEntity NewMission(GamePlayer gp, model.entity.ModelEntity player, haxe.lang.ParamEnum e)
         {
             string missionID = haxe.lang.Runtime.toString(e.@params[0]);
@@ -90,7 +91,9 @@ namespace GameServerStandIn
                 if (unit == null) return null;
                 haxe.lang.DynamicObject entry = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
                 haxe.lang.Runtime.setField_f(entry, "cooldown", 2040679339, unit.deploymentCooldown);
-                haxe.lang.Runtime.setField_f(entry, "lastActivatedTime", 788176328, -1);
+                // Never sent in yet: a negative time far enough back that the cooldown has passed
+                // when the fight begins (at game time 0).
+                haxe.lang.Runtime.setField_f(entry, "lastActivatedTime", 788176328, -(unit.deploymentCooldown + 1));
                 m.units.set(unitID, entry);
             }
             return mission;

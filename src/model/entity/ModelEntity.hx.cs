@@ -576,8 +576,45 @@ namespace model.entity
 				
 			}
 			
+			// The components that have an update of their own and did not subscribe to the
+			// entity's updates themselves (a mob's steering, a map's physics step, hit point
+			// dots, mods) are subscribed after those that did, in component order.
+			int k = 0;
+			while (k < this.m_components.length)
+			{
+				global::model.component.ModelComponent c2 = ((global::model.component.ModelComponent) (this.m_components[k++]) );
+				if (global::model.entity.ModelEntity.hasOwnUpdate(c2.GetType()) && this.m_updateSubscriptions.indexOf(c2, default(global::haxe.lang.Null<int>)) < 0)
+				{
+					this.m_updateSubscriptions.push(c2);
+				}
+				
+			}
+			
 			this.state = global::model.entity.EntityState.Awake;
 			return global::model.Result.Success(global::model.Nothing.Success);
+		}
+		
+		
+		static readonly global::System.Collections.Generic.Dictionary<global::System.Type, bool> s_hasOwnUpdate = new global::System.Collections.Generic.Dictionary<global::System.Type, bool>();
+		
+		/// <summary>
+		/// Whether components of this class have an onUpdate of their own (not ModelComponent's).
+		/// </summary>
+		static bool hasOwnUpdate(global::System.Type type)
+		{
+			lock (s_hasOwnUpdate)
+			{
+				bool own;
+				if (!s_hasOwnUpdate.TryGetValue(type, out own))
+				{
+					global::System.Reflection.MethodInfo m = type.GetMethod("onUpdate", new global::System.Type[]{typeof(double)});
+					own = m != null && m.DeclaringType != typeof(global::model.component.ModelComponent);
+					s_hasOwnUpdate[type] = own;
+				}
+				
+				return own;
+			}
+			
 		}
 		
 		

@@ -1,0 +1,77 @@
+using System;
+using Xunit;
+
+// The first tutorial's combat mission, from a new account through the start: the mission screen's
+// attack, the fight (two firefighters sent in at the tutorial's barricade, the wave started, the
+// zombies fought by the game's own systems), its end and the screens of its score and rewards.
+[Collection("game")]
+public class CombatMissionTests
+{
+    const string HUD = "UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)";
+    const string END = "UIRoot(Clone)/Camera/Anchor/layout_MissionEnd(Clone)/campaignGroup";
+    const string REWARDS = "UIRoot(Clone)/Camera/Anchor/layout_MissionRewards(Clone)";
+
+    static controller.gamemode.CombatGameMode Combat()
+    {
+        return (controller.gamemode.CombatGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.CombatGameMode));
+    }
+
+    // The unit of the HUD's slot dragged onto the map 6 m beyond the barricade of that template
+    // (at the screen point the main camera shows it at), once the tutorial asks for it and the
+    // camera has come to rest.
+    static void Deploy(string slot, string barricade)
+    {
+        model.component.physics.PhysicsComponent spawner = null;
+        haxe.root.Array<object> spawners = Combat().gameMap.objectsInAllCollisionGroups(new haxe.root.Array<object>(new object[] { "human", "spawner" }));
+        for (int i = 0; i < spawners.length; i++)
+            if (((model.component.physics.PhysicsComponent)spawners[i]).entity.templateID == barricade) spawner = (model.component.physics.PhysicsComponent)spawners[i];
+        Assert.NotNull(spawner);
+        StartedGame.Find(HUD + "/units/" + slot + "/tutorialTip/calloutBottomLeft");
+        UnityEngine.Vector3 last = new UnityEngine.Vector3(-1f, -1f, -1f);
+        StartedGame.FramesUntil(() =>
+        {
+            UnityEngine.Vector3 now = UnityEngine.Camera.main.transform.position;
+            bool still = now == last;
+            last = now;
+            return still;
+        }, "camera at rest");
+        UnityEngine.Vector3 p = UnityEngine.Camera.main.WorldToScreenPoint(new UnityEngine.Vector3((float)spawner.body.position._x, 0f, (float)spawner.body.position._y + 6f));
+        Assert.True(UICamera.StandInDrag(StartedGame.Find(HUD + "/units/" + slot), new UnityEngine.Vector2(p.x, p.y)));
+        UnityEngine.StandIn.Step(1f / 30f);
+    }
+
+    [Fact]
+    public void TheFirstMissionIsFoughtToItsEndAndShowsItsScoreAndRewards()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Fighter");
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)) && UnityEngine.GameObject.Find(HUD + "/units/unit1/dragGroup") != null, "combat HUD");
+
+            Deploy("unit1", "Human_Spawner_Medium_tutorial");
+            Deploy("unit2", "Human_Spawner_Medium_tutorial");
+            StartedGame.Tap(HUD + "/startWavesBtn");
+
+            // The fight ends (the zombies killed or the time up) on the mission end screen, whose
+            // total counts up to the score the fight earned, out of the mission's 100.
+            controller.gamemode.ResultsGameMode results = null;
+            StartedGame.FramesUntil(() =>
+            {
+                results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
+                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
+            }, "mission end total", 3000);
+            string total = results.m_scores.total().ToString();
+            Assert.True(results.m_scores.total() >= 10, "a won fight scores the mission's 10 points at least, not " + total);
+            Assert.Equal(total + " / 100", StartedGame.Text(END + "/totalGroup/totalScoreField"));
+            Assert.NotNull(UnityEngine.GameObject.Find(END + "/signWin"));
+
+            // The rewards screen shows that score, the objective met and the first tier's reward.
+            StartedGame.Tap(END + "/totalGroup/btnCollectRewards");
+            Assert.Equal(total, StartedGame.Text(REWARDS + "/totalGroup/scoreGroup/totalScoreField"));
+            Assert.NotNull(UnityEngine.GameObject.Find(REWARDS + "/objectiveGroup/checkmarkGroup/completed"));
+            Assert.NotNull(UnityEngine.GameObject.Find(REWARDS + "/reward1Group/checkmarkGroup/completed"));
+            Assert.Equal("50", StartedGame.Text(REWARDS + "/reward1Group/card/btn_unitCardGroup/currencyGroup/currencyAmountField"));
+        }
+    }
+}
