@@ -183,7 +183,9 @@ namespace UnityEngine
         // Animation with clips a and b of no length; another component's (FIELD=PATH) sets its
         // field to the object at that path below the root, or to that object's component of the
         // field's type, as the editor links them (UISlider(foregroundWidget=bar/fg)); tag=NAME tags
-        // the object (e.g. MainCamera).
+        // the object (e.g. MainCamera), rotation=X,Y,Z turns it (Euler angles in degrees, e.g. a
+        // scene's camera looking down) and fieldOfView=N sets the vertical field of view of its
+        // Camera.
         static GameObject NewPrefab(string name, byte[] bytes)
         {
             GameObject root = GameObject.NewAsset(name);
@@ -213,6 +215,18 @@ namespace UnityEngine
                 foreach (string token in line.Substring(colon + 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (token.StartsWith("tag=", StringComparison.Ordinal)) { go.tag = token.Substring(4); continue; }
+                    if (token.StartsWith("fieldOfView=", StringComparison.Ordinal))
+                    {
+                        go.GetComponent<Camera>().fieldOfView = float.Parse(token.Substring(12), System.Globalization.CultureInfo.InvariantCulture);
+                        continue;
+                    }
+                    if (token.StartsWith("rotation=", StringComparison.Ordinal))
+                    {
+                        string[] a = token.Substring(9).Split(',');
+                        go.transform.localRotation = Quaternion.Euler(float.Parse(a[0], System.Globalization.CultureInfo.InvariantCulture),
+                            float.Parse(a[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(a[2], System.Globalization.CultureInfo.InvariantCulture));
+                        continue;
+                    }
                     // text=WORD (after the label's component): the text its label was given in the editor.
                     if (token.StartsWith("text=", StringComparison.Ordinal))
                     {
