@@ -61,8 +61,6 @@ namespace GameServerStandIn
             public string SessionID;
             public int LastSequenceNumber = -1;
             public readonly List<object> Requests = new List<object>();
-            public readonly Dictionary<string, bool> Flags = new Dictionary<string, bool>(StringComparer.Ordinal);
-            public object FTUEStep;
             public object Team;
             /// <summary>The shared secret of the account's sessions, given with AccountLogin;
             /// encrypted bodies are sealed under it.</summary>
@@ -70,9 +68,7 @@ namespace GameServerStandIn
             /// <summary>The account entity (model.entity.ModelEntity) AccountLogin answers with.</summary>
             public object Account;
             public double LastLogin;
-            public readonly HashSet<string> TooltipsShown = new HashSet<string>(StringComparer.Ordinal);
             public readonly HashSet<string> LoadingPromosSeen = new HashSet<string>(StringComparer.Ordinal);
-            public readonly Dictionary<string, double> PopupsSeen = new Dictionary<string, double>(StringComparer.Ordinal);
             public readonly HashSet<string> BlockedPlayers = new HashSet<string>(StringComparer.Ordinal);
             public readonly Dictionary<string, string> Devices = new Dictionary<string, string>(StringComparer.Ordinal);
             /// <summary>Perks respecced with BuyUnitRespecPerk, by unit instance ID, in order.</summary>
@@ -620,9 +616,10 @@ namespace GameServerStandIn
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
         // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Combat.cs, ...),
         // each case naming its handler. The player's own settings (flags, tutorial step,
-        // tooltips and popups seen, blocked players, devices, cleared "new" marks, daily quest
-        // progress) and the perks bought back are kept: the client has applied those itself, so
-        // they give no event. The other requests are kept with the player and not answered yet.
+        // tooltips and popups seen: applied to the kept player, Tutorial.cs; blocked players,
+        // devices, cleared "new" marks, daily quest progress) and the perks bought back are kept:
+        // the client has applied those itself, so they give no event. The other requests are
+        // kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -777,19 +774,13 @@ namespace GameServerStandIn
                     events.Add(ServerEvent("GuildExtendRaidResponse", null, model.system.RaidExtendReturn.RaidNotActive));
                     break;
                 case "PlayerSetFlag":
-                    p.Flags[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toBool(e.@params[1]);
-                    break;
                 case "PlayerSetFTUEStep":
-                    p.FTUEStep = e.@params[0];
-                    break;
                 case "PlayerSetFTUETooltipShown":
-                    p.TooltipsShown.Add(haxe.root.Std.@string(e.@params[0]));
+                case "PlayerSawPopup":
+                    SetPlayerState(p, e);
                     break;
                 case "PlayerSawLoading":
                     p.LoadingPromosSeen.Add(haxe.root.Std.@string(e.@params[0]));
-                    break;
-                case "PlayerSawPopup":
-                    p.PopupsSeen[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toDouble(e.@params[1]);
                     break;
                 case "PlayerClearNewUnits":
                     p.NewUnitsClears++;
