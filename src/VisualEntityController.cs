@@ -80,6 +80,33 @@ namespace haxe.root
 		
 		
 		/// <summary>
+		/// A horde spawner's waves (HordeSpawnStartedEvent, WaveDeadEvent, posted on its entity) are
+		/// handed to the combat mode's tutorial script, as SpriteEntityController hands on a unit's
+		/// hits.
+		/// </summary>
+		public override void handleEvent(global::model.entity.ModelEntityEvent @event)
+		{
+			if (( string.Equals(@event.type, "HordeSpawnStartedEvent") || string.Equals(@event.type, "WaveDeadEvent") ))
+			{
+				if (( global::controller.gamemode.GameModeController.s_instance == null ))
+				{
+					global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
+				}
+				
+				global::controller.gamemode.CombatGameMode gm = ((global::controller.gamemode.CombatGameMode) (global::controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(global::controller.gamemode.CombatGameMode))) );
+				if (( ( gm != null ) && ( gm.ftueController != null ) ))
+				{
+					gm.ftueController.signaler.dispatch(new global::haxe.lang.Null<object>(@event, true), null);
+				}
+				
+				return;
+			}
+			
+			base.handleEvent(@event);
+		}
+		
+		
+		/// <summary>
 		/// Lights the visual with its map's lighting scene: each baked batch under it
 		/// (PrefabLightmapData) takes its lightmap among the loaded ones.
 		/// </summary>

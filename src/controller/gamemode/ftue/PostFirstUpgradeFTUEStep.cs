@@ -2,10 +2,14 @@
 namespace controller.gamemode.ftue
 {
 	/// <summary>
-	/// FTUE step after an upgrade tutorial: it takes the player back to the world map and ends
-	/// once the world map has been entered.
+	/// FTUE step after the first upgrade: the player fights the next of the first tutorial's
+	/// missions at poi_seattle (the tutorial stays in Seattle until the hero is received, see
+	/// CombatGameMode.m_outOfSeattle). It runs as FirstFTUEStep does, whose handlers it keeps: the
+	/// world map opens the tutorial's mission screen (ngui.FTUE, which offers the mission after the
+	/// player's wins there), and each fight won is counted; the step ends once the player has won
+	/// m_winsNeeded times at poi_seattle.
 	/// </summary>
-	public class PostFirstUpgradeFTUEStep : global::controller.gamemode.ftue.MetaFTUEStep
+	public class PostFirstUpgradeFTUEStep : global::controller.gamemode.ftue.FirstFTUEStep
 	{
 		public PostFirstUpgradeFTUEStep(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
 		{
@@ -14,7 +18,14 @@ namespace controller.gamemode.ftue
 		
 		public PostFirstUpgradeFTUEStep() : base(global::haxe.lang.EmptyObject.EMPTY)
 		{
-			global::controller.gamemode.ftue.MetaFTUEStep.__hx_ctor_controller_gamemode_ftue_MetaFTUEStep(this);
+			global::controller.gamemode.ftue.PostFirstUpgradeFTUEStep.__hx_ctor_controller_gamemode_ftue_PostFirstUpgradeFTUEStep(this, 2);
+		}
+		
+		
+		public static void __hx_ctor_controller_gamemode_ftue_PostFirstUpgradeFTUEStep(global::controller.gamemode.ftue.PostFirstUpgradeFTUEStep __temp_me, int winsNeeded)
+		{
+			global::controller.gamemode.ftue.FirstFTUEStep.__hx_ctor_controller_gamemode_ftue_FirstFTUEStep(__temp_me);
+			__temp_me.m_winsNeeded = winsNeeded;
 		}
 		
 		
@@ -30,63 +41,38 @@ namespace controller.gamemode.ftue
 		}
 		
 		
-		public bool m_done;
+		/// <summary>
+		/// The wins at poi_seattle (Normal campaign) that end the step: 2 after the first upgrade,
+		/// the second mission won.
+		/// </summary>
+		public int m_winsNeeded;
 		
 		
-		public override global::model.Result start()
+		/// <summary>
+		/// Advances the tutorial once the player has m_winsNeeded wins at poi_seattle.
+		/// </summary>
+		public override global::model.Result update()
 		{
-			global::model.Result res = base.start();
-			if (( res.index == 0 ))
+			global::model.Result playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+			if (( playerResult.index == 0 ))
 			{
-				return res;
+				return playerResult;
 			}
 			
-			this.m_done = false;
-			if (( global::controller.gamemode.GameModeController.s_instance == null ))
+			global::model.entity.ModelEntity player = ((global::model.entity.ModelEntity) (playerResult.@params[0]) );
+			global::model.component.player.PlayerProgressionStatsComponent stats = ((global::model.component.player.PlayerProgressionStatsComponent) (player.getComponent_<object>(typeof(global::model.component.player.PlayerProgressionStatsComponent))) );
+			global::model.Result winsResult = stats.getWins("poi_seattle", global::model.SoloCampaignType.Normal);
+			if (( winsResult.index == 0 ))
 			{
-				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
+				return winsResult;
 			}
 			
-			global::controller.gamemode.GameModeController.s_instance.signaler.bind(new global::haxe.lang.Closure(this, "onGameModeEvent", 644907718));
-			if (( global::controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(global::controller.gamemode.WorldMapGameMode)) != null ))
+			if (( global::haxe.lang.Runtime.toInt(winsResult.@params[0]) >= this.m_winsNeeded ))
 			{
-				this.finish();
+				this.advanceFTUE();
 			}
 			
 			return global::model.Nothing.Success;
-		}
-		
-		
-		public override global::model.Result end()
-		{
-			if (( global::controller.gamemode.GameModeController.s_instance != null ))
-			{
-				global::controller.gamemode.GameModeController.s_instance.signaler.unbind(new global::haxe.lang.Closure(this, "onGameModeEvent", 644907718));
-			}
-			
-			return base.end();
-		}
-		
-		
-		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
-		{
-			if (( ( @event.index == 1 ) && ( @event.@params[0] is global::controller.gamemode.WorldMapGameMode ) ))
-			{
-				this.finish();
-			}
-			
-		}
-		
-		
-		void finish()
-		{
-			if (this.m_done)
-			{
-				return;
-			}
-			
-			this.m_done = true;
-			this.advanceFTUE();
 		}
 		
 	}

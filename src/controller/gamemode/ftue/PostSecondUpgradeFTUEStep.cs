@@ -2,8 +2,9 @@
 namespace controller.gamemode.ftue
 {
 	/// <summary>
-	/// FTUE step after the second upgrade tutorial: the same as PostFirstUpgradeFTUEStep, it takes
-	/// the player back to the world map and ends once the world map has been entered.
+	/// FTUE step after the second upgrade: as PostFirstUpgradeFTUEStep, the player fights the last
+	/// of the first tutorial's missions at poi_seattle (its end shows ngui.FTUEEnd and its reward,
+	/// the hero); the step ends with the third win there.
 	/// </summary>
 	public class PostSecondUpgradeFTUEStep : global::controller.gamemode.ftue.PostFirstUpgradeFTUEStep
 	{
@@ -14,7 +15,7 @@ namespace controller.gamemode.ftue
 		
 		public PostSecondUpgradeFTUEStep() : base(global::haxe.lang.EmptyObject.EMPTY)
 		{
-			global::controller.gamemode.ftue.MetaFTUEStep.__hx_ctor_controller_gamemode_ftue_MetaFTUEStep(this);
+			global::controller.gamemode.ftue.PostFirstUpgradeFTUEStep.__hx_ctor_controller_gamemode_ftue_PostFirstUpgradeFTUEStep(this, 3);
 		}
 		
 		
