@@ -1,6 +1,7 @@
 // Stand-in for NGUI's UIProgressBar: a bar whose value runs from 0 to 1. Nothing is drawn; it keeps
 // its value and its foreground and background widgets, and a change of value runs its onChange
-// list (with UIProgressBar.current set to the bar while it runs).
+// list (with UIProgressBar.current set to the bar while it runs). The foreground that the editor
+// would have set is, until one is set, the UIWidget of the bar's child named Foreground.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -9,7 +10,21 @@ public class UIProgressBar : UnityEngine.MonoBehaviour
     /// <summary>The bar whose onChange list is running, null otherwise.</summary>
     public static UIProgressBar current;
 
-    public UIWidget foregroundWidget;
+    UIWidget m_foreground;
+
+    public UIWidget foregroundWidget
+    {
+        get
+        {
+            if (m_foreground == null)
+            {
+                Transform child = transform.Find("Foreground");
+                if (child != null) m_foreground = child.GetComponent<UIWidget>();
+            }
+            return m_foreground;
+        }
+        set { m_foreground = value; }
+    }
     public UIWidget backgroundWidget;
 
     public List<EventDelegate> onChange = new List<EventDelegate>();

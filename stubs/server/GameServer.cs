@@ -756,6 +756,12 @@ namespace GameServerStandIn
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
                     break;
+                case "HarvestSetUnit":
+                    SetHarvestUnit(p, e);
+                    break;
+                case "HarvestCollect":
+                    CollectHarvest(p, haxe.lang.Runtime.toString(e.@params[0]), events);
+                    break;
                 case "CombatStart":
                     StartCombat(p, e, events);
                     break;
@@ -867,6 +873,8 @@ namespace GameServerStandIn
             // template, holding its starting items of the player's faction (Store.cs).
             model.entity.ModelEntity inventory = Create(Template("inventory"), gp.PlayerID + ":inventory");
             if (inventory == null || player.addEntity(inventory).index != 1 || !GiveStartingItems(entity, inventory)) return null;
+            // Its harvest sites, as the server makes them on loading a player (Harvest.cs).
+            if (!MakeHarvestables(entity)) return null;
             return entity;
         }
 
