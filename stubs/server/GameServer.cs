@@ -750,7 +750,14 @@ namespace GameServerStandIn
                     break;
                 }
                 case "Buy":
-                    Buy(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
+                    // A skill's research is started by buying it (Research.cs).
+                    BuyWithResearch(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
+                    break;
+                case "SkillCompleteResearch":
+                    CompleteResearch(p, haxe.lang.Runtime.toString(e.@params[0]));
+                    break;
+                case "SkillBuyInstantResearch":
+                    BuyInstantResearch(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.

@@ -15,8 +15,7 @@ namespace model.component.player
 		
 		
 		/// <summary>
-		/// The map starts empty, so every per-skill method returns an error until entries are added
-		/// from outside this class.
+		/// The map starts empty; onAwaken adds an entry for each skill of the player's faction.
 		/// </summary>
 		public static void __hx_ctor_model_component_player_PlayerSkillsComponent(global::model.component.player.PlayerSkillsComponent __temp_me573) {
 			global::model.component.ModelComponent.__hx_ctor_model_component_ModelComponent(__temp_me573);
@@ -304,8 +303,9 @@ namespace model.component.player
 		
 		
 		/// <summary>
-		/// Resolves the sibling PlayerComponent the same way getSkills does, then always reports
-		/// success.
+		/// Resolves the sibling PlayerComponent the same way getSkills does, and gives each skill
+		/// of the player's faction that has no progression yet one at its initial level (the
+		/// skill's SkillAdvancementComponent.initialLevel).
 		/// </summary>
 		public override global::model.Result onAwaken(){
 			global::model.component.player.PlayerComponent playerComponent;
@@ -321,6 +321,22 @@ namespace model.component.player
 					ret = ((global::model.component.player.PlayerComponent) (entity.getComponent_<object>(clazz)) ) ;
 				}
 				playerComponent = ret;
+			}
+			global::haxe.root.Array<object> skills = ( (playerComponent.faction == global::model.Faction.Zombie) ? this.zombieSkills : this.humanSkills );
+			int i = 0;
+			while (( skills != null ) && ( i < skills.length )) {
+				string skillID = global::haxe.lang.Runtime.toString(skills[i]);
+				i = ( i + 1 );
+				if (this.m_skillsProgression.exists(skillID)) {
+					continue;
+				}
+				global::model.Result advancementResult = global::model.entity.ModelEntity.getSingletonComponent<object>(skillID, null, typeof(global::model.component.skill.SkillAdvancementComponent));
+				if (( advancementResult.index == 0 )) {
+					return global::model.Result.Error(global::haxe.lang.Runtime.toString(advancementResult.@params[0]));
+				}
+				global::model.component.player.SkillProgression skillProgression = new global::model.component.player.SkillProgression();
+				skillProgression.level = ((global::model.component.skill.SkillAdvancementComponent) (advancementResult.@params[0]) ).initialLevel;
+				this.m_skillsProgression.@set(skillID, skillProgression);
 			}
 			return global::model.Nothing.Success;
 		}
