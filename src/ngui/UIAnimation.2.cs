@@ -128,6 +128,34 @@ namespace ngui
 		
 		
 		/// <summary>
+		/// Moves a playing clip on by the frame's time at its speed (a clip of no length in one
+		/// frame); a clip that does not loop ends when it reaches its end (the start, played in
+		/// reverse): its state is switched off, which ends the wait of doAnimCallback.
+		/// </summary>
+		public virtual void Update()
+		{
+			global::UnityEngine.AnimationState state = ( this.isPlaying && ((global::UnityEngine.Object) (this.m_animCom) ) != null ) ? this.m_animCom[this.m_animName] : null;
+			if (( state == null ) || !(state.enabled) || ( state.speed == 0f ))
+			{
+				return;
+			}
+			
+			double duration = this.m_duration;
+			this.m_normalizedPosition += ( duration > 0.0 ) ? ( ( global::UnityEngine.Time.deltaTime * state.speed ) / duration ) : global::System.Math.Sign(state.speed);
+			if (this.m_loop)
+			{
+				this.m_normalizedPosition -= global::System.Math.Floor(this.m_normalizedPosition);
+			}
+			else if (( state.speed > 0f ) ? ( this.m_normalizedPosition >= 1.0 ) : ( this.m_normalizedPosition <= 0.0 ))
+			{
+				this.m_normalizedPosition = global::System.Math.Max(0.0, global::System.Math.Min(1.0, this.m_normalizedPosition));
+				state.enabled = false;
+			}
+			
+		}
+		
+		
+		/// <summary>
 		/// Starts the clip at the given speed (1 when none is given; negative when m_reverse is set)
 		/// and calls onDone, when one is given, with the Result of doAnimCallback once it ends.
 		/// </summary>

@@ -256,7 +256,8 @@ namespace ngui
 		
 		public static global::model.Result addArrow(global::UnityEngine.GameObject root, string anchorName)
 		{
-			return global::ngui.UIUtils.addTooltipObject(root, anchorName, global::ngui.UIUtils.ARROW, null, global::model.TooltipArrowPosition.Auto, null);
+			global::model.Result res = global::ngui.UIUtils.addTooltipObject(root, anchorName, global::ngui.UIUtils.ARROW, null, global::model.TooltipArrowPosition.Auto, null);
+			return ( res.index == 1 ) ? global::model.Nothing.Success : res;
 		}
 		
 		
@@ -328,7 +329,7 @@ namespace ngui
 				global::NGUITools.Destroy(t.gameObject);
 			}
 			
-			return global::model.Result.Success(true);
+			return global::model.Nothing.Success;
 		}
 		
 		

@@ -763,6 +763,21 @@ namespace GameServerStandIn
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
                     break;
+                case "UnitLevelStart":
+                    StartUnitUpgrade(p, e, null);
+                    break;
+                case "UnitEvolveStart":
+                    StartUnitUpgrade(p, e, e.@params[3] as haxe.root.Array<object>);
+                    break;
+                case "UnitLevelComplete":
+                    CompleteUnitUpgrade(p, e);
+                    break;
+                case "UnitBuyUpgrade":
+                    BuyUnitUpgrade(p, e, events);
+                    break;
+                case "UnitBuyUpgradeSlot":
+                    BuyUpgradeSlot(p, haxe.lang.Runtime.toInt(e.@params[0]), haxe.lang.Runtime.toString(e.@params[1]), events);
+                    break;
                 case "HarvestSetUnit":
                     SetHarvestUnit(p, e);
                     break;
