@@ -256,7 +256,8 @@ namespace ngui
 		
 		public static global::model.Result addArrow(global::UnityEngine.GameObject root, string anchorName)
 		{
-			return global::ngui.UIUtils.addTooltipObject(root, anchorName, global::ngui.UIUtils.ARROW, null, global::model.TooltipArrowPosition.Auto, null);
+			global::model.Result res = global::ngui.UIUtils.addTooltipObject(root, anchorName, global::ngui.UIUtils.ARROW, null, global::model.TooltipArrowPosition.Auto, null);
+			return ( res.index == 1 ) ? global::model.Nothing.Success : res;
 		}
 		
 		

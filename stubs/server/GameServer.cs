@@ -743,7 +743,14 @@ namespace GameServerStandIn
                     HandleGuildRequest(p, e, events);
                     break;
                 case "Buy":
-                    Buy(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
+                    // A skill's research is started by buying it (Research.cs).
+                    BuyWithResearch(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
+                    break;
+                case "SkillCompleteResearch":
+                    CompleteResearch(p, haxe.lang.Runtime.toString(e.@params[0]));
+                    break;
+                case "SkillBuyInstantResearch":
+                    BuyInstantResearch(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;
                 case "OpenPack":
                     OpenPack(p, haxe.lang.Runtime.toString(e.@params[0]), events);
@@ -751,6 +758,27 @@ namespace GameServerStandIn
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
                     events.Add(ServerEvent("PromoCodeRedeemed", EnumValue("model.service.promotion.CodeRedemptionStatus", "InvalidCode")));
+                    break;
+                case "UnitLevelStart":
+                    StartUnitUpgrade(p, e, null);
+                    break;
+                case "UnitEvolveStart":
+                    StartUnitUpgrade(p, e, e.@params[3] as haxe.root.Array<object>);
+                    break;
+                case "UnitLevelComplete":
+                    CompleteUnitUpgrade(p, e);
+                    break;
+                case "UnitBuyUpgrade":
+                    BuyUnitUpgrade(p, e, events);
+                    break;
+                case "UnitBuyUpgradeSlot":
+                    BuyUpgradeSlot(p, haxe.lang.Runtime.toInt(e.@params[0]), haxe.lang.Runtime.toString(e.@params[1]), events);
+                    break;
+                case "HarvestSetUnit":
+                    SetHarvestUnit(p, e);
+                    break;
+                case "HarvestCollect":
+                    CollectHarvest(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;
                 case "CombatStart":
                     StartCombat(p, e, events);
@@ -864,6 +892,8 @@ namespace GameServerStandIn
             // template, holding its starting items of the player's faction (Store.cs).
             model.entity.ModelEntity inventory = Create(Template("inventory"), gp.PlayerID + ":inventory");
             if (inventory == null || player.addEntity(inventory).index != 1 || !GiveStartingItems(entity, inventory)) return null;
+            // Its harvest sites, as the server makes them on loading a player (Harvest.cs).
+            if (!MakeHarvestables(entity)) return null;
             return entity;
         }
 
