@@ -135,6 +135,32 @@ public class UpgradeTests
         }
     }
 
+    // A player's skills: when the player awakes, each skill of its faction that has no progression
+    // yet gets one at the skill's initial level, one it has keeps its level, and the other
+    // faction's skills get none.
+    [Fact]
+    public void TheSkillsOfThePlayersFactionGetTheirProgressionWhenThePlayerAwakes()
+    {
+        using (new WorldGame())
+        {
+            Skill("skill_molotov", "store_molotov_2");
+            Skill("skill_flare", "store_flare_2");
+            model.component.player.PlayerComponent player = new model.component.player.PlayerComponent();
+            player.faction = Faction.Human;
+            model.component.player.PlayerSkillsComponent skills = new model.component.player.PlayerSkillsComponent();
+            skills.humanSkills = new haxe.root.Array<object>(new object[] { "skill_molotov", "skill_flare" });
+            skills.zombieSkills = new haxe.root.Array<object>(new object[] { "skill_bile" });
+            model.component.player.SkillProgression researched = new model.component.player.SkillProgression();
+            researched.level = 2;
+            skills.m_skillsProgression.set("skill_flare", researched);
+
+            WorldGame.Entity("player", "player_1", player, skills);
+            Assert.Equal(1, haxe.lang.Runtime.toInt(WorldGame.Value<object>(skills.getLevel("skill_molotov"))));
+            Assert.Equal(2, haxe.lang.Runtime.toInt(WorldGame.Value<object>(skills.getLevel("skill_flare"))));
+            Assert.False(skills.hasSkill("skill_bile"));
+        }
+    }
+
     static model.component.advancement.LevelEntry PlayerLevel(int level, int xp)
     {
         model.component.advancement.LevelEntry entry = new model.component.advancement.LevelEntry();
