@@ -180,10 +180,16 @@ namespace UnityEngine
         // below its root, one a line as a '/'-separated path, each with the names of the components
         // it carries after a ':' ("." is the root itself); '#' starts a comment line. An empty file
         // is a bare GameObject. A renderer gets a blank material; UnityEngine.Animation(a,b) is an
-        // Animation with clips a and b of no length; tag=NAME tags the object (e.g. MainCamera).
+        // Animation with clips a and b of no length; another component's (FIELD=PATH) sets its
+        // field to the object at that path below the root, or to that object's component of the
+        // field's type, as the editor links them (UISlider(foregroundWidget=bar/fg)); tag=NAME tags
+        // the object (e.g. MainCamera), rotation=X,Y,Z turns it (Euler angles in degrees, e.g. a
+        // scene's camera looking down) and fieldOfView=N sets the vertical field of view of its
+        // Camera.
         static GameObject NewPrefab(string name, byte[] bytes)
         {
             GameObject root = GameObject.NewAsset(name);
+            List<KeyValuePair<Component, string>> links = new List<KeyValuePair<Component, string>>();
             foreach (string raw in new UTF8Encoding(false).GetString(bytes).Split('\n'))
             {
                 string line = raw.Trim();
@@ -209,6 +215,28 @@ namespace UnityEngine
                 foreach (string token in line.Substring(colon + 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (token.StartsWith("tag=", StringComparison.Ordinal)) { go.tag = token.Substring(4); continue; }
+                    if (token.StartsWith("fieldOfView=", StringComparison.Ordinal))
+                    {
+                        go.GetComponent<Camera>().fieldOfView = float.Parse(token.Substring(12), System.Globalization.CultureInfo.InvariantCulture);
+                        continue;
+                    }
+                    if (token.StartsWith("rotation=", StringComparison.Ordinal))
+                    {
+                        string[] a = token.Substring(9).Split(',');
+                        go.transform.localRotation = Quaternion.Euler(float.Parse(a[0], System.Globalization.CultureInfo.InvariantCulture),
+                            float.Parse(a[1], System.Globalization.CultureInfo.InvariantCulture), float.Parse(a[2], System.Globalization.CultureInfo.InvariantCulture));
+                        continue;
+                    }
+                    // text=WORD (after the label's component): the text its label was given in the editor.
+                    if (token.StartsWith("text=", StringComparison.Ordinal))
+                    {
+                        foreach (Component c in go.GetComponents<Component>())
+                        {
+                            System.Reflection.PropertyInfo text = c.GetType().GetProperty("text");
+                            if (text != null && text.CanWrite && text.PropertyType == typeof(string)) text.SetValue(c, token.Substring(5));
+                        }
+                        continue;
+                    }
                     // UnityEngine.Animation(a,b): an Animation with clips named a and b.
                     int paren = token.IndexOf('(');
                     string typeName = paren < 0 ? token : token.Substring(0, paren);
@@ -224,8 +252,19 @@ namespace UnityEngine
                         if (a != null && paren >= 0)
                             foreach (string clip in token.Substring(paren + 1).TrimEnd(')').Split(','))
                                 a.AddPlaceholderClip(clip);
+                        else if (paren >= 0)
+                            foreach (string link in token.Substring(paren + 1).TrimEnd(')').Split(','))
+                                links.Add(new KeyValuePair<Component, string>(c, link));
                     }
                 }
+            }
+            foreach (KeyValuePair<Component, string> link in links)
+            {
+                string[] fieldAndPath = link.Value.Split('=');
+                System.Reflection.FieldInfo field = link.Key.GetType().GetField(fieldAndPath[0]);
+                Transform target = root.transform.Find(fieldAndPath[1]);
+                if (field == null || target == null) { Debug.LogError("prefab " + name + ": no field or object for " + link.Value); continue; }
+                field.SetValue(link.Key, field.FieldType == typeof(GameObject) ? (object)target.gameObject : target.gameObject.GetComponent(field.FieldType));
             }
             return root;
         }

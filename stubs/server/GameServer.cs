@@ -14,7 +14,7 @@
 //               "world" templates of the data folder, read with the game's own classes);
 //   /tracking   tracking events, kept as they were sent (Tracking.cs);
 //   /chat       a chat message posted by model.service.ServerCall, kept with its channel (read
-//               back by the ChatLoad request);
+//               back by the ChatLoad request, Chat.cs);
 //   /metadata   the metadata of the accounts asked for (model.service.ServerCall);
 //   /snapshot   frames of combat maps (model.service.ServerCall), kept by map;
 //   /data/...   data files the client caches (templates, string tables) from the server's data
@@ -416,10 +416,13 @@ namespace GameServerStandIn
         }
 
         // ServerResponse.Success: the type info and the events, each written with a deflater that
-        // shares one type table.
+        // shares one type table, for the client (purpose "client": the fields sent to the client
+        // and not stored, such as a guild's member infos, go too).
         static string EventsResponse(List<object> events)
         {
-            serialization.Deflater types = new serialization.Deflater(null);
+            haxe.lang.DynamicObject typeOptions = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
+            haxe.root.Reflect.setField(typeOptions, "purpose", "client");
+            serialization.Deflater types = new serialization.Deflater(typeOptions);
             haxe.lang.DynamicObject options = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
             haxe.root.Reflect.setField(options, "typeDeflater", types);
             haxe.root.Array<object> serialized = new haxe.root.Array<object>(new object[0]);
@@ -502,6 +505,8 @@ namespace GameServerStandIn
                     p.Requests.Add(request);
                     HandleGameRequest(p, request, events);
                 }
+                // What other players' requests left for this one (Guild.cs).
+                TakePendingEvents(p, events);
             }
             ReplyEvents(ctx, events);
         }
@@ -610,17 +615,14 @@ namespace GameServerStandIn
         // account's latest player, then the account entity and the session's salt; AccountAlias
         // gives an API token of the email account's game account; PlayerCreate adds the player
         // to the account or refuses its name, and sends the new player's entity first when the
-        // data has a "player" template; PlayerGetInfo
-        // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
-        // the account's world entity when the data has a "world" template; ChatLoad gives the
-        // channel's messages posted to /chat; Buy buys a store entry (Store.cs); RedeemCode looks
-        // the code up; GuildRaidCancel and GuildRaidExtend find no active raid (no guilds are
-        // kept); CombatStart, CombatComplete and the combat taps are answered in Combat.cs. The
-        // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
-        // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
-        // are kept: the client has applied those itself, so they give no event.
-        // The other requests that need the game's template data (packs, guilds,
-        // leaderboards, ...) are kept with the player and not answered yet.
+        // data has a "player" template; PlayerGetInfo tells what is known of the players asked
+        // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
+        // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
+        // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Combat.cs, ...),
+        // each case naming its handler. The player's own settings (flags, tutorial step,
+        // tooltips and popups seen, blocked players, devices, cleared "new" marks, daily quest
+        // progress) and the perks bought back are kept: the client has applied those itself, so
+        // they give no event. The other requests are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -691,22 +693,14 @@ namespace GameServerStandIn
                 }
                 case "PlayerGetInfo":
                 {
-                    // What the server knows of each player asked for that it has: ID, name and the
-                    // last login of its account (in the unit of X-PZ-ServerTime). Unknown IDs are
-                    // left out.
+                    // What the server knows of each player asked for that it has (PlayerInfoOf).
+                    // Unknown IDs are left out.
                     haxe.root.Array<object> ids = e.@params[0] as haxe.root.Array<object>;
                     haxe.ds.StringMap<object> infos = new haxe.ds.StringMap<object>();
                     for (int i = 0; ids != null && i < ids.length; i++)
                     {
-                        string id = haxe.lang.Runtime.toString(ids[i]);
-                        PlayerRecord owner;
-                        if (id == null || !m_accountsByPlayerID.TryGetValue(id, out owner)) continue;
-                        GamePlayer known = owner.Players.Find(x => x.PlayerID == id);
-                        model.PlayerInfo info = new model.PlayerInfo();
-                        info.id = id;
-                        info.name = known.Name;
-                        info.lastUpdateTime = owner.LastLogin;
-                        infos.set(id, info);
+                        model.PlayerInfo info = PlayerInfoOf(haxe.lang.Runtime.toString(ids[i]));
+                        if (info != null) infos.set(info.id, info);
                     }
                     events.Add(ServerEvent("PlayerInfo", infos));
                     break;
@@ -732,23 +726,22 @@ namespace GameServerStandIn
                     break;
                 }
                 case "ChatLoad":
-                {
-                    // The channel's messages newer than startTime (by their own time field).
-                    object channel = e.@params[0];
-                    double since = e.@params[1] == null ? double.NegativeInfinity : haxe.lang.Runtime.toDouble(e.@params[1]);
-                    haxe.root.Array<object> newer = new haxe.root.Array<object>(new object[0]);
-                    List<object> messages;
-                    if (channel != null && m_chatByChannel.TryGetValue(haxe.root.Std.@string(channel), out messages))
-                    {
-                        foreach (object m in messages)
-                        {
-                            object time = haxe.root.Reflect.field(m, "time");
-                            if (time == null || haxe.lang.Runtime.toDouble(time) > since) newer.push(m);
-                        }
-                    }
-                    events.Add(ServerEvent("ChatUpdated", channel, newer));
+                    ChatLoad(p, e, events);
                     break;
-                }
+                case "ActivityLoad":
+                    ActivityLoad(e, events);
+                    break;
+                case "GuildRecommend":
+                case "GuildSearch":
+                case "GuildDisplay":
+                case "GuildGetInfo":
+                case "GuildCreate":
+                case "GuildJoin":
+                case "GuildLeave":
+                case "GuildAddMember":
+                case "GuildUpdate":
+                    HandleGuildRequest(p, e, events);
+                    break;
                 case "Buy":
                     // A skill's research is started by buying it (Research.cs).
                     BuyWithResearch(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
@@ -758,6 +751,9 @@ namespace GameServerStandIn
                     break;
                 case "SkillBuyInstantResearch":
                     BuyInstantResearch(p, haxe.lang.Runtime.toString(e.@params[0]), events);
+                    break;
+                case "OpenPack":
+                    OpenPack(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
@@ -801,8 +797,8 @@ namespace GameServerStandIn
                     KeepCombatTap(p, request);
                     break;
                 case "GuildRaidCancel":
-                    // This server keeps no guilds, so no raid is active at any location and it
-                    // has no guild entity to send (null).
+                    // This server keeps no raids, so no raid is active at any location and it
+                    // sends no guild entity (null).
                     events.Add(ServerEvent("GuildCancelRaidResponse", null, model.system.RaidCancelReturn.RaidNotActive));
                     break;
                 case "GuildRaidExtend":
@@ -827,7 +823,7 @@ namespace GameServerStandIn
                     p.NewUnitsClears++;
                     break;
                 case "PlayerSetTeam":
-                    p.Team = e.@params[0];
+                    SetTeam(p, e.@params[0]);
                     break;
                 case "ChatBlock":
                     p.BlockedPlayers.Add(haxe.lang.Runtime.toString(e.@params[0]));
@@ -877,12 +873,13 @@ namespace GameServerStandIn
         }
 
         // A new player's entity: made from the "player" template of the data the server serves
-        // (data/VERSION/templates.tplc, read with the game's own classes), given the name,
+        // (data/VERSION/templates.tplc, read with the game's own classes) under the key the
+        // client stores and loads it by ("wz:{player:id:ID}:data", PlayerSystem.loadPlayer), given the name,
         // faction and language it was asked for and an inventory holding its starting items.
         // Null when there is no such template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
-            model.entity.ModelEntity entity = Create(Template("player"), gp.PlayerID);
+            model.entity.ModelEntity entity = Create(Template("player"), "wz:{player:id:" + gp.PlayerID + "}:data");
             if (entity == null) return null;
             model.component.player.PlayerComponent player = entity.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
             if (player == null) return null;
