@@ -74,4 +74,27 @@ public class CombatMissionTests
             Assert.Equal("50", StartedGame.Text(REWARDS + "/reward1Group/card/btn_unitCardGroup/currencyGroup/currencyAmountField"));
         }
     }
+
+    // A player with no units who attacks (the mission screen sends the whole, empty, deck) gets a
+    // fight whose HUD cannot load ("No units selected or borrowed for this mission!"): the game
+    // says so on its error screen instead of staying on the loading screen.
+    [Fact]
+    public void AnAttackWithNoUnitsEndsOnTheErrorScreen()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Unarmed");
+            StartedGame.Find("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
+            haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
+            for (int i = 0; i < units.length; i++)
+            {
+                JobGame.Answer removed = new JobGame.Answer();
+                model.system.InventorySystem.m_instance.removeItem(((model.entity.ModelEntity)units[i]).instanceID, default(haxe.lang.Null<int>), model.system.InventoryOwner.Player, removed);
+                StartedGame.FramesUntil(() => removed.Given, "unit removed");
+            }
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.ErrorGameMode)), "error screen");
+            Assert.False(StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)));
+        }
+    }
 }

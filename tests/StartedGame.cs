@@ -31,6 +31,7 @@ public sealed class StartedGame : IDisposable
         typeof(model.tpl.TemplateDataStore).GetField("m_data"),
         typeof(model.service.translation.TranslationService).GetField("m_data"),
         typeof(sound.SoundManager).GetField("m_instance"),
+        typeof(controller.gamemode.ErrorGameMode).GetField("s_active"),
     }, System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(typeof(model.system.PlayerSystem).Assembly.GetTypes(),
         t => t.Namespace == "model.system" && !t.IsGenericTypeDefinition ? t.GetField("m_instance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.DeclaredOnly) : null), f => f != null)));
     readonly object[] m_saved = new object[s_statics.Length];

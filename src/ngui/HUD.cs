@@ -422,9 +422,13 @@ namespace ngui
 			// The static instance is cleared first, so nothing reaches this HUD through
 			// get_instance during teardown.
 			s_instance = null;
-			// Requires startTips to have run. m_tipBar is null until then.
-			m_tipBar.dispose();
-			m_tipBar = null;
+			// The tip bar exists once startTips has run; a HUD whose loading failed before (a
+			// mission with no units) has none to dispose.
+			if (m_tipBar != null)
+			{
+				m_tipBar.dispose();
+				m_tipBar = null;
+			}
 			// Only unit slots are destroyed here. Skill slots are not touched.
 			for (int i = 0; i < m_unitSlots.length; ++i)
 			{
