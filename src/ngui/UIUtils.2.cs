@@ -315,6 +315,12 @@ namespace ngui
 		
 		static global::model.Result removeTooltipObject(global::UnityEngine.GameObject root, string anchorName, string kind)
 		{
+			// With no object there is no tooltip to remove (a spotlight hidden again once stopped).
+			if (((global::UnityEngine.Object) (root) ) == null)
+			{
+				return global::model.Nothing.Success;
+			}
+			
 			global::model.Result found = global::ngui.UIUtils.findAnchor(root, anchorName);
 			if (found.index != 1)
 			{
@@ -328,7 +334,7 @@ namespace ngui
 				global::NGUITools.Destroy(t.gameObject);
 			}
 			
-			return global::model.Result.Success(true);
+			return global::model.Nothing.Success;
 		}
 		
 		

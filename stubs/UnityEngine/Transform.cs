@@ -166,7 +166,8 @@ namespace UnityEngine
 
         internal void DetachFromParent()
         {
-            if (m_parent != null) m_parent.m_children.Remove(this);
+            // By reference: a destroyed transform equals every other destroyed object, as in Unity.
+            if (m_parent != null) m_parent.m_children.RemoveAll(c => ReferenceEquals(c, this));
             m_parent = null;
         }
 

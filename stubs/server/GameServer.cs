@@ -84,8 +84,6 @@ namespace GameServerStandIn
             public readonly HashSet<string> BorrowNewFlagsCleared = new HashSet<string>(StringComparer.Ordinal);
             public string SelectedBorrowable;
             public int DefenseLogClears;
-            public int DailyQuestNewClears;
-            public readonly Dictionary<string, int> DailyQuestProgress = new Dictionary<string, int>(StringComparer.Ordinal);
             /// <summary>The world entity (model.entity.ModelEntity) the account's world requests
             /// answer with, made from the "world" template on first use; null when the data folder
             /// has none.</summary>
@@ -619,12 +617,13 @@ namespace GameServerStandIn
         // tells what is known of the players asked for; WorldLoad and RequestWorldTabData send
         // the account's world entity when the data has a "world" template; ChatLoad and
         // ActivityLoad give the chat channel's and the activity feeds' messages (Chat.cs); the
-        // guild requests are answered from the guilds kept (Guild.cs); Buy buys a store entry
+        // guild requests are answered from the guilds kept (Guild.cs), with the guild's quest for a
+        // member (Quest.cs); Buy buys a store entry
         // (Store.cs); RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find no
         // active raid (no raids are kept); CombatStart, CombatComplete and the combat taps are
-        // answered in Combat.cs. The
+        // answered in Combat.cs, the daily quest requests in Quest.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
-        // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
+        // players, devices, cleared "new" marks) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
         // The other requests that need the game's template data (packs, guild store and gifts,
         // leaderboards, ...) are kept with the player and not answered yet.
@@ -639,7 +638,11 @@ namespace GameServerStandIn
                     // An account that has a player is sent its latest one first, so that the
                     // client holds it when the login answer comes.
                     if (p.Players.Count > 0 && p.Players[p.Players.Count - 1].Entity != null)
+                    {
+                        // Its quests of the day first (Quest.cs).
+                        BestowDailyQuests((model.entity.ModelEntity)p.Players[p.Players.Count - 1].Entity);
                         events.Add(ServerEvent("PlayerUpdated", p.Players[p.Players.Count - 1].Entity));
+                    }
                     events.Add(Login(p, haxe.lang.Runtime.toString(e.@params[0])));
                     break;
                 case "AccountAlias":
@@ -720,16 +723,14 @@ namespace GameServerStandIn
                     p.DefenseLogClears++;
                     break;
                 case "DailyQuestClearNewFlag":
-                    p.DailyQuestNewClears++;
+                    ClearNewQuests(p);
                     break;
                 case "DailyQuestAddProgress":
-                {
-                    string type = haxe.root.Std.@string(e.@params[0]);
-                    int have;
-                    p.DailyQuestProgress.TryGetValue(type, out have);
-                    p.DailyQuestProgress[type] = have + haxe.lang.Runtime.toInt(e.@params[1]);
+                    AddQuestProgress(p, e);
                     break;
-                }
+                case "DailyQuestReroll":
+                    RerollDailyQuest(p, haxe.lang.Runtime.toInt(e.@params[0]), events);
+                    break;
                 case "ChatLoad":
                     ChatLoad(p, e, events);
                     break;
@@ -746,6 +747,7 @@ namespace GameServerStandIn
                 case "GuildAddMember":
                 case "GuildUpdate":
                     HandleGuildRequest(p, e, events);
+                    GuildQuestEvents(p, events);
                     break;
                 case "Buy":
                     Buy(p, haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toDouble(e.@params[1]), events);
@@ -849,8 +851,8 @@ namespace GameServerStandIn
         // A new player's entity: made from the "player" template of the data the server serves
         // (data/VERSION/templates.tplc, read with the game's own classes) under the key the
         // client stores and loads it by ("wz:{player:id:ID}:data", PlayerSystem.loadPlayer), given the name,
-        // faction and language it was asked for and an inventory holding its starting items.
-        // Null when there is no such template.
+        // faction and language it was asked for, an inventory holding its starting items and its
+        // quests of the day (Quest.cs). Null when there is no such template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
             model.entity.ModelEntity entity = Create(Template("player"), "wz:{player:id:" + gp.PlayerID + "}:data");
@@ -866,6 +868,7 @@ namespace GameServerStandIn
             // template, holding its starting items of the player's faction (Store.cs).
             model.entity.ModelEntity inventory = Create(Template("inventory"), gp.PlayerID + ":inventory");
             if (inventory == null || player.addEntity(inventory).index != 1 || !GiveStartingItems(entity, inventory)) return null;
+            BestowDailyQuests(entity);
             return entity;
         }
 
