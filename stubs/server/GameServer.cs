@@ -621,7 +621,8 @@ namespace GameServerStandIn
         // member (Quest.cs); Buy buys a store entry
         // (Store.cs); RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find no
         // active raid (no raids are kept); CombatStart, CombatComplete and the combat taps are
-        // answered in Combat.cs, the daily quest requests in Quest.cs. The
+        // answered in Combat.cs, the quests of a fight's start and end and the daily quest
+        // requests in Quest.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
@@ -758,8 +759,10 @@ namespace GameServerStandIn
                     break;
                 case "CombatStart":
                     StartCombat(p, e, events);
+                    KeepStartingQuestState(p);
                     break;
                 case "CombatComplete":
+                    RecordCompletedQuests(p);
                     CompleteCombat(p, e, events);
                     break;
                 case "CombatDeployTap":
@@ -782,9 +785,11 @@ namespace GameServerStandIn
                     break;
                 case "PlayerSetFlag":
                     p.Flags[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toBool(e.@params[1]);
+                    KeepPlayerSetting(p, e);
                     break;
                 case "PlayerSetFTUEStep":
                     p.FTUEStep = e.@params[0];
+                    KeepPlayerSetting(p, e);
                     break;
                 case "PlayerSetFTUETooltipShown":
                     p.TooltipsShown.Add(haxe.root.Std.@string(e.@params[0]));

@@ -11,6 +11,16 @@
 //   DailyQuestClearNewFlag    the quests are no longer new;
 //   DailyQuestReroll          a rerollable quest is swapped for another daily quest, once a day
 //                             (DailyQuestSystem.isRerollAvailable): DailyQuestRerolled;
+//   CombatStart               the fight's mission keeps the count of each quest at its start
+//                             (MissionComponent.startingQuestState), from which the results show
+//                             what the fight did;
+//   CombatComplete            the quests the fight completed are recorded, in the order the
+//                             client shows them (the rolled quests, the guild quest, then each step
+//                             of the pack chain that their completions finish), their rewards rolled
+//                             by TreasureSystem with the mission's quest seed as the client rolls
+//                             them and given, and the player sent (PlayerUpdated, after CombatEnd;
+//                             the player kept here holds the flags and tutorial step the client
+//                             set, PlayerSetFlag and PlayerSetFTUEStep);
 //   the guild's quest         a member is given its guild's quest of the day, picked by the game's
 //                             GuildSystem.getCurrentGuildQuest on the guild kept here
 //                             (GuildQuestChanged); a player without a guild loses it.
@@ -211,6 +221,92 @@ namespace GameServerStandIn
             quests.activeQuests[index] = drawn;
             quests.timeAtLastReroll = now;
             events.Add(ServerEvent("DailyQuestRerolled", index, drawn, now));
+        }
+
+        // After CombatStart: the fight's mission keeps the count of each of the player's quests.
+        void KeepStartingQuestState(PlayerRecord p)
+        {
+            GamePlayer gp = CurrentPlayer(p);
+            Fight fight;
+            model.component.player.PlayerDailyQuestComponent quests = QuestsOf(PlayerEntityOf(p));
+            if (quests == null || !m_fights.TryGetValue(gp.PlayerID, out fight)) return;
+            model.component.mission.MissionComponent mission = fight.Mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
+            List<model.component.player.ActiveDailyQuest> held = new List<model.component.player.ActiveDailyQuest> { quests.activeGuildQuest, quests.activePackQuest };
+            for (int i = 0; i < quests.activeQuests.length; i++) held.Add((model.component.player.ActiveDailyQuest)quests.activeQuests[i]);
+            foreach (model.component.player.ActiveDailyQuest quest in held)
+                if (quest != null) mission.startingQuestState.@set(quest.templateID, quest.currentCount);
+        }
+
+        // Before CombatComplete: the quests the fight completed (counted by DailyQuestAddProgress)
+        // are recorded and their rewards given, and the player is sent after the fight's end.
+        void RecordCompletedQuests(PlayerRecord p)
+        {
+            GamePlayer gp = CurrentPlayer(p);
+            model.entity.ModelEntity player = PlayerEntityOf(p);
+            model.component.player.PlayerDailyQuestComponent quests = QuestsOf(player);
+            Fight fight;
+            if (quests == null || !m_fights.TryGetValue(gp.PlayerID, out fight)) return;
+            List<model.component.player.ActiveDailyQuest> completed = new List<model.component.player.ActiveDailyQuest>();
+            List<model.component.player.ActiveDailyQuest> held = new List<model.component.player.ActiveDailyQuest>();
+            for (int i = 0; i < quests.activeQuests.length; i++) held.Add((model.component.player.ActiveDailyQuest)quests.activeQuests[i]);
+            held.Add(quests.activeGuildQuest);
+            foreach (model.component.player.ActiveDailyQuest quest in held)
+            {
+                if (quest == null || quest.isCompletionRecorded || !haxe.lang.Runtime.toBool(quest.isComplete().@params[0])) continue;
+                completed.Add(quest);
+                quest.isCompletionRecorded = true;
+                quests.questHistory.push(quest);
+                if (quest == quests.activeGuildQuest) quests.lastGuildQuestCompletedUUID = quest.uuid;
+            }
+            // Each completion counts one toward the pack quest; each step it finishes is
+            // completed in turn and the chain's next step begins.
+            int counted = completed.Count;
+            while (quests.activePackQuest != null && counted > 0)
+            {
+                model.component.player.ActiveDailyQuest pack = quests.activePackQuest;
+                int remaining = haxe.lang.Runtime.toInt(pack.countRemaining().@params[0]);
+                if (counted < remaining)
+                {
+                    pack.currentCount += counted;
+                    break;
+                }
+                counted -= remaining;
+                completed.Add(pack);
+                model.Result next = quests.getNextPackQuest(pack.templateID);
+                if (next.index != 1) break;
+                quests.activePackQuest = new model.component.player.ActiveDailyQuest(utils.UUID.generate(), haxe.lang.Runtime.toString(next.@params[0]), MainQuestFlag, new haxe.lang.Null<int>(0, true), default(haxe.lang.Null<double>));
+            }
+            if (completed.Count == 0) return;
+            // The rewards, rolled as the client rolls them for its quest rewards screens: one
+            // generator of the mission's quest seed, quest after quest.
+            model.component.mission.MissionComponent mission = fight.Mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
+            utils.RNG rng = new utils.RNG(mission.questSeed);
+            PlayerInventory rules = new PlayerInventory(player);
+            foreach (model.component.player.ActiveDailyQuest quest in completed)
+            {
+                model.Result rolled = new model.system.TreasureSystem().generate(QuestTemplate(quest).rewards, default(haxe.lang.Null<double>), rng);
+                if (rolled.index != 1) continue;
+                model.system.RewardsReturn rewards = (model.system.RewardsReturn)rolled.@params[0];
+                for (int i = 0; i < rewards.items.length; i++)
+                {
+                    model.system.RewardsReturnItemEntry reward = (model.system.RewardsReturnItemEntry)rewards.items[i];
+                    rules.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded);
+                }
+            }
+            // The player as it is now, after the fight's end (CombatEnd) has reached the client.
+            AddPendingEvent(gp.PlayerID, ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
+        }
+
+        // PlayerSetFlag, PlayerSetFTUEStep: what the client has set on its player, set on the
+        // player kept here too, which the end of a fight sends whole.
+        void KeepPlayerSetting(PlayerRecord p, haxe.lang.ParamEnum e)
+        {
+            model.entity.ModelEntity player = PlayerEntityOf(p);
+            if (player == null) return;
+            if (haxe.root.Type.enumConstructor(e) == "PlayerSetFlag")
+                player.getComponent_<model.component.player.PlayerFlagsComponent>(typeof(model.component.player.PlayerFlagsComponent)).flags.@set(haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toBool(e.@params[1]));
+            else
+                player.getComponent_<model.component.player.PlayerFTUEStateComponent>(typeof(model.component.player.PlayerFTUEStateComponent)).set_ftueStep((model.component.player.FTUEStepType)e.@params[0]);
         }
     }
 }
