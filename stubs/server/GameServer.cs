@@ -621,8 +621,8 @@ namespace GameServerStandIn
         // member (Quest.cs); Buy buys a store entry
         // (Store.cs); RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find no
         // active raid (no raids are kept); CombatStart, CombatComplete and the combat taps are
-        // answered in Combat.cs, the quests of a fight's start and end and the daily quest
-        // requests in Quest.cs. The
+        // answered in Combat.cs, the quests of a fight's start and end, the daily quest requests
+        // and the outstanding rewards in Quest.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
@@ -731,6 +731,12 @@ namespace GameServerStandIn
                     break;
                 case "DailyQuestReroll":
                     RerollDailyQuest(p, haxe.lang.Runtime.toInt(e.@params[0]), events);
+                    break;
+                case "PlayerUpdateOutstandingRewards":
+                    SendOutstandingRewards(p, events);
+                    break;
+                case "PlayerCollectOutstandingRewards":
+                    CollectOutstandingRewards(p, haxe.lang.Runtime.toInt(e.@params[0]));
                     break;
                 case "ChatLoad":
                     ChatLoad(p, e, events);

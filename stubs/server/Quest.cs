@@ -23,7 +23,10 @@
 //                             set, PlayerSetFlag and PlayerSetFTUEStep);
 //   the guild's quest         a member is given its guild's quest of the day, picked by the game's
 //                             GuildSystem.getCurrentGuildQuest on the guild kept here
-//                             (GuildQuestChanged); a player without a guild loses it.
+//                             (GuildQuestChanged); a player without a guild loses it;
+//   PlayerUpdateOutstandingRewards, PlayerCollectOutstandingRewards  the rewards others left for
+//                             the player (guild gifts, lent units): the list, and the last ones
+//                             collected into its inventory, as the client does.
 using System;
 using System.Collections.Generic;
 
@@ -307,6 +310,37 @@ namespace GameServerStandIn
                 player.getComponent_<model.component.player.PlayerFlagsComponent>(typeof(model.component.player.PlayerFlagsComponent)).flags.@set(haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toBool(e.@params[1]));
             else
                 player.getComponent_<model.component.player.PlayerFTUEStateComponent>(typeof(model.component.player.PlayerFTUEStateComponent)).set_ftueStep((model.component.player.FTUEStepType)e.@params[0]);
+        }
+
+        // PlayerUpdateOutstandingRewards: the rewards others left for the player, as kept.
+        void SendOutstandingRewards(PlayerRecord p, List<object> events)
+        {
+            model.entity.ModelEntity player = PlayerEntityOf(p);
+            model.component.player.PlayerComponent pc = player == null ? null : player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
+            if (pc != null) events.Add(ServerEvent("PlayerUpdateOutstandingRewards", pc.outstandingRewards));
+        }
+
+        // PlayerCollectOutstandingRewards(count): as the client collects them
+        // (PlayerSystem.collectOutstandingRewards), the last ones first, each one's rewards added
+        // to the player's inventory but for the kinds no longer given (GuildPurchaseReward,
+        // LentUnitReward), which are only taken off.
+        void CollectOutstandingRewards(PlayerRecord p, int count)
+        {
+            model.entity.ModelEntity player = PlayerEntityOf(p);
+            model.component.player.PlayerComponent pc = player == null ? null : player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
+            PlayerInventory rules = player == null ? null : new PlayerInventory(player);
+            for (int n = 0; pc != null && n < count && pc.outstandingRewards.length > 0; n++)
+            {
+                model.component.player.OutstandingReward reward = (model.component.player.OutstandingReward)pc.outstandingRewards.pop().value;
+                // Where each kind keeps its RewardsReturn (GuildPurchaseReward2, GuildGiftReward, LentUnitReward2).
+                int at = reward.index == 0 ? 4 : reward.index == 1 || reward.index == 2 ? 3 : -1;
+                model.system.RewardsReturn rewards = at < 0 ? null : (model.system.RewardsReturn)reward.@params[at];
+                for (int i = 0; rewards != null && i < rewards.items.length; i++)
+                {
+                    model.system.RewardsReturnItemEntry item = (model.system.RewardsReturnItemEntry)rewards.items[i];
+                    rules.Add(this, item.item.templateID, item.item.instanceID, item.amountModded);
+                }
+            }
         }
     }
 }
