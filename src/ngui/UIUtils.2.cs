@@ -316,6 +316,12 @@ namespace ngui
 		
 		static global::model.Result removeTooltipObject(global::UnityEngine.GameObject root, string anchorName, string kind)
 		{
+			// With no object there is no tooltip to remove (a spotlight hidden again once stopped).
+			if (((global::UnityEngine.Object) (root) ) == null)
+			{
+				return global::model.Nothing.Success;
+			}
+			
 			global::model.Result found = global::ngui.UIUtils.findAnchor(root, anchorName);
 			if (found.index != 1)
 			{

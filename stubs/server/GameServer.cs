@@ -84,8 +84,6 @@ namespace GameServerStandIn
             public readonly HashSet<string> BorrowNewFlagsCleared = new HashSet<string>(StringComparer.Ordinal);
             public string SelectedBorrowable;
             public int DefenseLogClears;
-            public int DailyQuestNewClears;
-            public readonly Dictionary<string, int> DailyQuestProgress = new Dictionary<string, int>(StringComparer.Ordinal);
             /// <summary>The world entity (model.entity.ModelEntity) the account's world requests
             /// answer with, made from the "world" template on first use; null when the data folder
             /// has none.</summary>
@@ -620,8 +618,8 @@ namespace GameServerStandIn
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
         // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Combat.cs, ...),
         // each case naming its handler. The player's own settings (flags, tutorial step,
-        // tooltips and popups seen, blocked players, devices, cleared "new" marks, daily quest
-        // progress) and the perks bought back are kept: the client has applied those itself, so
+        // tooltips and popups seen, blocked players, devices, cleared "new" marks) and the
+        // perks bought back are kept: the client has applied those itself, so
         // they give no event. The other requests are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
@@ -634,7 +632,11 @@ namespace GameServerStandIn
                     // An account that has a player is sent its latest one first, so that the
                     // client holds it when the login answer comes.
                     if (p.Players.Count > 0 && p.Players[p.Players.Count - 1].Entity != null)
+                    {
+                        // Its quests of the day first (Quest.cs).
+                        BestowDailyQuests((model.entity.ModelEntity)p.Players[p.Players.Count - 1].Entity);
                         events.Add(ServerEvent("PlayerUpdated", p.Players[p.Players.Count - 1].Entity));
+                    }
                     events.Add(Login(p, haxe.lang.Runtime.toString(e.@params[0])));
                     break;
                 case "AccountAlias":
@@ -715,16 +717,20 @@ namespace GameServerStandIn
                     p.DefenseLogClears++;
                     break;
                 case "DailyQuestClearNewFlag":
-                    p.DailyQuestNewClears++;
+                    ClearNewQuests(p);
                     break;
                 case "DailyQuestAddProgress":
-                {
-                    string type = haxe.root.Std.@string(e.@params[0]);
-                    int have;
-                    p.DailyQuestProgress.TryGetValue(type, out have);
-                    p.DailyQuestProgress[type] = have + haxe.lang.Runtime.toInt(e.@params[1]);
+                    AddQuestProgress(p, e);
                     break;
-                }
+                case "DailyQuestReroll":
+                    RerollDailyQuest(p, haxe.lang.Runtime.toInt(e.@params[0]), events);
+                    break;
+                case "PlayerUpdateOutstandingRewards":
+                    SendOutstandingRewards(p, events);
+                    break;
+                case "PlayerCollectOutstandingRewards":
+                    CollectOutstandingRewards(p, haxe.lang.Runtime.toInt(e.@params[0]));
+                    break;
                 case "ChatLoad":
                     ChatLoad(p, e, events);
                     break;
@@ -741,6 +747,7 @@ namespace GameServerStandIn
                 case "GuildAddMember":
                 case "GuildUpdate":
                     HandleGuildRequest(p, e, events);
+                    GuildQuestEvents(p, events);
                     break;
                 case "Buy":
                     // A skill's research is started by buying it (Research.cs).
@@ -782,8 +789,10 @@ namespace GameServerStandIn
                     break;
                 case "CombatStart":
                     StartCombat(p, e, events);
+                    KeepStartingQuestState(p);
                     break;
                 case "CombatComplete":
+                    RecordCompletedQuests(p);
                     CompleteCombat(p, e, events);
                     break;
                 case "CombatDeployTap":
@@ -806,9 +815,11 @@ namespace GameServerStandIn
                     break;
                 case "PlayerSetFlag":
                     p.Flags[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toBool(e.@params[1]);
+                    KeepPlayerSetting(p, e);
                     break;
                 case "PlayerSetFTUEStep":
                     p.FTUEStep = e.@params[0];
+                    KeepPlayerSetting(p, e);
                     break;
                 case "PlayerSetFTUETooltipShown":
                     p.TooltipsShown.Add(haxe.root.Std.@string(e.@params[0]));
@@ -875,8 +886,8 @@ namespace GameServerStandIn
         // A new player's entity: made from the "player" template of the data the server serves
         // (data/VERSION/templates.tplc, read with the game's own classes) under the key the
         // client stores and loads it by ("wz:{player:id:ID}:data", PlayerSystem.loadPlayer), given the name,
-        // faction and language it was asked for and an inventory holding its starting items.
-        // Null when there is no such template.
+        // faction and language it was asked for, an inventory holding its starting items and its
+        // quests of the day (Quest.cs). Null when there is no such template.
         model.entity.ModelEntity NewPlayerEntity(GamePlayer gp)
         {
             model.entity.ModelEntity entity = Create(Template("player"), "wz:{player:id:" + gp.PlayerID + "}:data");
@@ -894,6 +905,8 @@ namespace GameServerStandIn
             if (inventory == null || player.addEntity(inventory).index != 1 || !GiveStartingItems(entity, inventory)) return null;
             // Its harvest sites, as the server makes them on loading a player (Harvest.cs).
             if (!MakeHarvestables(entity)) return null;
+            // Its daily quests (Quest.cs).
+            BestowDailyQuests(entity);
             return entity;
         }
 
