@@ -300,18 +300,6 @@ namespace GameServerStandIn
             AddPendingEvent(gp.PlayerID, ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
         }
 
-        // PlayerSetFlag, PlayerSetFTUEStep: what the client has set on its player, set on the
-        // player kept here too, which the end of a fight sends whole.
-        void KeepPlayerSetting(PlayerRecord p, haxe.lang.ParamEnum e)
-        {
-            model.entity.ModelEntity player = PlayerEntityOf(p);
-            if (player == null) return;
-            if (haxe.root.Type.enumConstructor(e) == "PlayerSetFlag")
-                player.getComponent_<model.component.player.PlayerFlagsComponent>(typeof(model.component.player.PlayerFlagsComponent)).flags.@set(haxe.lang.Runtime.toString(e.@params[0]), haxe.lang.Runtime.toBool(e.@params[1]));
-            else
-                player.getComponent_<model.component.player.PlayerFTUEStateComponent>(typeof(model.component.player.PlayerFTUEStateComponent)).set_ftueStep((model.component.player.FTUEStepType)e.@params[0]);
-        }
-
         // PlayerUpdateOutstandingRewards: the rewards others left for the player, as kept.
         void SendOutstandingRewards(PlayerRecord p, List<object> events)
         {
