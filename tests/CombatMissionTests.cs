@@ -72,6 +72,13 @@ public class CombatMissionTests
             Assert.NotNull(UnityEngine.GameObject.Find(REWARDS + "/objectiveGroup/checkmarkGroup/completed"));
             Assert.NotNull(UnityEngine.GameObject.Find(REWARDS + "/reward1Group/checkmarkGroup/completed"));
             Assert.Equal("50", StartedGame.Text(REWARDS + "/reward1Group/card/btn_unitCardGroup/currencyGroup/currencyAmountField"));
+
+            // The win counts at the tutorial's location: its next mission is the second.
+            model.entity.ModelEntity player = (model.entity.ModelEntity)StartedGame.Session.getPlayer().@params[0];
+            model.component.player.PlayerProgressionStatsComponent stats = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
+            Assert.Equal(1, (int)stats.getWins("poi_seattle", model.SoloCampaignType.Normal).@params[0]);
+            // And its rewards are the player's: the three tiers' supplies (50 and 100) and cash.
+            Assert.Equal(150, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_currency_human_supplies", model.system.InventoryOwner.Player).@params[0]);
         }
     }
 

@@ -3,7 +3,9 @@
 //   CombatStart     the mission, made from its template with what the request names (location,
 //                   seed, the units sent and their cooldowns), and its map: an authored map is an
 //                   entity of the mission's map template, sent as it is;
-//   CombatComplete  the mission back, with the points and the result the client reports;
+//   CombatComplete  the mission back, with the points and the result the client reports; a day
+//                   of a location's solo campaign counted as a win or a loss there, and a won
+//                   fight's rewards given;
 //   the combat taps (deploy, spawner, rally, skill, long press, waves) are kept with the mission:
 //                   the client has applied them itself.
 // A new player's inventory also gets the starting items of its inventory template here (the deck
@@ -127,7 +129,10 @@ namespace GameServerStandIn
         }
 
         // CombatComplete(combatType, score, status, map): the fight's mission goes back to the
-        // client with the points it reports and whether it was won (CompletionStatus.Won).
+        // client with the points it reports and whether it was won (CompletionStatus.Won). A day of
+        // a location's solo campaign counts as a win or a loss there, by the game's own rule
+        // (PlayerProgressionStatsComponent.addMissionResult), and the client is sent the location's
+        // counts (PlayerSetSoloProgression): the first tutorial goes on to its next mission.
         void CompleteCombat(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
             GamePlayer gp = CurrentPlayer(p);
@@ -136,7 +141,33 @@ namespace GameServerStandIn
             m_fights.Remove(gp.PlayerID);
             int score = haxe.lang.Runtime.toInt(e.@params[1]);
             bool won = haxe.root.Type.enumConstructor(e.@params[2]) == "Won";
+            model.component.mission.MissionComponent m = fight.Mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
+            model.entity.ModelEntity player = gp.Entity as model.entity.ModelEntity;
+            model.component.player.PlayerProgressionStatsComponent stats = player == null ? null
+                : player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
+            if (m != null && m.day >= 1 && stats != null)
+            {
+                model.SoloCampaignType type = model.component.poi.SoloPOIComponent.getCampaignTypeFromDifficulty(m.difficulty);
+                if (stats.addMissionResult(m.locationIID, type, won).index == 1)
+                    events.Add(ServerEvent("PlayerSetSoloProgression", m.locationIID, type,
+                        stats.getWins(m.locationIID, type).@params[0], stats.getLosses(m.locationIID, type).@params[0], stats.getCompletions(m.locationIID, type).@params[0]));
+            }
             events.Add(ServerEvent("CombatEnd", fight.Mission, score, won));
+            // A won fight's rewards, those of the tiers its points reach (the roll the rewards
+            // screen shows, MissionComponent.getAllMissionRewardsForVictoryPoints), go to the
+            // player's inventory, and the player is sent as it is then.
+            model.Result loot = !won || m == null || player == null ? null : m.getAllMissionRewardsForVictoryPoints(score);
+            if (loot != null && loot.index == 1)
+            {
+                PlayerInventory rules = new PlayerInventory(player);
+                haxe.root.Array<object> items = ((model.system.RewardsReturn)loot.@params[0]).items;
+                for (int i = 0; i < items.length; i++)
+                {
+                    model.system.RewardsReturnItemEntry item = (model.system.RewardsReturnItemEntry)items[i];
+                    rules.Add(this, item.item.templateID, null, item.amountModded);
+                }
+                events.Add(ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
+            }
         }
 
         // A tap of the fight (CombatDeployTap, CombatSpawnerTap, ...), kept with it.
