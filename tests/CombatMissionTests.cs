@@ -73,7 +73,7 @@ public class CombatMissionTests
             Assert.NotNull(UnityEngine.GameObject.Find(REWARDS + "/reward1Group/checkmarkGroup/completed"));
             Assert.Equal("50", StartedGame.Text(REWARDS + "/reward1Group/card/btn_unitCardGroup/currencyGroup/currencyAmountField"));
 
-            // The win counts at the tutorial's location: its next mission is the second.
+            // The win counts at the tutorial's location (the first tutorial step goes on with one).
             model.entity.ModelEntity player = (model.entity.ModelEntity)StartedGame.Session.getPlayer().@params[0];
             model.component.player.PlayerProgressionStatsComponent stats = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
             Assert.Equal(1, (int)stats.getWins("poi_seattle", model.SoloCampaignType.Normal).@params[0]);
