@@ -45,20 +45,21 @@ namespace GameServerStandIn
             return player.getComponent_<model.component.player.PlayerFTUEStateComponent>(typeof(model.component.player.PlayerFTUEStateComponent));
         }
 
-        // CombatComplete of a fight: the player gets its result (the campaign day won, the rewards of
-        // the tiers its score reaches) and is sent as it is then, before the mission's end, so that
+        // CombatComplete of a fight: the player gets its result (the campaign day won or lost, as the
+        // client reports it, the rewards of the tiers its score reaches) and is sent as it is then,
+        // before the mission's end, so that
         // the client reads the win when the fight's end reaches it. Until then the client's player
         // holds the fight's mission and map (model.system.CombatSystem.dispatchStartEvent, which the
         // fight's end undoes), so the player is sent holding them too. A win that completes the
         // location's campaign is told as such (PlayerLocationCompleted).
-        void GiveFightResult(GamePlayer gp, model.entity.ModelEntity mission, int score, List<object> events)
+        void GiveFightResult(GamePlayer gp, model.entity.ModelEntity mission, int score, bool won, List<object> events)
         {
             model.entity.ModelEntity player = gp.Entity as model.entity.ModelEntity;
             model.component.mission.MissionComponent m = mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
             if (player == null || m == null) return;
             model.component.player.PlayerProgressionStatsComponent progression = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
             model.Result before = progression.getCompletions(m.locationIID, model.SoloCampaignType.Normal);
-            GiveMissionResult(gp, player, m, score);
+            GiveMissionResult(gp, player, m, score, won);
             model.entity.ModelEntity sent = (model.entity.ModelEntity)serialization.Inflater.run(serialization.Deflater.run(player, null), null);
             sent.awaken(false);
             model.component.player.PlayerComponent pc = sent.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
