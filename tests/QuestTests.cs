@@ -173,4 +173,19 @@ public class QuestTests : System.IDisposable
             Assert.Contains("null", WorldGame.Error(WorldGame.Await(f => model.network.ServerEventHandler.handleEvent(model.network.ServerEvent.DailyQuestRerolled(0, null, today), f))));
         }
     }
+
+    // The quest log's spotlights hand over (QuestLog.setState): the first spotlight's tip is
+    // removed when it is tapped, then hidden again before the next spotlight plays. Removing a
+    // tip answers Nothing, as the spotlight manager reads it, also once the spotlight is gone.
+    [Fact]
+    public void ASpotlightsTipIsRemovedAgainOnceTheSpotlightIsGone()
+    {
+        UnityEngine.GameObject spotlight = new UnityEngine.GameObject("spotlight");
+        Assert.Equal(1, ngui.UIUtils.addSystemTooltip(spotlight, "tip", TooltipArrowPosition.Auto, null, null).index);
+        Assert.Same(Nothing.Success, ngui.UIUtils.removeSystemTooltip(spotlight, null));
+        Assert.Null(spotlight.transform.Find(ngui.UIUtils.SYSTEM_TOOLTIP));
+        UnityEngine.Object.Destroy(spotlight);
+        Assert.Same(Nothing.Success, ngui.UIUtils.removeSystemTooltip(spotlight, null));
+        Assert.Same(Nothing.Success, ngui.UIUtils.removeSystemTooltip(null, null));
+    }
 }
