@@ -296,8 +296,9 @@ namespace GameServerStandIn
                     rules.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded);
                 }
             }
-            // The player as it is now, after the fight's end (CombatEnd) has reached the client.
-            AddPendingEvent(gp.PlayerID, ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
+            // The player, after the fight's end (CombatEnd) has reached the client, as it is when
+            // the answer is written (with what the rest of the fight's end gives it).
+            AddPendingEvent(gp.PlayerID, ServerEvent("PlayerUpdated", player));
         }
 
         // PlayerSetFlag, PlayerSetFTUEStep: what the client has set on its player, set on the
