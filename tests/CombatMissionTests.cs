@@ -72,6 +72,36 @@ public class CombatMissionTests
             Assert.NotNull(UnityEngine.GameObject.Find(REWARDS + "/objectiveGroup/checkmarkGroup/completed"));
             Assert.NotNull(UnityEngine.GameObject.Find(REWARDS + "/reward1Group/checkmarkGroup/completed"));
             Assert.Equal("50", StartedGame.Text(REWARDS + "/reward1Group/card/btn_unitCardGroup/currencyGroup/currencyAmountField"));
+
+            // The win counts at the tutorial's location (the first tutorial step goes on with one).
+            model.entity.ModelEntity player = (model.entity.ModelEntity)StartedGame.Session.getPlayer().@params[0];
+            model.component.player.PlayerProgressionStatsComponent stats = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
+            Assert.Equal(1, (int)stats.getWins("poi_seattle", model.SoloCampaignType.Normal).@params[0]);
+            // And its rewards are the player's: the three tiers' supplies (50 and 100) and cash.
+            Assert.Equal(150, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_currency_human_supplies", model.system.InventoryOwner.Player).@params[0]);
+        }
+    }
+
+    // A player with no units who attacks (the mission screen sends the whole, empty, deck) gets a
+    // fight whose HUD cannot load ("No units selected or borrowed for this mission!"): the game
+    // says so on its error screen instead of staying on the loading screen.
+    [Fact]
+    public void AnAttackWithNoUnitsEndsOnTheErrorScreen()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Unarmed");
+            StartedGame.Find("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
+            haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
+            for (int i = 0; i < units.length; i++)
+            {
+                JobGame.Answer removed = new JobGame.Answer();
+                model.system.InventorySystem.m_instance.removeItem(((model.entity.ModelEntity)units[i]).instanceID, default(haxe.lang.Null<int>), model.system.InventoryOwner.Player, removed);
+                StartedGame.FramesUntil(() => removed.Given, "unit removed");
+            }
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.ErrorGameMode)), "error screen");
+            Assert.False(StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)));
         }
     }
 }

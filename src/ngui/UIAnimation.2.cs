@@ -144,6 +144,7 @@ namespace ngui
 				
 				this.m_animCom.enabled = true;
 				state.speed = ((float) (s) );
+				state.wrapMode = ( this.m_loop ) ? global::UnityEngine.WrapMode.Loop : global::UnityEngine.WrapMode.Once;
 				state.enabled = true;
 				this.m_normalizedPosition = ( this.m_reverse ) ? 1.0 : 0.0;
 			}

@@ -256,7 +256,8 @@ namespace ngui
 		
 		public static global::model.Result addArrow(global::UnityEngine.GameObject root, string anchorName)
 		{
-			return global::ngui.UIUtils.addTooltipObject(root, anchorName, global::ngui.UIUtils.ARROW, null, global::model.TooltipArrowPosition.Auto, null);
+			global::model.Result res = global::ngui.UIUtils.addTooltipObject(root, anchorName, global::ngui.UIUtils.ARROW, null, global::model.TooltipArrowPosition.Auto, null);
+			return ( res.index == 1 ) ? global::model.Nothing.Success : res;
 		}
 		
 		
@@ -315,6 +316,12 @@ namespace ngui
 		
 		static global::model.Result removeTooltipObject(global::UnityEngine.GameObject root, string anchorName, string kind)
 		{
+			// With no object there is no tooltip to remove (a spotlight hidden again once stopped).
+			if (((global::UnityEngine.Object) (root) ) == null)
+			{
+				return global::model.Nothing.Success;
+			}
+			
 			global::model.Result found = global::ngui.UIUtils.findAnchor(root, anchorName);
 			if (found.index != 1)
 			{

@@ -1,7 +1,7 @@
 // Stand-in for Unity's legacy animation (UnityEngine.Animation, AnimationState): an Animation holds
 // named states that keep their values; nothing is drawn. A state that plays (enabled, at a speed)
 // runs its clip's time each frame, and, as a clip plays once in Unity, stops (is no longer enabled)
-// at the frame it reaches its end. As in Unity, enumerating an Animation gives its states, each
+// at the frame it reaches its end, unless its wrap mode loops it. As in Unity, enumerating an Animation gives its states, each
 // with its name.
 using System.Collections;
 using System.Collections.Generic;
@@ -34,6 +34,11 @@ namespace UnityEngine
                 if (!s.enabled || s.speed == 0f) continue;
                 s.time += deltaTime * s.speed;
                 if (s.speed > 0f ? s.time < s.length : s.time > 0f) continue;
+                if (s.wrapMode == WrapMode.Loop)
+                {
+                    s.time = s.length > 0f ? s.time - s.length * (float)System.Math.Floor(s.time / s.length) : 0f;
+                    continue;
+                }
                 s.time = s.speed > 0f ? s.length : 0f;
                 s.enabled = false;
             }
@@ -54,7 +59,10 @@ namespace UnityEngine
         public float speed = 1f;
         public float length;
         public float time;
+        public WrapMode wrapMode;
 
         internal AnimationState Copy() { return (AnimationState)MemberwiseClone(); }
     }
+
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 }

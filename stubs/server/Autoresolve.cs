@@ -34,7 +34,7 @@ namespace GameServerStandIn
             }
             int score = AutoresolveScore(m, TeamPower(InventoryOf(player), e.@params[3] as haxe.root.Array<object>));
             m.vpsEarned = score;
-            GiveMissionResult(gp, player, m, score);
+            GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0);
             events.Add(ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
             events.Add(ServerEvent("AutoresolveEnd", new haxe.root.Array<object>(new object[] { mission }), new haxe.root.Array<int>(new int[] { score })));
             return true;
@@ -79,12 +79,11 @@ namespace GameServerStandIn
             return (int)Math.Round(m.maxVictoryPoints * share);
         }
 
-        // The result for the player: a score that reaches the first reward tier wins; a win of the
-        // location's next campaign day is counted (and completes the campaign on its last day), and
-        // the rewards of each tier reached are added to the inventory by the game's inventory rules.
-        void GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score)
+        // The result for the player: the location's next campaign day is counted as won or lost (a
+        // win of its last day completes the campaign), and the rewards of each tier the score
+        // reaches are added to the inventory by the game's inventory rules.
+        void GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score, bool won)
         {
-            bool won = m.getRewardTierForVictoryPoints(score) > 0;
             model.component.player.PlayerProgressionStatsComponent progression = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
             model.tpl.ModelEntityTemplate location = Template(m.locationIID);
             model.entity.ModelEntity locationEntity = location == null ? null : Create(location, m.locationIID);

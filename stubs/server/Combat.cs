@@ -3,7 +3,9 @@
 //   CombatStart     the mission, made from its template with what the request names (location,
 //                   seed, the units sent and their cooldowns), and its map: an authored map is an
 //                   entity of the mission's map template, sent as it is;
-//   CombatComplete  the mission back, with the points and the result the client reports;
+//   CombatComplete  the mission back, with the points and the result the client reports; a day
+//                   of a location's solo campaign counted as a win or a loss there, and the
+//                   rewards of the tiers the points reach given (Tutorial.cs, Autoresolve.cs);
 //   the combat taps (deploy, spawner, rally, skill, long press, waves) are kept with the mission:
 //                   the client has applied them itself.
 // A new player's inventory also gets the starting items of its inventory template here (the deck
@@ -128,7 +130,9 @@ namespace GameServerStandIn
         }
 
         // CombatComplete(combatType, score, status, map): the fight's mission goes back to the
-        // client with the points it reports and whether it was won (CompletionStatus.Won).
+        // client with the points it reports and whether it was won (CompletionStatus.Won), after
+        // the player with the fight's result (GiveFightResult): the first tutorial goes on to its
+        // next mission.
         void CompleteCombat(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
             GamePlayer gp = CurrentPlayer(p);
@@ -137,7 +141,7 @@ namespace GameServerStandIn
             m_fights.Remove(gp.PlayerID);
             int score = haxe.lang.Runtime.toInt(e.@params[1]);
             bool won = haxe.root.Type.enumConstructor(e.@params[2]) == "Won";
-            GiveFightResult(gp, fight.Mission, score, events);
+            GiveFightResult(gp, fight.Mission, score, won, events);
             events.Add(ServerEvent("CombatEnd", fight.Mission, score, won));
         }
 
