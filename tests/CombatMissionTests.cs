@@ -77,8 +77,9 @@ public class CombatMissionTests
             model.entity.ModelEntity player = (model.entity.ModelEntity)StartedGame.Session.getPlayer().@params[0];
             model.component.player.PlayerProgressionStatsComponent stats = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
             Assert.Equal(1, (int)stats.getWins("poi_seattle", model.SoloCampaignType.Normal).@params[0]);
-            // And its rewards are the player's: the three tiers' supplies (50 and 100) and cash.
-            Assert.Equal(150, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_currency_human_supplies", model.system.InventoryOwner.Player).@params[0]);
+            // And its rewards are the player's: the tiers' supplies (50), unit and cash.
+            Assert.Equal(50, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_currency_human_supplies", model.system.InventoryOwner.Player).@params[0]);
+            Assert.Equal(1, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_unit_h_paramedic", model.system.InventoryOwner.Player).@params[0]);
         }
     }
 
