@@ -181,8 +181,9 @@ namespace UnityEngine
         // it carries after a ':' ("." is the root itself); '#' starts a comment line. An empty file
         // is a bare GameObject. A renderer gets a blank material; UnityEngine.Animation(a,b) is an
         // Animation with clips a and b of no length; another component's (FIELD=PATH) sets its
-        // field to the object at that path below the root, or to that object's component of the
-        // field's type, as the editor links them (UISlider(foregroundWidget=bar/fg)); tag=NAME tags
+        // field (or settable property) to the object at that path below the root, or to that
+        // object's component of the field's type, as the editor links them
+        // (UISlider(foregroundWidget=bar/fg)); tag=NAME tags
         // the object (e.g. MainCamera), rotation=X,Y,Z turns it (Euler angles in degrees, e.g. a
         // scene's camera looking down) and fieldOfView=N sets the vertical field of view of its
         // Camera.
@@ -262,9 +263,13 @@ namespace UnityEngine
             {
                 string[] fieldAndPath = link.Value.Split('=');
                 System.Reflection.FieldInfo field = link.Key.GetType().GetField(fieldAndPath[0]);
+                System.Reflection.PropertyInfo property = field == null ? link.Key.GetType().GetProperty(fieldAndPath[0]) : null;
+                Type linked = field != null ? field.FieldType : property != null && property.CanWrite ? property.PropertyType : null;
                 Transform target = root.transform.Find(fieldAndPath[1]);
-                if (field == null || target == null) { Debug.LogError("prefab " + name + ": no field or object for " + link.Value); continue; }
-                field.SetValue(link.Key, field.FieldType == typeof(GameObject) ? (object)target.gameObject : target.gameObject.GetComponent(field.FieldType));
+                if (linked == null || target == null) { Debug.LogError("prefab " + name + ": no field or object for " + link.Value); continue; }
+                object value = linked == typeof(GameObject) ? (object)target.gameObject : target.gameObject.GetComponent(linked);
+                if (field != null) field.SetValue(link.Key, value);
+                else property.SetValue(link.Key, value);
             }
             return root;
         }
