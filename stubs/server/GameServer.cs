@@ -618,11 +618,12 @@ namespace GameServerStandIn
         // data has a "player" template; PlayerGetInfo tells what is known of the players asked
         // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
-        // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Combat.cs, ...),
-        // each case naming its handler. The player's own settings (flags, tutorial step,
-        // tooltips and popups seen, blocked players, devices, cleared "new" marks, daily quest
-        // progress) and the perks bought back are kept: the client has applied those itself, so
-        // they give no event. The other requests are kept with the player and not answered yet.
+        // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Units.cs,
+        // Combat.cs, ...), each case naming its handler. The player's own settings (flags,
+        // tutorial step, tooltips and popups seen, blocked players, devices, cleared "new" marks,
+        // daily quest progress) and the perks bought back are kept: the client has applied those
+        // itself, so they give no event. The other requests are kept with the player and not
+        // answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -754,6 +755,12 @@ namespace GameServerStandIn
                     break;
                 case "OpenPack":
                     OpenPack(p, haxe.lang.Runtime.toString(e.@params[0]), events);
+                    break;
+                case "UnitConsume":
+                    ConsumeUnit(p, haxe.lang.Runtime.toString(e.@params[0]), events);
+                    break;
+                case "InventoryUpgrade":
+                    UpgradeInventory(p, (model.system.InventoryType)haxe.lang.Runtime.toInt(e.@params[0]), events);
                     break;
                 case "RedeemCode":
                     // This server holds no promotion codes, so no code is one it knows.
