@@ -19,7 +19,7 @@ public class CombatMissionTests
     // The unit of the HUD's slot dragged onto the map 6 m beyond the barricade of that template
     // (at the screen point the main camera shows it at), once the tutorial asks for it and the
     // camera has come to rest.
-    static void Deploy(string slot, string barricade)
+    internal static void Deploy(string slot, string barricade)
     {
         model.component.physics.PhysicsComponent spawner = null;
         haxe.root.Array<object> spawners = Combat().gameMap.objectsInAllCollisionGroups(new haxe.root.Array<object>(new object[] { "human", "spawner" }));

@@ -137,6 +137,7 @@ namespace GameServerStandIn
             m_fights.Remove(gp.PlayerID);
             int score = haxe.lang.Runtime.toInt(e.@params[1]);
             bool won = haxe.root.Type.enumConstructor(e.@params[2]) == "Won";
+            SpendFightStamina(gp, fight, events);
             events.Add(ServerEvent("CombatEnd", fight.Mission, score, won));
         }
 

@@ -756,6 +756,9 @@ namespace GameServerStandIn
                 case "OpenPack":
                     OpenPack(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;
+                case "UnitHeal":
+                    HealUnits(p, e, events);
+                    break;
                 case "UnitConsume":
                     ConsumeUnit(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;

@@ -1,8 +1,9 @@
-// The game server stand-in's unit answers (see GameServer.cs): trading a unit in and buying room
-// for units. Each changes the player kept here by the game's own rules (model.system.TreasureSystem
-// and, through Store.cs's PlayerInventory, InventorySystem), its units found and prices paid as
-// Harvest.cs (UnitOf) and Upgrade.cs (Pay) do. The client has made the same change to its own copy
-// before it asks; a request these rules refuse is answered with the player as it is kept here
+// The game server stand-in's unit answers (see GameServer.cs): the stamina a fight spends, healing
+// a unit, trading a unit in and buying room for units. Each changes the player kept here by the
+// game's own rules (model.system.UnitSystem, PerkSystem, StoreSystem, TreasureSystem and, through
+// Store.cs's PlayerInventory, InventorySystem), its units found and prices paid as Harvest.cs
+// (UnitOf) and Upgrade.cs (Pay) do. The client has made the same change to its own copy before it
+// asks; a request these rules refuse is answered with the player as it is kept here
 // (PlayerUpdated), so that the client drops what it did.
 using System;
 using System.Collections.Generic;
@@ -22,6 +23,62 @@ namespace GameServerStandIn
         static object PlayerAsKept(model.entity.ModelEntity player)
         {
             return ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null));
+        }
+
+        // The end of a fight: each of the player's own units sent in (its CombatDeployTap taps;
+        // a borrowed unit is not the player's) spends the mission's stamina cost, never below
+        // none, and the client is told each unit's stamina (UnitUpdated, StaminaUpdated as
+        // UnitComponent.makeStaminaUpdateMessage makes it).
+        void SpendFightStamina(GamePlayer gp, Fight fight, List<object> events)
+        {
+            model.entity.ModelEntity player = gp.Entity as model.entity.ModelEntity;
+            model.component.mission.MissionComponent mission = ComponentOf<model.component.mission.MissionComponent>(fight.Mission);
+            if (player == null || mission == null) return;
+            HashSet<string> spent = new HashSet<string>(StringComparer.Ordinal);
+            foreach (object tap in fight.Taps)
+            {
+                haxe.lang.ParamEnum deploy = tap as haxe.lang.ParamEnum;
+                string unitID = deploy == null || haxe.root.Type.enumConstructor(deploy) != "CombatDeployTap" ? null : haxe.lang.Runtime.toString(deploy.@params[0]);
+                model.component.unit.UnitComponent u = unitID == null || !spent.Add(unitID) ? null : UnitOf(player, unitID);
+                if (u == null) continue;
+                u.updateStamina(Math.Max(0, u.regenStamina() - mission.staminaCost), utils.DateUtils.now());
+                events.Add(ServerEvent("UnitUpdated", unitID, u.makeStaminaUpdateMessage()));
+            }
+        }
+
+        // UnitHeal(entries, updateStamps): each entry {unitID, storeEntryID} heals a unit of the
+        // player's to its full stamina when the store entry is one of the unit's
+        // (UnitComponent.rechargeStoreEntryIDs) and the player pays for the stamina it lacks
+        // (UnitSystem.getUnitRechargeMultiplier times the entry's price, times the player's
+        // perk multiplier, PerkSystem.getUnitRechargePriceMultiplier), as UnitSystem.heal does;
+        // a full unit costs nothing. Each unit then takes the update stamps the client sent with
+        // it. An entry refused stops the others, as on the client.
+        void HealUnits(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
+        {
+            GamePlayer gp = CurrentPlayer(p);
+            model.entity.ModelEntity player = gp == null ? null : gp.Entity as model.entity.ModelEntity;
+            haxe.root.Array<object> entries = e.@params[0] as haxe.root.Array<object>;
+            if (player == null || entries == null) return;
+            model.Result perk = new model.system.PerkSystem().getUnitRechargePriceMultiplier(player);
+            bool healed = perk.index == 1;
+            for (int i = 0; healed && i < entries.length; i++)
+            {
+                string unitID = haxe.lang.Runtime.toString(haxe.root.Reflect.field(entries[i], "unitID"));
+                string storeEntryID = haxe.lang.Runtime.toString(haxe.root.Reflect.field(entries[i], "storeEntryID"));
+                model.component.unit.UnitComponent u = UnitOf(player, unitID);
+                healed = u != null && u.rechargeStoreEntryIDs.indexOf(storeEntryID, default(haxe.lang.Null<int>)) >= 0;
+                double lacking = healed ? new model.system.UnitSystem().getUnitRechargeMultiplier(u.entity) : 0;
+                healed = healed && (lacking <= 0 || Pay(player, storeEntryID, lacking, haxe.lang.Runtime.toDouble(perk.@params[0])))
+                    && u.updateStamina(u.staminaMax, utils.DateUtils.now()).index == 1;
+            }
+            haxe.ds.StringMap<object> stamps = e.@params[1] as haxe.ds.StringMap<object>;
+            for (int i = 0; healed && stamps != null && i < entries.length; i++)
+            {
+                string unitID = haxe.lang.Runtime.toString(haxe.root.Reflect.field(entries[i], "unitID"));
+                object stamp = stamps.@get(unitID).@value;
+                if (stamp != null) UnitOf(player, unitID).staminaUpdateStamp = haxe.lang.Runtime.toInt(haxe.root.Reflect.field(stamp, "stamina"));
+            }
+            if (!healed) events.Add(PlayerAsKept(player));
         }
 
         // UnitConsume(unitID): a unit of the player's traded in, by UnitAdvancementSystem.consume's
