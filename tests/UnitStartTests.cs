@@ -3,7 +3,8 @@ using Xunit;
 // Unit management and unit info, through the start: a new player opens the screen of all its units
 // as the team tab's button does: the first unit's detail; trading in a unit of the team is refused
 // by the game (a notice); room for five more units is bought with cash, which the game server keeps
-// too (it would send the player back otherwise); a unit's info pane, as a unit card opens it.
+// too (it would send the player back otherwise); a unit's info pane, as a unit card opens it. A
+// new player of the zombie faction starts with the zombie deck.
 [Collection("game")]
 public class UnitStartTests
 {
@@ -69,6 +70,23 @@ public class UnitStartTests
             Assert.Equal("item_unit_h_gunfighter_name", StartedGame.Text(Anchor + "layout_unitInfo(Clone)/unitInfo/unitNameField"));
             StartedGame.Tap(Anchor + "layout_unitInfo(Clone)/unitInfo/btnOK");
             StartedGame.FramesUntil(() => UnityEngine.GameObject.Find(Anchor + "layout_unitInfo(Clone)") == null, "info pane closed");
+        }
+    }
+
+    [Fact]
+    public void AZombiePlayerStartsWithTheZombieDeck()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            StartedGame.Tap("btnJoinInfected");
+            StartedGame.Type("textEntryUsername", "Zed" + System.Guid.NewGuid().ToString("N").Substring(0, 6));
+            StartedGame.Tap("btnSubmit");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.WorldMapGameMode)) && HeldUnits().length > 0, "zombie player");
+            haxe.root.Array<object> units = HeldUnits();
+            System.Collections.Generic.List<string> deck = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < units.length; i++) deck.Add(((model.entity.ModelEntity)units[i]).templateID);
+            deck.Sort(System.StringComparer.Ordinal);
+            Assert.Equal(new[] { "item_unit_z_runner", "item_unit_z_runner", "item_unit_z_spitter", "item_unit_z_spitter" }, deck);
         }
     }
 }
