@@ -618,7 +618,7 @@ namespace GameServerStandIn
         // data has a "player" template; PlayerGetInfo tells what is known of the players asked
         // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
-        // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Units.cs,
+        // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Units.cs, Borrow.cs,
         // Combat.cs, ...), each case naming its handler. The player's own settings (flags,
         // tutorial step, tooltips and popups seen, blocked players, devices, cleared "new" marks,
         // daily quest progress) and the perks bought back are kept: the client has applied those
@@ -711,6 +711,13 @@ namespace GameServerStandIn
                     break;
                 case "BorrowSetSelected":
                     p.SelectedBorrowable = haxe.lang.Runtime.toString(e.@params[0]);
+                    break;
+                case "BorrowRequestUnits":
+                case "BorrowRequestBump":
+                case "BorrowGetBorrowables":
+                case "BorrowRemoveBorrowable":
+                case "BorrowLend":
+                    HandleBorrowRequest(p, e, events);
                     break;
                 case "PVPClearNewDefenseLogFlag":
                     p.DefenseLogClears++;
