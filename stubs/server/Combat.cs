@@ -141,6 +141,7 @@ namespace GameServerStandIn
             m_fights.Remove(gp.PlayerID);
             int score = haxe.lang.Runtime.toInt(e.@params[1]);
             bool won = haxe.root.Type.enumConstructor(e.@params[2]) == "Won";
+            SpendFightStamina(gp, fight, events);
             GiveFightResult(gp, fight.Mission, score, won, events);
             events.Add(ServerEvent("CombatEnd", fight.Mission, score, won));
         }
