@@ -4,10 +4,11 @@ namespace ui
 {
 	/// <summary>
 	/// Marks a spot in a screen's layout where a separate prefab goes. replaceAllPlaceholders puts a
-	/// copy of each placeholder's prefab under the placeholder's object (which keeps its name, so it
-	/// can be looked up as the root of the copy) and then drops the placeholder component, so a
-	/// placeholder is filled once. With useDimensions the size of the placeholder's own widget is
-	/// given to the copy's widget.
+	/// copy of each placeholder's prefab in the placeholder's place: under the same parent, with its
+	/// name and local transform, so it is looked up by the placeholder's name (MissionMap finds its map
+	/// as "mapPlaceholder"); the placeholder's own object goes. A placeholder without a prefab only
+	/// loses its component, so a placeholder is filled once. With useDimensions the size of the
+	/// placeholder's own widget is given to the copy's widget.
 	/// </summary>
 	public class UIPlaceholder : MonoBehaviour
 	{
@@ -33,8 +34,12 @@ namespace ui
 			GameObject instance = null;
 			if (prefab != null)
 			{
-				instance = NGUITools.AddChild(gameObject, prefab);
-				instance.name = prefab.name;
+				Transform place = transform;
+				instance = NGUITools.AddChild(place.parent == null ? null : place.parent.gameObject, prefab);
+				instance.name = name;
+				instance.transform.localPosition = place.localPosition;
+				instance.transform.localRotation = place.localRotation;
+				instance.transform.localScale = place.localScale;
 				if (useDimensions)
 				{
 					UIWidget own = GetComponent<UIWidget>();
@@ -48,7 +53,15 @@ namespace ui
 			}
 
 			prefab = null;
-			Destroy(this);
+			if (instance == null)
+			{
+				Destroy(this);
+				return null;
+			}
+			// The placeholder leaves its parent at once, so that its name finds the copy from now on.
+			gameObject.SetActive(false);
+			transform.SetParent(null, false);
+			Destroy(gameObject);
 			return instance;
 		}
 	}

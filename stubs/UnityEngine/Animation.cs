@@ -1,6 +1,6 @@
 // Stand-in for Unity's legacy animation (UnityEngine.Animation, AnimationState): an Animation holds
 // named states that keep their values; nothing is animated. As in Unity, enumerating an Animation
-// gives its states, each with its name.
+// gives its states, each with its name, and a state that has run to its end is turned off.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -35,7 +35,15 @@ namespace UnityEngine
     public sealed class AnimationState
     {
         public string name;
-        public bool enabled;
+        bool m_enabled;
+        int m_enabledFrame;
+        // A clip of no length (each placeholder's) runs to its end in the frame it is turned on in:
+        // from the next frame on its state is off, as Unity turns off a state that has played out.
+        public bool enabled
+        {
+            get { return m_enabled && (length > 0f || Time.frameCount <= m_enabledFrame); }
+            set { m_enabled = value; if (value) m_enabledFrame = Time.frameCount; }
+        }
         public float speed = 1f;
         public float length;
 

@@ -223,8 +223,9 @@ namespace UnityEngine
         {
             if (m_destroyed) return;
             // Children first, as Unity tears a hierarchy down from its leaves.
+            // (A child already destroyed this frame is passed over.)
             foreach (Transform child in m_transform.ChildrenRaw.ToArray())
-                child.gameObject.DestroyNow();
+                child.m_gameObject.DestroyNow();
             foreach (Component c in m_components.ToArray())
                 if (c is Behaviour b) b.RefreshLifecycle(false);
             foreach (Component c in m_components.ToArray())
