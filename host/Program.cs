@@ -9,6 +9,7 @@
 //   type NAME TEXT    TEXT typed into the UIInput of GameObject NAME (UIInput.StandInType)
 //   frames N          N more frames
 //   tracking          the tracking events the server stand-in has received, one a line
+//   clock H           the server stand-in's clock moves H hours on (time passes for the game world)
 //   quit
 // After each command it prints the active screen as text: the current game modes, then each
 // active widget with its name and its label text or value. This text stands in for the renderer.
@@ -102,6 +103,17 @@ namespace Host
                         else input.StandInType(parts[2]);
                         Frames(1);
                     }
+                    else if (command == "clock" && parts.Length >= 2 && server != null)
+                    {
+                        double hours;
+                        if (!double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out hours))
+                        {
+                            Console.WriteLine("error: clock takes a number of hours");
+                            continue;
+                        }
+                        server.ClockHours += hours;
+                        Frames(1);
+                    }
                     else if (command == "tracking")
                     {
                         foreach (GameServerStandIn.GameServer.TrackedEvent e in server.TrackedEvents) Console.WriteLine("tracking " + e);
@@ -109,7 +121,7 @@ namespace Host
                     }
                     else
                     {
-                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, frames N, tracking, quit");
+                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, frames N, clock H, tracking, quit");
                         continue;
                     }
                     PrintScreen();

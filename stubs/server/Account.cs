@@ -63,6 +63,21 @@ namespace GameServerStandIn
             return s;
         }
 
+        // The account's players read back from the file, awakened as the client awakens the ones it
+        // is sent (their containers make their sinks): each is read again first, as the game's
+        // templates (their fields that are not stored) are at hand only once the game has loaded
+        // them, before its account logs in.
+        void AwakenPlayers(PlayerRecord p)
+        {
+            foreach (GamePlayer gp in p.Players)
+            {
+                if (!gp.Asleep) continue;
+                gp.Asleep = false;
+                model.entity.ModelEntity entity = serialization.Inflater.run(serialization.Deflater.run(gp.Entity, null), null) as model.entity.ModelEntity;
+                if (entity != null && entity.awaken(false).index == 1) gp.Entity = entity;
+            }
+        }
+
         // Reads what an earlier start kept, when the folder holds it.
         void LoadState()
         {
@@ -78,7 +93,7 @@ namespace GameServerStandIn
                 foreach (string deflated in s.Players)
                 {
                     haxe.root.Array<object> v = (haxe.root.Array<object>)serialization.Inflater.run(deflated, null);
-                    GamePlayer gp = new GamePlayer { PlayerID = (string)v[0], Name = (string)v[1], Faction = v[2], Language = v[3], Entity = v[4] };
+                    GamePlayer gp = new GamePlayer { PlayerID = (string)v[0], Name = (string)v[1], Faction = v[2], Language = v[3], Entity = v[4], Asleep = true };
                     p.Players.Add(gp);
                     m_playersByName[gp.Name] = gp;
                     m_accountsByPlayerID[gp.PlayerID] = p;

@@ -31,6 +31,8 @@ namespace GameServerStandIn
                 model.component.advancement.AdvancementComponent advancement = entity.getComponent_<model.component.advancement.AdvancementComponent>(typeof(model.component.advancement.AdvancementComponent));
                 info.guildID = player == null ? null : player.guildID;
                 info.level = advancement == null ? 0 : advancement.getLevel();
+                model.component.player.PlayerPVPComponent pvp = PVPOf(entity);
+                if (pvp != null) { info.league = pvp.league; info.arenaPoints = pvp.arenaPoints; info.shieldExpirationTime = pvp.getShieldExpirationTime(); }
             }
             return info;
         }

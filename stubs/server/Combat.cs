@@ -39,6 +39,7 @@ namespace GameServerStandIn
             GamePlayer gp = CurrentPlayer(p);
             model.entity.ModelEntity player = gp == null ? null : gp.Entity as model.entity.ModelEntity;
             model.entity.ModelEntity mission = player == null ? null : NewMission(gp, player, e);
+            if (mission != null && !StartPVP(gp, player, mission, e.@params[2], events)) mission = null;
             model.component.mission.MissionComponent missionC = mission == null ? null
                 : mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
             model.tpl.ModelEntityTemplate mapTemplate = missionC == null || missionC.mapTemplate == null ? null : Template(missionC.mapTemplate);
@@ -134,6 +135,7 @@ namespace GameServerStandIn
             int score = haxe.lang.Runtime.toInt(e.@params[1]);
             bool won = haxe.root.Type.enumConstructor(e.@params[2]) == "Won";
             events.Add(ServerEvent("CombatEnd", fight.Mission, score, won));
+            CompletePVP(gp, fight.Mission, score, won, events);
         }
 
         // A tap of the fight (CombatDeployTap, CombatSpawnerTap, ...), kept with it.

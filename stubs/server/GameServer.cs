@@ -102,6 +102,8 @@ namespace GameServerStandIn
             /// <summary>The player's entity (model.entity.ModelEntity), made from the "player"
             /// template; null when the data folder has none.</summary>
             public object Entity;
+            /// <summary>Read back from the state file and not awakened yet (Account.cs).</summary>
+            public bool Asleep;
         }
 
         readonly object m_lock = new object();
@@ -130,6 +132,17 @@ namespace GameServerStandIn
         /// <summary>The asset-bundle version the handshake announces when the data folder holds
         /// bundles (data/assets).</summary>
         public string BundleVersion = "1";
+
+        /// <summary>How many hours the server's clock is ahead of the machine's: its time stamps
+        /// (X-PZ-ServerTime, which the game's clock follows) and the time of its own answers. Time
+        /// passing for the game world (seasons, stamina, shields, raids).</summary>
+        public double ClockHours;
+
+        /// <summary>The server's time now, in milliseconds since the epoch.</summary>
+        public double Now()
+        {
+            return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ClockHours * 3600000.0;
+        }
 
         /// <param name="dataDir">Folder of the files served under /data/ (null: none).</param>
         public GameServer(string dataDir)
@@ -207,6 +220,7 @@ namespace GameServerStandIn
         {
             try
             {
+                ctx.Response.Headers["X-PZ-ServerTime"] = Now().ToString("0", System.Globalization.CultureInfo.InvariantCulture);
                 string path = ctx.Request.Url.AbsolutePath;
                 byte[] body;
                 using (MemoryStream ms = new MemoryStream())
@@ -222,6 +236,7 @@ namespace GameServerStandIn
                 else if (path == "/chat") HandleChat(ctx, body);
                 else if (path == "/metadata") HandleMetadata(ctx, body);
                 else if (path == "/snapshot") HandleSnapshot(ctx, body);
+                else if (path == "/leaderboard/destroy") HandleLeaderboardDestroy(ctx, body);
                 else if (path.StartsWith("/data/", StringComparison.Ordinal)) HandleData(ctx, path.Substring("/data/".Length));
                 else if (path.StartsWith("/assets/", StringComparison.Ordinal)) HandleAssets(ctx, path.Substring("/assets/".Length));
                 else Reply(ctx, 404, "text/plain", "Not Found");
@@ -246,7 +261,7 @@ namespace GameServerStandIn
             HttpListenerResponse r = ctx.Response;
             r.StatusCode = status;
             r.ContentType = contentType;
-            r.Headers["X-PZ-ServerTime"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (r.Headers["X-PZ-ServerTime"] == null) r.Headers["X-PZ-ServerTime"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString(System.Globalization.CultureInfo.InvariantCulture);
             r.ContentLength64 = data.Length;
             r.OutputStream.Write(data, 0, data.Length);
             r.OutputStream.Close();
@@ -622,12 +637,13 @@ namespace GameServerStandIn
         // guild requests are answered from the guilds kept (Guild.cs); Buy buys a store entry
         // (Store.cs); RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find no
         // active raid (no raids are kept); CombatStart, CombatComplete and the combat taps are
-        // answered in Combat.cs. The
+        // answered in Combat.cs (a PVP fight's opponent and end in PVP.cs); the PVP requests and the
+        // leaderboard requests are answered in PVP.cs and Leaderboard.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
         // are kept: the client has applied those itself, so they give no event.
         // The other requests that need the game's template data (packs, guild store and gifts,
-        // leaderboards, ...) are kept with the player and not answered yet.
+        // ...) are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -716,8 +732,15 @@ namespace GameServerStandIn
                 case "BorrowSetSelected":
                     p.SelectedBorrowable = haxe.lang.Runtime.toString(e.@params[0]);
                     break;
+                case "PVPLockOpponent":
+                case "PVPSeasonComplete":
                 case "PVPClearNewDefenseLogFlag":
-                    p.DefenseLogClears++;
+                    HandlePVPRequest(p, e, events);
+                    break;
+                case "LeaderboardLoadNeighbors":
+                case "POILeaderboardLoadRangeAndPlayerWindow":
+                case "POILeaderboardGetRank":
+                    HandleLeaderboardRequest(p, e, events);
                     break;
                 case "DailyQuestClearNewFlag":
                     p.DailyQuestNewClears++;
@@ -832,6 +855,7 @@ namespace GameServerStandIn
         object Login(PlayerRecord p, string sessionID)
         {
             double now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            AwakenPlayers(p);
             p.SessionID = sessionID;
             if (p.Salt == null) p.Salt = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
             model.component.account.AccountComponent account = new model.component.account.AccountComponent();

@@ -630,6 +630,18 @@ namespace ngui.poi {
 		}
 		
 		
+		/// <summary>
+		/// The leaderboard's answer may still be on its way: it is told the screen is gone.
+		/// </summary>
+		public override void onDestroy() {
+			if (this.m_leaderboard != null) {
+				this.m_leaderboard.destroy();
+			}
+			
+			base.onDestroy();
+		}
+		
+		
 		public virtual void hideBackgroundElements() {
 			global::ui.UIManager.pushHideWorldHUD();
 			if (global::ui.UIManager.s_instance == null) {
