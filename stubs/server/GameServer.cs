@@ -635,9 +635,9 @@ namespace GameServerStandIn
         // the account's world entity when the data has a "world" template; ChatLoad and
         // ActivityLoad give the chat channel's and the activity feeds' messages (Chat.cs); the
         // guild requests are answered from the guilds kept (Guild.cs); Buy buys a store entry
-        // (Store.cs); RedeemCode looks the code up; GuildRaidCancel and GuildRaidExtend find no
-        // active raid (no raids are kept); CombatStart, CombatComplete and the combat taps are
-        // answered in Combat.cs (a PVP fight's opponent and end in PVP.cs); the PVP requests and the
+        // (Store.cs); RedeemCode looks the code up; the guild raid requests are answered from the
+        // guilds' raids (Raid.cs); CombatStart, CombatComplete and the combat taps are answered in
+        // Combat.cs (a PVP fight's opponent and end in PVP.cs); the PVP requests and the
         // leaderboard requests are answered in PVP.cs and Leaderboard.cs. The
         // player's own settings (flags, tutorial step, tooltips and popups seen, team, blocked
         // players, devices, cleared "new" marks, daily quest progress) and the perks bought back
@@ -793,13 +793,11 @@ namespace GameServerStandIn
                 case "CombatStartWaves":
                     KeepCombatTap(p, request);
                     break;
-                case "GuildRaidCancel":
-                    // This server keeps no raids, so no raid is active at any location and it
-                    // sends no guild entity (null).
-                    events.Add(ServerEvent("GuildCancelRaidResponse", null, model.system.RaidCancelReturn.RaidNotActive));
-                    break;
+                case "GuildRaidStart":
+                case "GuildRaidUnlock":
                 case "GuildRaidExtend":
-                    events.Add(ServerEvent("GuildExtendRaidResponse", null, model.system.RaidExtendReturn.RaidNotActive));
+                case "GuildRaidCancel":
+                    HandleRaidRequest(p, e, events);
                     break;
                 case "PlayerSetFlag":
                     p.Flags[haxe.lang.Runtime.toString(e.@params[0])] = haxe.lang.Runtime.toBool(e.@params[1]);
