@@ -319,4 +319,25 @@ public class PVPTests : System.IDisposable
             Assert.Contains("No leaderboard id", WorldGame.Error(WorldGame.Await(f => new model.db.LeaderboardService().destroy(null, f))));
         }
     }
+
+    // A location's info that goes tells its leaderboard so: the board's answer, still on its way,
+    // is then taken off the signal and touches nothing of the screen that is gone.
+    [Fact]
+    public void ALeaderboardAnswerAfterTheLocationInfoIsGoneIsDropped()
+    {
+        using (new WorldGame())
+        {
+            model.system.LeaderboardSystem.m_instance = new model.system.LeaderboardSystem();
+            ngui.poi.POIInfoLeaderboard board = new ngui.poi.POIInfoLeaderboard(haxe.lang.EmptyObject.EMPTY);
+            board.m_leaderboardID = "wz:pvp:season:0:league:pvp_league_1:leaderboard";
+            model.system.LeaderboardSystem.m_instance.signaler.bind(new haxe.lang.Closure(board, "onLeaderboardEvent", 1184334620));
+            ngui.poi.POIInfo info = new ngui.poi.POIInfo(haxe.lang.EmptyObject.EMPTY);
+            info.m_leaderboard = board;
+            info.onDestroy();
+
+            haxe.root.Array<object> entries = new haxe.root.Array<object>(new object[] { new model.db.LeaderboardEntry("player_7", 1, 30) });
+            Assert.Equal(1, WorldGame.Await(f => model.network.ServerEventHandler.handleEvent(model.network.ServerEvent.LeaderboardUpdated(board.m_leaderboardID, entries), f)).index);
+            Assert.Null(board.m_leaderboardGroup);
+        }
+    }
 }
