@@ -10,6 +10,7 @@
 //   drag NAME X Y     the active GameObject NAME dragged to screen point X Y (UICamera.StandInDrag)
 //   frames N          N more frames
 //   tracking          the tracking events the server stand-in has received, one a line
+//   clock H           the server stand-in's clock moves H hours on (time passes for the game world)
 //   quit
 // After each command it prints the active screen as text: the current game modes, then each
 // active widget with its name and its label text or value, then the objects on a battlefield with
@@ -104,6 +105,17 @@ namespace Host
                         else input.StandInType(parts[2]);
                         Frames(1);
                     }
+                    else if (command == "clock" && parts.Length >= 2 && server != null)
+                    {
+                        double hours;
+                        if (!double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out hours))
+                        {
+                            Console.WriteLine("error: clock takes a number of hours");
+                            continue;
+                        }
+                        server.ClockHours += hours;
+                        Frames(1);
+                    }
                     else if (command == "tracking")
                     {
                         foreach (GameServerStandIn.GameServer.TrackedEvent e in server.TrackedEvents) Console.WriteLine("tracking " + e);
@@ -122,7 +134,7 @@ namespace Host
                     }
                     else
                     {
-                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, drag NAME X Y, frames N, tracking, quit");
+                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, drag NAME X Y, frames N, clock H, tracking, quit");
                         continue;
                     }
                     PrintScreen();

@@ -96,6 +96,8 @@ namespace GameServerStandIn
             /// <summary>The player's entity (model.entity.ModelEntity), made from the "player"
             /// template; null when the data folder has none.</summary>
             public object Entity;
+            /// <summary>Read back from the state file and not awakened yet (Account.cs).</summary>
+            public bool Asleep;
         }
 
         readonly object m_lock = new object();
@@ -124,6 +126,17 @@ namespace GameServerStandIn
         /// <summary>The asset-bundle version the handshake announces when the data folder holds
         /// bundles (data/assets).</summary>
         public string BundleVersion = "1";
+
+        /// <summary>How many hours the server's clock is ahead of the machine's: its time stamps
+        /// (X-PZ-ServerTime, which the game's clock follows) and the time of its own answers. Time
+        /// passing for the game world (seasons, stamina, shields, raids).</summary>
+        public double ClockHours;
+
+        /// <summary>The server's time now, in milliseconds since the epoch.</summary>
+        public double Now()
+        {
+            return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ClockHours * 3600000.0;
+        }
 
         /// <param name="dataDir">Folder of the files served under /data/ (null: none).</param>
         public GameServer(string dataDir)
@@ -201,6 +214,7 @@ namespace GameServerStandIn
         {
             try
             {
+                ctx.Response.Headers["X-PZ-ServerTime"] = Now().ToString("0", System.Globalization.CultureInfo.InvariantCulture);
                 string path = ctx.Request.Url.AbsolutePath;
                 byte[] body;
                 using (MemoryStream ms = new MemoryStream())
@@ -216,6 +230,7 @@ namespace GameServerStandIn
                 else if (path == "/chat") HandleChat(ctx, body);
                 else if (path == "/metadata") HandleMetadata(ctx, body);
                 else if (path == "/snapshot") HandleSnapshot(ctx, body);
+                else if (path == "/leaderboard/destroy") HandleLeaderboardDestroy(ctx, body);
                 else if (path.StartsWith("/data/", StringComparison.Ordinal)) HandleData(ctx, path.Substring("/data/".Length));
                 else if (path.StartsWith("/assets/", StringComparison.Ordinal)) HandleAssets(ctx, path.Substring("/assets/".Length));
                 else Reply(ctx, 404, "text/plain", "Not Found");
@@ -240,7 +255,7 @@ namespace GameServerStandIn
             HttpListenerResponse r = ctx.Response;
             r.StatusCode = status;
             r.ContentType = contentType;
-            r.Headers["X-PZ-ServerTime"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (r.Headers["X-PZ-ServerTime"] == null) r.Headers["X-PZ-ServerTime"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString(System.Globalization.CultureInfo.InvariantCulture);
             r.ContentLength64 = data.Length;
             r.OutputStream.Write(data, 0, data.Length);
             r.OutputStream.Close();
@@ -613,11 +628,11 @@ namespace GameServerStandIn
         // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
         // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Units.cs, Borrow.cs,
-        // Combat.cs, ...), each case naming its handler. The player's own settings (flags,
-        // tutorial step, tooltips and popups seen: applied to the kept player, Tutorial.cs; blocked
-        // players, devices, cleared "new" marks) and the perks bought back are kept: the client has
-        // applied those itself, so they give no event. The other requests are kept with the player
-        // and not answered yet.
+        // Combat.cs, PVP.cs, Leaderboard.cs, Raid.cs, ...), each case naming its handler. The
+        // player's own settings (flags, tutorial step, tooltips and popups seen: applied to the
+        // kept player, Tutorial.cs; blocked players, devices, cleared "new" marks) and the perks
+        // bought back are kept: the client has applied those itself, so they give no event. The
+        // other requests are kept with the player and not answered yet.
         void HandleGameRequest(PlayerRecord p, object request, List<object> events)
         {
             haxe.lang.ParamEnum e = request as haxe.lang.ParamEnum;
@@ -717,8 +732,15 @@ namespace GameServerStandIn
                 case "BorrowLend":
                     HandleBorrowRequest(p, e, events);
                     break;
+                case "PVPLockOpponent":
+                case "PVPSeasonComplete":
                 case "PVPClearNewDefenseLogFlag":
-                    p.DefenseLogClears++;
+                    HandlePVPRequest(p, e, events);
+                    break;
+                case "LeaderboardLoadNeighbors":
+                case "POILeaderboardLoadRangeAndPlayerWindow":
+                case "POILeaderboardGetRank":
+                    HandleLeaderboardRequest(p, e, events);
                     break;
                 case "DailyQuestClearNewFlag":
                     ClearNewQuests(p);
@@ -818,13 +840,11 @@ namespace GameServerStandIn
                 case "CombatStartWaves":
                     KeepCombatTap(p, request);
                     break;
-                case "GuildRaidCancel":
-                    // This server keeps no raids, so no raid is active at any location and it
-                    // sends no guild entity (null).
-                    events.Add(ServerEvent("GuildCancelRaidResponse", null, model.system.RaidCancelReturn.RaidNotActive));
-                    break;
+                case "GuildRaidStart":
+                case "GuildRaidUnlock":
                 case "GuildRaidExtend":
-                    events.Add(ServerEvent("GuildExtendRaidResponse", null, model.system.RaidExtendReturn.RaidNotActive));
+                case "GuildRaidCancel":
+                    HandleRaidRequest(p, e, events);
                     break;
                 case "PlayerSetFlag":
                 case "PlayerSetFTUEStep":
@@ -874,6 +894,7 @@ namespace GameServerStandIn
         object Login(PlayerRecord p, string sessionID)
         {
             double now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            AwakenPlayers(p);
             p.SessionID = sessionID;
             if (p.Salt == null) p.Salt = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
             model.component.account.AccountComponent account = new model.component.account.AccountComponent();
