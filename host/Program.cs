@@ -8,6 +8,8 @@
 //   tap NAME          a tap on the active GameObject NAME (NGUI's UICamera.StandInTap)
 //   type NAME TEXT    TEXT typed into the UIInput of GameObject NAME (UIInput.StandInType)
 //   drag NAME X Y     the active GameObject NAME dragged to screen point X Y (UICamera.StandInDrag)
+//   touch X Y [N]     a finger on the screen (the battlefield) at X Y, held N frames (1 if not
+//                     given: a tap), then lifted (FingerGestures.StandInTouch)
 //   frames N          N more frames
 //   tracking          the tracking events the server stand-in has received, one a line
 //   clock H           the server stand-in's clock moves H hours on (time passes for the game world)
@@ -132,9 +134,26 @@ namespace Host
                             Console.WriteLine("error: nothing to drag named " + line.Substring(4).Trim());
                         Frames(1);
                     }
+                    else if (command == "touch" && parts.Length >= 3)
+                    {
+                        string[] args = line.Substring(5).Trim().Split(' ');
+                        float x, y;
+                        int held = 1;
+                        if (!float.TryParse(args[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                            || args.Length < 2 || !float.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)
+                            || (args.Length > 2 && !int.TryParse(args[2], NumberStyles.Integer, CultureInfo.InvariantCulture, out held)))
+                        {
+                            Console.WriteLine("error: touch takes X Y and a count of frames");
+                            continue;
+                        }
+                        FingerGestures.StandInTouch(0, new Vector2(x, y), true);
+                        Frames(held);
+                        FingerGestures.StandInTouch(0, new Vector2(x, y), false);
+                        Frames(1);
+                    }
                     else
                     {
-                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, drag NAME X Y, frames N, clock H, tracking, quit");
+                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, drag NAME X Y, touch X Y [N], frames N, clock H, tracking, quit");
                         continue;
                     }
                     PrintScreen();
