@@ -80,13 +80,13 @@ namespace haxe.root
 		
 		
 		/// <summary>
-		/// A horde spawner's waves (HordeSpawnStartedEvent, WaveDeadEvent, posted on its entity) are
-		/// handed to the combat mode's tutorial script, as SpriteEntityController hands on a unit's
-		/// hits.
+		/// A horde spawner's waves (HordeSpawnStartedEvent, WaveDeadEvent, posted on its entity) and a
+		/// wall's first hit (WallHitEvent, posted by WallAI) are handed to the combat mode's tutorial
+		/// script, as SpriteEntityController hands on a unit's hits.
 		/// </summary>
 		public override void handleEvent(global::model.entity.ModelEntityEvent @event)
 		{
-			if (( string.Equals(@event.type, "HordeSpawnStartedEvent") || string.Equals(@event.type, "WaveDeadEvent") ))
+			if (( string.Equals(@event.type, "HordeSpawnStartedEvent") || string.Equals(@event.type, "WaveDeadEvent") || string.Equals(@event.type, "WallHitEvent") ))
 			{
 				if (( global::controller.gamemode.GameModeController.s_instance == null ))
 				{

@@ -83,6 +83,56 @@ public class CombatMissionTests
         }
     }
 
+    // Where the main camera shows a body of the battlefield.
+    static UnityEngine.Vector2 ScreenPoint(model.component.physics.PhysicsComponent body)
+    {
+        UnityEngine.Vector3 p = UnityEngine.Camera.main.WorldToScreenPoint(new UnityEngine.Vector3((float)body.body.position._x, 0f, (float)body.body.position._y));
+        return new UnityEngine.Vector2(p.x, p.y);
+    }
+
+    // The zombies' first mission: the horde let out by a touch held on its spawn point, each unit
+    // the tutorial shows (two runners, then two spitters) dropped on a drone,
+    // which it takes the place of, and the fight to its end, scored by the zombies' rules.
+    [Fact]
+    public void TheZombiesFirstMissionIsFoughtWithTheHordeAndItsUnits()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            StartedGame.Tap("btnJoinInfected");
+            StartedGame.Type("textEntryUsername", "Zed" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            StartedGame.Tap("btnSubmit");
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)) && UnityEngine.GameObject.Find(HUD + "/units/zombieGroup") != null, "zombie HUD");
+
+            UnityEngine.Vector2 spawn = ScreenPoint((model.component.physics.PhysicsComponent)Combat().gameMap.objectsInAllCollisionGroups(new haxe.root.Array<object>(new object[] { "zombie", "spawner" }))[0]);
+            FingerGestures.StandInTouch(0, spawn, true);
+            for (int i = 0; i < 150; i++) UnityEngine.StandIn.Step(1f / 30f);
+            FingerGestures.StandInTouch(0, spawn, false);
+            foreach (string slot in new[] { "unit1", "unit2", "unit3", "unit4" })
+            {
+                StartedGame.Find(HUD + "/units/" + slot + "/tutorialTip/calloutBottomLeft");
+                haxe.root.Array<object> mobs = Combat().gameMap.objectsInAllCollisionGroups(new haxe.root.Array<object>(new object[] { "zombie", "mob" }));
+                model.component.physics.PhysicsComponent drone = null;
+                for (int i = 0; i < mobs.length; i++)
+                    if (((model.component.physics.PhysicsComponent)mobs[i]).entity.templateID.StartsWith("world_unit_z_drone")) drone = (model.component.physics.PhysicsComponent)mobs[i];
+                Assert.True(UICamera.StandInDrag(StartedGame.Find(HUD + "/units/" + slot), ScreenPoint(drone)));
+                StartedGame.FramesUntil(() => drone.entity == null, "the drone " + slot + " takes the place of");
+            }
+
+            controller.gamemode.ResultsGameMode results = null;
+            StartedGame.FramesUntil(() =>
+            {
+                results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
+                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
+            }, "mission end total", 3000);
+            Assert.True(results.m_scores.total() >= 10, "a won fight scores the mission's 10 points at least, not " + results.m_scores.total());
+            Assert.Equal(results.m_scores.total() + " / 100", StartedGame.Text(END + "/totalGroup/totalScoreField"));
+            StartedGame.Tap(END + "/totalGroup/btnCollectRewards");
+            Assert.Equal(results.m_scores.total().ToString(), StartedGame.Text(REWARDS + "/totalGroup/scoreGroup/totalScoreField"));
+            Assert.Equal(50, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_currency_zombie_brains", model.system.InventoryOwner.Player).@params[0]);
+        }
+    }
+
     // A player with no units who attacks (the mission screen sends the whole, empty, deck) gets a
     // fight whose HUD cannot load ("No units selected or borrowed for this mission!"): the game
     // says so on its error screen instead of staying on the loading screen.

@@ -143,6 +143,9 @@ namespace DataTool
         {
             while (pos < s.Length && s[pos] == ' ') pos++;
             if (pos >= s.Length) throw new FormatException("missing value");
+            // A field typed as the untyped map interface (EntityCreationInfo.templateParameters)
+            // takes a map of any values.
+            if (target == typeof(global::haxe.ds.StringMap)) target = typeof(global::haxe.ds.StringMap<object>);
             if (s[pos] == '{' && target != null && target.IsGenericType && target.GetGenericTypeDefinition() == typeof(global::haxe.ds.StringMap<>))
             {
                 // {"KEY" = VALUE, ...}: a map of the field's own type.
