@@ -2,7 +2,8 @@
 // runs on the client, on the game's own systems; the server starts it and takes its end:
 //   CombatStart     the mission, made from its template with what the request names (location,
 //                   seed, the units sent and their cooldowns), and its map: an authored map is an
-//                   entity of the mission's map template, sent as it is;
+//                   entity of the mission's map template, sent as it is; a procedural one is
+//                   the generator's result for the mission's seed (MapGenerator.cs);
 //   CombatComplete  the mission back, with the points and the result the client reports; a day
 //                   of a location's solo campaign counted as a win or a loss there, and the
 //                   rewards of the tiers the points reach given (Tutorial.cs, Autoresolve.cs);
@@ -47,7 +48,8 @@ namespace GameServerStandIn
                 : mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
             model.tpl.ModelEntityTemplate mapTemplate = missionC == null || missionC.mapTemplate == null ? null : Template(missionC.mapTemplate);
             // The client finds the fight's map under this ID (CombatSystem.getMapFromPlayer).
-            model.entity.ModelEntity map = mapTemplate == null || IsProcedural(mapTemplate) ? null
+            object map = mapTemplate == null ? null
+                : IsProcedural(mapTemplate) ? (object)GenerateMap(mapTemplate, missionC.seed)
                 : Create(mapTemplate, "wz:{player:id:" + gp.PlayerID + "}:map");
             if (map == null)
             {
@@ -55,11 +57,11 @@ namespace GameServerStandIn
                 return;
             }
             m_fights[gp.PlayerID] = new Fight { Mission = mission };
-            events.Add(ServerEvent("CombatStart", mission, EnumValue("model.network.MapReturn", "AuthoredMap", map)));
+            events.Add(ServerEvent("CombatStart", mission, EnumValue("model.network.MapReturn", map is model.entity.ModelEntity ? "AuthoredMap" : "ProceduralMap", map)));
         }
 
-        // A procedural map is made by the map generator from the template's settings; this server
-        // has none, so it starts only missions on authored maps.
+        // A procedural map is made by the map generator (MapGenerator.cs) from the template's
+        // settings.
         static bool IsProcedural(model.tpl.ModelEntityTemplate template)
         {
             return template.componentDefinitions.exists(haxe.root.Type.getClassName(typeof(model.component.gamemap.ProceduralGameMapComponent)));

@@ -1,0 +1,142 @@
+// The game server stand-in's map generator (see GameServer.cs for the server itself). Where a
+// mission's map template holds a ProceduralGameMapComponent, the server makes the fight's map and
+// sends it as MapReturn.ProceduralMap: a model.mapgen.MapGeneratorResult, which the client lays
+// onto an entity of that template (ProceduralGameMapComponent.initializeFromMapServer). The real
+// generator (road skeletons, occupancy solving) is the game server's and not at hand; this one
+// lays out the template's encounters plainly, by the template's settings and the mission's seed:
+//   the encounters are those of the template's gameplay encounter sets (the "encounters"
+//   template's AuthoredEncounterSet), each with its kind (AuthoredEncounterComponent.occupancyTypes):
+//   Goal, Defense or Offense; the forced ones are always placed, then numGoalPoints goals, between
+//   minDefensePoints and maxDefensePoints defences, and for each of the numOffenseWaves waves one
+//   offence (of that wave where one is), none more often than its maxAllowed;
+//   each kind is a row of encounters side by side (goals nearest the map's start, offences
+//   farthest), rows four cells apart, inside the template's buffer cells, a cell being
+//   ProceduralGameMapComponent.METERS_PER_MAPGEN_CELL metres;
+//   an encounter's entities are placed at its centre plus their own position, and the encounter
+//   itself goes to the placed decor encounters, whose decorations the client adds.
+using System;
+using System.Collections.Generic;
+
+namespace GameServerStandIn
+{
+    public sealed partial class GameServer
+    {
+        static readonly model.mapgen.Occupancy[] s_rowKinds = { model.mapgen.Occupancy.Goal, model.mapgen.Occupancy.Defense, model.mapgen.Occupancy.Offense };
+        const int RowGapCells = 4;
+
+        // The map of a procedural template for the seed, or null when its encounters are not in
+        // the data.
+        static model.mapgen.MapGeneratorResult GenerateMap(model.tpl.ModelEntityTemplate template, int seed)
+        {
+            model.entity.ModelEntity mapEntity = Create(template, "mapgen");
+            model.component.gamemap.ProceduralGameMapComponent map = mapEntity == null ? null
+                : mapEntity.getComponent_<model.component.gamemap.ProceduralGameMapComponent>(typeof(model.component.gamemap.ProceduralGameMapComponent));
+            model.Result sets = model.entity.ModelEntity.getSingletonComponent<object>("encounters", null, typeof(model.component.mission.AuthoredEncounterSet));
+            if (map == null || sets.index != 1) return null;
+            haxe.ds.StringMap<object> encounterSets = ((model.component.mission.AuthoredEncounterSet)sets.@params[0]).encounters;
+            var pool = new List<string>();
+            for (int i = 0; map.gameplayEncounterSets != null && i < map.gameplayEncounterSets.length; i++)
+            {
+                haxe.root.Array<object> names = encounterSets.exists((string)map.gameplayEncounterSets[i]) ? (haxe.root.Array<object>)encounterSets.@get((string)map.gameplayEncounterSets[i]).@value : null;
+                if (names == null) return null;
+                for (int n = 0; n < names.length; n++) pool.Add((string)names[n]);
+            }
+
+            utils.RNG rng = new utils.RNG(seed);
+            var placed = new Dictionary<string, int>(StringComparer.Ordinal);
+            var rows = new List<string>[s_rowKinds.Length];
+            for (int r = 0; r < rows.Length; r++) rows[r] = new List<string>();
+            for (int i = 0; map.forcedGameplayEncounters != null && i < map.forcedGameplayEncounters.length; i++)
+                if (!Place(rows, placed, (string)map.forcedGameplayEncounters[i])) return null;
+            int defences = map.minDefensePoints + (int)(rng.random() * (map.maxDefensePoints - map.minDefensePoints + 1));
+            for (int i = 0; i < map.numGoalPoints; i++) Place(rows, placed, Pick(pool, placed, model.mapgen.Occupancy.Goal, -1, rng));
+            for (int i = 0; i < defences; i++) Place(rows, placed, Pick(pool, placed, model.mapgen.Occupancy.Defense, -1, rng));
+            for (int wave = 1; wave <= map.numOffenseWaves; wave++) Place(rows, placed, Pick(pool, placed, model.mapgen.Occupancy.Offense, wave, rng));
+
+            int cell = model.component.gamemap.ProceduralGameMapComponent.METERS_PER_MAPGEN_CELL;
+            int widest = 0, depth = 0;
+            foreach (List<string> row in rows)
+            {
+                int width, height;
+                RowSize(row, out width, out height);
+                widest = Math.Max(widest, width);
+                depth += height + RowGapCells;
+            }
+            model.mapgen.MapGeneratorResult result = new model.mapgen.MapGeneratorResult();
+            result.width = (map.bufferCellsLeft + widest + map.bufferCellsRight) * cell;
+            result.height = (map.bufferCellsTop + depth + map.bufferCellsBottom) * cell;
+            result.seed = seed;
+            result.creationTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            result.mapVersion = map.version;
+            int z = map.bufferCellsTop;
+            foreach (List<string> row in rows)
+            {
+                int width, height;
+                RowSize(row, out width, out height);
+                int x = map.bufferCellsLeft + (widest - width) / 2;
+                foreach (string id in row)
+                {
+                    model.component.mission.AuthoredEncounterComponent encounter = Encounter(id);
+                    math.Vec2D centre = new math.Vec2D((x + encounter.width / 2.0) * cell, (z + height / 2.0) * cell);
+                    for (int i = 0; i < encounter.entities.length; i++)
+                    {
+                        model.component.space.EntityCreationInfo info = ((model.component.space.EntityCreationInfo)encounter.entities[i]).clone();
+                        info.position = new math.Vec2D(centre._x + info.position._x, centre._y + info.position._y);
+                        result.entities.push(info);
+                    }
+                    result.decorEncounters.push(new model.component.gamemap.PlacedEncounter(id, centre, 0));
+                    x += encounter.width + 1;
+                }
+                z += height + RowGapCells;
+            }
+            return result;
+        }
+
+        // A row's cells across (each encounter and one free cell after it) and deep (its deepest).
+        static void RowSize(List<string> row, out int width, out int height)
+        {
+            width = height = 0;
+            foreach (string id in row)
+            {
+                width += Encounter(id).width + 1;
+                height = Math.Max(height, Encounter(id).height);
+            }
+        }
+
+        static model.component.mission.AuthoredEncounterComponent Encounter(string templateID)
+        {
+            model.Result found = templateID == null ? null : model.entity.ModelEntity.getSingletonComponent<object>(templateID, null, typeof(model.component.mission.AuthoredEncounterComponent));
+            return found == null || found.index != 1 ? null : (model.component.mission.AuthoredEncounterComponent)found.@params[0];
+        }
+
+        // An encounter of the pool of that kind (of that offence wave, where one is), drawn with
+        // the seed's numbers among those not placed as often as they are allowed; null when none is.
+        static string Pick(List<string> pool, Dictionary<string, int> placed, model.mapgen.Occupancy kind, int wave, utils.RNG rng)
+        {
+            var candidates = new List<string>();
+            foreach (string id in pool)
+            {
+                model.component.mission.AuthoredEncounterComponent e = Encounter(id);
+                int times;
+                placed.TryGetValue(id, out times);
+                if (e != null && e.occupancyTypes.indexOf(kind, default(haxe.lang.Null<int>)) >= 0 && (e.maxAllowed < 0 || times < e.maxAllowed)) candidates.Add(id);
+            }
+            List<string> ofWave = candidates.FindAll(id => Encounter(id).offenseWave == wave);
+            if (ofWave.Count > 0) candidates = ofWave;
+            return candidates.Count == 0 ? null : candidates[(int)(rng.random() * candidates.Count)];
+        }
+
+        // The encounter put in the row of its kind; false when it is not an encounter of the data.
+        static bool Place(List<string>[] rows, Dictionary<string, int> placed, string templateID)
+        {
+            model.component.mission.AuthoredEncounterComponent e = Encounter(templateID);
+            if (e == null) return false;
+            int row = Array.FindIndex(s_rowKinds, kind => e.occupancyTypes.indexOf(kind, default(haxe.lang.Null<int>)) >= 0);
+            rows[row < 0 ? 1 : row].Add(templateID);
+            int times;
+            placed.TryGetValue(templateID, out times);
+            placed[templateID] = times + 1;
+            return true;
+        }
+    }
+}
