@@ -6,16 +6,19 @@ using Xunit;
 [Collection("game")]
 public class ProceduralMapTests
 {
-    static int Count(haxe.root.Array<object> bodies, string templateID, out double z)
+    const string HUD = "UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)";
+    const string END = "UIRoot(Clone)/Camera/Anchor/layout_MissionEnd(Clone)/campaignGroup";
+
+    static int Count(haxe.root.Array<object> bodies, string templateID, out math.Vec2D at)
     {
         int n = 0;
-        z = 0;
+        at = null;
         for (int i = 0; i < bodies.length; i++)
         {
             model.component.physics.PhysicsComponent body = (model.component.physics.PhysicsComponent)bodies[i];
             if (body.entity.templateID != templateID) continue;
             n++;
-            z = body.body.position._y;
+            at = body.body.position;
         }
         return n;
     }
@@ -34,7 +37,7 @@ public class ProceduralMapTests
             StartedGame.FramesUntil(() =>
             {
                 combat = (controller.gamemode.CombatGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.CombatGameMode));
-                return combat != null && combat.gameMap != null && UnityEngine.GameObject.Find("UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)/units/unit1") != null;
+                return combat != null && combat.gameMap != null && UnityEngine.GameObject.Find(HUD + "/units/unit1") != null;
             }, "combat HUD");
 
             model.component.gamemap.ProceduralGameMapComponent map = Assert.IsType<model.component.gamemap.ProceduralGameMapComponent>(combat.gameMap);
@@ -42,18 +45,30 @@ public class ProceduralMapTests
             Assert.Equal(136, map.widthMeters);
             StartedGame.FramesUntil(() => map.objectsInCollisionGroup("spawner").length > 0, "the map's spawners");
             haxe.root.Array<object> bodies = map.objectsInCollisionGroup("spawner").concat(map.objectsInCollisionGroup("human_building"));
-            double house, barricade, horde;
+            math.Vec2D house, barricade, horde;
             Assert.Equal(1, Count(bodies, "building_h_ftue", out house));
             Assert.InRange(Count(bodies, "Human_Spawner_Large", out barricade), 2, 3);
             Assert.Equal(1, Count(bodies, "Zombie_Spawner_ftue", out horde));
             // The goal nearest the map's start, the defences next, the zombies farthest.
-            Assert.True(house < barricade && barricade < horde, house + " " + barricade + " " + horde);
-            Assert.Equal("0/1", StartedGame.Text("UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)/waveGroup/waveField"));
+            Assert.True(house._y < barricade._y && barricade._y < horde._y);
+            Assert.Equal("0/1", StartedGame.Text(HUD + "/waveGroup/waveField"));
 
-            // Ended from the pause menu, the fight is lost on its end screen.
-            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)/playGroup/btnPause");
+            // A unit sent in beside a barricade, then the fight ended from the pause menu: it is
+            // lost, and the end screen shows the stamina the unit has left.
+            UnityEngine.Vector3 last = new UnityEngine.Vector3(-1f, -1f, -1f);
+            StartedGame.FramesUntil(() => last == (last = UnityEngine.Camera.main.transform.position), "camera at rest");
+            UnityEngine.Vector3 p = UnityEngine.Camera.main.WorldToScreenPoint(new UnityEngine.Vector3((float)barricade._x, 0f, (float)barricade._y + 6f));
+            Assert.True(UICamera.StandInDrag(StartedGame.Find(HUD + "/units/unit1"), new UnityEngine.Vector2(p.x, p.y)));
+            StartedGame.FramesUntil(() => map.objectsInCollisionGroup("mob").length > 0, "the unit on the map");
+            StartedGame.Tap(HUD + "/playGroup/btnPause");
             StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_pause(Clone)/btnEnd");
-            StartedGame.Find("UIRoot(Clone)/Camera/Anchor/layout_MissionEnd(Clone)/campaignGroup/signLose");
+            StartedGame.FramesUntil(() =>
+            {
+                controller.gamemode.ResultsGameMode results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
+                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
+            }, "mission end total");
+            StartedGame.Find(END + "/signLose");
+            Assert.True(StartedGame.Find(END + "/totalGroup/exhaustedUnits/unit1/progressEnergy").GetComponent<UISlider>().value < 1f);
         }
     }
 }
