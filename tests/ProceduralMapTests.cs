@@ -2,7 +2,8 @@ using Xunit;
 
 // A mission whose map template is procedural (San Francisco's second day): the server stand-in
 // makes the map with its generator from the template's encounters and the mission's seed, and the
-// client builds the fight on it.
+// client builds the fight on it; a unit sent in and the fight ended from the pause menu, the end
+// screen shows the stamina the unit has left.
 [Collection("game")]
 public class ProceduralMapTests
 {
