@@ -54,7 +54,7 @@ namespace GameServerStandIn
             for (int wave = 1; wave <= map.numOffenseWaves; wave++) Place(rows, placed, Pick(pool, placed, model.mapgen.Occupancy.Offense, wave, rng));
 
             int cell = model.component.gamemap.ProceduralGameMapComponent.METERS_PER_MAPGEN_CELL;
-            int widest = 0, depth = 0;
+            int widest = 0, depth = -RowGapCells;
             foreach (List<string> row in rows)
             {
                 int width, height;
