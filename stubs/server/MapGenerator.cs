@@ -16,6 +16,7 @@
 //   itself goes to the placed decor encounters, whose decorations the client adds.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GameServerStandIn
 {
@@ -26,39 +27,44 @@ namespace GameServerStandIn
 
         // The map of a procedural template for the seed, or null when its encounters are not in
         // the data.
-        static model.mapgen.MapGeneratorResult GenerateMap(model.tpl.ModelEntityTemplate template, int seed)
+        model.mapgen.MapGeneratorResult GenerateMap(model.tpl.ModelEntityTemplate template, int seed)
         {
-            model.entity.ModelEntity mapEntity = Create(template, "mapgen");
-            model.component.gamemap.ProceduralGameMapComponent map = mapEntity == null ? null
-                : mapEntity.getComponent_<model.component.gamemap.ProceduralGameMapComponent>(typeof(model.component.gamemap.ProceduralGameMapComponent));
-            model.Result sets = model.entity.ModelEntity.getSingletonComponent<object>("encounters", null, typeof(model.component.mission.AuthoredEncounterSet));
-            if (map == null || sets.index != 1) return null;
-            haxe.ds.StringMap<object> encounterSets = ((model.component.mission.AuthoredEncounterSet)sets.@params[0]).encounters;
+            model.component.gamemap.ProceduralGameMapComponent map = Component<model.component.gamemap.ProceduralGameMapComponent>(template);
+            model.component.mission.AuthoredEncounterSet sets = Component<model.component.mission.AuthoredEncounterSet>(Template("encounters"));
+            if (map == null || sets == null) return null;
+            var encounters = new Dictionary<string, model.component.mission.AuthoredEncounterComponent>(StringComparer.Ordinal);
             var pool = new List<string>();
             for (int i = 0; map.gameplayEncounterSets != null && i < map.gameplayEncounterSets.length; i++)
             {
-                haxe.root.Array<object> names = encounterSets.exists((string)map.gameplayEncounterSets[i]) ? (haxe.root.Array<object>)encounterSets.@get((string)map.gameplayEncounterSets[i]).@value : null;
+                haxe.root.Array<object> names = sets.encounters.exists((string)map.gameplayEncounterSets[i]) ? (haxe.root.Array<object>)sets.encounters.@get((string)map.gameplayEncounterSets[i]).@value : null;
                 if (names == null) return null;
                 for (int n = 0; n < names.length; n++) pool.Add((string)names[n]);
+            }
+            var forced = new List<string>();
+            for (int i = 0; map.forcedGameplayEncounters != null && i < map.forcedGameplayEncounters.length; i++) forced.Add((string)map.forcedGameplayEncounters[i]);
+            foreach (string id in pool.Concat(forced))
+            {
+                model.component.mission.AuthoredEncounterComponent e = Component<model.component.mission.AuthoredEncounterComponent>(Template(id));
+                if (e == null) return null;
+                encounters[id] = e;
             }
 
             utils.RNG rng = new utils.RNG(seed);
             var placed = new Dictionary<string, int>(StringComparer.Ordinal);
             var rows = new List<string>[s_rowKinds.Length];
             for (int r = 0; r < rows.Length; r++) rows[r] = new List<string>();
-            for (int i = 0; map.forcedGameplayEncounters != null && i < map.forcedGameplayEncounters.length; i++)
-                if (!Place(rows, placed, (string)map.forcedGameplayEncounters[i])) return null;
+            foreach (string id in forced) Place(encounters, rows, placed, id);
             int defences = map.minDefensePoints + (int)(rng.random() * (map.maxDefensePoints - map.minDefensePoints + 1));
-            for (int i = 0; i < map.numGoalPoints; i++) Place(rows, placed, Pick(pool, placed, model.mapgen.Occupancy.Goal, -1, rng));
-            for (int i = 0; i < defences; i++) Place(rows, placed, Pick(pool, placed, model.mapgen.Occupancy.Defense, -1, rng));
-            for (int wave = 1; wave <= map.numOffenseWaves; wave++) Place(rows, placed, Pick(pool, placed, model.mapgen.Occupancy.Offense, wave, rng));
+            for (int i = 0; i < map.numGoalPoints; i++) Place(encounters, rows, placed, Pick(encounters, pool, placed, model.mapgen.Occupancy.Goal, -1, rng));
+            for (int i = 0; i < defences; i++) Place(encounters, rows, placed, Pick(encounters, pool, placed, model.mapgen.Occupancy.Defense, -1, rng));
+            for (int wave = 1; wave <= map.numOffenseWaves; wave++) Place(encounters, rows, placed, Pick(encounters, pool, placed, model.mapgen.Occupancy.Offense, wave, rng));
 
             int cell = model.component.gamemap.ProceduralGameMapComponent.METERS_PER_MAPGEN_CELL;
             int widest = 0, depth = -RowGapCells;
             foreach (List<string> row in rows)
             {
                 int width, height;
-                RowSize(row, out width, out height);
+                RowSize(encounters, row, out width, out height);
                 widest = Math.Max(widest, width);
                 depth += height + RowGapCells;
             }
@@ -72,11 +78,11 @@ namespace GameServerStandIn
             foreach (List<string> row in rows)
             {
                 int width, height;
-                RowSize(row, out width, out height);
+                RowSize(encounters, row, out width, out height);
                 int x = map.bufferCellsLeft + (widest - width) / 2;
                 foreach (string id in row)
                 {
-                    model.component.mission.AuthoredEncounterComponent encounter = Encounter(id);
+                    model.component.mission.AuthoredEncounterComponent encounter = encounters[id];
                     math.Vec2D centre = new math.Vec2D((x + encounter.width / 2.0) * cell, (z + height / 2.0) * cell);
                     for (int i = 0; i < encounter.entities.length; i++)
                     {
@@ -93,50 +99,50 @@ namespace GameServerStandIn
         }
 
         // A row's cells across (each encounter and one free cell after it) and deep (its deepest).
-        static void RowSize(List<string> row, out int width, out int height)
+        static void RowSize(Dictionary<string, model.component.mission.AuthoredEncounterComponent> encounters, List<string> row, out int width, out int height)
         {
             width = height = 0;
             foreach (string id in row)
             {
-                width += Encounter(id).width + 1;
-                height = Math.Max(height, Encounter(id).height);
+                width += encounters[id].width + 1;
+                height = Math.Max(height, encounters[id].height);
             }
         }
 
-        static model.component.mission.AuthoredEncounterComponent Encounter(string templateID)
+        // The component of that type of an entity made from the template; null when there is none.
+        static T Component<T>(model.tpl.ModelEntityTemplate template) where T : class
         {
-            model.Result found = templateID == null ? null : model.entity.ModelEntity.getSingletonComponent<object>(templateID, null, typeof(model.component.mission.AuthoredEncounterComponent));
-            return found == null || found.index != 1 ? null : (model.component.mission.AuthoredEncounterComponent)found.@params[0];
+            model.entity.ModelEntity e = Create(template, "mapgen");
+            return e == null ? null : e.getComponent_<T>(typeof(T));
         }
 
         // An encounter of the pool of that kind (of that offence wave, where one is), drawn with
         // the seed's numbers among those not placed as often as they are allowed; null when none is.
-        static string Pick(List<string> pool, Dictionary<string, int> placed, model.mapgen.Occupancy kind, int wave, utils.RNG rng)
+        static string Pick(Dictionary<string, model.component.mission.AuthoredEncounterComponent> encounters, List<string> pool, Dictionary<string, int> placed, model.mapgen.Occupancy kind, int wave, utils.RNG rng)
         {
             var candidates = new List<string>();
             foreach (string id in pool)
             {
-                model.component.mission.AuthoredEncounterComponent e = Encounter(id);
+                model.component.mission.AuthoredEncounterComponent e = encounters[id];
                 int times;
                 placed.TryGetValue(id, out times);
-                if (e != null && e.occupancyTypes.indexOf(kind, default(haxe.lang.Null<int>)) >= 0 && (e.maxAllowed < 0 || times < e.maxAllowed)) candidates.Add(id);
+                if (e.occupancyTypes.indexOf(kind, default(haxe.lang.Null<int>)) >= 0 && (e.maxAllowed < 0 || times < e.maxAllowed)) candidates.Add(id);
             }
-            List<string> ofWave = candidates.FindAll(id => Encounter(id).offenseWave == wave);
+            List<string> ofWave = candidates.FindAll(id => encounters[id].offenseWave == wave);
             if (ofWave.Count > 0) candidates = ofWave;
             return candidates.Count == 0 ? null : candidates[(int)(rng.random() * candidates.Count)];
         }
 
-        // The encounter put in the row of its kind; false when it is not an encounter of the data.
-        static bool Place(List<string>[] rows, Dictionary<string, int> placed, string templateID)
+        // The encounter (none: nothing) put in the row of its kind.
+        static void Place(Dictionary<string, model.component.mission.AuthoredEncounterComponent> encounters, List<string>[] rows, Dictionary<string, int> placed, string templateID)
         {
-            model.component.mission.AuthoredEncounterComponent e = Encounter(templateID);
-            if (e == null) return false;
+            if (templateID == null) return;
+            model.component.mission.AuthoredEncounterComponent e = encounters[templateID];
             int row = Array.FindIndex(s_rowKinds, kind => e.occupancyTypes.indexOf(kind, default(haxe.lang.Null<int>)) >= 0);
             rows[row < 0 ? 1 : row].Add(templateID);
             int times;
             placed.TryGetValue(templateID, out times);
             placed[templateID] = times + 1;
-            return true;
         }
     }
 }
