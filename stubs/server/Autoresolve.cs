@@ -5,7 +5,8 @@
 // player gets the result by the game's own rules: a win of the location's next campaign day
 // counts in its progression (PlayerProgressionStatsComponent), and the rewards of each tier the
 // score reaches (MissionComponent.getAllMissionRewardsForVictoryPoints) go to its inventory. The
-// client is sent the player as it is then (PlayerUpdated), then the mission and its score
+// client is sent the player as it is then (PlayerUpdated), a win that completes the location's
+// campaign (PlayerLocationCompleted, as for a fight), then the mission and its score
 // (AutoresolveEnd), from which it shows the same rewards.
 using System;
 using System.Collections.Generic;
@@ -34,8 +35,9 @@ namespace GameServerStandIn
             }
             int score = AutoresolveScore(m, TeamPower(InventoryOf(player), e.@params[3] as haxe.root.Array<object>));
             m.vpsEarned = score;
-            GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0);
+            bool completed = GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0);
             events.Add(ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
+            if (completed) TellLocationCompleted(player, m, events);
             events.Add(ServerEvent("AutoresolveEnd", new haxe.root.Array<object>(new object[] { mission }), new haxe.root.Array<int>(new int[] { score })));
             return true;
         }
@@ -81,8 +83,9 @@ namespace GameServerStandIn
 
         // The result for the player: the location's next campaign day is counted as won or lost (a
         // win of its last day completes the campaign), and the rewards of each tier the score
-        // reaches are added to the inventory by the game's inventory rules.
-        void GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score, bool won)
+        // reaches are added to the inventory by the game's inventory rules. True when the win completes
+        // the campaign.
+        bool GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score, bool won)
         {
             model.component.player.PlayerProgressionStatsComponent progression = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
             model.tpl.ModelEntityTemplate location = Template(m.locationIID);
@@ -90,14 +93,15 @@ namespace GameServerStandIn
             model.component.poi.SoloPOIComponent solo = locationEntity == null ? null
                 : locationEntity.getComponent_<model.component.poi.SoloPOIComponent>(typeof(model.component.poi.SoloPOIComponent));
             model.Result wins = progression == null || solo == null ? null : progression.getWins(location.templateID, model.SoloCampaignType.Normal);
+            bool completed = false;
             if (wins != null && wins.index == 1 && m.day == haxe.lang.Runtime.toInt(wins.@params[0]) + 1)
             {
                 progression.addMissionResult(location.templateID, model.SoloCampaignType.Normal, won);
-                if (won && m.day == solo.getCampaignLength((model.Faction)gp.Faction, model.SoloCampaignType.Normal))
-                    progression.addCompletion(location.templateID, model.SoloCampaignType.Normal);
+                completed = won && m.day == solo.getCampaignLength((model.Faction)gp.Faction, model.SoloCampaignType.Normal);
+                if (completed) progression.addCompletion(location.templateID, model.SoloCampaignType.Normal);
             }
             model.Result rewards = m.getAllMissionRewardsForVictoryPoints(score);
-            if (rewards.index != 1) return;
+            if (rewards.index != 1) return completed;
             PlayerInventory rules = new PlayerInventory(player);
             haxe.root.Array<object> items = ((model.system.RewardsReturn)rewards.@params[0]).items;
             for (int i = 0; i < items.length; i++)
@@ -105,6 +109,7 @@ namespace GameServerStandIn
                 model.system.RewardsReturnItemEntry reward = (model.system.RewardsReturnItemEntry)items[i];
                 rules.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded);
             }
+            return completed;
         }
     }
 }

@@ -57,9 +57,7 @@ namespace GameServerStandIn
             model.entity.ModelEntity player = gp.Entity as model.entity.ModelEntity;
             model.component.mission.MissionComponent m = mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
             if (player == null || m == null) return;
-            model.component.player.PlayerProgressionStatsComponent progression = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
-            model.Result before = progression.getCompletions(m.locationIID, model.SoloCampaignType.Normal);
-            GiveMissionResult(gp, player, m, score, won);
+            bool completed = GiveMissionResult(gp, player, m, score, won);
             model.entity.ModelEntity sent = (model.entity.ModelEntity)serialization.Inflater.run(serialization.Deflater.run(player, null), null);
             sent.awaken(false);
             model.component.player.PlayerComponent pc = sent.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
@@ -67,9 +65,17 @@ namespace GameServerStandIn
             pc.set_currentMissionID(mission.instanceID);
             pc.currentMapID = "wz:{player:id:" + gp.PlayerID + "}:map";
             events.Add(ServerEvent("PlayerUpdated", sent));
-            model.Result after = progression.getCompletions(m.locationIID, model.SoloCampaignType.Normal);
-            if (before.index == 1 && after.index == 1 && haxe.lang.Runtime.toInt(after.@params[0]) > haxe.lang.Runtime.toInt(before.@params[0]))
-                events.Add(ServerEvent("PlayerLocationCompleted", m.locationIID, haxe.lang.Runtime.toInt(after.@params[0])));
+            if (completed) TellLocationCompleted(player, m, events);
+        }
+
+        // A location's campaign completed by a fight or an autoresolve: the client is told the
+        // location and how often it has been completed (PlayerLocationCompleted), after the player.
+        static void TellLocationCompleted(model.entity.ModelEntity player, model.component.mission.MissionComponent m, List<object> events)
+        {
+            model.Result completions = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent))
+                .getCompletions(m.locationIID, model.SoloCampaignType.Normal);
+            if (completions.index == 1)
+                events.Add(ServerEvent("PlayerLocationCompleted", m.locationIID, haxe.lang.Runtime.toInt(completions.@params[0])));
         }
     }
 }

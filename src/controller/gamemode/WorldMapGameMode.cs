@@ -1351,10 +1351,12 @@ namespace controller.gamemode{
 				// request.
 				this.m_worldUpdateRequestOutstanding = false;
 				this.m_timeSinceLastPoll = 0.0;
+				// The new world is marked for the globe and tab first: the mode that the wake-up
+				// below may enter refreshes from it as it enters.
+				this.m_updateNeeded = true;
 				// This wakes any waitForWorld binding. During preload, this is what lets the
 				// forked load move past the world step.
 				this.m_worldReceivedSignaler.dispatch(new haxe.lang.Null<object>(null, false), default(haxe.lang.Null<bool>));
-				this.m_updateNeeded = true;
 			}
 		}
 		
