@@ -106,8 +106,8 @@ namespace controller.gamemode.ftue
 			return null;
 		}
 		/// <summary>
-		/// A mode entered: the settings the offer opened get their spotlight; a tab may be the
-		/// moment for the popup.
+		/// A mode entered: the settings, once the offer is taken, get their spotlight (each time
+		/// they open); a tab may be the moment for the popup.
 		/// </summary>
 		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
 		{
@@ -116,7 +116,7 @@ namespace controller.gamemode.ftue
 				return;
 			}
 			global::controller.gamemode.ModalPopupGameMode modal = @event.@params[0] as global::controller.gamemode.ModalPopupGameMode;
-			if (( this.m_state == global::controller.gamemode.ftue._PlayBothSidesFTUEStep.State.WaitForSettingsUI && modal != null && modal.ui is global::ngui.Settings ))
+			if (( this.m_state != global::controller.gamemode.ftue._PlayBothSidesFTUEStep.State.MarketingPopup && this.m_state != global::controller.gamemode.ftue._PlayBothSidesFTUEStep.State.Done && modal != null && modal.ui is global::ngui.Settings ))
 			{
 				global::controller.gamemode.ErrorGameMode.onResult(this.onSettingsUI(((global::ngui.Settings) (modal.ui) )));
 			}
@@ -170,21 +170,17 @@ namespace controller.gamemode.ftue
 			return settings.setFTUEStepState(global::ngui.SettingsFTUEStepState.PlayOtherSide);
 		}
 		/// <summary>
-		/// The account popup's answer: once made, the faction button is shown.
+		/// The account popup's answer (the popup took the settings' place): once the account is
+		/// made, the settings show the faction button when they open again.
 		/// </summary>
 		public virtual global::model.Result onAccountCreated(bool success)
 		{
-			if (!(success))
+			if (success)
 			{
-				return global::model.Nothing.Success;
+				this.m_settings = null;
+				this.m_state = global::controller.gamemode.ftue._PlayBothSidesFTUEStep.State.WaitForSettingsUI;
 			}
-			this.m_state = global::controller.gamemode.ftue._PlayBothSidesFTUEStep.State.ClickPlayOtherSide;
-			global::model.Result res = this.m_settings.setFTUEStepState(global::ngui.SettingsFTUEStepState.Default);
-			if (( res.index == 0 ))
-			{
-				return res;
-			}
-			return this.m_settings.setFTUEStepState(global::ngui.SettingsFTUEStepState.PlayOtherSide);
+			return global::model.Nothing.Success;
 		}
 		/// <summary>
 		/// The offer declined, or the other side chosen: the step ends.
