@@ -231,6 +231,28 @@ public class WorldTests
         }
     }
 
+    // World data wakes the world map's load only once a refresh is due: a map entered at once
+    // (its other resources at hand, as on coming back from another tab) refreshes its globe.
+    [Fact]
+    public void WorldDataAsksForARefreshBeforeTheMapEnters()
+    {
+        using (new WorldGame())
+        {
+            controller.gamemode.WorldMapGameMode map = new controller.gamemode.WorldMapGameMode(controller.gamemode.MetagameAction.Default(null), false);
+            bool? due = null;
+            map.m_worldReceivedSignaler.bindVoid(new Func0(() => due = map.m_updateNeeded));
+            map.onWorldEvent(model.system.@event.WorldEvent.WorldUpdated(null));
+            Assert.True(due);
+        }
+    }
+
+    sealed class Func0 : haxe.lang.Function
+    {
+        readonly Action m_run;
+        public Func0(Action run) : base(0, 0) { m_run = run; }
+        public override object __hx_invoke0_o() { m_run(); return null; }
+    }
+
     // The solo campaign steps back as a ring; the world map needs a stored world that is one.
     [Fact]
     public void SoloCampaignStepsBackAsARingAndTheWorldMustBeStored()

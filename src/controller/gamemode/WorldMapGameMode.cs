@@ -1351,10 +1351,11 @@ namespace controller.gamemode{
 				// request.
 				this.m_worldUpdateRequestOutstanding = false;
 				this.m_timeSinceLastPoll = 0.0;
-				// This wakes any waitForWorld binding. During preload, this is what lets the
-				// forked load move past the world step.
-				this.m_worldReceivedSignaler.dispatch(new haxe.lang.Null<object>(null, false), default(haxe.lang.Null<bool>));
+				// The refresh is requested before the waitForWorld binding wakes: during preload,
+				// that lets the forked load move past the world step, and the mode may enter at
+				// once, its first refresh reading the flag.
 				this.m_updateNeeded = true;
+				this.m_worldReceivedSignaler.dispatch(new haxe.lang.Null<object>(null, false), default(haxe.lang.Null<bool>));
 			}
 		}
 		
