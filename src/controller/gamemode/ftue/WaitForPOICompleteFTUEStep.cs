@@ -3,8 +3,9 @@ namespace controller.gamemode.ftue
 {
 	/// <summary>
 	/// FTUE step that waits until the player has completed one POI (m_poiTemplateID): it ends
-	/// when the server reports the POI completed, and at once when it already was by the time the
-	/// step starts (the count the server last reported for the POI is kept across steps).
+	/// when the server reports the POI completed, and at once when the player's progression holds
+	/// the completion by the time the step starts (a step after an earlier wait for the same POI,
+	/// or a returning player).
 	/// </summary>
 	public class WaitForPOICompleteFTUEStep : global::controller.gamemode.ftue.WaitForPOIPlayedFTUEStep
 	{
@@ -37,12 +38,6 @@ namespace controller.gamemode.ftue
 		}
 		
 		
-		/// <summary>
-		/// Completions the server reported per POI template, for the steps that start later.
-		/// </summary>
-		public static global::haxe.ds.StringMap<int> s_completions = new global::haxe.ds.StringMap<int>();
-		
-		
 		public override global::model.Result start()
 		{
 			global::model.Result res = base.start();
@@ -50,26 +45,23 @@ namespace controller.gamemode.ftue
 			{
 				return res;
 			}
-			
-			if (( global::controller.gamemode.ftue.WaitForPOICompleteFTUEStep.s_completions.exists(this.m_poiTemplateID) && this.isDone(global::controller.gamemode.ftue.WaitForPOICompleteFTUEStep.s_completions.@get(this.m_poiTemplateID).@value) ))
+			global::model.Result player = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+			if (( player.index == 0 ))
+			{
+				return player;
+			}
+			global::model.component.player.PlayerProgressionStatsComponent progression = ((global::model.entity.ModelEntity) (player.@params[0]) ).getComponent_<global::model.component.player.PlayerProgressionStatsComponent>(typeof(global::model.component.player.PlayerProgressionStatsComponent));
+			global::model.Result completions = progression.getCompletions(this.m_poiTemplateID, global::model.SoloCampaignType.Normal);
+			if (( completions.index == 0 ))
+			{
+				return completions;
+			}
+			if (this.isDone(global::haxe.lang.Runtime.toInt(completions.@params[0])))
 			{
 				this.m_done = true;
 				this.advanceFTUE();
 			}
-			
 			return global::model.Nothing.Success;
 		}
-		
-		
-		public override void onPlayerEvent(global::model.system.@event.PlayerEvent @event)
-		{
-			if (( @event.index == 7 ))
-			{
-				global::controller.gamemode.ftue.WaitForPOICompleteFTUEStep.s_completions.@set(global::haxe.lang.Runtime.toString(@event.@params[0]), global::haxe.lang.Runtime.toInt(@event.@params[1]));
-			}
-			
-			base.onPlayerEvent(@event);
-		}
-		
 	}
 }
