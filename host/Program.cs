@@ -8,6 +8,7 @@
 //   tap NAME          a tap on the active GameObject NAME (NGUI's UICamera.StandInTap)
 //   type NAME TEXT    TEXT typed into the UIInput of GameObject NAME (UIInput.StandInType)
 //   drag NAME X Y     the active GameObject NAME dragged to screen point X Y (UICamera.StandInDrag)
+//   touch X Y         a finger's tap on the screen at X Y, as on a battlefield (FingerGestures.StandInTouch)
 //   frames N          N more frames
 //   tracking          the tracking events the server stand-in has received, one a line
 //   clock H           the server stand-in's clock moves H hours on (time passes for the game world)
@@ -121,6 +122,21 @@ namespace Host
                         foreach (GameServerStandIn.GameServer.TrackedEvent e in server.TrackedEvents) Console.WriteLine("tracking " + e);
                         continue;
                     }
+                    else if (command == "touch" && parts.Length >= 3)
+                    {
+                        string[] args = line.Substring(5).Trim().Split(' ');
+                        float x, y;
+                        if (args.Length != 2 || !float.TryParse(args[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                            || !float.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+                        {
+                            Console.WriteLine("error: touch takes a screen point X Y");
+                            continue;
+                        }
+                        FingerGestures.StandInTouch(0, new Vector2(x, y), true);
+                        Frames(1);
+                        FingerGestures.StandInTouch(0, new Vector2(x, y), false);
+                        Frames(1);
+                    }
                     else if (command == "drag" && parts.Length >= 3)
                     {
                         string[] args = line.Substring(4).Trim().Split(' ');
@@ -134,7 +150,7 @@ namespace Host
                     }
                     else
                     {
-                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, drag NAME X Y, frames N, clock H, tracking, quit");
+                        Console.WriteLine("error: commands are tap NAME, type NAME TEXT, drag NAME X Y, touch X Y, frames N, clock H, tracking, quit");
                         continue;
                     }
                     PrintScreen();

@@ -37,8 +37,10 @@ namespace math
 		}
 		
 		
+		[global::System.ThreadStatic]
 		public static global::haxe.root.Array<object> s_pool = new global::haxe.root.Array<object>(new object[]{});
 		
+		[global::System.ThreadStatic]
 		public static global::haxe.root.Array<object> s_weaks = new global::haxe.root.Array<object>(new object[]{});
 		
 		/// <summary>

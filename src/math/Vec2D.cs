@@ -3,7 +3,9 @@ namespace math
 	/// <summary>
 	/// A 2D point or direction in world units. Callers do the vector arithmetic inline on _x and
 	/// _y; this class keeps the shared pool: s_pool holds free vectors, and s_weaks holds vectors
-	/// taken as weak temporaries, which freeWeaks hands back to s_pool once per frame.
+	/// taken as weak temporaries, which freeWeaks hands back to s_pool once per frame. Each thread
+	/// (the main one, the physics thread) keeps its own two lists, so neither takes a vector the
+	/// other is using.
 	/// </summary>
 	public class Vec2D : global::haxe.lang.HxObject
 	{
@@ -44,11 +46,13 @@ namespace math
 		/// <summary>
 		/// Free vectors. A popped vector keeps its old coordinates until the taker overwrites them.
 		/// </summary>
+		[global::System.ThreadStatic]
 		public static global::haxe.root.Array<object> s_pool = new global::haxe.root.Array<object>(new object[]{});
 		
 		/// <summary>
 		/// Weak vectors handed out since the last freeWeaks; each one is also still in use.
 		/// </summary>
+		[global::System.ThreadStatic]
 		public static global::haxe.root.Array<object> s_weaks = new global::haxe.root.Array<object>(new object[]{});
 		
 		/// <summary>
