@@ -394,8 +394,10 @@ namespace controller.gamemode{
 				}
 				
 				// The globe is rebuilt on every enter from the World object in the tab scene.
-				// onModeLeave disposes it and sets it to null.
+				// onModeLeave disposes it and sets it to null. A new globe holds no locations yet,
+				// so the refresh below gives it the world's.
 				this.globe = new controller.gamemode.Globe(this, utils.UnityUtils.findGameObject(this.m_tabScene, "World"));
+				this.m_updateNeeded = true;
 				this.registerInput();
 				// Resets the poll timer so the first periodic poll happens a full interval after
 				// entering.
