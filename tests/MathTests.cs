@@ -17,6 +17,22 @@ public class MathTests
         Assert.Equal(pooled + 1, math.Vec2D.s_pool.length);
     }
 
+    // The physics thread and the main thread each take vectors from their own pool: a vector
+    // freed on one is never handed out on the other while it may still be read there.
+    [Fact]
+    public void AVectorFreedOnOneThreadIsNotTakenOnAnother()
+    {
+        math.Vec2D.freeWeaks();
+        math.Vec2D mine = math.Vec2D.create(1, 2, true);
+        math.Vec2D.freeWeaks();
+        math.Vec2D other = null;
+        System.Threading.Thread thread = new System.Threading.Thread(() => other = math.Vec2D.create(3, 4, false));
+        thread.Start();
+        thread.Join();
+        Assert.NotSame(mine, other);
+        Assert.Same(mine, math.Vec2D.create(5, 6, false));
+    }
+
     [Fact]
     public void PathGoesAroundAWallAndFailsWhenTheWayIsShut()
     {
