@@ -765,6 +765,12 @@ namespace ngui.poi {
 		/// lifts the blocker and reports to the done callback.
 		/// </summary>
 		public virtual global::model.Result setFTUEStepState(global::ngui.poi.SoloPOIInfoFTUEState state) {
+			// A tip the player went past by tapping its widget is taken down before the next one.
+			if (( this.m_tipHighlighter != null ) && this.m_tipHighlighter.m_persistent) {
+				global::ngui.UIUtils.removeTalkingHeadTooltip(this.m_tipHighlighter.m_anchorObject, null);
+				this.m_tipHighlighter.m_blockers.SetActive(false);
+			}
+			
 			this.m_ftueState = state;
 			global::model.component.locale.LocaleComponent locale = global::ngui.poi.POIInfo.getLocale();
 			bool human = ( this.m_faction == global::model.Faction.Human );
@@ -825,7 +831,7 @@ namespace ngui.poi {
 		
 		
 		/// <summary>
-		/// Plays the highlighter on anchor with a talking-head tip; onTap runs when it is tapped.
+		/// Plays the highlighter on anchor with a talking-head tip; onTap runs when the tip is tapped.
 		/// </summary>
 		public virtual global::model.Result pointAt(global::UnityEngine.GameObject anchor, int text, global::haxe.lang.Function onTap) {
 			if (( this.m_tipHighlighter == null ) || ( ((global::UnityEngine.Object) (anchor) ) == null )) {
@@ -833,7 +839,9 @@ namespace ngui.poi {
 			}
 			
 			this.m_tipHighlighter.setTooltip(text, global::ngui.tip.HighlighterTooltipType.TalkingHead(global::model.TooltipArrowPosition.Center), anchor);
-			this.m_tipHighlighter.setPersistent(true);
+			// The goal and the reward go on with a tap on their tip; day 1 and the fight stay
+			// open to the player's own tap (onMapSelectionChanged, onStartFight).
+			this.m_tipHighlighter.setPersistent(( this.m_ftueState == global::ngui.poi.SoloPOIInfoFTUEState.PlayerTapsDay1 ) || ( this.m_ftueState == global::ngui.poi.SoloPOIInfoFTUEState.PlayerTapsFight ));
 			global::UnityEngine.Vector3 position = anchor.transform.position;
 			return this.m_tipHighlighter.play(((double) (200) ), ((double) (100) ), 0.5, new global::UnityEngine.Vector3(((float) (0) ), ((float) (0) ), ((float) (0) )), onTap, new global::haxe.lang.Null<global::UnityEngine.Vector3>(position, true));
 		}
