@@ -4,7 +4,8 @@ namespace controller.gamemode.ftue
 	/// <summary>
 	/// FTUE step that waits until the player has played a mission of one POI (m_poiTemplateID):
 	/// the server's PlayerLocationCompleted for that POI ends the step and the FTUE moves on.
-	/// While the step runs, update is called once a frame; subclasses add their own checks to it.
+	/// While the step runs, update is called as it starts and each time a game mode has entered;
+	/// subclasses add their own checks to it.
 	/// </summary>
 	public class WaitForPOIPlayedFTUEStep : global::controller.gamemode.ftue.MetaFTUEStep
 	{
@@ -58,8 +59,8 @@ namespace controller.gamemode.ftue
 			this.m_running = true;
 			this.m_done = false;
 			global::model.system.PlayerSystem.instance.signaler.bind(new global::haxe.lang.Closure(this, "onPlayerEvent", 1603111450));
-			this.scheduleUpdate();
-			return global::model.Nothing.Success;
+			global::controller.gamemode.GameModeController.s_instance.signaler.bind(new global::haxe.lang.Closure(this, "onGameModeEvent", 644907718));
+			return this.update();
 		}
 		
 		
@@ -67,18 +68,26 @@ namespace controller.gamemode.ftue
 		{
 			this.m_running = false;
 			global::model.system.PlayerSystem.instance.signaler.unbind(new global::haxe.lang.Closure(this, "onPlayerEvent", 1603111450));
+			global::controller.gamemode.GameModeController.s_instance.signaler.unbind(new global::haxe.lang.Closure(this, "onGameModeEvent", 644907718));
 			return base.end();
 		}
 		
 		
-		public virtual void scheduleUpdate()
+		/// <summary>
+		/// A game mode entered (AfterEnter) runs update again.
+		/// </summary>
+		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
 		{
-			global::haxe.root.MainObject.instance.addUpdateCallback(new global::controller.gamemode.ftue.WaitForPOIPlayedFTUEStep_scheduleUpdate__Fun(this));
+			if (( this.m_running && ( @event.index == 1 ) ))
+			{
+				global::controller.gamemode.ErrorGameMode.onResult(this.update());
+			}
+			
 		}
 		
 		
 		/// <summary>
-		/// Runs once a frame while the step runs.
+		/// Runs as the step starts and each time a game mode has entered.
 		/// </summary>
 		public virtual global::model.Result update()
 		{
@@ -113,38 +122,3 @@ namespace controller.gamemode.ftue
 	}
 }
 
-
-namespace controller.gamemode.ftue
-{
-	/// <summary>
-	/// The step's per-frame update: runs update, reports its Result and comes again next frame
-	/// while the step runs.
-	/// </summary>
-	public class WaitForPOIPlayedFTUEStep_scheduleUpdate__Fun : global::haxe.lang.Function
-	{
-		public WaitForPOIPlayedFTUEStep_scheduleUpdate__Fun(global::controller.gamemode.ftue.WaitForPOIPlayedFTUEStep _g) : base(0, 0)
-		{
-			this._g = _g;
-		}
-		
-		
-		public override object __hx_invoke0_o()
-		{
-			if (this._g.m_running)
-			{
-				global::controller.gamemode.ErrorGameMode.onResult(this._g.update());
-				if (this._g.m_running)
-				{
-					this._g.scheduleUpdate();
-				}
-				
-			}
-			
-			return null;
-		}
-		
-		
-		public global::controller.gamemode.ftue.WaitForPOIPlayedFTUEStep _g;
-		
-	}
-}
