@@ -340,4 +340,20 @@ public class PVPTests : System.IDisposable
             Assert.Null(board.m_leaderboardGroup);
         }
     }
+
+    // A new player's PVP record as its client holds it: the player template's tuning (five
+    // stamina, a point each 30 minutes) and full stamina, so the arena's attack is open to it.
+    [Fact]
+    public void ANewPlayerHasTheTemplatesFullPVPStamina()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Arena");
+            ModelEntity player = (ModelEntity)StartedGame.Session.getPlayer().@params[0];
+            model.component.player.PlayerPVPComponent pvp = player.getComponent_<model.component.player.PlayerPVPComponent>(typeof(model.component.player.PlayerPVPComponent));
+            Assert.Equal(30, pvp.staminaRegenTime);
+            Assert.Equal(5, pvp.get_staminaCurrent());
+            Assert.Equal(5, pvp.staminaMax);
+        }
+    }
 }

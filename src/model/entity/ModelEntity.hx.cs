@@ -384,7 +384,8 @@ namespace model.entity
 		
 		
 		/// <summary>
-		/// Sets the template values of the fields that c's class does not save.
+		/// Sets the template values of the fields that c's class does not save (transient ones too,
+		/// which the Deflater leaves out).
 		/// </summary>
 		public virtual void applyUnsavedTemplateData(global::model.component.ModelComponent c, global::haxe.root.Array<object> templateData)
 		{
@@ -393,7 +394,7 @@ namespace model.entity
 			while (i < templateData.length)
 			{
 				global::model.tpl.ComponentPropertyDefinition def = ((global::model.tpl.ComponentPropertyDefinition) (templateData[i++]) );
-				if (global::model.component.ModelComponent._ModelComponent_shouldSerializeField(cls, def.property))
+				if (global::model.component.ModelComponent._ModelComponent_shouldSerializeField(cls, def.property) && !global::serialization.@internal.TypeUtils.fieldHasMeta(cls, def.property, "transient"))
 				{
 					continue;
 				}
