@@ -61,12 +61,12 @@ namespace GameServerStandIn
 
             int cell = model.component.gamemap.ProceduralGameMapComponent.METERS_PER_MAPGEN_CELL;
             int widest = 0, depth = -RowGapCells;
-            foreach (List<string> row in rows)
+            int[] widths = new int[rows.Length], heights = new int[rows.Length];
+            for (int r = 0; r < rows.Length; r++)
             {
-                int width, height;
-                RowSize(encounters, row, out width, out height);
-                widest = Math.Max(widest, width);
-                depth += height + RowGapCells;
+                RowSize(encounters, rows[r], out widths[r], out heights[r]);
+                widest = Math.Max(widest, widths[r]);
+                depth += heights[r] + RowGapCells;
             }
             model.mapgen.MapGeneratorResult result = new model.mapgen.MapGeneratorResult();
             result.width = (map.bufferCellsLeft + widest + map.bufferCellsRight) * cell;
@@ -75,12 +75,11 @@ namespace GameServerStandIn
             result.creationTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             result.mapVersion = map.version;
             int z = map.bufferCellsTop;
-            foreach (List<string> row in rows)
+            for (int r = 0; r < rows.Length; r++)
             {
-                int width, height;
-                RowSize(encounters, row, out width, out height);
-                int x = map.bufferCellsLeft + (widest - width) / 2;
-                foreach (string id in row)
+                int height = heights[r];
+                int x = map.bufferCellsLeft + (widest - widths[r]) / 2;
+                foreach (string id in rows[r])
                 {
                     model.component.mission.AuthoredEncounterComponent encounter = encounters[id];
                     math.Vec2D centre = new math.Vec2D((x + encounter.width / 2.0) * cell, (z + height / 2.0) * cell);
