@@ -65,7 +65,12 @@ namespace GameServerStandIn
             pc.set_currentMissionID(mission.instanceID);
             pc.currentMapID = "wz:{player:id:" + gp.PlayerID + "}:map";
             events.Add(ServerEvent("PlayerUpdated", sent));
-            if (completed) TellLocationCompleted(player, m, events);
+            if (!completed) return;
+            // Told last in the answer (after the player that the fight's quests send, Quest.cs), so
+            // that the tutorial step the client sets for it is not undone by an older player.
+            List<object> told = new List<object>();
+            TellLocationCompleted(player, m, told);
+            foreach (object ev in told) AddPendingEvent(gp.PlayerID, ev);
         }
 
         // A location's campaign completed by a fight or an autoresolve: the client is told the
