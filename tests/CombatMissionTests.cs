@@ -65,6 +65,12 @@ public class CombatMissionTests
             Assert.True(results.m_scores.total() >= 10, "a won fight scores the mission's 10 points at least, not " + total);
             Assert.Equal(total + " / 100", StartedGame.Text(END + "/totalGroup/totalScoreField"));
             Assert.NotNull(UnityEngine.GameObject.Find(END + "/signWin"));
+            // Its zombies are drones: each one killed counts toward the drone quests.
+            int drones = 0;
+            for (int i = 0; i < results.m_mission.missionQuestProgress.length; i++)
+                if (haxe.root.Type.enumEq<object>(haxe.lang.Runtime.getField(results.m_mission.missionQuestProgress[i], "type", 1292432058, true), model.component.dailyquest.DailyQuestType.KillDrone))
+                    drones = (int)haxe.lang.Runtime.getField_f(results.m_mission.missionQuestProgress[i], "amount", 1426264536, true);
+            Assert.True(drones > 0, "the fight's drones killed count toward the drone quests");
 
             // The rewards screen shows that score, the objective met and the first tier's reward.
             StartedGame.Tap(END + "/totalGroup/btnCollectRewards");
