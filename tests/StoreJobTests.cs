@@ -6,7 +6,7 @@ using Xunit;
 // takes the cash and the rations come in. Then the error paths the store rests on: not enough
 // cash for supplies brings up the prompt for the missing currency instead of the confirmation; it
 // sends the player to the cash store, whose real-money purchase the billing stand-in cancels, and
-// nothing is bought.
+// nothing is bought. A pack's info lists the units it may give, each on its card.
 [Collection("game")]
 public class StoreJobTests
 {
@@ -84,6 +84,19 @@ public class StoreJobTests
             Assert.Equal(0, Held("item_currency_human_supplies"));
             Assert.NotNull(Active("currency3Group/currency1/btnBuy"));
             GoogleIAB.testReset();
+        }
+    }
+
+    [Fact]
+    public void PackInfoShowsThePacksUnitsOnCards()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Looker");
+            ngui.store.PackInfo.show("item_pack_basic");
+            string row = Anchor + "layout_PackInfo(Clone)/unitGroup/unitEntry1/unitGroup/";
+            Assert.Equal("item_unit_h_firefighter_name", StartedGame.Text(row + "unit1/btn_unitCardGroup/unitGroup/unitNameField"));
+            Assert.Equal("item_unit_h_gunfighter_name", StartedGame.Text(row + "unit2/btn_unitCardGroup/unitGroup/unitNameField"));
         }
     }
 }
