@@ -70,7 +70,7 @@ namespace GameServerStandIn
             site.slotUnitIDs[slot] = unitID;
             if (unit != null)
             {
-                unit.setHarvesting(harvestableIID, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+                unit.setHarvesting(harvestableIID, Now());
                 unit.harvestUpdateStamp = Stamp(e.@params[3], unit.harvestUpdateStamp);
             }
         }
@@ -99,7 +99,7 @@ namespace GameServerStandIn
             if (gathered.index != 1 || haxe.lang.Runtime.toDouble(gathered.@params[0]) < 1) return;
             model.Result rolled = new model.system.TreasureSystem().generate(site.rewards, new haxe.lang.Null<double>(haxe.lang.Runtime.toDouble(gathered.@params[0]), true), null);
             if (rolled.index != 1) return;
-            double now = site.startCollecting(new haxe.lang.Null<double>(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), true));
+            double now = site.startCollecting(new haxe.lang.Null<double>(Now(), true));
             model.system.RewardsReturn rewards = (model.system.RewardsReturn)rolled.@params[0];
             PlayerInventory rules = new PlayerInventory(player);
             for (int i = 0; i < rewards.items.length; i++)

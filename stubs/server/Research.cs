@@ -56,12 +56,12 @@ namespace GameServerStandIn
         }
 
         // The part of a research under way that is done, from 0 to 1 (1 once its time is up).
-        static double ResearchDone(model.component.player.SkillProgression research, model.component.skill.SkillAdvancementComponent advancement)
+        double ResearchDone(model.component.player.SkillProgression research, model.component.skill.SkillAdvancementComponent advancement)
         {
             model.Result duration = advancement.getUpgradeDurationMs(research.level + 1);
             double ms = duration.index == 1 ? haxe.lang.Runtime.toDouble(duration.@params[0]) : 0;
             if (ms <= 0) return 1;
-            double elapsed = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - research.researchStartTime;
+            double elapsed = Now() - research.researchStartTime;
             return Math.Max(0, Math.Min(1, elapsed / ms));
         }
 
@@ -90,7 +90,7 @@ namespace GameServerStandIn
             model.component.player.SkillProgression research = (model.component.player.SkillProgression)skills.getSkillProgression(skillID).@params[0];
             double startedBefore = research.researchStartTime;
             bool overrideBefore = research.researchCompleteOverride;
-            double now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            double now = Now();
             skills.startResearch(skillID, now);
             int answered = events.Count;
             Buy(p, storeEntryID, multiplier, events);

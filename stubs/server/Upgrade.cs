@@ -103,7 +103,7 @@ namespace GameServerStandIn
             if (advancement.completeUpgrade(perk).index != 1) return;
             player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent)).completeUnitUpgrade(unitID);
             model.component.unit.UnitComponent u = unit.getComponent_<model.component.unit.UnitComponent>(typeof(model.component.unit.UnitComponent));
-            u.updateStamina(u.staminaMax, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+            u.updateStamina(u.staminaMax, Now());
             KeepUpgradeStamp(advancement, e.@params[1]);
         }
 
