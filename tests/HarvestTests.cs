@@ -85,4 +85,21 @@ public class HarvestTests
             Assert.InRange(gathered, 59.9, 60.1);
         }
     }
+    // Once the server's clock has moved on, a collected site starts over at the server's time,
+    // which the game's clock follows, and not an hour earlier (full again at once).
+    [Fact]
+    public void ACollectedSiteStartsOverAtTheServersTime()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Farmer");
+            game.Server.ClockHours = 1;
+            ModelEntity player = (ModelEntity)WorldGame.Value<object>(StartedGame.Session.getPlayer());
+            model.component.player.PlayerHarvestablesComponent sites = player.getComponent_<model.component.player.PlayerHarvestablesComponent>(typeof(model.component.player.PlayerHarvestablesComponent));
+            ModelEntity farm = WorldGame.Value<ModelEntity>(sites.getHarvestableFromTemplateID((string)sites.harvestables[1]));
+            HarvestableComponent site = farm.getComponent_<HarvestableComponent>(typeof(HarvestableComponent));
+            Assert.Equal(1, WorldGame.Await(f => model.system.HarvestSystem.getInstance().collectReward(farm, f)).index);
+            StartedGame.FramesUntil(() => site.lastCollectedTime > game.Server.Now() - 600000, "the collect's answer");
+        }
+    }
 }
