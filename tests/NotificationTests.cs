@@ -115,6 +115,10 @@ public class NotificationTests : IDisposable
             // Five stamina points short, ten minutes each.
             Assert.Equal(1, model.system.UnitSystem.getInstance().unitUpdatedFromServer("unit_1", model.system.@event.UnitUpdateType.StaminaUpdated(-1, 0, utils.DateUtils.now())).index);
             Assert.InRange(OnDevice((int)haxe.lang.Runtime.getField_f(notification.UnitHealNotificationManager.m_healNotif, "id", 23515, true)), 2990, 3000);
+            // At a login it is scheduled from the inventory's time of all units healed.
+            notification.UnitHealNotificationManager.m_healNotif = null;
+            Assert.Equal(1, notification.UnitHealNotificationManager.setHealNotification().index);
+            Assert.InRange(OnDevice((int)haxe.lang.Runtime.getField_f(notification.UnitHealNotificationManager.m_healNotif, "id", 23515, true)), 2990, 3000);
 
             // Its next level, thirty minutes in the upgrade slot.
             WorldGame.StoreEntry("store_level_2", 10);

@@ -197,7 +197,7 @@ namespace model.component.unit
                 if (this.get_staminaCurrent() < this.staminaMax)
                 {
                     var now = utils.DateUtils.now();
-                    var rechargedTime = now + this.getSecondsUntilStamina(staminaMax);
+                    var rechargedTime = now + this.getSecondsUntilStamina(staminaMax) * 1000d;
                     // The inventory keeps the latest full-recharge time across all its units, so
                     // this only ever pushes it later.
                     if (inventory.nextTimeUnitsFullyRecharged < rechargedTime) inventory.nextTimeUnitsFullyRecharged = rechargedTime;
