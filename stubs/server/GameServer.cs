@@ -508,6 +508,7 @@ namespace GameServerStandIn
                 string seq = ctx.Request.Headers["X-PZ-SequenceNumber"];
                 int n;
                 if (seq != null && int.TryParse(seq, out n)) p.LastSequenceNumber = n;
+                TellPVPRank(p, events);
                 for (int i = 0; i < requests.length; i++)
                 {
                     object request = requests[i];

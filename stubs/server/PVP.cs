@@ -8,7 +8,8 @@
 //                   faction (for revenge the one named), in the mission's MissionPVPComponent;
 //                   the attacker pays its stamina and is in the world's season from then on;
 //   CombatComplete of a PVP fight: both players' points move, the defender logs the attack, and
-//                   each is sent its player (the defender with its next request) and its rank;
+//                   each is sent its player (the defender with its next request) and its rank
+//                   (with its next request, which the world map hears);
 //   PVPLockOpponent the player named may be attacked now (PVPOpponent), and is held for the fight;
 //   PVPSeasonComplete the season's rewards by the player's rank in its league's board, the new
 //                   league's first-time rewards, and the board around it (PVPSeasonCompleted);
@@ -146,8 +147,8 @@ namespace GameServerStandIn
         // the share of the mission's points scored moves both players' points
         // (PVPSystem.calculateRating); the attacker logs the attack (and a revenge its defence
         // entry as avenged), the defender the defence (and gets a shield by its rules); both
-        // players' boards are set; each is sent its player and its rank in its league, the
-        // defender with its next request.
+        // players' boards are set; each is sent its player and its rank in its league (the rank
+        // with its next request, the defender's player too).
         void CompletePVP(GamePlayer gp, model.entity.ModelEntity mission, int score, bool won, List<object> events)
         {
             model.component.mission.MissionPVPComponent fight = mission.getComponent_<model.component.mission.MissionPVPComponent>(typeof(model.component.mission.MissionPVPComponent));
@@ -177,9 +178,24 @@ namespace GameServerStandIn
             RecordPoints(gp.PlayerID, pvp);
             if (opponentPVP.activeSeasonID >= 0) RecordPoints(opponentID, opponentPVP);
             events.Add(ServerEvent("PlayerUpdated", Snapshot(player)));
-            events.Add(ServerEvent("PVPRank", RankOf(LeagueBoard(pvp.activeSeasonID, pvp.league), gp.PlayerID)));
+            m_ranksToTell[gp.PlayerID] = RankOf(LeagueBoard(pvp.activeSeasonID, pvp.league), gp.PlayerID);
             AddPendingEvent(opponentID, ServerEvent("PlayerUpdated", Snapshot(opponent)));
             if (opponentPVP.activeSeasonID >= 0) AddPendingEvent(opponentID, ServerEvent("PVPRank", RankOf(LeagueBoard(opponentPVP.activeSeasonID, opponentPVP.league), opponentID)));
+        }
+
+        /// <summary>Each attacker's rank in its league after its last fight: the fight's own answer
+        /// reaches the results screen, and only the world map (WorldMapGameMode.onPVPEvent) keeps
+        /// the rank, so it is told with the attacker's next requests.</summary>
+        readonly Dictionary<string, int> m_ranksToTell = new Dictionary<string, int>(StringComparer.Ordinal);
+
+        // The rank the player's last fight left it (PVPRank), before the answers of its requests.
+        void TellPVPRank(PlayerRecord p, List<object> events)
+        {
+            GamePlayer gp = ActingPlayer(p);
+            int rank;
+            if (gp == null || !m_ranksToTell.TryGetValue(gp.PlayerID, out rank)) return;
+            m_ranksToTell.Remove(gp.PlayerID);
+            events.Add(ServerEvent("PVPRank", rank));
         }
 
         // The entity as it is now, for an event (later changes to the kept one don't reach it).
