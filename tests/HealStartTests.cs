@@ -5,6 +5,7 @@ using Xunit;
 // management's recharge opens prices the stamina they lack in rations, which a new player has
 // none of, so the currency prompt offers rations for cash first; once bought the units are healed
 // to full, and the game server heals its own copy too (it would send the player back otherwise).
+// The units the first tutorial gives have their heal price too.
 [Collection("game")]
 public class HealStartTests
 {
@@ -36,6 +37,13 @@ public class HealStartTests
             StartedGame.FramesUntil(() => UnitStartTests.HeldUnits().filter(new Wounded()).length == 0, "units healed");
             UnitStartTests.Settled();
             Assert.Equal(0, UnitStartTests.HeldUnits().filter(new Wounded()).length);
+
+            // The units the first tutorial gives are priced for healing as the others are.
+            model.tpl.ITemplateDataStore store = (model.tpl.ITemplateDataStore)model.service.ServiceLocator.getService<object>(typeof(model.tpl.ITemplateDataStore));
+            haxe.root.Array<object> given = new haxe.root.Array<object>(new object[0]);
+            foreach (string id in new[] { "item_unit_h_paramedic", "item_unit_h_sniper", "item_unit_h_boss_zeta" })
+                given.push(model.entity.ModelEntity.create(store.getTemplateData(id), null, id).@params[0]);
+            Assert.Equal(1, ngui.UnitHealPrompt.getCurrencyAndCost(given).index);
         }
     }
 
