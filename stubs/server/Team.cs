@@ -9,8 +9,9 @@ namespace GameServerStandIn
         // PlayerSetTeam(unitIDs): the client has set its team itself (optimistically, no event
         // back); the account's player kept here takes it as its loadout
         // (PlayerComponent.currentLoadout) when it is a team the client's rules allow: at most 7
-        // units (PlayerSystem._setTeam), each one the player holds (InventorySystem). Another is
-        // kept as sent only.
+        // units (PlayerSystem._setTeam), each one the player holds (InventorySystem), and its team
+        // power is worked out anew as _setTeam does (updateTeamPowerForPlayer). Another is kept as
+        // sent only.
         void SetTeam(PlayerRecord p, object team)
         {
             p.Team = team;
@@ -25,6 +26,7 @@ namespace GameServerStandIn
                 if (held.index != 1 || !haxe.lang.Runtime.toBool(held.@params[0])) return;
             }
             player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent)).currentLoadout = unitIDs.copy();
+            new model.system.PlayerSystem().updateTeamPowerForPlayer(player);
         }
     }
 }
