@@ -94,6 +94,7 @@ namespace GameServerStandIn
                 : locationEntity.getComponent_<model.component.poi.SoloPOIComponent>(typeof(model.component.poi.SoloPOIComponent));
             model.Result wins = progression == null || solo == null ? null : progression.getWins(location.templateID, model.SoloCampaignType.Normal);
             bool completed = false;
+            if (won && solo != null) AddMissionActivity(gp, player, location.templateID);
             if (wins != null && wins.index == 1 && m.day == haxe.lang.Runtime.toInt(wins.@params[0]) + 1)
             {
                 progression.addMissionResult(location.templateID, model.SoloCampaignType.Normal, won);

@@ -67,7 +67,7 @@ namespace GameServerStandIn
         }
 
         /// <summary>An activity message of a feed (model.activity.ActivityFeedMessage), as what a
-        /// player does in the world (a mission won, a raid started) adds it.</summary>
+        /// player does in the world (a mission won) adds it.</summary>
         public void AddActivity(model.activity.ActivityFeed feed, model.activity.ActivityFeedMessage message)
         {
             lock (m_lock)
@@ -76,6 +76,18 @@ namespace GameServerStandIn
                 if (!m_activityByFeed.TryGetValue(haxe.root.Std.@string(feed), out messages)) m_activityByFeed[haxe.root.Std.@string(feed)] = messages = new List<object>();
                 messages.Add(message);
             }
+        }
+
+        // A day of a location's campaign won: a MissionCompleteActivityFeedMessage of the player,
+        // at the server's time, in its faction's feed and its guild's.
+        void AddMissionActivity(GamePlayer gp, model.entity.ModelEntity player, string locationID)
+        {
+            model.component.player.PlayerComponent pc = player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
+            if (pc == null) return;
+            model.activity.ActivityFeedMessage message = new model.activity.MissionCompleteActivityFeedMessage(gp.Name, locationID, pc.guildID, gp.PlayerID);
+            message.time = Now();
+            AddActivity(model.activity.ActivityFeed.Global(pc.faction), message);
+            if (pc.guildID != null) AddActivity(model.activity.ActivityFeed.Guild(pc.guildID), message);
         }
 
         // ActivityLoad [since, feeds]: ActivityUpdated for each feed asked, with its messages
