@@ -772,6 +772,7 @@ namespace GameServerStandIn
                 case "GuildLeave":
                 case "GuildAddMember":
                 case "GuildUpdate":
+                case "GuildBuy":
                     HandleGuildRequest(p, e, events);
                     GuildQuestEvents(p, events);
                     break;

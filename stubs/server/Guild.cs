@@ -42,6 +42,43 @@ namespace GameServerStandIn
             return model.db.GuildInfo.create(GuildComponentOf(guild).guildID, model.service.metadata.MetadataService.entityMetadata(guild), true);
         }
 
+        // The guild kept here that a player's entity is a member of; null outside one.
+        model.entity.ModelEntity GuildOf(model.entity.ModelEntity player)
+        {
+            model.component.player.PlayerComponent pc = player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
+            model.entity.ModelEntity guild = null;
+            if (pc != null && pc.guildID != null) m_guilds.TryGetValue(pc.guildID, out guild);
+            return guild;
+        }
+
+        // GuildBuy(storeEntryID): an entry of the guild store, bought by an officer or the leader
+        // with the guild's bank currency (StoreSystem.getTotalCost); its rewards, rolled by the
+        // game's TreasureSystem, go to the guild's inventory by the game's inventory rules.
+        model.system.GuildBuyResult GuildBuy(GamePlayer gp, model.entity.ModelEntity guild, string storeEntryID)
+        {
+            if (guild == null) return model.system.GuildBuyResult.NotInGuild;
+            if (!GuildComponentOf(guild).checkRank(gp.PlayerID, model.component.guild.GuildRank.Officer, new haxe.lang.Null<bool>(true, true)))
+                return model.system.GuildBuyResult.InsufficientMemberRank;
+            model.entity.ModelEntity entry = Create(Template(storeEntryID), storeEntryID);
+            model.component.store.StoreComponent store = entry == null ? null : entry.getComponent_<model.component.store.StoreComponent>(typeof(model.component.store.StoreComponent));
+            if (store == null || store.store != model.component.store.StoreType.Guild) return model.system.GuildBuyResult.CannotAfford;
+            PlayerInventory rules = new PlayerInventory((model.entity.ModelEntity)gp.Entity, guild);
+            int cost = new model.system.StoreSystem().getTotalCost(store, 1, 1);
+            model.Result held = rules.getAmountByTemplateID(store.costItemID, model.system.InventoryOwner.Guild);
+            model.Result rolled = new model.system.TreasureSystem().generate(store.rewardsOrTreasureIDs, new haxe.lang.Null<double>(1, true), null);
+            Answer paid = new Answer();
+            if (held.index == 1 && haxe.lang.Runtime.toInt(held.@params[0]) >= cost && rolled.index == 1)
+                rules.removeItemByID(store.costItemID, new haxe.lang.Null<int>(cost, true), model.system.InventoryOwner.Guild, paid);
+            if (!paid.Succeeded) return model.system.GuildBuyResult.CannotAfford;
+            haxe.root.Array<object> rewards = ((model.system.RewardsReturn)rolled.@params[0]).items;
+            for (int i = 0; i < rewards.length; i++)
+            {
+                model.system.RewardsReturnItemEntry reward = (model.system.RewardsReturnItemEntry)rewards[i];
+                if (!rules.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded, model.system.InventoryOwner.Guild)) return model.system.GuildBuyResult.InventoryFull;
+            }
+            return model.system.GuildBuyResult.Success;
+        }
+
         // PlayerAddPerk (or PlayerRemovePerk) for each perk that the levels the guild has reached
         // give a member of the faction.
         static void GuildPerkEvents(model.entity.ModelEntity guild, model.Faction faction, bool add, List<object> events)
@@ -104,7 +141,8 @@ namespace GameServerStandIn
         // player to an open guild or its application to one that takes applications; GuildLeave
         // mirrors what the client did (a member leaves, a leader alone ends the guild);
         // GuildAddMember lets an officer or the leader approve an applicant; GuildUpdate takes an
-        // officer's or the leader's settings.
+        // officer's or the leader's settings; GuildBuy is answered as above (GuildBuyResponse,
+        // after the guild).
         void HandleGuildRequest(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
             GamePlayer gp = ActingPlayer(p);
@@ -231,6 +269,13 @@ namespace GameServerStandIn
                         foreach (object ev in joinedEvents) AddPendingEvent(memberID, ev);
                     }
                     events.Add(ServerEvent("GuildMemberApproved", memberID, added));
+                    break;
+                }
+                case "GuildBuy":
+                {
+                    model.system.GuildBuyResult bought = GuildBuy(gp, guild, haxe.lang.Runtime.toString(e.@params[0]));
+                    if (bought == model.system.GuildBuyResult.Success) events.Add(GuildUpdated(guild));
+                    events.Add(ServerEvent("GuildBuyResponse", bought));
                     break;
                 }
                 case "GuildUpdate":

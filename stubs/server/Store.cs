@@ -11,30 +11,48 @@ namespace GameServerStandIn
     public sealed partial class GameServer
     {
         // The game's inventory rules on a player kept here: the Player owner's inventory is that
-        // player's. This server keeps no guilds.
+        // player's, the Guild owner's the guild entity given (its bank), if any.
         sealed class PlayerInventory : model.system.InventorySystem
         {
             readonly model.entity.ModelEntity m_player;
+            readonly model.entity.ModelEntity m_guild;
 
-            public PlayerInventory(model.entity.ModelEntity player)
+            public PlayerInventory(model.entity.ModelEntity player, model.entity.ModelEntity guild = null)
             {
                 m_player = player;
+                m_guild = guild;
             }
 
             public override model.Result getInventory(model.system.InventoryOwner owner)
             {
-                if (owner != null && owner != model.system.InventoryOwner.Player) return model.Result.Error("This server keeps no guilds");
+                if (owner == model.system.InventoryOwner.Guild) return m_guild == null ? model.Result.Error("Not in a guild") : getInventoryForGuild(m_guild);
                 return getInventoryForPlayer(m_player);
             }
 
+            // The guild kept here takes no session lock (the session is the client's).
+            public override void getLockedInventory(model.system.InventoryOwner owner, haxe.lang.Function __return)
+            {
+                __return.__hx_invoke1_o(0, getInventory(owner));
+            }
+
+            public override void releaseLockedInventory(model.entity.ModelEntity inventory, model.system.InventoryOwner owner, haxe.lang.Function __return)
+            {
+                __return.__hx_invoke1_o(0, model.Nothing.Success);
+            }
+
             // An item made from the served template with that instance ID (the ID the client was
-            // given for it), added by the game's rules; false when that fails.
-            public bool Add(GameServer server, string templateID, string instanceID, int amount)
+            // given for it), added by the game's rules to the owner's inventory (if none is named,
+            // the player's, or the guild's for an item that only a guild may hold); false when that
+            // fails.
+            public bool Add(GameServer server, string templateID, string instanceID, int amount, model.system.InventoryOwner owner = null)
             {
                 model.entity.ModelEntity item = Create(server.Template(templateID), instanceID);
                 if (item == null) return false;
+                model.component.item.ItemComponent kind = item.getComponent_<model.component.item.ItemComponent>(typeof(model.component.item.ItemComponent));
+                bool guildOnly = kind != null && kind.allowedInventoryOwners != null && kind.allowedInventoryOwners.indexOf(model.system.InventoryOwner.Player, default(haxe.lang.Null<int>)) < 0
+                    && kind.allowedInventoryOwners.indexOf(model.system.InventoryOwner.Guild, default(haxe.lang.Null<int>)) >= 0;
                 Answer added = new Answer();
-                addItem(item, new haxe.lang.Null<int>(amount, true), model.system.InventoryOwner.Player, added);
+                addItem(item, new haxe.lang.Null<int>(amount, true), owner ?? (guildOnly ? model.system.InventoryOwner.Guild : model.system.InventoryOwner.Player), added);
                 return added.Succeeded;
             }
         }
@@ -82,8 +100,9 @@ namespace GameServerStandIn
         // price is taken from its inventory and the player is sent as it is then (PlayerUpdated, as
         // StoreSystem.buy does for the server with shouldUpdatePlayer), then the rewards are added
         // to the inventory here and sent with PurchaseComplete (Purchased), which the client adds
-        // to its own. Anything else (no such entry, an app-store entry, a guild's, requirements not met,
-        // not enough currency) answers PurchaseComplete Failed and changes nothing.
+        // to its own (guild currency to its guild's bank). Anything else (no such entry, an app-store
+        // entry, a guild store's, requirements not met, not enough currency) answers PurchaseComplete
+        // Failed and changes nothing.
         void Buy(PlayerRecord p, string storeEntryID, double multiplier, List<object> events)
         {
             model.entity.ModelEntity player = p.Players.Count == 0 ? null : p.Players[p.Players.Count - 1].Entity as model.entity.ModelEntity;
@@ -96,7 +115,7 @@ namespace GameServerStandIn
                 return;
             }
             model.Result check = new model.system.RequirementSystem().checkForPlayerEntity(player, store.requirements);
-            PlayerInventory rules = new PlayerInventory(player);
+            PlayerInventory rules = new PlayerInventory(player, GuildOf(player));
             int cost = new model.system.StoreSystem().getTotalCost(store, multiplier, 1);
             model.Result held = rules.getAmountByTemplateID(store.costItemID, model.system.InventoryOwner.Player);
             if (check.index != 1 || check.@params[0] != model.system.RequirementCheck.Pass || held.index != 1 || haxe.lang.Runtime.toInt(held.@params[0]) < cost)
