@@ -773,6 +773,7 @@ namespace GameServerStandIn
                 case "GuildAddMember":
                 case "GuildUpdate":
                 case "GuildBuy":
+                case "GuildGive":
                     HandleGuildRequest(p, e, events);
                     GuildQuestEvents(p, events);
                     break;

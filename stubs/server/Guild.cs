@@ -79,6 +79,48 @@ namespace GameServerStandIn
             return model.system.GuildBuyResult.Success;
         }
 
+        // GuildGive(itemTID, startingAmount, playerAmounts): an officer or the leader gives each
+        // member named ({playerID, amount}) that many of an item of the guild's inventory, which
+        // must still hold startingAmount of it; the items move by the game's inventory rules and
+        // each recipient is sent its player (with this answer, or with its next request).
+        model.system.GuildGiveResult GuildGive(GamePlayer gp, model.entity.ModelEntity guild, haxe.lang.ParamEnum e, List<object> events)
+        {
+            if (guild == null) return model.system.GuildGiveResult.NotInGuild;
+            model.component.guild.GuildComponent c = GuildComponentOf(guild);
+            if (!c.checkRank(gp.PlayerID, model.component.guild.GuildRank.Officer, new haxe.lang.Null<bool>(true, true)))
+                return model.system.GuildGiveResult.InsufficientMemberRank;
+            string itemTID = haxe.lang.Runtime.toString(e.@params[0]);
+            haxe.root.Array<object> amounts = e.@params[2] as haxe.root.Array<object>;
+            List<GamePlayer> recipients = new List<GamePlayer>();
+            haxe.root.Array<object> notMembers = new haxe.root.Array<object>(new object[0]);
+            int total = 0;
+            for (int i = 0; amounts != null && i < amounts.length; i++)
+            {
+                string id = haxe.lang.Runtime.toString(haxe.root.Reflect.field(amounts[i], "playerID"));
+                PlayerRecord owner;
+                if (id == null || !c.members.exists(id) || !m_accountsByPlayerID.TryGetValue(id, out owner)) notMembers.push(id);
+                else recipients.Add(owner.Players.Find(x => x.PlayerID == id));
+                total += haxe.lang.Runtime.toInt(haxe.root.Reflect.field(amounts[i], "amount"));
+            }
+            if (notMembers.length > 0) return model.system.GuildGiveResult.FailForPlayers(notMembers);
+            PlayerInventory bank = new PlayerInventory((model.entity.ModelEntity)gp.Entity, guild);
+            model.Result held = bank.getAmountByTemplateID(itemTID, model.system.InventoryOwner.Guild);
+            Answer taken = new Answer();
+            if (held.index == 1 && haxe.lang.Runtime.toInt(held.@params[0]) == haxe.lang.Runtime.toInt(e.@params[1]) && total <= haxe.lang.Runtime.toInt(held.@params[0]))
+                bank.removeItemByID(itemTID, new haxe.lang.Null<int>(total, true), model.system.InventoryOwner.Guild, taken);
+            if (!taken.Succeeded) return model.system.GuildGiveResult.StartingAmountMismatch;
+            events.Add(GuildUpdated(guild));
+            for (int i = 0; i < recipients.Count; i++)
+            {
+                model.entity.ModelEntity member = (model.entity.ModelEntity)recipients[i].Entity;
+                new PlayerInventory(member).Add(this, itemTID, null, haxe.lang.Runtime.toInt(haxe.root.Reflect.field(amounts[i], "amount")), model.system.InventoryOwner.Player);
+                object updated = ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(member, null), null));
+                if (recipients[i] == gp) events.Add(updated);
+                else AddPendingEvent(recipients[i].PlayerID, updated);
+            }
+            return model.system.GuildGiveResult.Success;
+        }
+
         // PlayerAddPerk (or PlayerRemovePerk) for each perk that the levels the guild has reached
         // give a member of the faction.
         static void GuildPerkEvents(model.entity.ModelEntity guild, model.Faction faction, bool add, List<object> events)
@@ -141,8 +183,8 @@ namespace GameServerStandIn
         // player to an open guild or its application to one that takes applications; GuildLeave
         // mirrors what the client did (a member leaves, a leader alone ends the guild);
         // GuildAddMember lets an officer or the leader approve an applicant; GuildUpdate takes an
-        // officer's or the leader's settings; GuildBuy is answered as above (GuildBuyResponse,
-        // after the guild).
+        // officer's or the leader's settings; GuildBuy and GuildGive are answered as above
+        // (GuildBuyResponse, GuildGiveResponse, after the guild).
         void HandleGuildRequest(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
             GamePlayer gp = ActingPlayer(p);
@@ -278,6 +320,9 @@ namespace GameServerStandIn
                     events.Add(ServerEvent("GuildBuyResponse", bought));
                     break;
                 }
+                case "GuildGive":
+                    events.Add(ServerEvent("GuildGiveResponse", GuildGive(gp, guild, e, events)));
+                    break;
                 case "GuildUpdate":
                 {
                     if (guild == null) break;
