@@ -33,10 +33,7 @@ namespace GameServerStandIn
         // The player's open request, posted to its guild's chat channel now.
         void PostBorrowRequest(GamePlayer gp, model.component.player.PlayerComponent pc, model.component.player.PlayerBorrowUnitComponent borrow)
         {
-            string channel = haxe.root.Std.@string(model.ChatChannel.Guild(pc.guildID));
-            List<object> messages;
-            if (!m_chatByChannel.TryGetValue(channel, out messages)) m_chatByChannel[channel] = messages = new List<object>();
-            messages.Add(new model.chat.BorrowRequestMessageData(gp.PlayerID, gp.Name, borrow.lastRequestMessage, borrow.requestID,
+            PostGuildChat(pc.guildID, new model.chat.BorrowRequestMessageData(gp.PlayerID, gp.Name, borrow.lastRequestMessage, borrow.requestID,
                 new haxe.lang.Null<double>(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), true)));
         }
 

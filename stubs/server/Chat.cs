@@ -37,6 +37,15 @@ namespace GameServerStandIn
             return info;
         }
 
+        // A message the server posts to a guild's chat channel.
+        void PostGuildChat(string guildID, object message)
+        {
+            string channel = haxe.root.Std.@string(model.ChatChannel.Guild(guildID));
+            List<object> messages;
+            if (!m_chatByChannel.TryGetValue(channel, out messages)) m_chatByChannel[channel] = messages = new List<object>();
+            messages.Add(message);
+        }
+
         // ChatLoad [channel, startTime]: ChatUpdated with the channel's messages newer than
         // startTime (by their own time field), but those of the players the account muted
         // (ChatBlock), as the client reads them, {messages, playerInfo}: the messages and what the

@@ -139,6 +139,14 @@ namespace GameServerStandIn
                 model.system.RewardsReturnItemEntry reward = (model.system.RewardsReturnItemEntry)rewards.items[i];
                 rules.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded);
             }
+            // Guild currency bought for the guild's bank is told in its chat, as StoreSystem.buy does.
+            model.component.player.PlayerComponent buyer = player.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
+            if (store.store == model.component.store.StoreType.GuildCurrency && buyer.guildID != null)
+            {
+                model.chat.GuildCurrencyBuyMessageData note = new model.chat.GuildCurrencyBuyMessageData(buyer.displayName, store.name);
+                note.time = Now();
+                PostGuildChat(buyer.guildID, note);
+            }
             events.Add(ServerEvent("PurchaseComplete", storeEntryID, model.system.PurchaseCompleteReturn.Purchased(rewards)));
         }
     }
