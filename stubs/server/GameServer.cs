@@ -773,6 +773,8 @@ namespace GameServerStandIn
                 case "GuildLeave":
                 case "GuildAddMember":
                 case "GuildUpdate":
+                case "GuildBuy":
+                case "GuildGive":
                     HandleGuildRequest(p, e, events);
                     GuildQuestEvents(p, events);
                     break;
