@@ -34,7 +34,7 @@ namespace GameServerStandIn
         void PostBorrowRequest(GamePlayer gp, model.component.player.PlayerComponent pc, model.component.player.PlayerBorrowUnitComponent borrow)
         {
             PostGuildChat(pc.guildID, new model.chat.BorrowRequestMessageData(gp.PlayerID, gp.Name, borrow.lastRequestMessage, borrow.requestID,
-                new haxe.lang.Null<double>(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), true)));
+                new haxe.lang.Null<double>(Now(), true)));
         }
 
         // The borrow requests of the account's player, by BorrowSystem's rules (see each case).
