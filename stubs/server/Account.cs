@@ -75,6 +75,24 @@ namespace GameServerStandIn
                 gp.Asleep = false;
                 model.entity.ModelEntity entity = serialization.Inflater.run(serialization.Deflater.run(gp.Entity, null), null) as model.entity.ModelEntity;
                 if (entity != null && entity.awaken(false).index == 1) gp.Entity = entity;
+                if (entity != null) KeepInstanceIDsPast(entity);
+            }
+        }
+
+        // A new entity's instance ID is its template ID and a count (ModelEntity.s_nextInstance)
+        // that starts again at 0 with each start: the count goes on past the IDs of the entities a
+        // player read back holds, so that one made for it now (a pack's units) takes none of theirs.
+        static void KeepInstanceIDsPast(model.entity.ModelEntity player)
+        {
+            model.component.container.ContainerComponent container = player.getComponent_<model.component.container.ContainerComponent>(typeof(model.component.container.ContainerComponent));
+            model.Result held = container == null ? null : container.getEntitiesRecursive();
+            if (held == null || held.index != 1) return;
+            haxe.ds._StringMap.StringMapKeyIterator<object> ids = new haxe.ds._StringMap.StringMapKeyIterator<object>((haxe.ds.StringMap<object>)held.@params[0]);
+            while (haxe.lang.Runtime.toBool(ids.hasNext()))
+            {
+                string id = haxe.lang.Runtime.toString(ids.next());
+                int n;
+                if (int.TryParse(id.Substring(id.LastIndexOf(':') + 1), out n) && n >= model.entity.ModelEntity.s_nextInstance) model.entity.ModelEntity.s_nextInstance = n + 1;
             }
         }
 
