@@ -19,7 +19,7 @@ public class BorrowStartTests
 
     // A second device's player on the same server: its account (/token), login and player, each
     // request sent as the client sends it (the client's serialization) and its events read back.
-    sealed class Mate
+    internal sealed class Mate
     {
         static readonly HttpClient s_http = new HttpClient();
         readonly string m_url;
@@ -66,7 +66,7 @@ public class BorrowStartTests
         return found;
     }
 
-    static string UnitOf(model.entity.ModelEntity player, int index)
+    internal static string UnitOf(model.entity.ModelEntity player, int index)
     {
         model.Result units = model.system.InventorySystem.getInstance().getItemsByTypeForPlayer(player, model.system.InventoryType.Unit);
         Assert.Equal(1, units.index);

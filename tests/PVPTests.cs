@@ -341,6 +341,48 @@ public class PVPTests : System.IDisposable
         }
     }
 
+    // A zombie's PVP fight, through the start: the server makes the opponent a human player (a
+    // second account on the same server) and the fight's map the zombie PVP map, procedural, with
+    // the human's team laid in where the generator placed human units (each then carries the
+    // level the defender's unit has); the fight is then ended from the pause menu.
+    [Fact]
+    public void AZombiesPVPFightHasTheHumanDefendersTeamOnAZombieMap()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Zed", "btnJoinInfected");
+            BorrowStartTests.Mate alice = new BorrowStartTests.Mate(game.Server.Url);
+            haxe.root.Array<object> team = new haxe.root.Array<object>();
+            for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(alice.Player, i));
+            alice.Send(model.network.ServerRequest.PlayerSetTeam(team));
+            haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
+            haxe.root.Array<object> deck = new haxe.root.Array<object>();
+            for (int i = 0; i < units.length; i++) deck.push(((ModelEntity)units[i]).instanceID);
+            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+            controller.gamemode.CombatGameMode combat = null;
+            StartedGame.FramesUntil(() =>
+            {
+                combat = (controller.gamemode.CombatGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.CombatGameMode));
+                return combat != null && combat.gameMap != null;
+            }, "the PVP fight");
+
+            model.component.gamemap.ProceduralGameMapComponent map = Assert.IsType<model.component.gamemap.ProceduralGameMapComponent>(combat.gameMap);
+            Assert.NotNull(map.entity.getComponent_<model.component.mission.ZombieMissionScoringComponent>(typeof(model.component.mission.ZombieMissionScoringComponent)));
+            int defenders = 0;
+            for (int i = 0; i < map.generatorResult.entities.length; i++)
+            {
+                model.component.space.EntityCreationInfo placed = (model.component.space.EntityCreationInfo)map.generatorResult.entities[i];
+                if (!placed.templateID.StartsWith("item_unit_h_")) continue;
+                defenders++;
+                Assert.Equal(1, haxe.lang.Runtime.toInt(haxe.lang.Runtime.callField(placed.templateParameters, "get", 5144726, new haxe.root.Array<object>(new object[] { "_generatedLevel" }))));
+            }
+            Assert.InRange(defenders, 4, 6);
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)/playGroup/btnPause");
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_pause(Clone)/btnEnd");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.ResultsGameMode)), "the fight's end");
+        }
+    }
+
     // A new player's PVP record as its client holds it: the player template's tuning (five
     // stamina, a point each 30 minutes) and full stamina, so the arena's attack is open to it.
     [Fact]

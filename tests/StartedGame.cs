@@ -157,9 +157,9 @@ public sealed class StartedGame : IDisposable
 
     // A new player of the human faction, as the README's start makes one: the faction, then a
     // name of its own; the game goes on to the world map with the metagame's HUD.
-    public void NewPlayer(string name)
+    public void NewPlayer(string name, string faction = "btnJoinSurvivors")
     {
-        Tap("btnJoinSurvivors");
+        Tap(faction);
         Type("textEntryUsername", name + Guid.NewGuid().ToString("N").Substring(0, 6));
         Tap("btnSubmit");
         FramesUntil(() => InMode(typeof(controller.gamemode.WorldMapGameMode))

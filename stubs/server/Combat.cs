@@ -49,7 +49,7 @@ namespace GameServerStandIn
             model.tpl.ModelEntityTemplate mapTemplate = missionC == null || missionC.mapTemplate == null ? null : Template(missionC.mapTemplate);
             // The client finds the fight's map under this ID (CombatSystem.getMapFromPlayer).
             object map = mapTemplate == null ? null
-                : IsProcedural(mapTemplate) ? (object)GenerateMap(mapTemplate, missionC.seed)
+                : IsProcedural(mapTemplate) ? (object)WithOpponentTeam(mission, mapTemplate, GenerateMap(mapTemplate, missionC.seed))
                 : Create(mapTemplate, "wz:{player:id:" + gp.PlayerID + "}:map");
             if (map == null)
             {

@@ -5,7 +5,8 @@
 // defence and attack logs, the league of the points (PVPRatingComponent.getLeague) and a season's
 // rewards (PVPSeasonComponent.getRewardsForRank).
 //   CombatStart of a PVP fight (Combat.cs hands it here): its opponent, a player of the other
-//                   faction (for revenge the one named), in the mission's MissionPVPComponent;
+//                   faction (for revenge the one named), in the mission's MissionPVPComponent,
+//                   its team laid onto a procedural map by the map's own rule (mutateForPVP);
 //                   the attacker pays its stamina and is in the world's season from then on;
 //   CombatComplete of a PVP fight: both players' points move, the defender logs the attack, and
 //                   each is sent its player (the defender with its next request) and its rank
@@ -123,6 +124,22 @@ namespace GameServerStandIn
             opponentPVP.defenseLock = gp.PlayerID;
             events.Add(ServerEvent("PlayerUpdated", Snapshot(player)));
             return true;
+        }
+
+        // The procedural map of a PVP fight holds the opponent's team (MissionPVPComponent.units) as
+        // the game's map lays it in (ProceduralGameMapComponent.mutateForPVP, at the opponent's
+        // level: in place of the units the generator placed, or in its horde spawners); other
+        // fights' maps pass as they are. Null when the team can't be laid in.
+        model.mapgen.MapGeneratorResult WithOpponentTeam(model.entity.ModelEntity mission, model.tpl.ModelEntityTemplate mapTemplate, model.mapgen.MapGeneratorResult result)
+        {
+            model.component.mission.MissionPVPComponent fight = mission.getComponent_<model.component.mission.MissionPVPComponent>(typeof(model.component.mission.MissionPVPComponent));
+            if (result == null || fight == null || fight.units == null) return result;
+            model.component.gamemap.ProceduralGameMapComponent map = Component<model.component.gamemap.ProceduralGameMapComponent>(mapTemplate);
+            // The map's placed entities are the result's: the team is laid into the result sent.
+            map.initializeFromMapServer(result);
+            Answer laid = new Answer();
+            map.mutateForPVP(fight.playerInfo.level, fight.units, laid);
+            return laid.Succeeded ? result : null;
         }
 
         // The units of a player's team (the one it last set, else its entity's loadout), from its
