@@ -28,12 +28,12 @@ public class BorrowStartTests
         public readonly string Name = "Bob" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
         public model.entity.ModelEntity Player;
 
-        public Mate(string url)
+        public Mate(string url, model.Faction faction = model.Faction.Human)
         {
             m_url = url;
             m_token = (string)Events(s_http.GetAsync(url + "/token").Result)[0].@params[0];
             Send(ServerRequest.AccountLogin("session-" + PlayerID));
-            foreach (ServerEvent e in Send(ServerRequest.PlayerCreate(Name, PlayerID, model.Faction.Human, model.Language.English, false)))
+            foreach (ServerEvent e in Send(ServerRequest.PlayerCreate(Name, PlayerID, faction, model.Language.English, false)))
                 if (haxe.root.Type.enumConstructor(e) == "PlayerUpdated") Player = (model.entity.ModelEntity)e.@params[0];
             // As the client takes a player it is sent.
             Assert.Equal(1, Player.awaken(false).index);

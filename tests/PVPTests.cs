@@ -383,6 +383,31 @@ public class PVPTests : System.IDisposable
         }
     }
 
+    // The defence log: a zombie player (a second account on the same server) fights the human in
+    // PVP; the human's client gets its player with the attack logged at its next world refresh,
+    // and the log the PVP tab's button opens lists the attacker by name.
+    [Fact]
+    public void AZombiesAttackIsListedInTheHumansDefenseLog()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Alice");
+            BorrowStartTests.Mate zed = new BorrowStartTests.Mate(game.Server.Url, model.Faction.Zombie);
+            haxe.root.Array<object> team = new haxe.root.Array<object>();
+            for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(zed.Player, i));
+            zed.Send(model.network.ServerRequest.CombatStart("mission_pvp_z", "pvp_arena", model.CombatType.PVP, team, new haxe.root.Array<object>(), 7));
+            zed.Send(model.network.ServerRequest.CombatComplete(model.CombatType.PVP, 50, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null));
+            StartedGame.FramesUntil(() =>
+            {
+                ModelEntity player = (ModelEntity)StartedGame.Session.getPlayer().@params[0];
+                return player.getComponent_<model.component.player.PlayerPVPComponent>(typeof(model.component.player.PlayerPVPComponent)).getDefenseLog().length == 1;
+            }, "the attack in the defence log", 6000);
+            Assert.Same(Nothing.Success, ((ngui.worldshortcuts.PVPWorldShortcut)ngui.worldshortcuts.PVPWorldShortcut.__hx_createEmpty()).onClickDefenseLog());
+            string name = "UIRoot(Clone)/Camera/Anchor/layout_PVPDefenseLog(Clone)/defenseLog/defenseLogEntry/defaultGroup/playerNameField";
+            StartedGame.FramesUntil(() => StartedGame.Find(name) != null && StartedGame.Text(name) == zed.Name, "the attacker's name in the log");
+        }
+    }
+
     // A new player's PVP record as its client holds it: the player template's tuning (five
     // stamina, a point each 30 minutes) and full stamina, so the arena's attack is open to it.
     [Fact]
