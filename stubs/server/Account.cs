@@ -66,7 +66,8 @@ namespace GameServerStandIn
         // The account's players read back from the file, awakened as the client awakens the ones it
         // is sent (their containers make their sinks): each is read again first, as the game's
         // templates (their fields that are not stored) are at hand only once the game has loaded
-        // them, before its account logs in.
+        // them, before an account logs in (Login wakes every account's, since another player's
+        // request may need them: a PVP opponent, a player's info, a guild member).
         void AwakenPlayers(PlayerRecord p)
         {
             foreach (GamePlayer gp in p.Players)

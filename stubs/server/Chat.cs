@@ -19,7 +19,6 @@ namespace GameServerStandIn
         {
             PlayerRecord owner;
             if (playerID == null || !m_accountsByPlayerID.TryGetValue(playerID, out owner)) return null;
-            AwakenPlayers(owner);
             GamePlayer known = owner.Players.Find(x => x.PlayerID == playerID);
             model.PlayerInfo info = new model.PlayerInfo();
             info.id = playerID;

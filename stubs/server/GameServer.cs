@@ -897,7 +897,7 @@ namespace GameServerStandIn
         object Login(PlayerRecord p, string sessionID)
         {
             double now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            AwakenPlayers(p);
+            foreach (PlayerRecord q in m_accountsByPlayerID.Values) AwakenPlayers(q);
             p.SessionID = sessionID;
             if (p.Salt == null) p.Salt = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
             model.component.account.AccountComponent account = new model.component.account.AccountComponent();

@@ -27,13 +27,11 @@ namespace GameServerStandIn
             return player == null ? null : player.getComponent_<model.component.player.PlayerPVPComponent>(typeof(model.component.player.PlayerPVPComponent));
         }
 
-        // The entity of a player the server keeps (one read back from the state file is awakened
-        // first, as at its account's login); null for an unknown one.
+        // The entity of a player the server keeps; null for an unknown one.
         model.entity.ModelEntity PlayerEntityOf(string playerID)
         {
             PlayerRecord owner;
             if (playerID == null || !m_accountsByPlayerID.TryGetValue(playerID, out owner)) return null;
-            AwakenPlayers(owner);
             GamePlayer known = owner.Players.Find(x => x.PlayerID == playerID);
             return known == null ? null : known.Entity as model.entity.ModelEntity;
         }
