@@ -174,8 +174,16 @@ namespace account
 		}
 		
 		
+		/// <summary>
+		/// Success carries true: the reset was done.
+		/// </summary>
 		public virtual void onPasswordReset(global::account.AuthResult result, global::haxe.lang.Function handler)
 		{
+			if (result.index == 1)
+			{
+				result = global::account.AuthResult.Success(true);
+			}
+			
 			handler.__hx_invoke1_o(0.0, result);
 		}
 		
