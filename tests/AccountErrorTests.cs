@@ -3,7 +3,8 @@ using Xunit;
 
 // account's error paths, through the start: the game server's refusals on the email screens (a
 // wrong password, a reset for an address it does not know) show the game's error popup, and its
-// OK gives the screen back with its button working.
+// OK gives the screen back with its button working; a reset for a known address shows the success
+// popup, whose continue gives the faction screen back.
 [Collection("game")]
 public class AccountErrorTests
 {
@@ -20,7 +21,7 @@ public class AccountErrorTests
     }
 
     [Fact]
-    public void WrongPasswordAndUnknownAddressForResetShowTheErrorPopup()
+    public void WrongPasswordAndResetsShowTheirPopups()
     {
         using (StartedGame game = new StartedGame())
         {
@@ -32,6 +33,13 @@ public class AccountErrorTests
             StartedGame.Tap(Login + "btnLogin");
             PopupSays("login_email_error");
             Assert.True(StartedGame.Find(Login + "btnLogin").GetComponent<UIButton>().isEnabled);
+
+            StartedGame.Tap(Login + "btnForgotPW");
+            StartedGame.Type(Reset + "textEntryUsername", email);
+            StartedGame.Tap(Reset + "btnSubmit");
+            Assert.Equal("forgot_password_success_title", StartedGame.Text(Screens + "layout_notification(Clone)/titleField"));
+            StartedGame.Tap(Screens + "layout_notification(Clone)/messageGroup/btnConfirm");
+            StartedGame.Tap(Screens + "layout_FactionSelect(Clone)/btnLogin");
 
             StartedGame.Tap(Login + "btnForgotPW");
             StartedGame.Type(Reset + "textEntryUsername", JobGame.NewEmail());
