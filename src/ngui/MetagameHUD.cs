@@ -656,7 +656,8 @@ namespace ngui
 		
 		/// <summary>
 		/// Brings the top bar up to date: the player's name, level and progress to the next level
-		/// (full at the top level), and the currencies the player holds.
+		/// (full at the top level), the guild's frame in the same form while the player's guild is
+		/// loaded (the join-a-guild button otherwise), and the currencies the player holds.
 		/// </summary>
 		public virtual global::model.Result refreshTopBar()
 		{
@@ -678,6 +679,23 @@ namespace ngui
 			global::model.entity.ModelEntity player = ((global::model.entity.ModelEntity) (((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer().@params[0]) );
 			string name = player.getComponent<global::model.component.player.PlayerComponent>(typeof(global::model.component.player.PlayerComponent)).displayName;
 			this.m_playerInfo.refresh(name, global::haxe.lang.Runtime.toInt(level.@params[0]), ( span == 0 ) ? 1.0 : ( global::haxe.lang.Runtime.toInt(xp.@params[0]) / ((double) (span) ) ));
+			global::model.Result inGuild = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).isGuildLoaded();
+			if (( inGuild.index == 0 ))
+			{
+				return inGuild;
+			}
+			
+			bool hasGuild = global::haxe.lang.Runtime.toBool(inGuild.@params[0]);
+			this.m_guildInfo.gameObject.SetActive(hasGuild);
+			this.m_joinGuildGroup.setShowing(!(hasGuild));
+			if (hasGuild)
+			{
+				global::model.entity.ModelEntity guild = ((global::model.entity.ModelEntity) (global::model.system.GuildSystem.instance.getPlayerGuild().@params[0]) );
+				global::model.component.guild.GuildAdvancementComponent guildAdvancement = guild.getComponent<global::model.component.guild.GuildAdvancementComponent>(typeof(global::model.component.guild.GuildAdvancementComponent));
+				int guildSpan = guildAdvancement.getXPRequiredForNextLevel();
+				this.m_guildInfo.refresh(global::model.component.guild.GuildComponent.getComponentFromEntity(guild).name, guildAdvancement.getLevel(), ( guildSpan == 0 ) ? 1.0 : ( guildAdvancement.getXPForCurrentLevel() / ((double) (guildSpan) ) ));
+			}
+			
 			for (int i = 0; i < this.m_currencyDisplays.Length; i++)
 			{
 				if (( this.m_currencyDisplays[i] != null ))
