@@ -646,8 +646,11 @@ namespace GameServerStandIn
                     // client holds it when the login answer comes.
                     if (p.Players.Count > 0 && p.Players[p.Players.Count - 1].Entity != null)
                     {
-                        // Its quests of the day first (Quest.cs).
+                        // Its quests of the day first (Quest.cs), and a member its guild
+                        // (Guild.cs), which the client loads with the player.
                         BestowDailyQuests((model.entity.ModelEntity)p.Players[p.Players.Count - 1].Entity);
+                        model.entity.ModelEntity guild = GuildOf((model.entity.ModelEntity)p.Players[p.Players.Count - 1].Entity);
+                        if (guild != null) events.Add(GuildUpdated(guild));
                         events.Add(ServerEvent("PlayerUpdated", p.Players[p.Players.Count - 1].Entity));
                     }
                     events.Add(Login(p, haxe.lang.Runtime.toString(e.@params[0])));
