@@ -286,6 +286,40 @@ public class GuildTests
         }
     }
 
+    // Leaving, through the start: a player joins another's open guild, the game starts over and
+    // logs in again (as after a long pause), the HUD shows the guild, and the player leaves it from
+    // the guild screen; the level perks the guild gave are taken away with no error screen, and
+    // the HUD offers a guild to join again.
+    [Fact]
+    public void APlayerLeavesTheGuildItIsInAtALogin()
+    {
+        const string Anchor = "UIRoot(Clone)/Camera/Anchor/";
+        const string TopBar = Anchor + "layout_MetagameHUD(Clone)/topBar/";
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Dave");
+            BorrowStartTests.Mate carol = new BorrowStartTests.Mate(game.Server.Url);
+            string guildID = (string)carol.Send(model.network.ServerRequest.GuildCreate("Open Squad", "", "", 1, GuildRecruitmentStatus.Open, Language.English))
+                .Find(e => haxe.root.Type.enumConstructor(e) == "GuildJoin").@params[0];
+            model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.GuildJoin(guildID), default(haxe.lang.Null<bool>));
+            StartedGame.FramesUntil(() => StartedGame.Session.getPlayerComponent().guildID != null, "guild joined");
+
+            controller.gamemode.RootGameMode.gotoInitial(null, UnitStartTests.OnResult);
+            StartedGame.FramesUntil(() => !StartedGame.InMode(typeof(controller.gamemode.WorldMapGameMode)), "the game starting over");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.WorldMapGameMode))
+                && UnityEngine.GameObject.Find(TopBar + "guildFrame/playerNameField") != null, "the guild on the HUD");
+            Assert.Equal("Open Squad", StartedGame.Text(TopBar + "guildFrame/playerNameField"));
+
+            StartedGame.Tap(TopBar + "btnGuild");
+            StartedGame.Tap(Anchor + "layout_Guild(Clone)/detailGroup/memberGroup/btnLeave");
+            StartedGame.Tap(Anchor + "layout_notification(Clone)/messageGroup/btnConfirm");
+            UnitStartTests.Settled();
+            Assert.False(StartedGame.InMode(typeof(controller.gamemode.ErrorGameMode)));
+            Assert.Null(StartedGame.Session.getPlayerComponent().guildID);
+            Assert.Equal("meta_join_guild", StartedGame.Text(TopBar + "joinGuildGroup/Label"));
+        }
+    }
+
     // What the guild lists show of a guild is read back from its metadata: name, faction,
     // recruitment, language, member count and minimum level.
     [Fact]

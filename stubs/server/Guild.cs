@@ -121,17 +121,24 @@ namespace GameServerStandIn
             return model.system.GuildGiveResult.Success;
         }
 
-        // PlayerAddPerk (or PlayerRemovePerk) for each perk that the levels the guild has reached
-        // give a member of the faction.
-        static void GuildPerkEvents(model.entity.ModelEntity guild, model.Faction faction, bool add, List<object> events)
+        // Each perk that the levels the guild has reached give a member of the player's faction,
+        // added to (or taken from) the player kept here, whom later answers and logins send
+        // whole, and a PlayerAddPerk (or PlayerRemovePerk) for the client.
+        static void GuildPerkEvents(model.entity.ModelEntity guild, model.component.player.PlayerComponent player, bool add, List<object> events)
         {
             model.component.guild.GuildAdvancementComponent advancement = guild.getComponent_<model.component.guild.GuildAdvancementComponent>(typeof(model.component.guild.GuildAdvancementComponent));
+            model.component.player.PlayerPerksComponent held = player.entity.getComponent_<model.component.player.PlayerPerksComponent>(typeof(model.component.player.PlayerPerksComponent));
             double now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             for (int level = 1; level <= advancement.getLevel(); level++)
             {
-                haxe.root.Array<object> perks = advancement.getPerksForLevel(faction, level);
+                haxe.root.Array<object> perks = advancement.getPerksForLevel(player.faction, level);
                 for (int i = 0; i < perks.length; i++)
-                    events.Add(add ? ServerEvent("PlayerAddPerk", perks[i], model.component.perk.PerkAttribution.GuildLevel, now) : ServerEvent("PlayerRemovePerk", perks[i]));
+                {
+                    string perk = haxe.lang.Runtime.toString(perks[i]);
+                    if (add) held.addPerk(perk, model.component.perk.PerkAttribution.GuildLevel, now);
+                    else held.removePerk(perk);
+                    events.Add(add ? ServerEvent("PlayerAddPerk", perk, model.component.perk.PerkAttribution.GuildLevel, now) : ServerEvent("PlayerRemovePerk", perk));
+                }
             }
         }
 
@@ -256,7 +263,7 @@ namespace GameServerStandIn
                     player.setGuildID(guildID);
                     events.Add(ServerEvent("GuildJoin", guildID));
                     events.Add(GuildUpdated(guild));
-                    GuildPerkEvents(guild, player.faction, true, events);
+                    GuildPerkEvents(guild, player, true, events);
                     break;
                 }
                 case "GuildJoin":
@@ -269,7 +276,7 @@ namespace GameServerStandIn
                         player.setGuildID(c.guildID);
                         events.Add(ServerEvent("GuildJoin", c.guildID));
                         events.Add(GuildUpdated(joined));
-                        GuildPerkEvents(joined, player.faction, true, events);
+                        GuildPerkEvents(joined, player, true, events);
                     }
                     else if (c.canRequestMembership())
                     {
@@ -292,7 +299,7 @@ namespace GameServerStandIn
                     }
                     else c.removeMember(gp.PlayerID);
                     player.setGuildID(null);
-                    GuildPerkEvents(guild, player.faction, false, events);
+                    GuildPerkEvents(guild, player, false, events);
                     break;
                 }
                 case "GuildAddMember":
@@ -307,7 +314,7 @@ namespace GameServerStandIn
                     {
                         member.setGuildID(c.guildID);
                         List<object> joinedEvents = new List<object> { ServerEvent("GuildJoin", c.guildID), GuildUpdated(guild) };
-                        GuildPerkEvents(guild, member.faction, true, joinedEvents);
+                        GuildPerkEvents(guild, member, true, joinedEvents);
                         foreach (object ev in joinedEvents) AddPendingEvent(memberID, ev);
                     }
                     events.Add(ServerEvent("GuildMemberApproved", memberID, added));
