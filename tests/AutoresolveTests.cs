@@ -96,4 +96,27 @@ public class AutoresolveTests
             Assert.Contains("Psychic", WorldGame.Error(unitSystem.fitUnitsToPowerTypes(units, 2, Needs("Psychic", 10))));
         }
     }
+
+    // The quick fight's confirm (AutoresolveFullStamina) from a new player's team, whose units
+    // hold 3 stamina each: the game server fights San Francisco's patrol out three times (as many
+    // fights as the team's least stamina, which the client prices the start at), each fight
+    // spending every unit's stamina cost of 1, and the autoresolve screen totals the three fights'
+    // points.
+    [Fact]
+    public void AQuickFightsConfirmFightsUntilTheTeamsStaminaIsSpent()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Quick");
+            ModelEntity poi = WorldGame.Value<ModelEntity>(model.system.WorldSystem.m_instance.getWorldLocationByTemplateID("poi_san_francisco"));
+            ModelEntity mission = WorldGame.Value<ModelEntity>(ModelEntity.getSingleton("mission_h_patrol", null));
+            Assert.Equal(1, ngui.StartMissionHelper.attemptStartMission(CombatType.AutoresolveFullStamina, poi, mission, null, 0, null).index);
+
+            UILabel total = StartedGame.Find("UIRoot(Clone)/Camera/Anchor/layout_autoresolve(Clone)/totalGroup/totalScoreField").GetComponent<UILabel>();
+            StartedGame.FramesUntil(() => total.text == "300", "the three fights' 300 points", 3000);
+            haxe.root.Array<object> team = WorldGame.Value<haxe.root.Array<object>>(model.system.PlayerSystem.instance.getTeam(default(haxe.lang.Null<bool>)));
+            for (int i = 0; i < team.length; i++)
+                Assert.Equal(0, UnitStartTests.UnitComponent(WorldGame.Value<ModelEntity>(model.system.InventorySystem.m_instance.getItemByInstanceID((string)team[i], null))).get_staminaCurrent());
+        }
+    }
 }

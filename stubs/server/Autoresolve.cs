@@ -1,13 +1,15 @@
 // The game server stand-in's autoresolve (quick fight; see GameServer.cs for the server itself):
-// a CombatStart of an Autoresolve type is fought out here at once instead of on the client. The
-// mission is made as for a fight (Combat.cs) from what the request names; its score is reckoned
-// from the team sent against the power the mission asks of each kind (autoresolvePowerTypes); the
-// player gets the result by the game's own rules: a win of the location's next campaign day
-// counts in its progression (PlayerProgressionStatsComponent), and the rewards of each tier the
-// score reaches (MissionComponent.getAllMissionRewardsForVictoryPoints) go to its inventory. The
-// client is sent the player as it is then (PlayerUpdated), a win that completes the location's
-// campaign (PlayerLocationCompleted, as for a fight), then the mission and its score
-// (AutoresolveEnd), from which it shows the same rewards.
+// a CombatStart of an Autoresolve type is fought out here at once instead of on the client, once
+// or, for the quick fight's confirm, as often as the team's stamina allows. Each mission is made
+// as for a fight (Combat.cs) from what the request names; its score is reckoned from the team sent
+// against the power the mission asks of each kind (autoresolvePowerTypes); the units sent spend
+// the mission's stamina as at a fight's end (Units.cs) and the player gets the result by the
+// game's own rules: a win of the location's next campaign day counts in its progression
+// (PlayerProgressionStatsComponent), and the rewards of each tier the score reaches
+// (MissionComponent.getAllMissionRewardsForVictoryPoints) go to its inventory. The client is sent
+// each unit's stamina (UnitUpdated), the player as it is then (PlayerUpdated), a win that completes
+// the location's campaign (PlayerLocationCompleted, as for a fight), then the missions and their
+// scores (AutoresolveEnd), from which it shows the same rewards.
 using System;
 using System.Collections.Generic;
 
@@ -16,30 +18,59 @@ namespace GameServerStandIn
     public sealed partial class GameServer
     {
         // CombatStart(missionID, worldLocationID, combatType, unitIDs, borrowedUnitIDs, seed) of combat
-        // type Autoresolve or AutoresolveFullStamina, answered as above; a mission the data does not
-        // hold or a unit the player does not have is refused (CombatStartFailed). False for the other
-        // combat types, which are fought on the client.
+        // type Autoresolve (one fight) or AutoresolveFullStamina (the quick fight's confirm: as many
+        // fights as QuickFights counts), answered as above, each fight spending the mission's
+        // stamina of the units sent (SpendStamina, as a fought mission's end does); a mission the
+        // data does not hold or a unit the player does not have is refused (CombatStartFailed).
+        // False for the other combat types, which are fought on the client.
         bool StartAutoresolve(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
             string combatType = haxe.root.Type.enumConstructor(e.@params[2]);
             if (combatType != "Autoresolve" && combatType != "AutoresolveFullStamina") return false;
             GamePlayer gp = CurrentPlayer(p);
             model.entity.ModelEntity player = gp == null ? null : gp.Entity as model.entity.ModelEntity;
-            model.entity.ModelEntity mission = player == null ? null : NewMission(gp, player, e);
-            model.component.mission.MissionComponent m = mission == null ? null
-                : mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
-            if (m == null)
+            haxe.root.Array<object> unitIDs = e.@params[3] as haxe.root.Array<object>;
+            List<string> sent = new List<string>();
+            for (int i = 0; unitIDs != null && i < unitIDs.length; i++) sent.Add(haxe.lang.Runtime.toString(unitIDs[i]));
+            int fights = combatType == "AutoresolveFullStamina" && player != null ? QuickFights(player, sent) : 1;
+            haxe.root.Array<object> missions = new haxe.root.Array<object>(new object[0]);
+            haxe.root.Array<int> scores = new haxe.root.Array<int>(new int[0]);
+            model.component.mission.MissionComponent m = null;
+            bool completed = false;
+            for (int i = 0; i < fights; i++)
             {
-                events.Add(ServerEvent("CombatStartFailed"));
-                return true;
+                model.entity.ModelEntity mission = player == null ? null : NewMission(gp, player, e);
+                m = mission == null ? null : mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
+                if (m == null)
+                {
+                    events.Add(ServerEvent("CombatStartFailed"));
+                    return true;
+                }
+                int score = AutoresolveScore(m, TeamPower(InventoryOf(player), unitIDs));
+                m.vpsEarned = score;
+                SpendStamina(player, m, sent, events);
+                completed |= GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0);
+                missions.push(mission);
+                scores.push(score);
             }
-            int score = AutoresolveScore(m, TeamPower(InventoryOf(player), e.@params[3] as haxe.root.Array<object>));
-            m.vpsEarned = score;
-            bool completed = GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0);
             events.Add(ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null)));
             if (completed) TellLocationCompleted(player, m, events);
-            events.Add(ServerEvent("AutoresolveEnd", new haxe.root.Array<object>(new object[] { mission }), new haxe.root.Array<int>(new int[] { score })));
+            events.Add(ServerEvent("AutoresolveEnd", missions, scores));
             return true;
+        }
+
+        // The fights the quick fight's confirm asks for: as many as the least stamina among the
+        // units sent, at most 3, as StartMissionHelper.startMission prices the mission's start for
+        // an AutoresolveFullStamina.
+        static int QuickFights(model.entity.ModelEntity player, List<string> unitIDs)
+        {
+            int fights = 3;
+            foreach (string unitID in unitIDs)
+            {
+                model.component.unit.UnitComponent u = UnitOf(player, unitID);
+                if (u != null) fights = Math.Min(fights, u.regenStamina());
+            }
+            return fights;
         }
 
         // The power of the team sent, by kind (UnitPowerType name): the sum of its units' power.

@@ -25,21 +25,29 @@ namespace GameServerStandIn
             return ServerEvent("PlayerUpdated", serialization.Inflater.run(serialization.Deflater.run(player, null), null));
         }
 
-        // The end of a fight: each of the player's own units sent in (its CombatDeployTap taps;
-        // a borrowed unit is not the player's) spends the mission's stamina cost, never below
-        // none, and the client is told each unit's stamina (UnitUpdated, StaminaUpdated as
-        // UnitComponent.makeStaminaUpdateMessage makes it).
+        // The end of a fight: the player's units sent in (its CombatDeployTap taps) spend the
+        // mission's stamina (SpendStamina).
         void SpendFightStamina(GamePlayer gp, Fight fight, List<object> events)
         {
-            model.entity.ModelEntity player = gp.Entity as model.entity.ModelEntity;
-            model.component.mission.MissionComponent mission = ComponentOf<model.component.mission.MissionComponent>(fight.Mission);
-            if (player == null || mission == null) return;
-            HashSet<string> spent = new HashSet<string>(StringComparer.Ordinal);
+            List<string> sent = new List<string>();
             foreach (object tap in fight.Taps)
             {
                 haxe.lang.ParamEnum deploy = tap as haxe.lang.ParamEnum;
-                string unitID = deploy == null || haxe.root.Type.enumConstructor(deploy) != "CombatDeployTap" ? null : haxe.lang.Runtime.toString(deploy.@params[0]);
-                model.component.unit.UnitComponent u = unitID == null || !spent.Add(unitID) ? null : UnitOf(player, unitID);
+                if (deploy != null && haxe.root.Type.enumConstructor(deploy) == "CombatDeployTap") sent.Add(haxe.lang.Runtime.toString(deploy.@params[0]));
+            }
+            SpendStamina(gp.Entity as model.entity.ModelEntity, ComponentOf<model.component.mission.MissionComponent>(fight.Mission), sent, events);
+        }
+
+        // Each of the player's own units named (once; a borrowed unit is not the player's) spends
+        // the mission's stamina cost, never below none, and the client is told each unit's
+        // stamina (UnitUpdated, StaminaUpdated as UnitComponent.makeStaminaUpdateMessage makes it).
+        void SpendStamina(model.entity.ModelEntity player, model.component.mission.MissionComponent mission, IEnumerable<string> unitIDs, List<object> events)
+        {
+            if (player == null || mission == null) return;
+            HashSet<string> spent = new HashSet<string>(StringComparer.Ordinal);
+            foreach (string unitID in unitIDs)
+            {
+                model.component.unit.UnitComponent u = spent.Add(unitID) ? UnitOf(player, unitID) : null;
                 if (u == null) continue;
                 u.updateStamina(Math.Max(0, u.regenStamina() - mission.staminaCost), utils.DateUtils.now());
                 events.Add(ServerEvent("UnitUpdated", unitID, u.makeStaminaUpdateMessage()));
