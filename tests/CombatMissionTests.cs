@@ -40,27 +40,33 @@ public class CombatMissionTests
         UnityEngine.StandIn.Step(1f / 30f);
     }
 
+    // The first mission from its screen's attack: two firefighters sent in at the tutorial's
+    // barricade, the wave started; the fight ends (the zombies killed or the time up) on the
+    // mission end screen, whose total counts up to the score the fight earned, out of the
+    // mission's 100.
+    static controller.gamemode.ResultsGameMode FightTheFirstMission()
+    {
+        StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
+        StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)) && UnityEngine.GameObject.Find(HUD + "/units/unit1/dragGroup") != null, "combat HUD");
+        Deploy("unit1", "Human_Spawner_Medium_tutorial");
+        Deploy("unit2", "Human_Spawner_Medium_tutorial");
+        StartedGame.Tap(HUD + "/startWavesBtn");
+        controller.gamemode.ResultsGameMode results = null;
+        StartedGame.FramesUntil(() =>
+        {
+            results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
+            return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
+        }, "mission end total", 3000);
+        return results;
+    }
+
     [Fact]
     public void TheFirstMissionIsFoughtToItsEndAndShowsItsScoreAndRewards()
     {
         using (StartedGame game = new StartedGame())
         {
             game.NewPlayer("Fighter");
-            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_FTUE(Clone)/btnAttack");
-            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)) && UnityEngine.GameObject.Find(HUD + "/units/unit1/dragGroup") != null, "combat HUD");
-
-            Deploy("unit1", "Human_Spawner_Medium_tutorial");
-            Deploy("unit2", "Human_Spawner_Medium_tutorial");
-            StartedGame.Tap(HUD + "/startWavesBtn");
-
-            // The fight ends (the zombies killed or the time up) on the mission end screen, whose
-            // total counts up to the score the fight earned, out of the mission's 100.
-            controller.gamemode.ResultsGameMode results = null;
-            StartedGame.FramesUntil(() =>
-            {
-                results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
-                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
-            }, "mission end total", 3000);
+            controller.gamemode.ResultsGameMode results = FightTheFirstMission();
             string total = results.m_scores.total().ToString();
             Assert.True(results.m_scores.total() >= 10, "a won fight scores the mission's 10 points at least, not " + total);
             Assert.Equal(total + " / 100", StartedGame.Text(END + "/totalGroup/totalScoreField"));
@@ -86,6 +92,28 @@ public class CombatMissionTests
             // And its rewards are the player's: the tiers' supplies (50), unit and cash.
             Assert.Equal(50, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_currency_human_supplies", model.system.InventoryOwner.Player).@params[0]);
             Assert.Equal(1, (int)model.system.InventorySystem.m_instance.getAmountByTemplateID("item_unit_h_paramedic", model.system.InventoryOwner.Player).@params[0]);
+        }
+    }
+
+    // Experience from a fight: the first mission won, each tier's reward gives its experience,
+    // which the game server adds to its player and tells the client (AdvancementSetXP); back on
+    // the world map the HUD's bar shows it, short of level 2's 100.
+    [Fact]
+    public void AWonFightGivesExperienceThatTheHUDShows()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Veteran");
+            FightTheFirstMission();
+            StartedGame.Tap(END + "/totalGroup/btnCollectRewards");
+            StartedGame.Tap(REWARDS + "/btnContinue");
+            StartedGame.Tap(REWARDS + "/btnContinue");
+
+            UISlider bar = StartedGame.Find("UIRoot(Clone)/Camera/Anchor/layout_MetagameHUD(Clone)/topBar/playerFrame/progressXP").GetComponent<UISlider>();
+            int xp = (int)model.system.AdvancementSystem.instance.getXP().@params[0];
+            Assert.InRange(xp, 1, 99);
+            Assert.Equal(xp / 100f, bar.value, 3);
+            Assert.Equal("1", StartedGame.Text("UIRoot(Clone)/Camera/Anchor/layout_MetagameHUD(Clone)/topBar/playerFrame/levelField"));
         }
     }
 

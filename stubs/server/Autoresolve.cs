@@ -6,10 +6,12 @@
 // the mission's stamina as at a fight's end (Units.cs) and the player gets the result by the
 // game's own rules: a win of the location's next campaign day counts in its progression
 // (PlayerProgressionStatsComponent), and the rewards of each tier the score reaches
-// (MissionComponent.getAllMissionRewardsForVictoryPoints) go to its inventory. The client is sent
-// each unit's stamina (UnitUpdated), the player as it is then (PlayerUpdated), a win that completes
-// the location's campaign (PlayerLocationCompleted, as for a fight), then the missions and their
-// scores (AutoresolveEnd), from which it shows the same rewards.
+// (MissionComponent.getAllMissionRewardsForVictoryPoints) go to its inventory, their experience to
+// its AdvancementComponent. The client is sent each unit's stamina (UnitUpdated), the experience
+// (AdvancementSetXP, and AdvancementLevelUp for a new level), the player as it is then
+// (PlayerUpdated), a win that completes the location's campaign (PlayerLocationCompleted, as for a
+// fight), then the missions and their scores (AutoresolveEnd), from which it shows the same
+// rewards.
 using System;
 using System.Collections.Generic;
 
@@ -49,7 +51,7 @@ namespace GameServerStandIn
                 int score = AutoresolveScore(m, TeamPower(InventoryOf(player), unitIDs));
                 m.vpsEarned = score;
                 SpendStamina(player, m, sent, events);
-                completed |= GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0);
+                completed |= GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0, events);
                 missions.push(mission);
                 scores.push(score);
             }
@@ -114,9 +116,9 @@ namespace GameServerStandIn
 
         // The result for the player: the location's next campaign day is counted as won or lost (a
         // win of its last day completes the campaign), and the rewards of each tier the score
-        // reaches are added to the inventory by the game's inventory rules. True when the win completes
-        // the campaign.
-        bool GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score, bool won)
+        // reaches are added to the inventory by the game's inventory rules, their experience to the
+        // player (GiveExperience). True when the win completes the campaign.
+        bool GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score, bool won, List<object> events)
         {
             model.component.player.PlayerProgressionStatsComponent progression = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
             model.tpl.ModelEntityTemplate location = Template(m.locationIID);
@@ -135,6 +137,7 @@ namespace GameServerStandIn
             model.Result rewards = m.getAllMissionRewardsForVictoryPoints(score);
             if (rewards.index != 1) return completed;
             PlayerInventory rules = new PlayerInventory(player);
+            GiveExperience(player, ((model.system.RewardsReturn)rewards.@params[0]).earnedXPModded, events);
             haxe.root.Array<object> items = ((model.system.RewardsReturn)rewards.@params[0]).items;
             for (int i = 0; i < items.length; i++)
             {
@@ -142,6 +145,22 @@ namespace GameServerStandIn
                 rules.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded);
             }
             return completed;
+        }
+
+        // The experience of a result's rewards (RewardsReturn.earnedXPModded, which
+        // TreasureSystem.apply gives when above none) added to the player's experience by the
+        // game's rule (AdvancementComponent.setXP: never past the top level's; it keeps the value
+        // even where it answers that the session, in this process the client's, is another
+        // player's); the client is told the experience (AdvancementSetXP, which it sets as well)
+        // and, where the level table gives a higher level for it, that level (AdvancementLevelUp).
+        static void GiveExperience(model.entity.ModelEntity player, int xp, List<object> events)
+        {
+            model.component.advancement.AdvancementComponent advancement = ComponentOf<model.component.advancement.AdvancementComponent>(player);
+            if (advancement == null || xp <= 0) return;
+            int level = advancement.getLevel();
+            advancement.setXP(advancement.getXP() + xp);
+            events.Add(ServerEvent("AdvancementSetXP", advancement.getXP()));
+            if (advancement.getLevel() > level) events.Add(ServerEvent("AdvancementLevelUp", advancement.getLevel()));
         }
     }
 }

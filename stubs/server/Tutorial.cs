@@ -8,7 +8,7 @@
 //   PlayerSetFTUETooltipShown   PlayerFTUEStateComponent.setTooltipShownFlag
 //   PlayerSawPopup              PlayerPopupComponent.setPopupSeen
 // A mission fought on the client counts for the player as an autoresolved one does
-// (GiveMissionResult, Autoresolve.cs): its campaign day's win and its rewards.
+// (GiveMissionResult, Autoresolve.cs): its campaign day's win, its rewards and their experience.
 using System.Collections.Generic;
 
 namespace GameServerStandIn
@@ -57,7 +57,7 @@ namespace GameServerStandIn
             model.entity.ModelEntity player = gp.Entity as model.entity.ModelEntity;
             model.component.mission.MissionComponent m = mission.getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
             if (player == null || m == null) return;
-            bool completed = GiveMissionResult(gp, player, m, score, won);
+            bool completed = GiveMissionResult(gp, player, m, score, won, events);
             model.entity.ModelEntity sent = (model.entity.ModelEntity)serialization.Inflater.run(serialization.Deflater.run(player, null), null);
             sent.awaken(false);
             model.component.player.PlayerComponent pc = sent.getComponent_<model.component.player.PlayerComponent>(typeof(model.component.player.PlayerComponent));
