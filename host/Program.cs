@@ -16,7 +16,8 @@
 //   quit
 // After each command it prints the active screen as text: the current game modes, then each
 // active widget with its name and its label text or value, then the objects on a battlefield with
-// the screen point they are seen at. This text stands in for the renderer.
+// the screen point they are seen at, then (sound: ...) the clips that audio sources are playing.
+// This text stands in for the renderer and the speakers.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -248,6 +249,11 @@ namespace Host
                       .Append(Mathf.RoundToInt(p.x)).Append(' ').Append(Mathf.RoundToInt(p.y)).Append('\n');
                 }
             }
+            // The clips that audio sources are playing (the stand-in for the speakers), one line.
+            List<string> clips = new List<string>();
+            foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(AudioSource)))
+                if (((AudioSource)o).isPlaying) clips.Add(((AudioSource)o).clip.name);
+            if (clips.Count > 0) sb.Append("sound: ").Append(string.Join(", ", clips)).Append('\n');
             Console.Write(sb.ToString());
             Console.WriteLine("==");
         }
