@@ -248,6 +248,13 @@ namespace DataTool
                 return global::haxe.root.Type.createEnum<object>(withArgs, word.Substring(dotArgs + 1), new global::haxe.root.Array<object>(args.ToArray()));
             }
             if (word.StartsWith("@")) return LocaleID(word.Substring(1));
+            if (word.StartsWith("$"))
+            {
+                // $PARAM.FIELD...: resolved from the entity's template parameters when it is made.
+                global::model.tpl.TemplateParameter parameter = new global::model.tpl.TemplateParameter();
+                parameter.value = global::model.tpl.ParameterizedValue.ParameterDef(new global::haxe.root.Array<object>(word.Substring(1).Split('.')));
+                return parameter;
+            }
             if (word == "true") return true;
             if (word == "false") return false;
             int n;
