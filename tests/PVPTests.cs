@@ -385,7 +385,8 @@ public class PVPTests : System.IDisposable
 
     // The defence log: a zombie player (a second account on the same server) fights the human in
     // PVP; the human's client gets its player with the attack logged at its next world refresh,
-    // and the log the PVP tab's button opens lists the attacker by name.
+    // and the log the PVP tab's button opens lists the attacker by name; after the human's
+    // revenge, back on the world map (a new metagame), the log names the attacker again.
     [Fact]
     public void AZombiesAttackIsListedInTheHumansDefenseLog()
     {
@@ -395,6 +396,7 @@ public class PVPTests : System.IDisposable
             BorrowStartTests.Mate zed = new BorrowStartTests.Mate(game.Server.Url, model.Faction.Zombie);
             haxe.root.Array<object> team = new haxe.root.Array<object>();
             for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(zed.Player, i));
+            zed.Send(model.network.ServerRequest.PlayerSetTeam(team));
             zed.Send(model.network.ServerRequest.CombatStart("mission_pvp_z", "pvp_arena", model.CombatType.PVP, team, new haxe.root.Array<object>(), 7));
             zed.Send(model.network.ServerRequest.CombatComplete(model.CombatType.PVP, 50, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null));
             StartedGame.FramesUntil(() =>
@@ -405,6 +407,27 @@ public class PVPTests : System.IDisposable
             Assert.Same(Nothing.Success, ((ngui.worldshortcuts.PVPWorldShortcut)ngui.worldshortcuts.PVPWorldShortcut.__hx_createEmpty()).onClickDefenseLog());
             string name = "UIRoot(Clone)/Camera/Anchor/layout_PVPDefenseLog(Clone)/defenseLog/defenseLogEntry/defaultGroup/playerNameField";
             StartedGame.FramesUntil(() => StartedGame.Find(name) != null && StartedGame.Text(name) == zed.Name, "the attacker's name in the log");
+
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_PVPDefenseLog(Clone)/defenseLog/defenseLogEntry/defaultGroup/btnRevenge");
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_TeamManagement(Clone)/slotsContainerGroup/actionGroup/btnFight");
+            // The revenge is fought on the human PVP map, its zombie spawner laid again with the attacker's team.
+            controller.gamemode.CombatGameMode combat = null;
+            StartedGame.FramesUntil(() => (combat = (controller.gamemode.CombatGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.CombatGameMode))) != null && combat.gameMap != null, "the revenge");
+            haxe.root.Array<object> placed = ((model.component.gamemap.ProceduralGameMapComponent)combat.gameMap).generatorResult.entities;
+            int spawners = 0;
+            for (int i = 0; i < placed.length; i++) if (((model.component.space.EntityCreationInfo)placed[i]).templateID == "zombie_spawn_pvp") spawners++;
+            Assert.Equal(1, spawners);
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)/playGroup/btnPause");
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_pause(Clone)/btnEnd");
+            StartedGame.FramesUntil(() =>
+            {
+                controller.gamemode.ResultsGameMode results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
+                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
+            }, "the revenge's end", 3000);
+            StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_MissionEnd(Clone)/pvpGroup/totalGroup/btnCollectRewards");
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.WorldMapGameMode)), "the world map after the revenge");
+            Assert.Same(Nothing.Success, ((ngui.worldshortcuts.PVPWorldShortcut)ngui.worldshortcuts.PVPWorldShortcut.__hx_createEmpty()).onClickDefenseLog());
+            StartedGame.FramesUntil(() => StartedGame.Find(name) != null && StartedGame.Text(name) == zed.Name, "the attacker's name in the log after the revenge");
         }
     }
 

@@ -26,7 +26,8 @@ namespace controller.gamemode
 			__temp_me.m_initialTab = initialTab;
 			__temp_me.hud = new global::ngui.MetagameHUD();
 			__temp_me.tipSpotlightManager = new global::ngui.tip.TipSpotlightManager();
-			__temp_me.pvpViewModel = new global::ngui.pvp.PVPViewModel();
+			global::model.Result pvpViewModelResult = global::ngui.pvp.PVPViewModel.create();
+			__temp_me.pvpViewModel = ( ( pvpViewModelResult.index == 1 ) ? ((global::ngui.pvp.PVPViewModel) (pvpViewModelResult.@params[0]) ) : null );
 			__temp_me.activityFeedViewModel = new global::ngui.ActivityFeedViewModel();
 			__temp_me.inAutoresolve = false;
 		}
