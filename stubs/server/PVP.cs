@@ -162,7 +162,8 @@ namespace GameServerStandIn
 
         // CombatComplete of a PVP fight (the mission's MissionPVPComponent names the opponent):
         // the share of the mission's points scored moves both players' points
-        // (PVPSystem.calculateRating); the attacker logs the attack (and a revenge its defence
+        // (PVPSystem.calculateRating), never below zero (as the mission end shows them,
+        // PlayerHeader.setArenaPoints); the attacker logs the attack (and a revenge its defence
         // entry as avenged), the defender the defence (and gets a shield by its rules); both
         // players' boards are set; each is sent its player and its rank in its league (the rank
         // with its next request, the defender's player too).
@@ -180,8 +181,8 @@ namespace GameServerStandIn
             int attackerChange = (int)haxe.lang.Runtime.getField_f(change, "attackerPoints", 1188393528, true);
             int defenderChange = (int)haxe.lang.Runtime.getField_f(change, "defenderPoints", 1647380390, true);
             double now = Now();
-            pvp.arenaPoints += attackerChange;
-            opponentPVP.arenaPoints += defenderChange;
+            pvp.arenaPoints = Math.Max(0, pvp.arenaPoints + attackerChange);
+            opponentPVP.arenaPoints = Math.Max(0, opponentPVP.arenaPoints + defenderChange);
             pvp.addAttack(new model.component.player.AttackLogEntry(model.component.player.AttackerType.Player(opponentID), now));
             haxe.root.Array<object> ownLog = pvp.getDefenseLog();
             for (int i = 0; fight.isRevenge && i < ownLog.length; i++)
