@@ -22,6 +22,8 @@ namespace GameServerStandIn
             public List<EmailAccount> Emails = new List<EmailAccount>();
             public Dictionary<string, string> AccessTokens = new Dictionary<string, string>();
             public List<SavedAccount> Accounts = new List<SavedAccount>();
+            /// <summary>The server's clock (ClockHours): the hours it is ahead of the machine's.</summary>
+            public double ClockHours;
         }
 
         sealed class SavedAccount
@@ -43,7 +45,7 @@ namespace GameServerStandIn
         void SaveState()
         {
             if (StateFile == null) return;
-            SavedState state = new SavedState { Emails = new List<EmailAccount>(m_accountsByEmail.Values), AccessTokens = new Dictionary<string, string>(m_accessTokens) };
+            SavedState state = new SavedState { Emails = new List<EmailAccount>(m_accountsByEmail.Values), AccessTokens = new Dictionary<string, string>(m_accessTokens), ClockHours = ClockHours };
             Dictionary<PlayerRecord, SavedAccount> saved = new Dictionary<PlayerRecord, SavedAccount>();
             foreach (KeyValuePair<string, PlayerRecord> kv in m_playersByAccountID) Saved(saved, state, kv.Value).AccountIDs.Add(kv.Key);
             foreach (KeyValuePair<string, PlayerRecord> kv in m_playersByApiToken) Saved(saved, state, kv.Value).ApiTokens.Add(kv.Key);
@@ -102,6 +104,7 @@ namespace GameServerStandIn
         {
             if (StateFile == null || !File.Exists(StateFile)) return;
             SavedState state = JsonSerializer.Deserialize<SavedState>(File.ReadAllText(StateFile), s_stateJson);
+            ClockHours = state.ClockHours;
             foreach (EmailAccount a in state.Emails) m_accountsByEmail[a.Email] = a;
             foreach (KeyValuePair<string, string> kv in state.AccessTokens) m_accessTokens[kv.Key] = kv.Value;
             foreach (SavedAccount s in state.Accounts)
