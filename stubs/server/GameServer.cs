@@ -189,6 +189,8 @@ namespace GameServerStandIn
             {
                 try { l.Stop(); } catch (ObjectDisposedException) { }
                 l.Close();
+                // What changed since the last request (the clock's hours) is kept too.
+                lock (m_lock) SaveState();
             }
         }
 
