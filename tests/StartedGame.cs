@@ -96,7 +96,7 @@ public sealed class StartedGame : IDisposable
 
     // The repository's root: the folder of Game.csproj above the working or the program's folder,
     // else the parent of $STANDIN_RESOURCES_DIR.
-    static string RepositoryRoot()
+    internal static string RepositoryRoot()
     {
         foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
             for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)

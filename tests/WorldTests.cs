@@ -273,4 +273,35 @@ public class WorldTests
             Assert.False(WorldGame.Session.isWorldLoaded());
         }
     }
+
+    // The solo campaign past the first tutorial, in the data the server serves: Moscow follows
+    // Istanbul with a day for each faction; past the last location the campaign goes round to the
+    // first again, in the insane campaign, which has its day there too.
+    [Fact]
+    public void TheSoloCampaignGoesOnPastIstanbulAndRoundToTheInsaneCampaign()
+    {
+        using (new WorldGame())
+        {
+            model.tpl.TemplateCompilerOutput data = new model.tpl.TemplateCompilerOutput(new model.tpl.TemplateCompilerOutputData(new utils.FileInflateStream(
+                System.IO.Path.Combine(StartedGame.RepositoryRoot(), "stubs", "server", "data", "1", "templates.tplc"), default(haxe.lang.Null<int>), default(haxe.lang.Null<int>))));
+            Func<string, ModelEntity> made = id => WorldGame.Value<ModelEntity>(ModelEntity.create(data.getTemplate(id), null, id));
+            model.component.player.PlayerProgressionStatsComponent progress = new model.component.player.PlayerProgressionStatsComponent();
+            for (int i = 0; i < model.system.WorldSystem.SOLO_CAMPAIGN.length; i++)
+            {
+                string location = (string)model.system.WorldSystem.SOLO_CAMPAIGN[i];
+                ModelEntity.s_singletons.set(location, made(location));
+                if (location == "poi_moscow") Assert.Equal(location, progress.getCurrentLocation());
+                Assert.Equal(1, progress.addCompletion(location, SoloCampaignType.Normal).index);
+            }
+            Assert.Equal(SoloCampaignType.Insane, progress.getCurrentCampaign());
+            Assert.Equal("poi_san_francisco", progress.getCurrentLocation());
+            Func<string, model.component.poi.SoloPOIComponent> solo = id => ((ModelEntity)ModelEntity.s_singletons.get(id).value).getComponent_<model.component.poi.SoloPOIComponent>(typeof(model.component.poi.SoloPOIComponent));
+            Func<string, model.component.mission.MissionComponent> mission = id => made(id).getComponent_<model.component.mission.MissionComponent>(typeof(model.component.mission.MissionComponent));
+            foreach (Faction faction in new[] { Faction.Human, Faction.Zombie })
+            {
+                Assert.NotNull(mission(solo("poi_moscow").getCampaignDayMission(faction, SoloCampaignType.Normal, 1)));
+                Assert.Equal(model.component.mission.Difficulty.Insane, mission(solo("poi_san_francisco").getCampaignDayMission(faction, SoloCampaignType.Insane, 1)).difficulty);
+            }
+        }
+    }
 }

@@ -92,14 +92,16 @@ namespace GameServerStandIn
             model.entity.ModelEntity locationEntity = location == null ? null : Create(location, m.locationIID);
             model.component.poi.SoloPOIComponent solo = locationEntity == null ? null
                 : locationEntity.getComponent_<model.component.poi.SoloPOIComponent>(typeof(model.component.poi.SoloPOIComponent));
-            model.Result wins = progression == null || solo == null ? null : progression.getWins(location.templateID, model.SoloCampaignType.Normal);
+            // The campaign the day is of: the insane one for a mission of the insane difficulty.
+            model.SoloCampaignType campaign = model.component.poi.SoloPOIComponent.getCampaignTypeFromDifficulty(m.difficulty);
+            model.Result wins = progression == null || solo == null ? null : progression.getWins(location.templateID, campaign);
             bool completed = false;
             if (won && solo != null) AddMissionActivity(gp, player, location.templateID);
             if (wins != null && wins.index == 1 && m.day == haxe.lang.Runtime.toInt(wins.@params[0]) + 1)
             {
-                progression.addMissionResult(location.templateID, model.SoloCampaignType.Normal, won);
-                completed = won && m.day == solo.getCampaignLength((model.Faction)gp.Faction, model.SoloCampaignType.Normal);
-                if (completed) progression.addCompletion(location.templateID, model.SoloCampaignType.Normal);
+                progression.addMissionResult(location.templateID, campaign, won);
+                completed = won && m.day == solo.getCampaignLength((model.Faction)gp.Faction, campaign);
+                if (completed) progression.addCompletion(location.templateID, campaign);
             }
             model.Result rewards = m.getAllMissionRewardsForVictoryPoints(score);
             if (rewards.index != 1) return completed;

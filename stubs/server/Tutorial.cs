@@ -78,7 +78,7 @@ namespace GameServerStandIn
         static void TellLocationCompleted(model.entity.ModelEntity player, model.component.mission.MissionComponent m, List<object> events)
         {
             model.Result completions = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent))
-                .getCompletions(m.locationIID, model.SoloCampaignType.Normal);
+                .getCompletions(m.locationIID, model.component.poi.SoloPOIComponent.getCampaignTypeFromDifficulty(m.difficulty));
             if (completions.index == 1)
                 events.Add(ServerEvent("PlayerLocationCompleted", m.locationIID, haxe.lang.Runtime.toInt(completions.@params[0])));
         }
