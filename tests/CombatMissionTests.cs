@@ -51,13 +51,7 @@ public class CombatMissionTests
         Deploy("unit1", "Human_Spawner_Medium_tutorial");
         Deploy("unit2", "Human_Spawner_Medium_tutorial");
         StartedGame.Tap(HUD + "/startWavesBtn");
-        controller.gamemode.ResultsGameMode results = null;
-        StartedGame.FramesUntil(() =>
-        {
-            results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
-            return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
-        }, "mission end total", 3000);
-        return results;
+        return StartedGame.MissionEnd("mission end total", 3000);
     }
 
     [Fact]
@@ -153,12 +147,7 @@ public class CombatMissionTests
                 StartedGame.FramesUntil(() => drone.entity == null, "the drone " + slot + " takes the place of");
             }
 
-            controller.gamemode.ResultsGameMode results = null;
-            StartedGame.FramesUntil(() =>
-            {
-                results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
-                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
-            }, "mission end total", 3000);
+            controller.gamemode.ResultsGameMode results = StartedGame.MissionEnd("mission end total", 3000);
             Assert.True(results.m_scores.total() >= 10, "a won fight scores the mission's 10 points at least, not " + results.m_scores.total());
             Assert.Equal(results.m_scores.total() + " / 100", StartedGame.Text(END + "/totalGroup/totalScoreField"));
             StartedGame.Tap(END + "/totalGroup/btnCollectRewards");

@@ -419,11 +419,7 @@ public class PVPTests : System.IDisposable
             Assert.Equal(1, spawners);
             StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_HUD(Clone)/playGroup/btnPause");
             StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_pause(Clone)/btnEnd");
-            StartedGame.FramesUntil(() =>
-            {
-                controller.gamemode.ResultsGameMode results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
-                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
-            }, "the revenge's end", 3000);
+            StartedGame.MissionEnd("the revenge's end", 3000);
             StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_MissionEnd(Clone)/pvpGroup/totalGroup/btnCollectRewards");
             StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.WorldMapGameMode)), "the world map after the revenge");
             Assert.Same(Nothing.Success, ((ngui.worldshortcuts.PVPWorldShortcut)ngui.worldshortcuts.PVPWorldShortcut.__hx_createEmpty()).onClickDefenseLog());

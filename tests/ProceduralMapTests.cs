@@ -63,11 +63,7 @@ public class ProceduralMapTests
             StartedGame.FramesUntil(() => map.objectsInCollisionGroup("mob").length > 0, "the unit on the map");
             StartedGame.Tap(HUD + "/playGroup/btnPause");
             StartedGame.Tap("UIRoot(Clone)/Camera/Anchor/layout_pause(Clone)/btnEnd");
-            StartedGame.FramesUntil(() =>
-            {
-                controller.gamemode.ResultsGameMode results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
-                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
-            }, "mission end total");
+            StartedGame.MissionEnd("mission end total");
             StartedGame.Find(END + "/signLose");
             Assert.True(StartedGame.Find(END + "/totalGroup/exhaustedUnits/unit1/progressEnergy").GetComponent<UISlider>().value < 1f);
         }

@@ -117,6 +117,18 @@ public sealed class StartedGame : IDisposable
         Assert.Fail("no " + what + " after " + most + " frames");
     }
 
+    // Frames until the mission end screen has counted its total up; the results mode showing it.
+    public static controller.gamemode.ResultsGameMode MissionEnd(string what, int most = 1500)
+    {
+        controller.gamemode.ResultsGameMode results = null;
+        FramesUntil(() =>
+        {
+            results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
+            return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
+        }, what, most);
+        return results;
+    }
+
     public static bool InMode(Type mode)
     {
         haxe.root.Array<object> stack = controller.gamemode.GameModeController.s_instance.m_modeStack;

@@ -26,11 +26,7 @@ public class TutorialStartTests
             CombatMissionTests.Deploy("unit1", "Human_Spawner_Medium_tutorial");
             CombatMissionTests.Deploy("unit2", "Human_Spawner_Medium_tutorial");
             StartedGame.Tap(A + "layout_HUD(Clone)/startWavesBtn");
-            StartedGame.FramesUntil(() =>
-            {
-                controller.gamemode.ResultsGameMode results = (controller.gamemode.ResultsGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.ResultsGameMode));
-                return results != null && results.m_missionResults != null && results.m_missionResults.m_endAnimComplete;
-            }, "mission end", 3000);
+            StartedGame.MissionEnd("mission end", 3000);
             StartedGame.Tap(A + "layout_MissionEnd(Clone)/campaignGroup/totalGroup/btnCollectRewards");
             StartedGame.Tap(A + "layout_MissionRewards(Clone)/btnContinue");
             StartedGame.FramesUntil(() => UnityEngine.GameObject.Find(A + "layout_MissionRewards(Clone)/btnContinue") != null, "rewards shown");
