@@ -35,6 +35,7 @@ namespace GameServerStandIn
             List<string> sent = new List<string>();
             for (int i = 0; unitIDs != null && i < unitIDs.length; i++) sent.Add(haxe.lang.Runtime.toString(unitIDs[i]));
             int fights = combatType == "AutoresolveFullStamina" && player != null ? QuickFights(player, sent) : 1;
+            Dictionary<string, int> power = player == null ? null : TeamPower(InventoryOf(player), unitIDs);
             haxe.root.Array<object> missions = new haxe.root.Array<object>(new object[0]);
             haxe.root.Array<int> scores = new haxe.root.Array<int>(new int[0]);
             model.component.mission.MissionComponent m = null;
@@ -48,7 +49,7 @@ namespace GameServerStandIn
                     events.Add(ServerEvent("CombatStartFailed"));
                     return true;
                 }
-                int score = AutoresolveScore(m, TeamPower(InventoryOf(player), unitIDs));
+                int score = AutoresolveScore(m, power);
                 m.vpsEarned = score;
                 SpendStamina(player, m, sent, events);
                 completed |= GiveMissionResult(gp, player, m, score, m.getRewardTierForVictoryPoints(score) > 0, events);

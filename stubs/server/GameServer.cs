@@ -646,14 +646,15 @@ namespace GameServerStandIn
                 case "AccountLogin":
                     // An account that has a player is sent its latest one first, so that the
                     // client holds it when the login answer comes.
-                    if (p.Players.Count > 0 && p.Players[p.Players.Count - 1].Entity != null)
+                    model.entity.ModelEntity latest = p.Players.Count > 0 ? (model.entity.ModelEntity)p.Players[p.Players.Count - 1].Entity : null;
+                    if (latest != null)
                     {
                         // Its quests of the day first (Quest.cs), and a member its guild
                         // (Guild.cs), which the client loads with the player.
-                        BestowDailyQuests((model.entity.ModelEntity)p.Players[p.Players.Count - 1].Entity);
-                        model.entity.ModelEntity guild = GuildOf((model.entity.ModelEntity)p.Players[p.Players.Count - 1].Entity);
+                        BestowDailyQuests(latest);
+                        model.entity.ModelEntity guild = GuildOf(latest);
                         if (guild != null) events.Add(GuildUpdated(guild));
-                        events.Add(ServerEvent("PlayerUpdated", p.Players[p.Players.Count - 1].Entity));
+                        events.Add(ServerEvent("PlayerUpdated", latest));
                     }
                     events.Add(Login(p, haxe.lang.Runtime.toString(e.@params[0])));
                     break;
