@@ -5,8 +5,10 @@
 // have, started full). The client sets units and collects on its own copy and tells the server:
 //   HarvestSetUnit   the unit goes into the site's slot (or the slot is emptied), as on the client;
 //   HarvestCollect   what the site has gathered (its reward multiplier over its rewards, rolled by
-//                    model.system.TreasureSystem) goes to the player's inventory, the site starts
-//                    over, and the client is sent the rewards (HarvestableCollected).
+//                    model.system.TreasureSystem: a treasure's faction entries are those of the
+//                    session's player, in this process the client's copy of the same player) goes to
+//                    the player's inventory, the site starts over, and the client is sent the
+//                    rewards (HarvestableCollected).
 using System;
 using System.Collections.Generic;
 
