@@ -427,6 +427,30 @@ public class PVPTests : System.IDisposable
         }
     }
 
+    // A start the server refuses (no opponent yet) takes its loading screen down and leaves nothing
+    // bound: the next start loads its fight.
+    [Fact]
+    public void AFightLoadsAfterARefusedStart()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Zed", "btnJoinInfected");
+            haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
+            haxe.root.Array<object> deck = new haxe.root.Array<object>();
+            for (int i = 0; i < units.length; i++) deck.push(((ModelEntity)units[i]).instanceID);
+            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+            string confirm = "UIRoot(Clone)/Camera/Anchor/layout_notification(Clone)/messageGroup/btnConfirm";
+            StartedGame.FramesUntil(() => StartedGame.Find(confirm) != null, "the refused start");
+            StartedGame.Tap(confirm);
+            BorrowStartTests.Mate alice = new BorrowStartTests.Mate(game.Server.Url);
+            haxe.root.Array<object> team = new haxe.root.Array<object>();
+            for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(alice.Player, i));
+            alice.Send(model.network.ServerRequest.PlayerSetTeam(team));
+            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)), "the fight after the refused start");
+        }
+    }
+
     // A new player's PVP record as its client holds it: the player template's tuning (five
     // stamina, a point each 30 minutes) and full stamina, so the arena's attack is open to it.
     [Fact]

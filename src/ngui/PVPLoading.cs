@@ -403,8 +403,9 @@ namespace ngui {
         }
 
         /// <summary>
-        /// This filter returns true only for the first event variant and stores that event's
-        /// mission entity into the shared one-element array for the next callback.
+        /// This filter ends the wait at the start's outcome: the first event variant stores that
+        /// event's mission entity into the shared one-element array for the next callback, the
+        /// second (the start failed) leaves it empty.
         /// </summary>
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
             model.system.@event.CombatEvent combatEvent = (__fn_dyn1 == haxe.lang.Runtime.undefined) ? ((model.system.@event.CombatEvent) ((object) (__fn_float1))) : ((model.system.@event.CombatEvent) (__fn_dyn1));
@@ -412,7 +413,7 @@ namespace ngui {
                 mission[0] = (model.entity.ModelEntity) combatEvent.@params[0];
                 return true;
             }
-            return false;
+            return combatEvent.index == 1;
         }
     }
 
@@ -431,7 +432,11 @@ namespace ngui {
 
         public override object __hx_invoke0_o() {
             model.component.mission.MissionPVPComponent missionComponent;
-            // mission[0] is expected to be set by the event filter before this runs.
+            // A failed start has no opponent to show; its popup takes the screen down.
+            if (mission[0] == null) {
+                __return.__hx_invoke1_o(0d, model.Nothing.Success);
+                return null;
+            }
             if (mission[0].m_componentTypeMap.exists(typeof(model.component.mission.MissionPVPComponent))) {
                 missionComponent = (model.component.mission.MissionPVPComponent) mission[0].m_componentTypeMap.@get(typeof(model.component.mission.MissionPVPComponent)).value;
             }
