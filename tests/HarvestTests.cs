@@ -102,4 +102,23 @@ public class HarvestTests
             StartedGame.FramesUntil(() => site.lastCollectedTime > game.Server.Now() - 600000, "the collect's answer");
         }
     }
+
+    // A zombie's first site, full at the start, gives the zombie's currency: its 100 brains reach the
+    // inventory and no rations do.
+    [Fact]
+    public void AZombiesHarvestGivesBrains()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Ghoul", "btnJoinInfected");
+            ModelEntity player = (ModelEntity)WorldGame.Value<object>(StartedGame.Session.getPlayer());
+            model.component.player.PlayerHarvestablesComponent sites = player.getComponent_<model.component.player.PlayerHarvestablesComponent>(typeof(model.component.player.PlayerHarvestablesComponent));
+            ModelEntity farm = WorldGame.Value<ModelEntity>(sites.getHarvestableFromTemplateID((string)sites.harvestables[0]));
+            System.Func<string, int> amount = id => (int)model.system.InventorySystem.m_instance.getAmountByTemplateID(id, model.system.InventoryOwner.Player).@params[0];
+            int brains = amount("item_currency_zombie_brains"), rations = amount("item_currency_human_rations");
+            Assert.Equal(1, WorldGame.Await(f => model.system.HarvestSystem.getInstance().collectReward(farm, f)).index);
+            StartedGame.FramesUntil(() => amount("item_currency_zombie_brains") == brains + 100, "the brains collected");
+            Assert.Equal(rations, amount("item_currency_human_rations"));
+        }
+    }
 }

@@ -344,20 +344,25 @@ public class PVPTests : System.IDisposable
     // A zombie's PVP fight, through the start: the server makes the opponent a human player (a
     // second account on the same server) and the fight's map the zombie PVP map, procedural, with
     // the human's team laid in where the generator placed human units (each then carries the
-    // level the defender's unit has); the fight is then ended from the pause menu.
+    // level the defender's unit has); the fight is then ended from the pause menu. A start before
+    // there is an opponent is refused and leaves nothing bound: the next start loads its fight.
     [Fact]
     public void AZombiesPVPFightHasTheHumanDefendersTeamOnAZombieMap()
     {
         using (StartedGame game = new StartedGame())
         {
             game.NewPlayer("Zed", "btnJoinInfected");
+            haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
+            haxe.root.Array<object> deck = new haxe.root.Array<object>();
+            for (int i = 0; i < units.length; i++) deck.push(((ModelEntity)units[i]).instanceID);
+            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+            string confirm = "UIRoot(Clone)/Camera/Anchor/layout_notification(Clone)/messageGroup/btnConfirm";
+            StartedGame.FramesUntil(() => StartedGame.Find(confirm) != null, "the refused start");
+            StartedGame.Tap(confirm);
             BorrowStartTests.Mate alice = new BorrowStartTests.Mate(game.Server.Url);
             haxe.root.Array<object> team = new haxe.root.Array<object>();
             for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(alice.Player, i));
             alice.Send(model.network.ServerRequest.PlayerSetTeam(team));
-            haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
-            haxe.root.Array<object> deck = new haxe.root.Array<object>();
-            for (int i = 0; i < units.length; i++) deck.push(((ModelEntity)units[i]).instanceID);
             controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
             controller.gamemode.CombatGameMode combat = null;
             StartedGame.FramesUntil(() =>
@@ -424,30 +429,6 @@ public class PVPTests : System.IDisposable
             StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.WorldMapGameMode)), "the world map after the revenge");
             Assert.Same(Nothing.Success, ((ngui.worldshortcuts.PVPWorldShortcut)ngui.worldshortcuts.PVPWorldShortcut.__hx_createEmpty()).onClickDefenseLog());
             StartedGame.FramesUntil(() => StartedGame.Find(name) != null && StartedGame.Text(name) == zed.Name, "the attacker's name in the log after the revenge");
-        }
-    }
-
-    // A start the server refuses (no opponent yet) takes its loading screen down and leaves nothing
-    // bound: the next start loads its fight.
-    [Fact]
-    public void AFightLoadsAfterARefusedStart()
-    {
-        using (StartedGame game = new StartedGame())
-        {
-            game.NewPlayer("Zed", "btnJoinInfected");
-            haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
-            haxe.root.Array<object> deck = new haxe.root.Array<object>();
-            for (int i = 0; i < units.length; i++) deck.push(((ModelEntity)units[i]).instanceID);
-            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
-            string confirm = "UIRoot(Clone)/Camera/Anchor/layout_notification(Clone)/messageGroup/btnConfirm";
-            StartedGame.FramesUntil(() => StartedGame.Find(confirm) != null, "the refused start");
-            StartedGame.Tap(confirm);
-            BorrowStartTests.Mate alice = new BorrowStartTests.Mate(game.Server.Url);
-            haxe.root.Array<object> team = new haxe.root.Array<object>();
-            for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(alice.Player, i));
-            alice.Send(model.network.ServerRequest.PlayerSetTeam(team));
-            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
-            StartedGame.FramesUntil(() => StartedGame.InMode(typeof(controller.gamemode.CombatGameMode)), "the fight after the refused start");
         }
     }
 
