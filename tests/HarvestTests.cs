@@ -23,6 +23,14 @@ public class HarvestTests
         return ((model.network.Server)model.network.ServerDispatcher.get_instance().m_server).m_pendingRequests;
     }
 
+    // The session player's site listed at index i (the harvest screen's first two).
+    static ModelEntity PlayersSite(int i)
+    {
+        ModelEntity player = (ModelEntity)WorldGame.Value<object>(StartedGame.Session.getPlayer());
+        model.component.player.PlayerHarvestablesComponent sites = player.getComponent_<model.component.player.PlayerHarvestablesComponent>(typeof(model.component.player.PlayerHarvestablesComponent));
+        return WorldGame.Value<ModelEntity>(sites.getHarvestableFromTemplateID((string)sites.harvestables[i]));
+    }
+
     // A site started two hours ago with a unit in its slot has gathered enough: collecting it
     // starts it over and queues the collect for the server; the unit stays off the team meanwhile.
     [Fact]
@@ -94,9 +102,7 @@ public class HarvestTests
         {
             game.NewPlayer("Farmer");
             game.Server.ClockHours = 1;
-            ModelEntity player = (ModelEntity)WorldGame.Value<object>(StartedGame.Session.getPlayer());
-            model.component.player.PlayerHarvestablesComponent sites = player.getComponent_<model.component.player.PlayerHarvestablesComponent>(typeof(model.component.player.PlayerHarvestablesComponent));
-            ModelEntity farm = WorldGame.Value<ModelEntity>(sites.getHarvestableFromTemplateID((string)sites.harvestables[1]));
+            ModelEntity farm = PlayersSite(1);
             HarvestableComponent site = farm.getComponent_<HarvestableComponent>(typeof(HarvestableComponent));
             Assert.Equal(1, WorldGame.Await(f => model.system.HarvestSystem.getInstance().collectReward(farm, f)).index);
             StartedGame.FramesUntil(() => site.lastCollectedTime > game.Server.Now() - 600000, "the collect's answer");
@@ -111,9 +117,7 @@ public class HarvestTests
         using (StartedGame game = new StartedGame())
         {
             game.NewPlayer("Ghoul", "btnJoinInfected");
-            ModelEntity player = (ModelEntity)WorldGame.Value<object>(StartedGame.Session.getPlayer());
-            model.component.player.PlayerHarvestablesComponent sites = player.getComponent_<model.component.player.PlayerHarvestablesComponent>(typeof(model.component.player.PlayerHarvestablesComponent));
-            ModelEntity farm = WorldGame.Value<ModelEntity>(sites.getHarvestableFromTemplateID((string)sites.harvestables[0]));
+            ModelEntity farm = PlayersSite(0);
             System.Func<string, int> amount = id => (int)model.system.InventorySystem.m_instance.getAmountByTemplateID(id, model.system.InventoryOwner.Player).@params[0];
             int brains = amount("item_currency_zombie_brains"), rations = amount("item_currency_human_rations");
             Assert.Equal(1, WorldGame.Await(f => model.system.HarvestSystem.getInstance().collectReward(farm, f)).index);

@@ -355,7 +355,8 @@ public class PVPTests : System.IDisposable
             haxe.root.Array<object> units = (haxe.root.Array<object>)model.system.InventorySystem.m_instance.getItemsByType(model.system.InventoryType.Unit, null).@params[0];
             haxe.root.Array<object> deck = new haxe.root.Array<object>();
             for (int i = 0; i < units.length; i++) deck.push(((ModelEntity)units[i]).instanceID);
-            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+            System.Action start = () => controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+            start();
             string confirm = "UIRoot(Clone)/Camera/Anchor/layout_notification(Clone)/messageGroup/btnConfirm";
             StartedGame.FramesUntil(() => StartedGame.Find(confirm) != null, "the refused start");
             StartedGame.Tap(confirm);
@@ -363,7 +364,7 @@ public class PVPTests : System.IDisposable
             haxe.root.Array<object> team = new haxe.root.Array<object>();
             for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(alice.Player, i));
             alice.Send(model.network.ServerRequest.PlayerSetTeam(team));
-            controller.gamemode.RootGameMode.gotoCombat(model.CombatType.PVP, "mission_pvp_z", "pvp_arena", deck, new haxe.root.Array<object>(), default(haxe.lang.Null<int>), new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+            start();
             controller.gamemode.CombatGameMode combat = null;
             StartedGame.FramesUntil(() =>
             {
