@@ -433,6 +433,30 @@ public class PVPTests : System.IDisposable
         }
     }
 
+    // A season that has ended (the player's season behind the world's): the PVP tab's first tap
+    // shows the season-complete state, its collect-rewards group with its text and no timer.
+    [Fact]
+    public void AnEndedSeasonShowsOnThePVPTabsFirstTap()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Season");
+            ModelEntity player = (ModelEntity)StartedGame.Session.getPlayer().@params[0];
+            ModelEntity world = (ModelEntity)StartedGame.Session.getWorld().@params[0];
+            model.component.pvp.PVPSeasonComponent season = world.getComponent_<model.component.pvp.PVPSeasonComponent>(typeof(model.component.pvp.PVPSeasonComponent));
+            player.getComponent_<model.component.player.PlayerPVPComponent>(typeof(model.component.player.PlayerPVPComponent)).activeSeasonID = season.getSeasonID();
+            season.setSeasonStartTime(utils.DateUtils.now() - 170 * 3600000.0);
+            // The tab's tap handler (the world tab itself is hidden under the first tutorial's screen).
+            controller.gamemode.WorldMapGameMode map = (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
+            ngui.worldshortcuts.PVPWorldShortcut tab = Assert.IsType<ngui.worldshortcuts.PVPWorldShortcut>(((ngui.WorldTab)map.tabUI).m_worldShortcuts[1]);
+            Assert.Same(Nothing.Success, tab.onClick());
+            System.Func<string, string> text = field => utils.UnityUtils.findComponent<UILabel>(tab.m_collectRewardsGroup, "dataGroup/" + field, typeof(UILabel)).text;
+            Assert.Equal("poi_shortcut_pvp_season_complete", text("requirementField"));
+            Assert.Equal("", text("timerField"));
+            Assert.True(tab.m_collectRewardsGroup.activeSelf);
+        }
+    }
+
     // A new player's PVP record as its client holds it: the player template's tuning (five
     // stamina, a point each 30 minutes) and full stamina, so the arena's attack is open to it.
     [Fact]
