@@ -455,6 +455,21 @@ namespace ngui.poi {
 				}
 				
 			}
+			else if (( this.m_mode != null ) && ( this.m_mode.index == 4 )) {
+				// A running raid: its raid's mission of this difficulty for the faction, as the
+				// difficulty tabs are enabled by (MissionInfoGroup).
+				global::model.component.poi.RaidComponent raidData = global::model.component.poi.RaidComponent.getComponentFromEntity(((global::model.entity.ModelEntity) (this.m_mode.@params[0]) ));
+				global::model.Result raidMissionResult = raidData.getMissionByDifficulty(this.m_faction, difficulty);
+				if (raidMissionResult.index == 0) {
+					return global::model.Result.Error(global::haxe.lang.Runtime.toString(raidMissionResult.@params[0]));
+				}
+				
+				if (raidMissionResult.@params[0] == null) {
+					return global::model.Result.Error(global::haxe.lang.Runtime.concat("No raid mission with difficulty ", global::haxe.root.Std.@string(difficulty)));
+				}
+				
+				missions.push(raidMissionResult.@params[0]);
+			}
 			else {
 				return global::model.Nothing.Success;
 			}
