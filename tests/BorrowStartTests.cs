@@ -59,7 +59,7 @@ public class BorrowStartTests
         }
     }
 
-    static ServerEvent Find(System.Collections.Generic.List<ServerEvent> events, string name)
+    internal static ServerEvent Find(System.Collections.Generic.List<ServerEvent> events, string name)
     {
         ServerEvent found = events.Find(e => haxe.root.Type.enumConstructor(e) == name);
         Assert.NotNull(found);

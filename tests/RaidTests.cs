@@ -127,3 +127,110 @@ public class RaidTests
         }
     }
 }
+
+// A guild's raid on the server, through the start: Alice (this device) makes a guild and starts
+// its raid at Los Angeles (raid_la_1: 100 points, 30 minutes); Bob and Carol (devices of their own
+// on the same server) join it and fight the raid's mission.
+[Collection("game")]
+public class RaidStartTests
+{
+    const string LA = "poi_los_angeles";
+
+    static string StartedRaid(params BorrowStartTests.Mate[] mates)
+    {
+        model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.GuildCreate("Zeta Squad", "", "", 0, GuildRecruitmentStatus.Open, Language.English), new haxe.lang.Null<bool>(true, true));
+        StartedGame.FramesUntil(() => StartedGame.Session.getPlayerComponent().guildID != null, "guild made");
+        string guildID = StartedGame.Session.getPlayerComponent().guildID;
+        foreach (BorrowStartTests.Mate mate in mates) BorrowStartTests.Find(mate.Send(model.network.ServerRequest.GuildJoin(guildID)), "GuildJoin");
+        StartRaid();
+        return guildID;
+    }
+
+    static void StartRaid()
+    {
+        model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.GuildRaidStart(LA, 0), new haxe.lang.Null<bool>(true, true));
+        StartedGame.FramesUntil(() => WorldGame.Value<object>(new model.system.RaidSystem().getActiveRaidID()) != null, "the raid started");
+    }
+
+    // A mate's fight of the raid's mission with its points; the events its end brings.
+    static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points)
+    {
+        haxe.root.Array<object> team = new haxe.root.Array<object>();
+        for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(mate.Player, i));
+        mate.Send(model.network.ServerRequest.CombatStart("mission_raid_la_1_h", LA, CombatType.PVE, team, new haxe.root.Array<object>(), 7));
+        return mate.Send(model.network.ServerRequest.CombatComplete(CombatType.PVE, points, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null));
+    }
+
+    // The rank a raid's reward was given for, in the events; -1 when none was.
+    static int RewardRank(System.Collections.Generic.List<model.network.ServerEvent> events)
+    {
+        model.network.ServerEvent reward = events.Find(e => haxe.root.Type.enumConstructor(e) == "GuildRaidRewardAdded");
+        Assert.True(reward == null || (string)reward.@params[2] == "raid_la_1");
+        return reward == null ? -1 : haxe.lang.Runtime.toInt(reward.@params[3]);
+    }
+
+    // This device's client after its next request: its guild as the server sent it.
+    static ModelEntity GuildAfterARequest(System.Func<ModelEntity, bool> seen, string what)
+    {
+        model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.RequestWorldTabData, default(haxe.lang.Null<bool>));
+        StartedGame.FramesUntil(() => seen(WorldGame.Value<ModelEntity>(model.system.GuildSystem.getInstance().getPlayerGuild())), what);
+        return WorldGame.Value<ModelEntity>(model.system.GuildSystem.getInstance().getPlayerGuild());
+    }
+
+    // Each fight's points count toward the raid (its members' clients see them) and the fighter's
+    // score; the fight that reaches the threshold ends the raid: its tier cools down and is told
+    // in the guild's chat, each fighter gets the reward of its rank (the best the top reward) on
+    // its player, and the guild its reward in its bank.
+    [Fact]
+    public void RaidFightsCountTowardItsThresholdWhichEndsItWithRewardsByRank()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Alice");
+            BorrowStartTests.Mate bob = new BorrowStartTests.Mate(game.Server.Url), carol = new BorrowStartTests.Mate(game.Server.Url);
+            string guildID = StartedRaid(bob, carol);
+            model.system.RaidSystem raids = new model.system.RaidSystem();
+            string raidID = WorldGame.Value<string>(raids.getActiveRaidID());
+
+            Assert.Equal(-1, RewardRank(Fight(bob, 60)));
+            GuildAfterARequest(g => GuildGame.Component<GuildPOIProgressionComponent>(g).getVictoryPoints(raidID) == 60, "the raid's progress");
+            Assert.Equal(0.6, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidPercentComplete(raidID))), 3);
+            Assert.Equal(2, RewardRank(Fight(carol, 50)));
+            Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.ChatLoad(ChatChannel.Guild(guildID), 0))));
+            model.component.poiprogression.POIProgressionComponent carols = GuildGame.Component<model.component.poiprogression.POIProgressionComponent>(
+                (ModelEntity)BorrowStartTests.Find(carol.Send(model.network.ServerRequest.AccountLogin("again")), "PlayerUpdated").@params[0]);
+            Assert.True(carols.hasGuildRaidReward(LA));
+            Assert.Equal(2, carols.getNextGuildRaidRewardRank(LA));
+
+            ModelEntity guild = GuildAfterARequest(g => GuildGame.Component<GuildPOIProgressionComponent>(g).activeRaidID == null, "the raid's end");
+            Assert.Equal(5, haxe.lang.Runtime.toInt(WorldGame.Value<object>(model.system.InventorySystem.getInstance().getAmountByTemplateIDFromInventory(guild, "item_currency_guild"))));
+            Assert.InRange(haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidCooldownRemaining(LA, 0))), 29 * 60000, 30 * 60000);
+            haxe.root.Array<object> chat = (haxe.root.Array<object>)haxe.root.Reflect.field(BorrowStartTests.Find(bob.Send(model.network.ServerRequest.ChatLoad(ChatChannel.Guild(guildID), 0)), "ChatUpdated").@params[1], "messages");
+            Assert.IsType<model.chat.RaidStartMessageData>(chat[0]);
+            Assert.Equal(0, Assert.IsType<model.chat.RaidTierCompleteMessageData>(chat[chat.length - 1]).tier);
+        }
+    }
+
+    // A raid whose time has run out ends at the first request after it (on the game's clock, which
+    // follows the server's): its fighter gets its reward, no tier is completed, and the guild starts
+    // another raid.
+    [Fact]
+    public void ARaidWhoseTimeRanOutEndsAndTheGuildRaidsAgain()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Alice");
+            BorrowStartTests.Mate bob = new BorrowStartTests.Mate(game.Server.Url);
+            StartedRaid(bob);
+            string raidID = WorldGame.Value<string>(new model.system.RaidSystem().getActiveRaidID());
+            Assert.Equal(-1, RewardRank(Fight(bob, 30)));
+
+            game.Server.ClockHours = 1;
+            GuildAfterARequest(g => new model.system.RaidSystem().checkRaidStillActive(g, raidID).@params[0] is false, "the raid's time run out");
+            StartRaid();
+            Assert.NotEqual(raidID, WorldGame.Value<string>(new model.system.RaidSystem().getActiveRaidID()));
+            Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.RequestWorldTabData)));
+            Assert.Equal(0.0, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(new model.system.RaidSystem().getRaidCooldownRemaining(LA, 0))));
+        }
+    }
+}

@@ -5,8 +5,9 @@
 //                   entity of the mission's map template, sent as it is; a procedural one is
 //                   the generator's result for the mission's seed (MapGenerator.cs);
 //   CombatComplete  the mission back, with the points and the result the client reports; a day
-//                   of a location's solo campaign counted as a win or a loss there, and the
-//                   rewards of the tiers the points reach given (Tutorial.cs, Autoresolve.cs);
+//                   of a location's solo campaign counted as a win or a loss there, a mission of
+//                   the guild's raid counted toward the raid (Raid.cs), and the rewards of the
+//                   tiers the points reach given (Tutorial.cs, Autoresolve.cs);
 //   the combat taps (deploy, spawner, rally, skill, long press, waves) are kept with the mission:
 //                   the client has applied them itself.
 // A new player's inventory also gets the starting items of its inventory template here (the deck
@@ -145,6 +146,7 @@ namespace GameServerStandIn
             int score = haxe.lang.Runtime.toInt(e.@params[1]);
             bool won = haxe.root.Type.enumConstructor(e.@params[2]) == "Won";
             SpendFightStamina(gp, fight, events);
+            RecordRaidFight(gp, fight.Mission, score, events);
             GiveFightResult(gp, fight.Mission, score, won, events);
             events.Add(ServerEvent("CombatEnd", fight.Mission, score, won));
             CompletePVP(gp, fight.Mission, score, won, events);

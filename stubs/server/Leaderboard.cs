@@ -127,8 +127,14 @@ namespace GameServerStandIn
             model.entity.ModelEntity guild;
             if (location != null && location.componentDefinitions.exists(haxe.root.Type.getClassName(typeof(model.component.poi.RaidPOIComponent)))
                 && player != null && player.guildID != null && m_guilds.TryGetValue(player.guildID, out guild))
-                return "wz:{guild:id:" + player.guildID + "}:raid:" + RaidProgressionOf(guild).getActiveRaidIDForPOI(locationID) + ":leaderboard";
+                return RaidBoard(player.guildID, RaidProgressionOf(guild).getActiveRaidIDForPOI(locationID));
             return "wz:leaderboard:poi:" + locationID + ":leaderboard";
+        }
+
+        // The board of a guild's raid (POISystem.getLeaderboardID).
+        static string RaidBoard(string guildID, string raidID)
+        {
+            return "wz:{guild:id:" + guildID + "}:raid:" + raidID + ":leaderboard";
         }
 
         // POST /leaderboard/destroy (model.service.ServerCall): the board's ID; the board is

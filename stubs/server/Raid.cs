@@ -14,6 +14,10 @@
 //                                            the raid's last extension window, RaidSystem.canExtendRaid);
 //   GuildRaidCancel [location]               GuildCancelRaidResponse (RaidCancelled, RaidNotActive,
 //                                            NotAnOfficer).
+// The guild's chat tells of a raid started, a difficulty unlocked, a raid cancelled and a tier
+// completed (model.chat's Raid...MessageData), and its activity feed of a raid started. A fight of
+// the raid's missions counts toward it (RecordRaidFight); a raid ends at its threshold or its time
+// (EndRaid).
 using System;
 using System.Collections.Generic;
 
@@ -73,6 +77,15 @@ namespace GameServerStandIn
                         : progression.activeRaidID != null ? model.system.RaidStartReturn.AlreadyRaiding
                         : progression.startRaid(locationID, raidTemplateID).index == 1 ? model.system.RaidStartReturn.RaidStarted : null;
                     if (answer == null) return;
+                    if (answer == model.system.RaidStartReturn.RaidStarted)
+                    {
+                        model.chat.RaidStartMessageData note = new model.chat.RaidStartMessageData(gp.Name, locationID);
+                        note.time = Now();
+                        PostGuildChat(player.guildID, note);
+                        model.activity.ActivityFeedMessage started = new model.activity.RaidStartedActivityFeedMessage(gp.Name, locationID, player.guildID, gp.PlayerID);
+                        started.time = Now();
+                        AddActivity(model.activity.ActivityFeed.Guild(player.guildID), started);
+                    }
                     events.Add(ServerEvent("GuildStartRaidResponse", GuildEntityOf(guild), answer));
                     break;
                 }
@@ -83,6 +96,9 @@ namespace GameServerStandIn
                     model.component.poi.RaidComponent raid = RaidOf(locationID, difficulty, out raidTemplateID);
                     if (!officer || raid == null || difficulty != progression.getUnlockedDifficulty(locationID) + 1 || !PayFromBank(guild, raid.unlockStoreEntry, 1)) return;
                     progression.unlockNextDifficulty(locationID);
+                    model.chat.RaidTierUnlockedMessageData note = new model.chat.RaidTierUnlockedMessageData(locationID, difficulty);
+                    note.time = Now();
+                    PostGuildChat(player.guildID, note);
                     events.Add(GuildUpdated(guild));
                     break;
                 }
@@ -111,16 +127,124 @@ namespace GameServerStandIn
                     model.system.RaidCancelReturn answer = !officer ? model.system.RaidCancelReturn.NotAnOfficer
                         : raidID == null || progression.cancelRaid(gp.PlayerID, raidID).index != 1 ? model.system.RaidCancelReturn.RaidNotActive
                         : model.system.RaidCancelReturn.RaidCancelled;
+                    if (answer == model.system.RaidCancelReturn.RaidCancelled)
+                    {
+                        model.chat.RaidCanceledMessageData note = new model.chat.RaidCanceledMessageData(gp.Name, locationID);
+                        note.time = Now();
+                        PostGuildChat(player.guildID, note);
+                    }
                     events.Add(ServerEvent("GuildCancelRaidResponse", GuildEntityOf(guild), answer));
                     break;
                 }
             }
-            // The other members see the guild's raids as they are now with their next request.
+            TellMembers(guild, gp.PlayerID, null);
+        }
+
+        // The guild's raids as they are now, for its members: the acting player (if one of them)
+        // in the answer, the others with their next request.
+        void TellMembers(model.entity.ModelEntity guild, string actingPlayerID, List<object> events)
+        {
             object ids = GuildComponentOf(guild).members.keys();
             while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(ids, "hasNext", 407283053, null)))
+                Tell(haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null)), actingPlayerID, GuildUpdated(guild), events);
+        }
+
+        // An event for a player: in the answer to the acting player (when events are given), else
+        // with its next request.
+        void Tell(string playerID, string actingPlayerID, object ev, List<object> events)
+        {
+            if (playerID != actingPlayerID) AddPendingEvent(playerID, ev);
+            else if (events != null) events.Add(ev);
+        }
+
+        // The raid template of a guild raid's progress.
+        static model.component.poi.RaidComponent RaidTemplateOf(model.component.guild.GuildPOIProgression raid)
+        {
+            model.Result found = model.entity.ModelEntity.getSingletonComponent<object>(raid.raidTemplate, null, typeof(model.component.poi.RaidComponent));
+            return found.index == 1 ? (model.component.poi.RaidComponent)found.@params[0] : null;
+        }
+
+        // A fight's end (CombatComplete): a mission of the raid that the player's guild runs at
+        // the fight's location counts its points toward the raid (recordProgression) and toward
+        // the player's score on the raid's board (its members' victory points, Leaderboard.cs);
+        // the player's POIProgressionComponent keeps its part in the raid there
+        // (addGuildRaidParticipation, and the points by addProgression, which
+        // POISystem.getRewardsToCollect looks for). The members are sent the guild; a raid whose
+        // points reach its threshold ends (EndRaid).
+        void RecordRaidFight(GamePlayer gp, model.entity.ModelEntity mission, int score, List<object> events)
+        {
+            model.entity.ModelEntity player = (model.entity.ModelEntity)gp.Entity;
+            model.entity.ModelEntity guild = GuildOf(player);
+            model.component.mission.MissionComponent m = ComponentOf<model.component.mission.MissionComponent>(mission);
+            model.component.guild.GuildPOIProgressionComponent progression = guild == null ? null : RaidProgressionOf(guild);
+            string raidID = progression == null || m == null ? null : progression.getActiveRaidIDForPOI(m.locationIID);
+            model.component.poi.RaidComponent raid = raidID == null ? null : RaidTemplateOf(progression.get_activeRaidProgress());
+            if (raid == null || !raid.getAvailableMissions().m_map.exists(mission.templateID)) return;
+            progression.recordProgression(raidID, score);
+            string board = RaidBoard(GuildComponentOf(guild).guildID, raidID);
+            SetScore(board, gp.PlayerID, Ranked(board).Find(kv => kv.Key == gp.PlayerID).Value + Math.Max(0, score));
+            model.component.poiprogression.POIProgressionComponent part = ComponentOf<model.component.poiprogression.POIProgressionComponent>(player);
+            part.addGuildRaidParticipation(m.locationIID, raidID);
+            part.addProgression(m.locationIID, Math.Max(0, score));
+            model.Result active = new model.system.RaidSystem().checkRaidStillActive(guild, raidID);
+            if (active.index == 1 && !haxe.lang.Runtime.toBool(active.@params[0])) EndRaid(guild, gp.PlayerID, events);
+            TellMembers(guild, gp.PlayerID, events);
+        }
+
+        // Each guild's raid whose threshold or time has passed (RaidSystem.checkRaidStillActive, on
+        // the hosting game's clock) ends, before the acting player's requests are answered.
+        void EndRaidsOver(PlayerRecord p, List<object> events)
+        {
+            GamePlayer gp = ActingPlayer(p);
+            foreach (model.entity.ModelEntity guild in m_guilds.Values)
             {
-                string memberID = haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null));
-                if (memberID != gp.PlayerID) AddPendingEvent(memberID, GuildUpdated(guild));
+                string raidID = RaidProgressionOf(guild).activeRaidID;
+                model.Result active = raidID == null ? null : new model.system.RaidSystem().checkRaidStillActive(guild, raidID);
+                if (active == null || active.index != 1 || haxe.lang.Runtime.toBool(active.@params[0])) continue;
+                EndRaid(guild, gp == null ? null : gp.PlayerID, events);
+                TellMembers(guild, gp == null ? null : gp.PlayerID, events);
+            }
+        }
+
+        // A raid's end, at its threshold or its time: the guild's raid is cleared (clearRaid, as
+        // cleanUpPOIs clears one whose time has run out). One that reached its threshold completes
+        // its tier: the difficulty cools down from now (setLastCompletionTime) and the guild's chat
+        // tells it (RaidTierCompleteMessageData). Each player on the raid's board is given the
+        // raid's reward of its rank there (POIProgressionComponent.addGuildRaidReward, which
+        // POISystem.getRewardsToCollect reads through RaidComponent.getReward; GuildRaidRewardAdded
+        // for its client), and the guild its guildRewards, rolled by TreasureSystem, in its bank.
+        void EndRaid(model.entity.ModelEntity guild, string actingPlayerID, List<object> events)
+        {
+            model.component.guild.GuildPOIProgressionComponent progression = RaidProgressionOf(guild);
+            model.component.guild.GuildPOIProgression ended = progression.get_activeRaidProgress();
+            model.component.poi.RaidComponent raid = RaidTemplateOf(ended);
+            string guildID = GuildComponentOf(guild).guildID;
+            progression.clearRaid();
+            if (raid == null) return;
+            if (ended.victoryPoints >= raid.threshold)
+            {
+                model.component.poi.RaidPOIComponent location = ComponentOf<model.component.poi.RaidPOIComponent>(Create(Template(ended.poiID), ended.poiID));
+                int tier = location.raids.indexOf(ended.raidTemplate, default(haxe.lang.Null<int>));
+                progression.setLastCompletionTime(ended.poiID, tier, utils.DateUtils.now());
+                model.chat.RaidTierCompleteMessageData note = new model.chat.RaidTierCompleteMessageData(ended.poiID, tier);
+                note.time = Now();
+                PostGuildChat(guildID, note);
+            }
+            List<KeyValuePair<string, int>> ranked = Ranked(RaidBoard(guildID, ended.raidID));
+            for (int i = 0; i < ranked.Count; i++)
+            {
+                model.component.player.PlayerComponent member = PlayerComponentOf(ranked[i].Key);
+                if (member == null) continue;
+                ComponentOf<model.component.poiprogression.POIProgressionComponent>(member.entity).addGuildRaidReward(ended.poiID, ended.raidID, ended.raidTemplate, i + 1);
+                Tell(ranked[i].Key, actingPlayerID, ServerEvent("GuildRaidRewardAdded", ended.poiID, ended.raidID, ended.raidTemplate, i + 1), events);
+            }
+            model.Result rolled = new model.system.TreasureSystem().generate(raid.guildRewards, new haxe.lang.Null<double>(1, true), null);
+            haxe.root.Array<object> rewards = rolled.index == 1 ? ((model.system.RewardsReturn)rolled.@params[0]).items : new haxe.root.Array<object>(new object[0]);
+            PlayerInventory bank = new PlayerInventory(null, guild);
+            for (int i = 0; i < rewards.length; i++)
+            {
+                model.system.RewardsReturnItemEntry reward = (model.system.RewardsReturnItemEntry)rewards[i];
+                bank.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded, model.system.InventoryOwner.Guild);
             }
         }
 
