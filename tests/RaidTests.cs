@@ -177,6 +177,30 @@ public class RaidStartTests
         return WorldGame.Value<ModelEntity>(model.system.GuildSystem.getInstance().getPlayerGuild());
     }
 
+    // The running raid's info, as the world map opens it: its fight button goes through team
+    // management to the fight of the raid's mission (its Easy one, the tab the info opens on) at
+    // the raid's location; the fight is then ended from the pause menu.
+    [Fact]
+    public void ARunningRaidsInfoStartsTheFightOfTheRaidsMission()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Raider");
+            StartedRaid();
+            controller.gamemode.WorldMapGameMode map = (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
+            Assert.Same(Nothing.Success, map.openPOI(LA));
+            StartedGame.Tap(UnitStartTests.Anchor + "layout_POIInfo(Clone)/infoGroup/btnAttackCost");
+            StartedGame.Tap(UnitStartTests.Anchor + "layout_TeamManagement(Clone)/slotsContainerGroup/actionGroup/btnFight");
+            controller.gamemode.CombatGameMode combat = null;
+            StartedGame.FramesUntil(() => (combat = (controller.gamemode.CombatGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.CombatGameMode))) != null && combat.gameMap != null, "the raid's fight");
+            Assert.Equal("mission_raid_la_1_h", combat.m_mission.templateID);
+            Assert.Equal(LA, combat.m_worldLocationID);
+            StartedGame.Tap(UnitStartTests.Anchor + "layout_HUD(Clone)/playGroup/btnPause");
+            StartedGame.Tap(UnitStartTests.Anchor + "layout_pause(Clone)/btnEnd");
+            StartedGame.MissionEnd("the raid fight's end");
+        }
+    }
+
     // Each fight's points count toward the raid (its members' clients see them) and the fighter's
     // score; the fight that reaches the threshold ends the raid: its tier cools down and is told
     // in the guild's chat, each fighter gets the reward of its rank (the best the top reward) on
