@@ -109,7 +109,7 @@ namespace GameServerStandIn
                     else if (raidID == null) answer = model.system.RaidExtendReturn.RaidNotActive;
                     else
                     {
-                        model.component.poi.RaidComponent raid = (model.component.poi.RaidComponent)model.entity.ModelEntity.getSingletonComponent<object>(progression.get_activeRaidProgress().raidTemplate, null, typeof(model.component.poi.RaidComponent)).@params[0];
+                        model.component.poi.RaidComponent raid = RaidTemplateOf(progression.get_activeRaidProgress());
                         double remaining = haxe.lang.Runtime.toDouble(new model.system.RaidSystem().getActiveRaidTimeRemainingForGuild(guild).@params[0]);
                         if (remaining > raid.timeExtensionMinutes * 60 * 1000) answer = model.system.RaidExtendReturn.AlreadyExtended;
                         else if (!PayFromBank(guild, raid.extensionStoreEntry, raid.extensionMultiplierAmount)) answer = model.system.RaidExtendReturn.CannotAfford;
@@ -182,10 +182,10 @@ namespace GameServerStandIn
             if (raid == null || !raid.getAvailableMissions().m_map.exists(mission.templateID)) return;
             progression.recordProgression(raidID, score);
             string board = RaidBoard(GuildComponentOf(guild).guildID, raidID);
-            SetScore(board, gp.PlayerID, Ranked(board).Find(kv => kv.Key == gp.PlayerID).Value + Math.Max(0, score));
+            SetScore(board, gp.PlayerID, Ranked(board).Find(kv => kv.Key == gp.PlayerID).Value + score);
             model.component.poiprogression.POIProgressionComponent part = ComponentOf<model.component.poiprogression.POIProgressionComponent>(player);
             part.addGuildRaidParticipation(m.locationIID, raidID);
-            part.addProgression(m.locationIID, Math.Max(0, score));
+            part.addProgression(m.locationIID, score);
             model.Result active = new model.system.RaidSystem().checkRaidStillActive(guild, raidID);
             if (active.index == 1 && !haxe.lang.Runtime.toBool(active.@params[0])) EndRaid(guild, gp.PlayerID, events);
             TellMembers(guild, gp.PlayerID, events);
