@@ -161,12 +161,21 @@ public class RaidStartTests
         return mate.Send(model.network.ServerRequest.CombatComplete(CombatType.PVE, points, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null));
     }
 
-    // The rank a raid's reward was given for, in the events; -1 when none was.
+    // The rank a raid's reward was given for in an answer, -1 when none was; told before the
+    // player the answer sends (the client takes that in place of its own), which holds it already.
     static int RewardRank(System.Collections.Generic.List<model.network.ServerEvent> events)
     {
-        model.network.ServerEvent reward = events.Find(e => haxe.root.Type.enumConstructor(e) == "GuildRaidRewardAdded");
-        Assert.True(reward == null || (string)reward.@params[2] == "raid_la_1");
-        return reward == null ? -1 : haxe.lang.Runtime.toInt(reward.@params[3]);
+        int told = events.FindIndex(e => haxe.root.Type.enumConstructor(e) == "GuildRaidRewardAdded");
+        if (told < 0) return -1;
+        Assert.Equal("raid_la_1", events[told].@params[2]);
+        int rank = haxe.lang.Runtime.toInt(events[told].@params[3]);
+        int sent = events.FindLastIndex(e => haxe.root.Type.enumConstructor(e) == "PlayerUpdated");
+        if (sent >= 0)
+        {
+            Assert.True(sent > told);
+            Assert.Equal(rank, GuildGame.Component<model.component.poiprogression.POIProgressionComponent>((ModelEntity)events[sent].@params[0]).getNextGuildRaidRewardRank(LA));
+        }
+        return rank;
     }
 
     // This device's client after its next request: its guild as the server sent it.
@@ -196,11 +205,7 @@ public class RaidStartTests
             GuildAfterARequest(g => GuildGame.Component<GuildPOIProgressionComponent>(g).getVictoryPoints(raidID) == 60, "the raid's progress");
             Assert.Equal(0.6, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidPercentComplete(raidID))), 3);
             Assert.Equal(2, RewardRank(Fight(carol, 50)));
-            Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.ChatLoad(ChatChannel.Guild(guildID), 0))));
-            model.component.poiprogression.POIProgressionComponent carols = GuildGame.Component<model.component.poiprogression.POIProgressionComponent>(
-                (ModelEntity)BorrowStartTests.Find(carol.Send(model.network.ServerRequest.AccountLogin("again")), "PlayerUpdated").@params[0]);
-            Assert.True(carols.hasGuildRaidReward(LA));
-            Assert.Equal(2, carols.getNextGuildRaidRewardRank(LA));
+            Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.AccountLogin("again"))));
 
             ModelEntity guild = GuildAfterARequest(g => GuildGame.Component<GuildPOIProgressionComponent>(g).activeRaidID == null, "the raid's end");
             Assert.Equal(5, haxe.lang.Runtime.toInt(WorldGame.Value<object>(model.system.InventorySystem.getInstance().getAmountByTemplateIDFromInventory(guild, "item_currency_guild"))));

@@ -146,22 +146,35 @@ namespace GameServerStandIn
         {
             object ids = GuildComponentOf(guild).members.keys();
             while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(ids, "hasNext", 407283053, null)))
-                Tell(haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null)), actingPlayerID, GuildUpdated(guild), events);
+            {
+                string memberID = haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null));
+                if (memberID != actingPlayerID) AddPendingEvent(memberID, GuildUpdated(guild));
+                else if (events != null) events.Add(GuildUpdated(guild));
+            }
         }
 
-        // An event for a player: in the answer to the acting player (when events are given), else
-        // with its next request.
-        void Tell(string playerID, string actingPlayerID, object ev, List<object> events)
-        {
-            if (playerID != actingPlayerID) AddPendingEvent(playerID, ev);
-            else if (events != null) events.Add(ev);
-        }
 
         // The raid template of a guild raid's progress.
         static model.component.poi.RaidComponent RaidTemplateOf(model.component.guild.GuildPOIProgression raid)
         {
             model.Result found = model.entity.ModelEntity.getSingletonComponent<object>(raid.raidTemplate, null, typeof(model.component.poi.RaidComponent));
             return found.index == 1 ? (model.component.poi.RaidComponent)found.@params[0] : null;
+        }
+
+        /// <summary>The raid rewards given to players (GuildRaidRewardAdded) that they are yet to be
+        /// told of, by player ID.</summary>
+        readonly Dictionary<string, List<object>> m_raidRewardsToTell = new Dictionary<string, List<object>>(StringComparer.Ordinal);
+
+        // The raid rewards given to the player since its last request, before the answers of its
+        // requests: a player the answers send (PlayerUpdated, a login's) holds them already, so that
+        // the client, which adds a reward it is told of to its own player, takes each once.
+        void TellRaidRewards(PlayerRecord p, List<object> events)
+        {
+            GamePlayer gp = ActingPlayer(p);
+            List<object> told;
+            if (gp == null || !m_raidRewardsToTell.TryGetValue(gp.PlayerID, out told)) return;
+            m_raidRewardsToTell.Remove(gp.PlayerID);
+            events.AddRange(told);
         }
 
         // A fight's end (CombatComplete): a mission of the raid that the player's guild runs at
@@ -212,7 +225,8 @@ namespace GameServerStandIn
         // tells it (RaidTierCompleteMessageData). Each player on the raid's board is given the
         // raid's reward of its rank there (POIProgressionComponent.addGuildRaidReward, which
         // POISystem.getRewardsToCollect reads through RaidComponent.getReward; GuildRaidRewardAdded
-        // for its client), and the guild its guildRewards, rolled by TreasureSystem, in its bank.
+        // for its client, in this answer to the acting player, to another before the answers of
+        // its next requests), and the guild its guildRewards, rolled by TreasureSystem, in its bank.
         void EndRaid(model.entity.ModelEntity guild, string actingPlayerID, List<object> events)
         {
             model.component.guild.GuildPOIProgressionComponent progression = RaidProgressionOf(guild);
@@ -236,7 +250,11 @@ namespace GameServerStandIn
                 model.component.player.PlayerComponent member = PlayerComponentOf(ranked[i].Key);
                 if (member == null) continue;
                 ComponentOf<model.component.poiprogression.POIProgressionComponent>(member.entity).addGuildRaidReward(ended.poiID, ended.raidID, ended.raidTemplate, i + 1);
-                Tell(ranked[i].Key, actingPlayerID, ServerEvent("GuildRaidRewardAdded", ended.poiID, ended.raidID, ended.raidTemplate, i + 1), events);
+                object told = ServerEvent("GuildRaidRewardAdded", ended.poiID, ended.raidID, ended.raidTemplate, i + 1);
+                List<object> later;
+                if (ranked[i].Key == actingPlayerID) events.Add(told);
+                else if (m_raidRewardsToTell.TryGetValue(ranked[i].Key, out later)) later.Add(told);
+                else m_raidRewardsToTell[ranked[i].Key] = new List<object> { told };
             }
             model.Result rolled = new model.system.TreasureSystem().generate(raid.guildRewards, new haxe.lang.Null<double>(1, true), null);
             haxe.root.Array<object> rewards = rolled.index == 1 ? ((model.system.RewardsReturn)rolled.@params[0]).items : new haxe.root.Array<object>(new object[0]);
