@@ -631,7 +631,7 @@ namespace GameServerStandIn
         // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
         // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Units.cs, Borrow.cs,
-        // Combat.cs, PVP.cs, Leaderboard.cs, Raid.cs, ...), each case naming its handler. The
+        // Combat.cs, PVP.cs, Leaderboard.cs, Raid.cs, POIRewards.cs, ...), each case naming its handler. The
         // player's own settings (flags, tutorial step, tooltips and popups seen: applied to the
         // kept player, Tutorial.cs; blocked players, devices, cleared "new" marks) and the perks
         // bought back are kept: the client has applied those itself, so they give no event. The
@@ -763,6 +763,9 @@ namespace GameServerStandIn
                     break;
                 case "PlayerCollectOutstandingRewards":
                     CollectOutstandingRewards(p, haxe.lang.Runtime.toInt(e.@params[0]));
+                    break;
+                case "CollectPOIRewards":
+                    CollectPOIRewards(p, haxe.lang.Runtime.toString(e.@params[0]), events);
                     break;
                 case "ChatLoad":
                     ChatLoad(p, e, events);
