@@ -747,6 +747,7 @@ namespace GameServerStandIn
                 case "LeaderboardLoadNeighbors":
                 case "POILeaderboardLoadRangeAndPlayerWindow":
                 case "POILeaderboardGetRank":
+                case "GuildGetPlayerRank":
                     HandleLeaderboardRequest(p, e, events);
                     break;
                 case "DailyQuestClearNewFlag":
@@ -857,6 +858,9 @@ namespace GameServerStandIn
                 case "GuildRaidExtend":
                 case "GuildRaidCancel":
                     HandleRaidRequest(p, e, events);
+                    break;
+                case "GuildRaidRequest":
+                    RequestRaid(p, e);
                     break;
                 case "PlayerSetFlag":
                 case "PlayerSetFTUEStep":

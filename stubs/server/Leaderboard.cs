@@ -70,7 +70,8 @@ namespace GameServerStandIn
         // ranks below]: the count entries from the first rank and those around the player's; both
         // answered with LeaderboardUpdated. POILeaderboardGetRank [location]: the player's rank on
         // the location's board (its guild's raid there, or the location's own), with
-        // POILeaderboardRankResponse.
+        // POILeaderboardRankResponse. GuildGetPlayerRank [location, raid]: the player's rank on
+        // that raid's board of its guild, with GuildPlayerRank [location, raid, rank].
         void HandleLeaderboardRequest(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
             GamePlayer gp = ActingPlayer(p);
@@ -108,6 +109,13 @@ namespace GameServerStandIn
                     events.Add(ServerEvent("POILeaderboardRankResponse", locationID, RankOf(LocationBoard(p, locationID), playerID)));
                     break;
                 }
+                case "GuildGetPlayerRank":
+                {
+                    model.component.player.PlayerComponent player = PlayerComponentOf(playerID);
+                    if (player == null || player.guildID == null) break;
+                    events.Add(ServerEvent("GuildPlayerRank", e.@params[0], e.@params[1], RankOf(RaidBoard(player.guildID, haxe.lang.Runtime.toString(e.@params[1])), playerID)));
+                    break;
+                }
             }
         }
 
@@ -127,8 +135,14 @@ namespace GameServerStandIn
             model.entity.ModelEntity guild;
             if (location != null && location.componentDefinitions.exists(haxe.root.Type.getClassName(typeof(model.component.poi.RaidPOIComponent)))
                 && player != null && player.guildID != null && m_guilds.TryGetValue(player.guildID, out guild))
-                return "wz:{guild:id:" + player.guildID + "}:raid:" + RaidProgressionOf(guild).getActiveRaidIDForPOI(locationID) + ":leaderboard";
+                return RaidBoard(player.guildID, RaidProgressionOf(guild).getActiveRaidIDForPOI(locationID));
             return "wz:leaderboard:poi:" + locationID + ":leaderboard";
+        }
+
+        // The board of a guild's raid.
+        static string RaidBoard(string guildID, string raidID)
+        {
+            return "wz:{guild:id:" + guildID + "}:raid:" + raidID + ":leaderboard";
         }
 
         // POST /leaderboard/destroy (model.service.ServerCall): the board's ID; the board is

@@ -14,6 +14,11 @@
 //                                            the raid's last extension window, RaidSystem.canExtendRaid);
 //   GuildRaidCancel [location]               GuildCancelRaidResponse (RaidCancelled, RaidNotActive,
 //                                            NotAnOfficer).
+// A member asks its guild for a raid (RaidSystem.requestRaid):
+//   GuildRaidRequest [location, difficulty]  the request is stamped on the kept player as the client
+//                                            stamps it (PlayerComponent.lastRaidRequest) and told
+//                                            in the guild's chat (RaidRequestMessageData) and its
+//                                            activity feed (RaidRequestedActivityFeedMessage).
 using System;
 using System.Collections.Generic;
 
@@ -122,6 +127,23 @@ namespace GameServerStandIn
                 string memberID = haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null));
                 if (memberID != gp.PlayerID) AddPendingEvent(memberID, GuildUpdated(guild));
             }
+        }
+
+        // GuildRaidRequest (see the top of this file).
+        void RequestRaid(PlayerRecord p, haxe.lang.ParamEnum e)
+        {
+            GamePlayer gp = ActingPlayer(p);
+            model.component.player.PlayerComponent player = gp == null ? null : PlayerComponentOf(gp.PlayerID);
+            string locationID = haxe.lang.Runtime.toString(e.@params[0]);
+            model.component.world.WorldLocationComponent where = ComponentOf<model.component.world.WorldLocationComponent>(Create(Template(locationID), locationID));
+            if (player == null || player.guildID == null || !m_guilds.ContainsKey(player.guildID) || where == null) return;
+            player.lastRaidRequest = new haxe.lang.Null<double>(Now(), true);
+            model.chat.RaidRequestMessageData note = new model.chat.RaidRequestMessageData(gp.Name, locationID, haxe.lang.Runtime.toInt(e.@params[1]));
+            note.time = Now();
+            PostGuildChat(player.guildID, note);
+            model.activity.ActivityFeedMessage message = new model.activity.RaidRequestedActivityFeedMessage(gp.Name, locationID, player.guildID, where.name, gp.PlayerID);
+            message.time = Now();
+            AddActivity(model.activity.ActivityFeed.Guild(player.guildID), message);
         }
 
         // The guild as a raid answer carries it: with its members' infos, as GuildUpdated sends it.
