@@ -139,7 +139,7 @@ namespace GameServerStandIn
             return "wz:leaderboard:poi:" + locationID + ":leaderboard";
         }
 
-        // The board of a guild's raid.
+        // The board of a guild's raid (POISystem.getLeaderboardID).
         static string RaidBoard(string guildID, string raidID)
         {
             return "wz:{guild:id:" + guildID + "}:raid:" + raidID + ":leaderboard";
