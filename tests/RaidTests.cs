@@ -134,9 +134,9 @@ public class RaidTests
 [Collection("game")]
 public class RaidStartTests
 {
-    const string LA = "poi_los_angeles";
+    internal const string LA = "poi_los_angeles";
 
-    static string StartedRaid(params BorrowStartTests.Mate[] mates)
+    internal static string StartedRaid(params BorrowStartTests.Mate[] mates)
     {
         model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.GuildCreate("Zeta Squad", "", "", 0, GuildRecruitmentStatus.Open, Language.English), new haxe.lang.Null<bool>(true, true));
         StartedGame.FramesUntil(() => StartedGame.Session.getPlayerComponent().guildID != null, "guild made");
@@ -153,12 +153,21 @@ public class RaidStartTests
     }
 
     // A mate's fight of the raid's mission with its points; the events its end brings.
-    static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points)
+    internal static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points)
+    {
+        model.network.ServerRequest[] fight = FightRequests(mate.Player, points);
+        mate.Send(fight[0]);
+        return mate.Send(fight[1]);
+    }
+
+    // The start and end of a player's fight of the raid's mission with its points, as its client
+    // sends them.
+    internal static model.network.ServerRequest[] FightRequests(ModelEntity player, int points)
     {
         haxe.root.Array<object> team = new haxe.root.Array<object>();
-        for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(mate.Player, i));
-        mate.Send(model.network.ServerRequest.CombatStart("mission_raid_la_1_h", LA, CombatType.PVE, team, new haxe.root.Array<object>(), 7));
-        return mate.Send(model.network.ServerRequest.CombatComplete(CombatType.PVE, points, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null));
+        for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(player, i));
+        return new[] { model.network.ServerRequest.CombatStart("mission_raid_la_1_h", LA, CombatType.PVE, team, new haxe.root.Array<object>(), 7),
+            model.network.ServerRequest.CombatComplete(CombatType.PVE, points, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null) };
     }
 
     // The rank a raid's reward was given for, in the events; -1 when none was.

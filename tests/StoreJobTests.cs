@@ -14,7 +14,7 @@ public class StoreJobTests
     const string Hud = Anchor + "layout_MetagameHUD(Clone)/topBar/";
     const string Store = Anchor + "layout_Store(Clone)/";
 
-    static int Held(string currency)
+    internal static int Held(string currency)
     {
         model.Result held = model.system.InventorySystem.getInstance().getAmountByTemplateID(currency, model.system.InventoryOwner.Player);
         Assert.Equal(1, held.index);
