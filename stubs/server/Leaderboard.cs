@@ -70,7 +70,8 @@ namespace GameServerStandIn
         // ranks below]: the count entries from the first rank and those around the player's; both
         // answered with LeaderboardUpdated. POILeaderboardGetRank [location]: the player's rank on
         // the location's board (its guild's raid there, or the location's own), with
-        // POILeaderboardRankResponse.
+        // POILeaderboardRankResponse. GuildGetPlayerRank [location, raid]: the player's rank on
+        // that raid's board of its guild, with GuildPlayerRank [location, raid, rank].
         void HandleLeaderboardRequest(PlayerRecord p, haxe.lang.ParamEnum e, List<object> events)
         {
             GamePlayer gp = ActingPlayer(p);
@@ -106,6 +107,13 @@ namespace GameServerStandIn
                 {
                     string locationID = haxe.lang.Runtime.toString(e.@params[0]);
                     events.Add(ServerEvent("POILeaderboardRankResponse", locationID, RankOf(LocationBoard(p, locationID), playerID)));
+                    break;
+                }
+                case "GuildGetPlayerRank":
+                {
+                    model.component.player.PlayerComponent player = PlayerComponentOf(playerID);
+                    if (player == null || player.guildID == null) break;
+                    events.Add(ServerEvent("GuildPlayerRank", e.@params[0], e.@params[1], RankOf(RaidBoard(player.guildID, haxe.lang.Runtime.toString(e.@params[1])), playerID)));
                     break;
                 }
             }
