@@ -250,8 +250,8 @@ public class RaidStartTests
     }
 
     // A raid whose time has run out ends at the first request after it (on the game's clock, which
-    // follows the server's): its fighter gets its reward, no tier is completed, and the guild starts
-    // another raid.
+    // follows the server's): its fighter gets its reward, no tier is completed (no cooldown, no
+    // reward in the guild's bank), and the guild starts another raid.
     [Fact]
     public void ARaidWhoseTimeRanOutEndsAndTheGuildRaidsAgain()
     {
@@ -269,6 +269,8 @@ public class RaidStartTests
             Assert.NotEqual(raidID, WorldGame.Value<string>(new model.system.RaidSystem().getActiveRaidID()));
             Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.RequestWorldTabData)));
             Assert.Equal(0.0, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(new model.system.RaidSystem().getRaidCooldownRemaining(LA, 0))));
+            ModelEntity guild = WorldGame.Value<ModelEntity>(model.system.GuildSystem.getInstance().getPlayerGuild());
+            Assert.Equal(0, haxe.lang.Runtime.toInt(WorldGame.Value<object>(model.system.InventorySystem.getInstance().getAmountByTemplateIDFromInventory(guild, "item_currency_guild"))));
         }
     }
 }

@@ -225,13 +225,15 @@ namespace GameServerStandIn
         }
 
         // A raid's end, at its threshold or its time: the guild's raid is cleared (clearRaid, as
-        // cleanUpPOIs clears one whose time has run out). One that reached its threshold completes
-        // its tier: the difficulty cools down from now (setLastCompletionTime) and the guild's chat
-        // tells it (RaidTierCompleteMessageData). Each player on the raid's board is given the
-        // raid's reward of its rank there (POIProgressionComponent.addGuildRaidReward, which
-        // POISystem.getRewardsToCollect reads through RaidComponent.getReward; GuildRaidRewardAdded
-        // for its client, in this answer to the acting player, to another before the answers of
-        // its next requests), and the guild its guildRewards, rolled by TreasureSystem, in its bank.
+        // cleanUpPOIs clears one whose time has run out), and each player on the raid's board is
+        // given the raid's reward of its rank there (POIProgressionComponent.addGuildRaidReward,
+        // which POISystem.getRewardsToCollect reads through RaidComponent.getReward; an ended raid
+        // is a completed location to the client, POISystem.isCompleted), told to its client by
+        // GuildRaidRewardAdded: in this answer to the acting player, to another before the answers
+        // of its next requests. A raid that reached its threshold completes its tier: the
+        // difficulty cools down from now (setLastCompletionTime), the guild's chat tells it
+        // (RaidTierCompleteMessageData) and the guild's bank gets its guildRewards, rolled by
+        // TreasureSystem.
         void EndRaid(model.entity.ModelEntity guild, string actingPlayerID, List<object> events)
         {
             model.component.guild.GuildPOIProgressionComponent progression = RaidProgressionOf(guild);
@@ -239,16 +241,6 @@ namespace GameServerStandIn
             model.component.poi.RaidComponent raid = RaidTemplateOf(ended);
             string guildID = GuildComponentOf(guild).guildID;
             progression.clearRaid();
-            if (raid == null) return;
-            if (ended.victoryPoints >= raid.threshold)
-            {
-                model.component.poi.RaidPOIComponent location = ComponentOf<model.component.poi.RaidPOIComponent>(Create(Template(ended.poiID), ended.poiID));
-                int tier = location.raids.indexOf(ended.raidTemplate, default(haxe.lang.Null<int>));
-                progression.setLastCompletionTime(ended.poiID, tier, utils.DateUtils.now());
-                model.chat.RaidTierCompleteMessageData note = new model.chat.RaidTierCompleteMessageData(ended.poiID, tier);
-                note.time = Now();
-                PostGuildChat(guildID, note);
-            }
             List<KeyValuePair<string, int>> ranked = Ranked(RaidBoard(guildID, ended.raidID));
             for (int i = 0; i < ranked.Count; i++)
             {
@@ -261,6 +253,13 @@ namespace GameServerStandIn
                 else if (m_raidRewardsToTell.TryGetValue(ranked[i].Key, out later)) later.Add(told);
                 else m_raidRewardsToTell[ranked[i].Key] = new List<object> { told };
             }
+            if (raid == null || ended.victoryPoints < raid.threshold) return;
+            model.component.poi.RaidPOIComponent location = ComponentOf<model.component.poi.RaidPOIComponent>(Create(Template(ended.poiID), ended.poiID));
+            int tier = location.raids.indexOf(ended.raidTemplate, default(haxe.lang.Null<int>));
+            progression.setLastCompletionTime(ended.poiID, tier, utils.DateUtils.now());
+            model.chat.RaidTierCompleteMessageData note = new model.chat.RaidTierCompleteMessageData(ended.poiID, tier);
+            note.time = Now();
+            PostGuildChat(guildID, note);
             model.Result rolled = new model.system.TreasureSystem().generate(raid.guildRewards, new haxe.lang.Null<double>(1, true), null);
             haxe.root.Array<object> rewards = rolled.index == 1 ? ((model.system.RewardsReturn)rolled.@params[0]).items : new haxe.root.Array<object>(new object[0]);
             PlayerInventory bank = new PlayerInventory(null, guild);
