@@ -511,7 +511,7 @@ namespace GameServerStandIn
                 int n;
                 if (seq != null && int.TryParse(seq, out n)) p.LastSequenceNumber = n;
                 TellPVPRank(p, events);
-                TellRaidRewards(p, events);
+                TakePendingEvents(p, events, m_raidRewardsToTell);
                 EndRaidsOver(p, events);
                 for (int i = 0; i < requests.length; i++)
                 {

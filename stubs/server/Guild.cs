@@ -163,20 +163,24 @@ namespace GameServerStandIn
             return ServerEvent("GuildUpdated", guild);
         }
 
-        void AddPendingEvent(string playerID, object ev)
+        // An event kept for a player: with the events kept for its next request, unless other kept
+        // events are named.
+        void AddPendingEvent(string playerID, object ev, Dictionary<string, List<object>> kept = null)
         {
+            kept = kept ?? m_pendingEvents;
             List<object> pending;
-            if (!m_pendingEvents.TryGetValue(playerID, out pending)) m_pendingEvents[playerID] = pending = new List<object>();
+            if (!kept.TryGetValue(playerID, out pending)) kept[playerID] = pending = new List<object>();
             pending.Add(ev);
         }
 
         // The events kept for the account's player, taken out.
-        void TakePendingEvents(PlayerRecord p, List<object> events)
+        void TakePendingEvents(PlayerRecord p, List<object> events, Dictionary<string, List<object>> kept = null)
         {
+            kept = kept ?? m_pendingEvents;
             GamePlayer gp = ActingPlayer(p);
             List<object> pending;
-            if (gp == null || !m_pendingEvents.TryGetValue(gp.PlayerID, out pending)) return;
-            m_pendingEvents.Remove(gp.PlayerID);
+            if (gp == null || !kept.TryGetValue(gp.PlayerID, out pending)) return;
+            kept.Remove(gp.PlayerID);
             events.AddRange(pending);
         }
 

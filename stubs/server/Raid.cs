@@ -167,20 +167,10 @@ namespace GameServerStandIn
         }
 
         /// <summary>The raid rewards given to players (GuildRaidRewardAdded) that they are yet to be
-        /// told of, by player ID.</summary>
+        /// told of, by player ID: told before the answers of their next requests (GameServer.cs), as a
+        /// player those answers send (PlayerUpdated, a login's) holds them already, so that the
+        /// client, which adds a reward it is told of to its own player, takes each once.</summary>
         readonly Dictionary<string, List<object>> m_raidRewardsToTell = new Dictionary<string, List<object>>(StringComparer.Ordinal);
-
-        // The raid rewards given to the player since its last request, before the answers of its
-        // requests: a player the answers send (PlayerUpdated, a login's) holds them already, so that
-        // the client, which adds a reward it is told of to its own player, takes each once.
-        void TellRaidRewards(PlayerRecord p, List<object> events)
-        {
-            GamePlayer gp = ActingPlayer(p);
-            List<object> told;
-            if (gp == null || !m_raidRewardsToTell.TryGetValue(gp.PlayerID, out told)) return;
-            m_raidRewardsToTell.Remove(gp.PlayerID);
-            events.AddRange(told);
-        }
 
         // A fight's end (CombatComplete): a mission of the raid that the player's guild runs at
         // the fight's location counts its points toward the raid (recordProgression) and toward
@@ -248,10 +238,8 @@ namespace GameServerStandIn
                 if (member == null) continue;
                 ComponentOf<model.component.poiprogression.POIProgressionComponent>(member.entity).addGuildRaidReward(ended.poiID, ended.raidID, ended.raidTemplate, i + 1);
                 object told = ServerEvent("GuildRaidRewardAdded", ended.poiID, ended.raidID, ended.raidTemplate, i + 1);
-                List<object> later;
                 if (ranked[i].Key == actingPlayerID) events.Add(told);
-                else if (m_raidRewardsToTell.TryGetValue(ranked[i].Key, out later)) later.Add(told);
-                else m_raidRewardsToTell[ranked[i].Key] = new List<object> { told };
+                else AddPendingEvent(ranked[i].Key, told, m_raidRewardsToTell);
             }
             if (raid == null || ended.victoryPoints < raid.threshold) return;
             model.component.poi.RaidPOIComponent location = ComponentOf<model.component.poi.RaidPOIComponent>(Create(Template(ended.poiID), ended.poiID));
