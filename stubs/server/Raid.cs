@@ -158,7 +158,6 @@ namespace GameServerStandIn
             }
         }
 
-
         // The raid template of a guild raid's progress.
         static model.component.poi.RaidComponent RaidTemplateOf(model.component.guild.GuildPOIProgression raid)
         {
@@ -204,13 +203,14 @@ namespace GameServerStandIn
         void EndRaidsOver(PlayerRecord p, List<object> events)
         {
             GamePlayer gp = ActingPlayer(p);
+            string actingPlayerID = gp == null ? null : gp.PlayerID;
             foreach (model.entity.ModelEntity guild in m_guilds.Values)
             {
                 string raidID = RaidProgressionOf(guild).activeRaidID;
                 model.Result active = raidID == null ? null : new model.system.RaidSystem().checkRaidStillActive(guild, raidID);
                 if (active == null || active.index != 1 || haxe.lang.Runtime.toBool(active.@params[0])) continue;
-                EndRaid(guild, gp == null ? null : gp.PlayerID, events);
-                TellMembers(guild, gp == null ? null : gp.PlayerID, events);
+                EndRaid(guild, actingPlayerID, events);
+                TellMembers(guild, actingPlayerID, events);
             }
         }
 
