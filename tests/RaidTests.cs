@@ -134,9 +134,9 @@ public class RaidTests
 [Collection("game")]
 public class RaidStartTests
 {
-    const string LA = "poi_los_angeles";
+    internal const string LA = "poi_los_angeles";
 
-    static string StartedRaid(params BorrowStartTests.Mate[] mates)
+    internal static string StartedRaid(params BorrowStartTests.Mate[] mates)
     {
         model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.GuildCreate("Zeta Squad", "", "", 0, GuildRecruitmentStatus.Open, Language.English), new haxe.lang.Null<bool>(true, true));
         StartedGame.FramesUntil(() => StartedGame.Session.getPlayerComponent().guildID != null, "guild made");
@@ -153,20 +153,38 @@ public class RaidStartTests
     }
 
     // A mate's fight of the raid's mission with its points; the events its end brings.
-    static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points)
+    internal static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points)
     {
-        haxe.root.Array<object> team = new haxe.root.Array<object>();
-        for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(mate.Player, i));
-        mate.Send(model.network.ServerRequest.CombatStart("mission_raid_la_1_h", LA, CombatType.PVE, team, new haxe.root.Array<object>(), 7));
-        return mate.Send(model.network.ServerRequest.CombatComplete(CombatType.PVE, points, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null));
+        model.network.ServerRequest[] fight = FightRequests(mate.Player, points);
+        mate.Send(fight[0]);
+        return mate.Send(fight[1]);
     }
 
-    // The rank a raid's reward was given for, in the events; -1 when none was.
+    // The start and end of a player's fight of the raid's mission with its points, as its client
+    // sends them.
+    internal static model.network.ServerRequest[] FightRequests(ModelEntity player, int points)
+    {
+        haxe.root.Array<object> team = new haxe.root.Array<object>();
+        for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(player, i));
+        return new[] { model.network.ServerRequest.CombatStart("mission_raid_la_1_h", LA, CombatType.PVE, team, new haxe.root.Array<object>(), 7),
+            model.network.ServerRequest.CombatComplete(CombatType.PVE, points, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null) };
+    }
+
+    // The rank a raid's reward was given for in an answer, -1 when none was; told before the
+    // player the answer sends (the client takes that in place of its own), which holds it already.
     static int RewardRank(System.Collections.Generic.List<model.network.ServerEvent> events)
     {
-        model.network.ServerEvent reward = events.Find(e => haxe.root.Type.enumConstructor(e) == "GuildRaidRewardAdded");
-        Assert.True(reward == null || (string)reward.@params[2] == "raid_la_1");
-        return reward == null ? -1 : haxe.lang.Runtime.toInt(reward.@params[3]);
+        int told = events.FindIndex(e => haxe.root.Type.enumConstructor(e) == "GuildRaidRewardAdded");
+        if (told < 0) return -1;
+        Assert.Equal("raid_la_1", events[told].@params[2]);
+        int rank = haxe.lang.Runtime.toInt(events[told].@params[3]);
+        int sent = events.FindLastIndex(e => haxe.root.Type.enumConstructor(e) == "PlayerUpdated");
+        if (sent >= 0)
+        {
+            Assert.True(sent > told);
+            Assert.Equal(rank, GuildGame.Component<model.component.poiprogression.POIProgressionComponent>((ModelEntity)events[sent].@params[0]).getNextGuildRaidRewardRank(LA));
+        }
+        return rank;
     }
 
     // This device's client after its next request: its guild as the server sent it.
@@ -220,11 +238,7 @@ public class RaidStartTests
             GuildAfterARequest(g => GuildGame.Component<GuildPOIProgressionComponent>(g).getVictoryPoints(raidID) == 60, "the raid's progress");
             Assert.Equal(0.6, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidPercentComplete(raidID))), 3);
             Assert.Equal(2, RewardRank(Fight(carol, 50)));
-            Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.ChatLoad(ChatChannel.Guild(guildID), 0))));
-            model.component.poiprogression.POIProgressionComponent carols = GuildGame.Component<model.component.poiprogression.POIProgressionComponent>(
-                (ModelEntity)BorrowStartTests.Find(carol.Send(model.network.ServerRequest.AccountLogin("again")), "PlayerUpdated").@params[0]);
-            Assert.True(carols.hasGuildRaidReward(LA));
-            Assert.Equal(2, carols.getNextGuildRaidRewardRank(LA));
+            Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.AccountLogin("again"))));
 
             ModelEntity guild = GuildAfterARequest(g => GuildGame.Component<GuildPOIProgressionComponent>(g).activeRaidID == null, "the raid's end");
             Assert.Equal(5, haxe.lang.Runtime.toInt(WorldGame.Value<object>(model.system.InventorySystem.getInstance().getAmountByTemplateIDFromInventory(guild, "item_currency_guild"))));
@@ -236,8 +250,8 @@ public class RaidStartTests
     }
 
     // A raid whose time has run out ends at the first request after it (on the game's clock, which
-    // follows the server's): its fighter gets its reward, no tier is completed, and the guild starts
-    // another raid.
+    // follows the server's): its fighter gets its reward, no tier is completed (no cooldown, no
+    // reward in the guild's bank), and the guild starts another raid.
     [Fact]
     public void ARaidWhoseTimeRanOutEndsAndTheGuildRaidsAgain()
     {
@@ -255,6 +269,8 @@ public class RaidStartTests
             Assert.NotEqual(raidID, WorldGame.Value<string>(new model.system.RaidSystem().getActiveRaidID()));
             Assert.Equal(1, RewardRank(bob.Send(model.network.ServerRequest.RequestWorldTabData)));
             Assert.Equal(0.0, haxe.lang.Runtime.toDouble(WorldGame.Value<object>(new model.system.RaidSystem().getRaidCooldownRemaining(LA, 0))));
+            ModelEntity guild = WorldGame.Value<ModelEntity>(model.system.GuildSystem.getInstance().getPlayerGuild());
+            Assert.Equal(0, haxe.lang.Runtime.toInt(WorldGame.Value<object>(model.system.InventorySystem.getInstance().getAmountByTemplateIDFromInventory(guild, "item_currency_guild"))));
         }
     }
 }

@@ -14,6 +14,11 @@
 //                                            the raid's last extension window, RaidSystem.canExtendRaid);
 //   GuildRaidCancel [location]               GuildCancelRaidResponse (RaidCancelled, RaidNotActive,
 //                                            NotAnOfficer).
+// A member asks its guild for a raid (RaidSystem.requestRaid):
+//   GuildRaidRequest [location, difficulty]  the request is stamped on the kept player as the client
+//                                            stamps it (PlayerComponent.lastRaidRequest) and told
+//                                            in the guild's chat (RaidRequestMessageData) and its
+//                                            activity feed (RaidRequestedActivityFeedMessage).
 // The guild's chat tells of a raid started, a difficulty unlocked, a raid cancelled and a tier
 // completed (model.chat's Raid...MessageData), and its activity feed of a raid started. A fight of
 // the raid's missions counts toward it (RecordRaidFight); a raid ends at its threshold or its time
@@ -109,7 +114,7 @@ namespace GameServerStandIn
                     else if (raidID == null) answer = model.system.RaidExtendReturn.RaidNotActive;
                     else
                     {
-                        model.component.poi.RaidComponent raid = (model.component.poi.RaidComponent)model.entity.ModelEntity.getSingletonComponent<object>(progression.get_activeRaidProgress().raidTemplate, null, typeof(model.component.poi.RaidComponent)).@params[0];
+                        model.component.poi.RaidComponent raid = RaidTemplateOf(progression.get_activeRaidProgress());
                         double remaining = haxe.lang.Runtime.toDouble(new model.system.RaidSystem().getActiveRaidTimeRemainingForGuild(guild).@params[0]);
                         if (remaining > raid.timeExtensionMinutes * 60 * 1000) answer = model.system.RaidExtendReturn.AlreadyExtended;
                         else if (!PayFromBank(guild, raid.extensionStoreEntry, raid.extensionMultiplierAmount)) answer = model.system.RaidExtendReturn.CannotAfford;
@@ -146,15 +151,11 @@ namespace GameServerStandIn
         {
             object ids = GuildComponentOf(guild).members.keys();
             while (haxe.lang.Runtime.toBool(haxe.lang.Runtime.callField(ids, "hasNext", 407283053, null)))
-                Tell(haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null)), actingPlayerID, GuildUpdated(guild), events);
-        }
-
-        // An event for a player: in the answer to the acting player (when events are given), else
-        // with its next request.
-        void Tell(string playerID, string actingPlayerID, object ev, List<object> events)
-        {
-            if (playerID != actingPlayerID) AddPendingEvent(playerID, ev);
-            else if (events != null) events.Add(ev);
+            {
+                string memberID = haxe.lang.Runtime.toString(haxe.lang.Runtime.callField(ids, "next", 1224901875, null));
+                if (memberID != actingPlayerID) AddPendingEvent(memberID, GuildUpdated(guild));
+                else if (events != null) events.Add(GuildUpdated(guild));
+            }
         }
 
         // The raid template of a guild raid's progress.
@@ -163,6 +164,12 @@ namespace GameServerStandIn
             model.Result found = model.entity.ModelEntity.getSingletonComponent<object>(raid.raidTemplate, null, typeof(model.component.poi.RaidComponent));
             return found.index == 1 ? (model.component.poi.RaidComponent)found.@params[0] : null;
         }
+
+        /// <summary>The raid rewards given to players (GuildRaidRewardAdded) that they are yet to be
+        /// told of, by player ID: told before the answers of their next requests (GameServer.cs), as a
+        /// player those answers send (PlayerUpdated, a login's) holds them already, so that the
+        /// client, which adds a reward it is told of to its own player, takes each once.</summary>
+        readonly Dictionary<string, List<object>> m_raidRewardsToTell = new Dictionary<string, List<object>>(StringComparer.Ordinal);
 
         // A fight's end (CombatComplete): a mission of the raid that the player's guild runs at
         // the fight's location counts its points toward the raid (recordProgression) and toward
@@ -182,10 +189,10 @@ namespace GameServerStandIn
             if (raid == null || !raid.getAvailableMissions().m_map.exists(mission.templateID)) return;
             progression.recordProgression(raidID, score);
             string board = RaidBoard(GuildComponentOf(guild).guildID, raidID);
-            SetScore(board, gp.PlayerID, Ranked(board).Find(kv => kv.Key == gp.PlayerID).Value + Math.Max(0, score));
+            SetScore(board, gp.PlayerID, Ranked(board).Find(kv => kv.Key == gp.PlayerID).Value + score);
             model.component.poiprogression.POIProgressionComponent part = ComponentOf<model.component.poiprogression.POIProgressionComponent>(player);
             part.addGuildRaidParticipation(m.locationIID, raidID);
-            part.addProgression(m.locationIID, Math.Max(0, score));
+            part.addProgression(m.locationIID, score);
             model.Result active = new model.system.RaidSystem().checkRaidStillActive(guild, raidID);
             if (active.index == 1 && !haxe.lang.Runtime.toBool(active.@params[0])) EndRaid(guild, gp.PlayerID, events);
             TellMembers(guild, gp.PlayerID, events);
@@ -196,23 +203,27 @@ namespace GameServerStandIn
         void EndRaidsOver(PlayerRecord p, List<object> events)
         {
             GamePlayer gp = ActingPlayer(p);
+            string actingPlayerID = gp == null ? null : gp.PlayerID;
             foreach (model.entity.ModelEntity guild in m_guilds.Values)
             {
                 string raidID = RaidProgressionOf(guild).activeRaidID;
                 model.Result active = raidID == null ? null : new model.system.RaidSystem().checkRaidStillActive(guild, raidID);
                 if (active == null || active.index != 1 || haxe.lang.Runtime.toBool(active.@params[0])) continue;
-                EndRaid(guild, gp == null ? null : gp.PlayerID, events);
-                TellMembers(guild, gp == null ? null : gp.PlayerID, events);
+                EndRaid(guild, actingPlayerID, events);
+                TellMembers(guild, actingPlayerID, events);
             }
         }
 
         // A raid's end, at its threshold or its time: the guild's raid is cleared (clearRaid, as
-        // cleanUpPOIs clears one whose time has run out). One that reached its threshold completes
-        // its tier: the difficulty cools down from now (setLastCompletionTime) and the guild's chat
-        // tells it (RaidTierCompleteMessageData). Each player on the raid's board is given the
-        // raid's reward of its rank there (POIProgressionComponent.addGuildRaidReward, which
-        // POISystem.getRewardsToCollect reads through RaidComponent.getReward; GuildRaidRewardAdded
-        // for its client), and the guild its guildRewards, rolled by TreasureSystem, in its bank.
+        // cleanUpPOIs clears one whose time has run out), and each player on the raid's board is
+        // given the raid's reward of its rank there (POIProgressionComponent.addGuildRaidReward,
+        // which POISystem.getRewardsToCollect reads through RaidComponent.getReward; an ended raid
+        // is a completed location to the client, POISystem.isCompleted), told to its client by
+        // GuildRaidRewardAdded: in this answer to the acting player, to another before the answers
+        // of its next requests. A raid that reached its threshold completes its tier: the
+        // difficulty cools down from now (setLastCompletionTime), the guild's chat tells it
+        // (RaidTierCompleteMessageData) and the guild's bank gets its guildRewards, rolled by
+        // TreasureSystem.
         void EndRaid(model.entity.ModelEntity guild, string actingPlayerID, List<object> events)
         {
             model.component.guild.GuildPOIProgressionComponent progression = RaidProgressionOf(guild);
@@ -220,24 +231,23 @@ namespace GameServerStandIn
             model.component.poi.RaidComponent raid = RaidTemplateOf(ended);
             string guildID = GuildComponentOf(guild).guildID;
             progression.clearRaid();
-            if (raid == null) return;
-            if (ended.victoryPoints >= raid.threshold)
-            {
-                model.component.poi.RaidPOIComponent location = ComponentOf<model.component.poi.RaidPOIComponent>(Create(Template(ended.poiID), ended.poiID));
-                int tier = location.raids.indexOf(ended.raidTemplate, default(haxe.lang.Null<int>));
-                progression.setLastCompletionTime(ended.poiID, tier, utils.DateUtils.now());
-                model.chat.RaidTierCompleteMessageData note = new model.chat.RaidTierCompleteMessageData(ended.poiID, tier);
-                note.time = Now();
-                PostGuildChat(guildID, note);
-            }
             List<KeyValuePair<string, int>> ranked = Ranked(RaidBoard(guildID, ended.raidID));
             for (int i = 0; i < ranked.Count; i++)
             {
                 model.component.player.PlayerComponent member = PlayerComponentOf(ranked[i].Key);
                 if (member == null) continue;
                 ComponentOf<model.component.poiprogression.POIProgressionComponent>(member.entity).addGuildRaidReward(ended.poiID, ended.raidID, ended.raidTemplate, i + 1);
-                Tell(ranked[i].Key, actingPlayerID, ServerEvent("GuildRaidRewardAdded", ended.poiID, ended.raidID, ended.raidTemplate, i + 1), events);
+                object told = ServerEvent("GuildRaidRewardAdded", ended.poiID, ended.raidID, ended.raidTemplate, i + 1);
+                if (ranked[i].Key == actingPlayerID) events.Add(told);
+                else AddPendingEvent(ranked[i].Key, told, m_raidRewardsToTell);
             }
+            if (raid == null || ended.victoryPoints < raid.threshold) return;
+            model.component.poi.RaidPOIComponent location = ComponentOf<model.component.poi.RaidPOIComponent>(Create(Template(ended.poiID), ended.poiID));
+            int tier = location.raids.indexOf(ended.raidTemplate, default(haxe.lang.Null<int>));
+            progression.setLastCompletionTime(ended.poiID, tier, utils.DateUtils.now());
+            model.chat.RaidTierCompleteMessageData note = new model.chat.RaidTierCompleteMessageData(ended.poiID, tier);
+            note.time = Now();
+            PostGuildChat(guildID, note);
             model.Result rolled = new model.system.TreasureSystem().generate(raid.guildRewards, new haxe.lang.Null<double>(1, true), null);
             haxe.root.Array<object> rewards = rolled.index == 1 ? ((model.system.RewardsReturn)rolled.@params[0]).items : new haxe.root.Array<object>(new object[0]);
             PlayerInventory bank = new PlayerInventory(null, guild);
@@ -246,6 +256,23 @@ namespace GameServerStandIn
                 model.system.RewardsReturnItemEntry reward = (model.system.RewardsReturnItemEntry)rewards[i];
                 bank.Add(this, reward.item.templateID, reward.item.instanceID, reward.amountModded, model.system.InventoryOwner.Guild);
             }
+        }
+
+        // GuildRaidRequest (see the top of this file).
+        void RequestRaid(PlayerRecord p, haxe.lang.ParamEnum e)
+        {
+            GamePlayer gp = ActingPlayer(p);
+            model.component.player.PlayerComponent player = gp == null ? null : PlayerComponentOf(gp.PlayerID);
+            string locationID = haxe.lang.Runtime.toString(e.@params[0]);
+            model.component.world.WorldLocationComponent where = ComponentOf<model.component.world.WorldLocationComponent>(Create(Template(locationID), locationID));
+            if (player == null || player.guildID == null || !m_guilds.ContainsKey(player.guildID) || where == null) return;
+            player.lastRaidRequest = new haxe.lang.Null<double>(Now(), true);
+            model.chat.RaidRequestMessageData note = new model.chat.RaidRequestMessageData(gp.Name, locationID, haxe.lang.Runtime.toInt(e.@params[1]));
+            note.time = Now();
+            PostGuildChat(player.guildID, note);
+            model.activity.ActivityFeedMessage message = new model.activity.RaidRequestedActivityFeedMessage(gp.Name, locationID, player.guildID, where.name, gp.PlayerID);
+            message.time = Now();
+            AddActivity(model.activity.ActivityFeed.Guild(player.guildID), message);
         }
 
         // The guild as a raid answer carries it: with its members' infos, as GuildUpdated sends it.
