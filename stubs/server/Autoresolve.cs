@@ -116,11 +116,13 @@ namespace GameServerStandIn
         }
 
         // The result for the player: the location's next campaign day is counted as won or lost (a
-        // win of its last day completes the campaign), and the rewards of each tier the score
-        // reaches are added to the inventory by the game's inventory rules, their experience to the
-        // player (GiveExperience). True when the win completes the campaign.
+        // win of its last day completes the campaign), the score counts at a world event
+        // (WorldEvent.cs), and the rewards of each tier the score reaches are added to the
+        // inventory by the game's inventory rules, their experience to the player
+        // (GiveExperience). True when the win completes the campaign.
         bool GiveMissionResult(GamePlayer gp, model.entity.ModelEntity player, model.component.mission.MissionComponent m, int score, bool won, List<object> events)
         {
+            AddEventPoints(gp, player, m.locationIID, score);
             model.component.player.PlayerProgressionStatsComponent progression = player.getComponent_<model.component.player.PlayerProgressionStatsComponent>(typeof(model.component.player.PlayerProgressionStatsComponent));
             model.tpl.ModelEntityTemplate location = Template(m.locationIID);
             model.entity.ModelEntity locationEntity = location == null ? null : Create(location, m.locationIID);

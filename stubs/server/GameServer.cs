@@ -80,10 +80,6 @@ namespace GameServerStandIn
             public readonly HashSet<string> BorrowNewFlagsCleared = new HashSet<string>(StringComparer.Ordinal);
             public string SelectedBorrowable;
             public int DefenseLogClears;
-            /// <summary>The world entity (model.entity.ModelEntity) the account's world requests
-            /// answer with, made from the "world" template on first use; null when the data folder
-            /// has none.</summary>
-            public object World;
         }
 
         /// <summary>A player of an account, as PlayerCreate names it.</summary>
@@ -109,6 +105,9 @@ namespace GameServerStandIn
         readonly Dictionary<string, PlayerRecord> m_accountsByPlayerID = new Dictionary<string, PlayerRecord>(StringComparer.Ordinal);
         readonly Dictionary<string, List<object>> m_chatByChannel = new Dictionary<string, List<object>>(StringComparer.Ordinal);
         readonly Dictionary<string, List<object>> m_snapshotsByMap = new Dictionary<string, List<object>>(StringComparer.Ordinal);
+        /// <summary>The world all the players play in, made from the "world" template on first
+        /// use (WorldOf).</summary>
+        model.entity.ModelEntity m_world;
         readonly string m_dataDir;
         model.tpl.TemplateCompilerOutput m_templates;
         HttpListener m_listener;
@@ -945,18 +944,21 @@ namespace GameServerStandIn
             return entity;
         }
 
-        // The world the account's client is sent: made once from the "world" template of the
-        // served data under the key the client stores and loads it by ("wz:{world}:data",
-        // WorldSystem.loadWorld), holding a location of each world location template, then kept.
-        // Null when there is no such template.
+        // The world the account's client is sent, the one world of all the server's players (the
+        // key the client stores and loads it by is one: "wz:{world}:data", WorldSystem.loadWorld):
+        // made once from the "world" template of the served data, holding a location of each world
+        // location template but those its schedule opens in their time, then kept; as it is now,
+        // its schedule run up to the present (WorldEvent.cs). Null when there is no such template.
         model.entity.ModelEntity WorldOf(PlayerRecord p)
         {
-            if (p.World == null)
+            if (m_world == null)
             {
                 model.entity.ModelEntity world = Create(Template("world"), "wz:{world}:data");
                 if (world == null) return null;
-                // Its locations: one entity of each template of the data that is a world location.
+                // Its locations: one entity of each template of the data that is a world location
+                // and no entry of its schedule.
                 model.component.world.WorldComponent locations = world.getComponent_<model.component.world.WorldComponent>(typeof(model.component.world.WorldComponent));
+                haxe.root.Array<object> scheduled = world.getComponent_<model.component.schedule.ScheduleComponent>(typeof(model.component.schedule.ScheduleComponent)).entries;
                 haxe.root.Array<object> ids = m_templates.getTemplateIDs();
                 for (int i = 0; i < ids.length; i++)
                 {
@@ -965,13 +967,16 @@ namespace GameServerStandIn
                     haxe.root.Array<object> names = t.get_sortedComponents();
                     for (int j = 0; j < names.length; j++)
                         if (((model.tpl.ComponentDefinition)t.componentDefinitions.@get((string)names[j]).@value).get_cls() == typeof(model.component.world.WorldLocationComponent)) isLocation = true;
+                    for (int j = 0; j < scheduled.length; j++)
+                        if (((model.component.schedule.ScheduleEntry)scheduled[j]).templateID == t.templateID) isLocation = false;
                     if (!isLocation) continue;
                     model.entity.ModelEntity location = Create(t, t.templateID);
                     if (location == null || locations.addEntity(location).index != 1) return null;
                 }
-                p.World = world;
+                m_world = world;
             }
-            return (model.entity.ModelEntity)p.World;
+            RunSchedule(m_world);
+            return m_world;
         }
 
         // An entity made from a template with the game's own classes; null when there is no template

@@ -1,7 +1,8 @@
 // The game server stand-in's tracking (see GameServer.cs): POST /tracking carries the client's
 // tracking events, model.service.tracking.ClientTrackingPayload values written by
 // serialization.Deflater; each is kept in memory as it was sent, with the tracking device that
-// sent it, so that a run can show the events a job sent.
+// sent it, so that a run can show the events a job sent; the trackers of the server's own work are
+// kept with them (KeepServerTracked).
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -46,19 +47,36 @@ namespace GameServerStandIn
             for (int i = 0; i < items.length; i++)
             {
                 model.service.tracking.ClientTrackingPayload item = items[i] as model.service.tracking.ClientTrackingPayload;
-                TrackedEvent e = new TrackedEvent { Device = device, Sequence = item == null ? -1 : item.sequence, Type = item == null ? null : item.type };
-                haxe.root.Array<object> rows = item == null || item.payload == null ? null : item.payload.values;
-                for (int r = 0; rows != null && r < rows.length; r++)
-                {
-                    haxe.root.Array<object> row = rows[r] as haxe.root.Array<object> ?? new haxe.root.Array<object>(new object[] { rows[r] });
-                    string[] values = new string[row.length];
-                    for (int v = 0; v < values.Length; v++) values[v] = haxe.root.Std.@string(row[v]);
-                    e.Rows.Add(values);
-                }
-                received.Add(e);
+                received.Add(Tracked(device, item == null ? -1 : item.sequence, item == null ? null : item.type, item == null ? null : item.payload));
             }
             lock (m_lock) m_trackedEvents.AddRange(received);
             Reply(ctx, 200, "text/plain", "");
+        }
+
+        // A tracking event of its device, sequence number, tracker class and rows.
+        static TrackedEvent Tracked(string device, int sequence, string type, model.service.tracking.TrackingPayload payload)
+        {
+            TrackedEvent e = new TrackedEvent { Device = device, Sequence = sequence, Type = type };
+            haxe.root.Array<object> rows = payload == null ? null : payload.values;
+            for (int r = 0; rows != null && r < rows.length; r++)
+            {
+                haxe.root.Array<object> row = rows[r] as haxe.root.Array<object> ?? new haxe.root.Array<object>(new object[] { rows[r] });
+                string[] values = new string[row.length];
+                for (int v = 0; v < values.Length; v++) values[v] = haxe.root.Std.@string(row[v]);
+                e.Rows.Add(values);
+            }
+            return e;
+        }
+
+        // A tracker of the server's own work (TrackingFilter.ServerOnly, such as a world event's
+        // start, WorldComponent.onLocationOpen): kept as the events the devices send, from no device.
+        // (The game's own dispatch of it in this process reaches the client's tracking, which
+        // sends no server-only event.)
+        void KeepServerTracked(model.service.tracking.DataTracker tracker)
+        {
+            haxe.root.Array<object> payloads = tracker.getTrackingPayloads(utils.DateUtils.now(), null, null);
+            for (int i = 0; i < payloads.length; i++)
+                lock (m_lock) m_trackedEvents.Add(Tracked("", -1, haxe.root.Type.getClassName(tracker.GetType()), (model.service.tracking.TrackingPayload)payloads[i]));
         }
     }
 }
