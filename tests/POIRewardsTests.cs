@@ -4,7 +4,9 @@ using model.network;
 
 // A location's rewards collected (the server stand-in's CollectPOIRewards, POIRewards.cs), through
 // the start: a guild's raid at Los Angeles (raid_la_1: 100 points, 20 cash to the first, 10 to the
-// others) fought to its end gives each fighter a reward of its rank to collect there.
+// others) fought to its end gives each fighter a reward of its rank to collect there; the world
+// event at Tokyo (open until 2027-06-01, 20 cash to the first on its board, 10 to the others) gives
+// each player who fought there the reward of its rank once it is closed.
 [Collection("game")]
 public class POIRewardsTests
 {
@@ -16,11 +18,11 @@ public class POIRewardsTests
         return (bool)WorldGame.Value<object>(new model.system.POISystem().hasRewardsToCollect(LA));
     }
 
-    // What a collect at Los Angeles brings a mate: the rank and the rewards collected, and the
-    // player it is sent; null when nothing is collected.
-    static (int rank, model.system.RewardsReturn rewards, model.entity.ModelEntity player)? Collect(BorrowStartTests.Mate mate)
+    // What a collect at a location (Los Angeles if none is named) brings a mate: the rank and the
+    // rewards collected, and the player it is sent; null when nothing is collected.
+    static (int rank, model.system.RewardsReturn rewards, model.entity.ModelEntity player)? Collect(BorrowStartTests.Mate mate, string location = LA)
     {
-        List<ServerEvent> events = mate.Send(ServerRequest.CollectPOIRewards(LA));
+        List<ServerEvent> events = mate.Send(ServerRequest.CollectPOIRewards(location));
         ServerEvent collected = events.Find(e => haxe.root.Type.enumConstructor(e) == "POIRewardsCollected");
         if (collected == null) return null;
         return (haxe.lang.Runtime.toInt(collected.@params[1]), (model.system.RewardsReturn)collected.@params[0],
@@ -94,6 +96,34 @@ public class POIRewardsTests
             dave.Send(ServerRequest.GuildRaidRequest(LA, 0));
             haxe.root.Array<object> chat = (haxe.root.Array<object>)haxe.root.Reflect.field(BorrowStartTests.Find(bob.Send(ServerRequest.ChatLoad(model.ChatChannel.Guild(guildID), 0)), "ChatUpdated").@params[1], "messages");
             Assert.Equal(dave.Name, Assert.IsType<model.chat.RaidRequestMessageData>(chat[chat.length - 1]).playerName);
+        }
+    }
+
+    // A world event's reward: nothing while it is open; once it has closed (its end on the game's
+    // clock, which follows the server's), each player who fought there collects the reward of its
+    // rank on the event's board, once, and one who did not fight there has none.
+    [Fact]
+    public void AClosedWorldEventsFightersCollectTheRewardOfTheirRankOnce()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Alice");
+            BorrowStartTests.Mate bob = new BorrowStartTests.Mate(game.Server.Url), carol = new BorrowStartTests.Mate(game.Server.Url), dave = new BorrowStartTests.Mate(game.Server.Url);
+            string tokyo = WorldGame.Value<model.entity.ModelEntity>(new model.system.WorldSystem().getWorldLocationByTemplateID("poi_event_tokyo")).instanceID;
+            RaidStartTests.Fight(bob, 80, "mission_h_patrol", tokyo);
+            RaidStartTests.Fight(carol, 30, "mission_h_patrol", tokyo);
+            Assert.Null(Collect(bob, tokyo));
+
+            game.Server.ClockHours = System.Math.Ceiling((System.DateTimeOffset.Parse("2027-06-02T00:00:00Z").ToUnixTimeMilliseconds() - utils.DateUtils.now()) / 3600000.0);
+            ServerDispatcher.get_instance().dispatch(ServerRequest.RequestWorldTabData, default(haxe.lang.Null<bool>));
+            UnitStartTests.Settled();
+            var first = Collect(bob, tokyo).Value;
+            Assert.Equal(1, first.rank);
+            Assert.Equal("item_currency_cash 20", Cash(first.rewards));
+            Assert.True(GuildGame.Component<model.component.poiprogression.POIProgressionComponent>(first.player).getRewardCollected(tokyo));
+            Assert.Equal("item_currency_cash 10", Cash(Collect(carol, tokyo).Value.rewards));
+            Assert.Null(Collect(bob, tokyo));
+            Assert.Null(Collect(dave, tokyo));
         }
     }
 }
