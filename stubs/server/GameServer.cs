@@ -509,6 +509,11 @@ namespace GameServerStandIn
                 string seq = ctx.Request.Headers["X-PZ-SequenceNumber"];
                 int n;
                 if (seq != null && int.TryParse(seq, out n)) p.LastSequenceNumber = n;
+                // The game's rules here read the hosting game's clock (utils.DateUtils.now), which
+                // follows the time stamps of the answers: it is set to the server's time first, so
+                // that an answer holds what is so at the time it is stamped with (a world event past
+                // its end is closed in it) also after the clock moved on (ClockHours).
+                utils.DateUtils.setServerTime(Now());
                 TellPVPRank(p, events);
                 EndRaidsOver(p, events);
                 for (int i = 0; i < requests.length; i++)
