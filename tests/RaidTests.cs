@@ -152,21 +152,22 @@ public class RaidStartTests
         StartedGame.FramesUntil(() => WorldGame.Value<object>(new model.system.RaidSystem().getActiveRaidID()) != null, "the raid started");
     }
 
-    // A mate's fight of the raid's mission with its points; the events its end brings.
-    internal static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points)
+    // A mate's fight of the raid's mission (or another at a location) with its points; the events
+    // its end brings.
+    internal static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points, string mission = "mission_raid_la_1_h", string location = LA)
     {
-        model.network.ServerRequest[] fight = FightRequests(mate.Player, points);
+        model.network.ServerRequest[] fight = FightRequests(mate.Player, points, mission, location);
         mate.Send(fight[0]);
         return mate.Send(fight[1]);
     }
 
-    // The start and end of a player's fight of the raid's mission with its points, as its client
-    // sends them.
-    internal static model.network.ServerRequest[] FightRequests(ModelEntity player, int points)
+    // The start and end of a player's fight of the raid's mission (or another at a location) with
+    // its points, as its client sends them.
+    internal static model.network.ServerRequest[] FightRequests(ModelEntity player, int points, string mission = "mission_raid_la_1_h", string location = LA)
     {
         haxe.root.Array<object> team = new haxe.root.Array<object>();
         for (int i = 0; i < 4; i++) team.push(BorrowStartTests.UnitOf(player, i));
-        return new[] { model.network.ServerRequest.CombatStart("mission_raid_la_1_h", LA, CombatType.PVE, team, new haxe.root.Array<object>(), 7),
+        return new[] { model.network.ServerRequest.CombatStart(mission, location, CombatType.PVE, team, new haxe.root.Array<object>(), 7),
             model.network.ServerRequest.CombatComplete(CombatType.PVE, points, model.system.CompletionStatus.Won(model.system.CombatEndReason.ObjectiveComplete), null) };
     }
 

@@ -633,7 +633,7 @@ namespace GameServerStandIn
         // gives an API token of the email account's game account; PlayerCreate adds the player
         // to the account or refuses its name, and sends the new player's entity first when the
         // data has a "player" template; PlayerGetInfo tells what is known of the players asked
-        // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
+        // for; WorldLoad and RequestWorldTabData send the world entity (WorldOf) when the data
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
         // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Units.cs, Borrow.cs,
         // Combat.cs, PVP.cs, Leaderboard.cs, Raid.cs, POIRewards.cs, ...), each case naming its handler. The
