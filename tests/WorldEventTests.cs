@@ -27,7 +27,7 @@ public class WorldEventTests
         return world;
     }
 
-    // The locations that the world's schedule holds not yet open (pendingEntries) or open.
+    // The location IDs of one of the schedule's maps (pendingEntries: not open yet; activeEntries).
     static System.Collections.Generic.List<string> Entries(haxe.ds.StringMap<object> entries)
     {
         System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
