@@ -152,8 +152,8 @@ public class RaidStartTests
         StartedGame.FramesUntil(() => WorldGame.Value<object>(new model.system.RaidSystem().getActiveRaidID()) != null, "the raid started");
     }
 
-    // A mate's fight of the raid's mission (or another at a location) with its points; the events
-    // its end brings.
+    // A mate's fight of the raid's mission (or another mission at another location) with its
+    // points; the events its end brings.
     internal static System.Collections.Generic.List<model.network.ServerEvent> Fight(BorrowStartTests.Mate mate, int points, string mission = "mission_raid_la_1_h", string location = LA)
     {
         model.network.ServerRequest[] fight = FightRequests(mate.Player, points, mission, location);
@@ -161,8 +161,8 @@ public class RaidStartTests
         return mate.Send(fight[1]);
     }
 
-    // The start and end of a player's fight of the raid's mission (or another at a location) with
-    // its points, as its client sends them.
+    // The start and end of a player's fight of the raid's mission with its points, as its client
+    // sends them.
     internal static model.network.ServerRequest[] FightRequests(ModelEntity player, int points, string mission = "mission_raid_la_1_h", string location = LA)
     {
         haxe.root.Array<object> team = new haxe.root.Array<object>();
