@@ -509,6 +509,11 @@ namespace GameServerStandIn
                 string seq = ctx.Request.Headers["X-PZ-SequenceNumber"];
                 int n;
                 if (seq != null && int.TryParse(seq, out n)) p.LastSequenceNumber = n;
+                // The game's rules here read the hosting game's clock (utils.DateUtils.now), which
+                // follows the time stamps of the answers: it is set to the server's time first, so
+                // that an answer holds what is so at the time it is stamped with (a world event past
+                // its end is closed in it) also after the clock moved on (ClockHours).
+                utils.DateUtils.setServerTime(Now());
                 TellPVPRank(p, events);
                 TakePendingEvents(p, events, m_raidRewardsToTell);
                 EndRaidsOver(p, events);
@@ -629,7 +634,7 @@ namespace GameServerStandIn
         // gives an API token of the email account's game account; PlayerCreate adds the player
         // to the account or refuses its name, and sends the new player's entity first when the
         // data has a "player" template; PlayerGetInfo tells what is known of the players asked
-        // for; WorldLoad and RequestWorldTabData send the account's world entity when the data
+        // for; WorldLoad and RequestWorldTabData send the world entity (WorldOf) when the data
         // has a "world" template; RedeemCode looks the code up. The answers of each job stand in
         // a file of their own (Chat.cs, Guild.cs, Store.cs, Inventory.cs, Team.cs, Units.cs, Borrow.cs,
         // Combat.cs, PVP.cs, Leaderboard.cs, Raid.cs, POIRewards.cs, ...), each case naming its handler. The
