@@ -107,6 +107,7 @@ public class POIRewardsTests
     {
         using (StartedGame game = new StartedGame())
         {
+            WorldEventTests.ClockAt(game, 2027, 1, 1);
             game.NewPlayer("Alice");
             BorrowStartTests.Mate bob = new BorrowStartTests.Mate(game.Server.Url), carol = new BorrowStartTests.Mate(game.Server.Url), dave = new BorrowStartTests.Mate(game.Server.Url);
             string tokyo = WorldGame.Value<model.entity.ModelEntity>(new model.system.WorldSystem().getWorldLocationByTemplateID("poi_event_tokyo")).instanceID;
@@ -114,7 +115,7 @@ public class POIRewardsTests
             RaidStartTests.Fight(carol, 30, "mission_h_patrol", tokyo);
             Assert.Null(Collect(bob, tokyo));
 
-            game.Server.ClockHours = System.Math.Ceiling((System.DateTimeOffset.Parse("2027-06-02T00:00:00Z").ToUnixTimeMilliseconds() - utils.DateUtils.now()) / 3600000.0);
+            WorldEventTests.ClockAt(game, 2027, 6, 2);
             ServerDispatcher.get_instance().dispatch(ServerRequest.RequestWorldTabData, default(haxe.lang.Null<bool>));
             UnitStartTests.Settled();
             var first = Collect(bob, tokyo).Value;

@@ -14,7 +14,7 @@ public class WorldEventTests
     const string Event = "poi_event_tokyo";
 
     // The server's clock at that day (UTC); the game's follows it at its next request.
-    static void ClockAt(StartedGame game, int year, int month, int day)
+    internal static void ClockAt(StartedGame game, int year, int month, int day)
     {
         game.Server.ClockHours = (new System.DateTime(year, month, day, 0, 0, 0, System.DateTimeKind.Utc) - System.DateTime.UtcNow).TotalHours;
     }
