@@ -105,9 +105,8 @@ namespace model.component.space.body
 		
 		public static void __hx_ctor_model_component_space_body_Body(global::model.component.space.body.Body __temp_me637, global::model.component.space.body.BodyType type)
 		{
-			// Ids come from one static counter that grows for every body built this way. Restoring
-			// a body overwrites the id afterwards but never advances the counter, so a restored id
-			// can match one handed out later.
+			// Ids come from one static counter that grows for every body built this way; a restored
+			// body moves it past its own id (hxUnserialize), so no later body gets the same id.
 			__temp_me637.id = global::model.component.space.body.Body.s_id++;
 			__temp_me637.type = type;
 			bool weak = false;
@@ -478,6 +477,9 @@ namespace model.component.space.body
 		public virtual void hxUnserialize(global::serialization.Inflater s, int instanceClassIndex)
 		{
 			this.id = global::haxe.lang.Runtime.toInt(s.unserialize());
+			// A body read from another process (a map the server sent) keeps its id: a body built
+			// here later takes the next one, or the simulator would drop it as already there.
+			if (( global::model.component.space.body.Body.s_id <= this.id )) global::model.component.space.body.Body.s_id = ( this.id + 1 );
 			this.type = ((global::model.component.space.body.BodyType) (((int) (s.unserialize()) )) );
 			this.position = ((global::math.Vec2D) (s.unserialize()) );
 			this.velocity = ((global::math.Vec2D) (s.unserialize()) );
