@@ -32,6 +32,25 @@ public class SerializationTests
         Assert.Equal(1, sent.memberInfo.length);
     }
 
+    // A map the server sends keeps its bodies under the ids the server's process gave them; a
+    // device that joins that server (a process of its own) counts the bodies it builds apart, so
+    // the map's spawn point, wall or building, built on the device, may be given an id the sent
+    // map holds already. It gets one of its own, or the simulator drops it (and a zombie's horde
+    // finds no spawn point to come out at).
+    [Fact]
+    public void ABodyBuiltOnASentMapGetsAnIdOfItsOwn()
+    {
+        model.component.space.SpaceSimulator sent = new model.component.space.SpaceSimulator(4, 4, 0, 0, 50, 2);
+        model.component.space.body.Body border = new model.component.space.body.BoxBody(model.component.space.body.BodyType.Static, 100, 0.2);
+        // The server's count: the id this process hands out next.
+        border.id = model.component.space.body.Body.s_id;
+        sent.addBody(border);
+        model.component.space.SpaceSimulator map = (model.component.space.SpaceSimulator)serialization.Inflater.run(serialization.Deflater.run(sent, null), null);
+        model.component.space.body.Body spawn = new model.component.space.body.BoxBody(model.component.space.body.BodyType.Static, 3, 3);
+        map.addBody(spawn);
+        Assert.Same(spawn, map.getBody(spawn.id));
+    }
+
     static model.component.guild.GuildComponent Back(object value, string purpose)
     {
         haxe.lang.DynamicObject options = new haxe.lang.DynamicObject(new int[0], new object[0], new int[0], new double[0]);
