@@ -2,8 +2,8 @@ namespace serialization
 {
 	/// <summary>
 	/// Reads back what Deflater wrote (the format is described there). Class instances are made
-	/// without running their constructors and get their saved fields by name, so fields added
-	/// since the data was written keep their defaults and fields that no longer exist are
+	/// as createEmpty says and get their saved fields by name, so fields added since the data was
+	/// written keep what their constructor gives them and fields that no longer exist are
 	/// skipped. When a class's saved version is below its ___deflatable_version(), its
 	/// _upgrade_version(instance, savedVersion, fieldsMap) runs on the saved fields before they
 	/// are set. postUnserialize() of each restored instance runs once the outermost unserialize
@@ -809,21 +809,24 @@ namespace serialization
 		
 		
 		/// <summary>
-		/// A new instance of t made without running its constructor body: through its
-		/// EmptyObject constructor, else a parameterless one, else bare.
+		/// A new instance of t through its parameterless constructor, as a new one is made: what
+		/// the constructor makes and is not saved (a component's signaler, mod manager, state maps)
+		/// is there after loading, where the class's code uses it. Else through its EmptyObject
+		/// constructor, without running a constructor body (a class whose constructor takes values
+		/// rebuilds what derives from them in postUnserialize); else bare.
 		/// </summary>
 		public static object createEmpty(global::System.Type t)
 		{
-			global::System.Reflection.ConstructorInfo ctor = t.GetConstructor(( global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic ) | global::System.Reflection.BindingFlags.Instance, null, new global::System.Type[]{typeof(global::haxe.lang.EmptyObject)}, null);
-			if (( ctor != null ))
-			{
-				return ctor.Invoke(new object[]{global::haxe.lang.EmptyObject.EMPTY});
-			}
-			
-			ctor = t.GetConstructor(( global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic ) | global::System.Reflection.BindingFlags.Instance, null, global::System.Type.EmptyTypes, null);
+			global::System.Reflection.ConstructorInfo ctor = t.GetConstructor(( global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic ) | global::System.Reflection.BindingFlags.Instance, null, global::System.Type.EmptyTypes, null);
 			if (( ctor != null ))
 			{
 				return ctor.Invoke(new object[]{});
+			}
+			
+			ctor = t.GetConstructor(( global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic ) | global::System.Reflection.BindingFlags.Instance, null, new global::System.Type[]{typeof(global::haxe.lang.EmptyObject)}, null);
+			if (( ctor != null ))
+			{
+				return ctor.Invoke(new object[]{global::haxe.lang.EmptyObject.EMPTY});
 			}
 			
 			return global::System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);

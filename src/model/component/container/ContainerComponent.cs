@@ -411,9 +411,6 @@ namespace model.component.container
 		/// </summary>
 		public override global::model.Result onAwaken()
 		{
-			// An inflated container was made without its constructor (its transient fields are not stored).
-			if (( this.m_eventSink == null )) this.m_eventSink = new global::utils.EventSink<object, object>(((object) (this) ));
-			if (( this.m_templateToIID == null )) this.m_templateToIID = new global::haxe.ds.StringMap<object>();
 			global::model.Result _g = base.onAwaken();
 			switch (_g.index)
 			{
