@@ -41,28 +41,56 @@ public class WorldEventTests
         return GuildGame.Component<POIComponent>(WorldGame.Value<ModelEntity>(GuildGame.Component<model.component.world.WorldComponent>(world).getEntityByInstanceID(id)));
     }
 
+    // The event's location in the world the game holds.
+    static POIComponent Held(string id)
+    {
+        return Location(WorldGame.Value<ModelEntity>(StartedGame.Session.getWorld()), id);
+    }
+
     // Alice fights at the open event (the fight's start and end as her client sends them there,
-    // then the world it loads after): her faction's victory points there are her points, and the
-    // event's info, as the world map opens it, shows the zombies' share of them (none) on its bar.
+    // then the world it loads after): her faction's victory points there are her points.
+    static string FoughtAtTheEvent(StartedGame game)
+    {
+        ClockAt(game, 2027, 1, 1);
+        game.NewPlayer("Alice");
+        string eventID = GuildGame.Component<ScheduleComponent>(WorldGame.Value<ModelEntity>(StartedGame.Session.getWorld())).getActiveEntryForTemplateID(Event);
+        Assert.NotNull(eventID);
+        foreach (model.network.ServerRequest request in RaidStartTests.FightRequests(WorldGame.Value<ModelEntity>(StartedGame.Session.getPlayer()), 60, "mission_h_patrol", eventID))
+            model.network.ServerDispatcher.get_instance().dispatch(request, new haxe.lang.Null<bool>(true, true));
+        model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.WorldLoad, new haxe.lang.Null<bool>(true, true));
+        StartedGame.FramesUntil(() => Held(eventID).getVictoryPoints(Faction.Human) == 60, "the humans' points at the event");
+        Assert.Equal(0, Held(eventID).getVictoryPoints(Faction.Zombie));
+        return eventID;
+    }
+
+    // After Alice's fight at the event, its info, as the world map opens it, shows the zombies'
+    // share of the points (none) on its bar.
     [Fact]
     public void AFightAtTheEventMovesItsFactionsProgress()
     {
         using (StartedGame game = new StartedGame())
         {
-            ClockAt(game, 2027, 1, 1);
-            game.NewPlayer("Alice");
-            string eventID = GuildGame.Component<ScheduleComponent>(WorldGame.Value<ModelEntity>(StartedGame.Session.getWorld())).getActiveEntryForTemplateID(Event);
-            Assert.NotNull(eventID);
-            foreach (model.network.ServerRequest request in RaidStartTests.FightRequests(WorldGame.Value<ModelEntity>(StartedGame.Session.getPlayer()), 60, "mission_h_patrol", eventID))
-                model.network.ServerDispatcher.get_instance().dispatch(request, new haxe.lang.Null<bool>(true, true));
-            model.network.ServerDispatcher.get_instance().dispatch(model.network.ServerRequest.WorldLoad, new haxe.lang.Null<bool>(true, true));
-            StartedGame.FramesUntil(() => Location(WorldGame.Value<ModelEntity>(StartedGame.Session.getWorld()), eventID).getVictoryPoints(Faction.Human) == 60, "the humans' points at the event");
-            Assert.Equal(0, Location(WorldGame.Value<ModelEntity>(StartedGame.Session.getWorld()), eventID).getVictoryPoints(Faction.Zombie));
-
+            string eventID = FoughtAtTheEvent(game);
             controller.gamemode.WorldMapGameMode map = (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
             Assert.Equal(1, map.openPOI(eventID).index);
             StartedGame.FramesUntil(() => UnityEngine.GameObject.Find(UnitStartTests.Anchor + "layout_POIInfo(Clone)/progress/worldGroup/progress") != null, "the event's progress bar");
             Assert.Equal(0f, StartedGame.Find(UnitStartTests.Anchor + "layout_POIInfo(Clone)/progress/worldGroup/progress").GetComponent<UISlider>().value);
+        }
+    }
+
+    // The client holding the open event (the world it was sent) closes it itself once the game's
+    // clock has passed the event's end, before the server sends a new world: Closed, won by the
+    // faction with more points there.
+    [Fact]
+    public void TheClientClosesTheEventItHoldsWhenItsTimeHasPassed()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            string eventID = FoughtAtTheEvent(game);
+            utils.DateUtils.setServerTime(new System.DateTimeOffset(2027, 6, 2, 0, 0, 0, System.TimeSpan.Zero).ToUnixTimeMilliseconds());
+            Assert.Equal(1, WorldGame.Await(f => StartedGame.Session.loadWorld(f)).index);
+            Assert.Same(POIState.Closed, Held(eventID).state);
+            Assert.Equal(Faction.Human, Held(eventID).owningFaction.value);
         }
     }
 
