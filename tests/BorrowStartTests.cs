@@ -19,6 +19,12 @@ public class BorrowStartTests
 
     // A second device's player on the same server: its account (/token), login and player, each
     // request sent as the client sends it (the client's serialization) and its events read back.
+    // The guild channel's messages as a mate's chat loads them.
+    internal static haxe.root.Array<object> GuildChat(Mate mate, string guildID)
+    {
+        return (haxe.root.Array<object>)haxe.root.Reflect.field(Find(mate.Send(ServerRequest.ChatLoad(model.ChatChannel.Guild(guildID), 0)), "ChatUpdated").@params[1], "messages");
+    }
+
     internal sealed class Mate
     {
         static readonly HttpClient s_http = new HttpClient();
@@ -98,7 +104,7 @@ public class BorrowStartTests
             StartedGame.Type(Anchor + "layout_notification(Clone)/textEntryDescriptionGroup/textEntry", "Need a medic");
             StartedGame.Tap(Anchor + "layout_notification(Clone)/textEntryDescriptionGroup/btnConfirm");
             UnitStartTests.Settled();
-            haxe.root.Array<object> chat = (haxe.root.Array<object>)haxe.root.Reflect.field(Find(bob.Send(ServerRequest.ChatLoad(model.ChatChannel.Guild(guildID), 0)), "ChatUpdated").@params[1], "messages");
+            haxe.root.Array<object> chat = GuildChat(bob, guildID);
             model.chat.BorrowRequestMessageData request = (model.chat.BorrowRequestMessageData)chat[chat.length - 1];
             Assert.Equal("Need a medic", request.message);
             model.system.BorrowLendResult lent = (model.system.BorrowLendResult)Find(bob.Send(ServerRequest.BorrowLend(alice, UnitOf(bob.Player, 0), request.requestID)), "BorrowLendResults").@params[0];

@@ -50,7 +50,7 @@ public class POIRewardsTests
             StartedGame.FramesUntil(HasRewardsToCollect, "the raid's reward");
             int cash = StoreJobTests.Held("item_currency_cash");
 
-            controller.gamemode.WorldMapGameMode map = (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
+            controller.gamemode.WorldMapGameMode map = StartedGame.WorldMap();
             Assert.Equal(1, map.openPOI(LA).index);
             const string Card = Results + "unitCard1Group/unitCard1/btn_unitCardGroup/currencyGroup/currencyAmountField";
             StartedGame.FramesUntil(() => UnityEngine.GameObject.Find(Card) != null && StartedGame.Text(Card) == "20", "the reward's card");
@@ -94,7 +94,7 @@ public class POIRewardsTests
             Assert.Null(Collect(dave));
 
             dave.Send(ServerRequest.GuildRaidRequest(LA, 0));
-            haxe.root.Array<object> chat = (haxe.root.Array<object>)haxe.root.Reflect.field(BorrowStartTests.Find(bob.Send(ServerRequest.ChatLoad(model.ChatChannel.Guild(guildID), 0)), "ChatUpdated").@params[1], "messages");
+            haxe.root.Array<object> chat = BorrowStartTests.GuildChat(bob, guildID);
             Assert.Equal(dave.Name, Assert.IsType<model.chat.RaidRequestMessageData>(chat[chat.length - 1]).playerName);
         }
     }

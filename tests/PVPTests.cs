@@ -447,7 +447,7 @@ public class PVPTests : System.IDisposable
             player.getComponent_<model.component.player.PlayerPVPComponent>(typeof(model.component.player.PlayerPVPComponent)).activeSeasonID = season.getSeasonID();
             season.setSeasonStartTime(utils.DateUtils.now() - 170 * 3600000.0);
             // The tab's tap handler (the world tab itself is hidden under the first tutorial's screen).
-            controller.gamemode.WorldMapGameMode map = (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
+            controller.gamemode.WorldMapGameMode map = StartedGame.WorldMap();
             ngui.worldshortcuts.PVPWorldShortcut tab = Assert.IsType<ngui.worldshortcuts.PVPWorldShortcut>(((ngui.WorldTab)map.tabUI).m_worldShortcuts[1]);
             Assert.Same(Nothing.Success, tab.onClick());
             System.Func<string, string> text = field => utils.UnityUtils.findComponent<UILabel>(tab.m_collectRewardsGroup, "dataGroup/" + field, typeof(UILabel)).text;

@@ -206,7 +206,7 @@ public class RaidStartTests
         {
             game.NewPlayer("Raider");
             StartedRaid();
-            controller.gamemode.WorldMapGameMode map = (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
+            controller.gamemode.WorldMapGameMode map = StartedGame.WorldMap();
             Assert.Same(Nothing.Success, map.openPOI(LA));
             StartedGame.Tap(UnitStartTests.Anchor + "layout_POIInfo(Clone)/infoGroup/btnAttackCost");
             StartedGame.Tap(UnitStartTests.Anchor + "layout_TeamManagement(Clone)/slotsContainerGroup/actionGroup/btnFight");
@@ -244,7 +244,7 @@ public class RaidStartTests
             ModelEntity guild = GuildAfterARequest(g => GuildGame.Component<GuildPOIProgressionComponent>(g).activeRaidID == null, "the raid's end");
             Assert.Equal(5, haxe.lang.Runtime.toInt(WorldGame.Value<object>(model.system.InventorySystem.getInstance().getAmountByTemplateIDFromInventory(guild, "item_currency_guild"))));
             Assert.InRange(haxe.lang.Runtime.toDouble(WorldGame.Value<object>(raids.getRaidCooldownRemaining(LA, 0))), 29 * 60000, 30 * 60000);
-            haxe.root.Array<object> chat = (haxe.root.Array<object>)haxe.root.Reflect.field(BorrowStartTests.Find(bob.Send(model.network.ServerRequest.ChatLoad(ChatChannel.Guild(guildID), 0)), "ChatUpdated").@params[1], "messages");
+            haxe.root.Array<object> chat = BorrowStartTests.GuildChat(bob, guildID);
             Assert.IsType<model.chat.RaidStartMessageData>(chat[0]);
             Assert.Equal(0, Assert.IsType<model.chat.RaidTierCompleteMessageData>(chat[chat.length - 1]).tier);
         }

@@ -129,6 +129,12 @@ public sealed class StartedGame : IDisposable
         return results;
     }
 
+    // The world map's game mode, as the game has it now.
+    public static controller.gamemode.WorldMapGameMode WorldMap()
+    {
+        return (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
+    }
+
     public static bool InMode(Type mode)
     {
         haxe.root.Array<object> stack = controller.gamemode.GameModeController.s_instance.m_modeStack;

@@ -71,7 +71,7 @@ public class WorldEventTests
         using (StartedGame game = new StartedGame())
         {
             string eventID = FoughtAtTheEvent(game);
-            controller.gamemode.WorldMapGameMode map = (controller.gamemode.WorldMapGameMode)controller.gamemode.GameModeController.s_instance.getCurrentModeOfType<object>(typeof(controller.gamemode.WorldMapGameMode));
+            controller.gamemode.WorldMapGameMode map = StartedGame.WorldMap();
             Assert.Equal(1, map.openPOI(eventID).index);
             StartedGame.FramesUntil(() => UnityEngine.GameObject.Find(UnitStartTests.Anchor + "layout_POIInfo(Clone)/progress/worldGroup/progress") != null, "the event's progress bar");
             Assert.Equal(0f, StartedGame.Find(UnitStartTests.Anchor + "layout_POIInfo(Clone)/progress/worldGroup/progress").GetComponent<UISlider>().value);
