@@ -119,7 +119,7 @@ namespace Host
                         server.ClockHours += hours;
                         Frames(1);
                     }
-                    else if (command == "tracking")
+                    else if (command == "tracking" && server != null)
                     {
                         foreach (GameServerStandIn.GameServer.TrackedEvent e in server.TrackedEvents) Console.WriteLine("tracking " + e);
                         continue;

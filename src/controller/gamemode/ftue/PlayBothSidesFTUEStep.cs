@@ -183,7 +183,8 @@ namespace controller.gamemode.ftue
 			return global::model.Nothing.Success;
 		}
 		/// <summary>
-		/// The offer declined, or the other side chosen: the step ends.
+		/// The offer declined, or the other side chosen: the step ends. The tutorial's own step
+		/// advances the tutorial; one that interrupted another step resumes that step.
 		/// </summary>
 		public virtual global::model.Result done()
 		{
@@ -200,6 +201,10 @@ namespace controller.gamemode.ftue
 				}
 			}
 			this.m_state = global::controller.gamemode.ftue._PlayBothSidesFTUEStep.State.Done;
+			if (!(this.m_inSequence))
+			{
+				return this.rootGameMode.resumeFTUE();
+			}
 			this.advanceFTUE();
 			return global::model.Nothing.Success;
 		}
