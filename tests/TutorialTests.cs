@@ -59,6 +59,27 @@ public class TutorialTests
         }
     }
 
+    // Past the tutorial, the offer to play the other side takes the last step's place when it is
+    // due; declined, it gives the last step back (it advanced past the last step: error screen).
+    [Fact]
+    public void TheOfferThatInterruptedTheLastStepGivesItBackWhenDeclined()
+    {
+        using (Tutorial t = new Tutorial())
+        {
+            Assert.Equal(1, t.Players.setFTUEStep(FTUEStepType.Final).index);
+            controller.gamemode.RootGameMode root = new controller.gamemode.RootGameMode();
+            Assert.Equal(1, root.initializeFTUEStep().index);
+            // As RootGameMode.chooseNextState builds it when the notification manager is ready.
+            controller.gamemode.ftue.PlayBothSidesFTUEStep offer = new controller.gamemode.ftue.PlayBothSidesFTUEStep(false);
+            offer.rootGameMode = root;
+            root.m_currentFTUEStep = offer;
+            Assert.Equal(1, offer.start().index);
+            Assert.Equal(1, offer.onPopupClosed(false).index);
+            Assert.IsType<controller.gamemode.ftue.FinalFTUEStep>(root.m_currentFTUEStep);
+            Assert.Same(FTUEStepType.Final, WorldGame.Value<FTUEStepType>(t.Players.getFTUEStep()));
+        }
+    }
+
     // The tooltips seen are kept with the player, each on its own, and told to the server.
     [Fact]
     public void TooltipsSeenAreKeptWithThePlayerAndToldToTheServer()
