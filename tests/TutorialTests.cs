@@ -60,7 +60,8 @@ public class TutorialTests
     }
 
     // Past the tutorial, the offer to play the other side takes the last step's place when it is
-    // due; declined, it gives the last step back (it advanced past the last step: error screen).
+    // due; declined, it gives the last step back (it advanced past the last step: error screen)
+    // and is not offered again at the next start.
     [Fact]
     public void TheOfferThatInterruptedTheLastStepGivesItBackWhenDeclined()
     {
@@ -77,6 +78,8 @@ public class TutorialTests
             Assert.Equal(1, offer.onPopupClosed(false).index);
             Assert.IsType<controller.gamemode.ftue.FinalFTUEStep>(root.m_currentFTUEStep);
             Assert.Same(FTUEStepType.Final, WorldGame.Value<FTUEStepType>(t.Players.getFTUEStep()));
+            // The decline is kept, so the offer waits 48 hours before it comes again.
+            Assert.True(preferences.PreferencesManager.m_instance.getPlayBothSidesRetryTime() >= 0);
         }
     }
 

@@ -102,6 +102,12 @@ namespace controller.gamemode.ftue
 			{
 				this.m_popupShown = true;
 				global::ngui.PopupManager.get_instance().showModal(new global::ngui.PlayBothSidesPopUp(new global::haxe.lang.Closure(this, "onPopupClosed", 108604953)), default(global::haxe.lang.Null<bool>), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+				if (( global::notification.PlayBothSidesNotificationManager.m_instance == null ))
+				{
+					global::notification.PlayBothSidesNotificationManager.m_instance = new global::notification.PlayBothSidesNotificationManager();
+				}
+				
+				global::controller.gamemode.ErrorGameMode.onResult(global::notification.PlayBothSidesNotificationManager.m_instance.onShowPopup());
 			}
 			return null;
 		}
@@ -133,11 +139,13 @@ namespace controller.gamemode.ftue
 			return new global::controller.gamemode.WorldMapGameMode(global::controller.gamemode.MetagameAction.Default(default(string)), returningFromMission);
 		}
 		/// <summary>
-		/// The popup's answer: taking the offer opens the settings (where the other side is
-		/// played); declining ends the step.
+		/// The popup's answer, told to the notification manager (a decline is offered again 48
+		/// hours later): taking the offer opens the settings (where the other side is played);
+		/// declining ends the step.
 		/// </summary>
 		public virtual global::model.Result onPopupClosed(bool accepted)
 		{
+			global::controller.gamemode.ErrorGameMode.onResult(global::notification.PlayBothSidesNotificationManager.m_instance.onDone(accepted));
 			if (accepted)
 			{
 				// The settings open next frame, once the popup's own mode has left.
