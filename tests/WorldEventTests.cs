@@ -78,6 +78,21 @@ public class WorldEventTests
         }
     }
 
+    // After Alice's fight at the event, the world map's event tab, clicked open, shows her rank
+    // as the server answers it (no world follows the answer to redraw the tab).
+    [Fact]
+    public void TheEventTabShowsTheRankTheServerAnswers()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            string eventID = FoughtAtTheEvent(game);
+            ngui.worldshortcuts.EventWorldShortcut tab = (ngui.worldshortcuts.EventWorldShortcut)((ngui.WorldTab)StartedGame.WorldMap().tabUI).m_worldShortcuts[3];
+            Assert.Equal(1, tab.onClick().index);
+            StartedGame.FramesUntil(() => tab.m_cachedRanks.get(eventID).value == 1, "the server's answer with her rank");
+            Assert.Equal("world_tab_event_rank 1", ((UILabel)utils.UnityUtils.findComponent<object>(tab.m_worldEventGroup, "dataGroup/rankField", typeof(UILabel))).text);
+        }
+    }
+
     // The client holding the open event (the world it was sent) closes it itself once the game's
     // clock has passed the event's end, before the server sends a new world: Closed, won by the
     // faction with more points there.

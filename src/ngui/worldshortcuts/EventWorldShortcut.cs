@@ -1493,7 +1493,7 @@ namespace ngui.worldshortcuts {
 					int ranking = global::haxe.lang.Runtime.toInt(( (( global::haxe.root.Array<object> )(@event.@params) )[1] ));
 					string poiID = global::haxe.lang.Runtime.toString(( (( global::haxe.root.Array<object> )(@event.@params) )[0] ));
 					this.m_cachedRanks.set(poiID, ranking);
-					if (global::haxe.lang.Runtime.refEquals(this.currentPOI, poiID)) {
+					if (string.Equals(this.currentPOI, poiID)) {
 						// This always writes into the world-event group's rank field, whichever
 						// group is active. The cached value is still applied the next time
 						// populateFields picks the world-event group.
