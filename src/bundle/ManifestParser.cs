@@ -48,7 +48,7 @@ namespace bundle
 				global::haxe.root.Array<object> parts = new global::haxe.root.Array<object>(new object[]{});
 				global::haxe.root.StringBuf part = new global::haxe.root.StringBuf();
 				int c = 0;
-				while (true)
+				while (i < end)
 				{
 					int tmp9 = 0;
 					int tmp10 = ((int) (i++) );
