@@ -85,6 +85,7 @@ namespace controller
 					m_instancedMaterial = null;
 				}
 				UnityEngine.Object.Destroy(gameObject);
+				UnityEngine.Object.Destroy(m_mesh);
 				gameObject = null;
 			}
 		}
