@@ -635,15 +635,18 @@ namespace controller.ftue
 								UnityEngine.GameObject go = default(UnityEngine.GameObject);
 								int i = - 1;
 								// This scans forward until a drone with a view object turns up. If
-								// none has one yet, i runs past the end of the list.
-								while (( go == default(UnityEngine.GameObject) ))
+								// none has one yet, the tip waits for a later update.
+								while (( ( go == default(UnityEngine.GameObject) ) && ( ( i + 1 ) < zombies.length ) ))
 								{
 									++ i;
 									go = ((UnityEngine.GameObject) (_g59.get(((model.component.physics.PhysicsComponent) (zombies[i]) ).entity).value) );
 								}
 								
 								
-								this.setState(controller.ftue._HumanEasyController.FTUEState.HordeTip(((model.component.physics.PhysicsComponent) (zombies[i]) )));
+								if (( go != default(UnityEngine.GameObject) ))
+								{
+									this.setState(controller.ftue._HumanEasyController.FTUEState.HordeTip(((model.component.physics.PhysicsComponent) (zombies[i]) )));
+								}
 							}
 							
 						}
@@ -744,14 +747,17 @@ namespace controller.ftue
 								haxe.ds.ObjectMap<object, object> _g60 = this.m_combatGameMode.worldController.entityMap;
 								UnityEngine.GameObject go = default(UnityEngine.GameObject);
 								int i = - 1;
-								while (( go == default(UnityEngine.GameObject) ))
+								while (( ( go == default(UnityEngine.GameObject) ) && ( ( i + 1 ) < set.length ) ))
 								{
 									++ i;
 									go = ((UnityEngine.GameObject) (_g60.get(((model.component.physics.PhysicsComponent) (set[i]) ).entity).value) );
 								}
 								
 								
-								this.setState(controller.ftue._HumanEasyController.FTUEState.SpecialZombieTip(((model.component.physics.PhysicsComponent) (set[i]) )));
+								if (( go != default(UnityEngine.GameObject) ))
+								{
+									this.setState(controller.ftue._HumanEasyController.FTUEState.SpecialZombieTip(((model.component.physics.PhysicsComponent) (set[i]) )));
+								}
 							}
 							
 						}
@@ -804,7 +810,7 @@ namespace controller.ftue
 					{
 						if ((this.m_unitsPlaced == 6))
 						{
-							this.setState(controller.ftue._HumanEasyController.FTUEState.SelectGunfighter2_First);
+							this.setState(controller.ftue._HumanEasyController.FTUEState.WaitForGunfighters);
 						}
 						else
 						{
