@@ -402,8 +402,8 @@ namespace controller.gamemode{
 					desiredCameraPosition.x += ((float) (over) );
 					cameraBottomRightScreenPosition.x += ((float) (over) );
 					cameraTopLeftScreenPosition.x += ((float) (over) );
-				} else if ((cameraTopRightScreenPosition.x) > ((this.gameMap.widthMeters) + border)) {
-					double over = ((( ((this.gameMap.widthMeters) + border) )) - ((double) (cameraTopRightScreenPosition.x)) );
+				} else if ((cameraBottomRightScreenPosition.x) > ((this.gameMap.widthMeters) + border)) {
+					double over = ((( ((this.gameMap.widthMeters) + border) )) - ((double) (cameraBottomRightScreenPosition.x)) );
 					desiredCameraPosition.x += ((float) (over) );
 					cameraBottomRightScreenPosition.x += ((float) (over) );
 					cameraTopLeftScreenPosition.x += ((float) (over) );
