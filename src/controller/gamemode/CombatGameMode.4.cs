@@ -36,8 +36,8 @@ namespace controller.gamemode{
 			global::model.Result result = __fn_result_hx__;
 			global::model.system.DeployedHordeInfo deployInfo = default(global::model.system.DeployedHordeInfo);
 			// Result index 0 carries an error description and index 1 carries the
-			// DeployedHordeInfo. On the error path deployInfo stays null, so the started check
-			// below dereferences null.
+			// DeployedHordeInfo. On the error path deployInfo stays null, and the check below
+			// then reports an invalid tap.
 			switch (result.index){
 				case 0:
 				{
@@ -59,7 +59,7 @@ namespace controller.gamemode{
 			
 			// A started deploy begins the game, records the spawn and releases the FTUE finger
 			// prompt, in that order. Any other outcome counts as an invalid tap.
-			if (deployInfo.started){
+			if (( ( deployInfo != null ) && deployInfo.started )){
 				this._g.onGameStarted();
 				this._g.onHordeSpawned();
 				this._g.ftueController.onFingerUp();
@@ -327,7 +327,7 @@ namespace controller.gamemode{
 			}
 			
 			// As in the tap handler, an error Result leaves deployInfo null before this check.
-			if (deployInfo.started){
+			if (( ( deployInfo != null ) && deployInfo.started )){
 				global::model.entity.ModelEntity spawnerEntity = default(global::model.entity.ModelEntity);
 				global::model.Result entityResult = this._g.gameMap.getEntityByInstanceID(deployInfo.spawner);
 				switch (entityResult.index){
@@ -650,8 +650,8 @@ namespace controller.gamemode{
 			}
 			
 			// The Zombie player's spawn controls are switched off once the horde limit is used up.
-			// If getPlayerSpawner fails, playerSpawner stays null, and the reads below dereference
-			// null.
+			// If getPlayerSpawner fails, playerSpawner stays null, and the current state is
+			// kept.
 			if (global::controller.gamemode.CombatGameMode.faction == global::model.Faction.Zombie){
 				global::model.component.spawn.HordeSpawnerComponent playerSpawner = default(global::model.component.spawn.HordeSpawnerComponent);
 				if (( global::model.system.CombatSystem.m_instance == null )){
@@ -682,7 +682,7 @@ namespace controller.gamemode{
 				// Spawning is disabled when the remaining count is exactly 0. For example, a limit
 				// of 10 with 10 spawned disables it. A limit of 0 or less also gives 0 and
 				// disables it. A count past the limit (negative remaining) does not.
-				newValue = ( (( ( ( ( playerSpawner.hordeLimit > 0 ) )?((double) (( playerSpawner.hordeLimit - playerSpawner.m_numSpawned )) ):((double) (0) ) )) ) == 0 );
+				newValue = ( ( playerSpawner == null ) ? this._g.m_hordeSpawnersDisabled : ( (( ( ( ( playerSpawner.hordeLimit > 0 ) )?((double) (( playerSpawner.hordeLimit - playerSpawner.m_numSpawned )) ):((double) (0) ) )) ) == 0 ) );
 				// Events go out only when the state flips, not on every step.
 				if (( newValue != this._g.m_hordeSpawnersDisabled )){
 					this._g.m_hordeSpawnersDisabled = newValue;
@@ -763,8 +763,8 @@ namespace controller.gamemode{
 				
 			}
 			
-			// A failed completion check leaves completionInfo null, and the status and scores
-			// reads below then dereference null.
+			// A failed completion check leaves completionInfo null, and the step then ends
+			// after clearing the pending flag.
 			global::model.system.CombatCompletionInfo completionInfo = default(global::model.system.CombatCompletionInfo);
 			if (( global::model.system.CombatSystem.m_instance == null )){
 				global::model.system.CombatSystem.m_instance = new global::model.system.CombatSystem();
@@ -776,7 +776,8 @@ namespace controller.gamemode{
 				{
 					string description3 = ((string) (global::haxe.lang.Runtime.toString(completionResult.@params[0])) );
 					completionInfo = default(global::model.system.CombatCompletionInfo);
-					break;
+					this._g.m_synchronizedUpdatePending = false;
+					return default(object);
 				}
 				
 				
