@@ -247,12 +247,14 @@ namespace controller.gamemode
             // Replaces the loaded prefab reference with the live instance, so onModeLeave destroys
             // the instance rather than the asset.
             if (m_tabScene != null)
+            {
                 m_tabScene = (GameObject)UnityEngine.Object.Instantiate(m_tabScene, Vector3.zero, Quaternion.identity);
 
-            // This assumes a loaded scene containing a "Background" object whose renderer receives
-            // the faction texture.
-            m_background = utils.UnityUtils.findGameObject(m_tabScene, "Background");
-            m_background.renderer.material.mainTexture = m_bgTexture;
+                // This assumes the loaded scene contains a "Background" object whose renderer receives
+                // the faction texture.
+                m_background = utils.UnityUtils.findGameObject(m_tabScene, "Background");
+                m_background.renderer.material.mainTexture = m_bgTexture;
+            }
             return model.Nothing.Success;
         }
 
