@@ -14,6 +14,8 @@ namespace controller.gamemode.ftue
         /// </summary>
         public global::model.Faction m_faction;
 
+        private bool m_widgetsHidden;
+
         public FirstQuestFTUEStep(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
         {
         }
@@ -131,7 +133,7 @@ namespace controller.gamemode.ftue
             getGameModeController().signaler.bind(new global::haxe.lang.Closure(this, "onGameModeEvent", 644907718));
             bool questLogViewed = false;
             // The QUEST_LOG_VIEWED flag lets a player who already opened the quest log skip this
-            // step. update still runs after advanceFTUE.
+            // step. update is skipped once advanceFTUE runs.
             global::model.Result getFlagResult = getPlayerSystem().getFlag(global::model.component.player.PlayerFlags.QUEST_LOG_VIEWED);
             switch (getFlagResult.index)
             {
@@ -152,6 +154,7 @@ namespace controller.gamemode.ftue
             if (questLogViewed)
             {
                 this.advanceFTUE();
+                return global::model.Nothing.Success;
             }
             
             global::model.Result updateResult = this.update();
@@ -221,8 +224,8 @@ namespace controller.gamemode.ftue
                             global::controller.gamemode.MetaTabGameMode storeTabMode = ((global::controller.gamemode.MetaTabGameMode)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))));
                             global::ngui.WorldTab storeTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true)));
                             global::controller.gamemode.ErrorGameMode.onResult(storeTab.setState(global::ngui.WorldTabState.Default));
-                            // This pop balances the push made in update on the attack tab. Each
-                            // call of update in case 3 pushes once, while only this path pops
+                            // This pop balances the push made in update on the attack tab. update
+                            // pushes only once in case 3, and only this path pops
                             // once.
                             getUIManager().widgetHideSemaphore.pop();
                             this.advanceFTUE();
@@ -278,7 +281,11 @@ namespace controller.gamemode.ftue
                         }
                     }
                     
-                    getUIManager().widgetHideSemaphore.push();
+                    if (!this.m_widgetsHidden)
+                    {
+                        getUIManager().widgetHideSemaphore.push();
+                        this.m_widgetsHidden = true;
+                    }
                     global::ngui.WorldTab storeTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true)));
                     global::model.Result storeStateResult = storeTab.setState(global::ngui.WorldTabState.ForceClickQuest);
                     switch (storeStateResult.index)
