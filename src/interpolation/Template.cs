@@ -137,7 +137,7 @@ namespace interpolation
 					isId = is_id(@char);
 					// "$$" comes out as one literal '$'. The second '$' returns to state 0 and is
 					// copied by the push below.
-					if (string.Equals("$", @char))
+					if (string.Equals("$", @char) && i == variableStart + 1)
 					{
 						variableStart = - 1;
 						variableIdStart = - 1;
@@ -177,7 +177,7 @@ namespace interpolation
 						// When the last character ends the name without belonging to it, `i` is
 						// stepped back. The loop then reads that character again in state 0 and
 						// copies it once.
-						if (( i == len - 1 && ! isId ))
+						if (( ( i == len - 1 || string.Equals("$", @char) ) && ! isId ))
 						{
 							i--;
 						}
@@ -215,8 +215,8 @@ namespace interpolation
 						buffer.push(value);
 						// In the unbraced form, the character that ended the name was not copied
 						// yet, so it follows the value. In the braced form the '}' is dropped. At
-						// end of text, the re-read after `i--` copies it instead.
-						if (variableLeftBracketPosition == - 1 && ! is_end)
+						// end of text, or for a '$', the re-read after `i--` handles it instead.
+						if (variableLeftBracketPosition == - 1 && ! is_end && ! string.Equals("$", @char))
 						{
 							buffer.push(@char);
 						}
@@ -245,6 +245,11 @@ namespace interpolation
 					variableIdStart = ( variableIdEnd = - 1 );
 				}
 				
+			}
+			
+			if (state == interpolation_state)
+			{
+				buffer.push(global::haxe.lang.StringExt.substring(this.template, variableStart, new global::haxe.lang.Null<int>(len, true)));
 			}
 			
 			return buffer.join(string.Empty);
