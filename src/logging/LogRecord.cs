@@ -38,10 +38,10 @@ namespace logging
 			// DateTime ticks are 100-nanosecond units, so dividing by 10000 gives milliseconds and
 			// a further 1000 gives seconds. For example, 10,000,000 ticks is 1000 ms, which is 1
 			// s.
-			ms = _g.date.Ticks / ((double)(10000));
+			ms = ( _g.date.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) ).Ticks / ((double)(10000));
 			ct = ms / 1000;
 			__temp_me215.created = ((int) (ct) );
-			double millisecond = (( global::haxe.Timer.stamp() - __temp_me215.created )) * 1000;
+			double millisecond = (( ct - __temp_me215.created )) * 1000;
 			__temp_me215.millisecond = ((int) (millisecond) );
 			global::haxe.ds.StringMap args = default(global::haxe.ds.StringMap);
 			// Without arguments, the message is kept verbatim with no placeholder processing.
