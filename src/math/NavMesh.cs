@@ -160,10 +160,11 @@ namespace math
 			startPoly.collisionBits = ((long) (0) );
 			long savedEndBits = endPoly.collisionBits;
 			endPoly.collisionBits = ((long) (0) );
-			// This early return skips restoring the bits saved above, so both polygons are left
-			// with collisionBits set to 0.
+			// This early return also restores the bits saved above.
 			if (( ((global::System.Array) (endPoly.portals) ).Length == 0 ))
 			{
+				startPoly.collisionBits = savedStartBits;
+				endPoly.collisionBits = savedEndBits;
 				return false;
 			}
 			
