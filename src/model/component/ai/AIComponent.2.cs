@@ -519,7 +519,7 @@ public class BuildingAI : model.component.ai.AIComponent, IResourceDependency, g
 		
 		if (this.shouldBeSpawnPoint)
 		{
-			Result __temp_result131 = model.entity.ModelEntity.getResourceDependencies("zombie_spawn_player", default(string), deps);
+			Result __temp_result131 = model.entity.ModelEntity.getResourceDependencies("zombie_spawnpoint_player", default(string), deps);
 			switch (__temp_result131.index)
 			{
 				case (int) 0:
