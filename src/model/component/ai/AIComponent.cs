@@ -294,6 +294,11 @@ namespace model.component.ai
 			// effects are not repeated on load.
 			if (this.m_currentStateContainer != default(SerializedStateMContainer))
 			{
+				if (this.m_globalState != default(AIComponentState))
+				{
+					this.m_globalState.enter();
+				}
+				
 				string state2 = this.m_currentStateContainer.name;
 				AIComponentState state3 = ((AIComponentState) (this.states.@get(state2).value) );
 				if (state3 == default(AIComponentState))
