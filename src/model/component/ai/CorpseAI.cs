@@ -1182,8 +1182,12 @@ namespace model.component.ai
 			// The squad is read before spawning and destroying so the new mob joins the squad this
 			// corpse held at revive time.
 			Squad squad1 = self.squad;
-			// reviveParams is dereferenced by a dynamic call, so it must be set to a map before a
-			// revive or this call fails.
+			// reviveParams is dereferenced by a dynamic call, so an empty map is created when none
+			// was configured.
+			if (( self.reviveParams == null )) {
+				self.reviveParams = new global::haxe.ds.StringMap<object>();
+			}
+			
 			global::haxe.lang.Runtime.callField(((object) (self.reviveParams) ), "set", 5741474, new global::haxe.root.Array<object>(new object[]{((object) ("revived") ), ((object) (true) )}));
 			// Spawns at the body's current position and rotation, so physics.body must still exist
 			// when Reviving starts.
