@@ -162,6 +162,7 @@ namespace model.component.ai {
 						if (( this.m_timeUntilNextSpread <= 0.0 )) {
 							#line 68 "src/model/component/ai/FlammableComponent.hx"
 							this.attemptSpread();
+							this.m_timeUntilNextSpread = this.m_currentIgnitionParameters.timeBeforeSpread;
 						}
 						
 						break;
@@ -409,8 +410,8 @@ namespace model.component.ai {
 				global::model.component.space.Manifold cursor = this.physics.body.manifolds;
 				#line 195 "src/model/component/ai/FlammableComponent.hx"
 				// Each manifold belongs to two per-body lists. The walk follows nextA when this
-				// body is side a and nextB when it is side b. It stops at the first manifold whose
-				// other side has no entity, or that does not reference this body.
+				// body is side a and nextB when it is side b. It skips manifolds whose other side
+				// has no entity, and stops at the first manifold that does not reference this body.
 				while (( cursor != null )) {
 					#line 196 "src/model/component/ai/FlammableComponent.hx"
 					if (( ( object.ReferenceEquals(this.physics.body, cursor.a) && ! ( cursor.b.entity == null ) ) )) {
@@ -487,6 +488,12 @@ namespace model.component.ai {
 						}
 						
 						#line 212 "src/model/component/ai/FlammableComponent.hx"
+						cursor = cursor.nextB;
+					}
+					else if (object.ReferenceEquals(this.physics.body, cursor.a)) {
+						cursor = cursor.nextA;
+					}
+					else if (object.ReferenceEquals(this.physics.body, cursor.b)) {
 						cursor = cursor.nextB;
 					}
 					else {
