@@ -283,6 +283,8 @@ public sealed class HitApplicationComponent : ModelComponent, global::continuati
                 }
                 if (applied) {
                     newlyAdded = true;
+                    
+                    foundProcHandler = true;
                 }
                 // The FX duration is read even when apply returned false, so a proc that was
                 // already present still reports AlreadyApplied with its duration.
