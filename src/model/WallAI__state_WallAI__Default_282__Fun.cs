@@ -24,7 +24,7 @@ namespace model {
 						#line 123 "model/components/ai/WallAI.hx"
 						// Fires WallHitEvent the first time hitpoints drop below their initial
 						// value. The flag then stops it from firing again on later ticks.
-						if (( ( ((double) (this.self.m_hitpoints.hitpoints) ) < ((double) (this.self.m_hitpoints.getInitialHitpoints()) ) ) && ( ! (this.self.m_hitSent) ) )) {
+						if (( ( ((double) (this.self.m_hitpoints.hitpoints) ) < ((double) (( ( this.self.m_hitpoints.initialHitpoints == -1 ) ? (this.self.m_hitpoints.maxHitpoints) : (this.self.m_hitpoints.initialHitpoints) )) ) ) && ( ! (this.self.m_hitSent) ) )) {
 							#line 125 "model/components/ai/WallAI.hx"
 							global::model.entity.ModelEntity this1 = this.self.entity;
 							#line 125 "model/components/ai/WallAI.hx"

@@ -385,9 +385,9 @@ namespace model.component.ai {
 				// otherwise hitpoints change silently.
 				if (( this.m_aiCom != default(global::model.component.ai.AIComponent) )) {
 					// Counts as full when it matches the start value or the maximum.
-					// getInitialHitpoints can post a fresh start-damage event here when
-					// initialHitpoints is set.
-					bool __temp_fullHit3210 = ( ( this.hitpoints == this.getInitialHitpoints() ) || ( this.hitpoints == this.maxHitpoints ) );
+					// The start value is read from initialHitpoints directly, so no start-damage
+					// event is posted here.
+					bool __temp_fullHit3210 = ( ( this.hitpoints == ( ( this.initialHitpoints == -1 ) ? (this.maxHitpoints) : (this.initialHitpoints) ) ) || ( this.hitpoints == this.maxHitpoints ) );
 					double __temp_progress3211 = ( ( ( (double)(this.hitpoints) ) / ( (double)(this.maxHitpoints) ) ) );
 					this.addEvent(new global::model.component.ai.HitpointsEvent(__temp_fullHit3210, hitAmount, source, __temp_progress3211, this.healthbarType));
 					// Compares the post-resistance amount with effective armor. Reaching here with
