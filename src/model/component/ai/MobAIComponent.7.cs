@@ -1517,7 +1517,7 @@ namespace model.component.ai {
 				
 				// When this unit is already in the InMelee state, the target is told that a melee
 				// ability is aimed at it.
-				if (string.Equals(((this.self.m_currentState != null) ? this.self.m_currentState.name : default(string)), "InMelee")) {
+				if (string.Equals(((this.self.m_currentState != null) ? this.self.m_currentState.name : default(string)), "InMelee") && ( target.ai != default(global::model.component.ai.AIComponent) )) {
 					target.ai.postEvent(new global::statemachine.StateMSignalEvent("on_targeted_melee_ability_start", this.self, default(object)));
 				}
 				

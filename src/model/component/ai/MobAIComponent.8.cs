@@ -41,7 +41,10 @@ namespace model.component.ai
 				// in the InMelee state.
 				if (String.Equals(( (this.self.m_currentState != null) ? this.self.m_currentState.name : default(string) ), "InMelee"))
 				{
-					attacker.ai.postEvent(new statemachine.StateMSignalEvent("on_targeted_melee_ability_stop", this.self, null));
+					if (attacker.ai != null)
+					{
+						attacker.ai.postEvent(new statemachine.StateMSignalEvent("on_targeted_melee_ability_stop", this.self, null));
+					}
 				}
 				// The entity check keeps a component that has already been detached from
 				// re-planning.

@@ -221,9 +221,9 @@ namespace model.component.ai
 		public override object __hx_invoke0_o()
 		{
 			// The state is left as soon as the animator shows another name, either because the
-			// finish animation ended or because it was replaced. This check reads sprite with no
-			// null guard.
-			if (!(string.Equals(this.self.sprite.animator.currentName, this.self.finishChannelAnimation)))
+			// finish animation ended or because it was replaced. A mob without a sprite leaves at
+			// once.
+			if ((this.self.sprite == null) || !(string.Equals(this.self.sprite.animator.currentName, this.self.finishChannelAnimation)))
 			{
 				this.self.gotoState("Default", default(haxe.lang.Null<bool>));
 			}
@@ -377,9 +377,12 @@ namespace model.component.ai
 			{
 				PhysicsComponent mob = ((PhysicsComponent) (iterator.next()) );
 				
-				// The exit notifies every melee target with no awake or null check, unlike the
-				// entry.
-				mob.ai.postEvent(new StateMSignalEvent("on_targeted_melee_ability_stop", this.self, ((object) (null) )));
+				// The exit notifies every melee target that has an AI, with no awake check, unlike
+				// the entry.
+				if (mob.ai != null)
+				{
+					mob.ai.postEvent(new StateMSignalEvent("on_targeted_melee_ability_stop", this.self, ((object) (null) )));
+				}
 			}
 			
 			PhysicsComponent physics = this.self.physics;

@@ -28,8 +28,8 @@ namespace model.component.ai {
 		
 		public override object __hx_invoke0_o() {
 			// Any animation change, such as the intro finishing or being replaced, counts as the
-			// end. This reads sprite without a null check, unlike the enter callback.
-			if (( !(string.Equals(this.self.sprite.animator.currentName, this.self.introAnimation)) )) {
+			// end. A mob without a sprite leaves at once.
+			if (( ( this.self.sprite == default(global::model.component.visual.SpriteComponent) ) || !(string.Equals(this.self.sprite.animator.currentName, this.self.introAnimation)) )) {
 				this.self.gotoState("Default", default(global::haxe.lang.Null<bool>));
 			}
 			
