@@ -171,15 +171,17 @@ namespace model.component.ai {
 					index = index1;
 				}
 				#line 483 "model/component/ai/AICharacter.hx"
+				if (( index >= 0 )) {
 				double o = ((double) (index) );
 				#line 484 "model/component/ai/AICharacter.hx"
-				// The last entry is always popped. When the found index equals the new length, the
+				// The last entry is popped when the member is found. When the found index equals the new length, the
 				// removed member was the last entry and nothing is written back.
 				object o1 = ((object) (((global::model.entity.ModelComponentRef) (this.members.pop().@value) )) );
 				#line 485 "model/component/ai/AICharacter.hx"
 				if (( o != ( this.members.length ) )) {
 					#line 485 "model/component/ai/AICharacter.hx"
 					this.members[((int) (o) )] = ((global::model.entity.ModelComponentRef) (o1) );
+				}
 				}
 				#line 488 "model/component/ai/AICharacter.hx"
 				// Unlinks the member and drops it from the formation, mirroring addMember.
@@ -192,7 +194,7 @@ namespace model.component.ai {
 				#line 490 "model/component/ai/AICharacter.hx"
 				// The leader is cleared only when the removed member was the leader. This forces a
 				// full re-election below; otherwise the current leader stays.
-				if ((((global::model.component.ai.MobAIComponent) (((object) (member) )) ) == ( this.leader.component ))) {
+				if (( ( this.leader != default(global::model.entity.ModelComponentRef) ) && ( ((global::model.component.ai.MobAIComponent) (((object) (member) )) ) == ( this.leader.component ) ) )) {
 					#line 490 "model/component/ai/AICharacter.hx"
 					this.leader = default(global::model.entity.ModelComponentRef);
 				}
