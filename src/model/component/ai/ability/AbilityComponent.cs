@@ -690,6 +690,10 @@ namespace model.component.ai.ability {
 						this.m_exclusiveTimer.start(new global::haxe.lang.Null<double>(this.exclusiveCooldown, true));
 					}
 					this.m_executionsLeft = 0;
+					if (this.m_triggerBond != null) {
+						this.m_triggerBond.destroy();
+						this.m_triggerBond = null;
+					}
 					this.m_repeatsLeft = 0;
 					this.state = AbilityState.Cooldown;
 					this.m_stateTimer.start(new global::haxe.lang.Null<double>(this.cooldown, true));
