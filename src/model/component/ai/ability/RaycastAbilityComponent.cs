@@ -274,6 +274,8 @@ using utils;
 			bool multicast = (( (this.ignoreOtherEnemies && ( target != null )) ) || (this.targetsPerShot > 1));
 			global::haxe.root.Array<object> targets = new global::haxe.root.Array<object>(new object[]{});
 			if (multicast) {
+				o_hitPos._x = rayCastEnd._x;
+				o_hitPos._y = rayCastEnd._y;
 				int insertedTargets = this.targetsPerShot;
 				bool foundTarget = false;
 				int num = this.m_parentPhysics.space.simulator.multicastSegment(this.m_parentPhysics.body.position, rayCastEnd, mask, global::model.component.ai.ability.RaycastAbilityComponent.s_multicastResults);
