@@ -312,15 +312,15 @@ namespace model.component.ai.ability {
 								// removing unitsToExclude. An emptied list falls back to a drone
 								// spawn.
 								if ( this.spawnFromTeam ) {
-									global::haxe.root.Array<object> teamItemIDs = gameMap.teamItemIDs;
+									global::haxe.root.Array<object> teamItemIDs = gameMap.teamItemIDs.copy();
 									{
 										int _g = ((int) (0) );
 										global::haxe.root.Array<object> _g1 = this.unitsToExclude;
 										while (( _g < ((int) (_g1.length) ) )) {
 											string excluded = global::haxe.lang.Runtime.toString(_g1[_g]);
 											 ++ _g;
-											// Removal works directly on gameMap.teamItemIDs, not
-											// on a copy.
+											// Removal works on a copy, not directly on
+											// gameMap.teamItemIDs.
 											teamItemIDs.remove(excluded);
 										}
 										
