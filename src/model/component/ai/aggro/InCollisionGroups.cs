@@ -109,8 +109,8 @@ namespace model.component.ai.aggro
 				// Groups are queried again on every call, so changes to their contents during a
 				// pass shift what m_index points at.
 				global::haxe.root.Array<object> group = ai.physics.space.objectsInCollisionGroup(global::haxe.lang.Runtime.toString(this.groups[i]));
-				// Each call examines at most one object per group; a duplicate only advances the
-				// index and moves on.
+				// A duplicate advances the index and the same group is examined again from the
+				// new position.
 				if (( ( this.m_index < ( accum + group.length ) ) ))
 				{
 					global::model.component.physics.PhysicsComponent physComponent1 = ((global::model.component.physics.PhysicsComponent) (group[( this.m_index - accum )]) );
@@ -139,6 +139,8 @@ namespace model.component.ai.aggro
 						this.m_uniques.push(physComponent1);
 						return physComponent1;
 					}
+					--groupIndex;
+					continue;
 				}
 				accum += group.length;
 			}
