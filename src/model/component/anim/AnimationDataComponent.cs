@@ -313,6 +313,10 @@ namespace model.component.anim {
                     while (_g < _g1) {
                         int j = _g++;
                         global::haxe.root.Array<object> sourcesToMerge = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (sourcesByVariant[j]) ))) );
+                        if (sourcesToMerge == null) {
+                            continue;
+                        }
+                        
                         // A variant slot that is empty, or past the end of the array, gets a new
                         // variant. Its direction count comes from the number of source files.
                         global::model.component.anim.AnimationData animationData = ((global::model.component.anim.AnimationData) (variants[j]) );
@@ -599,6 +603,11 @@ namespace model.component.anim {
                         
                     }
                     
+                }
+                
+                // A skipped variant number leaves an empty slot; it is dropped so no null variant
+                // stays in the list.
+                while (variants.@remove(null)) {
                 }
                 
             }
