@@ -88,11 +88,10 @@ namespace model.component.anim {
 		
 		
 		/// <summary>
-		/// Only the id is cleared. Frame, speed and time left are kept, and currentAnim must be
+		/// The id is kept. Frame, speed and time left are kept, and currentAnim must be
 		/// restored by onAwaken before update runs again.
 		/// </summary>
 		public virtual void onSleep() {
-			this.m_currentAnimID = -1;
 			this.list = default(global::model.component.anim.AnimationDataComponent);
 			this.currentAnim = default(global::model.component.anim.AnimationData);
 			this.currentData = default(global::model.component.anim.OrientedAnimation);
@@ -102,7 +101,7 @@ namespace model.component.anim {
 		/// <summary>
 		/// Fraction of the current animation already shown. Example: 10 fps at speed 2 gives 0.05 s
 		/// per frame; with 4 frames the clip lasts 0.2 s, so frame 1 with 0.05 s left gives
-		/// 0.15/0.2 = 0.75.
+		/// 0.05/0.2 = 0.25.
 		/// </summary>
 		public virtual double get_percentComplete() {
 			if ((this.currentData != default(global::model.component.anim.OrientedAnimation))) {
@@ -115,9 +114,8 @@ namespace model.component.anim {
 				}
 				
 				double currentFrameAsSeconds = (1 / this.currentAnim.framesPerSecond) / this.currentSpeed;
-				// The remaining time is added, not the elapsed time, so the result runs a frame
-				// ahead of true elapsed time.
-				double totalTimeElapsed = (this.currentFrame * currentFrameAsSeconds) + this.m_timeLeftInCurrentFrame;
+				// The time already spent in the current frame is added to the completed frames.
+				double totalTimeElapsed = (this.currentFrame * currentFrameAsSeconds) + (currentFrameAsSeconds - this.m_timeLeftInCurrentFrame);
 				return totalTimeElapsed / currentAnimAsSeconds;
 			}
 			else {
@@ -128,7 +126,7 @@ namespace model.component.anim {
 		
 		/// <summary>
 		/// Inverse of the getter. Example: percent 0.5 of a 0.2 s clip is 0.1 s, which gives frame
-		/// floor(0.1/0.05)=2 and 0 s left. Needs currentAnim set and speed nonzero.
+		/// floor(0.1/0.05)=2 and 0.05 s left. Needs currentAnim set and speed nonzero.
 		/// </summary>
 		public virtual double set_percentComplete(double percent) {
 			double currentAnimAsSeconds = default(double);
@@ -142,7 +140,7 @@ namespace model.component.anim {
 			currentAnimAsSeconds = currentAnimAsSeconds * percent;
 			double currentFrameAsSeconds = (1 / this.currentAnim.framesPerSecond) / this.currentSpeed;
 			this.currentFrame = ((int) (global::System.Math.Floor(( (currentAnimAsSeconds / currentFrameAsSeconds) ))) );
-			this.m_timeLeftInCurrentFrame = currentAnimAsSeconds - (this.currentFrame * currentFrameAsSeconds);
+			this.m_timeLeftInCurrentFrame = currentFrameAsSeconds - (currentAnimAsSeconds - (this.currentFrame * currentFrameAsSeconds));
 			return percent;
 		}
 		
