@@ -287,6 +287,7 @@ namespace model.component.container
 					case 0:
 					{
 						string s = ((string) (global::haxe.lang.Runtime.toString(r.@params[0])) );
+						this.m_inMemoryDB = default(global::model.component.container.ContainerComponentStorage);
 						return global::model.Result.Error(((string) (s) ));
 					}
 					
@@ -331,12 +332,13 @@ namespace model.component.container
 				
 			}
 			
+			this.m_templateToIID = new global::haxe.ds.StringMap<object>();
 			global::haxe.ds._StringMap.StringMapValueIterator<object> iter = new global::haxe.ds._StringMap.StringMapValueIterator<object>(_g);
 			while (global::haxe.lang.Runtime.toBool(iter.hasNext()))
 			{
 				global::model.entity.ModelEntity entity = ((global::model.entity.ModelEntity) (iter.next()) );
 				string templateID = entity.templateID;
-				// Appends to any list already cached for this template instead of replacing it.
+				// The cache was cleared above, so each list is built from the current children only.
 				global::haxe.root.Array<object> iids = ((global::haxe.root.Array<object>) (this.m_templateToIID.get(templateID).value) );
 				if (( iids == default(global::haxe.root.Array<object>) ))
 				{
