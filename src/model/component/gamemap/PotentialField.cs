@@ -1522,7 +1522,7 @@ namespace model.component.gamemap
 					// cell, and only that case gets the fallback below.
 					bool isWidthEven = halfwidth == 0;
 					bool isCenterBlocked = false;
-					if (isWidthEven)
+					if (isWidthEven && (minX >= 0) && (minX < width) && (minY >= 0) && (minY < height))
 					{
 						int nw = minX + (minY * width);
 						int shift = (nw);
