@@ -537,6 +537,12 @@ namespace model.component.inventory
                 return Result.Error(message);
             }
 
+            if ((((haxe.root.Array<object>) (haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array) (this.inventoryUpgrades[index]) ))) == null)))
+            {
+                string message1 = (("no upgrades found for InventoryType ") + haxe.root.Std.@string(((object) (type) )));
+                return Result.Error(message1);
+            }
+
             global::model.component.inventory.InventoryUpgradeEntry result = ((global::model.component.inventory.InventoryUpgradeEntry) (((haxe.root.Array<object>) (haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array) (this.inventoryUpgrades[index]) ))) )[(((haxe.root.Array<object>) (haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array) (this.inventoryUpgrades[index]) ))) ).length - 1)]) );
             return Result.Success(((model.component.inventory.InventoryUpgradeEntry) (result) ));
         }
