@@ -237,7 +237,7 @@ namespace model.component.mission
 					if (( item.templateParameters != default(global::haxe.ds.StringMap) )) 
 					{
 						@params = new global::haxe.ds.StringMap<object>();
-						global::haxe.ds._StringMap.StringMapValueIterator<object> keys = new global::haxe.ds._StringMap.StringMapValueIterator<object>(((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(item.templateParameters)) ));
+						global::haxe.ds._StringMap.StringMapKeyIterator<object> keys = new global::haxe.ds._StringMap.StringMapKeyIterator<object>(((global::haxe.ds.StringMap<object>) (global::haxe.ds.StringMap<object>.__hx_cast<object>(item.templateParameters)) ));
 						while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(keys, "hasNext", 407283053, default(global::haxe.root.Array))))
 						{
 							string key = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(keys, "next", 1224901875, default(global::haxe.root.Array)));
