@@ -341,6 +341,10 @@ public class HumanMissionScoringComponent : ModelComponent, global::haxe.lang.IH
 				global::model.component.physics.PhysicsComponent building = ((global::model.component.physics.PhysicsComponent) (buildings[index]) );
 				index = ( index + 1 );
 				global::haxe.lang.Null<int> hp = this.m_initialHitPointsPerObjective.get(building.entity.instanceID);
+				if ( !(hp.hasValue) ) {
+					hasObjectives = true;
+					continue;
+				}
 				int hitpoints = 0;
 				global::model.component.ai.HitpointsComponent hpc = ((global::model.component.ai.HitpointsComponent) (findComponent(building.entity, typeof(global::model.component.ai.HitpointsComponent))) );
 				hitpoints = hpc.hitpoints;
