@@ -280,6 +280,7 @@ public sealed class PhysicsComponent : ModelComponent, IPositionComponent {
 					this.space.removeDynamicBody( this );
 				}
 				this.space.simulator.removeBody( body );
+				m_bodyId = -1;
 			}
 			this.space = null;
 		}
