@@ -212,7 +212,6 @@ namespace model.component.physics {
         /// and must be restored.
         /// </summary>
         public virtual void postUnserialize() {
-            this.m_array = new global::haxe.root.Array<object>(new object[]{});
             haxe.root.Array<object> refs = this.exec();
             {
                 int index = 0;
