@@ -313,7 +313,7 @@ namespace model.component.physics
 						#line 29 "src/model/component/physics/PhysicsTargeting.hx"
 						// Cases 5 to 7 carry a nested PhysicsTarget that is resolved first, by
 						// recursion, to get the reference point. If that inner target resolves to
-						// null, the helpers below read _x from null.
+						// null, the result is null.
 						model.component.physics.PhysicsTarget target1 = ((model.component.physics.PhysicsTarget) (target.@params[0]) );
 						
 						#line 72 "src/model/component/physics/PhysicsTargeting.hx"
@@ -326,7 +326,13 @@ namespace model.component.physics
 						#line 73 "src/model/component/physics/PhysicsTargeting.hx"
 						// Weighted toward the members nearest the reference point. See
 						// weightedAveragePosition.
-						return global::model.component.physics.PhysicsTargeting.weightedAveragePosition(global::model.component.physics.PhysicsTargeting.resolve(target1), global::model.component.physics.PhysicsTargeting.arrayCast(it), resolver);
+						global::math.Vec2D origin = global::model.component.physics.PhysicsTargeting.resolve(target1);
+						if (( origin == default(global::math.Vec2D) ))
+						{
+							return default(global::math.Vec2D);
+						}
+						
+						return global::model.component.physics.PhysicsTargeting.weightedAveragePosition(origin, global::model.component.physics.PhysicsTargeting.arrayCast(it), resolver);
 					}
 					
 					
@@ -351,7 +357,13 @@ namespace model.component.physics
 						#line 76 "src/model/component/physics/PhysicsTargeting.hx"
 						// Returns a copy of the position of the member nearest the reference
 						// point.
-						return global::model.component.physics.PhysicsTargeting.closestPosition(global::model.component.physics.PhysicsTargeting.resolve(target1), global::model.component.physics.PhysicsTargeting.arrayCast(it), resolver);
+						global::math.Vec2D origin = global::model.component.physics.PhysicsTargeting.resolve(target1);
+						if (( origin == default(global::math.Vec2D) ))
+						{
+							return default(global::math.Vec2D);
+						}
+						
+						return global::model.component.physics.PhysicsTargeting.closestPosition(origin, global::model.component.physics.PhysicsTargeting.arrayCast(it), resolver);
 					}
 					
 					
@@ -376,7 +388,13 @@ namespace model.component.physics
 						#line 79 "src/model/component/physics/PhysicsTargeting.hx"
 						// Returns the position of the member furthest from the reference point. It
 						// comes straight from the resolver, not as a copy.
-						return global::model.component.physics.PhysicsTargeting.furthestPosition(global::model.component.physics.PhysicsTargeting.resolve(target1), global::model.component.physics.PhysicsTargeting.arrayCast(it), resolver);
+						global::math.Vec2D origin = global::model.component.physics.PhysicsTargeting.resolve(target1);
+						if (( origin == default(global::math.Vec2D) ))
+						{
+							return default(global::math.Vec2D);
+						}
+						
+						return global::model.component.physics.PhysicsTargeting.furthestPosition(origin, global::model.component.physics.PhysicsTargeting.arrayCast(it), resolver);
 					}
 					
 					
