@@ -20,7 +20,7 @@ namespace model.component.player
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
 		{
-			Result a = ((Result) (((object) (((double) (__fn_float1) )) )) );
+			Result a = null;
 			if (__fn_dyn1 != global::haxe.lang.Runtime.undefined) a = ((Result) (__fn_dyn1) );
 			if ( ! (this.proceed(a)) )
 			{
