@@ -138,7 +138,7 @@ namespace model.component.poi{
 		
 		/// <summary>
 		/// Returns the grind icon by default. It returns the strike icon only when the current
-		/// campaign has index 1 and this location is either completed in that campaign or is the
+		/// campaign has index 0 and this location is either completed in that campaign or is the
 		/// player's current location. Session and progress errors are passed back as Result.Error.
 		/// </summary>
 		public virtual Result getIconName(){
@@ -211,10 +211,10 @@ namespace model.component.poi{
 					
 					string currentPOI = playerSoloProgress.getCurrentLocation();
 					bool isSoloNormalCampaign = default(bool);
-					// Only campaign index 1 can give the strike icon; every other campaign keeps
+					// Only campaign index 0 can give the strike icon; every other campaign keeps
 					// the grind icon.
 					switch (currentCampaign.index) {
-					case 1:
+					case 0:
 					{
 						isSoloNormalCampaign = true;
 						break;
