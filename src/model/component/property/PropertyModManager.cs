@@ -126,7 +126,10 @@ namespace model.component.property
 						// If the mod was first applied as permanent there is no duration entry, so
 						// value is null here.
 						tempValue = value;
-						tempValue.timeLeft = duration1;
+						if (( tempValue != null ))
+						{
+							tempValue.timeLeft = duration1;
+						}
 					}
 					
 					return false;
