@@ -957,7 +957,7 @@ namespace model.component.requirement {
 					switch (((int) (this.requirementsOperatorType.index) )) {
 						case 1:
 						{
-							if (( reqLevel < minReqLevel )) {
+							if (( ( _g == 1 ) || ( reqLevel < minReqLevel ) )) {
 								minReqLevel = reqLevel;
 							}
 							
