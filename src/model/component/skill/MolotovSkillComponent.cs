@@ -209,6 +209,7 @@ namespace model.component.skill{
 				
 			}
 			
+			this.m_state = global::model.component.skill.MolotovSkillState.Start;
 			this.m_timeToNextState = this.startTime;
 			// A fresh list means every unit counts once more towards the daily quest after each
 			// start.
