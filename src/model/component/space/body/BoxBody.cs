@@ -972,6 +972,10 @@ namespace model.component.space.body {
 				c = cornerT;
 				// For a corner hit, the normal is the unit vector from the corner to the circle
 				// centre at contact. If they coincide, a zero vector is written.
+				if (( ( ( c >= 0 ) && ( c <= 1 ) ) && ( io_norm == null ) )) {
+					return c;
+				}
+				
 				if (( ( c >= 0 ) && ( c <= 1 ) )) {
 					io_norm._x = ( _stX + ( _deltaX * c ) );
 					io_norm._y = ( _stY + ( _deltaY * c ) );
