@@ -44,10 +44,9 @@ namespace model.component.space.body {
 			double e = ( ( b * dx ) + ( n * dy ) );
 			double f1 = ( ( ( b * b ) + ( n * n ) ) - ( r * r ) );
 			double rv = (  - (1.0) );
-			// e > 0 with f1 > 0 means the start lies outside and the motion points away, so there
-			// can be no hit. A zero delta makes d zero, and the division below then gives NaN or
-			// infinity rather than a clean miss.
-			if (( ( e <= 0 ) || ( f1 <= 0 ) )) {
+			// e >= 0 with f1 > 0 means the start lies outside and the motion does not approach
+			// (a zero delta included), so there can be no hit.
+			if (( ( e < 0 ) || ( f1 <= 0 ) )) {
 				double df = ( ( e * e ) - ( d * f1 ) );
 				if (!( ( df < 0.0 ) )) {
 					double r1 = ( (  - (e) ) - global::System.Math.Sqrt(df) );
@@ -235,7 +234,7 @@ namespace model.component.space.body {
 			double d = ( ( x0 * dx ) + ( y0 * dy ) );
 			double g = ( ( ( x0 * x0 ) + ( y0 * y0 ) ) - ( softRadius * softRadius ) );
 			double ra = (  - (1.0) );
-			if (( ( d <= 0 ) || ( g <= 0 ) )) {
+			if (( ( d < 0 ) || ( g <= 0 ) )) {
 				double df = ( ( d * d ) - ( e * g ) );
 				if (!( ( df < 0.0 ) )) {
 					double r1 = ( (  - (d) ) - global::System.Math.Sqrt(df) );
@@ -280,7 +279,7 @@ namespace model.component.space.body {
 			double d = ( ( x0 * dx ) + ( y0 * dy ) );
 			double g = ( ( ( x0 * x0 ) + ( y0 * y0 ) ) - ( softRadius * softRadius ) );
 			double ra = (  - (1.0) );
-			if (( ( d <= 0 ) || ( g <= 0 ) )) {
+			if (( ( d < 0 ) || ( g <= 0 ) )) {
 				double df = ( ( d * d ) - ( e * g ) );
 				if (!( ( df < 0.0 ) )) {
 					double r1 = ( (  - (d) ) - global::System.Math.Sqrt(df) );
