@@ -335,6 +335,18 @@ namespace model.component.spawn{
 			this.squad.memberRemovedSignaler.unbindVoid(new global::haxe.lang.Closure(((object) (this) ), "onMemberRemoved", 406596551));
 			this.spawnsDepletedSignaler.unbindVoid(new global::haxe.lang.Closure(((object) (this) ), "onDepleted", 1472019722));
 			this.spawnsAddedSignaler.unbindVoid(new global::haxe.lang.Closure(((object) (this) ), "onReenabled", 551268367));
+			if (!(((this.m_physicsCom == default(global::model.component.physics.PhysicsComponent) )))) {
+				global::utils.EventSink<object, object> a = this.m_physicsCom.m_eventSink;
+				if (( a.m_dispatching == 0 )) {
+					a.listeners.@remove(((object) (this) ));
+				}
+				 else {
+					a.m_toRemove.push(((object) (this) ));
+					a.m_toAdd.@remove(((object) (this) ));
+				}
+				
+			}
+			
 			// The base sleep runs last, after the handlers are detached.
 			return base.onSleep();
 		}
@@ -589,7 +601,7 @@ namespace model.component.spawn{
 					{
 						string f = global::haxe.lang.Runtime.toString(e.@params[0]);
 						d = default(global::model.entity.ModelEntity);
-						break;
+						return;
 					}
 					
 					
@@ -669,7 +681,7 @@ namespace model.component.spawn{
 						{
 							string s = global::haxe.lang.Runtime.toString(r.@params[0]);
 							q = default(global::model.entity.ModelEntity);
-							break;
+							return;
 						}
 						
 						
