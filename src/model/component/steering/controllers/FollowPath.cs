@@ -315,7 +315,7 @@ namespace model.component.steering.controllers{
 				{
 					// Interpolate by distance. For example, with projectionDistance 15 between
 					// node distances 10 and 20, p2 is 0.5, the midpoint.
-					double p2 = (projectionDistance - segment.distance) / (segment.next.distance - segment.distance);
+					double p2 = global::System.Math.Min(1.0, (projectionDistance - segment.distance) / (segment.next.distance - segment.distance));
 					seekPos._x = segment.pt._x + (segment.next.pt._x - segment.pt._x) * p2;
 					seekPos._y = segment.pt._y + (segment.next.pt._y - segment.pt._y) * p2;
 				}
