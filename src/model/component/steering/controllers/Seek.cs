@@ -159,9 +159,9 @@ namespace model.component.steering.controllers
 						output.desiredHeading = physics.m_rotation;
 					}
 					
-					// Priority fades with speed/distance, so a unit that is nearly arrived yields
+					// Priority fades with speed/maxSpeed, so a unit that is nearly arrived yields
 					// to other controllers.
-					output.priority = ( this.priority * speedMod );
+					output.priority = ( this.priority * ( speed / maxSpeed ) );
 					global::math.Vec2D this8 = output.impulse;
 					// Dividing by maxSpeed normalises the impulse into the 0..1 range. At full
 					// speed it has unit length.
