@@ -369,7 +369,7 @@ namespace model.component.steering.controllers
 				if (!( hasPath )) {
 					this.pathPlanFailed = true;
 					global::math.Vec2D cachedTarget = this.m_cachedTargetPosition;
-					global::math.Vec2D origin = formation1.m_origin.m_position;
+					global::math.Vec2D origin = ( ( formation1 != default(global::model.component.ai.formation.SquadFormation) ) ? formation1.m_origin.m_position : this.m_cachedTargetPosition );
 					cachedTarget._x = ((double) (origin._x) );
 					cachedTarget._y = ((double) (origin._y) );
 					global::math.Vec2D fallbackPosition = this.m_cachedTargetPosition;
@@ -412,6 +412,7 @@ namespace model.component.steering.controllers
 			double dx1 = ((double) (( destination1._x - s._x )) );
 			double dy1 = ((double) (( destination1._y - s._y )) );
 			sqrDistToDestination = ( ( dx1 * dx1 ) + ( dy1 * dy1 ) );
+			this.reachedDesiredPosition = false;
 			// Within the arrival radius the heading is forced to the formation rotation. The angle
 			// difference is wrapped into [-π, π) so that, for example, a gap of 3π/2 counts as
 			// -π/2. Arrival is reported only once the heading is within 1e-8 radians.
