@@ -270,9 +270,9 @@ namespace model.component.timedstate{
 						while (( _g1 < transitions.length )) {
 							global::model.component.timedstate.TimedStateEntry transition = ((global::model.component.timedstate.TimedStateEntry) (transitions[_g1]) );
 							_g1 = (_g1 + 1);
-							// Takes the first transition whose duration is not -1, which can be a
-							// zero-duration one listed before the timed one.
-							if (( transition.duration != ((double) (-1) ) )) {
+							// Takes the first transition whose duration is above zero, the same
+							// one that sets the state's default duration.
+							if (( transition.duration > ((double) (0) ) )) {
 								entry = transition;
 								break;
 							}
