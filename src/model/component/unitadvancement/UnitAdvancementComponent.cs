@@ -839,8 +839,8 @@ namespace model.component.unitadvancement {
 					return global::model.Result.Error((((((((string) ((((string) ("Cannot level unit, unit is not ready, timeLeft: ") ) + global::haxe.lang.Runtime.toString(((double) (timeLeft) )))) )) + ".")))));
 				}
 				
-				// Compares the 0-based index with the 1-based maxLevel.
-				if ((this.m_levelIndex >= this.maxLevel)) {
+				// Compares the 1-based level with the 1-based maxLevel.
+				if ((this.getLevel() >= this.maxLevel)) {
 					return global::model.Result.Error("Cannot level unit, unit is at max level.");
 				}
 				
