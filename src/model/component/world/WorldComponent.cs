@@ -1115,11 +1115,22 @@ namespace model.component.world
 					
 					global::utils.StringSet _this1 = provider.getAvailableMissions();
 					bool _g17 = (_this1 != null);
-					// Each non-null set replaces the previous one rather than being merged into
-					// it. Only the last provider that returns a set feeds the loop below.
+					// Each non-null set is merged into the collected missions, so every provider
+					// that returns a set feeds the loop below.
 					if (_g17)
 					{
-						missions = _this1;
+						global::haxe.ds._StringMap.StringMapKeyIterator<int> _hx_it = new global::haxe.ds._StringMap.StringMapKeyIterator<int>(_this1.m_map);
+						while (global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(_hx_it, "hasNext", 407283053, null)))
+						{
+							string missionKey = ((string) (global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(_hx_it, "next", 1224901875, null))) );
+							if ( ! (missions.m_map.exists(missionKey)) )
+							{
+								missions.m_count = missions.m_count + 1;
+								missions.m_map.@set(missionKey, 0);
+							}
+							
+						}
+						
 					}
 					
 				}
