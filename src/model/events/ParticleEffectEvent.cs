@@ -61,6 +61,7 @@ namespace model.events{
 			b.y = value1;
 			b.z = value2;
 			a.attachedObject = attachedObject;
+			a.rotation = null;
 			a.scaleWithCamera = scaleWithCamera1;
 			a.prefab = prefab;
 			return a;
@@ -122,7 +123,7 @@ namespace model.events{
 			rotated._y += pos._y;
 			Vec3D pos1 = new Vec3D(rel._x, offset.y, rel._y);
 			ParticleEffectEvent e = ParticleEffectEvent.alloc(pos1, null, prefab, new Null<bool>(scaleWithCamera1, true), new Null<bool>(usePool1, true));
-			// alloc never writes rotation. Here the model angle is converted to degrees and
+			// alloc clears rotation. Here the model angle is converted to degrees and
 			// negated about Y.
 			if (rotate) {
 				double rot = 0.0;
