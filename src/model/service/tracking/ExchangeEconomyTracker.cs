@@ -15,7 +15,7 @@ namespace model.service.tracking {
 		
 		
 		public static void __hx_ctor_model_service_tracking_ExchangeEconomyTracker(global::model.service.tracking.ExchangeEconomyTracker __temp_me804, global::model.system.RewardsReturn rewards, string storeEntryID, string purchaseInstanceID, int totalCost, global::model.entity.ModelEntity costEntity, global::model.component.item.ItemComponent costCom, global::haxe.lang.Null<bool> fromGuildReward) {
-			// A missing flag is treated as false, so the action2 column is null for ordinary store
+			// A missing flag is treated as false, so the action_2 column is null for ordinary store
 			// exchanges.
 			bool isGuildReward = !(fromGuildReward.hasValue) ? ( false ) : ( fromGuildReward.value );
 			global::model.service.tracking.EconomyDataTracker.__hx_ctor_model_service_tracking_EconomyDataTracker(((global::model.service.tracking.EconomyDataTracker) (__temp_me804) ));
@@ -64,8 +64,8 @@ namespace model.service.tracking {
 		
 		
 		public static Array<object> getColumnNames() {
-			// This column list uses "action2", where the PVP and pack trackers use "action_2".
-			return new Array<object>(new object[]{"action", "action2", "sign", "currency", "currency_value", "source_template_id", "instance_id"});
+			// This column list uses "action_2", as the PVP and pack trackers do.
+			return new Array<object>(new object[]{"action", "action_2", "sign", "currency", "currency_value", "source_template_id", "instance_id"});
 		}
 		
 		

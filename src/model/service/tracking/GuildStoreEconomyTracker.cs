@@ -22,7 +22,7 @@ namespace model.service.tracking {
 		
 		
 		public static Array<object> getColumnNames() {
-			return new Array<object>(new object[]{"action", "action2", "sign", "currency", "currency_value", "source_template_id"});
+			return new Array<object>(new object[]{"action", "action_2", "sign", "currency", "currency_value", "source_template_id"});
 		}
 		
 		
