@@ -20,7 +20,7 @@ namespace model.service.tracking {
         /// from here has no place in the table.
         /// </summary>
         public static haxe.root.Array<object> getTableColumns() {
-            return new haxe.root.Array<object>(new object[]{"action", "action_2", "new_user_id", "action_3"});
+            return new haxe.root.Array<object>(new object[]{"action", "action_2", "new_user_id", "action_3", "advertising_id"});
         }
         public static object __hx_createEmpty() {
             return new global::model.service.tracking.InstallsDataTracker(((haxe.lang.EmptyObject) (haxe.lang.EmptyObject.EMPTY) ));
