@@ -26,7 +26,7 @@ namespace model.service.tracking
 			// just the spend row.
 			if (rewards.guildXP > 0)
 			{
-				__temp_me809.addParams(new global::haxe.root.Array<object>(new object[]{"pack", "earn", "guild_xp", rewards.guildXP, packID}));
+				__temp_me809.addParams(new global::haxe.root.Array<object>(new object[]{"pack_open", "earn", "guild_xp", rewards.guildXP, packID}));
 			}
 			
 			// The spend value is always -1, one pack used per open; packTID stands in the currency
