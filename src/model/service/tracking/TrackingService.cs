@@ -299,8 +299,9 @@ namespace model.service.tracking
 				if (global::haxe.lang.Runtime.typeEq(trackerType, null))
 				{
 					global::logging.Logging.getLogger(null).log(global::logging.Level.WARNING, global::haxe.lang.Runtime.concat("Invalid DataTracker type on client. type=", request.type), ((object) (null) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"prepareKinesisRequests", "model.service.tracking.TrackingService", "TrackingService.hx"}, new int[]{1981972957}, new double[]{141}));
-					// An unresolvable type is skipped but is not counted, so the returned count
-					// can be lower than the number of requests actually read.
+					// An unresolvable type is skipped and counted as consumed, so it is not
+					// queued again.
+					++requestCount;
 					continue;
 				}
 				
