@@ -1272,11 +1272,10 @@ namespace model.system {
 						return global::model.Result.Success(global::model.system.BorrowLendUnitsStatus.UnitsAvailable);
 					}
 					
-					// The loop keeps the latest lendTime seen, because no unit is available at
-					// this point. The returned wait time is that latest lend minus the cutoff.
-					// This is the time until the most recently lent unit is free again, not the
-					// earliest one.
-					if (( lastLendTime > nextCooldown )) {
+					// The loop keeps the earliest lendTime seen, because no unit is available at
+					// this point. The returned wait time is that earliest lend minus the cutoff.
+					// This is the time until the first unit is free again.
+					if (( ( nextCooldown == default(double) ) || ( lastLendTime < nextCooldown ) )) {
 						nextCooldown = lastLendTime;
 					}
 				}
