@@ -972,10 +972,15 @@ namespace model.system
 					
 				}
 				
+				if (guild == null)
+				{
+					return global::model.Result.Error("Player has no guild for raid location leaderboard");
+				}
+				
 				#line 261 "src/model/system/POISystem.hx"
 				global::model.component.guild.GuildPOIProgressionComponent progression = default(global::model.component.guild.GuildPOIProgressionComponent);
 				global::System.Type componentType2 = typeof(global::model.component.guild.GuildPOIProgressionComponent);
-				// This branch has no null check on the guild, unlike isCompleted.
+				// The guild was checked for null above, as in isCompleted.
 				if (guild.m_componentTypeMap.exists(componentType2))
 				{
 					progression = ((global::model.component.guild.GuildPOIProgressionComponent) (((object) (((global::model.component.ModelComponent) (guild.m_componentTypeMap.@get(componentType2).value) )) )) );
