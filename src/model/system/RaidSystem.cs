@@ -625,8 +625,11 @@ namespace model.system {
                 
             }
             
-            // The guild is passed on even when it is null; the wrappers above check for no guild
-            // but this one does not.
+            // Unlocked difficulty needs a guild, so no guild is an error here.
+            if (guild == null) {
+                return global::model.Result.Error("Player is not in guild");
+            }
+            
             return this.getRaidDifficultyUnlockedForGuild(guild, poiID);
         }
         
@@ -692,6 +695,10 @@ namespace model.system {
                     
                 }
                 
+            }
+            
+            if (guild == null) {
+                return global::model.Result.Error("Player is not in guild");
             }
             
             global::model.component.guild.GuildPOIProgressionComponent raidProgression = global::model.component.guild.GuildPOIProgressionComponent.getComponentFromEntity(guild);
