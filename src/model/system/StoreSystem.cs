@@ -272,6 +272,12 @@ using haxe.root;
 						case 0:
 						{
 							string e = global::haxe.lang.Runtime.toString(rewardsReturn.@params[0]);
+							// A held guild lock is released before the error is reported.
+							if (this.guildLocked[0]) {
+								this.sessionService.releaseGuildLock(new model.system.StoreSystem_buy_244__Fun_1.StoreSystem_buy_244__ErrorAfterRelease(e, this.__return));
+								break;
+							}
+							
 							this.__return.__hx_invoke1_o(((double) (0) ), ((object) (global::model.Result.Error(((string) (e) ))) ));
 							break;
 						}

@@ -30,8 +30,13 @@ namespace model.system {
 				case 0:
 				{
 					string message = haxe.lang.Runtime.toString(result.@params[0]);
-					// A failed reward grant reports the error as is. The guild lock is not
-					// released on this path.
+					// A failed reward grant reports the error as is. A held guild lock is
+					// released first.
+					if (guildLocked[0]) {
+						this.sessionService.releaseGuildLock(new StoreSystem_buy_244__ErrorAfterRelease(message, this.__return));
+						break;
+					}
+					
 					this.__return.__hx_invoke1_o(( (double)(0) ), Result.Error(message));
 					break;
 				}
@@ -211,6 +216,24 @@ namespace model.system {
 		public bool[] guildLocked;
 		
 		public haxe.lang.Function __return;
+		
+		public class StoreSystem_buy_244__ErrorAfterRelease : haxe.lang.Function {
+			
+			public StoreSystem_buy_244__ErrorAfterRelease(string message, haxe.lang.Function __return) : base(1, 0) {
+				this.message = message;
+				this.__return = __return;
+			}
+			
+			public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+				this.__return.__hx_invoke1_o(( (double)(0) ), Result.Error(this.message));
+				return null;
+			}
+			
+			private string message;
+			
+			private haxe.lang.Function __return;
+			
+		}
 		
 	}
 }
