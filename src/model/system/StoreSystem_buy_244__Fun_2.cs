@@ -30,9 +30,14 @@ namespace model.system {
 				case 0:
 				{
 					string message = haxe.lang.Runtime.toString(result.@params[0]);
-					// A failed reward grant reports the error as is. The guild lock is not
-					// released on this path.
-					this.__return.__hx_invoke1_o(( (double)(0) ), Result.Error(message));
+					// A failed reward grant reports the error as is, after the guild lock is
+					// released if one was taken.
+					if (guildLocked[0]) {
+						this.sessionService.releaseGuildLock(new ReturnErrorAfterRelease(message, this.__return));
+					}
+					else {
+						this.__return.__hx_invoke1_o(( (double)(0) ), Result.Error(message));
+					}
 					break;
 				}
 				
@@ -211,6 +216,24 @@ namespace model.system {
 		public bool[] guildLocked;
 		
 		public haxe.lang.Function __return;
+		
+		private class ReturnErrorAfterRelease : haxe.lang.Function {
+			
+			private string message;
+			
+			private haxe.lang.Function __return;
+			
+			public ReturnErrorAfterRelease(string message, haxe.lang.Function __return) : base(1, 0) {
+				this.message = message;
+				this.__return = __return;
+			}
+			
+			public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
+				this.__return.__hx_invoke1_o(( (double)(0) ), Result.Error(this.message));
+				return null;
+			}
+			
+		}
 		
 	}
 }
