@@ -624,6 +624,14 @@ namespace model.system {
 														__return.__hx_invoke1_o(0d, Result.Error("Cannot evolve unit. Consumed unit and evolving unit have identical instanceID"));
 														return;
 													}
+													// Each consumed unit may be listed only once.
+													int previousIndex = 0;
+													while (previousIndex < consumedIndex - 1) {
+														if (string.Equals(Runtime.toString(consumedUnitIDs[previousIndex++]), consumedUnitID)) {
+															__return.__hx_invoke1_o(0d, Result.Error("Cannot evolve unit. Consumed unit supplied more than once"));
+															return;
+														}
+													}
 													UnitAdvancementComponent consumedUnitAdvancementComponent;
 													{
 														global::System.Type type = typeof(UnitAdvancementComponent);
