@@ -363,8 +363,8 @@ namespace ngui {
 				}
 				
 				
-				// This variant shows the guild sender but never writes rewardField, so it keeps
-				// whatever text the reused row last had.
+				// This variant shows the guild sender and takes the reward name from the first
+				// returned item, blanking rewardField when there are no items.
 				case 3:
 				{
 					model.system.RewardsReturn returnObj3 = ((global::model.system.RewardsReturn) (_g.@params[3]) );
@@ -398,6 +398,15 @@ namespace ngui {
 					localeTid3 = this4.collect_rewards_guild_purchased_by;
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "fromField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(localeTid3, null);
 					((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "playerNameField", typeof(global::UILabel))) ).text = playerName3;
+					if (returnObj3.items.length > 0) {
+						global::model.entity.ModelEntity item2 = ((global::model.system.RewardsReturnItemEntry) (returnObj3.items[0]) ).item;
+						global::model.component.item.ItemComponent item3 = ((global::model.component.item.ItemComponent) (item2.getComponent_<object>(typeof(global::model.component.item.ItemComponent))) );
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "rewardField", typeof(global::UILabel))) ).text = global::utils.LocaleUtils.translate(item3.name, null);
+					}
+					 else {
+						((global::UILabel) (global::utils.UnityUtils.findComponent<object>(guildGroup, "rewardField", typeof(global::UILabel))) ).text = string.Empty;
+					}
+					
 					rewardsReturn = returnObj3;
 					break;
 				}
