@@ -267,9 +267,9 @@ public class CreateAccount : ngui.UI {
 	public virtual model.Result onSubmit() {
 		unchecked {
 			ngui.CreateAccount _gthis = this;
-			// The default error popup appears only when both fields are empty. In every other case
+			// The default error popup appears when either field is empty. In every other case
 			// the request is sent.
-			if ((this.m_passwordEntry.getText().Length == 0 && this.m_emailEntry.getText().Length == 0)) {
+			if ((this.m_passwordEntry.getText().Length == 0 || this.m_emailEntry.getText().Length == 0)) {
 				model.component.locale.LocaleComponent _g = null;
 				if ((ngui.Locale.m_template == null)) {
 					model.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<int>), typeof(model.component.locale.LocaleComponent));
