@@ -15,7 +15,7 @@ namespace ngui {
 		
 		public static   void __hx_ctor_ngui_CurrencyPrompt(global::ngui.CurrencyPrompt __temp_me1040, string currencyType, int currencyAmount, global::haxe.lang.Function onComplete) {
 			__temp_me1040.m_waiting = false;
-			__temp_me1040.m_onCompleteBuyC1C2 = default(global::haxe.lang.Function);
+			__temp_me1040.m_onCompleteBuyC1C2 = onComplete;
 			// Premium cash cannot be exchanged for, so that case only directs the player to the
 			// store; every other currency goes through an exchange entry.
 			if (object.Equals(currencyType, "item_currency_cash")) {
@@ -78,8 +78,8 @@ namespace ngui {
 						
 					}
 					
-					// The completion callback is kept only in the regular-currency state; in the
-					// cash state doCallback does nothing because this stays null.
+					// The completion callback is kept in every state, so doCallback can report
+					// the outcome to the caller.
 					__temp_me1040.m_onCompleteBuyC1C2 = onComplete;
 					
 					break;
@@ -851,8 +851,7 @@ namespace ngui {
 		
 		
 		/// <summary>
-		/// Does nothing when no callback was stored, which is always the case for a prompt opened
-		/// for cash.
+		/// Does nothing when no callback was stored.
 		/// </summary>
 		public  void doCallback(global::model.Result result) {
 			if (( this.m_onCompleteBuyC1C2 != null )) {
