@@ -192,6 +192,10 @@ namespace ngui {
 																						if (( localeResult.index == 1 )) {
 																							Locale.m_template = ((global::model.component.locale.LocaleComponent) (localeResult.@params[0]) );
 																						}
+																						else {
+																							this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(haxe.lang.Runtime.toString(localeResult.@params[0])));
+																							return default(object);
+																						}
 																						
 																					}
 																					
