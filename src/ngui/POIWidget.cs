@@ -865,9 +865,9 @@ namespace ngui{
 				string iconName = null;
 				this.m_locationTimer.init(entity);
 				bool timerRunning = false;
-				// The timer counts as running only when the widget is showing. A hidden widget
-				// gets no timer label or bar until the next updateData.
-				if (this.m_isShowing) {
+				// The timer counts as running whether or not the widget is showing, so the
+				// timer label and bar appear as soon as a hidden widget is shown.
+				{
 					ngui.LocationTimerState timerState = this.m_locationTimer.state;
 					switch (timerState) {
 						case global::ngui.LocationTimerState.TimerRunning:
