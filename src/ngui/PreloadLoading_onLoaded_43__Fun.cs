@@ -36,14 +36,15 @@ namespace ngui {
 						global::haxe.root.Array<int> loadingTips = default(global::haxe.root.Array<int>);
 						global::model.component.locale.PreloadLocaleComponent loc = default(global::model.component.locale.PreloadLocaleComponent);
 						// Fetches the preload locale once and caches it in Locale.m_preload. A
-						// failed lookup is dropped, leaving it null, so the read of loading_tips
-						// below fails.
+						// failed lookup is reported to the callback.
 						if (( Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) )) {
 							global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 							switch (_g3.index) {
 								case 0:
 								 {
 									 string err1 = global::haxe.lang.Runtime.toString(_g3.@params[0]);
+									this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(err1));
+									return default(object);
 								}
 								
 								
