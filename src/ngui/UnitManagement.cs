@@ -131,7 +131,7 @@ namespace ngui
 				teamTab.showChangeTeamButton(false);
 				teamTab.showTeamPowerGroup(false);
 			}
-			 else if (global::haxe.lang.Runtime.getField(((object) (metaTabGameMode) ), "tabUI", (int) (182690793), (bool) (true)) is ngui.store.StoreTab)
+			 else if (( metaTabGameMode != default(global::controller.gamemode.MetaTabGameMode) ) && global::haxe.lang.Runtime.getField(((object) (metaTabGameMode) ), "tabUI", (int) (182690793), (bool) (true)) is ngui.store.StoreTab)
 			{
 				global::ngui.store.StoreTab storeTab = ((global::ngui.store.StoreTab) (global::haxe.lang.Runtime.getField(((object) (metaTabGameMode) ), "tabUI", (int) (182690793), (bool) (true))) );
 				storeTab.hideDuringPopup();
@@ -424,7 +424,7 @@ namespace ngui
 				teamTab.showChangeTeamButton(bool.Parse("true"));
 				teamTab.showTeamPowerGroup(bool.Parse("true"));
 			}
-			 else if (global::haxe.lang.Runtime.getField(((object) (metaTabGameMode) ), "tabUI", (int) (182690793), (bool) (true)) is ngui.store.StoreTab)
+			 else if (( metaTabGameMode != default(global::controller.gamemode.MetaTabGameMode) ) && global::haxe.lang.Runtime.getField(((object) (metaTabGameMode) ), "tabUI", (int) (182690793), (bool) (true)) is ngui.store.StoreTab)
 			{
 				global::ngui.store.StoreTab storeTab = ((global::ngui.store.StoreTab) (global::haxe.lang.Runtime.getField(((object) (metaTabGameMode) ), "tabUI", (int) (182690793), (bool) (true))) );
 				storeTab.reshowAfterPopup();
