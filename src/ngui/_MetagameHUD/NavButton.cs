@@ -192,10 +192,10 @@ namespace ngui._MetagameHUD {
                 #line 48 "src/ngui/_MetagameHUD/NavButton.hx"
                 this.updateBackground();
                 #line 50 "src/ngui/_MetagameHUD/NavButton.hx"
-                // This only toggles jewel visibility for types 1 to 4. It does not call setType
+                // This toggles jewel visibility for types 1 to 4. It does not call setType
                 // again, so after re-enabling, the jewel shows whatever type was last applied to
-                // it while the tab was enabled. For None and for the attack type (5), neither
-                // badge is touched here.
+                // it while the tab was enabled. For the attack type (5), the attack badge follows
+                // enabled. For None, neither badge is touched here.
                 NotificationType notificationType = this.m_notificationType;
                 #line 50 "src/ngui/_MetagameHUD/NavButton.hx"
                 switch (((int) (notificationType.index) )) {
@@ -221,6 +221,7 @@ namespace ngui._MetagameHUD {
                     
                     case 5:
                     {
+                        this.m_attackNotification.SetActive(enabled);
                         break;
                     }
                     
