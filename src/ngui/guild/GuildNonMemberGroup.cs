@@ -159,10 +159,11 @@ namespace ngui.guild {
             memberList = new GuildMemberList(m_parentUI, ((GameObject) (Runtime.getField(m_shared, "nonmemberGroup", 1093194392, true))), playerFaction, null, null);
             memberList.setPlayerInGuild(false);
             if (guildComponent.memberInfo != null) {
+                m_membersGroup.SetActive(true);
                 memberList.setGuild(guildComponent.memberInfo, guild, null);
             } else {
-                // With no memberInfo the members group is hidden. Nothing in this method
-                // reactivates it, so a later guild that does have members keeps it hidden.
+                // With no memberInfo the members group is hidden until a guild that has
+                // members is set.
                 m_membersGroup.SetActive(false);
             }
             ModelEntity playerEntity = null;
