@@ -1040,6 +1040,8 @@ namespace ngui.guild {
 					this.enableEdits(((bool) (true) ), ((bool) (false) ));
 				}
 				else {
+					this.saveButton.setShowing(((bool) (true) ));
+					this.createButton.setShowing(((bool) (false) ));
 					model.component.locale.LocaleComponent ___temp_stmt3113 = default(model.component.locale.LocaleComponent);
 					if (global::ngui.Locale.m_template == null) {
 						model.Result _g2712 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(haxe.lang.Null<bool>), typeof(model.component.locale.LocaleComponent));
