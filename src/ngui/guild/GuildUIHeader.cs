@@ -178,9 +178,9 @@ namespace ngui.guild {
 						// The status key is passed as an already-translated parameter into the
 						// guild_settings_status template.
 						this.recruitmentStatus.text = global::utils.LocaleUtils.translate(((int) (getLocaleTemplate().guild_settings_status) ), new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Translated(((int) (text) ), null)}));
-						// The bank and MOTD groups follow whether the session has a guild loaded,
-						// not the guild passed in. Showing another guild therefore still reveals
-						// the bank of the player's own guild.
+						// The bank and MOTD groups show only when the session has a guild loaded
+						// and it is the guild passed in. Another guild shows the not-in-guild
+						// layout.
 						global::model.service.session.ISessionService sessionService = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) );
 						bool hasGuild = default(bool);
 						global::model.Result loadedResult = ((global::model.Result) (sessionService.isGuildLoaded()) );
@@ -224,9 +224,9 @@ namespace ngui.guild {
 								}
 								
 							}
-							// With a guild loaded but a null entity returned, the view falls back
-							// to the not-in-guild layout.
-							if (guildEntity != default(global::model.entity.ModelEntity)) {
+							// With a guild loaded but a null entity returned, or a different guild
+							// shown, the view falls back to the not-in-guild layout.
+							if (guildEntity != default(global::model.entity.ModelEntity) && string.Equals(((global::model.component.guild.GuildComponent) (getEntityComponent(guildEntity, typeof(global::model.component.guild.GuildComponent))) ).guildID, guildComponent.guildID)) {
 								int numGold = 0;
 								// The inventory system is created on first use, so this call can
 								// construct the singleton.
