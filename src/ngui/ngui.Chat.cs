@@ -830,7 +830,7 @@ namespace ngui {
 					string text = default(string);
 					// A borrow request with no user text uses the short template with colour and
 					// item name only. When text is present, the extended template adds it as a
-					// third parameter. Unlike other messages, this user text is not stripped of
+					// third parameter. Like other messages, this user text is stripped of
 					// symbols.
 					if (global::utils.StringUtils.isNullOrEmpty(userMessage)) {
 						if (global::ngui.Locale.m_template == null) {
@@ -873,7 +873,7 @@ namespace ngui {
 						
 						global::model.component.locale.LocaleComponent locale6 = global::ngui.Locale.m_template;
 						int format4 = locale6.chat_borrow_extended_format;
-						global::haxe.root.Array<object> translateParams1 = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::NGUIText.EncodeColor(colors.systemColor)), global::utils.StringParams.String(name1), global::utils.StringParams.String(userMessage)});
+						global::haxe.root.Array<object> translateParams1 = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(global::NGUIText.EncodeColor(colors.systemColor)), global::utils.StringParams.String(name1), global::utils.StringParams.String(global::NGUIText.StripSymbols(userMessage))});
 						text = global::utils.LocaleUtils.translate(format4, translateParams1);
 					}
 					
