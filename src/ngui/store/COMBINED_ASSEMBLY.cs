@@ -263,6 +263,10 @@ namespace ngui.store {
             }
             
             #line 197 "src/ngui/store/CurrencyStoreItem.hx"
+            if (rewardEntry == null) {
+                return global::model.Result.Error((((global::System.String) (global::haxe.lang.Runtime.concat(((global::System.String) (global::haxe.lang.Runtime.concat(((global::System.String) ("Cannot create a CurrencyStoreItem from ")), ((global::System.String) (((global::System.String) (this.m_storeEntry.templateID) )) )) )), ((global::System.String) (", it has no currency reward")) )) )));
+            }
+            
             int amount = 0;
             #line 198 "src/ngui/store/CurrencyStoreItem.hx"
             // bypassPerk shows the raw amount. Otherwise the perk-modified amountModded is shown.
@@ -810,6 +814,10 @@ namespace ngui.store {
                     
                 }
                 
+            }
+            
+            if (rewardReward == null) {
+                return global::model.Result.Error((((global::System.String) (global::haxe.lang.Runtime.concat(((global::System.String) (global::haxe.lang.Runtime.concat(((global::System.String) ("Cannot create a GuildStoreItem from ")), ((global::System.String) (((global::System.String) (this.m_storeEntry.templateID) )) )) )), ((global::System.String) (", it has no reward that passes its requirements")) )) )));
             }
             
             #line 318 "src/ngui/store/GuildStoreItem.hx"
