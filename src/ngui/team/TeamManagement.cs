@@ -2347,6 +2347,7 @@ namespace ngui.team
 				else
 				{
 					// Without a mission, accept (not fight) is the proceed action, and it is free.
+					this.m_acceptButton.setShowing(true);
 					this.m_acceptButton.enable(true);
 					this.m_acceptButton.removeCost();
 				}
