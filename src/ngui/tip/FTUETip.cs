@@ -42,9 +42,9 @@ public class FTUETip : haxe.lang.HxObject, continuation.Async, model.component.I
 	public    global::hsl.DirectSignaler< object > signaler;
 	public    global::haxe.lang.Function clickCallback;
 	public virtual global::model.Result initialize() {
-		// The tip listens to player events only when it depends on a `requiredFlag`. Its own flag
-		// is set through `onClick`.
-		if (!string.Equals(this.requiredFlag, default(string))) {
+		// The tip listens to player events for its own flag and for a `requiredFlag`, if one is
+		// given, since either may be set by `onClick` or elsewhere.
+		if (!string.Equals(this.ftueFlag, default(string)) || !string.Equals(this.requiredFlag, default(string))) {
 			global::haxe.lang.Function handler = ((global::haxe.lang.Function) (new haxe.lang.Closure(((object) (this) ), "onPlayerEvent", ((int) (1603111450)))) );
 			global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 			if (global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem)) {
