@@ -114,8 +114,8 @@ namespace ngui.tip
 		
 		/// <summary>
 		/// Fills the labels from the unit template entity and starts the portrait load. __return is
-		/// called exactly once, with an Error if the entity lookup or the icon start fails,
-		/// otherwise with Success.
+		/// called exactly once, with an Error if the entity lookup, the preload locale lookup or
+		/// the icon start fails, otherwise with Success.
 		/// </summary>
 		public override void onLoaded(global::haxe.lang.Function __return)
 		{
@@ -183,8 +183,8 @@ namespace ngui.tip
 					global::ngui.Button button = new global::ngui.Button(this.gameObject, "unitInfo/btnOK", new global::haxe.lang.Closure(this, "onClick", 1587288745), ((global::ngui.ButtonToggleType) (default(global::ngui.ButtonToggleType)) ));
 					global::model.component.locale.PreloadLocaleComponent __temp_stmt1230 = default(global::model.component.locale.PreloadLocaleComponent);
 					// The preload locale component is loaded lazily and cached in
-					// Locale.m_preload. If the lookup fails, the error message is dropped and
-					// m_preload stays null, so the setLabel call below would dereference null.
+					// Locale.m_preload. If the lookup fails, the error is reported and onLoaded
+					// returns without setting the label.
 					if (( global::ngui.Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) ))
 					{
 						global::model.Result _g1 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::haxe.lang.Function), typeof(global::model.component.locale.PreloadLocaleComponent));
@@ -193,7 +193,8 @@ namespace ngui.tip
 							case 0:
 							{
 								string __temp_msg1231 = global::haxe.lang.Runtime.toString(_g1.@params[0]);
-								break;
+								__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(__temp_msg1231));
+								return;
 							}
 							
 							
