@@ -45,6 +45,8 @@ namespace ngui.tip
         public UnityEngine.GameObject m_tooltipObj;
         // The running state
         public _TipSpotlightManager.RunState m_runState;
+        // The continue slot of the current update loop
+        internal Function[] m_animationLoop;
 
         public TipSpotlightManager()
         {
@@ -568,6 +570,7 @@ namespace ngui.tip
             Function breakCallback = onBreak;
             Function[] continueCallback = new Function[1];
             continueCallback[0] = new TipSpotlightManager_startAnimation_382__Fun(self, continueCallback, breakCallback);
+            this.m_animationLoop = continueCallback;
             // The first tick runs immediately, so onUpdate sees this frame's deltaTime before the
             // first scheduled frame.
             continueCallback[0].__hx_invoke0_o();
@@ -1292,10 +1295,10 @@ namespace ngui.tip
         public Function __break_842;
         public override object __hx_invoke0_o()
         {
-            // The loop keeps running while the manager is alive and not Hidden. Setting Hidden
-            // (destroySpotlightObj) or disposing ends it on the next tick. No further update
-            // callback is registered after that.
-            if (!(this._g.m_destroyed) && this._g.m_runState != _TipSpotlightManager.RunState.Hidden)
+            // The loop keeps running while the manager is alive, not Hidden, and this is the
+            // current loop. Setting Hidden (destroySpotlightObj), disposing or starting a newer
+            // loop ends it on the next tick. No further update callback is registered after that.
+            if (!(this._g.m_destroyed) && this._g.m_runState != _TipSpotlightManager.RunState.Hidden && this._g.m_animationLoop == this.__continue_841)
             {
                 this._g.onUpdate(UnityEngine.Time.deltaTime);
                 // A fresh wrapper is registered each frame. It only forwards to the shared
