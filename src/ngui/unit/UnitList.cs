@@ -115,9 +115,8 @@ namespace ngui.unit {
 			// this array as items are created.
 			this.m_visibleCards = new haxe.root.Array<object>(new object[]{});
 			model.Result sortResult = global::model.component.unit.UnitSort.sort(units, sortTypes, default(haxe.lang.Null<bool>));
-			// Only case 1 stores the sorted units; any other result leaves m_units as it was,
-			// which is null after hide() or on the first call, and getNumItemsForView would then
-			// fail.
+			// Case 1 stores the sorted units; any other result stores the units unsorted, so
+			// m_units always holds the units passed to this call.
 			switch (sortResult.index) {
 				case 1:
 				{
@@ -127,6 +126,12 @@ namespace ngui.unit {
 				}
 			
 				
+				default:
+				{
+					this.m_units = units;
+					break;
+				}
+			
 			}
 			
 			// The object is activated before the list is set up so the scroll view can build its
