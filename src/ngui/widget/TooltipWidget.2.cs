@@ -200,9 +200,9 @@ namespace ngui.widget {
         
         public virtual double set_scale(double scale) {
             this.scale = scale;
-            // Applies the same factor to all three axes, replacing any non-uniform prefab scale.
-            // m_baseScale is not consulted here.
-            this.m_cachedXfm.localScale = new global::UnityEngine.Vector3(((float) (this.scale) ), ((float) (this.scale) ), ((float) (this.scale) ));
+            // Multiplies the prefab's recorded x/y scale by the factor, keeping its proportions.
+            // The z axis takes the factor directly.
+            this.m_cachedXfm.localScale = new global::UnityEngine.Vector3(((float) (this.m_baseScale.x * this.scale) ), ((float) (this.m_baseScale.y * this.scale) ), ((float) (this.scale) ));
             return scale;
         }
         
