@@ -100,6 +100,8 @@ namespace ngui.widget.healthbar {
 					
 					case global::model.component.ai.HealthbarType.None:
 					{
+						this.m_activeForeground = null;
+						this.m_activeBackground = null;
 						break;
 					}
 					
@@ -119,6 +121,8 @@ namespace ngui.widget.healthbar {
 					case global::model.component.ai.HealthbarType.Zombie:
 					case global::model.component.ai.HealthbarType.Human:
 					{
+						this.set_scale(((double) (1) ));
+						this.setLevelShowing(false);
 						break;
 					}
 					
@@ -176,8 +180,11 @@ namespace ngui.widget.healthbar {
 		/// </summary>
 		public virtual void showHealthbar(bool show) {
 			unchecked {
-				this.m_activeForeground.gameObject.SetActive(show);
-				this.m_activeBackground.gameObject.SetActive(show);
+				if (this.m_activeForeground != null) {
+					this.m_activeForeground.gameObject.SetActive(show);
+					this.m_activeBackground.gameObject.SetActive(show);
+				}
+				
 				this.m_healthbarShowing = show;
 				this.updateLevelInfo();
 			}
