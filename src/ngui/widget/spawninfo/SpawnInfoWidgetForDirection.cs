@@ -45,6 +45,9 @@ namespace ngui.widget.spawninfo {
 		/// </summary>
 		public virtual void enable(Array<object> units, bool firstWave) {
 			this.m_uiObj.SetActive(true);
+			if ((this.m_waveGroup != null )) {
+				this.m_waveGroup.SetActive(false);
+			}
 			this.m_waveGroup = global::utils.UnityUtils.findGameObject(this.m_uiObj, "waves1");
 			int rows = global::ngui.widget.spawninfo.SpawnInfoWidgetForDirection.ONE_ROW;
 			// A wave of exactly 3 units still uses the one-row group. Only 4 or more switch to two
