@@ -616,6 +616,7 @@ namespace ngui.worldshortcuts {
                 this.m_enabledGroup.SetActive(false);
                 this.m_disabledGroup.SetActive(false);
                 this.m_startRaidGroup.SetActive(false);
+                this.m_collectRewardsGroup.SetActive(false);
                 this.m_activeGroup = default(global::UnityEngine.GameObject);
                 this.m_jewel.SetActive(false);
                 this.m_raidID = default(string);
