@@ -403,8 +403,8 @@ namespace ngui.worldshortcuts
 			
 			// Defense-log text depends on the log contents. An empty log shows the plain label and
 			// disables the button. Zero new attacks shows the plain label with the button enabled.
-			// Exactly one new attack uses the singular string. Any other count passes the log
-			// length as the number, so a log of 5 entries shows 5.
+			// Exactly one new attack uses the singular string. Any other count passes the number
+			// of new attacks as the number.
 			if (( playerComPVP.getDefenseLog().length > 0 ))
 			{
 				if (( playerComPVP.numNewAttacks == 0 ))
@@ -487,7 +487,7 @@ namespace ngui.worldshortcuts
 					
 					localeTemplate = Locale.m_template;
 					textId = localeTemplate.world_tab_worldshortcut_num_attacks;
-					global::haxe.root.Array<object> attackParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(playerComPVP.getDefenseLog().length)});
+					global::haxe.root.Array<object> attackParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(playerComPVP.numNewAttacks)});
 					this.m_defenseLogField.text = global::utils.LocaleUtils.translate(textId, attackParams);
 				}
 				
