@@ -8,6 +8,7 @@ namespace notification {
 
     public class EventScheduleNotificationManager : HxObject, continuation.Async, IHxObject {
         public static Array<int> m_poiNotificationIDs;
+        internal static int m_refreshGeneration;
 
         public EventScheduleNotificationManager(EmptyObject empty) {
         }
@@ -80,6 +81,7 @@ namespace notification {
 
         public static void refreshAllNotifications() {
             global::notification.EventScheduleNotificationManager.clearNotifications();
+            ++global::notification.EventScheduleNotificationManager.m_refreshGeneration;
             global::notification.EventScheduleNotificationManager_refreshAllNotifications_86__Fun _g_outer_refreshAllNotifications_86__Fun1;
             if (global::notification.EventScheduleNotificationManager_refreshAllNotifications_86__Fun.__hx_current != null) {
                 _g_outer_refreshAllNotifications_86__Fun1 = global::notification.EventScheduleNotificationManager_refreshAllNotifications_86__Fun.__hx_current;
@@ -300,6 +302,7 @@ namespace notification {
 
     public class EventScheduleNotificationManager_sendNotifications_99__Fun : global::haxe.lang.Function {
         public global::haxe.root.Array<object>[] entries;
+        public int generation = global::notification.EventScheduleNotificationManager.m_refreshGeneration;
         public global::haxe.lang.Function __return;
 
         public EventScheduleNotificationManager_sendNotifications_99__Fun(global::haxe.root.Array<object>[] entries, global::haxe.lang.Function __return) : base(1, 0) {
@@ -319,6 +322,11 @@ namespace notification {
                 case 1: {
                     global::haxe.root.Array<object> _g1 = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (_g.@params[0]) ))) );
                     this.entries[0] = _g1;
+                    if (this.generation != global::notification.EventScheduleNotificationManager.m_refreshGeneration) {
+                        this.__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
+                        return null;
+                    }
+
                     global::model.service.INotificationService service = ((global::model.service.INotificationService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.INotificationService))) );
                     int idx = 0;
                     double now = global::utils.DateUtils.now();
