@@ -398,8 +398,13 @@ namespace notification
 				System.Type theType = typeof(model.component.player.PlayerProgressionStatsComponent);
 				model.component.player.PlayerProgressionStatsComponent rtn = default(model.component.player.PlayerProgressionStatsComponent);
 				System.Type key = theType;
-				// entity stays null when getPlayer returns an error. In that case this lookup does
-				// not guard against it.
+				// entity stays null when getPlayer returns an error. In that case the event is
+				// skipped and the listener stays bound.
+				if (entity == null)
+				{
+					return;
+				}
+				
 				if (entity.m_componentTypeMap.exists(key))
 				{
 					rtn = ((model.component.player.PlayerProgressionStatsComponent) (((model.component.ModelComponent) (entity.m_componentTypeMap.@get(key).value) )) );
@@ -447,6 +452,11 @@ namespace notification
 					// The game-mode listener is unbound first, so the start time is written only
 					// once, even if more index 0 events arrive.
 					gmc1.signaler.unbind(callback1);
+					if (preferenceManager.getGuildInviteStartTime(playerID) > ((double) (0) ))
+					{
+						return;
+					}
+					
 					double requestTime = utils.DateUtils.now();
 					preferences.PreferencesManager preferenceManager1 = default(preferences.PreferencesManager);
 					if (preferences.PreferencesManager.m_instance == null)
@@ -981,10 +991,17 @@ namespace notification
 				{
 					model.db.GuildInfo guild = ((model.db.GuildInfo) (_g.@params[0]) );
 					this.guildInfo[0] = guild;
-					// When the counter no longer matches, the result is dropped.
-					// m_waitingOnPreviousUpdate is not reset on this path.
+					// When the counter no longer matches, the result is dropped and the lock is
+					// released.
 					if (!(this.resetCount == LocalNotificationManager.resetCount))
 					{
+						this._g1.m_waitingOnPreviousUpdate = false;
+						if (this._g1.m_needsClear)
+						{
+							this._g1.clearNotification();
+							this._g1.m_needsClear = false;
+						}
+						
 						this.__return.__hx_invoke1_o(0.0, model.Nothing.Success);
 						break;
 					}
@@ -1012,6 +1029,13 @@ namespace notification
 								case 0:
 								{
 									string error1 = global::haxe.lang.Runtime.toString(_g3.@params[0]);
+									this._g1.m_waitingOnPreviousUpdate = false;
+									if (this._g1.m_needsClear)
+									{
+										this._g1.clearNotification();
+										this._g1.m_needsClear = false;
+									}
+									
 									this.__return.__hx_invoke1_o(0.0, model.Result.Error(error1));
 									break;
 								}
