@@ -114,10 +114,8 @@ namespace notification {
 				case 0:
 				{
 					string error = global::haxe.lang.Runtime.toString(((object) (((object[]) (tmp.@params) )[0]) ));
-					// A failed session lookup leaves player null, and the component read below
-					// then dereferences it.
-					player = null;
-					break;
+					// A failed session lookup leaves no player to check, so nothing is reconciled.
+					return;
 				}
 				
 				
