@@ -90,12 +90,15 @@ namespace scheduler {
 			while (WaitHandle.WaitAny(wait_handles) == 0) {
 				handleMainThreadDispatches();
 			}
-			// A stored worker exception is rethrown on the main thread, and running stays true.
-			// m_physicsException is never cleared in this class, so every later wait rethrows the
-			// same error.
+			// A stored worker exception is rethrown on the main thread. It is cleared and running is
+			// set to false first, so later steps start clean and whenSynchronized runs callbacks at
+			// once until the next request.
 			if (m_physicsException != null) {
 				logging.Logging.getLogger(null).log(logging.Level.ERROR, "Exception was thrown in physics thread: " + global::haxe.root.Std.@string(m_physicsException), null, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"waitForLastFixedUpdate", "scheduler.PhysicsThread", "PhysicsThread.hx"}, new int[]{1981972957}, new double[]{130.0}));
-				throw global::haxe.lang.HaxeException.wrap(m_physicsException);
+				object ex = m_physicsException;
+				m_physicsException = null;
+				running = false;
+				throw global::haxe.lang.HaxeException.wrap(ex);
 			}
 			// Clearing running before the final drain makes whenSynchronized run callbacks at once
 			// from here on, instead of queuing them for the next step.
