@@ -15,15 +15,14 @@ namespace serialization.stream {
 		
 		
 		public static   void __hx_ctor_serialization_stream_StringInflateStream(global::serialization.stream.StringInflateStream __temp_me1288, string buf, global::haxe.lang.Null<int> offset, global::haxe.lang.Null<int> length) {
-			// A missing or negative length means the whole string, measured from index zero rather
-			// than from offset; a missing offset means zero.
+			// A missing or negative length means the rest of the string, measured from offset;
+			// a missing offset means zero.
 			int _len = ( (( ! (length.hasValue) )) ? (-1) : (length.@value) );
 			int _offset = ( (( ! (offset.hasValue) )) ? (0) : (offset.@value) );
 			__temp_me1288.buf = buf;
-			// With an explicit offset and no length, eof only turns true after buf.Length
-			// characters past offset, so reads can run off the end of the string.
+			// With an explicit offset and no length, eof turns true at the end of the string.
 			if ((_len < 0)) {
-				__temp_me1288.length = buf.Length;
+				__temp_me1288.length = ( buf.Length - _offset );
 			}
 			else {
 				__temp_me1288.length = _len;
