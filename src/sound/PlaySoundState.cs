@@ -64,7 +64,7 @@ namespace sound {
 		public virtual   void free() {
 			// The loop reference is released only while this playback still owns the slot; once
 			// the slot has moved to another play ID, this handle is no longer the one holding it.
-			if ((this.isPlaying() && this.m_hasLoopRef)) {
+			if ((( this.m_source.m_playID == this.m_playID ) && this.m_hasLoopRef)) {
 				this.m_source.removeLoopRef();
 			}
 			
