@@ -353,8 +353,11 @@ namespace utils
                 if (( ( ( ! (global::UnityEngine.PlayerPrefs.HasKey(prefKey)) ) || ( ! (object.Equals(global::UnityEngine.PlayerPrefs.GetString(prefKey), version)) ) ) || ( ! (global::System.IO.File.Exists(path)) ) ))
                 {
                     // The version is written to PlayerPrefs only after a successful download (see
-                    // CacheUrl_cacheData_113__Fun). A failed download therefore leaves the old key
-                    // in place and is retried on the next call.
+                    // CacheUrl_cacheData_113__Fun). The key is removed first, because the file is
+                    // overwritten as the body arrives, so a failed or interrupted download leaves no
+                    // key and is retried on the next call.
+                    global::UnityEngine.PlayerPrefs.DeleteKey(prefKey);
+                    global::UnityEngine.PlayerPrefs.Save();
                     global::utils.CacheUrl.downloadData(url, path, new global::utils.CacheUrl_cacheData_113__Fun(version, prefKey, path, __return));
                 }
                  else 
