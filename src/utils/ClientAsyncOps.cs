@@ -513,7 +513,10 @@ namespace utils{
 		/// leaves the object short of it.
 		/// </summary>
 		public override object __hx_invoke0_o(){
-			transform.position = destinationPos;
+			if (( (global::UnityEngine.Object) (transform) != null )) {
+				transform.position = destinationPos;
+			}
+			
 			__return.__hx_invoke0_o();
 			return default(object);
 		}
@@ -585,8 +588,8 @@ namespace utils{
 				global::haxe.root.MainObject.instance.addUpdateCallback(new utils.ClientAsyncOps_interpolatePosition_166__Fun(this.__continue_790));
 			}
 			else {
-				// The break step also runs when the transform was destroyed; it then sets a
-				// position on the destroyed object.
+				// The break step also runs when the transform was destroyed; it then skips the
+				// position and only runs the completion.
 				this.__break_791.__hx_invoke0_o();
 			}
 			
