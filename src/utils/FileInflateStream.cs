@@ -23,7 +23,7 @@ namespace utils {
 		public static void __hx_ctor_utils_FileInflateStream(
 			FileInflateStream __temp_me1352, string filename, Null<int> offset,
 			Null<int> length) {
-			// A missing length becomes -1, which setOffsetLength turns into the whole file length.
+			// A missing length becomes -1, which setOffsetLength turns into the file length after offset.
 			Null<int> length1 = ( ! (length.hasValue) ) ? new Null<int>(-1, true) : length;
 			Null<int> offset1 = ( ! (offset.hasValue) ) ? new Null<int>(0, true) : offset;
 			__temp_me1352.path = filename;
@@ -48,9 +48,8 @@ namespace utils {
 		
 		
 		/// <summary>
-		/// A negative length means "to the end of the file", but the full file length is used
-		/// rather than Length minus offset, so with offset 100 on a 1000-byte file eof fires only
-		/// at absolute position 1100.
+		/// A negative length means "to the end of the file": Length minus offset is used, so with
+		/// offset 100 on a 1000-byte file eof fires at absolute position 1000.
 		/// </summary>
 		public virtual void setOffsetLength(int offset, int length) {
 			unchecked {
@@ -58,7 +57,7 @@ namespace utils {
 				this.length = length;
 				if ((this.length < 0)) {
 					// The cast to int limits usable files to int.MaxValue bytes.
-					this.length = ((int) (this.stm.Length));
+					this.length = ((int) (this.stm.Length - offset));
 				}
 				this.stm.Seek(((long) (offset)), SeekOrigin.Begin);
 			}
