@@ -116,8 +116,8 @@ namespace utils
 			var filter =
 				(MeshFilter)
 				hugs.GameObjectMethods.getTypedComponent<object>(go, typeof (MeshFilter));
-			UnityEngine.Renderer r = ((MeshFilter) filter).renderer;
-			UnityEngine.Mesh mesh = ((MeshFilter) filter).sharedMesh;
+			UnityEngine.Renderer r = (filter != null) ? ((MeshFilter) filter).renderer : null;
+			UnityEngine.Mesh mesh = (filter != null) ? ((MeshFilter) filter).sharedMesh : null;
 			Transform xf = go.transform;
 			var local =
 				new UnityEngine.Matrix4x4();
