@@ -137,15 +137,15 @@ namespace utils
 		
 		
 		/// <summary>
-		/// Each resume undoes one pause; one item is dispatched only when the count returns to
-		/// exactly 0.
+		/// Each resume undoes one pause; queued items are dispatched up to the cap only when the
+		/// count returns to exactly 0.
 		/// </summary>
 		public virtual void resume()
 		{
 			unchecked
 			{
 				this.m_pauseCount--;
-				if (( ( ( ( ( ( this.m_pauseCount == 0 ) && ( ! ( this.m_cancelled ) ) ) && ( this.m_numOutstanding < this.m_maxOutstanding ) ) && ( this.m_queued.length > 0 ) ) ))) {
+				while (( ( ( ( ( ( this.m_pauseCount == 0 ) && ( ! ( this.m_cancelled ) ) ) && ( this.m_numOutstanding < this.m_maxOutstanding ) ) && ( this.m_queued.length > 0 ) ) ))) {
 					this.process(this.m_queued.shift().toDynamic());
 				}
 				
