@@ -104,7 +104,8 @@ namespace utils {
 						// updated only the first time this id lands here. The count is static, so
 						// it is shared by all domains. Example: another domain holds 2 references,
 						// so this one takes it to 3.
-						if (! ( this._g.m_loadedResources.exists(this.id) )) {
+						bool added = (! ( this._g.m_loadedResources.exists(this.id) ));
+						if (added) {
 							this._g.m_loadedResources.@set(this.id, obj);
 							global::UnityEngine.Object gameObject2 = obj;
 							int refs1 = default(int);
@@ -125,22 +126,26 @@ namespace utils {
 						// load counts as cancelled. The reference just taken is given back, and
 						// the caller gets an error instead of the asset.
 						if (! ( this._g.m_loadingResources.exists(this.id) )) {
-							global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
-							int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
-							// Only when the shared count drops to 0 is the asset released.
-							// GameObjects are skipped because Resources.UnloadAsset accepts only
-							// non-GameObject assets.
-							if (( refs2 == 0 )) {
-								if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
-									global::UnityEngine.Resources.UnloadAsset(gameObject3);
-								}
+							if (added) {
+								global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
+								int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
+								// Only when the shared count drops to 0 is the asset released.
+								// GameObjects are skipped because Resources.UnloadAsset accepts only
+								// non-GameObject assets.
+								if (( refs2 == 0 )) {
+									if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
+										global::UnityEngine.Resources.UnloadAsset(gameObject3);
+									}
 								
+								}
+							
+								// The count is written back even when it reaches 0, so the entry stays
+								// in s_resourceRefs holding zero.
+								global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
+								this._g.m_loadedResources.@remove(this.id);
+								int r3_rr = refs2;
 							}
 							
-							// The count is written back even when it reaches 0, so the entry stays
-							// in s_resourceRefs holding zero.
-							global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
-							int r3_rr = refs2;
 							this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 						}
 						 else {
@@ -219,9 +224,11 @@ namespace utils {
 					// m_loadedResources is null, and the 232 step that follows would not be able
 					// to record the asset.
 					if (( this._g.m_loadedResources == null )) {
+						this.ref3[0].dispose();
 						this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("ResourceDomain is disposed"));
 					}
 					 else if (! ( this._g.m_loadingResources.exists(this.id) )) {
+						this.ref3[0].dispose();
 						this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 					}
 					 else {
@@ -306,7 +313,8 @@ namespace utils {
 					}
 					 else {
 						global::UnityEngine.Object obj = ((global::UnityEngine.Object) ((object) (this.result7[0])) );
-						if (! ( this._g.m_loadedResources.exists(this.id) )) {
+						bool added = (! ( this._g.m_loadedResources.exists(this.id) ));
+						if (added) {
 							this._g.m_loadedResources.@set(this.id, obj);
 							global::UnityEngine.Object gameObject2 = obj;
 							int refs1 = default(int);
@@ -324,17 +332,21 @@ namespace utils {
 						}
 						
 						if (! ( this._g.m_loadingResources.exists(this.id) )) {
-							global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
-							int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
-							if (( refs2 == 0 )) {
-								if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
-									global::UnityEngine.Resources.UnloadAsset(gameObject3);
-								}
+							if (added) {
+								global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
+								int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
+								if (( refs2 == 0 )) {
+									if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
+										global::UnityEngine.Resources.UnloadAsset(gameObject3);
+									}
 								
+								}
+							
+								global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
+								this._g.m_loadedResources.@remove(this.id);
+								int r3_rr = refs2;
 							}
 							
-							global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
-							int r3_rr = refs2;
 							this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 						}
 						 else {
@@ -412,7 +424,8 @@ namespace utils {
 					}
 					 else {
 						global::UnityEngine.Object obj = ((global::UnityEngine.Object) ((object) (this.result8[0])) );
-						if (! ( this._g.m_loadedResources.exists(this.id) )) {
+						bool added = (! ( this._g.m_loadedResources.exists(this.id) ));
+						if (added) {
 							this._g.m_loadedResources.@set(this.id, obj);
 							global::UnityEngine.Object gameObject2 = obj;
 							int refs1 = default(int);
@@ -430,17 +443,21 @@ namespace utils {
 						}
 						
 						if (! ( this._g.m_loadingResources.exists(this.id) )) {
-							global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
-							int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
-							if (( refs2 == 0 )) {
-								if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
-									global::UnityEngine.Resources.UnloadAsset(gameObject3);
-								}
+							if (added) {
+								global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
+								int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
+								if (( refs2 == 0 )) {
+									if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
+										global::UnityEngine.Resources.UnloadAsset(gameObject3);
+									}
 								
+								}
+							
+								global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
+								this._g.m_loadedResources.@remove(this.id);
+								int r3_rr = refs2;
 							}
 							
-							global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
-							int r3_rr = refs2;
 							this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 						}
 						 else {
@@ -514,9 +531,11 @@ namespace utils {
 					bundle.AssetBundleReference result = ( (bundle.AssetBundleReference) (_hx_switch_1.@params[0]) );
 					this.ref4[0] = result;
 					if (( this._g.m_loadedResources == null )) {
+						this.ref4[0].dispose();
 						this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("ResourceDomain is disposed"));
 					}
 					 else if (! ( this._g.m_loadingResources.exists(this.id) )) {
+						this.ref4[0].dispose();
 						this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 					}
 					 else {
@@ -596,7 +615,8 @@ namespace utils {
 					}
 					 else {
 						global::UnityEngine.Object obj = ((global::UnityEngine.Object) ((object) (this.result9[0])) );
-						if (! ( this._g.m_loadedResources.exists(this.id) )) {
+						bool added = (! ( this._g.m_loadedResources.exists(this.id) ));
+						if (added) {
 							this._g.m_loadedResources.@set(this.id, obj);
 							global::UnityEngine.Object gameObject2 = obj;
 							int refs1 = default(int);
@@ -614,17 +634,21 @@ namespace utils {
 						}
 						
 						if (! ( this._g.m_loadingResources.exists(this.id) )) {
-							global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
-							int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
-							if (( refs2 == 0 )) {
-								if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
-									global::UnityEngine.Resources.UnloadAsset(gameObject3);
-								}
+							if (added) {
+								global::UnityEngine.Object gameObject3 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.@get(this.id).@value) );
+								int refs2 = (global::utils.ResourceDomain.s_resourceRefs.@get(this.id).@value - 1);
+								if (( refs2 == 0 )) {
+									if (!( ((object) (gameObject3)) is global::UnityEngine.GameObject )) {
+										global::UnityEngine.Resources.UnloadAsset(gameObject3);
+									}
 								
+								}
+							
+								global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
+								this._g.m_loadedResources.@remove(this.id);
+								int r3_rr = refs2;
 							}
 							
-							global::utils.ResourceDomain.s_resourceRefs.@set(this.id, refs2);
-							int r3_rr = refs2;
 							this.__return.__hx_invoke1_o(((double) (0) ), model.Result.Error("Load was cancelled"));
 						}
 						 else {
