@@ -196,8 +196,9 @@ namespace utils {
 						else {
 							global::UnityEngine.Object resource = ((global::UnityEngine.Object) ((object) (this.result2[((int) (0) )])) );
 							// The asset is registered and counted before the cancellation check.
-							// The cancel branch below then undoes exactly one count.
-							if (!this._g.m_loadedResources.exists(this.id)) {
+							// The cancel branch below then undoes that count only if this request took it.
+							bool added = !this._g.m_loadedResources.exists(this.id);
+							if (added) {
 								this._g.m_loadedResources.set(this.id, resource);
 								int rc = ((int) (0) );
 								if (global::utils.ResourceDomain.s_resourceRefs.exists(this.id)) {
@@ -211,15 +212,15 @@ namespace utils {
 							// UnloadAsset cannot unload GameObjects. For example, a count of 1
 							// drops to 0 and a texture is unloaded.
 							if (!this._g.m_loadingResources.exists(this.id)) {
-								// The entry from the loaded map is used rather than the new
-								// result, because an earlier load may already have stored a
-								// different object under this id.
-								global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
-								int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
-								if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
-									global::UnityEngine.Resources.UnloadAsset(resource2);
+								if (added) {
+									global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
+									int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
+									if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
+										global::UnityEngine.Resources.UnloadAsset(resource2);
+									}
+									global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
+									this._g.m_loadedResources.remove(this.id);
 								}
-								global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
 								this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("Load was cancelled") )));
 							}
 							else {
@@ -293,14 +294,16 @@ namespace utils {
 				case 1:
 				{
 					// The loaded reference is written into the shared holder before the disposal
-					// and cancellation checks. In those early-exit cases it is not stored in the
-					// domain map.
+					// and cancellation checks. In those early-exit cases it is disposed rather
+					// than stored in the domain map.
 					this.ref1[((int) (0) )] = ( (global::bundle.AssetBundleReference) (result.@params[((int) (0) )]) );
 					if (this._g.m_loadedResources == null) {
+						this.ref1[((int) (0) )].dispose();
 						this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("ResourceDomain is disposed") )));
 					}
 					else {
 						if (!this._g.m_loadingResources.exists(this.id)) {
+							this.ref1[((int) (0) )].dispose();
 							this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("Load was cancelled") )));
 						}
 						else {
@@ -393,7 +396,8 @@ namespace utils {
 						}
 						else {
 							global::UnityEngine.Object resource = ((global::UnityEngine.Object) ((object) (this.result3[((int) (0) )])) );
-							if (!this._g.m_loadedResources.exists(this.id)) {
+							bool added = (!this._g.m_loadedResources.exists(this.id));
+							if (added) {
 								this._g.m_loadedResources.set(this.id, resource);
 								int rc = ((int) (0) );
 								if (global::utils.ResourceDomain.s_resourceRefs.exists(this.id)) {
@@ -405,12 +409,16 @@ namespace utils {
 							// The count taken just above is returned on cancellation, and a
 							// non-GameObject asset is unloaded when no domain still counts it.
 							if (!this._g.m_loadingResources.exists(this.id)) {
-								global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
-								int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
-								if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
-									global::UnityEngine.Resources.UnloadAsset(resource2);
+								if (added) {
+									global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
+									int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
+									if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
+										global::UnityEngine.Resources.UnloadAsset(resource2);
+									}
+									global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
+									this._g.m_loadedResources.remove(this.id);
 								}
-								global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
+								
 								this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("Load was cancelled") )));
 							}
 							else {
@@ -674,7 +682,8 @@ namespace utils {
 						}
 						else {
 							global::UnityEngine.Object resource = ((global::UnityEngine.Object) ((object) (this.result4[((int) (0) )])) );
-							if (!this._g.m_loadedResources.exists(this.id)) {
+							bool added = (!this._g.m_loadedResources.exists(this.id));
+							if (added) {
 								this._g.m_loadedResources.set(this.id, resource);
 								int rc = ((int) (0) );
 								if (global::utils.ResourceDomain.s_resourceRefs.exists(this.id)) {
@@ -686,12 +695,16 @@ namespace utils {
 							// Cancellation detected after loading releases the just-taken count,
 							// unloading non-GameObject assets at zero.
 							if (!this._g.m_loadingResources.exists(this.id)) {
-								global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
-								int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
-								if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
-									global::UnityEngine.Resources.UnloadAsset(resource2);
+								if (added) {
+									global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
+									int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
+									if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
+										global::UnityEngine.Resources.UnloadAsset(resource2);
+									}
+									global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
+									this._g.m_loadedResources.remove(this.id);
 								}
-								global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
+								
 								this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("Load was cancelled") )));
 							}
 							else {
@@ -765,10 +778,12 @@ namespace utils {
 				{
 					this.ref2[((int) (0) )] = ( (global::bundle.AssetBundleReference) (result.@params[((int) (0) )]) );
 					if (this._g.m_loadedResources == null) {
+						this.ref2[((int) (0) )].dispose();
 						this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("ResourceDomain is disposed") )));
 					}
 					else {
 						if (!this._g.m_loadingResources.exists(this.id)) {
+							this.ref2[((int) (0) )].dispose();
 							this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("Load was cancelled") )));
 						}
 						else {
@@ -857,7 +872,8 @@ namespace utils {
 						}
 						else {
 							global::UnityEngine.Object resource = ((global::UnityEngine.Object) ((object) (this.result5[((int) (0) )])) );
-							if (!this._g.m_loadedResources.exists(this.id)) {
+							bool added = (!this._g.m_loadedResources.exists(this.id));
+							if (added) {
 								this._g.m_loadedResources.set(this.id, resource);
 								int rc = ((int) (0) );
 								if (global::utils.ResourceDomain.s_resourceRefs.exists(this.id)) {
@@ -869,12 +885,16 @@ namespace utils {
 							// The count this request added is released on cancellation. A zero
 							// count unloads the asset unless it is a GameObject.
 							if (!this._g.m_loadingResources.exists(this.id)) {
-								global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
-								int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
-								if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
-									global::UnityEngine.Resources.UnloadAsset(resource2);
+								if (added) {
+									global::UnityEngine.Object resource2 = ( (global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).value) );
+									int resourceRefs = (global::utils.ResourceDomain.s_resourceRefs.get(this.id).value - ((int) (1) ));
+									if (((resourceRefs == ((int) (0) ))) && (!(resource2 is global::UnityEngine.GameObject))) {
+										global::UnityEngine.Resources.UnloadAsset(resource2);
+									}
+									global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
+									this._g.m_loadedResources.remove(this.id);
 								}
-								global::utils.ResourceDomain.s_resourceRefs.set(this.id, resourceRefs);
+								
 								this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error(((string) ("Load was cancelled") )));
 							}
 							else {

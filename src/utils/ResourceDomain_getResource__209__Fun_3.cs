@@ -48,10 +48,12 @@ namespace utils
 						this.@ref[0] = loadedRef;
 						if ((this._g.m_loadedResources == null))
 						{
+							this.@ref[0].dispose();
 							this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error("ResourceDomain is disposed"));
 						}
 						else if ((!(this._g.m_loadingResources.exists(this.id))))
 						{
+							this.@ref[0].dispose();
 							this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error("Load was cancelled"));
 						}
 						else
