@@ -59,7 +59,8 @@ namespace utils
 						else
 						{
 							global::UnityEngine.Object obj = ((global::UnityEngine.Object) (((object) (this.result[0]) )) );
-							if ((!(this._g.m_loadedResources.exists(this.id))))
+							bool added = ((!(this._g.m_loadedResources.exists(this.id))));
+							if (added)
 							{
 								this._g.m_loadedResources.set(this.id, ((object) (obj) ));
 								int countNullable = default(int);
@@ -76,14 +77,19 @@ namespace utils
 							// with the same rule clear uses, before the cancellation is reported.
 							if ((!(this._g.m_loadingResources.exists(this.id))))
 							{
-								global::UnityEngine.Object res = ((global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).@value) );
-								int refCount = global::utils.ResourceDomain.s_resourceRefs.get(this.id).@value - 1;
-								if (( ( (refCount == 0) ) && ( ! ((( (res is global::UnityEngine.GameObject) )))) ))
+								if (added)
 								{
-									global::UnityEngine.Resources.UnloadAsset(res);
+									global::UnityEngine.Object res = ((global::UnityEngine.Object) (this._g.m_loadedResources.get(this.id).@value) );
+									int refCount = global::utils.ResourceDomain.s_resourceRefs.get(this.id).@value - 1;
+									if (( ( (refCount == 0) ) && ( ! ((( (res is global::UnityEngine.GameObject) )))) ))
+									{
+										global::UnityEngine.Resources.UnloadAsset(res);
+									}
+								
+									global::utils.ResourceDomain.s_resourceRefs.set(this.id, refCount);
+									this._g.m_loadedResources.remove(this.id);
 								}
 								
-								global::utils.ResourceDomain.s_resourceRefs.set(this.id, refCount);
 								this.__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Error("Load was cancelled"));
 							}
 							else
