@@ -79,6 +79,24 @@ public class UpgradeTests
         }
     }
 
+    // A unit whose template lists more levels than its maximum is not levelled past that
+    // maximum when an upgrade completes.
+    [Fact]
+    public void AnUpgradeCompletedAtTheTopLevelDoesNotLevelTheUnit()
+    {
+        using (new WorldGame())
+        {
+            model.component.unit.UnitComponent unit;
+            ModelEntity survivor = WorldGame.Unit("unit_1", 5, out unit, WorldGame.Level(0, "store_level_2"));
+            WorldGame.Player(survivor);
+            UnitAdvancementComponent advancement = survivor.getComponent<UnitAdvancementComponent>(typeof(UnitAdvancementComponent));
+            advancement.maxLevel = 1;
+            Assert.Equal(1, advancement.startUpgrade().index);
+            Assert.Contains("at max level", WorldGame.Error(advancement.completeUpgrade(null)));
+            Assert.Equal(1, advancement.getLevel());
+        }
+    }
+
     // A skill with levels 1 and 2; level 2 is researched for 20 minutes, bought with storeEntryID.
     static void Skill(string skillID, string storeEntryID)
     {
