@@ -304,4 +304,33 @@ public class WorldTests
             }
         }
     }
+
+    // A solo location shows the strike icon where the normal campaign has been or stands now, and
+    // the grind icon elsewhere and in the insane campaign.
+    [Fact]
+    public void ASoloLocationShowsTheStrikeIconWhereTheNormalCampaignHasBeen()
+    {
+        using (new WorldGame())
+        {
+            model.tpl.TemplateCompilerOutput data = new model.tpl.TemplateCompilerOutput(new model.tpl.TemplateCompilerOutputData(new utils.FileInflateStream(
+                System.IO.Path.Combine(StartedGame.RepositoryRoot(), "stubs", "server", "data", "1", "templates.tplc"), default(haxe.lang.Null<int>), default(haxe.lang.Null<int>))));
+            model.component.player.PlayerProgressionStatsComponent progress = new model.component.player.PlayerProgressionStatsComponent();
+            Assert.Equal(1, WorldGame.Session.setPlayer(WorldGame.Entity("player", "player_me", new model.component.player.PlayerComponent(), progress)).index);
+            for (int i = 0; i < model.system.WorldSystem.SOLO_CAMPAIGN.length; i++)
+            {
+                string id = (string)model.system.WorldSystem.SOLO_CAMPAIGN[i];
+                ModelEntity.s_singletons.set(id, WorldGame.Value<ModelEntity>(ModelEntity.create(data.getTemplate(id), null, id)));
+            }
+            Func<int, string> icon = i => WorldGame.Value<string>(((ModelEntity)ModelEntity.s_singletons.get((string)model.system.WorldSystem.SOLO_CAMPAIGN[i]).value)
+                .getComponent_<model.component.poi.SoloPOIComponent>(typeof(model.component.poi.SoloPOIComponent)).getIconName());
+            Assert.Equal(1, progress.addCompletion((string)model.system.WorldSystem.SOLO_CAMPAIGN[0], SoloCampaignType.Normal).index);
+            Assert.Equal("icon_missonSPstrike_up", icon(0));
+            Assert.Equal("icon_missonSPstrike_up", icon(1));
+            Assert.Equal("icon_missonSPGrind_up", icon(2));
+            for (int i = 1; i < model.system.WorldSystem.SOLO_CAMPAIGN.length; i++)
+                Assert.Equal(1, progress.addCompletion((string)model.system.WorldSystem.SOLO_CAMPAIGN[i], SoloCampaignType.Normal).index);
+            Assert.Equal(SoloCampaignType.Insane, progress.getCurrentCampaign());
+            Assert.Equal("icon_missonSPGrind_up", icon(0));
+        }
+    }
 }
