@@ -1,6 +1,7 @@
 using Xunit;
 
-// math: the vector pool and the navigation mesh that unit movement in combat rests on.
+// math: the vector pool, the navigation mesh and the ray casts that unit movement and sight in
+// combat rest on.
 public class MathTests
 {
     [Fact]
@@ -45,5 +46,20 @@ public class MathTests
         Assert.True(open.distance > 16, "the path climbs over the wall's end: " + open.distance);
         builder.subtractImpassible(0, 8.5, 10, 1.5);
         Assert.False(builder.compile().pathTo(start, end, 1L, 0L, null, null).validPath);
+    }
+
+    // A ray of no length (a unit looking at a target on its own spot) hits a circle only when it
+    // starts inside it.
+    [Fact]
+    public void ARayOfNoLengthHitsOnlyACircleItStartsIn()
+    {
+        model.component.space.SpaceSimulator space = new model.component.space.SpaceSimulator(10, 10, 0, 0, 1, 1);
+        model.component.space.body.CircleBody circle = new model.component.space.body.CircleBody(model.component.space.body.BodyType.Static, 1, 1, false, 0);
+        circle.position._x = 5;
+        circle.position._y = 5;
+        circle.collisionGroup = 1L;
+        space.addBody(circle);
+        Assert.Null(space.castSegment(new math.Vec2D(1, 1), new math.Vec2D(1, 1), 1L, 0L, null, null));
+        Assert.Same(circle, space.castSegment(new math.Vec2D(5.5, 5), new math.Vec2D(5.5, 5), 1L, 0L, null, null).body);
     }
 }
