@@ -4,7 +4,8 @@ using Xunit;
 // account's error paths, through the start: the game server's refusals on the email screens (a
 // wrong password, a reset for an address it does not know) show the game's error popup, and its
 // OK gives the screen back with its button working; a reset for a known address shows the success
-// popup, whose continue gives the faction screen back.
+// popup, whose continue gives the faction screen back. An account to create with an email but no
+// password is not sent: the creation screen shows its own error popup.
 [Collection("game")]
 public class AccountErrorTests
 {
@@ -12,6 +13,7 @@ public class AccountErrorTests
     const string Login = Screens + "layout_Login(Clone)/";
     const string Reset = Screens + "layout_EnterUsername(Clone)/";
     const string Popup = Screens + "layout_GenericPopup(Clone)/";
+    const string Create = Screens + "layout_AccountCreation(Clone)/";
 
     static void PopupSays(string text)
     {
@@ -46,6 +48,20 @@ public class AccountErrorTests
             StartedGame.Tap(Reset + "btnSubmit");
             PopupSays("forgot_password_error");
             Assert.True(StartedGame.Find(Reset + "btnSubmit").GetComponent<UIButton>().isEnabled);
+        }
+    }
+
+    [Fact]
+    public void AnAccountWithoutAPasswordIsNotSent()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            StartedGame.Tap(Screens + "layout_FactionSelect(Clone)/btnLogin");
+            StartedGame.Tap(Login + "btnCreate");
+            StartedGame.Type(Create + "textEntryEmail", JobGame.NewEmail());
+            StartedGame.Tap(Create + "btnForgotPW");
+            PopupSays("create_account_error_default");
+            Assert.True(StartedGame.Find(Create + "btnForgotPW").GetComponent<UIButton>().isEnabled);
         }
     }
 }
