@@ -6,7 +6,8 @@ using Xunit;
 // takes the cash and the rations come in. Then the error paths the store rests on: not enough
 // cash for supplies brings up the prompt for the missing currency instead of the confirmation; it
 // sends the player to the cash store, whose real-money purchase the billing stand-in cancels, and
-// nothing is bought. A pack's info lists the units it may give, each on its card.
+// nothing is bought; closed, the prompt tells its caller that nothing was bought. A pack's info
+// lists the units it may give, each on its card.
 [Collection("game")]
 public class StoreJobTests
 {
@@ -84,6 +85,22 @@ public class StoreJobTests
             Assert.Equal(0, Held("item_currency_human_supplies"));
             Assert.NotNull(Active("currency3Group/currency1/btnBuy"));
             GoogleIAB.testReset();
+        }
+    }
+
+    [Fact]
+    public void AClosedCashPromptTellsItsCallerNothingWasBought()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Closer");
+            JobGame.Answer answer = new JobGame.Answer();
+            ngui.CurrencyPrompt.checkCanAfford(new haxe.root.Array<object>(new object[] { new haxe.lang.DynamicObject(new int[] { 355793644 }, new object[] { "store_exchange_h_supplies" }, new int[] { 1331084153, 1829661742 }, new double[] { 1, 1 }) }), answer);
+            StartedGame.Tap(Anchor + "layout_BuyCurrency(Clone)/btnClose");
+            StartedGame.FramesUntil(() => answer.Given, "the prompt's answer");
+            model.Result result = (model.Result)answer.Value;
+            Assert.Equal(1, result.index);
+            Assert.False(haxe.lang.Runtime.toBool(result.@params[0]));
         }
     }
 
