@@ -52,4 +52,26 @@ public class UtilsTests
         Assert.Equal(3, a.length);
         Assert.True(utils.ArrayUtils.has(a, (object)3));
     }
+
+    // A request the queue hands on, held without an answer, as a download in flight is.
+    sealed class Held : haxe.lang.Function
+    {
+        public int Count;
+        public Held() : base(2, 0) { }
+        public override object __hx_invoke2_o(double f1, object o1, double f2, object o2) { Count++; return null; }
+    }
+
+    [Fact]
+    public void AResumedQueueFillsEveryFreeSlot()
+    {
+        Held started = new Held();
+        utils.RateLimitQueue<object, object> queue = new utils.RateLimitQueue<object, object>(3, started);
+        queue.m_pauseCount++;
+        for (int i = 0; i < 4; i++)
+            queue.queue(i, null);
+        Assert.Equal(0, started.Count);
+        queue.resume();
+        Assert.Equal(3, started.Count);
+        Assert.Equal(1, queue.m_queued.length);
+    }
 }
