@@ -105,4 +105,33 @@ public class CombatTests
             WorldGame.Error(mission.getRewardTIDForTier(0));
         }
     }
+
+    // A physics step callback that throws on its first step only.
+    sealed class ThrowsOnce : haxe.lang.HxObject, scheduler.IPhysicsThreadCallback
+    {
+        bool m_thrown;
+        public void onPhysicsThreadUpdate(double deltaTime)
+        {
+            if (!m_thrown) { m_thrown = true; throw new System.InvalidOperationException("step failed"); }
+        }
+    }
+
+    [Fact]
+    public void AFailedPhysicsStepIsReportedOnceAndTheNextStepRuns()
+    {
+        scheduler.PhysicsThread physics = new scheduler.PhysicsThread();
+        try
+        {
+            physics.addCallback(new ThrowsOnce());
+            physics.requestNextFixedUpdate(0.02);
+            Assert.ThrowsAny<System.Exception>(() => physics.waitForLastFixedUpdate());
+            Assert.False(physics.running);
+            physics.requestNextFixedUpdate(0.02);
+            physics.waitForLastFixedUpdate();
+        }
+        finally
+        {
+            physics.m_exitEvent.Set();
+        }
+    }
 }
