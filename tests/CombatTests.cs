@@ -134,4 +134,38 @@ public class CombatTests
             physics.m_exitEvent.Set();
         }
     }
+
+    // A squad asked to drop a mob that is not in it keeps its members.
+    [Fact]
+    public void ASquadKeepsItsMembersWhenAnOutsiderIsRemoved()
+    {
+        model.component.ai.Squad squad = new model.component.ai.Squad((model.component.ai.formation.SquadFormation)null);
+        model.component.ai.MobAIComponent member = new model.component.ai.MobAIComponent();
+        squad.addMember(member);
+        squad.removeMember(new model.component.ai.MobAIComponent());
+        Assert.Equal(1, squad.members.length);
+        Assert.Same(member, ((ModelComponentRef)squad.members[0]).component);
+    }
+
+    // An animation just started is 0% through; a quarter of a frame into a two-frame walk it is
+    // an eighth through, and setting that share back keeps the frame and the time left in it, as
+    // a sprite does when it swaps the animation on a layer.
+    [Fact]
+    public void AnAnimationsShareDoneCountsTheTimeSpentInIt()
+    {
+        model.component.anim.AnimationDataComponent list = new model.component.anim.AnimationDataComponent();
+        list.animations = new haxe.ds.StringMap<object>();
+        list.populateFromSourceFiles("art", "hero", null, new haxe.root.Array<object>(new object[] { "art/hero_walk.0001.png", "art/hero_walk.0002.png", "art/hero_walk.0003.png", "art/hero_walk.0004.png" }));
+        list.initializeAnimations();
+        model.component.anim.Animator animator = new model.component.anim.Animator();
+        animator.onAwaken(list, null);
+        Assert.True(animator.play("walk", default(haxe.lang.Null<int>), model.component.anim.LoopMode.Loop, 1.0, null));
+        Assert.Equal(0, animator.get_percentComplete(), 9);
+        double frame = 1 / 12.0;
+        animator.update(frame / 4, animator.m_rotation);
+        Assert.Equal(0.125, animator.get_percentComplete(), 9);
+        animator.set_percentComplete(animator.get_percentComplete());
+        Assert.Equal(0, animator.currentFrame);
+        Assert.Equal(frame * 3 / 4, animator.m_timeLeftInCurrentFrame, 9);
+    }
 }
