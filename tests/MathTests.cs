@@ -62,4 +62,20 @@ public class MathTests
         Assert.Null(space.castSegment(new math.Vec2D(1, 1), new math.Vec2D(1, 1), 1L, 0L, null, null));
         Assert.Same(circle, space.castSegment(new math.Vec2D(5.5, 5), new math.Vec2D(5.5, 5), 1L, 0L, null, null).body);
     }
+
+    // A search toward a polygon with no way in leaves the wall's bits as they were, so the next
+    // path still goes around the wall.
+    [Fact]
+    public void AFailedSearchLeavesTheWallStanding()
+    {
+        math.NavMeshBuilder builder = new math.NavMeshBuilder(0.2, 1L);
+        builder.add(0, 0, 10, 10, 0L, 1);
+        builder.add(4, 0, 2, 8, 1L, 1);
+        builder.add(20, 0, 5, 5, 0L, 1);
+        math.NavMesh mesh = builder.compile();
+        Assert.False(mesh.pathTo(new math.Vec2D(5, 4), new math.Vec2D(22, 2), 1L, 0L, null, null).validPath);
+        math.PathResult open = mesh.pathTo(new math.Vec2D(1, 1), new math.Vec2D(9, 1), 1L, 0L, null, null);
+        Assert.True(open.validPath);
+        Assert.True(open.distance > 16, "the path climbs over the wall's end: " + open.distance);
+    }
 }
