@@ -21,6 +21,16 @@ public class StartTests
         return false;
     }
 
+    // A manifest whose last line has no newline still gives that line's entry.
+    [Fact]
+    public void AManifestWithoutAFinalNewlineKeepsItsLastLine()
+    {
+        bundle.PrefabDependencyManifest manifest = new bundle.PrefabDependencyManifest();
+        manifest.load("a:b\nc:d");
+        bundle._PrefabDependencyManifest.Paths last = (bundle._PrefabDependencyManifest.Paths)manifest.m_dependencies.@get("c").value;
+        Assert.Equal("d", (string)last.paths[0]);
+    }
+
     [Fact]
     public void StartShowsTheLoadingScreenAndTakesTheServersTemplates()
     {
