@@ -139,6 +139,57 @@ public class GuildTests
         return e;
     }
 
+    // The guild header shows the bank and the message of the day for the player's own guild, also
+    // in a copy other than the session's (as the server sends one), and not for another guild.
+    [Fact]
+    public void TheHeaderShowsTheBankOnlyForThePlayersOwnGuild()
+    {
+        using (new GuildGame())
+        {
+            model.component.inventory.InventoryComponent bank = new model.component.inventory.InventoryComponent();
+            bank.maxEntities = 10;
+            GuildGame.JoinedGuild(new model.component.ModelComponent[] { Advancement(), bank }, ("player_1", GuildRank.Leader));
+            GuildComponent ownCopy = new GuildComponent();
+            ownCopy.guildID = "guild_1";
+            ModelEntity own = WorldGame.Entity("guild", "wz:{guild:id:guild_1}:data", ownCopy, Advancement());
+            GuildComponent otherGuild = new GuildComponent();
+            otherGuild.guildID = "guild_2";
+            ModelEntity other = WorldGame.Entity("guild", "wz:{guild:id:guild_2}:data", otherGuild, Advancement());
+            UnityEngine.GameObject info = new UnityEngine.GameObject("infoGroup");
+            foreach (string path in new[] { "guildDescriptionField", "guildLevelField", "guildNameField", "motdGroup/motdField", "motdGroup/motdTitleField", "xpField", "memberCountField", "membersField", "guildBankGroup/currencyField", "guildBankGroup/bankTitleField", "appTypeField" })
+            {
+                UnityEngine.GameObject parent = info;
+                foreach (string name in path.Split('/'))
+                {
+                    UnityEngine.Transform found = parent.transform.Find(name);
+                    UnityEngine.GameObject child = found == null ? new UnityEngine.GameObject(name) : found.gameObject;
+                    child.transform.parent = parent.transform;
+                    parent = child;
+                }
+                parent.AddComponent<UILabel>();
+            }
+            UnityEngine.GameObject xpProgress = new UnityEngine.GameObject("vpProgress");
+            xpProgress.transform.parent = info.transform;
+            xpProgress.AddComponent<UISlider>();
+            ngui.Locale.m_template = new model.component.locale.LocaleComponent();
+            ngui.guild.GuildUIHeader header = new ngui.guild.GuildUIHeader(info);
+
+            Assert.Equal(1, header.setGuild(other).index);
+            Assert.False(header.guildCurrencyGroup.activeSelf);
+            Assert.Equal(1, header.setGuild(own).index);
+            Assert.True(header.guildCurrencyGroup.activeSelf);
+            ngui.Locale.m_template = null;
+            UnityEngine.Object.Destroy(info);
+        }
+    }
+
+    static GuildAdvancementComponent Advancement()
+    {
+        GuildAdvancementComponent advancement = new GuildAdvancementComponent();
+        advancement.levelEntries = new haxe.root.Array<object>(new object[] { new GuildLevelEntry(1, 0, null, null), new GuildLevelEntry(2, 100, null, null) });
+        return advancement;
+    }
+
     // The guild store and gifts: a member buys from the guild's store and gives an item that both
     // players and guilds may hold; the request goes to the server and the answer is pending.
     // Outside a guild there is nothing to buy or give; other stores' entries, empty gifts and
