@@ -160,7 +160,8 @@ public class TutorialTests
 
     // A tip shows in its active state until its own flag is set; one that needs another flag
     // stays hidden until that flag is set and is told to recheck when it changes; tapping sets
-    // the tip's flag and then runs its callback.
+    // the tip's flag and then runs its callback. A tip is also told to recheck when its own flag
+    // is set elsewhere.
     [Fact]
     public void TutorialTipShowsUntilTappedAndWaitsForItsRequiredFlag()
     {
@@ -189,6 +190,14 @@ public class TutorialTests
             tip.dispose();
             Assert.Equal(1, t.Players.setFlag("harvest_done", false).index);
             Assert.Equal(2, rechecks.Got.Count);
+
+            ngui.tip.FTUETip own = new ngui.tip.FTUETip(ngui.tip.TipType.General("tip_harvest"), default(haxe.lang.Null<int>), "tip_harvest_seen", null, ngui.tip.TipShowState.Show, null);
+            Assert.Equal(1, own.initialize().index);
+            WorldGame.Listener ownRechecks = new WorldGame.Listener();
+            own.getSignaler().bind(ownRechecks);
+            Assert.Equal(1, t.Players.setFlag("tip_harvest_seen", true).index);
+            Assert.Single(ownRechecks.Got);
+            own.dispose();
 
             WorldGame.Session.reset();
             WorldGame.Error(tip.getShowState());
