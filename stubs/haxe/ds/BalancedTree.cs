@@ -1,6 +1,6 @@
 // Stand-in for Haxe's standard library for C#: haxe.ds.BalancedTree<K, V>, Haxe's ordered map on a
 // height-balanced (AVL) binary tree ordered by compare (Reflect.compare here; EnumValueMap orders
-// enum values); implements the interfaces src/haxe/ds/BalancedTree.cs and src/haxe/IMap.2.cs.
+// enum values); implements the interfaces src/haxe/ds/BalancedTree.cs and src/haxe/IMap.Generic.cs.
 namespace haxe.ds
 {
 	public class BalancedTree<K, V> : global::haxe.lang.HxObject, global::haxe.ds.BalancedTree, global::haxe.IMap<K, V>, global::haxe.ds.IHxDynMap, global::haxe.root.IHxIterable

@@ -1,6 +1,6 @@
 // Stand-in for Haxe's standard library for C#: haxe.ds.ObjectMap<K, V>, Haxe's map keyed by object
 // identity,
-// implementing the interfaces src/haxe/ds/ObjectMap.cs and src/haxe/IMap.2.cs (get gives a Null<V>,
+// implementing the interfaces src/haxe/ds/ObjectMap.cs and src/haxe/IMap.Generic.cs (get gives a Null<V>,
 // no value for a missing key). Iteration walks the entries in insertion order; the members it shares with
 // the other maps stand in HxMapBase.cs.
 namespace haxe.ds

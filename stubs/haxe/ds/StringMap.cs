@@ -1,5 +1,5 @@
 // Stand-in for Haxe's standard library for C#: haxe.ds.StringMap<T>, Haxe's string-keyed map,
-// implementing the interfaces src/haxe/ds/StringMap.cs and src/haxe/IMap.2.cs (get gives a Null<T>,
+// implementing the interfaces src/haxe/ds/StringMap.cs and src/haxe/IMap.Generic.cs (get gives a Null<T>,
 // no value for a missing key). Iteration walks the entries in insertion order; the members it shares with
 // the other maps stand in HxMapBase.cs.
 namespace haxe.ds
