@@ -125,15 +125,15 @@ namespace utils {
 			}
 			
 			this.m_isBooting = true;
-			global::preferences.PreferencesManager bootStep = ((global::preferences.PreferencesManager) (default(global::preferences.PreferencesManager)) );
+			global::preferences.PreferencesManager preferencesManager = ((global::preferences.PreferencesManager) (default(global::preferences.PreferencesManager)) );
 			if (( global::preferences.PreferencesManager.m_instance == default(global::preferences.PreferencesManager) )) {
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			bootStep = global::preferences.PreferencesManager.m_instance;
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
 			// The step is read before any updateBootProgress call overwrites it, so this holds
 			// where the previous startup stopped.
-			this.m_lastBootStep = bootStep.getBootStep();
+			this.m_lastBootStep = preferencesManager.getBootStep();
 			// With no HockeyApp app id, this stays false and startup is never held.
 			this.m_hasPendingUpload = false;
 			global::model.service.configuration.IConfiguration def = ((global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
