@@ -1611,19 +1611,19 @@ namespace model.system
 			{
 				global::model.system.MissionSystem.m_instance = new global::model.system.MissionSystem();
 			}
-			Result getMissionCheck = global::model.system.MissionSystem.m_instance.getMission();
-			switch (getMissionCheck.index)
+			Result missionResult = global::model.system.MissionSystem.m_instance.getMission();
+			switch (missionResult.index)
 			{
 				case 0:
 				{
-					string message = global::haxe.lang.Runtime.toString(getMissionCheck.@params[0]);
+					string message = global::haxe.lang.Runtime.toString(missionResult.@params[0]);
 					return Result.Error(message);
 				}
 				
 				
 				case 1:
 				{
-					mission = ((global::model.component.mission.MissionComponent) (getMissionCheck.@params[0]) );
+					mission = ((global::model.component.mission.MissionComponent) (missionResult.@params[0]) );
 					break;
 				}
 				
