@@ -41,15 +41,15 @@ namespace controller.gamemode
 		public override object __hx_invoke0_o()
 		{
 			{
-				UIManager blockSemaphore = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (UIManager.s_instance == null)
 				{
 					UIManager.s_instance = new UIManager();
 				}
-				blockSemaphore = UIManager.s_instance;
+				uiManager = UIManager.s_instance;
 				// This balances the blur.push made before the capture was requested. It must run
 				// before the results screen is pushed.
-				blockSemaphore.blur.pop();
+				uiManager.blur.pop();
 				SpaceComponentMessage message = SpaceComponentMessage.create(this._g1.gameMap);
 				// Pops modes until a RootGameMode is on top, so the results screen always sits
 				// directly above the root screen, whatever combat screens were stacked.
@@ -153,13 +153,13 @@ namespace controller.gamemode
 			{
 				if (this._g1.applied)
 				{
-					UIManager blockSemaphore = default(UIManager);
+					UIManager uiManager = default(UIManager);
 					if (UIManager.s_instance == null)
 					{
 						UIManager.s_instance = new UIManager();
 					}
-					blockSemaphore = UIManager.s_instance;
-					blockSemaphore.blur.push();
+					uiManager = UIManager.s_instance;
+					uiManager.blur.push();
 					// These one-slot arrays are shared cells. The capture callback fills them, and
 					// the later results step reads the same slots, so they must stay arrays and
 					// not become locals.
@@ -173,13 +173,13 @@ namespace controller.gamemode
 						// The screen is blurred and captured first. The results step only starts
 						// once the capture callback hands over the texture.
 						Function funcWhenResolutionChanged = new CombatGameMode_levelComplete_1344__Fun_1(texture, this.status, this.scores, this.missionResults, this.mission, mainCam, this.completedQuests, blurCameraGO, this._g1);
-						UIManager blockSemaphore1 = default(UIManager);
+						UIManager uiManager1 = default(UIManager);
 						if (UIManager.s_instance == null)
 						{
 							UIManager.s_instance = new UIManager();
 						}
-						blockSemaphore1 = UIManager.s_instance;
-						blockSemaphore1.renderBlur(funcWhenResolutionChanged);
+						uiManager1 = UIManager.s_instance;
+						uiManager1.renderBlur(funcWhenResolutionChanged);
 					}
 					else
 					{
@@ -541,13 +541,13 @@ namespace controller.gamemode
 				// The argument can arrive as either a float or a dynamic value, so both are
 				// checked for the Result.
 				model.Result result = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((model.Result) (object) ((double) (__fn_float1) ))) : ((model.Result) (__fn_dyn1) ) );
-				UIManager blockSemaphore = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (UIManager.s_instance == null)
 				{
 					UIManager.s_instance = new UIManager();
 				}
-				blockSemaphore = UIManager.s_instance;
-				blockSemaphore.widgetHideSemaphore.pop();
+				uiManager = UIManager.s_instance;
+				uiManager.widgetHideSemaphore.pop();
 				if (ErrorGameMode.onResult(result))
 				{
 					// The camera cell stays null when no render texture was captured, so this
@@ -593,13 +593,13 @@ namespace controller.gamemode
 		public override object __hx_invoke0_o()
 		{
 			{
-				UIManager blockSemaphore = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (UIManager.s_instance == null)
 				{
 					UIManager.s_instance = new UIManager();
 				}
-				blockSemaphore = UIManager.s_instance;
-				blockSemaphore.blur.pop();
+				uiManager = UIManager.s_instance;
+				uiManager.blur.pop();
 				SpaceComponentMessage message = SpaceComponentMessage.create(this._g1.gameMap);
 				while (true)
 				{
@@ -761,13 +761,13 @@ namespace controller.gamemode
 		{
 			{
 				model.Result result = ( (__fn_dyn1 == global::haxe.lang.Runtime.undefined) ? (((model.Result) (object) ((double) (__fn_float1) ))) : ((model.Result) (__fn_dyn1) ) );
-				UIManager blockSemaphore = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (UIManager.s_instance == null)
 				{
 					UIManager.s_instance = new UIManager();
 				}
-				blockSemaphore = UIManager.s_instance;
-				blockSemaphore.widgetHideSemaphore.pop();
+				uiManager = UIManager.s_instance;
+				uiManager.widgetHideSemaphore.pop();
 				if (ErrorGameMode.onResult(result))
 				{
 					if (( (UnityEngine.Object) (this.blurCameraGO1[0]) ) != ( default(UnityEngine.Object) ))
