@@ -391,7 +391,7 @@ namespace controller.gamemode{
 				if(this.gameMode.m_lastDropTarget != null && this.gameMode.m_lastDropTarget.state == EntityState.Awake) {
 					SpriteEntityController selectVisual = ((SpriteEntityController)(object)CombatGameModeHelpers.getController(this.gameMode,this.gameMode.m_lastDropTarget));
 					if(selectVisual != null) {
-						selectVisual.addColorFX(CombatGameMode.DRONE_SELECTED_COLOR,true,false,5,new Null<double>(-1d,true),new Null<double>(0.35,true),new Null<bool>(false,true));
+						selectVisual.addColorFX(CombatGameMode.DRONE_SELECTED_COLOR,true,false,5,new Null<double>(-1d,true),new Null<double>(CombatGameMode.DRONE_HIGHLIGHT_PULSE_INTERVAL,true),new Null<bool>(false,true));
 						// The drone under the drag is enlarged to 1.75 times its size, and the
 						// deselect branch above resets it to 1.
 						selectVisual.m_desiredSelectionScale = 1.75;

@@ -1139,7 +1139,7 @@ namespace controller.gamemode
                 {
                     // The Zombie faction highlights drones straight away on the main thread. The
                     // Human branch and the generic step are deferred to a physics sync point.
-                    __temp_me631.worldController.startHighlightingDrones(global::controller.gamemode.CombatGameMode.DRONE_SELECTED_COLOR, 0.35);
+                    __temp_me631.worldController.startHighlightingDrones(global::controller.gamemode.CombatGameMode.DRONE_SELECTED_COLOR, global::controller.gamemode.CombatGameMode.DRONE_HIGHLIGHT_PULSE_INTERVAL);
                     break;
                 }
                 
