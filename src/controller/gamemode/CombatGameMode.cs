@@ -1723,7 +1723,7 @@ namespace controller.gamemode
         {
             if (( ( ! ( this.m_isGameOver ) && this.hud.dragCounter.isSet() ) && ! ( this.worldController.paused ) ))
             {
-                global::UnityEngine.Time.timeScale = 0.3f;
+                global::UnityEngine.Time.timeScale = ((float) (global::controller.gamemode.CombatGameMode.DRAG_TIME_SCALE) );
             }
             else
             {
