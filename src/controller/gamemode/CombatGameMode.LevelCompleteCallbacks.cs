@@ -302,7 +302,7 @@ namespace controller.gamemode
 						instance3.dispatch(sendCompleteMessage, default(global::haxe.lang.Null<bool>));
 						// The 0.5 second delay comes before the blur and results steps. The
 						// completed-quest list is passed on so the results screen can show it.
-						ClientAsyncOps.waitForSeconds(( ((double) (0.5) )), new CombatGameMode_levelComplete_1335__Fun_1(this.status, this.scores, this.missionResults, this.mission, completedQuestList, this._g1));
+						ClientAsyncOps.waitForSeconds(CombatGameMode.GAME_OVER_DELAY_MS, new CombatGameMode_levelComplete_1335__Fun_1(this.status, this.scores, this.missionResults, this.mission, completedQuestList, this._g1));
 						break;
 					}
 					
@@ -1008,7 +1008,7 @@ namespace controller.gamemode
 						ServerDispatcher.m_instance = new ServerDispatcher();
 					}
 					ServerDispatcher.m_instance.dispatch(completeRequest, default(global::haxe.lang.Null<bool>));
-					ClientAsyncOps.waitForSeconds(0.5, new CombatGameMode_levelComplete_1335__Fun_0(this.status, this.scores, this.missionResults, this.mission, finishedQuests, this._g1));
+					ClientAsyncOps.waitForSeconds(CombatGameMode.GAME_OVER_DELAY_MS, new CombatGameMode_levelComplete_1335__Fun_0(this.status, this.scores, this.missionResults, this.mission, finishedQuests, this._g1));
 				}
 				return default(object);
 			}
