@@ -33,39 +33,39 @@ namespace controller.gamemode
 		/// </summary>
 		public override object __hx_invoke0_o(){
 			{
-				UIManager widget_path2 = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (( UIManager.s_instance == default(UIManager) )) {
 					UIManager createdManager = new UIManager();
 					UIManager.s_instance = createdManager;
 				}
 				
-				widget_path2 = UIManager.s_instance;
-				widget_path2.blur.pop();
+				uiManager = UIManager.s_instance;
+				uiManager.blur.pop();
 				// The message is built but never read afterwards.
-				SpaceComponentMessage market_path2 = SpaceComponentMessage.create(_g1.gameMap);
+				SpaceComponentMessage spaceMessage = SpaceComponentMessage.create(_g1.gameMap);
 				// Pops modes until the top is the RootGameMode. An empty stack yields null, which
 				// is not a RootGameMode, so popMode must stop at the root or this loop never ends.
 				while (true) {
 					GameMode top2 = default(GameMode);
-					GameModeController market_path21 = default(GameModeController);
+					GameModeController gameModeController = default(GameModeController);
 					if (( GameModeController.s_instance == default(GameModeController) )) {
 						GameModeController createdController = new GameModeController();
 						GameModeController.s_instance = createdController;
 					}
 					
-					market_path21 = GameModeController.s_instance;
-					int top_length2 = market_path21.m_modeStack.length;
-					top2 = ((GameMode) (( ( top_length2 > 0 ) ? (market_path21.m_modeStack[(top_length2 - 1)]) : ((object) (null)) )) );
-					bool top_cond2 = ( top2 is RootGameMode );
-					if (!( top_cond2 )) {
-						GameModeController market_path22 = default(GameModeController);
+					gameModeController = GameModeController.s_instance;
+					int stackLength = gameModeController.m_modeStack.length;
+					top2 = ((GameMode) (( ( stackLength > 0 ) ? (gameModeController.m_modeStack[(stackLength - 1)]) : ((object) (null)) )) );
+					bool topIsRoot = ( top2 is RootGameMode );
+					if (!( topIsRoot )) {
+						GameModeController gameModeController1 = default(GameModeController);
 						if (( GameModeController.s_instance == default(GameModeController) )) {
 							GameModeController createdController = new GameModeController();
 							GameModeController.s_instance = createdController;
 						}
 						
-						market_path22 = GameModeController.s_instance;
-						market_path22.popMode();
+						gameModeController1 = GameModeController.s_instance;
+						gameModeController1.popMode();
 					}
 					else {
 						break;
@@ -78,14 +78,14 @@ namespace controller.gamemode
 				// callback runs.
 				ResultsGameMode resultsMode2 = new ResultsGameMode(resultScores, mission, missionResults, _g1.m_objectiveScore, blurCameraGO2[0], this.completedQuests2);
 				Function callback4 = new CombatGameMode_levelComplete_1374__Fun_0(blurCameraGO2);
-				GameModeController market_path23 = default(GameModeController);
+				GameModeController gameModeController2 = default(GameModeController);
 				if (( GameModeController.s_instance == default(GameModeController) )) {
 					GameModeController createdController = new GameModeController();
 					GameModeController.s_instance = createdController;
 				}
 				
-				market_path23 = GameModeController.s_instance;
-				market_path23.pushMode(resultsMode2, default(InterstitialType), callback4);
+				gameModeController2 = GameModeController.s_instance;
+				gameModeController2.pushMode(resultsMode2, default(InterstitialType), callback4);
 				return null;
 			}
 		}
@@ -132,36 +132,36 @@ namespace controller.gamemode
 		/// </summary>
 		public override object __hx_invoke0_o(){
 			{
-				UIManager widget_path2 = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (( UIManager.s_instance == default(UIManager) )) {
 					UIManager createdManager = new UIManager();
 					UIManager.s_instance = createdManager;
 				}
 				
-				widget_path2 = UIManager.s_instance;
-				widget_path2.blur.pop();
-				SpaceComponentMessage market_path2 = SpaceComponentMessage.create(_g1.gameMap);
+				uiManager = UIManager.s_instance;
+				uiManager.blur.pop();
+				SpaceComponentMessage spaceMessage = SpaceComponentMessage.create(_g1.gameMap);
 				while (true) {
 					GameMode top2 = default(GameMode);
-					GameModeController market_path21 = default(GameModeController);
+					GameModeController gameModeController = default(GameModeController);
 					if (( GameModeController.s_instance == default(GameModeController) )) {
 						GameModeController createdController = new GameModeController();
 						GameModeController.s_instance = createdController;
 					}
 					
-					market_path21 = GameModeController.s_instance;
-					int top_length2 = market_path21.m_modeStack.length;
-					top2 = ((GameMode) (( ( top_length2 > 0 ) ? (market_path21.m_modeStack[(top_length2 - 1)]) : ((object) (null)) )) );
-					bool top_cond2 = ( top2 is RootGameMode );
-					if (!( top_cond2 )) {
-						GameModeController market_path22 = default(GameModeController);
+					gameModeController = GameModeController.s_instance;
+					int stackLength = gameModeController.m_modeStack.length;
+					top2 = ((GameMode) (( ( stackLength > 0 ) ? (gameModeController.m_modeStack[(stackLength - 1)]) : ((object) (null)) )) );
+					bool topIsRoot = ( top2 is RootGameMode );
+					if (!( topIsRoot )) {
+						GameModeController gameModeController1 = default(GameModeController);
 						if (( GameModeController.s_instance == default(GameModeController) )) {
 							GameModeController createdController = new GameModeController();
 							GameModeController.s_instance = createdController;
 						}
 						
-						market_path22 = GameModeController.s_instance;
-						market_path22.popMode();
+						gameModeController1 = GameModeController.s_instance;
+						gameModeController1.popMode();
 					}
 					else {
 						break;
@@ -174,14 +174,14 @@ namespace controller.gamemode
 				object next2 = (( (completedQuests22 == null) )) ? (((object) (null))) : (completedQuests22);
 				ResultsGameMode resultsMode2 = new ResultsGameMode(resultScores, mission, missionResults, _g1.m_objectiveScore, blurCameraGO2[0], ( (next2 != null) ? (((Array<object>) (next2))) : (default(Array<object>)) ));
 				Function callback4 = new CombatGameMode_levelComplete_1374__Fun(blurCameraGO2);
-				GameModeController market_path23 = default(GameModeController);
+				GameModeController gameModeController2 = default(GameModeController);
 				if (( GameModeController.s_instance == default(GameModeController) )) {
 					GameModeController createdController = new GameModeController();
 					GameModeController.s_instance = createdController;
 				}
 				
-				market_path23 = GameModeController.s_instance;
-				market_path23.pushMode(resultsMode2, default(InterstitialType), callback4);
+				gameModeController2 = GameModeController.s_instance;
+				gameModeController2.pushMode(resultsMode2, default(InterstitialType), callback4);
 				return null;
 			}
 		}
@@ -342,16 +342,16 @@ namespace controller.gamemode
 				// If the mode's applied flag is false by the time the delay ends, nothing further
 				// happens: no blur and no results screen.
 				if (_g1.applied) {
-					UIManager widget_path2 = default(UIManager);
+					UIManager uiManager = default(UIManager);
 					if (( UIManager.s_instance == default(UIManager) )) {
 						UIManager createdManager = new UIManager();
 						UIManager.s_instance = createdManager;
 					}
 					
-					widget_path2 = UIManager.s_instance;
+					uiManager = UIManager.s_instance;
 					// Pushed here and popped by the update callback before the results mode is
 					// pushed, keeping the blur count balanced.
-					widget_path2.blur.push();
+					uiManager.blur.push();
 					// One-element arrays act as shared boxes so later callbacks see the texture
 					// and camera set by the render callback.
 					RenderTexture[] texture2 = new RenderTexture[1];
@@ -361,14 +361,14 @@ namespace controller.gamemode
 					if (UnityEngine.SystemInfo.supportsRenderTextures) {
 						Camera mainCam2 = Camera.main;
 						Function callback4 = new CombatGameMode_levelComplete_1344__Fun(texture2, status, scores, missionResults, mission, mainCam2, completedQuests2, blurCameraGO2, _g1);
-						UIManager widget_path3 = default(UIManager);
+						UIManager uiManager1 = default(UIManager);
 						if (( UIManager.s_instance == default(UIManager) )) {
 							UIManager createdManager = new UIManager();
 							UIManager.s_instance = createdManager;
 						}
 						
-						widget_path3 = UIManager.s_instance;
-						widget_path3.renderBlur(callback4);
+						uiManager1 = UIManager.s_instance;
+						uiManager1.renderBlur(callback4);
 					}
 					else {
 						// Goes straight to the update callback without rendering a blurred frame.
@@ -421,16 +421,16 @@ namespace controller.gamemode
 				while (( questIndex < questProgress.length )) {
 					object v2 = questProgress[questIndex];
 					 ++questIndex;
-					DailyQuestType quest_type2 = ( (( ( Runtime.getField(((object) (v2) ), "type", 1292432058, true) ) == default(object) )) ? (((DailyQuestType) (default(DailyQuestType))) ) : (((DailyQuestType) ( Runtime.getField(((object) (v2) ), "type", 1292432058, true) ) )) );
-					int quest_amount2 = ((int) (Runtime.getField_f(((object) (v2) ), "amount", 1426264536, true)) );
-					DailyQuestSystem market_path2 = default(DailyQuestSystem);
+					DailyQuestType questType = ( (( ( Runtime.getField(((object) (v2) ), "type", 1292432058, true) ) == default(object) )) ? (((DailyQuestType) (default(DailyQuestType))) ) : (((DailyQuestType) ( Runtime.getField(((object) (v2) ), "type", 1292432058, true) ) )) );
+					int questAmount = ((int) (Runtime.getField_f(((object) (v2) ), "amount", 1426264536, true)) );
+					DailyQuestSystem dailyQuestSystem = default(DailyQuestSystem);
 					if (( DailyQuestSystem.m_instance == default(DailyQuestSystem) )) {
 						DailyQuestSystem createdSystem = new DailyQuestSystem();
 						DailyQuestSystem.m_instance = createdSystem;
 					}
 					
-					market_path2 = DailyQuestSystem.m_instance;
-					Result addError2 = market_path2.addQuestProgress(quest_type2, quest_amount2);
+					dailyQuestSystem = DailyQuestSystem.m_instance;
+					Result addError2 = dailyQuestSystem.addQuestProgress(questType, questAmount);
 					// A failed progress update stops the whole sequence: no trophy progress, no
 					// server report and no results screen.
 					if (ErrorGameMode.onResult(addError2)) {
@@ -441,28 +441,28 @@ namespace controller.gamemode
 				
 				// Trophy progress is keyed by this world location's template and credited with the
 				// mission's total score.
-				DailyQuestType trophy_quest_type2 = DailyQuestType.Trophies(TrophyLocationType.POI(this._g1.worldLocation.templateID));
-				int trophy_quest_amount2 = this.scores.total();
-				DailyQuestSystem trophy_market_path2 = default(DailyQuestSystem);
+				DailyQuestType trophyQuestType = DailyQuestType.Trophies(TrophyLocationType.POI(this._g1.worldLocation.templateID));
+				int trophyQuestAmount = this.scores.total();
+				DailyQuestSystem trophyQuestSystem = default(DailyQuestSystem);
 				if (( DailyQuestSystem.m_instance == default(DailyQuestSystem) )) {
 					DailyQuestSystem createdSystem = new DailyQuestSystem();
 					DailyQuestSystem.m_instance = createdSystem;
 				}
 				
-				trophy_market_path2 = DailyQuestSystem.m_instance;
-				Result trophyError = trophy_market_path2.addQuestProgress(trophy_quest_type2, trophy_quest_amount2);
+				trophyQuestSystem = DailyQuestSystem.m_instance;
+				Result trophyError = trophyQuestSystem.addQuestProgress(trophyQuestType, trophyQuestAmount);
 				// Unlike the per-quest loop, a trophy progress failure is reported but does not
 				// stop the sequence.
 				ErrorGameMode.onResult(trophyError);
 				Array<object> completedQuests2 = new Array<object>(new object[]{});
-				DailyQuestSystem market_path21 = default(DailyQuestSystem);
+				DailyQuestSystem dailyQuestSystem1 = default(DailyQuestSystem);
 				if (( DailyQuestSystem.m_instance == default(DailyQuestSystem) )) {
 					DailyQuestSystem createdSystem = new DailyQuestSystem();
 					DailyQuestSystem.m_instance = createdSystem;
 				}
 				
-				market_path21 = DailyQuestSystem.m_instance;
-				Result completeResult = market_path21.getCompleteActiveQuests();
+				dailyQuestSystem1 = DailyQuestSystem.m_instance;
+				Result completeResult = dailyQuestSystem1.getCompleteActiveQuests();
 				// Index 0 is handled as an error; index 1 carries the completed quest list in its
 				// first parameter. Any other index falls through, so nothing is sent and no
 				// results screen opens.
@@ -480,14 +480,14 @@ namespace controller.gamemode
 						// The server report is sent only once the completed quests are known, and
 						// before the blur delay starts.
 						ServerRequest combatComplete = ServerRequest.CombatComplete(_g1.combatType, scores.total(), status, SpaceComponentMessage.create(_g1.gameMap));
-						ServerDispatcher market_path22 = default(ServerDispatcher);
+						ServerDispatcher serverDispatcher = default(ServerDispatcher);
 						if (( ServerDispatcher.m_instance == default(ServerDispatcher) )) {
 							ServerDispatcher createdDispatcher = new ServerDispatcher();
 							ServerDispatcher.m_instance = createdDispatcher;
 						}
 						
-						market_path22 = ServerDispatcher.m_instance;
-						market_path22.dispatch(combatComplete, default(global::haxe.lang.Null<bool>));
+						serverDispatcher = ServerDispatcher.m_instance;
+						serverDispatcher.dispatch(combatComplete, default(global::haxe.lang.Null<bool>));
 						// Half a second passes between the server report and the blur, in seconds
 						// as used by waitForSeconds.
 						double blurDelay = 0.5;
@@ -540,48 +540,48 @@ namespace controller.gamemode
 				// The result is handed to the error handler, and the level-complete flow goes on
 				// whatever it returns.
 				ErrorGameMode.onResult(result);
-				UIManager widget_path2 = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (( UIManager.s_instance == default(UIManager) )) {
 					UIManager createdManager = new UIManager();
 					UIManager.s_instance = createdManager;
 				}
 				
-				widget_path2 = UIManager.s_instance;
+				uiManager = UIManager.s_instance;
 				// Hides widgets for the whole end-of-level sequence; the results callback pops
 				// this same semaphore, so each push here needs exactly one matching pop.
-				widget_path2.widgetHideSemaphore.push();
-				double now_time8 = haxe.Timer.stamp();
+				uiManager.widgetHideSemaphore.push();
+				double now = haxe.Timer.stamp();
 				// When forcing exit, skip the minimum delay and camera steps and go straight to
 				// quest bookkeeping once the physics thread is synchronized.
 				if (!( __temp_forcingExit77 )) {
 					// Reaching here means not forcing exit; waits out the rest of a 0.5 s minimum
 					// from startTime. Example: 0.2 s elapsed gives a 0.3 s wait before continuing.
-					if (( !( __temp_forcingExit77 ) && ( ( now_time8 - startTime ) < 0.5 ) )) {
-						double remainingDelay = (0.5 - ( now_time8 - startTime ));
+					if (( !( __temp_forcingExit77 ) && ( ( now - startTime ) < 0.5 ) )) {
+						double remainingDelay = (0.5 - ( now - startTime ));
 						Function delayedCallback = new CombatGameMode_levelComplete_1296__Fun(status, scores, missionResults, mission, _g1);
 						utils.ClientAsyncOps.waitForSeconds(remainingDelay, delayedCallback);
 					}
 					else {
-						Function second_camera_update7 = new CombatGameMode_levelComplete_377__Fun(status, scores, missionResults, mission, _g1);
+						Function questProgressStep = new CombatGameMode_levelComplete_377__Fun(status, scores, missionResults, mission, _g1);
 						// One-element array so the push function can reach itself through the
 						// captured slot; it must be filled before the first invoke below.
-						Function[] function_push7 = new Function[]{default(Function)};
-						Function pushFunction = new CombatGameMode_levelComplete_382__Fun(_g1, function_push7, second_camera_update7);
-						function_push7[0] = pushFunction;
-						function_push7[0].__hx_invoke0_o();
+						Function[] pushFunctionRef = new Function[]{default(Function)};
+						Function pushFunction = new CombatGameMode_levelComplete_382__Fun(_g1, pushFunctionRef, questProgressStep);
+						pushFunctionRef[0] = pushFunction;
+						pushFunctionRef[0].__hx_invoke0_o();
 					}
 					
 				}
 				else {
 					Function callback6 = new CombatGameMode_levelComplete_1307__Fun(status, scores, missionResults, mission, _g1);
-					scheduler.PhysicsThread market_path3 = default(scheduler.PhysicsThread);
+					scheduler.PhysicsThread physicsThread = default(scheduler.PhysicsThread);
 					if (( scheduler.PhysicsThread.s_instance == default(scheduler.PhysicsThread) )) {
 						scheduler.PhysicsThread createdThread = new scheduler.PhysicsThread();
 						scheduler.PhysicsThread.s_instance = createdThread;
 					}
 					
-					market_path3 = scheduler.PhysicsThread.s_instance;
-					market_path3.whenSynchronized(callback6);
+					physicsThread = scheduler.PhysicsThread.s_instance;
+					physicsThread.whenSynchronized(callback6);
 				}
 				
 				return null;
