@@ -490,7 +490,7 @@ namespace controller.gamemode
 						serverDispatcher.dispatch(combatComplete, default(global::haxe.lang.Null<bool>));
 						// Half a second passes between the server report and the blur, in seconds
 						// as used by waitForSeconds.
-						double blurDelay = 0.5;
+						double blurDelay = CombatGameMode.GAME_OVER_DELAY_MS;
 						Function blurCallback = new CombatGameMode_levelComplete_1335__Fun(status, scores, missionResults, mission, completedQuests2, _g1);
 						utils.ClientAsyncOps.waitForSeconds(blurDelay, blurCallback);
 						break;
@@ -556,8 +556,8 @@ namespace controller.gamemode
 				if (!( __temp_forcingExit77 )) {
 					// Reaching here means not forcing exit; waits out the rest of a 0.5 s minimum
 					// from startTime. Example: 0.2 s elapsed gives a 0.3 s wait before continuing.
-					if (( !( __temp_forcingExit77 ) && ( ( now - startTime ) < 0.5 ) )) {
-						double remainingDelay = (0.5 - ( now - startTime ));
+					if (( !( __temp_forcingExit77 ) && ( ( now - startTime ) < CombatGameMode.GAME_OVER_DELAY_MS ) )) {
+						double remainingDelay = (CombatGameMode.GAME_OVER_DELAY_MS - ( now - startTime ));
 						Function delayedCallback = new CombatGameMode_levelComplete_1296__Fun(status, scores, missionResults, mission, _g1);
 						utils.ClientAsyncOps.waitForSeconds(remainingDelay, delayedCallback);
 					}
