@@ -542,7 +542,7 @@ namespace controller.gamemode
                 {
                     string instanceID = ((string) (_g1[_g]) );
                     _g++;
-                    global::model.entity.ModelEntity traits = default(global::model.entity.ModelEntity);
+                    global::model.entity.ModelEntity unitItem = default(global::model.entity.ModelEntity);
                     global::model.system.InventorySystem __temp_expr498 = null;
                     if (( global::model.system.InventorySystem.m_instance == default(global::model.system.InventorySystem) ))
                     {
@@ -565,7 +565,7 @@ namespace controller.gamemode
                         case 1:
                         {
                             global::model.entity.ModelEntity t = ((global::model.entity.ModelEntity) (__temp_expr501.@params[0]) );
-                            traits = t;
+                            unitItem = t;
                             break;
                         }
                         
@@ -578,8 +578,8 @@ namespace controller.gamemode
                     }
                     
                     // When lookup fails, the error is returned through __return and the whole load
-                    // stops, so traits is never null here.
-                    traits.getInstanceResourceDependencies(((global::utils.StringSet) (stringsToCache) ));
+                    // stops, so unitItem is never null here.
+                    unitItem.getInstanceResourceDependencies(((global::utils.StringSet) (stringsToCache) ));
                 }
                 
             }
@@ -2094,7 +2094,7 @@ namespace controller.gamemode
                             {
                                 string instanceID = ((string) (_g1[_g]) );
                                 _g++;
-                                global::model.entity.ModelEntity traits = default(global::model.entity.ModelEntity);
+                                global::model.entity.ModelEntity unitItem = default(global::model.entity.ModelEntity);
                                 global::model.system.InventorySystem __temp_expr988 = null;
                                 if (( global::model.system.InventorySystem.m_instance == default(global::model.system.InventorySystem) ))
                                 {
@@ -2118,18 +2118,18 @@ namespace controller.gamemode
                                     case 1:
                                     {
                                         global::model.entity.ModelEntity t1 = ((global::model.entity.ModelEntity) (__temp_expr991.@params[0]) );
-                                        traits = t1;
+                                        unitItem = t1;
                                         global::model.component.unit.UnitComponent unit = default(global::model.component.unit.UnitComponent);
                                         System.Type t2 = typeof(global::model.component.unit.UnitComponent);
                                         global::model.component.unit.UnitComponent rx = null;
                                         System.Type key = t2;
-                                        if (traits.m_componentTypeMap.exists(key))
+                                        if (unitItem.m_componentTypeMap.exists(key))
                                         {
-                                            rx = ((global::model.component.unit.UnitComponent) (((global::model.component.ModelComponent) (traits.m_componentTypeMap.@get(key).value) )) );
+                                            rx = ((global::model.component.unit.UnitComponent) (((global::model.component.ModelComponent) (unitItem.m_componentTypeMap.@get(key).value) )) );
                                         }
                                         else
                                         {
-                                            rx = ((global::model.component.unit.UnitComponent) (traits.getComponent_<object>(t2)) );
+                                            rx = ((global::model.component.unit.UnitComponent) (unitItem.getComponent_<object>(t2)) );
                                         }
                                         
                                         unit = ((global::model.component.unit.UnitComponent) (rx) );
