@@ -256,7 +256,7 @@ namespace controller.gamemode
 				}
 				// Trophy progress is keyed to this location's template ID. The amount is the
 				// level's total score, so a score totalling 0 adds 0.
-				DailyQuestType maxVictoryPointsEarned = DailyQuestType.Trophies(TrophyLocationType.POI(this._g1.worldLocation.templateID));
+				DailyQuestType trophyQuestType = DailyQuestType.Trophies(TrophyLocationType.POI(this._g1.worldLocation.templateID));
 				int victoryPointsEarned = this.scores.total();
 				DailyQuestSystem instance1 = default(DailyQuestSystem);
 				if (DailyQuestSystem.m_instance == null)
@@ -264,7 +264,7 @@ namespace controller.gamemode
 					DailyQuestSystem.m_instance = new DailyQuestSystem();
 				}
 				instance1 = DailyQuestSystem.m_instance;
-				model.Result addMaxVictoryPointResult = instance1.addQuestProgress(maxVictoryPointsEarned, victoryPointsEarned);
+				model.Result addMaxVictoryPointResult = instance1.addQuestProgress(trophyQuestType, victoryPointsEarned);
 				// A failure here is reported, but the flow continues.
 				ErrorGameMode.onResult(addMaxVictoryPointResult);
 				haxe.root.Array<object> completedQuestList = new haxe.root.Array<object>(new object[]{});
