@@ -110,7 +110,7 @@ namespace controller.gamemode {
 			logging.Logging.getLogger(null).log(logging.Level.DEBUG, "gotoLogin", fileName, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"gotoLogin", "controller.gamemode.InitialGameMode", "InitialGameMode.hx"}, new int[]{1981972957}, new double[]{184.0}));
 			// Display scaling has to be set before the transition to login loads anything.
 			_g.setupDisplay();
-			System.Type beforeLoadMode = typeof(controller.gamemode.RootGameMode);
+			System.Type parentModeType = typeof(controller.gamemode.RootGameMode);
 			haxe.lang.Function afterLoadMode = new controller.gamemode.InitialGameMode_gotoLogin_187__Fun(_g);
 			controller.gamemode.GameModeController instance = default(controller.gamemode.GameModeController);
 			if (( controller.gamemode.GameModeController.s_instance == null )) {
@@ -119,7 +119,7 @@ namespace controller.gamemode {
 			instance = controller.gamemode.GameModeController.s_instance;
 			// Goes through RootGameMode before loading the login mode. The callback runs after the
 			// load.
-			instance.transitionTo(loginMode, default(controller.gamemode.InterstitialType), beforeLoadMode, afterLoadMode);
+			instance.transitionTo(loginMode, default(controller.gamemode.InterstitialType), parentModeType, afterLoadMode);
 		}
 		public  model.Result loadTemplateData(serialization.stream.IInflateStream stream) {
 			try {
