@@ -79,8 +79,8 @@ namespace controller.gamemode {
 					if (Locale.m_template == null) {
 						// If the lookup fails the cache stays null, so reading the title fields
 						// below depends on the locale component being present.
-						model.Result templateService = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
-						switch (templateService.index) {
+						model.Result localeResult = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
+						switch (localeResult.index) {
 							case 0:
 							{
 								break;
@@ -89,7 +89,7 @@ namespace controller.gamemode {
 							
 							case 1:
 							{
-								model.component.locale.LocaleComponent e = ((model.component.locale.LocaleComponent) (templateService.@params[0]) );
+								model.component.locale.LocaleComponent e = ((model.component.locale.LocaleComponent) (localeResult.@params[0]) );
 								Locale.m_template = e;
 								break;
 							}
@@ -102,8 +102,8 @@ namespace controller.gamemode {
 					locale = Locale.m_template;
 					model.component.locale.LocaleComponent locale1 = null;
 					if (Locale.m_template == null) {
-						model.Result templateService1 = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
-						switch (templateService1.index) {
+						model.Result localeResult1 = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
+						switch (localeResult1.index) {
 							case 0:
 							{
 								break;
@@ -112,7 +112,7 @@ namespace controller.gamemode {
 							
 							case 1:
 							{
-								model.component.locale.LocaleComponent e1 = ((model.component.locale.LocaleComponent) (templateService1.@params[0]) );
+								model.component.locale.LocaleComponent e1 = ((model.component.locale.LocaleComponent) (localeResult1.@params[0]) );
 								Locale.m_template = e1;
 								break;
 							}
