@@ -373,7 +373,7 @@ namespace ngui {
         
         
         public override object __hx_invoke0_o() {
-            model.component.locale.LocaleComponent locale_unit_management = default(model.component.locale.LocaleComponent);
+            model.component.locale.LocaleComponent locale = default(model.component.locale.LocaleComponent);
             // The locale component is fetched once into Locale.m_template. If the lookup result
             // index is not 1, the field stays null and the next check tries again.
             if (Locale.m_template == null) {
@@ -397,8 +397,8 @@ namespace ngui {
             
             // Title and message come from the same LocaleComponent. The second check only repeats
             // the load guard.
-            locale_unit_management = Locale.m_template;
-            model.component.locale.LocaleComponent locale_templates = default(model.component.locale.LocaleComponent);
+            locale = Locale.m_template;
+            model.component.locale.LocaleComponent locale1 = default(model.component.locale.LocaleComponent);
             if (Locale.m_template == null) {
                 model.Result __temp_switchsubj415 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                 switch (__temp_switchsubj415.index) {
@@ -418,11 +418,11 @@ namespace ngui {
                 
             }
             
-            locale_templates = Locale.m_template;
+            locale1 = Locale.m_template;
             // The only format argument is the upgrade's inventory size, passed as an integer
             // parameter to the message template.
-            object[] formats_unitmgmt = new object[]{utils.StringParams.Integer(this.upgrade.inventorySize)};
-            model.component.locale.PreloadLocaleComponent locale_preload = default(model.component.locale.PreloadLocaleComponent);
+            object[] formats = new object[]{utils.StringParams.Integer(this.upgrade.inventorySize)};
+            model.component.locale.PreloadLocaleComponent preloadLocale = default(model.component.locale.PreloadLocaleComponent);
             if (Locale.m_preload == null) {
                 model.Result __temp_switchsubj417 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                 switch (__temp_switchsubj417.index) {
@@ -444,9 +444,9 @@ namespace ngui {
             
             // The buy and cancel labels come from the preload locale, loaded once into
             // Locale.m_preload in the same way.
-            locale_preload = Locale.m_preload;
+            preloadLocale = Locale.m_preload;
             haxe.lang.Function onOkay = ((haxe.lang.Function) (new ngui.UnitManagement_onClickAddInventory_409__Fun(this._g)) );
-            model.component.locale.PreloadLocaleComponent locale_preload1 = default(model.component.locale.PreloadLocaleComponent);
+            model.component.locale.PreloadLocaleComponent preloadLocale1 = default(model.component.locale.PreloadLocaleComponent);
             if (Locale.m_preload == null) {
                 model.Result __temp_switchsubj419 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
                 switch (__temp_switchsubj419.index) {
@@ -466,7 +466,7 @@ namespace ngui {
                 
             }
             
-            locale_preload1 = Locale.m_preload;
+            preloadLocale1 = Locale.m_preload;
             // The cancel callback is created on first use and reused for every later popup.
             ngui.UnitManagement_onClickAddInventory_415__Fun cancelFun;
             if (ngui.UnitManagement_onClickAddInventory_415__Fun.__hx_current != null) {
@@ -479,15 +479,15 @@ namespace ngui {
             
             haxe.lang.Function onCancel = ((haxe.lang.Function) (cancelFun) );
             haxe.lang.Function action = ((haxe.lang.Function) (new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-            PopupManager populateUnitmgmt = null;
+            PopupManager popupManager = null;
             if (PopupManager.s_instance == null) {
                 PopupManager.s_instance = new PopupManager();
             }
             
-            populateUnitmgmt = PopupManager.s_instance;
+            popupManager = PopupManager.s_instance;
             // The cancel label is wrapped in Null<int> with hasValue set, so that optional
             // argument counts as supplied.
-            populateUnitmgmt.show<object>(new Notification(locale_unit_management.unit_management_increase_size_title, default(haxe.root.Array<object>), locale_templates.unit_management_increase_size_message, new haxe.root.Array<object>(formats_unitmgmt), locale_preload.button_buy, onOkay, new haxe.lang.Null<int>(locale_preload1.button_cancel, true), onCancel, null, default(NotificationUIType)), new haxe.lang.Null<bool>(true, true), action);
+            popupManager.show<object>(new Notification(locale.unit_management_increase_size_title, default(haxe.root.Array<object>), locale1.unit_management_increase_size_message, new haxe.root.Array<object>(formats), preloadLocale.button_buy, onOkay, new haxe.lang.Null<int>(preloadLocale1.button_cancel, true), onCancel, null, default(NotificationUIType)), new haxe.lang.Null<bool>(true, true), action);
             return null;
         }
         
