@@ -129,7 +129,7 @@ namespace ngui {
             // showing the warning means false.
             bool showWarning = ((bool) (okay) ) && ((bool) (disableForTutorial) );
             if (showWarning) {
-                model.component.locale.LocaleComponent locale_unit_managementPrompt = default(model.component.locale.LocaleComponent);
+                model.component.locale.LocaleComponent locale = default(model.component.locale.LocaleComponent);
                 // The locale component is loaded once into Locale.m_template. All four strings
                 // below read that same component; each later block only repeats the load guard.
                 if (Locale.m_template == null) {
@@ -151,8 +151,8 @@ namespace ngui {
                     
                 }
                 
-                locale_unit_managementPrompt = Locale.m_template;
-                model.component.locale.LocaleComponent locale_templatesPrompt = default(model.component.locale.LocaleComponent);
+                locale = Locale.m_template;
+                model.component.locale.LocaleComponent locale1 = default(model.component.locale.LocaleComponent);
                 if (Locale.m_template == null) {
                     model.Result __temp_switchsubj351 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                     switch (__temp_switchsubj351.index) {
@@ -172,8 +172,8 @@ namespace ngui {
                     
                 }
                 
-                locale_templatesPrompt = Locale.m_template;
-                model.component.locale.LocaleComponent locale_main_menu = default(model.component.locale.LocaleComponent);
+                locale1 = Locale.m_template;
+                model.component.locale.LocaleComponent locale2 = default(model.component.locale.LocaleComponent);
                 if (Locale.m_template == null) {
                     model.Result __temp_switchsubj353 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                     switch (__temp_switchsubj353.index) {
@@ -193,7 +193,7 @@ namespace ngui {
                     
                 }
                 
-                locale_main_menu = Locale.m_template;
+                locale2 = Locale.m_template;
                 // OK opens unit management in Consume state through onGotoUnitManagement(true).
                 // Cancel does nothing.
                 ngui.UnitPrompt_checkUnderUnitLimit_37__Fun okFun;
@@ -206,7 +206,7 @@ namespace ngui {
                 }
                 
                 haxe.lang.Function onOk = ((haxe.lang.Function) (okFun) );
-                model.component.locale.LocaleComponent locale_main_menu1 = default(model.component.locale.LocaleComponent);
+                model.component.locale.LocaleComponent locale3 = default(model.component.locale.LocaleComponent);
                 if (Locale.m_template == null) {
                     model.Result __temp_switchsubj355 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
                     switch (__temp_switchsubj355.index) {
@@ -226,7 +226,7 @@ namespace ngui {
                     
                 }
                 
-                locale_main_menu1 = Locale.m_template;
+                locale3 = Locale.m_template;
                 ngui.UnitPrompt_checkUnderUnitLimit_39__Fun cancelFun;
                 if (ngui.UnitPrompt_checkUnderUnitLimit_39__Fun.__hx_current != null) {
                     cancelFun = ngui.UnitPrompt_checkUnderUnitLimit_39__Fun.__hx_current;
@@ -237,17 +237,17 @@ namespace ngui {
                 }
                 
                 haxe.lang.Function onCancel = ((haxe.lang.Function) (cancelFun) );
-                Notification n = new Notification(locale_unit_managementPrompt.unit_limit_prompt_title, default(haxe.root.Array<object>), locale_templatesPrompt.unit_limit_prompt_message, default(haxe.root.Array<object>), locale_main_menu.unit_limit_prompt_confirm, onOk, new haxe.lang.Null<int>(locale_main_menu1.unit_limit_prompt_cancel, true), onCancel, null, default(NotificationUIType));
+                Notification n = new Notification(locale.unit_limit_prompt_title, default(haxe.root.Array<object>), locale1.unit_limit_prompt_message, default(haxe.root.Array<object>), locale2.unit_limit_prompt_confirm, onOk, new haxe.lang.Null<int>(locale3.unit_limit_prompt_cancel, true), onCancel, null, default(NotificationUIType));
                 haxe.lang.Function action = ((haxe.lang.Function) (new haxe.lang.Closure(typeof(controller.gamemode.ErrorGameMode), "onResult", 1748066140)) );
-                PopupManager confirm = null;
+                PopupManager popupManager = null;
                 if (PopupManager.s_instance == null) {
                     PopupManager.s_instance = new PopupManager();
                 }
                 
-                confirm = PopupManager.s_instance;
+                popupManager = PopupManager.s_instance;
                 // The return value does not depend on the player's choice. OK acts later through
                 // okFun.
-                confirm.show<object>(n, new haxe.lang.Null<bool>(true, true), action);
+                popupManager.show<object>(n, new haxe.lang.Null<bool>(true, true), action);
             }
             
             return model.Result.Success((object) (!( showWarning )) );
