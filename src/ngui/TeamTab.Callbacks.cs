@@ -211,18 +211,18 @@ public class TeamTab_onLoaded_127__Fun_0 : Function
 									Nothing _g0511 = _g5;
 									ResourceDomain _g61 = this._g.getUIDomain();
 									Function __return11 = new TeamTab_onLoaded_138__Fun_1(this._g, __return);
-									SoundManager stateListener = null;
+									SoundManager soundManager = null;
 									// SoundManager is created lazily as a shared singleton the
 									// first time it is needed.
 									if (SoundManager.m_instance == null)
 									{
 										SoundManager.m_instance = new SoundManager();
 									}
-									stateListener = SoundManager.m_instance;
+									soundManager = SoundManager.m_instance;
 									// LoopType.RefCountLoop is used for "sound_amb_team", so every
 									// start of this loop needs a matching release elsewhere or the
 									// sound keeps playing.
-									stateListener.playSoundAndGetState(null, "sound_amb_team", LoopType.RefCountLoop, null, _g61, default(Null<bool>), __return11);
+									soundManager.playSoundAndGetState(null, "sound_amb_team", LoopType.RefCountLoop, null, _g61, default(Null<bool>), __return11);
 									break;
 								}
 								
@@ -236,13 +236,13 @@ public class TeamTab_onLoaded_127__Fun_0 : Function
 						{
 							ResourceDomain _g14 = this._g.getUIDomain();
 							Function __return1 = new TeamTab_onLoaded_138__Fun_0(this._g, __return);
-							SoundManager stateListener1 = null;
+							SoundManager soundManager = null;
 							if (SoundManager.m_instance == null)
 							{
 								SoundManager.m_instance = new SoundManager();
 							}
-							stateListener1 = SoundManager.m_instance;
-							stateListener1.playSoundAndGetState(null, "sound_amb_team", LoopType.RefCountLoop, null, _g14, default(Null<bool>), __return1);
+							soundManager = SoundManager.m_instance;
+							soundManager.playSoundAndGetState(null, "sound_amb_team", LoopType.RefCountLoop, null, _g14, default(Null<bool>), __return1);
 							break;
 						}
 						
@@ -253,13 +253,13 @@ public class TeamTab_onLoaded_127__Fun_0 : Function
 				{
 					ResourceDomain _g141 = this._g.getUIDomain();
 					Function __return12 = new TeamTab_onLoaded_138__Fun(this._g, __return);
-					SoundManager stateListener12 = null;
+					SoundManager soundManager = null;
 					if (SoundManager.m_instance == null)
 					{
 						SoundManager.m_instance = new SoundManager();
 					}
-					stateListener12 = SoundManager.m_instance;
-					stateListener12.playSoundAndGetState(null, "sound_amb_team", LoopType.RefCountLoop, null, _g141, default(Null<bool>), __return12);
+					soundManager = SoundManager.m_instance;
+					soundManager.playSoundAndGetState(null, "sound_amb_team", LoopType.RefCountLoop, null, _g141, default(Null<bool>), __return12);
 				}
 				
 				break;
