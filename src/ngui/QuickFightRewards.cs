@@ -316,27 +316,27 @@ namespace ngui {
 					}
 					
 					global::model.system.RewardsReturn reward = default(global::model.system.RewardsReturn);
-					global::model.system.TreasureSystem die = default(global::model.system.TreasureSystem);
+					global::model.system.TreasureSystem treasureSystem = default(global::model.system.TreasureSystem);
 					if (global::model.system.TreasureSystem.m_instance == null) {
 						global::model.system.TreasureSystem.m_instance = new global::model.system.TreasureSystem();
 					}
 					
-					die = global::model.system.TreasureSystem.m_instance;
+					treasureSystem = global::model.system.TreasureSystem.m_instance;
 					// The null argument leaves the optional value to generate's default; the
 					// shared rng is advanced by each roll, so the order of quests changes which
 					// rewards come out.
-					model.Result dieMode = die.generate(questTemplate1.rewards, default(haxe.lang.Null<double>), rng);
-					switch (dieMode.index) {
+					model.Result rewardsResult = treasureSystem.generate(questTemplate1.rewards, default(haxe.lang.Null<double>), rng);
+					switch (rewardsResult.index) {
 						case 0:
 						{
-							System.String str2 = global::haxe.lang.Runtime.toString(dieMode.@params[0]);
+							System.String str2 = global::haxe.lang.Runtime.toString(rewardsResult.@params[0]);
 							return model.Result.Error(str2);
 						}
 						
 						
 						case 1:
 						{
-							global::model.system.RewardsReturn new_reward = ((global::model.system.RewardsReturn) (dieMode.@params[0]) );
+							global::model.system.RewardsReturn new_reward = ((global::model.system.RewardsReturn) (rewardsResult.@params[0]) );
 							reward = new_reward;
 						}
 						
