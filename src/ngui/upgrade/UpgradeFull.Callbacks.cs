@@ -741,16 +741,16 @@ namespace ngui.upgrade {
 		
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 			unchecked {
-				global::controller.gamemode.GameModeController self = default(global::controller.gamemode.GameModeController);
+				global::controller.gamemode.GameModeController gameModeController = default(global::controller.gamemode.GameModeController);
 				if (global::controller.gamemode.GameModeController.s_instance == null) {
 					global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 				}
 				
-				self = global::controller.gamemode.GameModeController.s_instance;
-				int len = self.m_modeStack.length;
+				gameModeController = global::controller.gamemode.GameModeController.s_instance;
+				int len = gameModeController.m_modeStack.length;
 				// An empty mode stack gives a null top, and null is not an ErrorGameMode, so an
 				// empty stack counts as no error.
-				global::controller.gamemode.GameMode top = ( (len > 0) ? ((global::controller.gamemode.GameMode) (self.m_modeStack[len - 1]) ) : null );
+				global::controller.gamemode.GameMode top = ( (len > 0) ? ((global::controller.gamemode.GameMode) (gameModeController.m_modeStack[len - 1]) ) : null );
 				bool inErrorMode = ((object) (top) ) is global::controller.gamemode.ErrorGameMode;
 				// The popup is removed and the upgrade callback runs only when no error mode sits
 				// on top of the game-mode stack and the popup still exists. After a failure the
