@@ -36,8 +36,8 @@ namespace ngui.store {
 					}
 					else {
 						// PopupManager is created lazily before removing its modal.
-						global::ngui.PopupManager closeContainerPopup = global::ngui.PopupManager.s_instance;
-						if (closeContainerPopup == null) {
+						global::ngui.PopupManager popupManager = global::ngui.PopupManager.s_instance;
+						if (popupManager == null) {
 							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
