@@ -165,16 +165,16 @@ namespace ngui.store {
 				#line 38 "ngui/store/PackStoreNonfeaturedItem.hx"
 				global::model.Faction faction = global::model.Faction.Human;
 				#line 39 "ngui/store/PackStoreNonfeaturedItem.hx"
-				global::model.system.PlayerSystem playerSim = default(global::model.system.PlayerSystem);
+				global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 				#line 39 "ngui/store/PackStoreNonfeaturedItem.hx"
 				if (global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem)) {
 					#line 39 "ngui/store/PackStoreNonfeaturedItem.hx"
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				#line 39 "ngui/store/PackStoreNonfeaturedItem.hx"
-				playerSim = global::model.system.PlayerSystem.m_instance;
+				playerSystem = global::model.system.PlayerSystem.m_instance;
 				#line 40 "ngui/store/PackStoreNonfeaturedItem.hx"
-				global::model.Result __temp_result93 = playerSim.getFaction();
+				global::model.Result __temp_result93 = playerSystem.getFaction();
 				#line 40 "ngui/store/PackStoreNonfeaturedItem.hx"
 				global::model.Result __temp_switch95 = (__temp_result93);
 				switch (((int) (__temp_switch95.index) )) {
