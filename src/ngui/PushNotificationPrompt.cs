@@ -212,10 +212,10 @@ namespace ngui
                     PopupManager.s_instance = new PopupManager();
                 }
 
-                PopupManager popupManger = PopupManager.s_instance;
+                PopupManager popupManager = PopupManager.s_instance;
                 // Every trigger shows the popup the same way: the same bool flag and the same
                 // result closure. Only the NotificationPopupSource passed in differs.
-                popupManger.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
+                popupManager.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
             }
         }
 
@@ -274,8 +274,8 @@ namespace ngui
                     PopupManager.s_instance = new PopupManager();
                 }
 
-                PopupManager popupManger = PopupManager.s_instance;
-                popupManger.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
+                PopupManager popupManager = PopupManager.s_instance;
+                popupManager.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
             }
         }
 
@@ -316,8 +316,8 @@ namespace ngui
                     PopupManager.s_instance = new PopupManager();
                 }
 
-                PopupManager popupManger = PopupManager.s_instance;
-                popupManger.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
+                PopupManager popupManager = PopupManager.s_instance;
+                popupManager.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
             }
         }
 
@@ -356,8 +356,8 @@ namespace ngui
                     PopupManager.s_instance = new PopupManager();
                 }
 
-                PopupManager popupManger = PopupManager.s_instance;
-                popupManger.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
+                PopupManager popupManager = PopupManager.s_instance;
+                popupManager.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
             }
         }
 
@@ -396,8 +396,8 @@ namespace ngui
                     PopupManager.s_instance = new PopupManager();
                 }
 
-                PopupManager popupManger = PopupManager.s_instance;
-                popupManger.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
+                PopupManager popupManager = PopupManager.s_instance;
+                popupManager.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
             }
         }
 
@@ -436,8 +436,8 @@ namespace ngui
                     PopupManager.s_instance = new PopupManager();
                 }
 
-                PopupManager popupManger = PopupManager.s_instance;
-                popupManger.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
+                PopupManager popupManager = PopupManager.s_instance;
+                popupManager.show<object>(notification, new haxe.lang.Null<bool>(true, true), closure);
             }
         }
 
