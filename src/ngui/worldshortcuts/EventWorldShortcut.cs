@@ -79,16 +79,16 @@ namespace ngui.worldshortcuts {
 			global::haxe.lang.Function listener = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(self, global::haxe.lang.Runtime.toString(@"onLeaderboardEvent"), ((int) (1184334620) ))) );
 			
 			{
-				global::model.system.LeaderboardSystem typeInstance = default(global::model.system.LeaderboardSystem);
+				global::model.system.LeaderboardSystem leaderboardSystem = default(global::model.system.LeaderboardSystem);
 				if (global::model.system.LeaderboardSystem.m_instance is null) {
 					global::model.system.LeaderboardSystem.m_instance = new global::model.system.LeaderboardSystem();
 				}
 				
-				typeInstance = global::model.system.LeaderboardSystem.m_instance;
+				leaderboardSystem = global::model.system.LeaderboardSystem.m_instance;
 				// The leaderboard singleton is created on first use so the listener can bind even
 				// before anything else has touched it. The dispose method must unbind this
 				// listener.
-				typeInstance.signaler.@bind(((global::haxe.lang.Function) (listener) ));
+				leaderboardSystem.signaler.@bind(((global::haxe.lang.Function) (listener) ));
 			}
 			
 			// The index given to each title is the id that updateTitle later passes to showTitle.
@@ -122,13 +122,13 @@ namespace ngui.worldshortcuts {
 			global::haxe.lang.Function listener = ((global::haxe.lang.Function) (new global::haxe.lang.Closure(this, global::haxe.lang.Runtime.toString(@"onLeaderboardEvent"), ((int) (1184334620) ))) );
 			
 			{
-				global::model.system.LeaderboardSystem typeInstance = default(global::model.system.LeaderboardSystem);
+				global::model.system.LeaderboardSystem leaderboardSystem = default(global::model.system.LeaderboardSystem);
 				if (global::model.system.LeaderboardSystem.m_instance is null) {
 					global::model.system.LeaderboardSystem.m_instance = new global::model.system.LeaderboardSystem();
 				}
 				
-				typeInstance = global::model.system.LeaderboardSystem.m_instance;
-				typeInstance.signaler.unbind(((global::haxe.lang.Function) (listener) ));
+				leaderboardSystem = global::model.system.LeaderboardSystem.m_instance;
+				leaderboardSystem.signaler.unbind(((global::haxe.lang.Function) (listener) ));
 			}
 			
 		}
@@ -181,13 +181,13 @@ namespace ngui.worldshortcuts {
 				// only for locations that have a POIComponent.
 				if (!( this.m_cachedRanks.exists(this.currentPOI) )) {
 					global::model.entity.ModelEntity worldLocation = default(global::model.entity.ModelEntity);
-					global::model.system.WorldSystem typeInstance = default(global::model.system.WorldSystem);
+					global::model.system.WorldSystem worldSystem = default(global::model.system.WorldSystem);
 					if (global::model.system.WorldSystem.m_instance is null) {
 						global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 					}
 					
-					typeInstance = global::model.system.WorldSystem.m_instance;
-					global::model.Result temp_component = typeInstance.getWorldLocation(this.currentPOI);
+					worldSystem = global::model.system.WorldSystem.m_instance;
+					global::model.Result temp_component = worldSystem.getWorldLocation(this.currentPOI);
 					switch (temp_component.index) {
 						case 0:
 						{
@@ -308,15 +308,15 @@ namespace ngui.worldshortcuts {
 					string iid = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(key2, @"next", ((int) (1224901875) ), ((global::haxe.root.Array) (default(global::haxe.root.Array)) )));
 					global::model.component.schedule.ScheduleEntry entry2 = ((global::model.component.schedule.ScheduleEntry) (data.get(iid).value) );
 					global::model.entity.ModelEntity worldLocation = default(global::model.entity.ModelEntity);
-					global::model.system.WorldSystem typeInstance1 = default(global::model.system.WorldSystem);
+					global::model.system.WorldSystem worldSystem = default(global::model.system.WorldSystem);
 					if (global::model.system.WorldSystem.m_instance is null) {
 						global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 					}
 					
-					typeInstance1 = global::model.system.WorldSystem.m_instance;
+					worldSystem = global::model.system.WorldSystem.m_instance;
 					// Any failed location lookup or rewards query aborts the whole search with
 					// that error, rather than skipping the bad entry.
-					global::model.Result temp_component1 = typeInstance1.getWorldLocation(iid);
+					global::model.Result temp_component1 = worldSystem.getWorldLocation(iid);
 					switch (temp_component1.index) {
 						case 0:
 						{
@@ -352,13 +352,13 @@ namespace ngui.worldshortcuts {
 					// default.
 					if (!( poiComponent is null )) {
 						bool hasRewards = default(bool);
-						global::model.system.POISystem typeInstance = default(global::model.system.POISystem);
+						global::model.system.POISystem poiSystem = default(global::model.system.POISystem);
 						if (global::model.system.POISystem.m_instance is null) {
 							global::model.system.POISystem.m_instance = new global::model.system.POISystem();
 						}
 						
-						typeInstance = global::model.system.POISystem.m_instance;
-						global::model.Result temp_component3 = typeInstance.hasRewardsToCollect(iid);
+						poiSystem = global::model.system.POISystem.m_instance;
+						global::model.Result temp_component3 = poiSystem.hasRewardsToCollect(iid);
 						switch (temp_component3.index) {
 							case 0:
 							{
@@ -481,14 +481,14 @@ namespace ngui.worldshortcuts {
 			}
 			
 			global::model.entity.ModelEntity worldLocation = default(global::model.entity.ModelEntity);
-			global::model.system.WorldSystem typeInstance = default(global::model.system.WorldSystem);
+			global::model.system.WorldSystem worldSystem = default(global::model.system.WorldSystem);
 			if (global::model.system.WorldSystem.m_instance is null) {
 				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			typeInstance = global::model.system.WorldSystem.m_instance;
+			worldSystem = global::model.system.WorldSystem.m_instance;
 			{
-				global::model.Result locationResult = typeInstance.getWorldLocation(iid);
+				global::model.Result locationResult = worldSystem.getWorldLocation(iid);
 				switch (locationResult.index) {
 					case 0:
 					{
@@ -535,14 +535,14 @@ namespace ngui.worldshortcuts {
 			
 			poiComponent = ((global::model.component.poi.POIComponent) (temp_component1) );
 			global::model.system.RequirementCheck reqResult = default(global::model.system.RequirementCheck);
-			global::model.system.RequirementSystem typeInstance1 = default(global::model.system.RequirementSystem);
+			global::model.system.RequirementSystem requirementSystem = default(global::model.system.RequirementSystem);
 			if (global::model.system.RequirementSystem.m_instance is null) {
 				global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
 			}
 			
-			typeInstance1 = global::model.system.RequirementSystem.m_instance;
+			requirementSystem = global::model.system.RequirementSystem.m_instance;
 			{
-				global::model.Result checkResult = typeInstance1.check(worldLocationComponent.unlockRequirements);
+				global::model.Result checkResult = requirementSystem.check(worldLocationComponent.unlockRequirements);
 				switch (checkResult.index) {
 					case 0:
 					{
@@ -625,14 +625,14 @@ namespace ngui.worldshortcuts {
 			}
 			
 			bool hasRewards = default(bool);
-			global::model.system.POISystem typeInstance2 = default(global::model.system.POISystem);
+			global::model.system.POISystem poiSystem = default(global::model.system.POISystem);
 			if (global::model.system.POISystem.m_instance is null) {
 				global::model.system.POISystem.m_instance = new global::model.system.POISystem();
 			}
 			
-			typeInstance2 = global::model.system.POISystem.m_instance;
+			poiSystem = global::model.system.POISystem.m_instance;
 			{
-				global::model.Result rewardsResult = typeInstance2.hasRewardsToCollect(iid);
+				global::model.Result rewardsResult = poiSystem.hasRewardsToCollect(iid);
 				switch (rewardsResult.index) {
 					case 0:
 					{
@@ -879,14 +879,14 @@ namespace ngui.worldshortcuts {
 			((global::UnityEngine.GameObject) (this.m_disabledGroup) ).SetActive(( this.m_activeGroup == this.m_disabledGroup ));
 			((global::UnityEngine.GameObject) (this.m_collectRewardsGroup) ).SetActive(( this.m_activeGroup == this.m_collectRewardsGroup ));
 			global::model.Faction faction = global::model.Faction.Human;
-			global::model.system.PlayerSystem typeInstance3 = default(global::model.system.PlayerSystem);
+			global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 			if (global::model.system.PlayerSystem.m_instance is null) {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			typeInstance3 = global::model.system.PlayerSystem.m_instance;
+			playerSystem = global::model.system.PlayerSystem.m_instance;
 			{
-				global::model.Result factionResult = typeInstance3.getFaction();
+				global::model.Result factionResult = playerSystem.getFaction();
 				switch (factionResult.index) {
 					case 0:
 					{
@@ -923,13 +923,13 @@ namespace ngui.worldshortcuts {
 			}
 			else {
 				global::model.entity.ModelEntity worldLocation = default(global::model.entity.ModelEntity);
-				global::model.system.WorldSystem typeInstance = default(global::model.system.WorldSystem);
+				global::model.system.WorldSystem worldSystem = default(global::model.system.WorldSystem);
 				if (global::model.system.WorldSystem.m_instance is null) {
 					global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 				}
 				
-				typeInstance = global::model.system.WorldSystem.m_instance;
-				global::model.Result temp_component = typeInstance.getWorldLocation(locationIID);
+				worldSystem = global::model.system.WorldSystem.m_instance;
+				global::model.Result temp_component = worldSystem.getWorldLocation(locationIID);
 				switch (temp_component.index) {
 					case 0:
 					{
@@ -974,13 +974,13 @@ namespace ngui.worldshortcuts {
 				
 				poiComponent = ((global::model.component.poi.POIComponent) (temp_component2) );
 				global::model.system.RequirementCheck reqResult = default(global::model.system.RequirementCheck);
-				global::model.system.RequirementSystem typeInstance1 = default(global::model.system.RequirementSystem);
+				global::model.system.RequirementSystem requirementSystem = default(global::model.system.RequirementSystem);
 				if (global::model.system.RequirementSystem.m_instance is null) {
 					global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
 				}
 				
-				typeInstance1 = global::model.system.RequirementSystem.m_instance;
-				global::model.Result temp_component3 = typeInstance1.check(worldLocationComponent.unlockRequirements);
+				requirementSystem = global::model.system.RequirementSystem.m_instance;
+				global::model.Result temp_component3 = requirementSystem.check(worldLocationComponent.unlockRequirements);
 				switch (temp_component3.index) {
 					case 0:
 					{
@@ -1001,13 +1001,13 @@ namespace ngui.worldshortcuts {
 				}
 				
 				bool hasRewards = default(bool);
-				global::model.system.POISystem typeInstance2 = default(global::model.system.POISystem);
+				global::model.system.POISystem poiSystem = default(global::model.system.POISystem);
 				if (global::model.system.POISystem.m_instance is null) {
 					global::model.system.POISystem.m_instance = new global::model.system.POISystem();
 				}
 				
-				typeInstance2 = global::model.system.POISystem.m_instance;
-				global::model.Result temp_component4 = typeInstance2.hasRewardsToCollect(locationIID);
+				poiSystem = global::model.system.POISystem.m_instance;
+				global::model.Result temp_component4 = poiSystem.hasRewardsToCollect(locationIID);
 				switch (temp_component4.index) {
 					case 0:
 					{
@@ -1087,13 +1087,13 @@ namespace ngui.worldshortcuts {
 			}
 			
 			global::model.entity.ModelEntity worldLocation = default(global::model.entity.ModelEntity);
-			global::model.system.WorldSystem typeInstance = default(global::model.system.WorldSystem);
+			global::model.system.WorldSystem worldSystem = default(global::model.system.WorldSystem);
 			if (global::model.system.WorldSystem.m_instance is null) {
 				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			typeInstance = global::model.system.WorldSystem.m_instance;
-			global::model.Result temp_component = typeInstance.getWorldLocation(locationIID);
+			worldSystem = global::model.system.WorldSystem.m_instance;
+			global::model.Result temp_component = worldSystem.getWorldLocation(locationIID);
 			switch (temp_component.index) {
 				case 0:
 				{
@@ -1138,13 +1138,13 @@ namespace ngui.worldshortcuts {
 			
 			poiComponent = ((global::model.component.poi.POIComponent) (temp_component2) );
 			global::model.system.RequirementCheck reqResult = default(global::model.system.RequirementCheck);
-			global::model.system.RequirementSystem typeInstance1 = default(global::model.system.RequirementSystem);
+			global::model.system.RequirementSystem requirementSystem = default(global::model.system.RequirementSystem);
 			if (global::model.system.RequirementSystem.m_instance is null) {
 				global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
 			}
 			
-			typeInstance1 = global::model.system.RequirementSystem.m_instance;
-			global::model.Result temp_component3 = typeInstance1.check(worldLocationComponent.unlockRequirements);
+			requirementSystem = global::model.system.RequirementSystem.m_instance;
+			global::model.Result temp_component3 = requirementSystem.check(worldLocationComponent.unlockRequirements);
 			switch (temp_component3.index) {
 				case 0:
 				{
@@ -1187,13 +1187,13 @@ namespace ngui.worldshortcuts {
 			
 			bool locked = !( tmp_requirement_unlocked );
 			bool hasRewards = false;
-			global::model.system.POISystem typeInstance2 = default(global::model.system.POISystem);
+			global::model.system.POISystem poiSystem = default(global::model.system.POISystem);
 			if (global::model.system.POISystem.m_instance is null) {
 				global::model.system.POISystem.m_instance = new global::model.system.POISystem();
 			}
 			
-			typeInstance2 = global::model.system.POISystem.m_instance;
-			global::model.Result temp_component4 = typeInstance2.hasRewardsToCollect(locationIID);
+			poiSystem = global::model.system.POISystem.m_instance;
+			global::model.Result temp_component4 = poiSystem.hasRewardsToCollect(locationIID);
 			switch (temp_component4.index) {
 				case 0:
 				{
@@ -1241,13 +1241,13 @@ namespace ngui.worldshortcuts {
 		public virtual global::model.Result updateTimeLeft() {
 			if (!( this.m_activeGroup == default(global::UnityEngine.GameObject) ) && !( global::haxe.lang.Runtime.refEquals(this.currentPOI, default(string)) )) {
 				global::model.entity.ModelEntity worldLocation = default(global::model.entity.ModelEntity);
-				global::model.system.WorldSystem typeInstance = default(global::model.system.WorldSystem);
+				global::model.system.WorldSystem worldSystem = default(global::model.system.WorldSystem);
 				if (global::model.system.WorldSystem.m_instance is null) {
 					global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 				}
 				
-				typeInstance = global::model.system.WorldSystem.m_instance;
-				global::model.Result temp_component = typeInstance.getWorldLocation(this.currentPOI);
+				worldSystem = global::model.system.WorldSystem.m_instance;
+				global::model.Result temp_component = worldSystem.getWorldLocation(this.currentPOI);
 				switch (temp_component.index) {
 					case 0:
 					{
@@ -1305,13 +1305,13 @@ namespace ngui.worldshortcuts {
 				}
 				
 				if (tmp_component_path_closed) {
-					global::model.system.WorldSystem typeInstance1 = default(global::model.system.WorldSystem);
+					global::model.system.WorldSystem worldSystem1 = default(global::model.system.WorldSystem);
 					if (global::model.system.WorldSystem.m_instance is null) {
 						global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 					}
 					
-					typeInstance1 = global::model.system.WorldSystem.m_instance;
-					global::model.Result temp_component2 = typeInstance1.getPOITimeTilOpen(this.currentPOI);
+					worldSystem1 = global::model.system.WorldSystem.m_instance;
+					global::model.Result temp_component2 = worldSystem1.getPOITimeTilOpen(this.currentPOI);
 					switch (temp_component2.index) {
 						case 0:
 						{
@@ -1363,13 +1363,13 @@ namespace ngui.worldshortcuts {
 					label.text = global::utils.LocaleUtils.translate(((int) (hash) ), ((global::haxe.root.Array<object>) (parameters) ));
 				}
 				else {
-					global::model.system.WorldSystem typeInstance2 = default(global::model.system.WorldSystem);
+					global::model.system.WorldSystem worldSystem2 = default(global::model.system.WorldSystem);
 					if (global::model.system.WorldSystem.m_instance is null) {
 						global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 					}
 					
-					typeInstance2 = global::model.system.WorldSystem.m_instance;
-					global::model.Result temp_component4 = typeInstance2.getPOITimeRemaining(this.currentPOI);
+					worldSystem2 = global::model.system.WorldSystem.m_instance;
+					global::model.Result temp_component4 = worldSystem2.getPOITimeRemaining(this.currentPOI);
 					switch (temp_component4.index) {
 						case 0:
 						{
@@ -1470,13 +1470,13 @@ namespace ngui.worldshortcuts {
 			// the 0, the rank field shows the no-rank text.
 			this.m_cachedRanks.set(locationIID, 0);
 			global::model.network.ServerRequest request = global::model.network.ServerRequest.POILeaderboardGetRank(locationIID);
-			global::model.network.ServerDispatcher typeInstance = default(global::model.network.ServerDispatcher);
+			global::model.network.ServerDispatcher serverDispatcher = default(global::model.network.ServerDispatcher);
 			if (global::model.network.ServerDispatcher.m_instance is null) {
 				global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 			}
 			
-			typeInstance = global::model.network.ServerDispatcher.m_instance;
-			typeInstance.dispatch(((global::model.network.ServerRequest) (request) ), default(global::haxe.lang.Null<bool>));
+			serverDispatcher = global::model.network.ServerDispatcher.m_instance;
+			serverDispatcher.dispatch(((global::model.network.ServerRequest) (request) ), default(global::haxe.lang.Null<bool>));
 			return global::model.Nothing.Success;
 		}
 		
@@ -1577,13 +1577,13 @@ namespace ngui.worldshortcuts {
 		
 		public override global::model.Result isRelevant(string poiID) {
 			global::model.entity.ModelEntity worldLocation = default(global::model.entity.ModelEntity);
-			global::model.system.WorldSystem typeInstance = default(global::model.system.WorldSystem);
+			global::model.system.WorldSystem worldSystem = default(global::model.system.WorldSystem);
 			if (global::model.system.WorldSystem.m_instance is null) {
 				global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
 			}
 			
-			typeInstance = global::model.system.WorldSystem.m_instance;
-			global::model.Result temp_component = typeInstance.getWorldLocation(poiID);
+			worldSystem = global::model.system.WorldSystem.m_instance;
+			global::model.Result temp_component = worldSystem.getWorldLocation(poiID);
 			switch (temp_component.index) {
 				case 0:
 				{
