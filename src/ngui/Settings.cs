@@ -52,15 +52,15 @@ namespace ngui
 			// The activity indicator is shown before any request goes out. Nothing in this method
 			// hides it, so the follow-up callback path has to.
 			global::ui.ActivityIndicator.show();
-			global::model.network.ServerDispatcher d = null;
+			global::model.network.ServerDispatcher serverDispatcher = null;
 			if (( global::model.network.ServerDispatcher.m_instance == null )){
 				global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 			}
 			
-			d = global::model.network.ServerDispatcher.m_instance;
+			serverDispatcher = global::model.network.ServerDispatcher.m_instance;
 			// The logout has to be dispatched before drain is called below. If the order is
 			// swapped, drain is handed a queue that does not yet contain the logout.
-			d.dispatch(global::model.network.ServerRequest.PlayerLogout, default(global::haxe.lang.Null<bool>));
+			serverDispatcher.dispatch(global::model.network.ServerRequest.PlayerLogout, default(global::haxe.lang.Null<bool>));
 			global::haxe.lang.Function onLogoutCompleted = new global::ngui.Settings_logoutThenLogin_348__Fun(((string[]) (nextPlayerID1) ), ((bool) (logoutOfPAPI) ), ((global::model.Faction) (factionToDisplay) ), ((global::haxe.lang.Function) (__return) ));
 			global::model.network.ServerDispatcher d1 = null;
 			if (( global::model.network.ServerDispatcher.m_instance == null )){
@@ -269,13 +269,13 @@ namespace ngui
 			global::ngui.Checkbox this3 = new global::ngui.Checkbox(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("checkboxMusic")) ).gameObject) ), new global::haxe.lang.Closure(this, "onMusicCheck", 1316840418));
 			global::ngui.Checkbox this4 = this3;
 			this.m_musicCheckbox = ((global::ngui.Checkbox) (this4) );
-			global::preferences.PreferencesManager b = null;
+			global::preferences.PreferencesManager preferencesManager = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			b = global::preferences.PreferencesManager.m_instance;
-			bool a = b.getMuteMusic();
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
+			bool a = preferencesManager.getMuteMusic();
 			bool value = !a;
 			this.m_musicCheckbox.m_toggle.value = ((bool) (value) );
 			this.m_musicLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("musicField")) ), typeof(global::UILabel))) );
@@ -283,13 +283,13 @@ namespace ngui
 			global::ngui.Checkbox this5 = new global::ngui.Checkbox(((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("checkboxSounds")) ).gameObject) ), new global::haxe.lang.Closure(this, "onSoundsCheck", 896611973));
 			global::ngui.Checkbox this6 = this5;
 			this.m_soundsCheckbox = ((global::ngui.Checkbox) (this6) );
-			global::preferences.PreferencesManager d = null;
+			global::preferences.PreferencesManager preferencesManager1 = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			d = global::preferences.PreferencesManager.m_instance;
-			bool c = d.getMuteSounds();
+			preferencesManager1 = global::preferences.PreferencesManager.m_instance;
+			bool c = preferencesManager1.getMuteSounds();
 			bool value1 = !c;
 			this.m_soundsCheckbox.m_toggle.value = ((bool) (value1) );
 			this.m_soundsLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("soundsField")) ), typeof(global::UILabel))) );
@@ -378,15 +378,15 @@ namespace ngui
 			e = global::preferences.PreferencesManager.m_instance;
 			bool powerSave = e.getPowerSave();
 			this.m_powerSaveCheckbox.setTabPressed(((bool) (powerSave) ));
-			global::model.system.ClientSystem f = null;
+			global::model.system.ClientSystem clientSystem = null;
 			if (( global::model.system.ClientSystem.m_instance == null )){
 				global::model.system.ClientSystem.m_instance = new global::model.system.ClientSystem();
 			}
 			
-			f = global::model.system.ClientSystem.m_instance;
+			clientSystem = global::model.system.ClientSystem.m_instance;
 			// The power-save toggle is enabled only when usingMetal() returns true. On other
 			// devices the control stays in whatever state the saved preference gave it.
-			bool mobileConfigurationDevice = f.usingMetal();
+			bool mobileConfigurationDevice = clientSystem.usingMetal();
 			this.m_powerSaveCheckbox.enable(((bool) (mobileConfigurationDevice) ));
 			global::ngui.Button this15 = new global::ngui.Button(this.m_mainGroup, "btnRedeem", new global::haxe.lang.Closure(this, "onRedeemClick", 1928679533), default(global::ngui.ButtonToggleType));
 			global::ngui.Button this16 = this15;
@@ -486,13 +486,13 @@ namespace ngui
 		
 		public   global::model.Result onMusicCheck(bool @checked)
 		{
-			global::preferences.PreferencesManager b = null;
+			global::preferences.PreferencesManager preferencesManager = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			b = global::preferences.PreferencesManager.m_instance;
-			b.setMuteMusic(!((bool) (@checked) ));
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
+			preferencesManager.setMuteMusic(!((bool) (@checked) ));
 			global::model.Result a = this.update();
 			switch (a.index){
 				case 0:
@@ -519,13 +519,13 @@ namespace ngui
 		
 		public   global::model.Result onSoundsCheck(bool @checked)
 		{
-			global::preferences.PreferencesManager b = null;
+			global::preferences.PreferencesManager preferencesManager = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			b = global::preferences.PreferencesManager.m_instance;
-			b.setMuteSounds(!((bool) (@checked) ));
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
+			preferencesManager.setMuteSounds(!((bool) (@checked) ));
 			global::model.Result a = this.update();
 			switch (a.index){
 				case 0:
@@ -557,13 +557,13 @@ namespace ngui
 		public   global::model.Result onClickPowerSave()
 		{
 			bool powerSave = this.m_powerSaveCheckbox.isChecked();
-			global::model.system.ClientSystem b = null;
+			global::model.system.ClientSystem clientSystem = null;
 			if (( global::model.system.ClientSystem.m_instance == null )){
 				global::model.system.ClientSystem.m_instance = new global::model.system.ClientSystem();
 			}
 			
-			b = global::model.system.ClientSystem.m_instance;
-			bool mobileConfigurationDevice = b.usingMetal();
+			clientSystem = global::model.system.ClientSystem.m_instance;
+			bool mobileConfigurationDevice = clientSystem.usingMetal();
 			// a2 is true only on a device that is not using Metal and where power save is being
 			// turned off. That case is logged as an error, but the preference is still saved
 			// below.
@@ -582,13 +582,13 @@ namespace ngui
 				global::logging.Logging.getLogger(default(string)).log(global::logging.Level.ERROR, "Should not be trying to turn off Power Save Mode on a non-metal device.", ((object) (__temp_ExpressionFieldevent1188790627) ), new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onClickPowerSave", "ngui.Settings", "Settings.hx"}, new int[]{1981972957}, new double[]{((double) (256) )}));
 			}
 			
-			global::preferences.PreferencesManager i = null;
+			global::preferences.PreferencesManager preferencesManager = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			i = global::preferences.PreferencesManager.m_instance;
-			i.setPowerSave(((bool) (powerSave) ));
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
+			preferencesManager.setPowerSave(((bool) (powerSave) ));
 			global::model.Result b1 = this.update();
 			switch (b1.index){
 				case 0:
@@ -757,26 +757,26 @@ namespace ngui
 		{
 			global::ngui.Settings _gthis = this;
 			global::ui.ActivityIndicator.show();
-			global::account.AccountManager b = null;
+			global::account.AccountManager accountManager = null;
 			if (( global::account.AccountManager.m_instance == null )){
 				global::account.AccountManager.m_instance = new global::account.AccountManager();
 			}
 			
-			b = global::account.AccountManager.m_instance;
-			global::model.network.ServerDispatcher c = null;
+			accountManager = global::account.AccountManager.m_instance;
+			global::model.network.ServerDispatcher serverDispatcher = null;
 			if (( global::model.network.ServerDispatcher.m_instance == null )){
 				global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 			}
 			
-			c = global::model.network.ServerDispatcher.m_instance;
-			c.dispatch(global::model.network.ServerRequest.AccountAlias(b.nextAccessToken), default(global::haxe.lang.Null<bool>));
-			global::account.AccountManager d = null;
+			serverDispatcher = global::model.network.ServerDispatcher.m_instance;
+			serverDispatcher.dispatch(global::model.network.ServerRequest.AccountAlias(accountManager.nextAccessToken), default(global::haxe.lang.Null<bool>));
+			global::account.AccountManager accountManager1 = null;
 			if (( global::account.AccountManager.m_instance == null )){
 				global::account.AccountManager.m_instance = new global::account.AccountManager();
 			}
 			
-			d = global::account.AccountManager.m_instance;
-			global::hsl.Signaler<object> h = d.signaler;
+			accountManager1 = global::account.AccountManager.m_instance;
+			global::hsl.Signaler<object> h = accountManager1.signaler;
 			global::haxe.lang.Function f;
 			// The filter function is stateless, so a single instance is cached in __hx_current and
 			// reused across calls.
@@ -952,14 +952,14 @@ namespace ngui
 		/// </summary>
 		public   global::model.Result onFactionClick()
 		{
-			global::account.AccountManager b = null;
+			global::account.AccountManager accountManager = null;
 			if (( global::account.AccountManager.m_instance == null )){
 				global::account.AccountManager.m_instance = new global::account.AccountManager();
 			}
 			
-			b = global::account.AccountManager.m_instance;
+			accountManager = global::account.AccountManager.m_instance;
 			// Anonymous players cannot switch. Confirming the prompt goes to onCreateAccount.
-			bool a = b.isAnonymous();
+			bool a = accountManager.isAnonymous();
 			if (a){
 				global::model.component.locale.LocaleComponent _gthis = global::ngui.Locale.m_template;
 				if (( ( global::ngui.Locale.m_template == null ) )){
@@ -1318,13 +1318,13 @@ namespace ngui
 		/// </summary>
 		public   global::model.Result setLanguage(global::model.Language language)
 		{
-			global::preferences.PreferencesManager b = null;
+			global::preferences.PreferencesManager preferencesManager = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			b = global::preferences.PreferencesManager.m_instance;
-			bool languageChanged = b.setLanguage(((global::model.Language) (language) ));
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
+			bool languageChanged = preferencesManager.setLanguage(((global::model.Language) (language) ));
 			if (languageChanged){
 				global::controller.gamemode.RootGameMode.gotoInitial(global::controller.gamemode.InterstitialType.PostcardInterstitial(((global::model.Faction) (this.m_faction) ), null, null), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			}
@@ -1471,25 +1471,25 @@ namespace ngui
 			bool a1 = level >= 4;
 			bool a2 = false;
 			if (a1){
-				global::account.AccountManager b = null;
+				global::account.AccountManager accountManager = null;
 				if (( global::account.AccountManager.m_instance == null )){
 					global::account.AccountManager.m_instance = new global::account.AccountManager();
 				}
 				
-				b = global::account.AccountManager.m_instance;
-				a2 = b.isAnonymous();
+				accountManager = global::account.AccountManager.m_instance;
+				a2 = accountManager.isAnonymous();
 			}
 			
 			bool a3 = a1 && a2;
 			this.m_accountTooltip.SetActive(((( this.m_mode == global::ngui.SettingsMode.Main ) ) && a3));
 			int musicCaption = default(int);
-			global::preferences.PreferencesManager c = null;
+			global::preferences.PreferencesManager preferencesManager = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			c = global::preferences.PreferencesManager.m_instance;
-			bool muteMusic = c.getMuteMusic();
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
+			bool muteMusic = preferencesManager.getMuteMusic();
 			if (muteMusic){
 				global::model.component.locale.LocaleComponent template = global::ngui.Locale.m_template;
 				if (( ( global::ngui.Locale.m_template == null ) )){
@@ -1553,13 +1553,13 @@ namespace ngui
 			
 			this.m_musicLabel.text = global::utils.LocaleUtils.translate(((int) (musicCaption) ), null);
 			int soundsCaption = default(int);
-			global::preferences.PreferencesManager d = null;
+			global::preferences.PreferencesManager preferencesManager1 = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			d = global::preferences.PreferencesManager.m_instance;
-			bool muteSounds = d.getMuteSounds();
+			preferencesManager1 = global::preferences.PreferencesManager.m_instance;
+			bool muteSounds = preferencesManager1.getMuteSounds();
 			if (muteSounds){
 				global::model.component.locale.LocaleComponent template2 = global::ngui.Locale.m_template;
 				if (( ( global::ngui.Locale.m_template == null ) )){
