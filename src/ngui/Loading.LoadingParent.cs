@@ -487,13 +487,13 @@ namespace ngui
         {
             global::model.entity.ModelEntity a = default(global::model.entity.ModelEntity);
             global::model.Result b = default(global::model.Result);
-            global::model.system.PlayerSystem c = default(global::model.system.PlayerSystem);
+            global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
             if (global::model.system.PlayerSystem.m_instance == null)
             {
                 global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
             }
 
-            c = global::model.system.PlayerSystem.m_instance;
+            playerSystem = global::model.system.PlayerSystem.m_instance;
             b = ((global::model.Result) (((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer()) );
             switch (((int) (b.index) ))
             {
@@ -598,14 +598,14 @@ namespace ngui
             // Human is only a placeholder, because a failed faction query returns an error before
             // it is used.
             global::model.Faction w = ((global::model.Faction) (global::model.Faction.Human) );
-            global::model.system.PlayerSystem x = default(global::model.system.PlayerSystem);
+            global::model.system.PlayerSystem playerSystem1 = default(global::model.system.PlayerSystem);
             if (global::model.system.PlayerSystem.m_instance == null)
             {
                 global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
             }
 
-            x = global::model.system.PlayerSystem.m_instance;
-            global::model.Result y = ((global::model.Result) (x.getFaction()) );
+            playerSystem1 = global::model.system.PlayerSystem.m_instance;
+            global::model.Result y = ((global::model.Result) (playerSystem1.getFaction()) );
             switch (((int) (y.index) ))
             {
                 case 0:
