@@ -693,11 +693,11 @@ namespace ngui.guild
 			// unparsable minimum level depends on getInt.
 			ServerRequest d = ServerRequest.GuildCreate(this._g.m_settingsGroup.nameTextEntry.getText(), this._g.m_settingsGroup.descriptionTextEntry.getText(), this._g.m_settingsGroup.motdTextEntry.getText(), this._g.m_settingsGroup.minLevelTextEntry.getInt(), this._g.m_settingsGroup.getSelectedRecruitmentStatus(), this._g.m_settingsGroup.language);
 			ServerDispatcher.m_instance = ( ( ServerDispatcher.m_instance == null ) ? (new ServerDispatcher()) : (ServerDispatcher.m_instance) );
-			ServerDispatcher l = ServerDispatcher.m_instance;
-			l.dispatch(d, default(haxe.lang.Null<bool>));
+			ServerDispatcher serverDispatcher = ServerDispatcher.m_instance;
+			serverDispatcher.dispatch(d, default(haxe.lang.Null<bool>));
 			GuildSystem.m_instance = ( ( GuildSystem.m_instance == null ) ? (new GuildSystem()) : (GuildSystem.m_instance) );
-			GuildSystem l1 = GuildSystem.m_instance;
-			global::hsl.Signaler<object> s = l1.signaler;
+			GuildSystem guildSystem = GuildSystem.m_instance;
+			global::hsl.Signaler<object> s = guildSystem.signaler;
 			// The listener is subscribed after the request is dispatched; this relies on the
 			// response being delivered asynchronously, later than this call.
 			Function f = new Guild_createGuild_399__Fun_0(this._g);
