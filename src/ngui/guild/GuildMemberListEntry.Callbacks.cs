@@ -214,14 +214,14 @@ namespace ngui.guild{
 				// them.
 				if (string.Equals(playerId, this._g.playerInfo.id)) {
 					model.Result playerGuild;
-					model.system.GuildSystem m_instance = null;
+					model.system.GuildSystem guildSystem = null;
 					// GuildSystem is created on first use and shared afterwards.
 					if (( model.system.GuildSystem.m_instance == null )) {
 						model.system.GuildSystem.m_instance = new model.system.GuildSystem();
 					}
 					
-					m_instance = model.system.GuildSystem.m_instance;
-					playerGuild = m_instance.getPlayerGuild();
+					guildSystem = model.system.GuildSystem.m_instance;
+					playerGuild = guildSystem.getPlayerGuild();
 					switch (playerGuild.index) {
 		            // Failing to get the player's guild is reported through ErrorGameMode, and the
 		            // event still counts as handled.
