@@ -1109,9 +1109,9 @@ namespace ngui {
 					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				controller.gamemode.GameModeController s_instance = controller.gamemode.GameModeController.s_instance;
+				controller.gamemode.GameModeController gameModeController = controller.gamemode.GameModeController.s_instance;
 				global::System.Type worldModeType = typeof(controller.gamemode.WorldMapGameMode);
-				object _g = s_instance.getCurrentModeOfType<object>(worldModeType);
+				object _g = gameModeController.getCurrentModeOfType<object>(worldModeType);
 				global::controller.gamemode.WorldMapGameMode worldMapGameMode = ( (global::controller.gamemode.WorldMapGameMode) (_g) );
 				if (((global::controller.gamemode.WorldMapGameMode) (worldMapGameMode) ) != null) {
 					((ngui.WorldTab) (worldMapGameMode.tabUI) ).hide.pop();
