@@ -87,9 +87,9 @@ namespace ngui {
 				}
 				
 				#line 44 "Source/ngui/AlertViewModel.hx"
-				global::model.system.ClientSystem ref1 = global::model.system.ClientSystem.m_instance;
+				global::model.system.ClientSystem clientSystem = global::model.system.ClientSystem.m_instance;
 				#line 45 "Source/ngui/AlertViewModel.hx"
-				ref1.signaler.bind(onClientEvent);
+				clientSystem.signaler.bind(onClientEvent);
 			}
 		}
 		

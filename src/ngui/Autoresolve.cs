@@ -132,9 +132,9 @@ namespace ngui {
 				}
 				
 				#line 52 "Source/ngui/Autoresolve.hx"
-				global::ui.UIManager @ref = global::ui.UIManager.s_instance;
+				global::ui.UIManager uiManager = global::ui.UIManager.s_instance;
 				#line 53 "Source/ngui/Autoresolve.hx"
-				@ref.widgetHideSemaphore.push();
+				uiManager.widgetHideSemaphore.push();
 				#line 55 "Source/ngui/Autoresolve.hx"
 				global::System.Type worldmodeType = typeof(global::controller.gamemode.WorldMapGameMode);
 				#line 56 "Source/ngui/Autoresolve.hx"
@@ -144,9 +144,9 @@ namespace ngui {
 				}
 				
 				#line 58 "Source/ngui/Autoresolve.hx"
-				global::controller.gamemode.GameModeController ref1 = global::controller.gamemode.GameModeController.s_instance;
+				global::controller.gamemode.GameModeController gameModeController = global::controller.gamemode.GameModeController.s_instance;
 				#line 59 "Source/ngui/Autoresolve.hx"
-				object mode = ref1.getCurrentModeOfType<object>(worldmodeType);
+				object mode = gameModeController.getCurrentModeOfType<object>(worldmodeType);
 				#line 60 "Source/ngui/Autoresolve.hx"
 				global::controller.gamemode.WorldMapGameMode worldmap = ( (global::controller.gamemode.WorldMapGameMode) (mode) );
 				#line 61 "Source/ngui/Autoresolve.hx"
@@ -434,10 +434,10 @@ namespace ngui {
 				}
 				
 				#line 248 "Source/ngui/Autoresolve.hx"
-				PopupManager @ref = PopupManager.s_instance;
+				PopupManager popupManager = PopupManager.s_instance;
 				#line 249 "Source/ngui/Autoresolve.hx"
 				// Existing popups are cleared first so the rewards popup is the only modal.
-				@ref.clear();
+				popupManager.clear();
 				#line 251 "Source/ngui/Autoresolve.hx"
 				global::ngui.QuickFightRewards popup = new global::ngui.QuickFightRewards(this.m_totalScore, @return, missionComponent1, quests, new global::ngui.Autoresolve_showRewards_192__Fun(dailymissionComplete, _g));
 				#line 252 "Source/ngui/Autoresolve.hx"
@@ -449,9 +449,9 @@ namespace ngui {
 				}
 				
 				#line 255 "Source/ngui/Autoresolve.hx"
-				PopupManager ref1 = PopupManager.s_instance;
+				PopupManager popupManager1 = PopupManager.s_instance;
 				#line 256 "Source/ngui/Autoresolve.hx"
-				ref1.showModal(popup, default(haxe.lang.Null<bool>), onFinished1);
+				popupManager1.showModal(popup, default(haxe.lang.Null<bool>), onFinished1);
 				#line 258 "Source/ngui/Autoresolve.hx"
 				global::System.Type metaModeType = typeof(global::controller.gamemode.MetaGameMode);
 				#line 259 "Source/ngui/Autoresolve.hx"
@@ -461,9 +461,9 @@ namespace ngui {
 				}
 				
 				#line 261 "Source/ngui/Autoresolve.hx"
-				global::controller.gamemode.GameModeController ref2 = global::controller.gamemode.GameModeController.s_instance;
+				global::controller.gamemode.GameModeController gameModeController = global::controller.gamemode.GameModeController.s_instance;
 				#line 262 "Source/ngui/Autoresolve.hx"
-				object mode = ref2.getCurrentModeOfType<object>(metaModeType);
+				object mode = gameModeController.getCurrentModeOfType<object>(metaModeType);
 				#line 263 "Source/ngui/Autoresolve.hx"
 				global::controller.gamemode.MetaGameMode metaMode = ( (global::controller.gamemode.MetaGameMode) (mode) );
 				#line 264 "Source/ngui/Autoresolve.hx"
