@@ -62,11 +62,11 @@ namespace ngui.worldshortcuts {
         }
         
         /// <summary>
-        /// The shared locale template is loaded lazily. If the load fails, FORLOOP stays null, and
+        /// The shared locale template is loaded lazily. If the load fails, locale stays null, and
         /// reading the tab title from it would then throw.
         /// </summary>
         public static void __hx_ctor_ngui_worldshortcuts_GuildWorldShortcut(global::ngui.worldshortcuts.GuildWorldShortcut __temp_me1258, global::ngui.WorldTab tab, global::UnityEngine.GameObject gameObject) {
-            global::model.component.locale.LocaleComponent FORLOOP;
+            global::model.component.locale.LocaleComponent locale;
             if ((global::ngui.Locale.m_template == null)) {
                 global::model.Result _g = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                 switch (_g.index) {
@@ -89,8 +89,8 @@ namespace ngui.worldshortcuts {
                 
             }
             
-            FORLOOP = global::ngui.Locale.m_template;
-            global::ngui.worldshortcuts.WorldShortcut.__hx_ctor_ngui_worldshortcuts_WorldShortcut(__temp_me1258, tab, gameObject, FORLOOP.world_tab_shortcut_guild_raid);
+            locale = global::ngui.Locale.m_template;
+            global::ngui.worldshortcuts.WorldShortcut.__hx_ctor_ngui_worldshortcuts_WorldShortcut(__temp_me1258, tab, gameObject, locale.world_tab_shortcut_guild_raid);
             __temp_me1258.m_jewel = global::utils.UnityUtils.findGameObject(gameObject, "notification");
             __temp_me1258.m_timerField = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(gameObject, "Checkmark/enabledGroup/dataGroup/timerField", typeof(global::UILabel))) );
             __temp_me1258.m_rankField = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(gameObject, "Checkmark/enabledGroup/dataGroup/rankField", typeof(global::UILabel))) );
@@ -145,13 +145,13 @@ namespace ngui.worldshortcuts {
             // The guild popup reports its result to ErrorGameMode.onResult rather than back to
             // this tab.
             global::haxe.lang.Function modalCallback = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
-            global::ngui.PopupManager FORLOOP;
+            global::ngui.PopupManager popupManager;
             if ((global::ngui.PopupManager.s_instance == null)) {
                 global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
             }
             
-            FORLOOP = global::ngui.PopupManager.s_instance;
-            FORLOOP.showModal(guild, default(global::haxe.lang.Null<bool>), modalCallback);
+            popupManager = global::ngui.PopupManager.s_instance;
+            popupManager.showModal(guild, default(global::haxe.lang.Null<bool>), modalCallback);
             return global::model.Nothing.Success;
         }
         
@@ -161,13 +161,13 @@ namespace ngui.worldshortcuts {
         /// </summary>
         public override global::model.Result onTabExpandedClick() {
             global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-            global::model.system.GuildSystem FORLOOP;
+            global::model.system.GuildSystem guildSystem;
             if ((global::model.system.GuildSystem.m_instance == null)) {
                 global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
             }
             
-            FORLOOP = global::model.system.GuildSystem.m_instance;
-            global::model.Result _g = FORLOOP.getPlayerGuild();
+            guildSystem = global::model.system.GuildSystem.m_instance;
+            global::model.Result _g = guildSystem.getPlayerGuild();
             switch (_g.index) {
                 case 0:
                 {
@@ -241,13 +241,13 @@ namespace ngui.worldshortcuts {
             }
             else {
                 global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-                global::model.system.GuildSystem FORLOOP;
+                global::model.system.GuildSystem guildSystem;
                 if ((global::model.system.GuildSystem.m_instance == null)) {
                     global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
                 }
                 
-                FORLOOP = global::model.system.GuildSystem.m_instance;
-                global::model.Result _g = FORLOOP.getPlayerGuild();
+                guildSystem = global::model.system.GuildSystem.m_instance;
+                global::model.Result _g = guildSystem.getPlayerGuild();
                 switch (_g.index) {
                     case 0:
                     {
@@ -281,13 +281,13 @@ namespace ngui.worldshortcuts {
         
         public override global::model.Result getDefaultPOI() {
             global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-            global::model.system.GuildSystem FORLOOP;
+            global::model.system.GuildSystem guildSystem;
             if ((global::model.system.GuildSystem.m_instance == null)) {
                 global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
             }
             
-            FORLOOP = global::model.system.GuildSystem.m_instance;
-            global::model.Result _g = FORLOOP.getPlayerGuild();
+            guildSystem = global::model.system.GuildSystem.m_instance;
+            global::model.Result _g = guildSystem.getPlayerGuild();
             switch (_g.index) {
                 case 0:
                 {
@@ -322,13 +322,13 @@ namespace ngui.worldshortcuts {
                     guildPOIProgression = result1;
                 }
                 
-                global::model.system.RaidSystem FORLOOP1;
+                global::model.system.RaidSystem raidSystem;
                 if ((global::model.system.RaidSystem.m_instance == null)) {
                     global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                 }
                 
-                FORLOOP1 = global::model.system.RaidSystem.m_instance;
-                global::model.Result _g1 = FORLOOP1.getActiveRaidPOI();
+                raidSystem = global::model.system.RaidSystem.m_instance;
+                global::model.Result _g1 = raidSystem.getActiveRaidPOI();
                 switch (_g1.index) {
                     case 0:
                     {
@@ -353,13 +353,13 @@ namespace ngui.worldshortcuts {
                 if (global::System.String.Equals(default(string), poiID)) {
                     int highestRequiredLevel = 0;
                     global::haxe.root.Array<object> locations = default(global::haxe.root.Array<object>);
-                    global::model.system.WorldSystem FORLOOP2;
+                    global::model.system.WorldSystem worldSystem;
                     if ((global::model.system.WorldSystem.m_instance == null)) {
                         global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
                     }
                     
-                    FORLOOP2 = global::model.system.WorldSystem.m_instance;
-                    global::model.Result _g2 = FORLOOP2.getWorldLocations();
+                    worldSystem = global::model.system.WorldSystem.m_instance;
+                    global::model.Result _g2 = worldSystem.getWorldLocations();
                     switch (_g2.index) {
                         case 0:
                         {
@@ -399,13 +399,13 @@ namespace ngui.worldshortcuts {
                             
                             if ((raidPOI != null)) {
                                 bool isOpenToRewardsFlag = false;
-                                global::model.system.POISystem FORLOOP3;
+                                global::model.system.POISystem poiSystem;
                                 if ((global::model.system.POISystem.m_instance == null)) {
                                     global::model.system.POISystem.m_instance = new global::model.system.POISystem();
                                 }
                                 
-                                FORLOOP3 = global::model.system.POISystem.m_instance;
-                                global::model.Result _g4 = FORLOOP3.hasRewardsToCollect(location.instanceID);
+                                poiSystem = global::model.system.POISystem.m_instance;
+                                global::model.Result _g4 = poiSystem.hasRewardsToCollect(location.instanceID);
                                 switch (_g4.index) {
                                     case 0:
                                     {
@@ -444,13 +444,13 @@ namespace ngui.worldshortcuts {
                                 }
                                 
                                 global::model.system.RequirementCheck reqCheck = default(global::model.system.RequirementCheck);
-                                global::model.system.RequirementSystem FORLOOP4;
+                                global::model.system.RequirementSystem requirementSystem;
                                 if ((global::model.system.RequirementSystem.m_instance == null)) {
                                     global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
                                 }
                                 
-                                FORLOOP4 = global::model.system.RequirementSystem.m_instance;
-                                global::model.Result _g5 = FORLOOP4.check(geoComponent.unlockRequirements);
+                                requirementSystem = global::model.system.RequirementSystem.m_instance;
+                                global::model.Result _g5 = requirementSystem.check(geoComponent.unlockRequirements);
                                 switch (_g5.index) {
                                     case 0:
                                     {
@@ -485,13 +485,13 @@ namespace ngui.worldshortcuts {
                                 // level comparison.
                                 if (tmp) {
                                     int requiredLevel = 0;
-                                    global::model.system.RequirementSystem FORLOOP5;
+                                    global::model.system.RequirementSystem requirementSystem1;
                                     if ((global::model.system.RequirementSystem.m_instance == null)) {
                                         global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
                                     }
                                     
-                                    FORLOOP5 = global::model.system.RequirementSystem.m_instance;
-                                    global::model.Result _g7 = FORLOOP5.getMinLevelRequired(geoComponent.unlockRequirements);
+                                    requirementSystem1 = global::model.system.RequirementSystem.m_instance;
+                                    global::model.Result _g7 = requirementSystem1.getMinLevelRequired(geoComponent.unlockRequirements);
                                     switch (_g7.index) {
                                         case 0:
                                         {
@@ -532,13 +532,13 @@ namespace ngui.worldshortcuts {
             // template ID. If it is not found either, the result is a success with null.
             if (global::System.String.Equals(poiID, default(string))) {
                 global::model.entity.ModelEntity startingLocation = default(global::model.entity.ModelEntity);
-                global::model.system.WorldSystem FORLOOP6;
+                global::model.system.WorldSystem worldSystem;
                 if ((global::model.system.WorldSystem.m_instance == null)) {
                     global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
                 }
                 
-                FORLOOP6 = global::model.system.WorldSystem.m_instance;
-                global::model.Result _g8 = FORLOOP6.getWorldLocationByTemplateID("poi_los_angeles");
+                worldSystem = global::model.system.WorldSystem.m_instance;
+                global::model.Result _g8 = worldSystem.getWorldLocationByTemplateID("poi_los_angeles");
                 switch (_g8.index) {
                     case 0:
                     {
@@ -624,13 +624,13 @@ namespace ngui.worldshortcuts {
             }
             
             global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-            global::model.system.GuildSystem FORLOOP;
+            global::model.system.GuildSystem guildSystem;
             if ((global::model.system.GuildSystem.m_instance == null)) {
                 global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
             }
             
-            FORLOOP = global::model.system.GuildSystem.m_instance;
-            global::model.Result _g1 = FORLOOP.getPlayerGuild();
+            guildSystem = global::model.system.GuildSystem.m_instance;
+            global::model.Result _g1 = guildSystem.getPlayerGuild();
             switch (_g1.index) {
                 case 0:
                 {
@@ -649,12 +649,12 @@ namespace ngui.worldshortcuts {
             }
             
             global::model.entity.ModelEntity world = default(global::model.entity.ModelEntity);
-            global::model.system.WorldSystem FORLOOP1;
+            global::model.system.WorldSystem worldSystem;
             if ((global::model.system.WorldSystem.m_instance == null)) {
                 global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
             }
             
-            FORLOOP1 = global::model.system.WorldSystem.m_instance;
+            worldSystem = global::model.system.WorldSystem.m_instance;
             global::model.Result _g2 = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
             switch (_g2.index) {
                 case 0:
@@ -674,13 +674,13 @@ namespace ngui.worldshortcuts {
             }
             
             global::model.entity.ModelEntity poi = default(global::model.entity.ModelEntity);
-            global::model.system.WorldSystem FORLOOP2;
+            global::model.system.WorldSystem worldSystem1;
             if ((global::model.system.WorldSystem.m_instance == null)) {
                 global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
             }
             
-            FORLOOP2 = global::model.system.WorldSystem.m_instance;
-            global::model.Result _g3 = FORLOOP2.getWorldLocation(locationIID);
+            worldSystem1 = global::model.system.WorldSystem.m_instance;
+            global::model.Result _g3 = worldSystem1.getWorldLocation(locationIID);
             switch (_g3.index) {
                 case 0:
                 {
@@ -714,13 +714,13 @@ namespace ngui.worldshortcuts {
             }
             
             global::model.system.RequirementCheck reqCheck = default(global::model.system.RequirementCheck);
-            global::model.system.RequirementSystem FORLOOP3;
+            global::model.system.RequirementSystem requirementSystem;
             if ((global::model.system.RequirementSystem.m_instance == null)) {
                 global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
             }
             
-            FORLOOP3 = global::model.system.RequirementSystem.m_instance;
-            global::model.Result _g4 = FORLOOP3.check(geoComponent.unlockRequirements);
+            requirementSystem = global::model.system.RequirementSystem.m_instance;
+            global::model.Result _g4 = requirementSystem.check(geoComponent.unlockRequirements);
             switch (_g4.index) {
                 case 0:
                 {
@@ -766,13 +766,13 @@ namespace ngui.worldshortcuts {
             }
             
             bool isOpenToRewardsFlag = false;
-            global::model.system.POISystem FORLOOP4;
+            global::model.system.POISystem poiSystem;
             if ((global::model.system.POISystem.m_instance == null)) {
                 global::model.system.POISystem.m_instance = new global::model.system.POISystem();
             }
             
-            FORLOOP4 = global::model.system.POISystem.m_instance;
-            global::model.Result _g6 = FORLOOP4.hasRewardsToCollect(locationIID);
+            poiSystem = global::model.system.POISystem.m_instance;
+            global::model.Result _g6 = poiSystem.hasRewardsToCollect(locationIID);
             switch (_g6.index) {
                 case 0:
                 {
@@ -795,13 +795,13 @@ namespace ngui.worldshortcuts {
             this.m_raidID = default(string);
             if ((playerGuild != null)) {
                 string poiID = default(string);
-                global::model.system.RaidSystem FORLOOP5;
+                global::model.system.RaidSystem raidSystem;
                 if ((global::model.system.RaidSystem.m_instance == null)) {
                     global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                 }
                 
-                FORLOOP5 = global::model.system.RaidSystem.m_instance;
-                global::model.Result _g7 = FORLOOP5.getActiveRaidPOI();
+                raidSystem = global::model.system.RaidSystem.m_instance;
+                global::model.Result _g7 = raidSystem.getActiveRaidPOI();
                 switch (_g7.index) {
                     case 0:
                     {
@@ -821,13 +821,13 @@ namespace ngui.worldshortcuts {
                 
                 if (global::System.String.Equals(poiID, locationIID)) {
                     string raidID = default(string);
-                    global::model.system.RaidSystem FORLOOP6;
+                    global::model.system.RaidSystem raidSystem1;
                     if ((global::model.system.RaidSystem.m_instance == null)) {
                         global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                     }
                     
-                    FORLOOP6 = global::model.system.RaidSystem.m_instance;
-                    global::model.Result _g8 = FORLOOP6.getActiveRaidID();
+                    raidSystem1 = global::model.system.RaidSystem.m_instance;
+                    global::model.Result _g8 = raidSystem1.getActiveRaidID();
                     switch (_g8.index) {
                         case 0:
                         {
@@ -860,7 +860,7 @@ namespace ngui.worldshortcuts {
                 global::UILabel POIField = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, "dataGroup/POInameField", typeof(global::UILabel))) );
                 POIField.text = global::utils.LocaleUtils.translate(geoComponent.name, default(global::haxe.root.Array<object>));
                 int actionTemplate = default(int);
-                global::model.component.locale.LocaleComponent FORLOOP7;
+                global::model.component.locale.LocaleComponent locale;
                 if ((global::ngui.Locale.m_template == null)) {
                     global::model.Result _g9 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                     switch (_g9.index) {
@@ -883,8 +883,8 @@ namespace ngui.worldshortcuts {
                     
                 }
                 
-                FORLOOP7 = global::ngui.Locale.m_template;
-                actionTemplate = FORLOOP7.world_poi_collect;
+                locale = global::ngui.Locale.m_template;
+                actionTemplate = locale.world_poi_collect;
                 global::UILabel actionField = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, "dataGroup/requirementField", typeof(global::UILabel))) );
                 actionField.text = global::utils.LocaleUtils.translate(actionTemplate, default(global::haxe.root.Array<object>));
             }
@@ -895,12 +895,12 @@ namespace ngui.worldshortcuts {
                     this.m_activeGroup = this.m_startRaidGroup;
                     this.m_startRaidPOINameField.text = global::utils.LocaleUtils.translate(geoComponent.name, default(global::haxe.root.Array<object>));
                     string playerID = default(string);
-                    global::model.system.PlayerSystem FORLOOP8;
+                    global::model.system.PlayerSystem playerSystem;
                     if ((global::model.system.PlayerSystem.m_instance == null)) {
                         global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                     }
                     
-                    FORLOOP8 = global::model.system.PlayerSystem.m_instance;
+                    playerSystem = global::model.system.PlayerSystem.m_instance;
                     playerID = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).get_playerID();
                     global::model.component.guild.GuildComponent guild = default(global::model.component.guild.GuildComponent);
                     {
@@ -921,7 +921,7 @@ namespace ngui.worldshortcuts {
                     // straight to checkRank. Everyone else sees the request text instead.
                     if (!(guild.checkRank(playerID, global::model.component.guild.GuildRank.Officer, new global::haxe.lang.Null<bool>(true, true)))) {
                         int actionTemplate1 = default(int);
-                        global::model.component.locale.LocaleComponent FORLOOP9;
+                        global::model.component.locale.LocaleComponent locale;
                         if ((global::ngui.Locale.m_template == null)) {
                             global::model.Result _g10 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                             switch (_g10.index) {
@@ -944,13 +944,13 @@ namespace ngui.worldshortcuts {
                             
                         }
                         
-                        FORLOOP9 = global::ngui.Locale.m_template;
-                        actionTemplate1 = FORLOOP9.world_tab_guild_request;
+                        locale = global::ngui.Locale.m_template;
+                        actionTemplate1 = locale.world_tab_guild_request;
                         this.m_startRaidActionField.text = global::utils.LocaleUtils.translate(actionTemplate1, default(global::haxe.root.Array<object>));
                     }
                     else {
                         int actionTemplate2 = default(int);
-                        global::model.component.locale.LocaleComponent FORLOOP10;
+                        global::model.component.locale.LocaleComponent locale;
                         if ((global::ngui.Locale.m_template == null)) {
                             global::model.Result _g11 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                             switch (_g11.index) {
@@ -973,8 +973,8 @@ namespace ngui.worldshortcuts {
                             
                         }
                         
-                        FORLOOP10 = global::ngui.Locale.m_template;
-                        actionTemplate2 = FORLOOP10.world_tab_guild_start;
+                        locale = global::ngui.Locale.m_template;
+                        actionTemplate2 = locale.world_tab_guild_start;
                         this.m_startRaidActionField.text = global::utils.LocaleUtils.translate(actionTemplate2, default(global::haxe.root.Array<object>));
                     }
                     
@@ -990,7 +990,7 @@ namespace ngui.worldshortcuts {
                     if (query.hasValue) {
                         if ((query.@value > 0)) {
                             int rankTemplate = default(int);
-                            global::model.component.locale.LocaleComponent FORLOOP11;
+                            global::model.component.locale.LocaleComponent locale;
                             if ((global::ngui.Locale.m_template == null)) {
                                 global::model.Result _g12 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                                 switch (_g12.index) {
@@ -1013,13 +1013,13 @@ namespace ngui.worldshortcuts {
                                 
                             }
                             
-                            FORLOOP11 = global::ngui.Locale.m_template;
-                            rankTemplate = FORLOOP11.world_tab_event_rank;
+                            locale = global::ngui.Locale.m_template;
+                            rankTemplate = locale.world_tab_event_rank;
                             this.m_rankField.text = global::utils.LocaleUtils.translate(rankTemplate, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(query.@value)}));
                         }
                         else {
                             int rankTemplate1 = default(int);
-                            global::model.component.locale.LocaleComponent FORLOOP12;
+                            global::model.component.locale.LocaleComponent locale;
                             if ((global::ngui.Locale.m_template == null)) {
                                 global::model.Result _g13 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                                 switch (_g13.index) {
@@ -1042,8 +1042,8 @@ namespace ngui.worldshortcuts {
                                 
                             }
                             
-                            FORLOOP12 = global::ngui.Locale.m_template;
-                            rankTemplate1 = FORLOOP12.world_tab_no_rank;
+                            locale = global::ngui.Locale.m_template;
+                            rankTemplate1 = locale.world_tab_no_rank;
                             this.m_rankField.text = global::utils.LocaleUtils.translate(rankTemplate1, default(global::haxe.root.Array<object>));
                         }
                         
@@ -1059,13 +1059,13 @@ namespace ngui.worldshortcuts {
                     global::UnityEngine.GameObject progressGroup = global::utils.UnityUtils.findGameObject(this.m_activeGroup, "dataGroup/progress");
                     progressGroup.SetActive(true);
                     double percent = ((double) (0) );
-                    global::model.system.RaidSystem FORLOOP13;
+                    global::model.system.RaidSystem raidSystem;
                     if ((global::model.system.RaidSystem.m_instance == null)) {
                         global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                     }
                     
-                    FORLOOP13 = global::model.system.RaidSystem.m_instance;
-                    global::model.Result _g14 = FORLOOP13.getRaidPercentComplete(this.m_raidID);
+                    raidSystem = global::model.system.RaidSystem.m_instance;
+                    global::model.Result _g14 = raidSystem.getRaidPercentComplete(this.m_raidID);
                     switch (_g14.index) {
                         case 0:
                         {
@@ -1086,13 +1086,13 @@ namespace ngui.worldshortcuts {
                     global::UISlider progressBar = ((global::UISlider) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, "dataGroup/progress", typeof(global::UISlider))) );
                     global::ngui.UIUtils.setSliderValue(progressBar, ((float) (percent) ));
                     int raidDifficulty = 0;
-                    global::model.system.RaidSystem FORLOOP14;
+                    global::model.system.RaidSystem raidSystem1;
                     if ((global::model.system.RaidSystem.m_instance == null)) {
                         global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                     }
                     
-                    FORLOOP14 = global::model.system.RaidSystem.m_instance;
-                    global::model.Result _g15 = FORLOOP14.getActiveRaidDifficulty();
+                    raidSystem1 = global::model.system.RaidSystem.m_instance;
+                    global::model.Result _g15 = raidSystem1.getActiveRaidDifficulty();
                     switch (_g15.index) {
                         case 0:
                         {
@@ -1141,7 +1141,7 @@ namespace ngui.worldshortcuts {
                 if ((playerGuild == null)) {
                     this.m_disabledUnguildedPOINameField.text = global::utils.LocaleUtils.translate(geoComponent.name, default(global::haxe.root.Array<object>));
                     int actionTemplate3 = default(int);
-                    global::model.component.locale.LocaleComponent FORLOOP15;
+                    global::model.component.locale.LocaleComponent locale;
                     if ((global::ngui.Locale.m_template == null)) {
                         global::model.Result _g20 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                         switch (_g20.index) {
@@ -1164,8 +1164,8 @@ namespace ngui.worldshortcuts {
                         
                     }
                     
-                    FORLOOP15 = global::ngui.Locale.m_template;
-                    actionTemplate3 = FORLOOP15.meta_join_guild;
+                    locale = global::ngui.Locale.m_template;
+                    actionTemplate3 = locale.meta_join_guild;
                     global::UILabel label = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(this.m_activeGroup, "unguildedGroup/dataGroup/btnJoinAGuild/Label", typeof(global::UILabel))) );
                     label.text = global::utils.LocaleUtils.translate(actionTemplate3, default(global::haxe.root.Array<object>));
                 }
@@ -1199,13 +1199,13 @@ namespace ngui.worldshortcuts {
             }
             else {
                 global::model.entity.ModelEntity poi = default(global::model.entity.ModelEntity);
-                global::model.system.WorldSystem FORLOOP;
+                global::model.system.WorldSystem worldSystem;
                 if ((global::model.system.WorldSystem.m_instance == null)) {
                     global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
                 }
                 
-                FORLOOP = global::model.system.WorldSystem.m_instance;
-                global::model.Result _g = FORLOOP.getWorldLocation(locationIID);
+                worldSystem = global::model.system.WorldSystem.m_instance;
+                global::model.Result _g = worldSystem.getWorldLocation(locationIID);
                 switch (_g.index) {
                     case 0:
                     {
@@ -1239,13 +1239,13 @@ namespace ngui.worldshortcuts {
                 }
                 
                 global::model.system.RequirementCheck reqCheck = default(global::model.system.RequirementCheck);
-                global::model.system.RequirementSystem FORLOOP1;
+                global::model.system.RequirementSystem requirementSystem;
                 if ((global::model.system.RequirementSystem.m_instance == null)) {
                     global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
                 }
                 
-                FORLOOP1 = global::model.system.RequirementSystem.m_instance;
-                global::model.Result _g1 = FORLOOP1.check(geoComponent.unlockRequirements);
+                requirementSystem = global::model.system.RequirementSystem.m_instance;
+                global::model.Result _g1 = requirementSystem.check(geoComponent.unlockRequirements);
                 switch (_g1.index) {
                     case 0:
                     {
@@ -1279,13 +1279,13 @@ namespace ngui.worldshortcuts {
                 }
                 
                 bool isOpenToRewardsFlag = false;
-                global::model.system.POISystem FORLOOP2;
+                global::model.system.POISystem poiSystem;
                 if ((global::model.system.POISystem.m_instance == null)) {
                     global::model.system.POISystem.m_instance = new global::model.system.POISystem();
                 }
                 
-                FORLOOP2 = global::model.system.POISystem.m_instance;
-                global::model.Result _g2 = FORLOOP2.hasRewardsToCollect(locationIID);
+                poiSystem = global::model.system.POISystem.m_instance;
+                global::model.Result _g2 = poiSystem.hasRewardsToCollect(locationIID);
                 switch (_g2.index) {
                     case 0:
                     {
@@ -1304,13 +1304,13 @@ namespace ngui.worldshortcuts {
                 }
                 
                 global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-                global::model.system.GuildSystem FORLOOP3;
+                global::model.system.GuildSystem guildSystem;
                 if ((global::model.system.GuildSystem.m_instance == null)) {
                     global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
                 }
                 
-                FORLOOP3 = global::model.system.GuildSystem.m_instance;
-                global::model.Result _g3 = FORLOOP3.getPlayerGuild();
+                guildSystem = global::model.system.GuildSystem.m_instance;
+                global::model.Result _g3 = guildSystem.getPlayerGuild();
                 switch (_g3.index) {
                     case 0:
                     {
@@ -1373,13 +1373,13 @@ namespace ngui.worldshortcuts {
                         }
                         else {
                             string activeRaidPOI = default(string);
-                            global::model.system.RaidSystem FORLOOP4;
+                            global::model.system.RaidSystem raidSystem;
                             if ((global::model.system.RaidSystem.m_instance == null)) {
                                 global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                             }
                             
-                            FORLOOP4 = global::model.system.RaidSystem.m_instance;
-                            global::model.Result _g5 = FORLOOP4.getActiveRaidPOI();
+                            raidSystem = global::model.system.RaidSystem.m_instance;
+                            global::model.Result _g5 = raidSystem.getActiveRaidPOI();
                             switch (_g5.index) {
                                 case 0:
                                 {
@@ -1422,13 +1422,13 @@ namespace ngui.worldshortcuts {
         public override void onUpdate(double deltaTime) {
             base.onUpdate(deltaTime);
             global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-            global::model.system.GuildSystem FORLOOP;
+            global::model.system.GuildSystem guildSystem;
             if ((global::model.system.GuildSystem.m_instance == null)) {
                 global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
             }
             
-            FORLOOP = global::model.system.GuildSystem.m_instance;
-            global::model.Result _g = FORLOOP.getPlayerGuild();
+            guildSystem = global::model.system.GuildSystem.m_instance;
+            global::model.Result _g = guildSystem.getPlayerGuild();
             switch (_g.index) {
                 case 0:
                 {
@@ -1461,13 +1461,13 @@ namespace ngui.worldshortcuts {
         
         public override global::model.Result updateJewel(string locationIID) {
             global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-            global::model.system.GuildSystem FORLOOP;
+            global::model.system.GuildSystem guildSystem;
             if ((global::model.system.GuildSystem.m_instance == null)) {
                 global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
             }
             
-            FORLOOP = global::model.system.GuildSystem.m_instance;
-            global::model.Result _g = FORLOOP.getPlayerGuild();
+            guildSystem = global::model.system.GuildSystem.m_instance;
+            global::model.Result _g = guildSystem.getPlayerGuild();
             switch (_g.index) {
                 case 0:
                 {
@@ -1486,12 +1486,12 @@ namespace ngui.worldshortcuts {
             }
             
             global::model.entity.ModelEntity world = default(global::model.entity.ModelEntity);
-            global::model.system.WorldSystem FORLOOP1;
+            global::model.system.WorldSystem worldSystem;
             if ((global::model.system.WorldSystem.m_instance == null)) {
                 global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
             }
             
-            FORLOOP1 = global::model.system.WorldSystem.m_instance;
+            worldSystem = global::model.system.WorldSystem.m_instance;
             global::model.Result _g1 = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getWorld();
             switch (_g1.index) {
                 case 0:
@@ -1511,13 +1511,13 @@ namespace ngui.worldshortcuts {
             }
             
             global::model.entity.ModelEntity poi = default(global::model.entity.ModelEntity);
-            global::model.system.WorldSystem FORLOOP2;
+            global::model.system.WorldSystem worldSystem1;
             if ((global::model.system.WorldSystem.m_instance == null)) {
                 global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
             }
             
-            FORLOOP2 = global::model.system.WorldSystem.m_instance;
-            global::model.Result _g2 = FORLOOP2.getWorldLocation(locationIID);
+            worldSystem1 = global::model.system.WorldSystem.m_instance;
+            global::model.Result _g2 = worldSystem1.getWorldLocation(locationIID);
             switch (_g2.index) {
                 case 0:
                 {
@@ -1551,13 +1551,13 @@ namespace ngui.worldshortcuts {
             }
             
             global::model.system.RequirementCheck reqCheck = default(global::model.system.RequirementCheck);
-            global::model.system.RequirementSystem FORLOOP3;
+            global::model.system.RequirementSystem requirementSystem;
             if ((global::model.system.RequirementSystem.m_instance == null)) {
                 global::model.system.RequirementSystem.m_instance = new global::model.system.RequirementSystem();
             }
             
-            FORLOOP3 = global::model.system.RequirementSystem.m_instance;
-            global::model.Result _g3 = FORLOOP3.check(geoComponent.unlockRequirements);
+            requirementSystem = global::model.system.RequirementSystem.m_instance;
+            global::model.Result _g3 = requirementSystem.check(geoComponent.unlockRequirements);
             switch (_g3.index) {
                 case 0:
                 {
@@ -1576,13 +1576,13 @@ namespace ngui.worldshortcuts {
             }
             
             bool hasRewardsFlag = false;
-            global::model.system.POISystem FORLOOP4;
+            global::model.system.POISystem poiSystem;
             if ((global::model.system.POISystem.m_instance == null)) {
                 global::model.system.POISystem.m_instance = new global::model.system.POISystem();
             }
             
-            FORLOOP4 = global::model.system.POISystem.m_instance;
-            global::model.Result _g4 = FORLOOP4.hasRewardsToCollect(locationIID);
+            poiSystem = global::model.system.POISystem.m_instance;
+            global::model.Result _g4 = poiSystem.hasRewardsToCollect(locationIID);
             switch (_g4.index) {
                 case 0:
                 {
@@ -1603,13 +1603,13 @@ namespace ngui.worldshortcuts {
             string raidID = default(string);
             if ((playerGuild != null)) {
                 string poiID = default(string);
-                global::model.system.RaidSystem FORLOOP5;
+                global::model.system.RaidSystem raidSystem;
                 if ((global::model.system.RaidSystem.m_instance == null)) {
                     global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                 }
                 
-                FORLOOP5 = global::model.system.RaidSystem.m_instance;
-                global::model.Result _g5 = FORLOOP5.getActiveRaidPOI();
+                raidSystem = global::model.system.RaidSystem.m_instance;
+                global::model.Result _g5 = raidSystem.getActiveRaidPOI();
                 switch (_g5.index) {
                     case 0:
                     {
@@ -1629,13 +1629,13 @@ namespace ngui.worldshortcuts {
                 
                 if (global::System.String.Equals(poiID, locationIID)) {
                     string raidID1 = default(string);
-                    global::model.system.RaidSystem FORLOOP6;
+                    global::model.system.RaidSystem raidSystem1;
                     if ((global::model.system.RaidSystem.m_instance == null)) {
                         global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                     }
                     
-                    FORLOOP6 = global::model.system.RaidSystem.m_instance;
-                    global::model.Result _g6 = FORLOOP6.getActiveRaidID();
+                    raidSystem1 = global::model.system.RaidSystem.m_instance;
+                    global::model.Result _g6 = raidSystem1.getActiveRaidID();
                     switch (_g6.index) {
                         case 0:
                         {
@@ -1735,13 +1735,13 @@ namespace ngui.worldshortcuts {
         
         public virtual void updateTimer(global::UILabel timerField) {
             global::model.entity.ModelEntity playerGuild = default(global::model.entity.ModelEntity);
-            global::model.system.GuildSystem FORLOOP;
+            global::model.system.GuildSystem guildSystem;
             if ((global::model.system.GuildSystem.m_instance == null)) {
                 global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
             }
             
-            FORLOOP = global::model.system.GuildSystem.m_instance;
-            global::model.Result _g = FORLOOP.getPlayerGuild();
+            guildSystem = global::model.system.GuildSystem.m_instance;
+            global::model.Result _g = guildSystem.getPlayerGuild();
             switch (_g.index) {
                 case 0:
                 {
@@ -1766,13 +1766,13 @@ namespace ngui.worldshortcuts {
                 if ((playerGuild != null)) {
                     double timeRemaining = ((double) (0) );
                     string activeRaidID = default(string);
-                    global::model.system.RaidSystem FORLOOP1;
+                    global::model.system.RaidSystem raidSystem;
                     if ((global::model.system.RaidSystem.m_instance == null)) {
                         global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                     }
                     
-                    FORLOOP1 = global::model.system.RaidSystem.m_instance;
-                    global::model.Result _g1 = FORLOOP1.getActiveRaidID();
+                    raidSystem = global::model.system.RaidSystem.m_instance;
+                    global::model.Result _g1 = raidSystem.getActiveRaidID();
                     switch (_g1.index) {
                         case 0:
                         {
@@ -1794,13 +1794,13 @@ namespace ngui.worldshortcuts {
                     // The remaining time is read only when the stored raid is still the active
                     // one. Otherwise, or if the read fails, the countdown is formatted with 0.
                     if (global::System.String.Equals(activeRaidID, this.m_raidID)) {
-                        global::model.system.RaidSystem FORLOOP2;
+                        global::model.system.RaidSystem raidSystem1;
                         if ((global::model.system.RaidSystem.m_instance == null)) {
                             global::model.system.RaidSystem.m_instance = new global::model.system.RaidSystem();
                         }
                         
-                        FORLOOP2 = global::model.system.RaidSystem.m_instance;
-                        global::model.Result _g2 = FORLOOP2.getActiveRaidTimeRemaining();
+                        raidSystem1 = global::model.system.RaidSystem.m_instance;
+                        global::model.Result _g2 = raidSystem1.getActiveRaidTimeRemaining();
                         switch (_g2.index) {
                             case 0:
                             {
@@ -1821,7 +1821,7 @@ namespace ngui.worldshortcuts {
                     }
                     
                     int endsInTemplate = default(int);
-                    global::model.component.locale.LocaleComponent FORLOOP3;
+                    global::model.component.locale.LocaleComponent locale;
                     if ((global::ngui.Locale.m_template == null)) {
                         global::model.Result _g3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::model.entity.ModelEntity), typeof(global::model.component.locale.LocaleComponent));
                         switch (_g3.index) {
@@ -1844,8 +1844,8 @@ namespace ngui.worldshortcuts {
                         
                     }
                     
-                    FORLOOP3 = global::ngui.Locale.m_template;
-                    endsInTemplate = FORLOOP3.world_tab_event_ends_in;
+                    locale = global::ngui.Locale.m_template;
+                    endsInTemplate = locale.world_tab_event_ends_in;
                     timerField.text = global::utils.LocaleUtils.translate(endsInTemplate, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.TimeRemaining(timeRemaining, default(global::utils.FormatTimeMinuteType), default(global::utils.FormatTimeSigFigsType))}));
                 }
                 else {
@@ -1864,13 +1864,13 @@ namespace ngui.worldshortcuts {
             // pending.
             this.m_rankField.text = global::System.String.Empty;
             global::model.network.ServerRequest sr = global::model.network.ServerRequest.GuildGetPlayerRank(locationIID, raidID);
-            global::model.network.ServerDispatcher FORLOOP;
+            global::model.network.ServerDispatcher serverDispatcher;
             if ((global::model.network.ServerDispatcher.m_instance == null)) {
                 global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
             }
             
-            FORLOOP = global::model.network.ServerDispatcher.m_instance;
-            FORLOOP.dispatch(sr, default(global::haxe.lang.Null<bool>));
+            serverDispatcher = global::model.network.ServerDispatcher.m_instance;
+            serverDispatcher.dispatch(sr, default(global::haxe.lang.Null<bool>));
             return global::model.Nothing.Success;
         }
         
@@ -1879,13 +1879,13 @@ namespace ngui.worldshortcuts {
         /// </summary>
         public override global::model.Result isRelevant(string poiID) {
             global::model.entity.ModelEntity poi = default(global::model.entity.ModelEntity);
-            global::model.system.WorldSystem FORLOOP;
+            global::model.system.WorldSystem worldSystem;
             if ((global::model.system.WorldSystem.m_instance == null)) {
                 global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
             }
             
-            FORLOOP = global::model.system.WorldSystem.m_instance;
-            global::model.Result _g = FORLOOP.getWorldLocation(poiID);
+            worldSystem = global::model.system.WorldSystem.m_instance;
+            global::model.Result _g = worldSystem.getWorldLocation(poiID);
             switch (_g.index) {
                 case 0:
                 {
