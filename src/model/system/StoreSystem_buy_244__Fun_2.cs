@@ -33,7 +33,7 @@ namespace model.system {
 					// A failed reward grant reports the error as is, after the guild lock is
 					// released if one was taken.
 					if (guildLocked[0]) {
-						this.sessionService.releaseGuildLock(new ReturnErrorAfterRelease(message, this.__return));
+						this.sessionService.releaseGuildLock(new model.system.StoreSystem_buy_244__Fun_1.StoreSystem_buy_244__ErrorAfterRelease(message, this.__return));
 					}
 					else {
 						this.__return.__hx_invoke1_o(( (double)(0) ), Result.Error(message));
@@ -216,24 +216,6 @@ namespace model.system {
 		public bool[] guildLocked;
 		
 		public haxe.lang.Function __return;
-		
-		private class ReturnErrorAfterRelease : haxe.lang.Function {
-			
-			private string message;
-			
-			private haxe.lang.Function __return;
-			
-			public ReturnErrorAfterRelease(string message, haxe.lang.Function __return) : base(1, 0) {
-				this.message = message;
-				this.__return = __return;
-			}
-			
-			public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
-				this.__return.__hx_invoke1_o(( (double)(0) ), Result.Error(this.message));
-				return null;
-			}
-			
-		}
 		
 	}
 }
