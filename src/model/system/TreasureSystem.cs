@@ -399,7 +399,7 @@ namespace model.system {
 			global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
 			
 			#line 85 "src/model/system/TreasureSystem.hx"
-			object obj = default(object);
+			object playerSystem = default(object);
 			
 			#line 86 "src/model/system/TreasureSystem.hx"
 			// The singleton is created on first use here, so this call works even when no other
@@ -414,7 +414,7 @@ namespace model.system {
 			}
 			
 			#line 86 "src/model/system/TreasureSystem.hx"
-			obj = global::model.system.PlayerSystem.m_instance;
+			playerSystem = global::model.system.PlayerSystem.m_instance;
 			
 			#line 87 "src/model/system/TreasureSystem.hx"
 			// Perk bonuses depend on the current session player. If there is no player, the error
@@ -449,7 +449,7 @@ namespace model.system {
 			}
 			
 			#line 90 "src/model/system/TreasureSystem.hx"
-			object obj2 = default(object);
+			object perkSystem = default(object);
 			
 			#line 91 "src/model/system/TreasureSystem.hx"
 			if (( global::model.system.PerkSystem.m_instance == default(global::model.system.PerkSystem) )) {
@@ -461,12 +461,12 @@ namespace model.system {
 			}
 			
 			#line 91 "src/model/system/TreasureSystem.hx"
-			obj2 = global::model.system.PerkSystem.m_instance;
+			perkSystem = global::model.system.PerkSystem.m_instance;
 			
 			#line 92 "src/model/system/TreasureSystem.hx"
 			// The raw earnedXP is kept and the perk-adjusted figure goes into earnedXPModded.
 			// apply grants only the modded value.
-			object obj3 = ((global::model.system.PerkSystem) (obj2) ).modifyExperienceEarned(((int) (result.earnedXP) ), player);
+			object obj3 = ((global::model.system.PerkSystem) (perkSystem) ).modifyExperienceEarned(((int) (result.earnedXP) ), player);
 			
 			#line 93 "src/model/system/TreasureSystem.hx"
 			{
@@ -518,7 +518,7 @@ namespace model.system {
 					int modifiedAmount = default(int);
 					
 					#line 103 "src/model/system/TreasureSystem.hx"
-					object obj4 = default(object);
+					object perkSystem1 = default(object);
 					
 					#line 104 "src/model/system/TreasureSystem.hx"
 					if (( global::model.system.PerkSystem.m_instance == default(global::model.system.PerkSystem) )) {
@@ -530,13 +530,13 @@ namespace model.system {
 					}
 					
 					#line 104 "src/model/system/TreasureSystem.hx"
-					obj4 = global::model.system.PerkSystem.m_instance;
+					perkSystem1 = global::model.system.PerkSystem.m_instance;
 					
 					#line 105 "src/model/system/TreasureSystem.hx"
 					// Each item entry gets its own perk adjustment, based on its raw amount and
 					// item. A failure on any entry returns an error, but entries before it have
 					// already been changed in place.
-					object obj5 = ((global::model.system.PerkSystem) (obj4) ).modifyCurrencyAmountEarned(((int) (entry.amount) ), entry.item, player);
+					object obj5 = ((global::model.system.PerkSystem) (perkSystem1) ).modifyCurrencyAmountEarned(((int) (entry.amount) ), entry.item, player);
 					
 					#line 106 "src/model/system/TreasureSystem.hx"
 					{
@@ -643,7 +643,7 @@ namespace model.system {
 						_g = ( _g + 1 );
 						
 						#line 131 "src/model/system/TreasureSystem.hx"
-						object obj = default(object);
+						object playerSystem = default(object);
 						
 						#line 132 "src/model/system/TreasureSystem.hx"
 						if (( global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem) )) {
@@ -655,7 +655,7 @@ namespace model.system {
 						}
 						
 						#line 132 "src/model/system/TreasureSystem.hx"
-						obj = global::model.system.PlayerSystem.m_instance;
+						playerSystem = global::model.system.PlayerSystem.m_instance;
 						
 						#line 133 "src/model/system/TreasureSystem.hx"
 						object obj1 = global::model.system.PlayerSystem.m_instance.setFlag(((string) (flag) ), ((bool) (true) ));
@@ -2075,7 +2075,7 @@ namespace model.system {
 								_g = ( _g + 1 );
 								
 								#line 124 "src/model/system/TreasureSystem.hx"
-								object obj = default(object);
+								object playerSystem = default(object);
 								
 								#line 125 "src/model/system/TreasureSystem.hx"
 								if (( global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem) )) {
@@ -2087,7 +2087,7 @@ namespace model.system {
 								}
 								
 								#line 125 "src/model/system/TreasureSystem.hx"
-								obj = global::model.system.PlayerSystem.m_instance;
+								playerSystem = global::model.system.PlayerSystem.m_instance;
 								
 								#line 126 "src/model/system/TreasureSystem.hx"
 								object obj1 = global::model.system.PlayerSystem.m_instance.setFlag(((string) (flag) ), ((bool) (true) ));
