@@ -79,18 +79,18 @@ namespace model.system
 				}
 				
 				bool questInProgress = false;
-				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
+				model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 				
 				// PlayerSystem is created on first use, so this call cannot see a null singleton.
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				instance = global::model.system.PlayerSystem.m_instance;
+				playerSystem = global::model.system.PlayerSystem.m_instance;
 				
 				// A failed flag lookup is passed on as an error instead of being read as "not
 				// viewed".
-				global::model.Result getResult = instance.getFlag(model.component.player.PlayerFlags.QUEST_LOG_VIEWED);
+				global::model.Result getResult = playerSystem.getFlag(model.component.player.PlayerFlags.QUEST_LOG_VIEWED);
 				
 				switch (getResult.index)
 				{
@@ -118,13 +118,13 @@ namespace model.system
 				global::model.Result pResult = default(global::model.Result);
 				// This instance is never read. The player entity comes from the session service
 				// below.
-				model.system.PlayerSystem instance1 = default(global::model.system.PlayerSystem);
+				model.system.PlayerSystem playerSystem1 = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				instance1 = global::model.system.PlayerSystem.m_instance;
+				playerSystem1 = global::model.system.PlayerSystem.m_instance;
 				
 				pResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
@@ -199,17 +199,17 @@ namespace model.system
 					if (((type.index) != 10)) {
 						global::model.network.ServerRequest request = global::model.network.ServerRequest.DailyQuestAddProgress(type, ((int) (amount) ));
 						
-						model.network.ServerDispatcher instance2 = default(model.network.ServerDispatcher);
+						model.network.ServerDispatcher serverDispatcher = default(model.network.ServerDispatcher);
 						
 						if ((model.network.ServerDispatcher.m_instance == default(model.network.ServerDispatcher))) {
 							model.network.ServerDispatcher.m_instance = new model.network.ServerDispatcher();
 						}
 						
-						instance2 = model.network.ServerDispatcher.m_instance;
+						serverDispatcher = model.network.ServerDispatcher.m_instance;
 						
 						// Sent with the notification flag set to false. clearHasNewQuest sends
 						// with true.
-						instance2.dispatch(request, new global::haxe.lang.Null<bool>(false, true));
+						serverDispatcher.dispatch(request, new global::haxe.lang.Null<bool>(false, true));
 					}
 				}
 				
@@ -230,13 +230,13 @@ namespace model.system
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
 				global::model.Result pResult = default(global::model.Result);
-				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
+				model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				instance = global::model.system.PlayerSystem.m_instance;
+				playerSystem = global::model.system.PlayerSystem.m_instance;
 				
 				pResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
@@ -307,15 +307,15 @@ namespace model.system
 										object[] newQuest = new object[]{default(object)};
 										global::haxe.lang.Function requestQuestUpdate = new global::model.system.DailyQuestSystem_refreshGuildState_264__Fun_0(((string) (prevQuestUID) ), pdqCom, ((object[]) (newQuest) ), __return);
 										
-										model.system.GuildSystem instance1 = default(global::model.system.GuildSystem);
+										model.system.GuildSystem guildSystem = default(global::model.system.GuildSystem);
 										
 										if ((global::model.system.GuildSystem.m_instance == default(global::model.system.GuildSystem))) {
 											global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
 										}
 										
-										instance1 = global::model.system.GuildSystem.m_instance;
+										guildSystem = global::model.system.GuildSystem.m_instance;
 										
-										instance1.getCurrentGuildQuest(((global::haxe.lang.Function) (requestQuestUpdate) ));
+										guildSystem.getCurrentGuildQuest(((global::haxe.lang.Function) (requestQuestUpdate) ));
 									}
 								}
 								break;
@@ -333,15 +333,15 @@ namespace model.system
 							object[] newQuest1 = new object[]{default(object)};
 							global::haxe.lang.Function requestQuestUpdate1 = new global::model.system.DailyQuestSystem_refreshGuildState_264__Fun(((string) (prevQuestUID) ), pdqCom, ((object[]) (newQuest1) ), __return);
 							
-							model.system.GuildSystem instance2 = default(global::model.system.GuildSystem);
+							model.system.GuildSystem guildSystem = default(global::model.system.GuildSystem);
 							
 							if ((global::model.system.GuildSystem.m_instance == default(global::model.system.GuildSystem))) {
 								global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
 							}
 							
-							instance2 = global::model.system.GuildSystem.m_instance;
+							guildSystem = global::model.system.GuildSystem.m_instance;
 							
-							instance2.getCurrentGuildQuest(((global::haxe.lang.Function) (requestQuestUpdate1) ));
+							guildSystem.getCurrentGuildQuest(((global::haxe.lang.Function) (requestQuestUpdate1) ));
 						}
 					}
 					break;
@@ -370,13 +370,13 @@ namespace model.system
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
 				global::model.Result pResult = default(global::model.Result);
-				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
+				model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				instance = global::model.system.PlayerSystem.m_instance;
+				playerSystem = global::model.system.PlayerSystem.m_instance;
 				
 				pResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
@@ -679,13 +679,13 @@ namespace model.system
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
 				global::model.Result pResult = default(global::model.Result);
-				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
+				model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				instance = global::model.system.PlayerSystem.m_instance;
+				playerSystem = global::model.system.PlayerSystem.m_instance;
 				
 				pResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
@@ -739,13 +739,13 @@ namespace model.system
 			{
 				global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
 				global::model.Result pResult = default(global::model.Result);
-				model.system.PlayerSystem instance = default(global::model.system.PlayerSystem);
+				model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 				
 				if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
 					global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 				}
 				
-				instance = global::model.system.PlayerSystem.m_instance;
+				playerSystem = global::model.system.PlayerSystem.m_instance;
 				
 				pResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 				
@@ -806,15 +806,15 @@ namespace model.system
 					}
 					
 					bool notification = true;
-					global::model.network.ServerDispatcher instance1 = default(global::model.network.ServerDispatcher);
+					global::model.network.ServerDispatcher serverDispatcher = default(global::model.network.ServerDispatcher);
 					
 					if ((global::model.network.ServerDispatcher.m_instance == default(global::model.network.ServerDispatcher))) {
 						global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 					}
 					
-					instance1 = global::model.network.ServerDispatcher.m_instance;
+					serverDispatcher = global::model.network.ServerDispatcher.m_instance;
 					
-					instance1.dispatch(global::model.network.ServerRequest.DailyQuestClearNewFlag, new global::haxe.lang.Null<bool>(notification, true));
+					serverDispatcher.dispatch(global::model.network.ServerRequest.DailyQuestClearNewFlag, new global::haxe.lang.Null<bool>(notification, true));
 				}
 				
 				return global::model.Nothing.Success;
