@@ -246,15 +246,15 @@ namespace model.system {
             // The best-unit refresh runs once after the loop rather than per unit, so adding
             // several units costs a single updateBestUnitsForPlayer call.
             if (dirtyUnitAggregates) {
-                global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
                 if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
                     global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                 }
-                inst = global::model.system.PlayerSystem.m_instance;
+                playerSystem = global::model.system.PlayerSystem.m_instance;
                 // This refresh runs after the items are already in the inventory and the events
                 // are out, so an error here reports failure for an add that has still taken
                 // effect.
-                global::model.Result _g3 = inst.updateBestUnitsForPlayer(inventoryEntity.parent);
+                global::model.Result _g3 = playerSystem.updateBestUnitsForPlayer(inventoryEntity.parent);
                 switch (((int) (_g3.index) )) {
                     case 0:
                     {
@@ -524,12 +524,12 @@ namespace model.system {
                                             // gets an Error and removeEntity is never called,
                                             // leaving the emptied stack in the container.
                                             if (( item_component.inventoryType == global::model.system.InventoryType.Unit )) {
-                                                global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                                                global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
                                                 if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
                                                     global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                                                 }
-                                                inst = global::model.system.PlayerSystem.m_instance;
-                                                global::model.Result _g1 = inst.updateBestUnits();
+                                                playerSystem = global::model.system.PlayerSystem.m_instance;
+                                                global::model.Result _g1 = playerSystem.updateBestUnits();
                                                 switch (((int) (_g1.index) )) {
                                                     case 0:
                                                     {
@@ -610,12 +610,12 @@ namespace model.system {
                                         // As in the stackable branch, a failed best-unit refresh
                                         // reports an error and leaves the entity in place.
                                         if (( item_component1.inventoryType == global::model.system.InventoryType.Unit )) {
-                                            global::model.system.PlayerSystem inst1 = default(global::model.system.PlayerSystem);
+                                            global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
                                             if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
                                                 global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                                             }
-                                            inst1 = global::model.system.PlayerSystem.m_instance;
-                                            global::model.Result _g2 = inst1.updateBestUnits();
+                                            playerSystem = global::model.system.PlayerSystem.m_instance;
+                                            global::model.Result _g2 = playerSystem.updateBestUnits();
                                             switch (((int) (_g2.index) )) {
                                                 case 0:
                                                 {
@@ -1223,11 +1223,11 @@ namespace model.system {
                     {
                         global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
                         global::model.Result _g = default(global::model.Result);
-                        global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                        global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
                         if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
                             global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                         }
-                        inst = global::model.system.PlayerSystem.m_instance;
+                        playerSystem = global::model.system.PlayerSystem.m_instance;
                         // The player always comes from the session service, so this resolves the
                         // logged-in player only.
                         _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
@@ -1253,14 +1253,14 @@ namespace model.system {
                     case 1:
                     {
                         global::model.entity.ModelEntity guild = default(global::model.entity.ModelEntity);
-                        global::model.system.GuildSystem inst1 = default(global::model.system.GuildSystem);
+                        global::model.system.GuildSystem guildSystem = default(global::model.system.GuildSystem);
                         if ((global::model.system.GuildSystem.m_instance == default(global::model.system.GuildSystem))) {
                             global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
                         }
-                        inst1 = global::model.system.GuildSystem.m_instance;
+                        guildSystem = global::model.system.GuildSystem.m_instance;
                         // The guild is whatever getPlayerGuild returns for the current player; its
                         // Error is passed through.
-                        global::model.Result _g1 = inst1.getPlayerGuild();
+                        global::model.Result _g1 = guildSystem.getPlayerGuild();
                         switch (((int) (_g1.index) )) {
                             case 0:
                             {
@@ -1309,11 +1309,11 @@ namespace model.system {
                     {
                         global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
                         global::model.Result _g = default(global::model.Result);
-                        global::model.system.PlayerSystem inst = default(global::model.system.PlayerSystem);
+                        global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
                         if ((global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem))) {
                             global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
                         }
-                        inst = global::model.system.PlayerSystem.m_instance;
+                        playerSystem = global::model.system.PlayerSystem.m_instance;
                         _g = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
                         switch (((int) (_g.index) )) {
                             case 0:
