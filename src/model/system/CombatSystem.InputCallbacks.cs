@@ -183,8 +183,8 @@ namespace model.system {
 																				}
 																				
 																			} else {
-																				global::model.system.InventorySystem inventory = global::model.system.InventorySystem.instance;
-																				global::model.Result result3 = inventory.getItemByInstanceID(this.unitID, null);
+																				global::model.system.InventorySystem inventorySystem = global::model.system.InventorySystem.instance;
+																				global::model.Result result3 = inventorySystem.getItemByInstanceID(this.unitID, null);
 																				switch (result3.index) {
 																					case 0:
 																					{
