@@ -162,8 +162,8 @@ namespace model.network
 									model.Nothing _ = ((model.Nothing) (_g8.@params[0]) );
 									model.Nothing _g9 = _;
 									((model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).get_context().encryptSalt = salt;
-									model.service.account.AccountService instance = ((model.service.account.AccountService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.account.IAccountService))) );
-									instance.account = player;
+									model.service.account.AccountService accountService = ((model.service.account.AccountService) (global::model.service.ServiceLocator.getService<object>(typeof(model.service.account.IAccountService))) );
+									accountService.account = player;
 									
 									haxe.lang.Null<object> __temp_stmt750 = new haxe.lang.Null<object>(account.AccountEvent.AccountLogin(loginTime, player), true);
 									
