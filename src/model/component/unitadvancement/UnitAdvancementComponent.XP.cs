@@ -27,7 +27,7 @@ namespace model.component.unitadvancement {
 			switch (o.index) {
 				case 0:
 				{
-					string yes = global::haxe.lang.Runtime.toString(o.@params[0]);
+					string error = global::haxe.lang.Runtime.toString(o.@params[0]);
 					
 					aPerk = default(UnitPerkEntry);
 					break;
@@ -36,9 +36,9 @@ namespace model.component.unitadvancement {
 				
 				case 1:
 				{
-					UnitPerkEntry yes1 = ((UnitPerkEntry) (o.@params[0]) );
+					UnitPerkEntry perkEntry = ((UnitPerkEntry) (o.@params[0]) );
 					
-					aPerk = yes1;
+					aPerk = perkEntry;
 					break;
 				}
 				
@@ -55,7 +55,7 @@ namespace model.component.unitadvancement {
 			switch (o1.index) {
 				case 0:
 				{
-					string yes2 = global::haxe.lang.Runtime.toString(o1.@params[0]);
+					string error1 = global::haxe.lang.Runtime.toString(o1.@params[0]);
 					
 					bPerk = default(UnitPerkEntry);
 					break;
@@ -64,9 +64,9 @@ namespace model.component.unitadvancement {
 				
 				case 1:
 				{
-					UnitPerkEntry yes3 = ((UnitPerkEntry) (o1.@params[0]) );
+					UnitPerkEntry perkEntry1 = ((UnitPerkEntry) (o1.@params[0]) );
 					
-					bPerk = yes3;
+					bPerk = perkEntry1;
 					break;
 				}
 				
