@@ -148,13 +148,13 @@ namespace model.system {
 									
 									global::model.network.ServerRequest req2 = global::model.network.ServerRequest.BorrowRequestUnits(message, trackingType);
 									
-									bool also = true;
+									bool dispatchImmediately = true;
 									
 									if (global::model.network.ServerDispatcher.m_instance == null) {
 										global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 									}
 									
-									global::model.network.ServerDispatcher.m_instance.dispatch(req2, new global::haxe.lang.Null<bool>(also, true));
+									global::model.network.ServerDispatcher.m_instance.dispatch(req2, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 									
 									__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowRequestResult.RequestPending));
 								}
@@ -236,13 +236,13 @@ namespace model.system {
 								// call before the server replies is refused by the interval check.
 								req.timeAtLastRequestBump = global::utils.DateUtils.now();
 								
-								bool also = true;
+								bool dispatchImmediately = true;
 								
 								if (global::model.network.ServerDispatcher.m_instance == null) {
 									global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 								}
 								
-								global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowRequestBump, new global::haxe.lang.Null<bool>(also, true));
+								global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowRequestBump, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 								
 								__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowBumpResult.BumpPending));
 							}
@@ -601,13 +601,13 @@ namespace model.system {
 				if (( ( unitToClear != null ) && unitToClear.isNew )) {
 					unitToClear.clearNewFlag();
 					
-					bool also = true;
+					bool dispatchImmediately = true;
 					
 					if (global::model.network.ServerDispatcher.m_instance == null) {
 						global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 					}
 					
-					global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowClearNewFlag(unitToClear.id), new global::haxe.lang.Null<bool>(also, true));
+					global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowClearNewFlag(unitToClear.id), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 					
 					// Listeners are notified only after the local flag is cleared and the server
 					// request is queued.
@@ -716,13 +716,13 @@ namespace model.system {
 														// handleBorrowLendResults.
 														global::model.network.ServerRequest req2 = global::model.network.ServerRequest.BorrowLend(borrowerPID, unitIID, requestID);
 														
-														bool also = true;
+														bool dispatchImmediately = true;
 														
 														if (global::model.network.ServerDispatcher.m_instance == null) {
 															global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 														}
 														
-														global::model.network.ServerDispatcher.m_instance.dispatch(req2, new global::haxe.lang.Null<bool>(also, true));
+														global::model.network.ServerDispatcher.m_instance.dispatch(req2, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 														
 														__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowLendResult.LendPending));
 													}
@@ -744,13 +744,13 @@ namespace model.system {
 										else {
 											global::model.network.ServerRequest req1 = global::model.network.ServerRequest.BorrowLend(borrowerPID, unitIID, requestID);
 											
-											bool also1 = true;
+											bool dispatchImmediately1 = true;
 											
 											if (global::model.network.ServerDispatcher.m_instance == null) {
 												global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 											}
 											
-											global::model.network.ServerDispatcher.m_instance.dispatch(req1, new global::haxe.lang.Null<bool>(also1, true));
+											global::model.network.ServerDispatcher.m_instance.dispatch(req1, new global::haxe.lang.Null<bool>(dispatchImmediately1, true));
 											
 											__return.__hx_invoke1_o(default(double), global::model.Result.Success(global::model.system.BorrowLendResult.LendPending));
 										}
@@ -920,13 +920,13 @@ namespace model.system {
 					return global::model.Result.Success(((object) (false) ));
 				}
 				
-				bool also = true;
+				bool dispatchImmediately = true;
 				
 				if (global::model.network.ServerDispatcher.m_instance == null) {
 					global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 				}
 				
-				global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowGetBorrowables, new global::haxe.lang.Null<bool>(also, true));
+				global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowGetBorrowables, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				
 				return global::model.Result.Success(((object) (true) ));
 			}
@@ -976,13 +976,13 @@ namespace model.system {
 				if (( ! (string.Equals(borrowableID, borrow.selectedBorrowableID)) )) {
 					borrow.selectedBorrowableID = borrowableID;
 					
-					bool also = true;
+					bool dispatchImmediately = true;
 					
 					if (global::model.network.ServerDispatcher.m_instance == null) {
 						global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 					}
 					
-					global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowSetSelected(borrowableID), new global::haxe.lang.Null<bool>(also, true));
+					global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowSetSelected(borrowableID), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				}
 				
 				return global::model.Nothing.Success;
@@ -1369,13 +1369,13 @@ namespace model.system {
 					return global::model.Result.Error(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("BorrowableUnit with ID ", borrowableID), " not found on player"));
 				}
 				
-				bool also = true;
+				bool dispatchImmediately = true;
 				
 				if (global::model.network.ServerDispatcher.m_instance == null) {
 					global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 				}
 				
-				global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowRemoveBorrowable(borrowableID), new global::haxe.lang.Null<bool>(also, true));
+				global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.BorrowRemoveBorrowable(borrowableID), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				
 				return global::model.Nothing.Success;
 			}

@@ -81,8 +81,8 @@ namespace model.system
 								else
 								{
 									ServerRequest request = ServerRequest.CombatSendWaveEarly(this.spawnerIID, this.space);
-									bool useInput = true;
-									global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(useInput, true));
+									bool dispatchImmediately = true;
+									global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 									this.__return.__hx_invoke1_o(((double) (0) ), ((object) (Nothing.Success) ));
 								}
 								

@@ -154,9 +154,9 @@ namespace model.system
 							}
 							
 							ServerRequest request = ServerRequest.CombatSendWaveEarly(this.spawnerIID, this.space);
-							bool useInput = true;
+							bool dispatchImmediately = true;
 							// Unlike the horde requests, this dispatch passes true as its flag.
-							global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(useInput, true));
+							global::model.network.ServerDispatcher.get_instance().dispatch(request, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 							__temp_stmt1_1 = Nothing.Success;
 							break;
 						}

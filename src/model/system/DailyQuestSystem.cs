@@ -207,8 +207,8 @@ namespace model.system
 						
 						serverDispatcher = model.network.ServerDispatcher.m_instance;
 						
-						// Sent with the notification flag set to false. clearHasNewQuest sends
-						// with true.
+						// Sent with immediate set to false, so it waits in the queue for a later
+						// send. clearHasNewQuest sends with true.
 						serverDispatcher.dispatch(request, new global::haxe.lang.Null<bool>(false, true));
 					}
 				}
@@ -805,7 +805,7 @@ namespace model.system
 						pdqCom.activeGuildQuest.isNew = false;
 					}
 					
-					bool notification = true;
+					bool dispatchImmediately = true;
 					global::model.network.ServerDispatcher serverDispatcher = default(global::model.network.ServerDispatcher);
 					
 					if ((global::model.network.ServerDispatcher.m_instance == default(global::model.network.ServerDispatcher))) {
@@ -814,7 +814,7 @@ namespace model.system
 					
 					serverDispatcher = global::model.network.ServerDispatcher.m_instance;
 					
-					serverDispatcher.dispatch(global::model.network.ServerRequest.DailyQuestClearNewFlag, new global::haxe.lang.Null<bool>(notification, true));
+					serverDispatcher.dispatch(global::model.network.ServerRequest.DailyQuestClearNewFlag, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				}
 				
 				return global::model.Nothing.Success;

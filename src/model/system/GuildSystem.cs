@@ -906,15 +906,15 @@ namespace model.system
 								 else
 								{
 									global::model.network.ServerRequest request = model.network.ServerRequest.GuildBuy(storeEntryID);
-									// The request is dispatched with the validation flag set to
-									// true.
-									bool isValidation = true;
+									// The request is dispatched with immediate set to true, so
+									// it goes out on the next update.
+									bool dispatchImmediately = true;
 									if (( global::model.network.ServerDispatcher.m_instance == null )) {
 										global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 									}
 									
 									global::model.network.ServerDispatcher this1 = ( (global::model.network.ServerDispatcher) (global::model.network.ServerDispatcher.m_instance) );
-									this1.dispatch(request, new global::haxe.lang.Null<bool>(isValidation, true));
+									this1.dispatch(request, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 									// Pending only means the request was sent. The final result
 									// arrives later, separately.
 									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(global::model.system.GuildBuyResult.Pending));
@@ -1055,13 +1055,13 @@ namespace model.system
 								 else
 								{
 									global::model.network.ServerRequest request = model.network.ServerRequest.GuildGive(itemTID, startingAmount, playerAmounts);
-									bool isValidation = true;
+									bool dispatchImmediately = true;
 									if (( global::model.network.ServerDispatcher.m_instance == null )) {
 										global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 									}
 									
 									global::model.network.ServerDispatcher this5 = ( (global::model.network.ServerDispatcher) (global::model.network.ServerDispatcher.m_instance) );
-									this5.dispatch(request, new global::haxe.lang.Null<bool>(isValidation, true));
+									this5.dispatch(request, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 									__return.__hx_invoke1_o(((double) (0) ), global::model.Result.Success(global::model.system.GuildGiveResult.Pending));
 								}
 								

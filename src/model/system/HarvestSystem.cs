@@ -1055,16 +1055,16 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 		// The request carries both sets of stamps. Each is null when its side is absent: no new
 		// unit when clearing, no current unit when the slot was empty.
 		global::model.network.ServerRequest setUnitRequest = global::model.network.ServerRequest.HarvestSetUnit(harvestable.instanceID, slotIdx, unitID, newUnitUpdateStamps, currentUnitUpdateStamps);
-		bool useBatch = true;
+		bool dispatchImmediately = true;
 		global::model.network.ServerDispatcher serverDispatcher = ((global::model.network.ServerDispatcher) (null) );
 		if (global::model.network.ServerDispatcher.m_instance == null) {
 			global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 		}
 		
 		serverDispatcher = global::model.network.ServerDispatcher.m_instance;
-		// This is queued with batching on, so the call returns before the server has answered.
+		// This is queued to go out on the next update, so the call returns before the server has answered.
 		// Local state is already updated.
-		serverDispatcher.dispatch(setUnitRequest, new global::haxe.lang.Null<bool>(useBatch, true));
+		serverDispatcher.dispatch(setUnitRequest, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 		// This fires for clears too, with a null unitID.
 		this.signaler.dispatch(new global::haxe.lang.Null<object>(global::model.system.@event.HarvestEvent.HarvestableUnitAdded(harvestable.instanceID, unitID), true), default(object));
 		return global::model.Nothing.Success;
@@ -1276,17 +1276,17 @@ public class HarvestSystem : global::model.system.System, global::continuation.A
 				// Collecting restarts the site with no start time, which begins a new accrual.
 				// This happens locally before the request is queued.
 				harvestableCom.startCollecting(((global::haxe.lang.Null<double>) (default(global::haxe.lang.Null<double>)) ));
-				// This is sent batched, and the callback reports success without waiting for the
+				// This is queued to go out on the next update, and the callback reports success without waiting for the
 				// server.
 				global::model.network.ServerRequest collectReward1 = global::model.network.ServerRequest.HarvestCollect(harvestable.instanceID);
-				bool useBatch = true;
+				bool dispatchImmediately = true;
 				global::model.network.ServerDispatcher serverDispatcher = ((global::model.network.ServerDispatcher) (null) );
 				if (global::model.network.ServerDispatcher.m_instance == null) {
 					global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 				}
 				
 				serverDispatcher = global::model.network.ServerDispatcher.m_instance;
-				serverDispatcher.dispatch(collectReward1, new global::haxe.lang.Null<bool>(useBatch, true));
+				serverDispatcher.dispatch(collectReward1, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				__return.__hx_invoke1_o(((double) (0) ), global::model.Nothing.Success);
 				break;
 			}

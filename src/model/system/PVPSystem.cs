@@ -416,14 +416,14 @@ namespace model.system
 													// become -1 and the request has already been
 													// dispatched.
 													playerPVPComponent.activeSeasonID = -1;
-													bool local = true;
+													bool dispatchImmediately = true;
 													
 													if (( global::model.network.ServerDispatcher.m_instance == null ))
 													{
 														global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 													}
 													
-													global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.PVPSeasonComplete, new global::haxe.lang.Null<bool>(local, true));
+													global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.PVPSeasonComplete, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 													
 													global::model.Result wrappedPlayerRatingComponent = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(global::model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(global::model.component.pvp.PVPRatingComponent))) );
 													
@@ -710,14 +710,14 @@ namespace model.system
 					// The count is reset locally before dispatching, so listeners reacting to the
 					// event already read 0.
 					pvpComp.numNewAttacks = 0;
-					bool local = true;
+					bool dispatchImmediately = true;
 					
 					if (( global::model.network.ServerDispatcher.m_instance == null ))
 					{
 						global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 					}
 					
-					global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.PVPClearNewDefenseLogFlag, new global::haxe.lang.Null<bool>(local, true));
+					global::model.network.ServerDispatcher.m_instance.dispatch(global::model.network.ServerRequest.PVPClearNewDefenseLogFlag, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 					
 					// Listeners receive PVPNewDefenseLogFlagUpdated with no payload. They must
 					// re-read numNewAttacks themselves.

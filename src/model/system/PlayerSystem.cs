@@ -526,9 +526,9 @@ namespace model.system
 				tmp = tmp2;
 				tmp.setTooltipShownFlag(type);
 				global::model.network.ServerRequest raw = global::model.network.ServerRequest.PlayerSetFTUETooltipShown(type);
-				// The tooltip flag is set locally before the request goes out, and the request is
-				// marked optimistic so the local change is not waited on.
-				bool setOptimistically = true;
+				// The tooltip flag is set locally before the request goes out, so the local change
+				// does not wait on the server.
+				bool dispatchImmediately = true;
 				global::model.network.ServerDispatcher tmp3 = default(global::model.network.ServerDispatcher);
 				if (global::model.network.ServerDispatcher.m_instance == null)
 				{
@@ -536,7 +536,7 @@ namespace model.system
 				}
 				
 				tmp3 = global::model.network.ServerDispatcher.m_instance;
-				tmp3.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
+				tmp3.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				return global::model.Nothing.Success;
 			}
 		}
@@ -1027,11 +1027,11 @@ namespace model.system
 				}
 				
 				tmp = tmp2;
-				// The step is written locally first and then sent as an optimistic request, the
+				// The step is written locally first and then the request is sent, the
 				// same order used for tooltips and popups.
 				tmp.set_ftueStep(step);
 				global::model.network.ServerRequest raw = global::model.network.ServerRequest.PlayerSetFTUEStep(step);
-				bool setOptimistically = true;
+				bool dispatchImmediately = true;
 				global::model.network.ServerDispatcher tmp3 = default(global::model.network.ServerDispatcher);
 				if (global::model.network.ServerDispatcher.m_instance == null)
 				{
@@ -1039,7 +1039,7 @@ namespace model.system
 				}
 				
 				tmp3 = global::model.network.ServerDispatcher.m_instance;
-				tmp3.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
+				tmp3.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				return global::model.Nothing.Success;
 			}
 		}
@@ -1809,7 +1809,7 @@ namespace model.system
 					}
 					
 					global::model.network.ServerRequest raw = global::model.network.ServerRequest.PlayerSetTeam(team);
-					bool setOptimistically = true;
+					bool dispatchImmediately = true;
 					global::model.network.ServerDispatcher tmp2 = default(global::model.network.ServerDispatcher);
 					if (global::model.network.ServerDispatcher.m_instance == null)
 					{
@@ -1817,7 +1817,7 @@ namespace model.system
 					}
 					
 					tmp2 = global::model.network.ServerDispatcher.m_instance;
-					tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
+					tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 					// The team-changed server event is built only when this entity is the
 					// session's own player, not for other players passed in.
 					if (string.Equals(playerComponent.playerID, ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).get_playerID()))
@@ -2276,7 +2276,7 @@ namespace model.system
 				}
 				
 				global::model.network.ServerRequest raw = global::model.network.ServerRequest.PlayerSetTeam(teammates);
-				bool setOptimistically = true;
+				bool dispatchImmediately = true;
 				global::model.network.ServerDispatcher dispatcher = default(global::model.network.ServerDispatcher);
 				if (global::model.network.ServerDispatcher.m_instance == null)
 				{
@@ -2284,7 +2284,7 @@ namespace model.system
 				}
 				
 				dispatcher = global::model.network.ServerDispatcher.m_instance;
-				dispatcher.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
+				dispatcher.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				global::model.network.ServerEvent raw1 = global::model.network.ServerEvent.PlayerTeamChanged(teammates);
 				object data = default(object);
 				return global::model.Nothing.Success;
@@ -2926,7 +2926,7 @@ namespace model.system
 				
 				popupComponent.setPopupSeen(popupTID, unixTime);
 				global::model.network.ServerRequest raw = global::model.network.ServerRequest.PlayerSawPopup(popupTID, unixTime);
-				bool setOptimistically = true;
+				bool dispatchImmediately = true;
 				global::model.network.ServerDispatcher tmp2 = default(global::model.network.ServerDispatcher);
 				if (global::model.network.ServerDispatcher.m_instance == null)
 				{
@@ -2934,7 +2934,7 @@ namespace model.system
 				}
 				
 				tmp2 = global::model.network.ServerDispatcher.m_instance;
-				tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
+				tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				return global::model.Nothing.Success;
 			}
 		}
@@ -2988,7 +2988,7 @@ namespace model.system
 				// carries only the promo type.
 				missionLoadingComponent.setPromoLoadingSeen(promoType, global::utils.DateUtils.now());
 				global::model.network.ServerRequest raw = global::model.network.ServerRequest.PlayerSawLoading(promoType);
-				bool setOptimistically = true;
+				bool dispatchImmediately = true;
 				global::model.network.ServerDispatcher tmp2 = default(global::model.network.ServerDispatcher);
 				if (global::model.network.ServerDispatcher.m_instance == null)
 				{
@@ -2996,7 +2996,7 @@ namespace model.system
 				}
 				
 				tmp2 = global::model.network.ServerDispatcher.m_instance;
-				tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(setOptimistically, true));
+				tmp2.dispatch(((global::model.network.ServerRequest) (raw) ), new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 				return global::model.Nothing.Success;
 			}
 		}

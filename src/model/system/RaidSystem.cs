@@ -979,13 +979,13 @@ namespace model.system {
                                                                                                     // moment of sending, not from any server reply.
                                                                                                     playerComponent.lastRaidRequest = new global::haxe.lang.Null<double>(global::utils.DateUtils.now(), true);
                                                                                                     global::model.network.ServerRequest request = global::model.network.ServerRequest.GuildRaidRequest(poiID, difficulty);
-                                                                                                    bool authed = true;
+                                                                                                    bool dispatchImmediately = true;
                                                                                                     if (global::model.network.ServerDispatcher.m_instance == null) {
                                                                                                         global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
                                                                                                     }
                                                                                                     
-                                                                                                    // The request goes out as authenticated.
-                                                                                                    global::model.network.ServerDispatcher.m_instance.dispatch(request, new global::haxe.lang.Null<bool>(authed, true));
+                                                                                                    // The request is queued to go out on the next update.
+                                                                                                    global::model.network.ServerDispatcher.m_instance.dispatch(request, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
                                                                                                     global::model.component.guild.GuildComponent guildComponent = global::model.component.guild.GuildComponent.getComponentFromEntity(guild);
                                                                                                     // Tracking is sent only after the server request has
                                                                                                     // been dispatched, so only requests that were

@@ -34,7 +34,7 @@ namespace model.system{
 			}
 			
 			global::model.network.ServerRequest unitHealRequest = global::model.network.ServerRequest.UnitHeal(this.unitHealEntries, unitStamps);
-			bool value1 = true;
+			bool dispatchImmediately = true;
 			{
 				// Creates the dispatcher singleton lazily on first use.
 				if (global::model.network.ServerDispatcher.m_instance == null)
@@ -43,7 +43,7 @@ namespace model.system{
 				}
 				
 				global::model.network.ServerDispatcher dispatcher = global::model.network.ServerDispatcher.m_instance;
-				dispatcher.dispatch(unitHealRequest, new global::haxe.lang.Null<bool>(value1, true));
+				dispatcher.dispatch(unitHealRequest, new global::haxe.lang.Null<bool>(dispatchImmediately, true));
 			}
 			
 			this.__return.__hx_invoke1_o(default(double), global::model.Nothing.Success);
