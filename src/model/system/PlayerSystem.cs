@@ -2482,8 +2482,8 @@ namespace model.system
 									
 								}
 								
-								global::model.service.tracking.UnitTeamTracker radioTO = new global::model.service.tracking.UnitTeamTracker(unitEntity, true);
-								radioTO.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(string), default(string));
+								global::model.service.tracking.UnitTeamTracker unitTeamTracker = new global::model.service.tracking.UnitTeamTracker(unitEntity, true);
+								unitTeamTracker.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(string), default(string));
 							}
 							
 						}
@@ -2588,8 +2588,8 @@ namespace model.system
 									
 								}
 								
-								global::model.service.tracking.UnitTeamTracker radioTO = new global::model.service.tracking.UnitTeamTracker(unitEntity, false);
-								radioTO.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(string), default(string));
+								global::model.service.tracking.UnitTeamTracker unitTeamTracker = new global::model.service.tracking.UnitTeamTracker(unitEntity, false);
+								unitTeamTracker.dispatch(((global::model.service.tracking.TrackingFilter) (global::model.service.tracking.TrackingFilter.ClientOrServer) ), default(global::haxe.lang.Null<double>), default(string), default(string));
 							}
 							
 						}
