@@ -17,12 +17,12 @@ namespace model.service.tracking {
 		/// </summary>
 		public static void __hx_ctor_model_service_tracking_EventStartTracker(global::model.service.tracking.EventStartTracker __temp_me944, global::model.entity.ModelEntity poiEntity, string startDate, double durationMs) {
 			global::model.service.tracking.WorldEventsDataTracker.__hx_ctor_model_service_tracking_WorldEventsDataTracker(((global::model.service.tracking.WorldEventsDataTracker) (__temp_me944) ));
-			global::model.service.tracking.LocationDataExtractor ude = new global::model.service.tracking.LocationDataExtractor(poiEntity);
-			if (ude.isEvent) {
+			global::model.service.tracking.LocationDataExtractor locationDataEx = new global::model.service.tracking.LocationDataExtractor(poiEntity);
+			if (locationDataEx.isEvent) {
 				// Duration arrives in milliseconds and is stored in seconds, e.g. 90000 ms becomes
 				// 90.0. Value order follows getColumnNames: start_time comes second, unlike
 				// getTableColumns.
-				__temp_me944.addParams(new global::haxe.root.Array<object>(new object[]{"event_start", startDate, ude.typeName, ude.poiTemplateID, (durationMs / 1000.0), ude.poiInstanceID}));
+				__temp_me944.addParams(new global::haxe.root.Array<object>(new object[]{"event_start", startDate, locationDataEx.typeName, locationDataEx.poiTemplateID, (durationMs / 1000.0), locationDataEx.poiInstanceID}));
 			}
 			
 		}

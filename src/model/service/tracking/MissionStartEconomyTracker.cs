@@ -25,12 +25,12 @@ namespace model.service.tracking
 		public static   void __hx_ctor_model_service_tracking_MissionStartEconomyTracker(global::model.service.tracking.MissionStartEconomyTracker __temp_me794, global::model.entity.ModelEntity storeEntity, global::model.entity.ModelEntity missionEntity)
 		{
 			global::model.service.tracking.EconomyDataTracker.__hx_ctor_model_service_tracking_EconomyDataTracker(__temp_me794);
-			global::model.service.tracking.StoreDataExtractor inspector = new global::model.service.tracking.StoreDataExtractor(((global::model.entity.ModelEntity) (storeEntity) ), default(global::haxe.lang.Null<double>));
-			global::model.service.tracking.MissionDataExtractor inspector1 = new global::model.service.tracking.MissionDataExtractor(((global::model.entity.ModelEntity) (missionEntity) ));
+			global::model.service.tracking.StoreDataExtractor storeData = new global::model.service.tracking.StoreDataExtractor(((global::model.entity.ModelEntity) (storeEntity) ), default(global::haxe.lang.Null<double>));
+			global::model.service.tracking.MissionDataExtractor missionData = new global::model.service.tracking.MissionDataExtractor(((global::model.entity.ModelEntity) (missionEntity) ));
 			// The cost is negated so a spend is recorded as a negative value. For example, a cost
 			// of 30 is stored as -30. The values follow getColumnNames: action, sign, currency,
 			// currency_value, source_template_id, instance_id.
-			__temp_me794.addParams(new global::haxe.root.Array<object>(new object[]{"mission_start", "spend", inspector.costType, - inspector.costAmount, inspector1.missionTemplateID, inspector1.missionInstanceID}));
+			__temp_me794.addParams(new global::haxe.root.Array<object>(new object[]{"mission_start", "spend", storeData.costType, - storeData.costAmount, missionData.missionTemplateID, missionData.missionInstanceID}));
 		}
 		
 		
