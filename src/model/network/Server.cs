@@ -424,11 +424,11 @@ namespace model.network
 			// to send the queue.
 			bool immediate1 = ! immediate.hasValue ? true : immediate.value;
 			bool auth = false;
-			int auth1 = request.index;
+			int requestIndex = request.index;
 			
 			// The request with enum index 0 is handled as a token fetch. It bypasses the queue and
 			// the enabled and draining checks, and goes out at once as a GET to /token.
-			if (auth1 == 0)
+			if (requestIndex == 0)
 			{
 				auth = true;
 			}
