@@ -138,9 +138,9 @@ namespace model.component.poiprogression {
 				// data that the version 2 step just converted.
 				if (( version < 4 )) {
 					#line 57 "src/model/component/poiprogression/POIProgressionComponent.hx"
-					object m_progression1 = new haxe.ds.StringMap<object>();
+					object guildRaidsByPOI = new haxe.ds.StringMap<object>();
 					#line 58 "src/model/component/poiprogression/POIProgressionComponent.hx"
-					haxe.lang.Runtime.callField(((object) (fields) ), "set", 5741474, ((haxe.root.Array) (new haxe.root.Array<object>(new object[]{"m_guildRaidsByPOI", m_progression1})) ));
+					haxe.lang.Runtime.callField(((object) (fields) ), "set", 5741474, ((haxe.root.Array) (new haxe.root.Array<object>(new object[]{"m_guildRaidsByPOI", guildRaidsByPOI})) ));
 				}
 			}
 		}
