@@ -508,17 +508,17 @@ namespace model.component.steering {
 		public override void initializeSiblingReferences() {
 			unchecked {
 				base.initializeSiblingReferences();
-				global::model.component.physics.PhysicsComponent s_PhysicsComponent = default(global::model.component.physics.PhysicsComponent);
+				global::model.component.physics.PhysicsComponent physicsComponent = default(global::model.component.physics.PhysicsComponent);
 				global::System.Type componentType = typeof(global::model.component.physics.PhysicsComponent);
 				global::System.Type componentType1 = componentType;
 				if (this.entity.m_componentTypeMap.exists(componentType1)) {
-					s_PhysicsComponent = ((global::model.component.physics.PhysicsComponent) ((object) (((global::model.component.ModelComponent) (this.entity.m_componentTypeMap.@get(componentType1).value) ))) );
+					physicsComponent = ((global::model.component.physics.PhysicsComponent) ((object) (((global::model.component.ModelComponent) (this.entity.m_componentTypeMap.@get(componentType1).value) ))) );
 				}
 				else {
-					s_PhysicsComponent = ((global::model.component.physics.PhysicsComponent) (this.entity.getComponent_<object>(componentType)) );
+					physicsComponent = ((global::model.component.physics.PhysicsComponent) (this.entity.getComponent_<object>(componentType)) );
 				}
 				
-				this.physics = ((global::model.component.physics.PhysicsComponent) (s_PhysicsComponent) );
+				this.physics = ((global::model.component.physics.PhysicsComponent) (physicsComponent) );
 			}
 		}
 
