@@ -33,8 +33,7 @@ namespace model.component.guild {
 				object randomQuestsFieldMeta = new haxe.lang.DynamicObject(new int[]{742910010}, new object[]{null}, new int[0], new double[0]);
 				object fieldsMeta = new haxe.lang.DynamicObject(new int[]{658068660}, new object[]{randomQuestsFieldMeta}, new int[0], new double[0]);
 				model.component.guild.GuildDailyQuestComponent.__meta__ = new haxe.lang.DynamicObject(new int[]{9342585}, new object[]{fieldsMeta}, new int[0], new double[0]);
-				// Not read by recordHistory, which passes its own fallback of 10 to the
-				// configuration lookup.
+				// recordHistory passes this to the configuration lookup as its fallback.
 				model.component.guild.GuildDailyQuestComponent.DEFAULT_MAX_QUEST_COMPLETION_HISTORY = 10;
 			}
 		}
@@ -108,7 +107,7 @@ namespace model.component.guild {
 		public virtual new void recordHistory(string id) {
 			unchecked {
 				this.questHistory.push(id);
-				int maxToStore = ((int) (((model.service.configuration.IConfiguration) (model.service.ServiceLocator.getService<object>(typeof(model.service.configuration.IConfiguration))) ).getInt("MAX_QUEST_COMPLETION_HISTORY", new haxe.lang.Null<int>(10, true)) ) );
+				int maxToStore = ((int) (((model.service.configuration.IConfiguration) (model.service.ServiceLocator.getService<object>(typeof(model.service.configuration.IConfiguration))) ).getInt("MAX_QUEST_COMPLETION_HISTORY", new haxe.lang.Null<int>(model.component.guild.GuildDailyQuestComponent.DEFAULT_MAX_QUEST_COMPLETION_HISTORY, true)) ) );
 				while (((int) (this.questHistory.length) ) > maxToStore) {
 					this.questHistory.shift();
 				}
