@@ -158,12 +158,11 @@ namespace model.component.ai.aggro{
 						if (( ! (outOfSight) )) 
 						{
 							int numRejections = ( failures1 + 1 );
-							// Caps the count at 10, so the longest wait is 20 evaluations. The
-							// literal 10 here matches MAX_FAILURES, and changing one without the
-							// other makes them disagree.
-							if (( 10 < numRejections )) 
+							// Caps the count at MAX_FAILURES (10), so the longest wait is 20
+							// evaluations.
+							if (( model.component.ai.aggro.WithLineOfSight_Cached.MAX_FAILURES < numRejections )) 
 							{
-								failures1 = 10;
+								failures1 = model.component.ai.aggro.WithLineOfSight_Cached.MAX_FAILURES;
 							}
 							else 
 							{
