@@ -108,7 +108,7 @@ namespace model.component.steering {
 
 		
 		/// <summary>
-		/// Damping constant. onUpdate uses its own literal 0.5 rather than this field.
+		/// Damping constant: the share of the limited turn step that onUpdate applies.
 		/// </summary>
 		public static double ANGLE_DAMPER;
 		
@@ -462,7 +462,7 @@ namespace model.component.steering {
 					int this1_1 = ((int) (global::System.Math.Floor(((double) (c) ))) );
 					double _tmp = ((double) (( ( ( c - this1_1 ) * global::utils.MathUtils.PI2 ) - global::System.Math.PI )) );
 					amount1 = ((double) (_tmp) );
-					desiredAngle = ((double) (( angle + ( amount1 * ((double) (0.5) ) ) )) );
+					desiredAngle = ((double) (( angle + ( amount1 * global::model.component.steering.SteeringComponent.ANGLE_DAMPER ) )) );
 				}
 				else {
 					desiredAngle = ((double) (tankRotation) );
