@@ -94,7 +94,7 @@ namespace model.component.physics {
 				}
 				else {
 					#line 45 "code/model/component/physics/PhysicsSensor.hx"
-					__temp_me535.lineOfSightInterval = 0.5;
+					__temp_me535.lineOfSightInterval = model.component.physics.PhysicsSensor.DEFAULT_LOS_INTERVAL;
 				}
 				
 				#line 48 "code/model/component/physics/PhysicsSensor.hx"
