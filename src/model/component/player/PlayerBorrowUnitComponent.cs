@@ -60,8 +60,7 @@ namespace model.component.player
 			// the order of the keys array.
 			fieldsMeta = new haxe.lang.DynamicObject(new int[]{423881759, 523165147, 731348295, 800410357, 991102414, 1355333670, 1468011883, 1899021192}, new object[]{unitLendCooldownMinsMeta, requestCooldownMinsMeta, unitBorrowTimeMinsMeta, lendRewardsMeta, playerComMeta, requestBumpMinsMeta, defaultUnitZombieMeta, defaultUnitHumanMeta}, new int[0], new double[0]);
 			global::model.component.player.PlayerBorrowUnitComponent.__meta__ = new haxe.lang.DynamicObject(new int[]{5541879, 9342585}, new object[]{typeMeta, fieldsMeta}, new int[0], new double[0]);
-			// The literal 3 in getNumEmptyBorrowableSlots, getNumBorrowsRemaining and canBump is
-			// this same limit written out. Change them together.
+			// getNumEmptyBorrowableSlots, getNumBorrowsRemaining and canBump read this limit.
 			global::model.component.player.PlayerBorrowUnitComponent.UNIT_BORROW_MAX = 3;
 		}
 
@@ -445,7 +444,7 @@ namespace model.component.player
 		{
 			unchecked
 			{
-				return ( 3 - this.borrowableUnits.length );
+				return ( global::model.component.player.PlayerBorrowUnitComponent.UNIT_BORROW_MAX - this.borrowableUnits.length );
 			}
 		}
 		
@@ -454,7 +453,7 @@ namespace model.component.player
 		{
 			unchecked
 			{
-				return ( 3 - this.borrowsSinceRequest );
+				return ( global::model.component.player.PlayerBorrowUnitComponent.UNIT_BORROW_MAX - this.borrowsSinceRequest );
 			}
 		}
 		
@@ -467,7 +466,7 @@ namespace model.component.player
 		{
 			unchecked
 			{
-				return (  ( ( ( ( this.getTimeUntilNextRequest() > 0.0 ) && ( ( 3 - this.borrowableUnits.length ) > 0 ) ) && ( this.borrowsSinceRequest <= 0 ) ) && ( this.getTimeUntilNextBump() <= 0.0 ) ) );
+				return (  ( ( ( ( this.getTimeUntilNextRequest() > 0.0 ) && ( ( global::model.component.player.PlayerBorrowUnitComponent.UNIT_BORROW_MAX - this.borrowableUnits.length ) > 0 ) ) && ( this.borrowsSinceRequest <= 0 ) ) && ( this.getTimeUntilNextBump() <= 0.0 ) ) );
 			}
 		}
 		
