@@ -25,8 +25,7 @@ namespace model.component.poi{
 		public static object __meta__;
 		/// <summary>
 		/// Field metadata is keyed by hashed names. MIN_CAMPAIGN_DAYS and MAX_CAMPAIGN_DAYS are set
-		/// here, but validateCampaignEntries checks the literals 3 and 20, so changing these two
-		/// statics alone does not change validation.
+		/// here, and validateCampaignEntries checks campaign lengths against them.
 		/// </summary>
 		static SoloPOIComponent() {
 			unchecked {
@@ -349,12 +348,12 @@ namespace model.component.poi{
 						}
 						
 						int campaignLength = entry.days.length;
-						if (( campaignLength < 3 )) {
-							return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("a SoloCampaignEntry has ", global::haxe.lang.Runtime.toString(( (object) (campaignLength) ))), " day(s), but needs at least "), global::haxe.lang.Runtime.toString(( (object) (3) )));
+						if (( campaignLength < model.component.poi.SoloPOIComponent.MIN_CAMPAIGN_DAYS )) {
+							return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("a SoloCampaignEntry has ", global::haxe.lang.Runtime.toString(( (object) (campaignLength) ))), " day(s), but needs at least "), global::haxe.lang.Runtime.toString(( (object) (model.component.poi.SoloPOIComponent.MIN_CAMPAIGN_DAYS) )));
 						}
 						
-						if (( campaignLength > 20 )) {
-							return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("a SoloCampaignEntry has ", global::haxe.lang.Runtime.toString(( (object) (campaignLength) ))), " day(s), but can have at most "), global::haxe.lang.Runtime.toString(( (object) (20) )));
+						if (( campaignLength > model.component.poi.SoloPOIComponent.MAX_CAMPAIGN_DAYS )) {
+							return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("a SoloCampaignEntry has ", global::haxe.lang.Runtime.toString(( (object) (campaignLength) ))), " day(s), but can have at most "), global::haxe.lang.Runtime.toString(( (object) (model.component.poi.SoloPOIComponent.MAX_CAMPAIGN_DAYS) )));
 						}
 						
 						{
