@@ -90,13 +90,13 @@ namespace model.component.spawn{
 		
 		
 		public virtual string validate() {
-			// The valid range is 0 to 36 inclusive. The literal 36 here and in the message must
-			// match MAX_RALLY_POINT_RADIUS. A NaN radius passes both checks.
+			// The valid range is 0 to MAX_RALLY_POINT_RADIUS (36) inclusive. The literal 36 in the
+			// message must match it. A NaN radius passes both checks.
 			if (( this.rallyPointRadius < 0 )) {
 				return "rallyPointRadius must be non-negative";
 			}
 			
-			if (( this.rallyPointRadius > ((double) (36) ) )) {
+			if (( this.rallyPointRadius > global::model.component.spawn.HumanSpawnerComponent.MAX_RALLY_POINT_RADIUS )) {
 				return ((string) (global::haxe.lang.Runtime.concat("rallyPointRadius cannot be greater than max: ", global::haxe.lang.Runtime.toString(((object) (36) )))) );
 			}
 			
