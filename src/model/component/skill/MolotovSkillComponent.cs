@@ -36,7 +36,7 @@ namespace model.component.skill{
 		/// </summary>
 		public static void __hx_ctor_model_component_skill_MolotovSkillComponent(global::model.component.skill.MolotovSkillComponent __temp_me622){
 			global::model.component.skill.PlacedSkillComponent.__hx_ctor_model_component_skill_PlacedSkillComponent(__temp_me622);
-			__temp_me622.updateTime = 1.0;
+			__temp_me622.updateTime = global::model.component.skill.MolotovSkillComponent.DEFAULT_UPDATE_TIME;
 			__temp_me622.targetCollisionGroups = new global::haxe.root.Array<object>(new object[]{});
 			__temp_me622.m_state = global::model.component.skill.MolotovSkillState.Start;
 			__temp_me622.m_timeToNextState = 0.0;
@@ -62,8 +62,7 @@ namespace model.component.skill{
 		public static double DEFAULT_UPDATE_TIME;
 		
 		/// <summary>
-		/// DEFAULT_UPDATE_TIME is set to 1.0, the same value the constructor gives updateTime, but
-		/// updateTime is written directly and does not read it.
+		/// DEFAULT_UPDATE_TIME is set to 1.0; the constructor gives it to updateTime.
 		/// </summary>
 		static MolotovSkillComponent(){
 			object __temp___temp_odecl47 = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{742910010}), new global::haxe.root.Array<object>(new object[]{new global::haxe.root.Array<object>(new object[]{})}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
