@@ -197,9 +197,9 @@ namespace model.component.item
 				return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Size ", global::haxe.lang.Runtime.toString(this.size)), " must be >= 0");
 			}
 			
-			if (( this.rarity < 1 ) || ( this.rarity > 7 ))
+			if (( this.rarity < global::model.component.item.ItemComponent.RARITY_COMMON ) || ( this.rarity > global::model.component.item.ItemComponent.MAX_RARITY ))
 			{
-				return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Rarity ", global::haxe.lang.Runtime.toString(this.rarity)), " must be between 1 and "), global::haxe.lang.Runtime.toString(((int) (7) )));
+				return global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("Rarity ", global::haxe.lang.Runtime.toString(this.rarity)), " must be between 1 and "), global::haxe.lang.Runtime.toString(global::model.component.item.ItemComponent.MAX_RARITY));
 			}
 			
 			return default(string);
