@@ -1143,7 +1143,7 @@ namespace model.component.reward {
                         int rarity = ((int) (item.rarity) );
                         #line 224 "model/component/reward/RewardComponent.hx"
                         // Rarity 6 sets forceReveal; other rarities leave it false.
-                        bool forceReveal = (rarity == 6);
+                        bool forceReveal = (rarity == global::model.component.item.ItemComponent.RARITY_HERO);
                         #line 225 "model/component/reward/RewardComponent.hx"
                         int min = 0;
                         #line 227 "model/component/reward/RewardComponent.hx"
