@@ -222,14 +222,14 @@ namespace controller.gamemode
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1){
 			{
 				Result result = ( (( __fn_dyn1 == Runtime.undefined )) ? (((Result) (((object) (__fn_float1))) )) : (((Result) (__fn_dyn1) )) );
-				UIManager widget_path2 = default(UIManager);
+				UIManager uiManager = default(UIManager);
 				if (( UIManager.s_instance == default(UIManager) )) {
 					UIManager createdManager = new UIManager();
 					UIManager.s_instance = createdManager;
 				}
 				
-				widget_path2 = UIManager.s_instance;
-				widget_path2.widgetHideSemaphore.pop();
+				uiManager = UIManager.s_instance;
+				uiManager.widgetHideSemaphore.pop();
 				// The blur camera is destroyed only when onResult returns true; otherwise it stays
 				// alive across scene loads.
 				if (ErrorGameMode.onResult(result)) {
