@@ -217,7 +217,8 @@ namespace controller.gamemode
 		
 		
 		/// <summary>
-		/// Runs when the results mode ends: shows widgets again and destroys the blur camera.
+		/// Runs once pushMode has pushed and entered the results mode: shows widgets again and
+		/// destroys the blur camera.
 		/// </summary>
 		public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1){
 			{
