@@ -610,10 +610,10 @@ namespace controller.ftue
 									model.component.physics.PhysicsComponent zombie = ((model.component.physics.PhysicsComponent) (zombies[_g58]) );
 									if ( ! (zombie.entity.templateID.StartsWith("world_unit_z_drone")) )
 									{
-										model.component.physics.PhysicsComponent index = ((model.component.physics.PhysicsComponent) (zombies.pop().value) );
+										model.component.physics.PhysicsComponent lastZombie = ((model.component.physics.PhysicsComponent) (zombies.pop().value) );
 										if ((_g58 != zombies.length))
 										{
-											zombies[_g58] = index;
+											zombies[_g58] = lastZombie;
 										}
 										
 									}
