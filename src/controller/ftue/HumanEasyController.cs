@@ -1673,10 +1673,8 @@ namespace controller.ftue
 							humanSpawnerComponent5.setInactive(false);
 						}
 						
-						math.Vec2D zombieTip = default(math.Vec2D);
+						math.Vec2D gunfighterSpawn = default(math.Vec2D);
 						{
-							// Focuses the gunfighter spawner even though the local is named
-							// zombieTip.
 							double _g112 = this.m_gunfighterSpawn.body.position._x;
 							double _g211 = this.m_gunfighterSpawn.body.position._y;
 							math.Vec2D weak21 = default(math.Vec2D);
@@ -1716,10 +1714,10 @@ namespace controller.ftue
 							}
 							
 							__temp_tmp122.push(weak21);
-							zombieTip = weak21;
+							gunfighterSpawn = weak21;
 						}
 						
-						this.m_combatGameMode.cameraManager.animateFocus(zombieTip, new haxe.lang.Null<double>(320.0, true), null, default(haxe.lang.Null<double>));
+						this.m_combatGameMode.cameraManager.animateFocus(gunfighterSpawn, new haxe.lang.Null<double>(320.0, true), null, default(haxe.lang.Null<double>));
 						this.m_combatGameMode.pauseMobs(false);
 						break;
 					}
