@@ -362,9 +362,9 @@ namespace controller.gamemode
 						case 2:
 						{
 							global::haxe.root.Array<object> _g3 = _g2.@params;
-							bool twitch = global::haxe.lang.Runtime.toBool(_g3[0]);
+							bool showTwitch = global::haxe.lang.Runtime.toBool(_g3[0]);
 							
-							if (twitch)
+							if (showTwitch)
 							{
 								ok_label = global::controller.gamemode.ErrorGameMode.preloadLocale().error_confirm_go;
 							}
@@ -418,9 +418,9 @@ namespace controller.gamemode
 						case 2:
 						{
 							global::haxe.root.Array<object> _g5 = _g4.@params;
-							bool twitch1 = global::haxe.lang.Runtime.toBool(_g5[0]);
+							bool showTwitch = global::haxe.lang.Runtime.toBool(_g5[0]);
 							
-							if (twitch1)
+							if (showTwitch)
 							{
 								message = global::controller.gamemode.ErrorGameMode.preloadLocale().error_msg_maintenance_twitch;
 							}
