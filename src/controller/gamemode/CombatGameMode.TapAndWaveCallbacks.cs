@@ -136,7 +136,7 @@ namespace controller.gamemode{
 				}
 				
 				if (( this._g.m_spawnerForSelectedRallyPoint != null )){
-					string spawner = ((string) (this._g.m_spawnerForSelectedRallyPoint.entity.instanceID) );
+					string spawnerInstanceID = ((string) (this._g.m_spawnerForSelectedRallyPoint.entity.instanceID) );
 					global::model.component.space.SpaceComponentMessage response = ((global::model.component.space.SpaceComponentMessage) (global::model.component.space.SpaceComponentMessage.create(this._g.gameMap)) );
 					global::haxe.lang.Function onResponse = ((global::haxe.lang.Function) (new global::controller.gamemode.CombatGameMode_onTap_808__Fun(this._g)) );
 					// CombatSystem is a lazily created singleton. The same guard comes before
@@ -145,7 +145,7 @@ namespace controller.gamemode{
 						global::model.system.CombatSystem.m_instance = new global::model.system.CombatSystem();
 					}
 					
-					global::model.system.CombatSystem.m_instance.handleRallyTap(spawner, this.pos2d, response, onResponse);
+					global::model.system.CombatSystem.m_instance.handleRallyTap(spawnerInstanceID, this.pos2d, response, onResponse);
 				}
 				else {
 					// With no skill and no rally point active, the tap's meaning depends on which
