@@ -47,9 +47,9 @@ namespace controller.gamemode{
 						int sizeToday = global::bundle.AssetBundleLoader.totalSizeDownloaded;
 						string version = global::bundle.AssetBundleLoader.bundleVersion;
 						bool _hx_bool = ( global::UnityEngine.Application.internetReachability == global::UnityEngine.NetworkReachability.ReachableViaLocalAreaNetwork );
-						bool isOffline = _hx_bool;
+						bool onWifi = _hx_bool;
 						
-						global::model.service.tracking.UILoadTracker tracker = new global::model.service.tracking.UILoadTracker(global::model.service.tracking.UILoadType.ReturnToWorldMapLoad, timeSinceLoadBegan, sizeToday, version, isOffline);
+						global::model.service.tracking.UILoadTracker tracker = new global::model.service.tracking.UILoadTracker(global::model.service.tracking.UILoadType.ReturnToWorldMapLoad, timeSinceLoadBegan, sizeToday, version, onWifi);
 						// The tracking event is dispatched client-only with no numeric extras. It
 						// is sent before success is forwarded.
 						tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, ((global::haxe.lang.Null<double>) (default(global::haxe.lang.Null<double>))), null, null);
