@@ -44,12 +44,12 @@ namespace controller.gamemode{
 						int _hx_tmp = ((int) (global::System.Math.Floor(((((float) (global::UnityEngine.Time.time) )) - this.worldMapLoadStartTime))) );
 						
 						int timeSinceLoadBegan = _hx_tmp;
-						int sizeToday = global::bundle.AssetBundleLoader.totalSizeDownloaded;
+						int downloadedSize = global::bundle.AssetBundleLoader.totalSizeDownloaded;
 						string version = global::bundle.AssetBundleLoader.bundleVersion;
 						bool _hx_bool = ( global::UnityEngine.Application.internetReachability == global::UnityEngine.NetworkReachability.ReachableViaLocalAreaNetwork );
 						bool onWifi = _hx_bool;
 						
-						global::model.service.tracking.UILoadTracker tracker = new global::model.service.tracking.UILoadTracker(global::model.service.tracking.UILoadType.ReturnToWorldMapLoad, timeSinceLoadBegan, sizeToday, version, onWifi);
+						global::model.service.tracking.UILoadTracker tracker = new global::model.service.tracking.UILoadTracker(global::model.service.tracking.UILoadType.ReturnToWorldMapLoad, timeSinceLoadBegan, downloadedSize, version, onWifi);
 						// The tracking event is dispatched client-only with no numeric extras. It
 						// is sent before success is forwarded.
 						tracker.dispatch(global::model.service.tracking.TrackingFilter.ClientOnly, ((global::haxe.lang.Null<double>) (default(global::haxe.lang.Null<double>))), null, null);
