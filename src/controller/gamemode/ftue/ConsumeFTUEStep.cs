@@ -426,8 +426,8 @@ namespace controller.gamemode.ftue{
 				controller.gamemode.GameModeEvent _g1 = @event;
 				switch (((int) (_g1.index) ))
 				{
-					// Index 1 carries the exited mode; re-checking here catches the popup or tab
-					// that is now on top of the stack.
+					// Index 1 is AfterEnter and carries the mode just entered; re-checking here
+					// catches the popup or tab that is now on top of the stack.
 					case 1:
 					{
 						controller.gamemode.GameMode exitedMode = ((controller.gamemode.GameMode) (_g1.@params[0]) );
@@ -438,8 +438,8 @@ namespace controller.gamemode.ftue{
 					}
 					
 					
-					// Index 2 entering a team tab clears the flag so the next update applies
-					// ForceConsume and the HUD lock again.
+					// Index 2 is BeforeLeave: a team tab about to be left clears the flag so the
+					// next update applies ForceConsume and the HUD lock again.
 					case 2:
 					{
 						controller.gamemode.GameMode enteredMode = ((controller.gamemode.GameMode) (_g1.@params[0]) );
