@@ -430,7 +430,7 @@ namespace controller.gamemode.ftue{
 					// catches the popup or tab that is now on top of the stack.
 					case 1:
 					{
-						controller.gamemode.GameMode exitedMode = ((controller.gamemode.GameMode) (_g1.@params[0]) );
+						controller.gamemode.GameMode enteredMode = ((controller.gamemode.GameMode) (_g1.@params[0]) );
 						model.Result _g = this.update();
 						// Errors are routed to ErrorGameMode instead of being dropped.
 						controller.gamemode.ErrorGameMode.onResult(_g);
@@ -442,8 +442,8 @@ namespace controller.gamemode.ftue{
 					// next update applies ForceConsume and the HUD lock again.
 					case 2:
 					{
-						controller.gamemode.GameMode enteredMode = ((controller.gamemode.GameMode) (_g1.@params[0]) );
-						ngui.TeamTab teamTab = ((ngui.TeamTab) (this.getTabUIFromMode<object>(enteredMode, typeof(ngui.TeamTab))) );
+						controller.gamemode.GameMode leavingMode = ((controller.gamemode.GameMode) (_g1.@params[0]) );
+						ngui.TeamTab teamTab = ((ngui.TeamTab) (this.getTabUIFromMode<object>(leavingMode, typeof(ngui.TeamTab))) );
 						if (( teamTab != null ))
 						{
 							this.m_enteredTeamTab = false;
