@@ -179,9 +179,9 @@ namespace controller.gamemode.ftue
 		
 		
 		/// <summary>
-		/// Event index 1 carries the previous mode in params[0]. Leaving a MetaGameMode hides the
-		/// nav bar. Leaving the world map reopens its tutorial, and errors go to
-		/// ErrorGameMode.onResult.
+		/// Event index 1 is AfterEnter and carries the mode just entered in params[0]. Entering a
+		/// MetaGameMode hides the nav bar. Entering the world map reopens its tutorial, and errors go
+		/// to ErrorGameMode.onResult.
 		/// </summary>
 		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
 		{

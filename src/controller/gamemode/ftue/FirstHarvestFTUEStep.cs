@@ -297,8 +297,9 @@ namespace controller.gamemode.ftue
 		
 		
 		/// <summary>
-		/// Re-runs update on every mode change (index 1). This keeps the forced tab and tooltip in
-		/// line with whichever tab is now open. The previous mode itself is not used.
+		/// Re-runs update each time a mode is entered (index 1, AfterEnter). This keeps the forced
+		/// tab and tooltip in line with whichever tab is now open. The entered mode itself is not
+		/// used.
 		/// </summary>
 		public virtual void onGameModeEvent(global::controller.gamemode.GameModeEvent @event)
 		{
