@@ -189,17 +189,17 @@ namespace controller.gamemode.ftue
 			
 			if (index == 1)
 			{
-				global::controller.gamemode.GameMode previousMode = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
-				if (( previousMode is global::controller.gamemode.MetaGameMode ))
+				global::controller.gamemode.GameMode enteredMode = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
+				if (( enteredMode is global::controller.gamemode.MetaGameMode ))
 				{
 					global::ngui.MetagameHUD.hideNavBar();
 				}
 				else
 				{
-					if (( previousMode is global::controller.gamemode.WorldMapGameMode ))
+					if (( enteredMode is global::controller.gamemode.WorldMapGameMode ))
 					{
 						global::controller.gamemode.WorldMapGameMode metaMode = default(global::controller.gamemode.WorldMapGameMode);
-						metaMode = ((global::controller.gamemode.WorldMapGameMode) (previousMode) );
+						metaMode = ((global::controller.gamemode.WorldMapGameMode) (enteredMode) );
 						global::controller.gamemode.ErrorGameMode.onResult(metaMode.openFTUE());
 					}
 				}

@@ -307,7 +307,7 @@ namespace controller.gamemode.ftue
 			
 			if (index == 1)
 			{
-				global::controller.gamemode.GameMode previousMode = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
+				global::controller.gamemode.GameMode enteredMode = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
 				global::model.Result __temp_result_e9d6a5c56d0e4ba5bbca6d1968f61c93 = this.update();
 				switch (__temp_result_e9d6a5c56d0e4ba5bbca6d1968f61c93.index)
 				{
