@@ -198,9 +198,9 @@ namespace controller.gamemode.ftue
 				{
 					if (( enteredMode is global::controller.gamemode.WorldMapGameMode ))
 					{
-						global::controller.gamemode.WorldMapGameMode metaMode = default(global::controller.gamemode.WorldMapGameMode);
-						metaMode = ((global::controller.gamemode.WorldMapGameMode) (enteredMode) );
-						global::controller.gamemode.ErrorGameMode.onResult(metaMode.openFTUE());
+						global::controller.gamemode.WorldMapGameMode worldMapMode = default(global::controller.gamemode.WorldMapGameMode);
+						worldMapMode = ((global::controller.gamemode.WorldMapGameMode) (enteredMode) );
+						global::controller.gamemode.ErrorGameMode.onResult(worldMapMode.openFTUE());
 					}
 				}
 				
