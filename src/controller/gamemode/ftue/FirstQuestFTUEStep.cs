@@ -221,9 +221,9 @@ namespace controller.gamemode.ftue
                         {
                             // Assumes the current tab mode exists and its tabUI is a WorldTab. The
                             // casts here have no null or type check.
-                            global::controller.gamemode.MetaTabGameMode storeTabMode = ((global::controller.gamemode.MetaTabGameMode)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))));
-                            global::ngui.WorldTab storeTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true)));
-                            global::controller.gamemode.ErrorGameMode.onResult(storeTab.setState(global::ngui.WorldTabState.Default));
+                            global::controller.gamemode.MetaTabGameMode tabMode = ((global::controller.gamemode.MetaTabGameMode)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))));
+                            global::ngui.WorldTab worldTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(tabMode)), "tabUI", 182690793, true)));
+                            global::controller.gamemode.ErrorGameMode.onResult(worldTab.setState(global::ngui.WorldTabState.Default));
                             // This pop balances the push made in update on the attack tab. update
                             // pushes only once in case 3, and only this path pops
                             // once.
@@ -252,8 +252,8 @@ namespace controller.gamemode.ftue
         /// </summary>
         public virtual global::model.Result update()
         {
-            global::controller.gamemode.MetaTabGameMode storeTabMode = ((global::controller.gamemode.MetaTabGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))))));
-            if ((storeTabMode) == null)
+            global::controller.gamemode.MetaTabGameMode tabMode = ((global::controller.gamemode.MetaTabGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaTabGameMode<object>))))))));
+            if ((tabMode) == null)
             {
                 return global::model.Nothing.Success;
             }
@@ -261,7 +261,7 @@ namespace controller.gamemode.ftue
             global::controller.gamemode.MetaGameMode metaMode = ((global::controller.gamemode.MetaGameMode)(((object)(getGameModeController().getCurrentModeOfType<object>(((global::System.Type)(typeof(global::controller.gamemode.MetaGameMode))))))));
             // The tab index is read dynamically, so it must keep matching the HUD's tab order: 1
             // is the team tab and 3 is the attack tab.
-            switch (((int)(haxe.lang.Runtime.getField_f(((object)(storeTabMode)), "tabIndex", 750328957, true))))
+            switch (((int)(haxe.lang.Runtime.getField_f(((object)(tabMode)), "tabIndex", 750328957, true))))
             {
                 case 3:
                 {
@@ -286,19 +286,19 @@ namespace controller.gamemode.ftue
                         getUIManager().widgetHideSemaphore.push();
                         this.m_widgetsHidden = true;
                     }
-                    global::ngui.WorldTab storeTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true)));
-                    global::model.Result storeStateResult = storeTab.setState(global::ngui.WorldTabState.ForceClickQuest);
-                    switch (storeStateResult.index)
+                    global::ngui.WorldTab worldTab = ((global::ngui.WorldTab)(haxe.lang.Runtime.getField(((object)(tabMode)), "tabUI", 182690793, true)));
+                    global::model.Result worldTabStateResult = worldTab.setState(global::ngui.WorldTabState.ForceClickQuest);
+                    switch (worldTabStateResult.index)
                     {
                         case 0:
                         {
-                            string error = ((string)(storeStateResult.@params[0]));
+                            string error = ((string)(worldTabStateResult.@params[0]));
                             return global::model.Result.Error(error);
                         }
                         
                         case 1:
                         {
-                            global::model.Nothing ignored = ((global::model.Nothing)(storeStateResult.@params[0]));
+                            global::model.Nothing ignored = ((global::model.Nothing)(worldTabStateResult.@params[0]));
                             break;
                         }
                     }
@@ -326,9 +326,9 @@ namespace controller.gamemode.ftue
                 {
                     // On the team tab, its buttons are hidden so the only way forward is the
                     // forced attack tab. This setState result is not checked.
-                    if (((int)(haxe.lang.Runtime.getField_f(((object)(storeTabMode)), "tabIndex", 750328957, true))) == 1)
+                    if (((int)(haxe.lang.Runtime.getField_f(((object)(tabMode)), "tabIndex", 750328957, true))) == 1)
                     {
-                        ((global::ngui.TeamTab)(haxe.lang.Runtime.getField(((object)(storeTabMode)), "tabUI", 182690793, true))).setState(global::ngui.TeamTabState.HideButtons);
+                        ((global::ngui.TeamTab)(haxe.lang.Runtime.getField(((object)(tabMode)), "tabUI", 182690793, true))).setState(global::ngui.TeamTabState.HideButtons);
                     }
                     
                     global::model.Result misionTabSelectResult = metaMode.hud.setHUDState(global::ngui.MetagameHUDState.ForceSelectTab(3));
