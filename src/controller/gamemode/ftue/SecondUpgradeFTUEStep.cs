@@ -47,7 +47,7 @@ namespace controller.gamemode.ftue
 			model.system.UnitAdvancementSystem unitAdvancementSystem = model.system.UnitAdvancementSystem.instance();
 			unitAdvancementSystem.signaler.bind(onUnitAdvancementDelegate);
 
-			// We also want to stay notified when the game mode is popped.
+			// We also want to stay notified when a game mode is entered.
 			haxe.lang.Function onGameModeEventDelegate = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
 			GameModeController modeController = GameModeController.get_instance();
 			modeController.signaler.bind(onGameModeEventDelegate);
@@ -181,8 +181,8 @@ namespace controller.gamemode.ftue
 		}
 
 		/// <summary>
-		/// Only event index 1 triggers a re-check, the same event the comment in start calls a game
-		/// mode pop. Its first parameter is the previous mode, which is read but never used.
+		/// Only event index 1, AfterEnter, triggers a re-check. Its first parameter is the entered
+		/// mode, which is read but never used.
 		/// </summary>
 		public virtual void onGameModeEvent(GameModeEvent @event)
 		{

@@ -61,7 +61,7 @@ namespace controller.gamemode.ftue
 				model.Nothing discardedResult = __;
 			} break;  } 
 			
-			// We also want to stay notified when the game mode is popped.
+			// We also want to stay notified when a game mode is entered.
 			haxe.lang.Function onGameModeEventDelegate = new haxe.lang.Closure(this, "onGameModeEvent", 644907718);
 			GameModeController modeController = GameModeController.get_instance();
 			modeController.signaler.bind(onGameModeEventDelegate);
