@@ -186,7 +186,7 @@ namespace controller.gamemode.ftue
 		/// </summary>
 		public virtual void onGameModeEvent(GameModeEvent @event)
 		{
-			GameMode m_previousGameMode = default(GameMode);
+			GameMode enteredMode = default(GameMode);
 			Result taskResult = default(Result);
 			string reason = default(string);
 			object ignoredError = null;
@@ -194,7 +194,7 @@ namespace controller.gamemode.ftue
 			model.Nothing discardedResult1 = default(model.Nothing);
 			int eventIndex = @event.index;
 			switch (eventIndex) { case 1: { 
-				m_previousGameMode = (GameMode)@event.@params[0];
+				enteredMode = (GameMode)@event.@params[0];
 				taskResult = update();
 				// As with unit events, update errors are swallowed, because a signal handler
 				// cannot return a Result.

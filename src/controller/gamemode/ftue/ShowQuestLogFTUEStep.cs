@@ -102,12 +102,12 @@ namespace controller.gamemode.ftue
 
 		public virtual void onGameModeEvent(GameModeEvent @event)
 		{
-			GameMode m_previousGameMode = default(GameMode);
+			GameMode enteredMode = default(GameMode);
 			int eventIndex = @event.index;
 			// Only event index 1 re-runs the check. Errors go to ErrorGameMode.onResult because
 			// this handler cannot return them.
 			if (eventIndex == 1) {
-				m_previousGameMode = (GameMode)@event.@params[0];
+				enteredMode = (GameMode)@event.@params[0];
 				ErrorGameMode.onResult(update());
 			}
 			else {
