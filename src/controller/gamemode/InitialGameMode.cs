@@ -693,20 +693,20 @@ namespace controller.gamemode {
 				
 				case 1:
 				{
-					ngui.PreloadLoading m_loading = ((ngui.PreloadLoading) (_result.@params[0]) );
+					ngui.PreloadLoading loadingScreen = ((ngui.PreloadLoading) (_result.@params[0]) );
 					// The loading screen is stored before it is shown, because later steps read
 					// its progress object.
-					this._g.m_loadingScreen = m_loading;
-					ngui.InterstitialManager instance = default(ngui.InterstitialManager);
+					this._g.m_loadingScreen = loadingScreen;
+					ngui.InterstitialManager interstitialManager = default(ngui.InterstitialManager);
 					if (( ngui.InterstitialManager.s_instance == null )) {
 						ngui.InterstitialManager.s_instance = new ngui.InterstitialManager();
 					}
-					instance = ngui.InterstitialManager.s_instance;
-					model.Result error = instance.show(this._g.m_loadingScreen);
-					switch (((int) (error.index) )) {
+					interstitialManager = ngui.InterstitialManager.s_instance;
+					model.Result showResult = interstitialManager.show(this._g.m_loadingScreen);
+					switch (((int) (showResult.index) )) {
 						case 0:
 						{
-							string showMsg = haxe.lang.Runtime.toString(((object) (error.@params[0]) ));
+							string showMsg = haxe.lang.Runtime.toString(((object) (showResult.@params[0]) ));
 							this.__return.__hx_invoke1_o(((double) (0.0) ), model.Result.Error(showMsg));
 							break;
 						}
@@ -714,7 +714,7 @@ namespace controller.gamemode {
 						
 						case 1:
 						{
-							model.Nothing _n = ((model.Nothing) (error.@params[0]) );
+							model.Nothing _n = ((model.Nothing) (showResult.@params[0]) );
 							model.Nothing nothing = _n;
 							// The empty level is loaded only after the loading screen is shown
 							// successfully. A show error ends the chain.
