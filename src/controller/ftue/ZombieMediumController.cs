@@ -176,9 +176,7 @@ namespace controller.ftue{
 						}
 					}
 					else  {
-						global::model.component.spawn.HordeSpawnerComponent localVar = ((global::model.component.spawn.HordeSpawnerComponent) (player.getComponent_<object>(((global::System.Type) (__temp_typeofTarget79) ))) );
-						
-						component = localVar;
+						component = ((global::model.component.spawn.HordeSpawnerComponent) (player.getComponent_<object>(((global::System.Type) (__temp_typeofTarget79) ))) );
 					}
 				}
 				
