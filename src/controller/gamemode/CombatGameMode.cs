@@ -1294,7 +1294,7 @@ namespace controller.gamemode
                 // The tap is placed just past the near clip plane, 0.1 further out, so the fx
                 // renders in front of the world.
                 global::UnityEngine.Vector3 v = global::UnityEngine.Camera.main.ScreenToWorldPoint(new global::UnityEngine.Vector3(((float) (((global::Gesture) (gesture) ).StartPosition.x) ), ((float) (((global::Gesture) (gesture) ).StartPosition.y) ), ((float) (( global::UnityEngine.Camera.main.nearClipPlane + 0.1 )) )));
-                global::math.Vec3D validClick = new global::math.Vec3D(((double) (((float) (v.x) )) ), ((double) (((float) (v.y) )) ), ((double) (((float) (v.z) )) ));
+                global::math.Vec3D tapPosition = new global::math.Vec3D(((double) (((float) (v.x) )) ), ((double) (((float) (v.y) )) ), ((double) (((float) (v.z) )) ));
                 string fxResource = default(string);
                 // InvalidTapType index 0 maps to the invalid-tap fx and index 1 to the rally-miss
                 // fx. Other values leave fxResource null.
@@ -1325,7 +1325,7 @@ namespace controller.gamemode
                 // send-early UI for humans.
                 if (global::haxe.lang.Runtime.eq(tapType.toDynamic(), ((object) (global::controller.gamemode.InvalidTapType.Rally) )))
                 {
-                    global::model.events.ParticleEffectEvent __temp_expr721 = global::model.events.ParticleEffectEvent.alloc(((global::math.Vec3D) (validClick) ), default(global::model.entity.ModelEntity), ((string) (fxResource) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ), default(global::haxe.lang.Null<bool>));
+                    global::model.events.ParticleEffectEvent __temp_expr721 = global::model.events.ParticleEffectEvent.alloc(((global::math.Vec3D) (tapPosition) ), default(global::model.entity.ModelEntity), ((string) (fxResource) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ), default(global::haxe.lang.Null<bool>));
                     global::utils.ClientFXUtils.playParticleEffect(this.worldController, ((global::model.events.ParticleEffectEvent) (__temp_expr721) ), base.resourceDomain, new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
                 }
                 
