@@ -1076,12 +1076,12 @@ namespace controller.gamemode.ftue{
 						#line 278 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 						// The tooltip uses the same nav bar anchor that the tab 4 branch removes.
 						// It appears only while the player is away from the harvest tab.
-						global::UnityEngine.GameObject gml = utils.UnityUtils.findGameObject(mgm.hud.gameObject, "navBar");
+						global::UnityEngine.GameObject navBar = utils.UnityUtils.findGameObject(mgm.hud.gameObject, "navBar");
 						
 						#line 279 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 						{
 							#line 279 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-							global::model.Result _g33 = ngui.UIUtils.addTalkingHeadTooltip(gml, idKey, global::model.TooltipArrowPosition.LowerRightPointer, this.m_faction, "widget_anchor_resources", default(global::haxe.lang.Function));
+							global::model.Result _g33 = ngui.UIUtils.addTalkingHeadTooltip(navBar, idKey, global::model.TooltipArrowPosition.LowerRightPointer, this.m_faction, "widget_anchor_resources", default(global::haxe.lang.Function));
 							
 							#line 279 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 							switch (_g33.index) {
