@@ -408,7 +408,7 @@ namespace controller.gamemode.ftue{
 				#line 110 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 				if (( _g_index == 1 )) {
 					#line 110 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-					global::controller.gamemode.GameMode gm0 = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
+					global::controller.gamemode.GameMode enteredMode = ((global::controller.gamemode.GameMode) (@event.@params[0]) );
 					
 					#line 112 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 					_g = this.update();
@@ -418,7 +418,7 @@ namespace controller.gamemode.ftue{
 						case 0:
 						{
 							#line 115 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-							string gml = Runtime.toString(_g.@params[0]);
+							string errorMessage = Runtime.toString(_g.@params[0]);
 							
 							#line 115 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 							break;
