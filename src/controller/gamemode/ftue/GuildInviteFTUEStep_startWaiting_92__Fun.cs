@@ -47,10 +47,10 @@ namespace controller.gamemode.ftue{
 						this._g.m_state = global::controller.gamemode.ftue._GuildInviteFTUEStep.State.ShowPopup;
 						
 						#line 204 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-						global::model.Result gml = this._g.update();
+						global::model.Result updateResult = this._g.update();
 						
 						#line 204 "src/game/controller/gamemode/ftue/GuildInviteFTUEStep.hx"
-						global::controller.gamemode.ErrorGameMode.onResult(gml);
+						global::controller.gamemode.ErrorGameMode.onResult(updateResult);
 					}
 				}
 			}

@@ -30,9 +30,9 @@ namespace controller.gamemode.ftue{
 				
 				this._g.m_state = global::controller.gamemode.ftue._GuildInviteFTUEStep.State.ShowPopup;
 				
-				global::model.Result gml = this._g.update();
+				global::model.Result updateResult = this._g.update();
 				
-				global::controller.gamemode.ErrorGameMode.onResult(gml);
+				global::controller.gamemode.ErrorGameMode.onResult(updateResult);
 			}
 			
 			return null;
