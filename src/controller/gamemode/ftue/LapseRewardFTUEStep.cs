@@ -242,12 +242,12 @@ namespace controller.gamemode.ftue
 				{
 					case 1:
 					{
-						controller.gamemode.GameMode og = ((controller.gamemode.GameMode) (@event.@params[0]) );
+						controller.gamemode.GameMode enteredMode = ((controller.gamemode.GameMode) (@event.@params[0]) );
 						{
-							model.Result tttask = this.tryToShowToolTip();
+							model.Result showTooltipResult = this.tryToShowToolTip();
 							// This is an event callback with no caller to return to, so a failed
 							// show goes to ErrorGameMode.onResult.
-							ErrorGameMode.onResult(((model.Result) (tttask) ));
+							ErrorGameMode.onResult(((model.Result) (showTooltipResult) ));
 						}
 						break;
 					}
@@ -255,7 +255,7 @@ namespace controller.gamemode.ftue
 					
 					case 4:
 					{
-						controller.gamemode.GameMode og = ((controller.gamemode.GameMode) (@event.@params[0]) );
+						controller.gamemode.GameMode suspendingMode = ((controller.gamemode.GameMode) (@event.@params[0]) );
 						this.cleanUp();
 						break;
 					}
@@ -730,8 +730,8 @@ namespace controller.gamemode.ftue
 				{
 					controller.gamemode.RootGameMode rootMode = this.rootGameMode;
 					{
-						model.Result forward = rootMode.advanceFTUE();
-						ErrorGameMode.onResult(((model.Result) (forward) ));
+						model.Result advanceResult = rootMode.advanceFTUE();
+						ErrorGameMode.onResult(((model.Result) (advanceResult) ));
 					}
 				}
 			}
@@ -798,8 +798,8 @@ namespace controller.gamemode.ftue
 				{
 					case 1:
 					{
-						controller.gamemode.GameMode og = ((controller.gamemode.GameMode) (@event.@params[0]) );
-						if (((object) (og) ) is controller.gamemode.WorldMapGameMode)
+						controller.gamemode.GameMode enteredMode = ((controller.gamemode.GameMode) (@event.@params[0]) );
+						if (((object) (enteredMode) ) is controller.gamemode.WorldMapGameMode)
 						{
 							this._hideWorldMapTabUI();
 						}
@@ -809,8 +809,8 @@ namespace controller.gamemode.ftue
 					
 					case 2:
 					{
-						controller.gamemode.GameMode og1 = ((controller.gamemode.GameMode) (@event.@params[0]) );
-						if (((object) (og1) ) is controller.gamemode.WorldMapGameMode)
+						controller.gamemode.GameMode leavingMode = ((controller.gamemode.GameMode) (@event.@params[0]) );
+						if (((object) (leavingMode) ) is controller.gamemode.WorldMapGameMode)
 						{
 							this._restoreWorldMapTabUI();
 						}
