@@ -16,8 +16,7 @@ public class MainObject_openHelpshift_491__Fun : global::haxe.lang.Function {
 				case 0:
 				{
 					string message = global::haxe.lang.Runtime.concat("Failed to load account to determine payer. error=", global::haxe.lang.Runtime.toString(accountResult.@params[0]));
-					object payos = null;
-					object @params = payos;
+					object @params = null;
 					global::logging.Logging.getLogger(null).log(global::logging.Level.ERROR, message, @params, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"openHelpshift", "MainObject", "MainObject.hx"}, new int[]{1981972957}, new double[]{493}));
 					break;
 				}
