@@ -205,9 +205,7 @@ namespace controller.gamemode
                         // count never goes below zero.
                         if (( this.m_inCombatSemaphore == 0 ))
                         {
-                            object data = null;
-                            object ex = data;
-                            logging.Logging.getLogger(null).log(logging.Level.WARNING, "CombatListener recieved a CombatEnd when already out of combat; ignoring.", ex, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onCombatEvent", "controller.gamemode.CombatListener", "RootGameMode.hx"}, new int[]{1981972957}, new double[]{82.0}));
+                            logging.Logging.getLogger(null).log(logging.Level.WARNING, "CombatListener recieved a CombatEnd when already out of combat; ignoring.", null, new haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"onCombatEvent", "controller.gamemode.CombatListener", "RootGameMode.hx"}, new int[]{1981972957}, new double[]{82.0}));
                         }
                         else
                         {
