@@ -77,8 +77,8 @@ namespace controller.gamemode {
 					if (Locale.m_template == null) {
 						// A failed lookup leaves the cache null, so the field reads below depend
 						// on the component being present.
-						model.Result templateService = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
-						switch (templateService.index) {
+						model.Result localeResult = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
+						switch (localeResult.index) {
 							case 0:
 							{
 								break;
@@ -87,7 +87,7 @@ namespace controller.gamemode {
 							
 							case 1:
 							{
-								model.component.locale.LocaleComponent e = ((model.component.locale.LocaleComponent) (templateService.@params[0]) );
+								model.component.locale.LocaleComponent e = ((model.component.locale.LocaleComponent) (localeResult.@params[0]) );
 								Locale.m_template = e;
 								break;
 							}
@@ -100,8 +100,8 @@ namespace controller.gamemode {
 					locale = Locale.m_template;
 					model.component.locale.LocaleComponent locale1 = null;
 					if (Locale.m_template == null) {
-						model.Result templateService1 = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
-						switch (templateService1.index) {
+						model.Result localeResult1 = ModelEntity.getSingletonComponent<object>("locale", null, typeof(LocaleComponent));
+						switch (localeResult1.index) {
 							case 0:
 							{
 								break;
@@ -110,7 +110,7 @@ namespace controller.gamemode {
 							
 							case 1:
 							{
-								model.component.locale.LocaleComponent e1 = ((model.component.locale.LocaleComponent) (templateService1.@params[0]) );
+								model.component.locale.LocaleComponent e1 = ((model.component.locale.LocaleComponent) (localeResult1.@params[0]) );
 								Locale.m_template = e1;
 								break;
 							}
