@@ -58,13 +58,13 @@ namespace controller.gamemode {
 		/// </summary>
 		public override global::model.Result onModeEnter() {
 			global::ui.UIManager.pushHideWorldHUD();
-			global::ui.UIManager s = default(global::ui.UIManager);
+			global::ui.UIManager uiManager = default(global::ui.UIManager);
 			if (( global::ui.UIManager.s_instance == default(global::ui.UIManager) )) {
 				global::ui.UIManager.s_instance = new global::ui.UIManager();
 			}
 			
-			s = global::ui.UIManager.s_instance;
-			s.widgetHideSemaphore.push();
+			uiManager = global::ui.UIManager.s_instance;
+			uiManager.widgetHideSemaphore.push();
 			global::ngui.MetagameHUD.hideAll();
 			// The picker calls createPlayer(name, faction) on confirm and close on cancel; the
 			// closures resolve by name and hash through __hx_invokeField, so renaming either
@@ -72,23 +72,23 @@ namespace controller.gamemode {
 			global::ngui.SelectFaction players = new global::ngui.SelectFaction(((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "createPlayer", ((int) (1510878077) ))) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "close", ((int) (1214453688) ))) ), this.m_players);
 			// Results of the modal go to ErrorGameMode.onResult, not to this mode.
 			global::haxe.lang.Function onResult = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", ((int) (1748066140) ));
-			global::ngui.PopupManager s1 = default(global::ngui.PopupManager);
+			global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 			if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			s1 = global::ngui.PopupManager.s_instance;
-			s1.showModal(players, default(global::haxe.lang.Null<bool >), onResult);
+			popupManager = global::ngui.PopupManager.s_instance;
+			popupManager.showModal(players, default(global::haxe.lang.Null<bool >), onResult);
 			global::haxe.lang.Function onPlayerEvent = new global::haxe.lang.Closure(this, "onPlayerEvent", ((int) (1603111450) ));
-			global::model.system.PlayerSystem s2 = default(global::model.system.PlayerSystem);
+			global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 			if (( global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem) )) {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			s2 = global::model.system.PlayerSystem.m_instance;
+			playerSystem = global::model.system.PlayerSystem.m_instance;
 			// Bound after the popup is shown, so events raised before entering this mode are never
 			// seen here.
-			s2.signaler.bind(onPlayerEvent);
+			playerSystem.signaler.bind(onPlayerEvent);
 			return ((global::model.Nothing) (global::model.Nothing.Success) );
 		}
 		
@@ -100,22 +100,22 @@ namespace controller.gamemode {
 		/// </summary>
 		public override void onModeLeave() {
 			global::haxe.lang.Function onPlayerEvent = new global::haxe.lang.Closure(this, "onPlayerEvent", ((int) (1603111450) ));
-			global::model.system.PlayerSystem s = default(global::model.system.PlayerSystem);
+			global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 			if (( global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem) )) {
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 			}
 			
-			s = global::model.system.PlayerSystem.m_instance;
-			s.signaler.unbind(onPlayerEvent);
+			playerSystem = global::model.system.PlayerSystem.m_instance;
+			playerSystem.signaler.unbind(onPlayerEvent);
 			global::ngui.MetagameHUD.showAll();
-			global::ui.UIManager s1 = default(global::ui.UIManager);
+			global::ui.UIManager uiManager = default(global::ui.UIManager);
 			if (( global::ui.UIManager.s_instance == default(global::ui.UIManager) )) {
 				global::ui.UIManager.s_instance = new global::ui.UIManager();
 			}
 			
-			s1 = global::ui.UIManager.s_instance;
+			uiManager = global::ui.UIManager.s_instance;
 			// Popped before popHideWorldHUD, the reverse of the push order in onModeEnter.
-			s1.widgetHideSemaphore.pop();
+			uiManager.widgetHideSemaphore.pop();
 			global::ui.UIManager.popHideWorldHUD();
 		}
 		
@@ -127,13 +127,13 @@ namespace controller.gamemode {
 		public   void retryUserName() {
 			global::ngui.SelectPlayerName players = new global::ngui.SelectPlayerName(this.m_selectedFaction, ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "createPlayer", ((int) (1510878077) ))) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "close", ((int) (1214453688) ))) ), this.m_players);
 			global::haxe.lang.Function onResult = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", ((int) (1748066140) ));
-			global::ngui.PopupManager s = default(global::ngui.PopupManager);
+			global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 			if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			s = global::ngui.PopupManager.s_instance;
-			s.showModal(players, default(global::haxe.lang.Null<bool >), onResult);
+			popupManager = global::ngui.PopupManager.s_instance;
+			popupManager.showModal(players, default(global::haxe.lang.Null<bool >), onResult);
 		}
 		
 		
@@ -145,23 +145,23 @@ namespace controller.gamemode {
 		public   void createPlayer(string name, global::model.Faction faction) {
 			this.m_newPlayerID = global::utils.UUID.generate();
 			this.m_selectedFaction = faction;
-			global::preferences.PreferencesManager s = default(global::preferences.PreferencesManager);
+			global::preferences.PreferencesManager preferencesManager = default(global::preferences.PreferencesManager);
 			if (( global::preferences.PreferencesManager.m_instance == default(global::preferences.PreferencesManager) )) {
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			s = global::preferences.PreferencesManager.m_instance;
-			global::model.Language language = s.getLanguage();
+			preferencesManager = global::preferences.PreferencesManager.m_instance;
+			global::model.Language language = preferencesManager.getLanguage();
 			global::ui.ActivityIndicator.show();
 			// The final false argument is passed as given; its meaning lives in PlayerCreate.
 			global::model.network.ServerRequest req = global::model.network.ServerRequest.PlayerCreate(name, this.m_newPlayerID, this.m_selectedFaction, language, false);
-			global::model.network.ServerDispatcher s1 = default(global::model.network.ServerDispatcher);
+			global::model.network.ServerDispatcher serverDispatcher = default(global::model.network.ServerDispatcher);
 			if (( global::model.network.ServerDispatcher.m_instance == default(global::model.network.ServerDispatcher) )) {
 				global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 			}
 			
-			s1 = global::model.network.ServerDispatcher.m_instance;
-			s1.dispatch(req, default(global::haxe.lang.Null<bool >));
+			serverDispatcher = global::model.network.ServerDispatcher.m_instance;
+			serverDispatcher.dispatch(req, default(global::haxe.lang.Null<bool >));
 			// Tracking is sent right after the request is dispatched, before the server answers,
 			// so it is recorded even when the name is later rejected.
 			global::model.service.tracking.StartOtherFactionTracker t = new global::model.service.tracking.StartOtherFactionTracker(name, this.m_newPlayerID, this.m_selectedFaction);
@@ -229,15 +229,15 @@ namespace controller.gamemode {
 					
 					
 					if (errorKey.hasValue) {
-						global::ngui.PopupManager s = default(global::ngui.PopupManager);
+						global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 						if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
 							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
-						s = global::ngui.PopupManager.s_instance;
+						popupManager = global::ngui.PopupManager.s_instance;
 						// Clears open popups so the error notice does not stack on the name
 						// picker.
-						s.clear();
+						popupManager.clear();
 						global::model.component.locale.LocaleComponent locale1 = default(global::model.component.locale.LocaleComponent);
 						if (( global::ngui.Locale.m_template == default(global::model.component.locale.LocaleComponent) )) {
 							global::model.Result _g1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(global::model.component.locale.LocaleComponent));
@@ -278,13 +278,13 @@ namespace controller.gamemode {
 						// result callback hides the indicator and forwards to ErrorGameMode.
 						global::haxe.lang.Function onConfirm = new global::controller.gamemode.SwitchFactionGameMode_onPlayerEvent_97__Fun(self);
 						global::haxe.lang.Function onResult = ( (( global::controller.gamemode.SwitchFactionGameMode_onPlayerEvent_103__Fun.__hx_current != default(global::controller.gamemode.SwitchFactionGameMode_onPlayerEvent_103__Fun) )) ? (global::controller.gamemode.SwitchFactionGameMode_onPlayerEvent_103__Fun.__hx_current) : (global::controller.gamemode.SwitchFactionGameMode_onPlayerEvent_103__Fun.__hx_current = new global::controller.gamemode.SwitchFactionGameMode_onPlayerEvent_103__Fun()) );
-						global::ngui.PopupManager s1 = default(global::ngui.PopupManager);
+						global::ngui.PopupManager popupManager1 = default(global::ngui.PopupManager);
 						if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
 							global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 						}
 						
-						s1 = global::ngui.PopupManager.s_instance;
-						s1.show<object>(new global::ngui.Notification(locale1.select_playername_error_title, default(global::haxe.root.Array<object>), errorKey.value, default(global::haxe.root.Array<object>), preloadLocale.button_continue, ((global::haxe.lang.Function) (onConfirm) ), default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool >(true, true), onResult);
+						popupManager1 = global::ngui.PopupManager.s_instance;
+						popupManager1.show<object>(new global::ngui.Notification(locale1.select_playername_error_title, default(global::haxe.root.Array<object>), errorKey.value, default(global::haxe.root.Array<object>), preloadLocale.button_continue, ((global::haxe.lang.Function) (onConfirm) ), default(global::haxe.lang.Null<int>), default(global::haxe.lang.Function), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool >(true, true), onResult);
 					}
 					 else {
 						global::ui.ActivityIndicator.hide();
@@ -308,20 +308,20 @@ namespace controller.gamemode {
 		/// Cancel path: drops every popup and pops this mode, which runs onModeLeave.
 		/// </summary>
 		public   void close() {
-			global::ngui.PopupManager s = default(global::ngui.PopupManager);
+			global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 			if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			s = global::ngui.PopupManager.s_instance;
-			s.clear();
-			global::controller.gamemode.GameModeController s1 = default(global::controller.gamemode.GameModeController);
+			popupManager = global::ngui.PopupManager.s_instance;
+			popupManager.clear();
+			global::controller.gamemode.GameModeController gameModeController = default(global::controller.gamemode.GameModeController);
 			if (( global::controller.gamemode.GameModeController.s_instance == default(global::controller.gamemode.GameModeController) )) {
 				global::controller.gamemode.GameModeController.s_instance = new global::controller.gamemode.GameModeController();
 			}
 			
-			s1 = global::controller.gamemode.GameModeController.s_instance;
-			s1.popMode();
+			gameModeController = global::controller.gamemode.GameModeController.s_instance;
+			gameModeController.popMode();
 		}
 		
 		
