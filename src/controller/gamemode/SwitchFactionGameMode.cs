@@ -69,7 +69,7 @@ namespace controller.gamemode {
 			// The picker calls createPlayer(name, faction) on confirm and close on cancel; the
 			// closures resolve by name and hash through __hx_invokeField, so renaming either
 			// method breaks the picker.
-			global::ngui.SelectFaction players = new global::ngui.SelectFaction(((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "createPlayer", ((int) (1510878077) ))) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "close", ((int) (1214453688) ))) ), this.m_players);
+			global::ngui.SelectFaction factionPicker = new global::ngui.SelectFaction(((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "createPlayer", ((int) (1510878077) ))) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "close", ((int) (1214453688) ))) ), this.m_players);
 			// Results of the modal go to ErrorGameMode.onResult, not to this mode.
 			global::haxe.lang.Function onResult = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", ((int) (1748066140) ));
 			global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
@@ -78,7 +78,7 @@ namespace controller.gamemode {
 			}
 			
 			popupManager = global::ngui.PopupManager.s_instance;
-			popupManager.showModal(players, default(global::haxe.lang.Null<bool >), onResult);
+			popupManager.showModal(factionPicker, default(global::haxe.lang.Null<bool >), onResult);
 			global::haxe.lang.Function onPlayerEvent = new global::haxe.lang.Closure(this, "onPlayerEvent", ((int) (1603111450) ));
 			global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
 			if (( global::model.system.PlayerSystem.m_instance == default(global::model.system.PlayerSystem) )) {
@@ -125,7 +125,7 @@ namespace controller.gamemode {
 		/// It uses the same createPlayer and close callbacks as the first picker.
 		/// </summary>
 		public   void retryUserName() {
-			global::ngui.SelectPlayerName players = new global::ngui.SelectPlayerName(this.m_selectedFaction, ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "createPlayer", ((int) (1510878077) ))) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "close", ((int) (1214453688) ))) ), this.m_players);
+			global::ngui.SelectPlayerName namePicker = new global::ngui.SelectPlayerName(this.m_selectedFaction, ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "createPlayer", ((int) (1510878077) ))) ), default(global::haxe.lang.Function), ((global::haxe.lang.Function) (new global::haxe.lang.Closure(((object) (this) ), "close", ((int) (1214453688) ))) ), this.m_players);
 			global::haxe.lang.Function onResult = new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", ((int) (1748066140) ));
 			global::ngui.PopupManager popupManager = default(global::ngui.PopupManager);
 			if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
@@ -133,7 +133,7 @@ namespace controller.gamemode {
 			}
 			
 			popupManager = global::ngui.PopupManager.s_instance;
-			popupManager.showModal(players, default(global::haxe.lang.Null<bool >), onResult);
+			popupManager.showModal(namePicker, default(global::haxe.lang.Null<bool >), onResult);
 		}
 		
 		
