@@ -130,14 +130,14 @@ namespace controller.gamemode
                     // equal one to unbind. The signaler is assumed to match closures by those
                     // values, not by reference.
                     haxe.lang.Function listener = new haxe.lang.Closure(this, "onCombatEvent", 2068514919);
-                    model.system.CombatSystem inst = null;
+                    model.system.CombatSystem combatSystem = null;
                     if (( model.system.CombatSystem.m_instance == null ))
                     {
                         model.system.CombatSystem.m_instance = new model.system.CombatSystem();
                     }
                     
-                    inst = model.system.CombatSystem.m_instance;
-                    inst.signaler.bind(listener);
+                    combatSystem = model.system.CombatSystem.m_instance;
+                    combatSystem.signaler.bind(listener);
                 }
                 
             }
@@ -153,14 +153,14 @@ namespace controller.gamemode
                 if (this.m_isListening)
                 {
                     haxe.lang.Function listener = new haxe.lang.Closure(this, "onCombatEvent", 2068514919);
-                    model.system.CombatSystem inst = null;
+                    model.system.CombatSystem combatSystem = null;
                     if (( model.system.CombatSystem.m_instance == null ))
                     {
                         model.system.CombatSystem.m_instance = new model.system.CombatSystem();
                     }
                     
-                    inst = model.system.CombatSystem.m_instance;
-                    inst.signaler.unbind(listener);
+                    combatSystem = model.system.CombatSystem.m_instance;
+                    combatSystem.signaler.unbind(listener);
                     this.m_isListening = false;
                 }
                 

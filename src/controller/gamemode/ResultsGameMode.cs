@@ -124,18 +124,18 @@ namespace controller.gamemode
                 UnityEngine.Resources.UnloadUnusedAssets();
                 // The PopupManager singleton is created lazily on first access. The same pattern
                 // repeats in each method below, so any of them may be the first to create it.
-                ngui.PopupManager inst = null;
+                ngui.PopupManager popupManager = null;
                 if (ngui.PopupManager.s_instance == null)
                 {
                     ngui.PopupManager.s_instance = new ngui.PopupManager();
                 }
                 
-                inst = ngui.PopupManager.s_instance;
+                popupManager = ngui.PopupManager.s_instance;
                 {
                     // The popup is shown before start() fills it with faction, mission entity,
                     // scores and objective score, so the results are populated on a popup that is
                     // already loaded.
-                    model.Result _g3 = inst.showLoaded(this.m_missionResults, new haxe.lang.Null<bool>(true, true));
+                    model.Result _g3 = popupManager.showLoaded(this.m_missionResults, new haxe.lang.Null<bool>(true, true));
                     switch (_g3.index)
                     {
                         case 0:
@@ -206,14 +206,14 @@ namespace controller.gamemode
                 }
                 
                 UnityEngine.Object.Destroy(((UnityEngine.Object) (this.m_audioListener) ));
-                ngui.PopupManager inst = null;
+                ngui.PopupManager popupManager = null;
                 if (ngui.PopupManager.s_instance == null)
                 {
                     ngui.PopupManager.s_instance = new ngui.PopupManager();
                 }
                 
-                inst = ngui.PopupManager.s_instance;
-                inst.clear();
+                popupManager = ngui.PopupManager.s_instance;
+                popupManager.clear();
             }
         }
         
@@ -248,24 +248,24 @@ namespace controller.gamemode
         {
             unchecked
             {
-                ngui.PopupManager inst = null;
+                ngui.PopupManager popupManager = null;
                 if (ngui.PopupManager.s_instance == null)
                 {
                     ngui.PopupManager.s_instance = new ngui.PopupManager();
                 }
                 
-                inst = ngui.PopupManager.s_instance;
-                bool _g = inst.isPopupOpen();
+                popupManager = ngui.PopupManager.s_instance;
+                bool _g = popupManager.isPopupOpen();
                 if (_g)
                 {
-                    ngui.PopupManager inst1 = null;
+                    ngui.PopupManager popupManager1 = null;
                     if (ngui.PopupManager.s_instance == null)
                     {
                         ngui.PopupManager.s_instance = new ngui.PopupManager();
                     }
                     
-                    inst1 = ngui.PopupManager.s_instance;
-                    inst1.onBackPressed();
+                    popupManager1 = ngui.PopupManager.s_instance;
+                    popupManager1.onBackPressed();
                 }
                 
                 return true;

@@ -90,9 +90,9 @@ namespace controller.gamemode.ftue
 				{
 					model.system.PlayerSystem.m_instance = new model.system.PlayerSystem();
 				}
-				model.system.PlayerSystem pss = model.system.PlayerSystem.m_instance;
+				model.system.PlayerSystem playerSystem = model.system.PlayerSystem.m_instance;
 				{
-					model.Result flagResult = pss.getFlag(((string) ("earnedLapseReward") ));
+					model.Result flagResult = playerSystem.getFlag(((string) ("earnedLapseReward") ));
 					switch (flagResult.index)
 					{
 						case 0:
@@ -327,9 +327,9 @@ namespace controller.gamemode.ftue
 						{
 							model.system.PlayerSystem.m_instance = new model.system.PlayerSystem();
 						}
-						model.system.PlayerSystem pss = model.system.PlayerSystem.m_instance;
+						model.system.PlayerSystem playerSystem = model.system.PlayerSystem.m_instance;
 						{
-							model.Result factionResult = pss.getFaction();
+							model.Result factionResult = playerSystem.getFaction();
 							switch (factionResult.index)
 							{
 								case 0:
