@@ -59,7 +59,7 @@ namespace haxe.root
 				
 				// The tooltip pool is the fifth the combat mode adds (after the two guitar picks,
 				// the health bars and the hospital pick).
-				this.m_tooltipWidget = ((global::ngui.widget.TooltipWidget) (this.m_gameMode.widgetManager.getPool(4).alloc()) );
+				this.m_tooltipWidget = ((global::ngui.widget.TooltipWidget) (this.m_gameMode.widgetManager.getPool(global::controller.gamemode.CombatGameMode.WIDGET_POOL_TOOLTIP).alloc()) );
 			}
 			
 			global::model.component.gamemap.TutorialCameraFocusComponent focus = null;
