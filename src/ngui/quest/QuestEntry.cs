@@ -63,8 +63,8 @@ namespace ngui.quest
 				global::UnityEngine.GameObject inactiveGroup = __temp_me1185.m_inactiveGroup;
 				string path4 = "timerField";
 				global::System.Type to = typeof(global::UILabel);
-				object win = global::utils.UnityUtils.findComponent<object>(inactiveGroup, path4, to);
-				UILabel uILabel = ((UILabel)(win));
+				object timerFieldComponent = global::utils.UnityUtils.findComponent<object>(inactiveGroup, path4, to);
+				UILabel uILabel = ((UILabel)(timerFieldComponent));
 				__temp_me1185.m_timeUntilNextQuestField = uILabel;
 				// Starts the timer label empty so no scene-authored text shows before setType
 				// fills it.
@@ -146,17 +146,17 @@ namespace ngui.quest
 				global::model.system.PlayerSystem this1 = default(global::model.system.PlayerSystem);
 				// Lazily creates the shared PlayerSystem on first use, so this works before
 				// anything else has made it.
-				global::model.system.PlayerSystem i = global::model.system.PlayerSystem.m_instance;
-				if (!(i == default(global::model.system.PlayerSystem)))
+				global::model.system.PlayerSystem existingPlayerSystem = global::model.system.PlayerSystem.m_instance;
+				if (!(existingPlayerSystem == default(global::model.system.PlayerSystem)))
 				{
-					global::model.system.PlayerSystem i1 = global::model.system.PlayerSystem.m_instance;
-					this1 = i1;
+					global::model.system.PlayerSystem playerSystem = global::model.system.PlayerSystem.m_instance;
+					this1 = playerSystem;
 				}
 				else
 				{
 					this1 = new global::model.system.PlayerSystem();
-					global::model.system.PlayerSystem a = this1;
-					global::model.system.PlayerSystem.m_instance = a;
+					global::model.system.PlayerSystem newPlayerSystem = this1;
+					global::model.system.PlayerSystem.m_instance = newPlayerSystem;
 					this1 = global::model.system.PlayerSystem.m_instance;
 				}
 				
@@ -197,8 +197,8 @@ namespace ngui.quest
 						object obj4 = ( type.@params[1] );
 						int currentProgress = global::haxe.lang.Runtime.toInt(obj4);
 						object obj5 = ( type.@params[0] );
-						global::model.component.player.ActiveDailyQuest a2 = ((global::model.component.player.ActiveDailyQuest) (obj5) );
-						this.setupActiveQuestGroup(a2, currentProgress);
+						global::model.component.player.ActiveDailyQuest quest = ((global::model.component.player.ActiveDailyQuest) (obj5) );
+						this.setupActiveQuestGroup(quest, currentProgress);
 						break;
 					}
 					
@@ -208,14 +208,14 @@ namespace ngui.quest
 					case 1:
 					{
 						object obj6 = ( type.@params[0] );
-						int num3 = global::haxe.lang.Runtime.toInt(obj6);
+						int days = global::haxe.lang.Runtime.toInt(obj6);
 						// Zero or a negative count shows no text at all, and the inactive group
 						// still becomes visible below.
-						if (num3 <= 0)
+						if (days <= 0)
 						{
 							this.m_timeUntilNextQuestField.text = global::System.String.Empty;
 						}
-						else if (num3 == 1)
+						else if (days == 1)
 						{
 							int localeId = 0;
 							// Only Human selects the "_h" strings. Every other faction gets the
@@ -226,16 +226,16 @@ namespace ngui.quest
 								// Uses the cached locale template, or loads the "locale" singleton
 								// and caches it. If that load fails, the template stays null and
 								// reading the id below throws.
-								global::model.component.locale.LocaleComponent i2 = global::ngui.Locale.m_template;
-								if (!(i2 == default(global::model.component.locale.LocaleComponent)))
+								global::model.component.locale.LocaleComponent cachedLocale = global::ngui.Locale.m_template;
+								if (!(cachedLocale == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t1 = global::ngui.Locale.m_template;
-									this3 = t1;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this3 = locale;
 								}
 								else
 								{
-									global::model.Result return1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
-									switch (return1.index)
+									global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
+									switch (localeResult.index)
 									{
 										case 0:
 										{
@@ -246,16 +246,16 @@ namespace ngui.quest
 										
 										case 1:
 										{
-											object obj8 = ( return1.@params[0] );
-											global::model.component.locale.LocaleComponent t = ((global::model.component.locale.LocaleComponent) (obj8) );
-											global::ngui.Locale.m_template = t;
+											object obj8 = ( localeResult.@params[0] );
+											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (obj8) );
+											global::ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a3 = global::ngui.Locale.m_template;
-									this3 = a3;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this3 = locale;
 								}
 								
 								localeId = this3.quest_log_quest_timer_tomorrow_h;
@@ -263,16 +263,16 @@ namespace ngui.quest
 							else
 							{
 								global::model.component.locale.LocaleComponent this5 = default(global::model.component.locale.LocaleComponent);
-								global::model.component.locale.LocaleComponent i3 = global::ngui.Locale.m_template;
-								if (!(i3 == default(global::model.component.locale.LocaleComponent)))
+								global::model.component.locale.LocaleComponent cachedLocale = global::ngui.Locale.m_template;
+								if (!(cachedLocale == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t2 = global::ngui.Locale.m_template;
-									this5 = t2;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this5 = locale;
 								}
 								else
 								{
-									global::model.Result return2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
-									switch (return2.index)
+									global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
+									switch (localeResult.index)
 									{
 										case 0:
 										{
@@ -283,16 +283,16 @@ namespace ngui.quest
 										
 										case 1:
 										{
-											object obj10 = ( return2.@params[0] );
-											global::model.component.locale.LocaleComponent t3 = ((global::model.component.locale.LocaleComponent) (obj10) );
-											global::ngui.Locale.m_template = t3;
+											object obj10 = ( localeResult.@params[0] );
+											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (obj10) );
+											global::ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a4 = global::ngui.Locale.m_template;
-									this5 = a4;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this5 = locale;
 								}
 								
 								localeId = this5.quest_log_quest_timer_tomorrow_z;
@@ -303,20 +303,20 @@ namespace ngui.quest
 						}
 						else
 						{
-							int i4 = 0;
+							int localeId = 0;
 							if (faction == global::model.Faction.Human)
 							{
 								global::model.component.locale.LocaleComponent this7 = default(global::model.component.locale.LocaleComponent);
-								global::model.component.locale.LocaleComponent i5 = global::ngui.Locale.m_template;
-								if (!(i5 == default(global::model.component.locale.LocaleComponent)))
+								global::model.component.locale.LocaleComponent cachedLocale = global::ngui.Locale.m_template;
+								if (!(cachedLocale == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t4 = global::ngui.Locale.m_template;
-									this7 = t4;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this7 = locale;
 								}
 								else
 								{
-									global::model.Result return3 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
-									switch (return3.index)
+									global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
+									switch (localeResult.index)
 									{
 										case 0:
 										{
@@ -327,33 +327,33 @@ namespace ngui.quest
 										
 										case 1:
 										{
-											object obj13 = ( return3.@params[0] );
-											global::model.component.locale.LocaleComponent t5 = ((global::model.component.locale.LocaleComponent) (obj13) );
-											global::ngui.Locale.m_template = t5;
+											object obj13 = ( localeResult.@params[0] );
+											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (obj13) );
+											global::ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a6 = global::ngui.Locale.m_template;
-									this7 = a6;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this7 = locale;
 								}
 								
-								i4 = this7.quest_log_quest_timer_h;
+								localeId = this7.quest_log_quest_timer_h;
 							}
 							else
 							{
 								global::model.component.locale.LocaleComponent this9 = default(global::model.component.locale.LocaleComponent);
-								global::model.component.locale.LocaleComponent i6 = global::ngui.Locale.m_template;
-								if (!(i6 == default(global::model.component.locale.LocaleComponent)))
+								global::model.component.locale.LocaleComponent cachedLocale = global::ngui.Locale.m_template;
+								if (!(cachedLocale == default(global::model.component.locale.LocaleComponent)))
 								{
-									global::model.component.locale.LocaleComponent t6 = global::ngui.Locale.m_template;
-									this9 = t6;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this9 = locale;
 								}
 								else
 								{
-									global::model.Result return4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
-									switch (return4.index)
+									global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
+									switch (localeResult.index)
 									{
 										case 0:
 										{
@@ -364,23 +364,23 @@ namespace ngui.quest
 										
 										case 1:
 										{
-											object obj15 = ( return4.@params[0] );
-											global::model.component.locale.LocaleComponent t7 = ((global::model.component.locale.LocaleComponent) (obj15) );
-											global::ngui.Locale.m_template = t7;
+											object obj15 = ( localeResult.@params[0] );
+											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (obj15) );
+											global::ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
 									}
 									
-									global::model.component.locale.LocaleComponent a7 = global::ngui.Locale.m_template;
-									this9 = a7;
+									global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+									this9 = locale;
 								}
 								
-								i4 = this9.quest_log_quest_timer_z;
+								localeId = this9.quest_log_quest_timer_z;
 							}
 							
-							global::haxe.root.Array<object> cb = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(num3)});
-							string text4 = global::utils.LocaleUtils.translate(i4, cb);
+							global::haxe.root.Array<object> timerParams = new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.Integer(days)});
+							string text4 = global::utils.LocaleUtils.translate(localeId, timerParams);
 							this.m_timeUntilNextQuestField.text = text4;
 						}
 						
@@ -437,15 +437,15 @@ namespace ngui.quest
 		{
 			unchecked
 			{
-				global::ngui.quest.QuestEntry a1 = this;
+				global::ngui.quest.QuestEntry self = this;
 				global::model.component.dailyquest.DailyQuestComponent this1 = default(global::model.component.dailyquest.DailyQuestComponent);
 				string templateID = quest.templateID;
-				global::model.Result return1 = global::model.entity.ModelEntity.getSingletonComponent<object>(templateID, null, typeof(global::model.component.dailyquest.DailyQuestComponent));
-				switch (return1.index)
+				global::model.Result templateResult = global::model.entity.ModelEntity.getSingletonComponent<object>(templateID, null, typeof(global::model.component.dailyquest.DailyQuestComponent));
+				switch (templateResult.index)
 				{
 					case 0:
 					{
-						object obj = ( return1.@params[0] );
+						object obj = ( templateResult.@params[0] );
 						string o = global::haxe.lang.Runtime.toString(obj);
 						global::model.Result result = global::model.Result.Error(o);
 						return result;
@@ -455,9 +455,9 @@ namespace ngui.quest
 					
 					case 1:
 					{
-						object obj2 = ( return1.@params[0] );
-						global::model.component.dailyquest.DailyQuestComponent indexComponent = ((global::model.component.dailyquest.DailyQuestComponent) (obj2) );
-						this1 = indexComponent;
+						object obj2 = ( templateResult.@params[0] );
+						global::model.component.dailyquest.DailyQuestComponent questTemplate = ((global::model.component.dailyquest.DailyQuestComponent) (obj2) );
+						this1 = questTemplate;
 						break;
 					}
 					
@@ -469,32 +469,30 @@ namespace ngui.quest
 				bool bool1 = this.m_dismissCallback != default(global::haxe.lang.Function);
 				if (bool1)
 				{
-					global::UnityEngine.GameObject return2 = this.m_activeGroup;
-					group = return2;
+					group = this.m_activeGroup;
 				}
 				else
 				{
-					global::UnityEngine.GameObject return3 = this.m_activeGroupNoCancel;
-					group = return3;
+					group = this.m_activeGroupNoCancel;
 				}
 				
 				global::UnityEngine.GameObject gameObject = group;
 				string path = "progress";
 				global::System.Type to = typeof(global::UISlider);
-				object win = global::utils.UnityUtils.findComponent<object>(gameObject, path, to);
-				UISlider uISlider = ((UISlider)(win));
+				object progressComponent = global::utils.UnityUtils.findComponent<object>(gameObject, path, to);
+				UISlider uISlider = ((UISlider)(progressComponent));
 				this.progressBar = uISlider;
 				global::UnityEngine.GameObject gameObject2 = group;
 				string path2 = "questProgressField";
 				global::System.Type to2 = typeof(global::UILabel);
-				object win2 = global::utils.UnityUtils.findComponent<object>(gameObject2, path2, to2);
-				UILabel uILabel = ((UILabel)(win2));
+				object progressFieldComponent = global::utils.UnityUtils.findComponent<object>(gameObject2, path2, to2);
+				UILabel uILabel = ((UILabel)(progressFieldComponent));
 				this.progressField = uILabel;
 				global::UnityEngine.GameObject gameObject3 = group;
 				string path3 = "objectiveField";
 				global::System.Type to3 = typeof(global::UILabel);
-				object win3 = global::utils.UnityUtils.findComponent<object>(gameObject3, path3, to3);
-				UILabel descriptionField = ((UILabel)(win3));
+				object objectiveFieldComponent = global::utils.UnityUtils.findComponent<object>(gameObject3, path3, to3);
+				UILabel descriptionField = ((UILabel)(objectiveFieldComponent));
 				string text = "";
 				// New quests wrap the translated description in the "new" prefix string. Other
 				// quests show the plain translated description.
@@ -502,16 +500,16 @@ namespace ngui.quest
 				if (bool2)
 				{
 					global::model.component.locale.LocaleComponent this3 = default(global::model.component.locale.LocaleComponent);
-					global::model.component.locale.LocaleComponent i = global::ngui.Locale.m_template;
-					if (!(i == default(global::model.component.locale.LocaleComponent)))
+					global::model.component.locale.LocaleComponent cachedLocale = global::ngui.Locale.m_template;
+					if (!(cachedLocale == default(global::model.component.locale.LocaleComponent)))
 					{
-						global::model.component.locale.LocaleComponent t = global::ngui.Locale.m_template;
-						this3 = t;
+						global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+						this3 = locale;
 					}
 					else
 					{
-						global::model.Result return4 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
-						switch (return4.index)
+						global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
+						switch (localeResult.index)
 						{
 							case 0:
 							{
@@ -522,16 +520,16 @@ namespace ngui.quest
 							
 							case 1:
 							{
-								object obj4 = ( return4.@params[0] );
-								global::model.component.locale.LocaleComponent t2 = ((global::model.component.locale.LocaleComponent) (obj4) );
-								global::ngui.Locale.m_template = t2;
+								object obj4 = ( localeResult.@params[0] );
+								global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (obj4) );
+								global::ngui.Locale.m_template = loadedLocale;
 								break;
 							}
 							
 						}
 						
-						global::model.component.locale.LocaleComponent a2 = global::ngui.Locale.m_template;
-						this3 = a2;
+						global::model.component.locale.LocaleComponent locale = global::ngui.Locale.m_template;
+						this3 = locale;
 					}
 					
 					int description = this1.description;
@@ -564,21 +562,21 @@ namespace ngui.quest
 				global::ngui.UIUtils.setSliderValue(progressBar, value3);
 				global::UnityEngine.GameObject gameObject4 = group;
 				string path4 = "reward";
-				global::UnityEngine.GameObject arg_3 = global::utils.UnityUtils.findGameObject(gameObject4, path4);
+				global::UnityEngine.GameObject rewardParent = global::utils.UnityUtils.findGameObject(gameObject4, path4);
 				int baseX = 0;
 				int baseY = 0;
 				global::haxe.root.Array<object> contents = this1.rewards;
-				global::haxe.root.Array<object> rewardsAtlases = a1.m_rewardsAtlases;
+				global::haxe.root.Array<object> rewardsAtlases = self.m_rewardsAtlases;
 				global::haxe.lang.Function onPressCallback = default(global::haxe.lang.Function);
 				global::haxe.lang.Null<bool> hideRarity = new global::haxe.lang.Null<bool>(true, true);
 				// Draws the reward under "reward" with rarity hidden and no press callback. The
 				// created node is not kept; only failure matters here.
-				global::model.Result return5 = global::ngui.poi.MissionMapNode.createForSoloMission(arg_3, baseX, baseY, contents, rewardsAtlases, onPressCallback, hideRarity);
-				switch (return5.index)
+				global::model.Result rewardResult = global::ngui.poi.MissionMapNode.createForSoloMission(rewardParent, baseX, baseY, contents, rewardsAtlases, onPressCallback, hideRarity);
+				switch (rewardResult.index)
 				{
 					case 0:
 					{
-						object obj7 = ( return5.@params[0] );
+						object obj7 = ( rewardResult.@params[0] );
 						string o4 = global::haxe.lang.Runtime.toString(obj7);
 						global::model.Result result2 = global::model.Result.Error(o4);
 						return result2;
@@ -588,7 +586,7 @@ namespace ngui.quest
 					
 					case 1:
 					{
-						object obj8 = ( return5.@params[0] );
+						object obj8 = ( rewardResult.@params[0] );
 						global::ngui.poi.MissionMapNode missionMapNode = ((global::ngui.poi.MissionMapNode) (obj8) );
 						break;
 					}
@@ -602,31 +600,31 @@ namespace ngui.quest
 				global::UnityEngine.GameObject rewardNode = global::utils.UnityUtils.findGameObject(gameObject5, path5);
 				global::UnityEngine.GameObject gameObject6 = rewardNode;
 				string path6 = "fx_cardRarity";
-				global::UnityEngine.GameObject getObject = global::utils.UnityUtils.findGameObject(gameObject6, path6);
-				getObject.SetActive(false);
+				global::UnityEngine.GameObject rarityFx = global::utils.UnityUtils.findGameObject(gameObject6, path6);
+				rarityFx.SetActive(false);
 				global::UnityEngine.GameObject gameObject7 = rewardNode;
 				string path7 = "selected_pressed";
-				global::UnityEngine.GameObject getObject2 = global::utils.UnityUtils.findGameObject(gameObject7, path7);
-				getObject2.SetActive(false);
-				global::UnityEngine.Collider t4 = ((global::UnityEngine.BoxCollider)(global::hugs.GameObjectMethods.getTypedComponent<object>(rewardNode, typeof(global::UnityEngine.BoxCollider))));
-				t4.enabled = false;
+				global::UnityEngine.GameObject pressedHighlight = global::utils.UnityUtils.findGameObject(gameObject7, path7);
+				pressedHighlight.SetActive(false);
+				global::UnityEngine.Collider rewardCollider = ((global::UnityEngine.BoxCollider)(global::hugs.GameObjectMethods.getTypedComponent<object>(rewardNode, typeof(global::UnityEngine.BoxCollider))));
+				rewardCollider.enabled = false;
 				global::UnityEngine.GameObject group3 = group;
 				// The group is shown only after every lookup and the reward succeed. Any earlier
 				// Error return leaves the previous group visible.
 				this.showGroup(group3);
 				bool viewedQuests = false;
 				global::model.system.PlayerSystem this7 = default(global::model.system.PlayerSystem);
-				global::model.system.PlayerSystem i3 = global::model.system.PlayerSystem.m_instance;
-				if (!(i3 == default(global::model.system.PlayerSystem)))
+				global::model.system.PlayerSystem existingPlayerSystem = global::model.system.PlayerSystem.m_instance;
+				if (!(existingPlayerSystem == default(global::model.system.PlayerSystem)))
 				{
-					global::model.system.PlayerSystem t5 = global::model.system.PlayerSystem.m_instance;
-					this7 = t5;
+					global::model.system.PlayerSystem playerSystem = global::model.system.PlayerSystem.m_instance;
+					this7 = playerSystem;
 				}
 				else
 				{
 					this7 = new global::model.system.PlayerSystem();
-					global::model.system.PlayerSystem a4 = this7;
-					global::model.system.PlayerSystem.m_instance = a4;
+					global::model.system.PlayerSystem newPlayerSystem = this7;
+					global::model.system.PlayerSystem.m_instance = newPlayerSystem;
 					this7 = global::model.system.PlayerSystem.m_instance;
 				}
 				
@@ -651,8 +649,8 @@ namespace ngui.quest
 					case 1:
 					{
 						object obj11 = ( this8.@params[0] );
-						bool enable = global::haxe.lang.Runtime.toBool(obj11);
-						viewedQuests = enable;
+						bool questLogViewed = global::haxe.lang.Runtime.toBool(obj11);
+						viewedQuests = questLogViewed;
 						break;
 					}
 					
@@ -664,7 +662,7 @@ namespace ngui.quest
 					bool bool4 = quest.isNew;
 					if (bool4)
 					{
-						global::utils.ResourceDomain ui = a1.ui.getUIDomain();
+						global::utils.ResourceDomain uiDomain = self.ui.getUIDomain();
 						global::sound.SoundManager soundManager = default(global::sound.SoundManager);
 						if (global::sound.SoundManager.m_instance == default(global::sound.SoundManager))
 						{
@@ -672,15 +670,15 @@ namespace ngui.quest
 						}
 						
 						soundManager = global::sound.SoundManager.m_instance;
-						soundManager.playSound(null, "sound_ui_slot_reenabled", default(global::haxe.lang.Null<double>), ui);
-						UIAnimation animLoop = UIAnimation.findAndCreateAnim(a1.gameObject, "quest_newQuest_loop");
-						UIAnimation anim = UIAnimation.findAndCreateAnim(a1.gameObject, "quest_newObjective");
+						soundManager.playSound(null, "sound_ui_slot_reenabled", default(global::haxe.lang.Null<double>), uiDomain);
+						UIAnimation animLoop = UIAnimation.findAndCreateAnim(self.gameObject, "quest_newQuest_loop");
+						UIAnimation anim = UIAnimation.findAndCreateAnim(self.gameObject, "quest_newObjective");
 						// Resets the one-shot objective animation to its first frame. It then
 						// waits 0.5 seconds before both animations start.
 						anim.setNormalizedPosition(0);
-						double contents2 = 0.5;
-						global::haxe.lang.Function QuestEntry_setupActiveQuestGroup_129__Fun = new global::ngui.quest.QuestEntry_setupActiveQuestGroup_129__Fun(animLoop, anim, a1);
-						global::utils.ClientAsyncOps.waitForSeconds(contents2, QuestEntry_setupActiveQuestGroup_129__Fun);
+						double delaySeconds = 0.5;
+						global::haxe.lang.Function startAnimations = new global::ngui.quest.QuestEntry_setupActiveQuestGroup_129__Fun(animLoop, anim, self);
+						global::utils.ClientAsyncOps.waitForSeconds(delaySeconds, startAnimations);
 					}
 				}
 				
@@ -1046,8 +1044,8 @@ namespace ngui.quest
 						object obj3 = ( dynargs[1] );
 						int currentProgress = global::haxe.lang.Runtime.toInt(obj3);
 						object obj4 = ( dynargs[0] );
-						global::model.component.player.ActiveDailyQuest arg_ = ((global::model.component.player.ActiveDailyQuest) (obj4) );
-						return this.setupActiveQuestGroup(arg_, currentProgress);
+						global::model.component.player.ActiveDailyQuest quest = ((global::model.component.player.ActiveDailyQuest) (obj4) );
+						return this.setupActiveQuestGroup(quest, currentProgress);
 					}
 					
 					
