@@ -189,7 +189,7 @@ namespace ngui.quest
 				global::ngui.quest.QuestEntryType type2 = type;
 				this.type = type2;
 				// Active (index 0) carries params [quest, currentProgress]. Inactive (index 1)
-				// carries [hours] until the next quest.
+				// carries [days] until the next quest.
 				switch (type.index)
 				{
 					case 0:
