@@ -389,8 +389,10 @@ namespace ngui
                         }
                         
                         powerSum = powerSum + unitComponent.power;
-                        // When the player fills all 8 slots, the eighth is their own unit, yet the
-                        // borrow icon is still switched on over it.
+                        // An 8th unit can only be a borrowed one: a player's own team holds at most
+                        // 7 (PlayerSystem._setTeam refuses more), and the opponent's units come from
+                        // the mission with an empty borrowed list, so its borrowed unit arrives here
+                        // as the last entry. The borrow icon marks it.
                         if (i == ngui.PVPLoading.MAX_SLOTS - 1) {
                             borrowIcon.SetActive(true);
                         }
