@@ -138,17 +138,17 @@ namespace ngui {
             
             // The player entity is needed only so the perk system can adjust the earned points. A
             // session error aborts start() before any UI changes.
-            model.Result RESULT = ( (model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
-            switch (((int) (RESULT.index) )) {
+            model.Result playerResult = ( (model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
+            switch (((int) (playerResult.index) )) {
                 case ( (int) (0) ):
                 {
-                    string err = global::haxe.lang.Runtime.toString(RESULT.@params[0]);
+                    string err = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
                     return model.Result.Error(err);
                 }
                 
                 case ( (int) (1) ):
                 {
-                    player = ( (model.entity.ModelEntity) (RESULT.@params[0]) );
+                    player = ( (model.entity.ModelEntity) (playerResult.@params[0]) );
                     break;
                 }
                 
@@ -158,17 +158,17 @@ namespace ngui {
                 model.system.PerkSystem.m_instance = new model.system.PerkSystem();
             }
             
-            model.Result RESULT2 = model.system.PerkSystem.m_instance.modifyVictoryPointsEarned(scoreTotal, player);
-            switch (((int) (RESULT2.index) )) {
+            model.Result victoryPointsResult = model.system.PerkSystem.m_instance.modifyVictoryPointsEarned(scoreTotal, player);
+            switch (((int) (victoryPointsResult.index) )) {
                 case ( (int) (0) ):
                 {
-                    string err1 = global::haxe.lang.Runtime.toString(RESULT2.@params[0]);
+                    string err1 = global::haxe.lang.Runtime.toString(victoryPointsResult.@params[0]);
                     return model.Result.Error(err1);
                 }
                 
                 case ( (int) (1) ):
                 {
-                    this.m_totalScore = global::haxe.lang.Runtime.toInt(RESULT2.@params[0]);
+                    this.m_totalScore = global::haxe.lang.Runtime.toInt(victoryPointsResult.@params[0]);
                     break;
                 }
                 
@@ -267,96 +267,96 @@ namespace ngui {
             // faction-specific objective, then time. Reordering them relabels the rows.
             haxe.root.Array<int> objectiveNames = new haxe.root.Array<int>(new int[0]);
             {
-                model.component.locale.LocaleComponent LOCALE = null;
+                model.component.locale.LocaleComponent locale = null;
                 // This lazily fills the shared locale cache. Only a successful lookup stores it,
                 // and the block repeats for every string read below.
                 if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                    model.Result RESULT4 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                    switch (((int) (RESULT4.index) )) {
+                    model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                    switch (((int) (localeResult.index) )) {
                         case ( (int) (1) ):
                         {
-                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT4.@params[0]) );
+                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                             break;
                         }
                         
                     }
                     
                 }
-                LOCALE = ngui.Locale.m_template;
-                objectiveNames.push(LOCALE.mission_results_special_alive);
+                locale = ngui.Locale.m_template;
+                objectiveNames.push(locale.mission_results_special_alive);
             }
             {
-                model.component.locale.LocaleComponent LOCALE1 = null;
+                model.component.locale.LocaleComponent locale = null;
                 if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                    model.Result RESULT6 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                    switch (((int) (RESULT6.index) )) {
+                    model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                    switch (((int) (localeResult.index) )) {
                         case ( (int) (1) ):
                         {
-                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT6.@params[0]) );
+                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                             break;
                         }
                         
                     }
                     
                 }
-                LOCALE1 = ngui.Locale.m_template;
-                objectiveNames.push(LOCALE1.mission_results_special_killed);
+                locale = ngui.Locale.m_template;
+                objectiveNames.push(locale.mission_results_special_killed);
             }
             int objectiveNamesID = 0;
             // Faction value 0 takes the "_h" objective text. Every other faction takes the "_z"
             // text.
             if (((int) (this.m_faction) ) == 0) {
-                model.component.locale.LocaleComponent LOCALE2 = null;
+                model.component.locale.LocaleComponent locale = null;
                 if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                    model.Result RESULT8 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                    switch (((int) (RESULT8.index) )) {
+                    model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                    switch (((int) (localeResult.index) )) {
                         case ( (int) (1) ):
                         {
-                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT8.@params[0]) );
+                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                             break;
                         }
                         
                     }
                     
                 }
-                LOCALE2 = ngui.Locale.m_template;
-                objectiveNamesID = LOCALE2.mission_results_objective_h;
+                locale = ngui.Locale.m_template;
+                objectiveNamesID = locale.mission_results_objective_h;
             }
              else {
-                model.component.locale.LocaleComponent LOCALE3 = null;
+                model.component.locale.LocaleComponent locale = null;
                 if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                    model.Result RESULT10 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                    switch (((int) (RESULT10.index) )) {
+                    model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                    switch (((int) (localeResult.index) )) {
                         case ( (int) (1) ):
                         {
-                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT10.@params[0]) );
+                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                             break;
                         }
                         
                     }
                     
                 }
-                LOCALE3 = ngui.Locale.m_template;
-                objectiveNamesID = LOCALE3.mission_results_objective_z;
+                locale = ngui.Locale.m_template;
+                objectiveNamesID = locale.mission_results_objective_z;
             }
             
             objectiveNames.push(objectiveNamesID);
             {
-                model.component.locale.LocaleComponent LOCALE4 = null;
+                model.component.locale.LocaleComponent locale = null;
                 if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                    model.Result RESULT12 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                    switch (((int) (RESULT12.index) )) {
+                    model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                    switch (((int) (localeResult.index) )) {
                         case ( (int) (1) ):
                         {
-                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT12.@params[0]) );
+                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                             break;
                         }
                         
                     }
                     
                 }
-                LOCALE4 = ngui.Locale.m_template;
-                objectiveNames.push(LOCALE4.mission_results_time);
+                locale = ngui.Locale.m_template;
+                objectiveNames.push(locale.mission_results_time);
             }
             haxe.root.Array<object> scoreListHolders = new haxe.root.Array<object>(new object[0]);
             int i = 0;
@@ -381,42 +381,42 @@ namespace ngui {
             }
             int totalTitleID = 0;
             {
-                model.component.locale.LocaleComponent LOCALE5 = null;
+                model.component.locale.LocaleComponent locale = null;
                 if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                    model.Result RESULT14 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                    switch (((int) (RESULT14.index) )) {
+                    model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                    switch (((int) (localeResult.index) )) {
                         case ( (int) (1) ):
                         {
-                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT14.@params[0]) );
+                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                             break;
                         }
                         
                     }
                     
                 }
-                LOCALE5 = ngui.Locale.m_template;
-                totalTitleID = LOCALE5.mission_results_total;
+                locale = ngui.Locale.m_template;
+                totalTitleID = locale.mission_results_total;
             }
             ( (UILabel) (utils.UnityUtils.findComponent<object>(this.m_resultGroup, "totalGroup/totalTitleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(totalTitleID, null);
             this.m_totalField = ( (UILabel) (utils.UnityUtils.findComponent<object>(this.m_resultGroup, "totalGroup/totalScoreField", typeof(UILabel))) );
             // The total starts at "0" because the roll-up or skip path writes the final value
             // later.
             this.m_totalField.text = "0";
-            // Despite its name, this list holds the instance IDs returned for
+            // This list holds the instance IDs returned for
             // DeployedUnitType.NotBorrowed. Each ID is resolved through the inventory below, and
             // any lookup error aborts start().
-            haxe.root.Array<object> BORROWED_DEPLOYED_UNITS = null;
-            model.Result RESULT16 = this.m_missionCom.getDeployedUnits(model.component.mission.DeployedUnitType.NotBorrowed);
-            switch (((int) (RESULT16.index) )) {
+            haxe.root.Array<object> ownDeployedUnitIDs = null;
+            model.Result deployedUnitIDsResult = this.m_missionCom.getDeployedUnits(model.component.mission.DeployedUnitType.NotBorrowed);
+            switch (((int) (deployedUnitIDsResult.index) )) {
                 case ( (int) (0) ):
                 {
-                    string err8 = global::haxe.lang.Runtime.toString(RESULT16.@params[0]);
+                    string err8 = global::haxe.lang.Runtime.toString(deployedUnitIDsResult.@params[0]);
                     return model.Result.Error(err8);
                 }
                 
                 case ( (int) (1) ):
                 {
-                    BORROWED_DEPLOYED_UNITS = ( (haxe.root.Array<object>) (haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array) (RESULT16.@params[0]) ))) );
+                    ownDeployedUnitIDs = ( (haxe.root.Array<object>) (haxe.root.Array<object>.__hx_cast<object>(((haxe.root.Array) (deployedUnitIDsResult.@params[0]) ))) );
                     break;
                 }
                 
@@ -425,25 +425,25 @@ namespace ngui {
             haxe.root.Array<object> deployedUnits = new haxe.root.Array<object>(new object[0]);
             {
                 int unitIndex = 0;
-                while (( unitIndex < BORROWED_DEPLOYED_UNITS.length )) {
-                    string borrowedDeployedUnit = global::haxe.lang.Runtime.toString(BORROWED_DEPLOYED_UNITS[unitIndex]);
+                while (( unitIndex < ownDeployedUnitIDs.length )) {
+                    string deployedUnitID = global::haxe.lang.Runtime.toString(ownDeployedUnitIDs[unitIndex]);
                     unitIndex++;
                     model.entity.ModelEntity deployedUnit = default(model.entity.ModelEntity);
                     if (model.system.InventorySystem.m_instance == null) {
                         model.system.InventorySystem.m_instance = new model.system.InventorySystem();
                     }
                     
-                    model.Result RESULT18 = model.system.InventorySystem.m_instance.getItemByInstanceID(borrowedDeployedUnit, null);
-                    switch (((int) (RESULT18.index) )) {
+                    model.Result itemResult = model.system.InventorySystem.m_instance.getItemByInstanceID(deployedUnitID, null);
+                    switch (((int) (itemResult.index) )) {
                         case ( (int) (0) ):
                         {
-                            string err9 = global::haxe.lang.Runtime.toString(RESULT18.@params[0]);
+                            string err9 = global::haxe.lang.Runtime.toString(itemResult.@params[0]);
                             return model.Result.Error(err9);
                         }
                         
                         case ( (int) (1) ):
                         {
-                            deployedUnit = ( (model.entity.ModelEntity) (RESULT18.@params[0]) );
+                            deployedUnit = ( (model.entity.ModelEntity) (itemResult.@params[0]) );
                             break;
                         }
                         
@@ -475,17 +475,17 @@ namespace ngui {
                             model.system.PlayerSystem.m_instance = new model.system.PlayerSystem();
                         }
                         
-                        model.Result RESULT20 = ( (model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
-                        switch (((int) (RESULT20.index) )) {
+                        model.Result playerResult1 = ( (model.service.session.ISessionService) (model.service.ServiceLocator.getService<object>(typeof(model.service.session.ISessionService))) ).getPlayer();
+                        switch (((int) (playerResult1.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err10 = global::haxe.lang.Runtime.toString(RESULT20.@params[0]);
+                                string err10 = global::haxe.lang.Runtime.toString(playerResult1.@params[0]);
                                 return model.Result.Error(err10);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                player1 = ( (model.entity.ModelEntity) (RESULT20.@params[0]) );
+                                player1 = ( (model.entity.ModelEntity) (playerResult1.@params[0]) );
                                 break;
                             }
                             
@@ -533,17 +533,17 @@ namespace ngui {
                         ngui.PlayerHeader playerHeader = default(ngui.PlayerHeader);
                         // Arrows mirror each other. The winner gets the up arrow and the loser the
                         // down arrow, with the opponent's arrows inverted from the player's.
-                        model.Result RESULT22 = ngui.PlayerHeader.init(playerGroup, playerName, playerLevel, ( (playerWon) ? (ngui.PlayerHeaderArrowState.UpArrow) : (ngui.PlayerHeaderArrowState.DownArrow) ));
-                        switch (((int) (RESULT22.index) )) {
+                        model.Result playerHeaderResult = ngui.PlayerHeader.init(playerGroup, playerName, playerLevel, ( (playerWon) ? (ngui.PlayerHeaderArrowState.UpArrow) : (ngui.PlayerHeaderArrowState.DownArrow) ));
+                        switch (((int) (playerHeaderResult.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err11 = global::haxe.lang.Runtime.toString(RESULT22.@params[0]);
+                                string err11 = global::haxe.lang.Runtime.toString(playerHeaderResult.@params[0]);
                                 return model.Result.Error(err11);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                playerHeader = ( (ngui.PlayerHeader) (RESULT22.@params[0]) );
+                                playerHeader = ( (ngui.PlayerHeader) (playerHeaderResult.@params[0]) );
                                 break;
                             }
                             
@@ -555,17 +555,17 @@ namespace ngui {
                             model.system.GuildSystem.m_instance = new model.system.GuildSystem();
                         }
                         
-                        model.Result RESULT24 = model.system.GuildSystem.m_instance.getPlayerGuild();
-                        switch (((int) (RESULT24.index) )) {
+                        model.Result guildResult = model.system.GuildSystem.m_instance.getPlayerGuild();
+                        switch (((int) (guildResult.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err12 = global::haxe.lang.Runtime.toString(RESULT24.@params[0]);
+                                string err12 = global::haxe.lang.Runtime.toString(guildResult.@params[0]);
                                 return model.Result.Error(err12);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                playerGuild = ( (model.entity.ModelEntity) (RESULT24.@params[0]) );
+                                playerGuild = ( (model.entity.ModelEntity) (guildResult.@params[0]) );
                                 break;
                             }
                             
@@ -590,17 +590,17 @@ namespace ngui {
                         model.PlayerInfo opponentInfo = missionPVPComponent.playerInfo;
                         UnityEngine.GameObject opponentGroup = utils.UnityUtils.findGameObject(pvpGroup, "opponentGroup");
                         ngui.PlayerHeader opponentHeader = default(ngui.PlayerHeader);
-                        model.Result RESULT26 = ngui.PlayerHeader.init(opponentGroup, opponentInfo.name, opponentInfo.level, ( (playerWon) ? (ngui.PlayerHeaderArrowState.DownArrow) : (ngui.PlayerHeaderArrowState.UpArrow) ));
-                        switch (((int) (RESULT26.index) )) {
+                        model.Result opponentHeaderResult = ngui.PlayerHeader.init(opponentGroup, opponentInfo.name, opponentInfo.level, ( (playerWon) ? (ngui.PlayerHeaderArrowState.DownArrow) : (ngui.PlayerHeaderArrowState.UpArrow) ));
+                        switch (((int) (opponentHeaderResult.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err13 = global::haxe.lang.Runtime.toString(RESULT26.@params[0]);
+                                string err13 = global::haxe.lang.Runtime.toString(opponentHeaderResult.@params[0]);
                                 return model.Result.Error(err13);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                opponentHeader = ( (ngui.PlayerHeader) (RESULT26.@params[0]) );
+                                opponentHeader = ( (ngui.PlayerHeader) (opponentHeaderResult.@params[0]) );
                                 break;
                             }
                             
@@ -619,51 +619,51 @@ namespace ngui {
                         int playerArenaPoints = missionPVPComponent.playerArenaPoints;
                         int opponentArenaPoints = missionPVPComponent.opponentArenaPoints;
                         int attackerTitleID = 0;
-                        model.component.locale.LocaleComponent LOCALE6 = null;
+                        model.component.locale.LocaleComponent locale = null;
                         if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                            model.Result RESULT28 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                            switch (((int) (RESULT28.index) )) {
+                            model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                            switch (((int) (localeResult.index) )) {
                                 case ( (int) (1) ):
                                 {
-                                    ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT28.@params[0]) );
+                                    ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                                     break;
                                 }
                                 
                             }
                             
                         }
-                        LOCALE6 = ngui.Locale.m_template;
-                        attackerTitleID = LOCALE6.pvp_loading_arena_points;
+                        locale = ngui.Locale.m_template;
+                        attackerTitleID = locale.pvp_loading_arena_points;
                         ( (UILabel) (utils.UnityUtils.findComponent<object>(playerGroup, "scoreGroup/apTitleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(attackerTitleID, null);
                         int defenderTitleID = 0;
-                        model.component.locale.LocaleComponent LOCALE7 = null;
+                        model.component.locale.LocaleComponent locale1 = null;
                         if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                            model.Result RESULT30 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                            switch (((int) (RESULT30.index) )) {
+                            model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                            switch (((int) (localeResult.index) )) {
                                 case ( (int) (1) ):
                                 {
-                                    ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT30.@params[0]) );
+                                    ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                                     break;
                                 }
                                 
                             }
                             
                         }
-                        LOCALE7 = ngui.Locale.m_template;
-                        defenderTitleID = LOCALE7.pvp_loading_arena_points;
+                        locale1 = ngui.Locale.m_template;
+                        defenderTitleID = locale1.pvp_loading_arena_points;
                         ( (UILabel) (utils.UnityUtils.findComponent<object>(opponentGroup, "scoreGroup/apTitleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(defenderTitleID, null);
                         model.component.pvp.PVPRatingComponent pvpRatingComponent = default(model.component.pvp.PVPRatingComponent);
-                        model.Result RESULT32 = model.entity.ModelEntity.getSingletonComponent<object>(model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(model.component.pvp.PVPRatingComponent));
-                        switch (((int) (RESULT32.index) )) {
+                        model.Result ratingResult = model.entity.ModelEntity.getSingletonComponent<object>(model.system.PVPSystem.PVP_RATING_TEMPLATE_ID, null, typeof(model.component.pvp.PVPRatingComponent));
+                        switch (((int) (ratingResult.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err16 = global::haxe.lang.Runtime.toString(RESULT32.@params[0]);
+                                string err16 = global::haxe.lang.Runtime.toString(ratingResult.@params[0]);
                                 return model.Result.Error(err16);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                pvpRatingComponent = ( (model.component.pvp.PVPRatingComponent) (RESULT32.@params[0]) );
+                                pvpRatingComponent = ( (model.component.pvp.PVPRatingComponent) (ratingResult.@params[0]) );
                                 break;
                             }
                             
@@ -674,17 +674,17 @@ namespace ngui {
                             model.system.PVPSystem.m_instance = new model.system.PVPSystem();
                         }
                         
-                        model.Result RESULT34 = model.system.PVPSystem.m_instance.calculateRating(playerArenaPoints, opponentArenaPoints, ratio, playerWon, pvpRatingComponent);
-                        switch (((int) (RESULT34.index) )) {
+                        model.Result arenaPointsResult = model.system.PVPSystem.m_instance.calculateRating(playerArenaPoints, opponentArenaPoints, ratio, playerWon, pvpRatingComponent);
+                        switch (((int) (arenaPointsResult.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err17 = global::haxe.lang.Runtime.toString(RESULT34.@params[0]);
+                                string err17 = global::haxe.lang.Runtime.toString(arenaPointsResult.@params[0]);
                                 return model.Result.Error(err17);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                tempArenaPointsResult = RESULT34.@params[0];
+                                tempArenaPointsResult = arenaPointsResult.@params[0];
                                 break;
                             }
                             
@@ -698,17 +698,17 @@ namespace ngui {
                         model.component.pvp.PVPLeagueComponent playerArenaLeagueData = default(model.component.pvp.PVPLeagueComponent);
                         // The league is looked up by the player's current league ID stored on the
                         // PvP component. A missing league aborts start().
-                        model.Result RESULT36 = model.entity.ModelEntity.getSingletonComponent<object>(playerPVPComponent.league, null, typeof(model.component.pvp.PVPLeagueComponent));
-                        switch (((int) (RESULT36.index) )) {
+                        model.Result playerLeagueResult = model.entity.ModelEntity.getSingletonComponent<object>(playerPVPComponent.league, null, typeof(model.component.pvp.PVPLeagueComponent));
+                        switch (((int) (playerLeagueResult.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err18 = global::haxe.lang.Runtime.toString(RESULT36.@params[0]);
+                                string err18 = global::haxe.lang.Runtime.toString(playerLeagueResult.@params[0]);
                                 return model.Result.Error(err18);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                playerArenaLeagueData = ( (model.component.pvp.PVPLeagueComponent) (RESULT36.@params[0]) );
+                                playerArenaLeagueData = ( (model.component.pvp.PVPLeagueComponent) (playerLeagueResult.@params[0]) );
                                 break;
                             }
                             
@@ -720,17 +720,17 @@ namespace ngui {
                         ngui.UIResourceLoader playerArenaLeagueLoader = new ngui.UIResourceLoader(((ngui.UI) (this) ), playerLeagueDomain, playerArenaLeagueIcon, ((UnityEngine.GameObject) (null) ));
                         playerArenaLeagueLoader.startLoad(playerArenaLeagueData.image);
                         model.component.pvp.PVPLeagueComponent opponentArenaLeagueData = default(model.component.pvp.PVPLeagueComponent);
-                        model.Result RESULT38 = model.entity.ModelEntity.getSingletonComponent<object>(missionPVPComponent.opponentLeague, null, typeof(model.component.pvp.PVPLeagueComponent));
-                        switch (((int) (RESULT38.index) )) {
+                        model.Result opponentLeagueResult = model.entity.ModelEntity.getSingletonComponent<object>(missionPVPComponent.opponentLeague, null, typeof(model.component.pvp.PVPLeagueComponent));
+                        switch (((int) (opponentLeagueResult.index) )) {
                             case ( (int) (0) ):
                             {
-                                string err19 = global::haxe.lang.Runtime.toString(RESULT38.@params[0]);
+                                string err19 = global::haxe.lang.Runtime.toString(opponentLeagueResult.@params[0]);
                                 return model.Result.Error(err19);
                             }
                             
                             case ( (int) (1) ):
                             {
-                                opponentArenaLeagueData = ( (model.component.pvp.PVPLeagueComponent) (RESULT38.@params[0]) );
+                                opponentArenaLeagueData = ( (model.component.pvp.PVPLeagueComponent) (opponentLeagueResult.@params[0]) );
                                 break;
                             }
                             
@@ -743,21 +743,21 @@ namespace ngui {
                         opponentArenaLeagueLoader.startLoad(opponentArenaLeagueData.image);
                         UnityEngine.GameObject pvpMissionsGroup = utils.UnityUtils.findGameObject(this.m_resultGroup, "totalGroup/PVPmissionsGroup");
                         int missionTitleID = 0;
-                        model.component.locale.LocaleComponent LOCALE8 = null;
+                        model.component.locale.LocaleComponent locale2 = null;
                         if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                            model.Result RESULT40 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                            switch (((int) (RESULT40.index) )) {
+                            model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                            switch (((int) (localeResult.index) )) {
                                 case ( (int) (1) ):
                                 {
-                                    ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT40.@params[0]) );
+                                    ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                                     break;
                                 }
                                 
                             }
                             
                         }
-                        LOCALE8 = ngui.Locale.m_template;
-                        missionTitleID = LOCALE8.poi_info_pvp_stamina_title;
+                        locale2 = ngui.Locale.m_template;
+                        missionTitleID = locale2.poi_info_pvp_stamina_title;
                         ( (UILabel) (utils.UnityUtils.findComponent<object>(pvpMissionsGroup, "titleField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(missionTitleID, null);
                         // The countdown is read before regenStamina runs, while the stamina count
                         // is read after it. Swapping these two steps changes which moment each
@@ -818,21 +818,21 @@ namespace ngui {
                         this.m_staminaLossTooltip = utils.UnityUtils.findGameObject(utils.UnityUtils.findGameObject(this.m_resultGroup, "totalGroup"), "tooltip");
                         if (this.m_staminaLossTooltip != null) {
                             {
-                                model.component.locale.LocaleComponent LOCALE12 = null;
+                                model.component.locale.LocaleComponent locale = null;
                                 if (ngui.Locale.m_template == default(model.component.locale.LocaleComponent)) {
-                                    model.Result RESULT66 = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
-                                    switch (((int) (RESULT66.index) )) {
+                                    model.Result localeResult = model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(model.component.locale.LocaleComponent));
+                                    switch (((int) (localeResult.index) )) {
                                         case ( (int) (1) ):
                                         {
-                                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (RESULT66.@params[0]) );
+                                            ngui.Locale.m_template = ( (model.component.locale.LocaleComponent) (localeResult.@params[0]) );
                                             break;
                                         }
                                         
                                     }
                                     
                                 }
-                                LOCALE12 = ngui.Locale.m_template;
-                                ( (UILabel) (utils.UnityUtils.findComponent<object>(this.m_staminaLossTooltip, "tooltipField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(LOCALE12.mission_results_tooltip_stamina_loss, null);
+                                locale = ngui.Locale.m_template;
+                                ( (UILabel) (utils.UnityUtils.findComponent<object>(this.m_staminaLossTooltip, "tooltipField", typeof(UILabel))) ).text = utils.LocaleUtils.translate(locale.mission_results_tooltip_stamina_loss, null);
                             }
                         }
                         
@@ -844,21 +844,21 @@ namespace ngui {
             }
             ngui.Button buttonContinue = new ngui.Button(this.m_resultGroup, "totalGroup/btnCollectRewards", new haxe.lang.Closure(this, "onContinue", 260027558), ((ngui.ButtonToggleType) (default(ngui.ButtonToggleType)) ));
             {
-                model.component.locale.PreloadLocaleComponent PRELOAD_LOCALE = null;
+                model.component.locale.PreloadLocaleComponent preload = null;
                 if (ngui.Locale.m_preload == default(model.component.locale.PreloadLocaleComponent)) {
-                    model.Result RESULT68 = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
-                    switch (((int) (RESULT68.index) )) {
+                    model.Result preloadResult = model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(model.component.locale.PreloadLocaleComponent));
+                    switch (((int) (preloadResult.index) )) {
                         case ( (int) (1) ):
                         {
-                            ngui.Locale.m_preload = ( (model.component.locale.PreloadLocaleComponent) (RESULT68.@params[0]) );
+                            ngui.Locale.m_preload = ( (model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
                             break;
                         }
                         
                     }
                     
                 }
-                PRELOAD_LOCALE = ngui.Locale.m_preload;
-                buttonContinue.setLabel(PRELOAD_LOCALE.button_continue, null);
+                preload = ngui.Locale.m_preload;
+                buttonContinue.setLabel(preload.button_continue, null);
             }
             string animName = "mission_end_intro";
             this.m_introAnim = ngui.UIAnimation.findAndCreateAnim(this.gameObject, animName);
@@ -962,17 +962,17 @@ namespace ngui {
                     ngui.quest.QuestToaster toaster = new ngui.quest.QuestToaster(toasterGroup);
                     haxe.lang.Null<int> questStartValue = haxe.lang.Null<object>.ofDynamic<int>(global::haxe.lang.Runtime.getField(questCompleted1, "startingValue", 1922798993, true));
                     model.component.dailyquest.DailyQuestComponent templateDailyQuest = default(model.component.dailyquest.DailyQuestComponent);
-                    model.Result RESULT70 = model.entity.ModelEntity.getSingletonComponent<object>(( (model.component.player.ActiveDailyQuest) (global::haxe.lang.Runtime.getField(questCompleted1, "quest", 1575652322, true)) ).templateID, null, typeof(model.component.dailyquest.DailyQuestComponent));
-                    switch (((int) (RESULT70.index) )) {
+                    model.Result questTemplateResult = model.entity.ModelEntity.getSingletonComponent<object>(( (model.component.player.ActiveDailyQuest) (global::haxe.lang.Runtime.getField(questCompleted1, "quest", 1575652322, true)) ).templateID, null, typeof(model.component.dailyquest.DailyQuestComponent));
+                    switch (((int) (questTemplateResult.index) )) {
                         case ( (int) (0) ):
                         {
-                            string err35 = global::haxe.lang.Runtime.toString(RESULT70.@params[0]);
+                            string err35 = global::haxe.lang.Runtime.toString(questTemplateResult.@params[0]);
                             return model.Result.Error(err35);
                         }
                         
                         case ( (int) (1) ):
                         {
-                            templateDailyQuest = ( (model.component.dailyquest.DailyQuestComponent) (RESULT70.@params[0]) );
+                            templateDailyQuest = ( (model.component.dailyquest.DailyQuestComponent) (questTemplateResult.@params[0]) );
                             break;
                         }
                         
