@@ -155,7 +155,7 @@ namespace ngui
 										// would list them twice.
 										if (!haxe.lang.Runtime.toBool(haxe.lang.Runtime.getField(this._g1.m_mission.units.@get(str).toDynamic(), "borrowed", 1865729236, true)))
 										{
-											model.entity.ModelEntity U1 = null;
+											model.entity.ModelEntity ownedUnit = null;
 											if (model.system.InventorySystem.m_instance == null)
 											{
 												model.system.InventorySystem.m_instance = new model.system.InventorySystem();
@@ -170,7 +170,7 @@ namespace ngui
 													this.__return.__hx_invoke1_o(0d, model.Result.Error(errorMessage3));
 													// Unlike the other error branches, this one returns
 													// at once. Without the return, the loop would go on
-													// and push a null U1 after the error had already
+													// and push a null unit after the error had already
 													// been reported.
 													return null;
 												}
@@ -178,12 +178,12 @@ namespace ngui
 												case 1:
 												{
 													model.entity.ModelEntity modelEntity = (model.entity.ModelEntity)itemResult.@params[0];
-													U1 = modelEntity;
+													ownedUnit = modelEntity;
 													break;
 												}
 											}
 
-											activeModelEntities.push(U1);
+											activeModelEntities.push(ownedUnit);
 											activeUnitCount++;
 										}
 									}
@@ -258,9 +258,9 @@ namespace ngui
 													int borrowedIndex = 0;
 													while (borrowedIndex < borrowedUnits.length)
 													{
-														model.entity.ModelEntity B1 = (model.entity.ModelEntity)borrowedUnits[borrowedIndex];
+														model.entity.ModelEntity borrowedUnit = (model.entity.ModelEntity)borrowedUnits[borrowedIndex];
 														borrowedIndex++;
-														activeModelEntities.push(B1);
+														activeModelEntities.push(borrowedUnit);
 														activeUnitCount++;
 													}
 
@@ -283,41 +283,41 @@ namespace ngui
 															// More than eight owned and borrowed units together
 															// would index past m_unitSlots.
 															int activeUnitIndex = unitIndex++;
-															DraggableUnitSlot U2 = (DraggableUnitSlot)this._g1.m_unitSlots[activeUnitIndex];
-															U2.m_unit = (model.entity.ModelEntity)activeModelEntities[activeUnitIndex];
-															U2.m_iconOverride = null;
-															if (U2.m_unit != null)
+															DraggableUnitSlot unitSlot = (DraggableUnitSlot)this._g1.m_unitSlots[activeUnitIndex];
+															unitSlot.m_unit = (model.entity.ModelEntity)activeModelEntities[activeUnitIndex];
+															unitSlot.m_iconOverride = null;
+															if (unitSlot.m_unit != null)
 															{
-																model.component.unit.UnitComponent unitComp = getModelComponent<model.component.unit.UnitComponent>(U2.m_unit);
-																U2.m_deploymentCooldown = unitComp.deploymentCooldown;
+																model.component.unit.UnitComponent unitComp = getModelComponent<model.component.unit.UnitComponent>(unitSlot.m_unit);
+																unitSlot.m_deploymentCooldown = unitComp.deploymentCooldown;
 															}
 															else
 															{
-																U2.m_deploymentCooldown = 0d;
+																unitSlot.m_deploymentCooldown = 0d;
 															}
 
-															if (U2.m_unit != null)
+															if (unitSlot.m_unit != null)
 															{
-																model.component.unitadvancement.UnitAdvancementComponent unitAdvancement = getModelComponent<model.component.unitadvancement.UnitAdvancementComponent>(U2.m_unit);
+																model.component.unitadvancement.UnitAdvancementComponent unitAdvancement = getModelComponent<model.component.unitadvancement.UnitAdvancementComponent>(unitSlot.m_unit);
 																int unitLevel = unitAdvancement.getLevel();
 																// The level label is optional on a slot prefab. lvBG
 																// is not checked for null, so it must exist on every
 																// slot.
-																UnityEngine.Transform unitLevelLabel = U2.gameObject.transform.Find("unitLevelField");
+																UnityEngine.Transform unitLevelLabel = unitSlot.gameObject.transform.Find("unitLevelField");
 																if (unitLevelLabel != null)
 																{
 																	UILabel label = (UILabel)hugs.ComponentMethods.getTypedComponent<object>(unitLevelLabel, typeof(UILabel));
 																	label.text = haxe.lang.Runtime.concat(string.Empty, haxe.lang.Runtime.toString((object)unitLevel));
 																}
 
-																UISprite lvBG = (UISprite)utils.UnityUtils.findComponent<object>(U2.gameObject, "lvBG", typeof(UISprite));
+																UISprite lvBG = (UISprite)utils.UnityUtils.findComponent<object>(unitSlot.gameObject, "lvBG", typeof(UISprite));
 																// The level background sprite is chosen by level
 																// number. For example, level 3 uses "icon_level3",
 																// so a sprite must exist for every level a unit can
 																// reach.
 																lvBG.spriteName = haxe.lang.Runtime.concat("icon_level", haxe.lang.Runtime.toString((object)unitLevel));
-																model.component.unit.UnitComponent unitComp1 = getModelComponent<model.component.unit.UnitComponent>(U2.m_unit);
-																U2.m_powerIcon.gameObject.SetActive(true);
+																model.component.unit.UnitComponent unitComp1 = getModelComponent<model.component.unit.UnitComponent>(unitSlot.m_unit);
+																unitSlot.m_powerIcon.gameObject.SetActive(true);
 																string spriteName = null;
 																// Maps powerType.index 0–6 to a stat icon. Any other
 																// index leaves spriteName null, so the power icon is
@@ -353,10 +353,10 @@ namespace ngui
 																		break;
 																}
 
-																U2.m_powerIcon.spriteName = spriteName;
+																unitSlot.m_powerIcon.spriteName = spriteName;
 															}
 
-															UnityEngine.Transform frame = U2.gameObject.transform.Find("btnGroup/frame");
+															UnityEngine.Transform frame = unitSlot.gameObject.transform.Find("btnGroup/frame");
 															if (frame != null)
 															{
 																UISprite frameSprite = (UISprite)hugs.ComponentMethods.getTypedComponent<object>(frame, typeof(UISprite));
@@ -366,33 +366,33 @@ namespace ngui
 																// Both are switched off first so that a reused slot
 																// does not keep the previous state.
 																int rarity = 0;
-																if (U2.m_unit == null)
+																if (unitSlot.m_unit == null)
 																{
 																	rarity = 1;
 																}
 																else
 																{
-																	model.component.item.ItemComponent unitItem = getModelComponent<model.component.item.ItemComponent>(U2.m_unit);
+																	model.component.item.ItemComponent unitItem = getModelComponent<model.component.item.ItemComponent>(unitSlot.m_unit);
 																	rarity = unitItem.rarity;
 																}
 
 																frameSprite.color = utils.UnitUtils.getRarityColor(rarity);
 																frame.gameObject.SetActive(true);
-																U2.m_rarityHeroGroup.SetActive(false);
-																U2.m_rarityMythicFrame.SetActive(false);
+																unitSlot.m_rarityHeroGroup.SetActive(false);
+																unitSlot.m_rarityMythicFrame.SetActive(false);
 																if (rarity == 6)
 																{
 																	frame.gameObject.SetActive(false);
-																	U2.m_rarityHeroGroup.SetActive(true);
+																	unitSlot.m_rarityHeroGroup.SetActive(true);
 																}
 																else if (rarity == 7)
 																{
 																	frame.gameObject.SetActive(false);
-																	U2.m_rarityMythicFrame.SetActive(true);
+																	unitSlot.m_rarityMythicFrame.SetActive(true);
 																}
 															}
 
-															U2.update();
+															unitSlot.update();
 															((DraggableUnitSlot)this._g1.m_unitSlots[activeUnitIndex]).setShowing(true);
 															// A slot is marked borrowed only if its entity's
 															// instanceID is a key in the borrowed map. Owned
@@ -467,10 +467,10 @@ namespace ngui
 																				while (skillIndex < skillCount)
 																				{
 																					int i1 = skillIndex++;
-																					DraggableSkillSlot USKS = new DraggableSkillSlot(this._g1, skillGroup, haxe.lang.Runtime.concat("skill", haxe.lang.Runtime.toString((object)(i1 + 1))), (haxe.lang.Function)new haxe.lang.Closure(this._g1, "onClickSkill", 383886888));
-																					this._g1.m_skillSlots.push(USKS);
-																					USKS.setShowing(true);
-																					USKS.setSkill(haxe.lang.Runtime.toString(skills[i1]));
+																					DraggableSkillSlot skillSlot = new DraggableSkillSlot(this._g1, skillGroup, haxe.lang.Runtime.concat("skill", haxe.lang.Runtime.toString((object)(i1 + 1))), (haxe.lang.Function)new haxe.lang.Closure(this._g1, "onClickSkill", 383886888));
+																					this._g1.m_skillSlots.push(skillSlot);
+																					skillSlot.setShowing(true);
+																					skillSlot.setSkill(haxe.lang.Runtime.toString(skills[i1]));
 																				}
 																			}
 																			else
@@ -541,10 +541,10 @@ namespace ngui
 																		while (skillIndex1 < skillCount1)
 																		{
 																			int i2 = skillIndex1++;
-																			DraggableSkillSlot USKS1 = new DraggableSkillSlot(this._g1, skillGroup1, haxe.lang.Runtime.concat("skill", haxe.lang.Runtime.toString((object)(i2 + 1))), (haxe.lang.Function)new haxe.lang.Closure(this._g1, "onClickSkill", 383886888));
-																			this._g1.m_skillSlots.push(USKS1);
-																			USKS1.setShowing(true);
-																			USKS1.setSkill(haxe.lang.Runtime.toString(skills1[i2]));
+																			DraggableSkillSlot skillSlot1 = new DraggableSkillSlot(this._g1, skillGroup1, haxe.lang.Runtime.concat("skill", haxe.lang.Runtime.toString((object)(i2 + 1))), (haxe.lang.Function)new haxe.lang.Closure(this._g1, "onClickSkill", 383886888));
+																			this._g1.m_skillSlots.push(skillSlot1);
+																			skillSlot1.setShowing(true);
+																			skillSlot1.setSkill(haxe.lang.Runtime.toString(skills1[i2]));
 																		}
 																	}
 																	else
