@@ -885,7 +885,7 @@ namespace ngui.team {
         /// </summary>
         public virtual global::model.Result refreshFromTeam() {
             unchecked {
-                global::haxe.root.Array<object> teamString = default(global::haxe.root.Array<object>);
+                global::haxe.root.Array<object> teamIDs = default(global::haxe.root.Array<object>);
                 global::model.Result __temp_matchee1294 = default(global::model.Result);
                 model.system.PlayerSystem __temp_discExpr740 = default(model.system.PlayerSystem);
                 {
@@ -907,7 +907,7 @@ namespace ngui.team {
                     {
                         object o = ((object) (((global::haxe.root.Array) (__temp_matchee1294.@params[0]) )) );
                         global::haxe.root.Array<object> cast = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (o) ))) );
-                        teamString = ((global::haxe.root.Array<object>) (cast) );
+                        teamIDs = ((global::haxe.root.Array<object>) (cast) );
                         break;
                     }
                     
@@ -915,8 +915,8 @@ namespace ngui.team {
                 this.m_team = new global::haxe.root.Array<object>(new object[] {});
                 {
                     int _g = 0;
-                    while (_g < teamString.length) {
-                        string IID = global::haxe.lang.Runtime.toString(teamString[_g]);
+                    while (_g < teamIDs.length) {
+                        string unitIID = global::haxe.lang.Runtime.toString(teamIDs[_g]);
                         _g = (_g + 1);
                         model.entity.ModelEntity unit = default(model.entity.ModelEntity);
                         global::model.Result __temp_matchee1295 = default(global::model.Result);
@@ -928,7 +928,7 @@ namespace ngui.team {
                             model.system.InventorySystem inventory = ((model.system.InventorySystem) (model.system.InventorySystem.m_instance) );
                             __temp_discExpr741 = inventory;
                         }
-                        __temp_matchee1295 = __temp_discExpr741.getItemByInstanceID(IID, null);
+                        __temp_matchee1295 = __temp_discExpr741.getItemByInstanceID(unitIID, null);
                         switch (__temp_matchee1295.index) {
                             case 0:
                             {
