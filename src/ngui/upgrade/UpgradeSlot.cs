@@ -399,9 +399,9 @@ namespace ngui.upgrade {
 					#line 164 "UpgradeSlot.hx"
 					object current = existing;
 					#line 165 "UpgradeSlot.hx"
-					global::logging.ILogger LOG = global::logging.Logging.getLogger(null);
+					global::logging.ILogger logger = global::logging.Logging.getLogger(null);
 					#line 169 "UpgradeSlot.hx"
-					LOG.log(global::logging.Level.ERROR, "Attempting to load unit without an icon!", current, ((new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"startLoadingCharacterIcon", "ngui.upgrade.UpgradeSlot", "UpgradeSlot.hx"}, new int[]{1981972957}, new double[]{157}))));
+					logger.log(global::logging.Level.ERROR, "Attempting to load unit without an icon!", current, ((new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"startLoadingCharacterIcon", "ngui.upgrade.UpgradeSlot", "UpgradeSlot.hx"}, new int[]{1981972957}, new double[]{157}))));
 				}
 				else {
 					#line 174 "UpgradeSlot.hx"
