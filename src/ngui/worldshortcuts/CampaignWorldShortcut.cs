@@ -318,11 +318,11 @@ namespace ngui.worldshortcuts {
                     global::haxe.root.Array<object> campaign = global::model.system.WorldSystem.SOLO_CAMPAIGN;
                     // This indexes the last element. It relies on SOLO_CAMPAIGN holding at least
                     // one entry.
-                    string SOLO_CAMPAIGN_LAST = global::haxe.lang.Runtime.toString(campaign[campaign.length - 1]);
+                    string lastLocationID = global::haxe.lang.Runtime.toString(campaign[campaign.length - 1]);
                     if (global::model.system.WorldSystem.m_instance == default(global::model.system.WorldSystem)) {
                         global::model.system.WorldSystem.m_instance = new global::model.system.WorldSystem();
                     }
-                    global::model.Result lastLocationResult = global::model.system.WorldSystem.m_instance.getWorldLocationByTemplateID(SOLO_CAMPAIGN_LAST);
+                    global::model.Result lastLocationResult = global::model.system.WorldSystem.m_instance.getWorldLocationByTemplateID(lastLocationID);
                     switch (lastLocationResult.index) {
                         case 0:
                         {
