@@ -62,14 +62,14 @@ namespace ngui
 			// swapped, drain is handed a queue that does not yet contain the logout.
 			serverDispatcher.dispatch(global::model.network.ServerRequest.PlayerLogout, default(global::haxe.lang.Null<bool>));
 			global::haxe.lang.Function onLogoutCompleted = new global::ngui.Settings_logoutThenLogin_348__Fun(((string[]) (nextPlayerID1) ), ((bool) (logoutOfPAPI) ), ((global::model.Faction) (factionToDisplay) ), ((global::haxe.lang.Function) (__return) ));
-			global::model.network.ServerDispatcher d1 = null;
+			global::model.network.ServerDispatcher serverDispatcher1 = null;
 			if (( global::model.network.ServerDispatcher.m_instance == null )){
 				global::model.network.ServerDispatcher.m_instance = new global::model.network.ServerDispatcher();
 			}
 			
-			d1 = global::model.network.ServerDispatcher.m_instance;
+			serverDispatcher1 = global::model.network.ServerDispatcher.m_instance;
 			// onLogoutCompleted is the only continuation, and __return is reached only through it.
-			d1.drain(onLogoutCompleted);
+			serverDispatcher1.drain(onLogoutCompleted);
 		}
 		
 		
@@ -370,13 +370,13 @@ namespace ngui
 			// isChecked() and set with setTabPressed().
 			global::ngui.Button b1 = new global::ngui.Button(this.m_mainGroup, "checkboxPowerSave", new global::haxe.lang.Closure(this, "onClickPowerSave", 954503673), global::ngui.ButtonToggleType.Tab(0));
 			this.m_powerSaveCheckbox = ((global::ngui.Button) (b1) );
-			global::preferences.PreferencesManager e = null;
+			global::preferences.PreferencesManager preferencesManager2 = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			e = global::preferences.PreferencesManager.m_instance;
-			bool powerSave = e.getPowerSave();
+			preferencesManager2 = global::preferences.PreferencesManager.m_instance;
+			bool powerSave = preferencesManager2.getPowerSave();
 			this.m_powerSaveCheckbox.setTabPressed(((bool) (powerSave) ));
 			global::model.system.ClientSystem clientSystem = null;
 			if (( global::model.system.ClientSystem.m_instance == null )){
@@ -464,13 +464,13 @@ namespace ngui
 		/// </summary>
 		public   global::model.Result onClose()
 		{
-			global::ngui.PopupManager a = null;
+			global::ngui.PopupManager popupManager = null;
 			if (( global::ngui.PopupManager.s_instance == null )){
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			a = global::ngui.PopupManager.s_instance;
-			a.removeModal();
+			popupManager = global::ngui.PopupManager.s_instance;
+			popupManager.removeModal();
 			return global::model.Nothing.Success;
 		}
 		
@@ -737,13 +737,13 @@ namespace ngui
 			this.showTab(false);
 			global::ngui.CreateAccount accountPopup = new global::ngui.CreateAccount(new global::ngui.Settings_onCreateAccount_289__Fun(((global::ngui.Settings) (_gthis) )), new global::haxe.lang.Null<bool>(false, true));
 			global::haxe.lang.Function onClose = new global::ngui.Settings_onCreateAccount_301__Fun(((global::ngui.Settings) (_gthis) ));
-			global::ngui.PopupManager a1 = null;
+			global::ngui.PopupManager popupManager = null;
 			if (( global::ngui.PopupManager.s_instance == null )){
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			a1 = global::ngui.PopupManager.s_instance;
-			a1.showModal(((global::ngui.UI) (accountPopup) ), default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (onClose) ));
+			popupManager = global::ngui.PopupManager.s_instance;
+			popupManager.showModal(((global::ngui.UI) (accountPopup) ), default(global::haxe.lang.Null<bool>), ((global::haxe.lang.Function) (onClose) ));
 			return global::model.Nothing.Success;
 		}
 		
@@ -922,13 +922,13 @@ namespace ngui
 			}
 			
 			global::haxe.lang.Function f1 = new global::haxe.lang.Closure(this, "onLogoutConfirm", 1631353591);
-			global::ngui.PopupManager a = null;
+			global::ngui.PopupManager popupManager = null;
 			if (( global::ngui.PopupManager.s_instance == null )){
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
-			a = global::ngui.PopupManager.s_instance;
-			a.show<object>(new global::ngui.Notification(((int) (_gthis.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.button_continue) ), ((global::haxe.lang.Function) (f1) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (f) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			popupManager = global::ngui.PopupManager.s_instance;
+			popupManager.show<object>(new global::ngui.Notification(((int) (_gthis.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.button_continue) ), ((global::haxe.lang.Function) (f1) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (f) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			return global::model.Nothing.Success;
 		}
 		
@@ -1083,13 +1083,13 @@ namespace ngui
 				}
 				
 				global::ngui.Notification notification = new global::ngui.Notification(((int) (_gthis.settings_select_faction_create_account_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.settings_select_faction_create_account_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.settings_create_account) ), ((global::haxe.lang.Function) (onConfirm) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onFactionClick_389__Fun.__hx_current = ((global::ngui.Settings_onFactionClick_389__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
-				global::ngui.PopupManager a1 = null;
+				global::ngui.PopupManager popupManager = null;
 				if (( global::ngui.PopupManager.s_instance == null )){
 					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 				}
 				
-				a1 = global::ngui.PopupManager.s_instance;
-				a1.show<object>(((global::ngui.Notification) (notification) ), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+				popupManager = global::ngui.PopupManager.s_instance;
+				popupManager.show<object>(((global::ngui.Notification) (notification) ), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 				return global::model.Nothing.Success;
 			}
 			
@@ -1689,13 +1689,13 @@ namespace ngui
 			
 			this.m_powerSaveToggleLabel.text = global::utils.LocaleUtils.translate(((int) (powerCaption) ), null);
 			int caption = default(int);
-			global::preferences.PreferencesManager e = null;
+			global::preferences.PreferencesManager preferencesManager2 = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
 			}
 			
-			e = global::preferences.PreferencesManager.m_instance;
-			global::model.Language language = e.getLanguage();
+			preferencesManager2 = global::preferences.PreferencesManager.m_instance;
+			global::model.Language language = preferencesManager2.getLanguage();
 			// Language index 0 to 10 selects the caption for the button. For any other index,
 			// caption keeps its default of 0, and that id is what gets passed to setLabel.
 			switch (language.index){
