@@ -33,22 +33,22 @@ namespace notification
 		/// </summary>
 		public static void init()
 		{
-			notification.GuildInviteNotificationManager a = default(notification.GuildInviteNotificationManager);
+			notification.GuildInviteNotificationManager manager = default(notification.GuildInviteNotificationManager);
 			if (notification.GuildInviteNotificationManager.m_instance == null)
 			{
 				notification.GuildInviteNotificationManager.m_instance = new notification.GuildInviteNotificationManager();
 			}
 			
-			a = notification.GuildInviteNotificationManager.m_instance;
-			haxe.lang.Function b = new haxe.lang.Closure(a, "onPlayerEvent", 1603111450);
-			model.system.PlayerSystem c = default(model.system.PlayerSystem);
+			manager = notification.GuildInviteNotificationManager.m_instance;
+			haxe.lang.Function playerCallback = new haxe.lang.Closure(manager, "onPlayerEvent", 1603111450);
+			model.system.PlayerSystem playerSystem = default(model.system.PlayerSystem);
 			if (model.system.PlayerSystem.m_instance == null)
 			{
 				model.system.PlayerSystem.m_instance = new model.system.PlayerSystem();
 			}
 			
-			c = model.system.PlayerSystem.m_instance;
-			c.signaler.bind(b);
+			playerSystem = model.system.PlayerSystem.m_instance;
+			playerSystem.signaler.bind(playerCallback);
 		}
 		
 		
@@ -60,33 +60,33 @@ namespace notification
 		{
 			if (notification.GuildInviteNotificationManager.m_instance != null)
 			{
-				haxe.lang.Function a = new haxe.lang.Closure(notification.GuildInviteNotificationManager.m_instance, "onPlayerEvent", 1603111450);
-				model.system.PlayerSystem b = default(model.system.PlayerSystem);
+				haxe.lang.Function playerCallback = new haxe.lang.Closure(notification.GuildInviteNotificationManager.m_instance, "onPlayerEvent", 1603111450);
+				model.system.PlayerSystem playerSystem = default(model.system.PlayerSystem);
 				if (model.system.PlayerSystem.m_instance == null)
 				{
 					model.system.PlayerSystem.m_instance = new model.system.PlayerSystem();
 				}
 				
-				b = model.system.PlayerSystem.m_instance;
-				b.signaler.unbind(a);
-				haxe.lang.Function c = new haxe.lang.Closure(notification.GuildInviteNotificationManager.m_instance, "onGameModeEvent", 644907718);
-				controller.gamemode.GameModeController d = default(controller.gamemode.GameModeController);
+				playerSystem = model.system.PlayerSystem.m_instance;
+				playerSystem.signaler.unbind(playerCallback);
+				haxe.lang.Function gameModeCallback = new haxe.lang.Closure(notification.GuildInviteNotificationManager.m_instance, "onGameModeEvent", 644907718);
+				controller.gamemode.GameModeController gameModeController = default(controller.gamemode.GameModeController);
 				if (controller.gamemode.GameModeController.s_instance == null)
 				{
 					controller.gamemode.GameModeController.s_instance = new controller.gamemode.GameModeController();
 				}
 				
-				d = controller.gamemode.GameModeController.s_instance;
-				d.signaler.unbind(c);
-				haxe.lang.Function e = new haxe.lang.Closure(notification.GuildInviteNotificationManager.m_instance, "onGuildEvent", 602935142);
-				model.system.GuildSystem f = default(model.system.GuildSystem);
+				gameModeController = controller.gamemode.GameModeController.s_instance;
+				gameModeController.signaler.unbind(gameModeCallback);
+				haxe.lang.Function guildCallback = new haxe.lang.Closure(notification.GuildInviteNotificationManager.m_instance, "onGuildEvent", 602935142);
+				model.system.GuildSystem guildSystem = default(model.system.GuildSystem);
 				if (model.system.GuildSystem.m_instance == null)
 				{
 					model.system.GuildSystem.m_instance = new model.system.GuildSystem();
 				}
 				
-				f = model.system.GuildSystem.m_instance;
-				f.signaler.unbind(e);
+				guildSystem = model.system.GuildSystem.m_instance;
+				guildSystem.signaler.unbind(guildCallback);
 				notification.GuildInviteNotificationManager.m_instance = null;
 			}
 		}
