@@ -66,14 +66,14 @@ namespace ngui.guild
 				}
 				case 1:
 				{
-					Function f = new Closure( this._g, "onPlayerEvent", 1603111450 );
+					Function playerCallback = new Closure( this._g, "onPlayerEvent", 1603111450 );
 					// Lazily creates the shared PlayerSystem so the handler can be bound even if
 					// nothing created it yet.
 					PlayerSystem.m_instance = ( ( PlayerSystem.m_instance == null ) ? (new PlayerSystem()) : (PlayerSystem.m_instance) );
-					PlayerSystem s = PlayerSystem.m_instance;
+					PlayerSystem playerSystem = PlayerSystem.m_instance;
 					// Binding happens only after a successful load; on error no player events
 					// reach this screen.
-					s.signaler.bind( f );
+					playerSystem.signaler.bind( playerCallback );
 					this.__return.__hx_invoke1_o( ( (double) ( 0) ), model.Nothing.Success );
 					break;
 				}
@@ -337,8 +337,8 @@ namespace ngui.guild
 					// of treating the event as handled.
 					if ( ! ( string.Equals(updatedGuildId, null) ) ) {
 						GuildSystem.m_instance = ( ( GuildSystem.m_instance == null ) ? (new GuildSystem()) : (GuildSystem.m_instance) );
-						GuildSystem g = GuildSystem.m_instance;
-						Result playerGuild = g.getPlayerGuild();
+						GuildSystem guildSystem = GuildSystem.m_instance;
+						Result playerGuild = guildSystem.getPlayerGuild();
 						// On error the wait is not released here: control reaches return false,
 						// and the indicator stays up until another event is accepted.
 						switch ( playerGuild.index ) {
@@ -691,13 +691,13 @@ namespace ngui.guild
 			ui.ActivityIndicator.show();
 			// All fields are read from the settings group at the moment of the click; an
 			// unparsable minimum level depends on getInt.
-			ServerRequest d = ServerRequest.GuildCreate(this._g.m_settingsGroup.nameTextEntry.getText(), this._g.m_settingsGroup.descriptionTextEntry.getText(), this._g.m_settingsGroup.motdTextEntry.getText(), this._g.m_settingsGroup.minLevelTextEntry.getInt(), this._g.m_settingsGroup.getSelectedRecruitmentStatus(), this._g.m_settingsGroup.language);
+			ServerRequest request = ServerRequest.GuildCreate(this._g.m_settingsGroup.nameTextEntry.getText(), this._g.m_settingsGroup.descriptionTextEntry.getText(), this._g.m_settingsGroup.motdTextEntry.getText(), this._g.m_settingsGroup.minLevelTextEntry.getInt(), this._g.m_settingsGroup.getSelectedRecruitmentStatus(), this._g.m_settingsGroup.language);
 			ServerDispatcher.m_instance = ( ( ServerDispatcher.m_instance == null ) ? (new ServerDispatcher()) : (ServerDispatcher.m_instance) );
 			ServerDispatcher serverDispatcher = ServerDispatcher.m_instance;
-			serverDispatcher.dispatch(d, default(haxe.lang.Null<bool>));
+			serverDispatcher.dispatch(request, default(haxe.lang.Null<bool>));
 			GuildSystem.m_instance = ( ( GuildSystem.m_instance == null ) ? (new GuildSystem()) : (GuildSystem.m_instance) );
 			GuildSystem guildSystem = GuildSystem.m_instance;
-			global::hsl.Signaler<object> s = guildSystem.signaler;
+			global::hsl.Signaler<object> signaler = guildSystem.signaler;
 			// The listener is subscribed after the request is dispatched; this relies on the
 			// response being delivered asynchronously, later than this call.
 			Function f = new Guild_createGuild_399__Fun_0(this._g);
@@ -708,7 +708,7 @@ namespace ngui.guild
 			else {
 				f1 = ( Guild_createGuild_399__Fun.__hx_current = new Guild_createGuild_399__Fun() );
 			}
-			ClientAsyncOps.waitForSignalFiltered<object>(s, f, f1);
+			ClientAsyncOps.waitForSignalFiltered<object>(signaler, f, f1);
 			return null;
 		}
 		
@@ -841,11 +841,11 @@ namespace ngui.guild
 			global::model.entity.ModelEntity guild = newGuild;
 			this._g.m_guild = guild;
 			GuildSystem.m_instance = ( ( GuildSystem.m_instance == null ) ? (new GuildSystem()) : (GuildSystem.m_instance) );
-			GuildSystem s = GuildSystem.m_instance;
+			GuildSystem guildSystem = GuildSystem.m_instance;
 			// The server may return the guild with the player already in it, for example when the
 			// guild accepts joins directly; otherwise the join became a pending application and a
 			// popup explains it.
-			bool isPlayerInGuild = s.isPlayerInGuild(this._g.m_guild, null);
+			bool isPlayerInGuild = guildSystem.isPlayerInGuild(this._g.m_guild, null);
 			if ( isPlayerInGuild ) {
 				this._g.m_memberGroup.setGuild(this._g.m_guild);
 				this._g.setMode(global::ngui.guild.GuildMode.Member);

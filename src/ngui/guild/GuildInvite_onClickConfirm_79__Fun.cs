@@ -44,15 +44,15 @@ namespace ngui.guild {
 				// and cast to the entity.
 				global::model.entity.ModelEntity player = ( (( __fn_dyn1 == global::haxe.lang.Runtime.undefined )) ? (((global::model.entity.ModelEntity) (((object) (__fn_float1) )) )) : (((global::model.entity.ModelEntity) (__fn_dyn1) )) );
 				global::model.entity.ModelEntity player1 = player;
-				global::model.system.GuildSystem g = default(global::model.system.GuildSystem);
+				global::model.system.GuildSystem guildSystem = default(global::model.system.GuildSystem);
 				// The GuildSystem singleton is created on first use, so this path never works with
 				// a null instance.
 				if (( global::model.system.GuildSystem.m_instance == default(global::model.system.GuildSystem) )) {
 					global::model.system.GuildSystem.m_instance = new global::model.system.GuildSystem();
 				}
 				
-				g = global::model.system.GuildSystem.m_instance;
-				bool isPlayerInGuild = g.isPlayerInGuild(player1, null);
+				guildSystem = global::model.system.GuildSystem.m_instance;
+				bool isPlayerInGuild = guildSystem.isPlayerInGuild(player1, null);
 				if (isPlayerInGuild) {
 					global::ngui.PopupManager this2 = default(global::ngui.PopupManager);
 					if (( global::ngui.PopupManager.s_instance == default(global::ngui.PopupManager) )) {
