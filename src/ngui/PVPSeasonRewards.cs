@@ -106,7 +106,7 @@ namespace ngui
 						global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 					}
 					
-					global::model.system.PlayerSystem player = global::model.system.PlayerSystem.m_instance;
+					global::model.system.PlayerSystem playerSystem = global::model.system.PlayerSystem.m_instance;
 					result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 					switch (result.index)
 					{
@@ -1128,7 +1128,7 @@ namespace ngui
 								global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
 							}
 							
-							global::model.system.PlayerSystem player = global::model.system.PlayerSystem.m_instance;
+							global::model.system.PlayerSystem playerSystem = global::model.system.PlayerSystem.m_instance;
 							result = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
 							switch (result.index)
 							{
