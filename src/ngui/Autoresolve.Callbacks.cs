@@ -453,8 +453,8 @@ namespace ngui{
 				global::ui.UIManager.s_instance = new global::ui.UIManager();
 			}
 			
-			global::ui.UIManager ui1 = global::ui.UIManager.s_instance;
-			ui1.widgetHideSemaphore.pop();
+			global::ui.UIManager uiManager = global::ui.UIManager.s_instance;
+			uiManager.widgetHideSemaphore.pop();
 			string mainMissionLocationIID = default(string);
 			global::model.component.mission.MissionComponent _g = default(global::model.component.mission.MissionComponent);
 			// Only the first mission is read, so m_missions must not be empty here.
