@@ -453,7 +453,7 @@ namespace ngui
 		}
 		
 		/// <summary>
-		/// Calback for slot clicked.
+		/// Callback for slot clicked.
 		/// </summary>
 		public Result onClickSkill(ngui.hud.SkillSlot clicked)
 		{

@@ -363,7 +363,7 @@ namespace ngui {
                                             // checked on its own, with no ordering assumed, so
                                             // totals of 80 against tiers 50, 100 and 150 earn only
                                             // card 1.
-                                            global::haxe.root.Array<int> threshholds = new global::haxe.root.Array<int>(new int[]{this.m_missionCom.completionVictoryPointsTier1, this.m_missionCom.completionVictoryPointsTier2, this.m_missionCom.completionVictoryPointsTier3});
+                                            global::haxe.root.Array<int> thresholds = new global::haxe.root.Array<int>(new int[]{this.m_missionCom.completionVictoryPointsTier1, this.m_missionCom.completionVictoryPointsTier2, this.m_missionCom.completionVictoryPointsTier3});
                                             global::haxe.root.Array<object> missionRewards = default(global::haxe.root.Array<object>);
                                             global::model.Result res4 = this.m_missionCom.getMissionRewardsByTier();
                                             switch (res4.index) {
@@ -391,12 +391,12 @@ namespace ngui {
                                                         // Group names are 1-based: reward1Group,
                                                         // reward2Group, reward3Group.
                                                         this.m_rewardGroups.push(global::utils.UnityUtils.findGameObject(this.gameObject, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("reward", global::haxe.lang.Runtime.toString(((int) (((int) (i) + 1) )) )), "Group")));
-                                                        bool achievedReward = total >= ((int) (threshholds[((int) (i) )]) );
+                                                        bool achievedReward = total >= ((int) (thresholds[((int) (i) )]) );
                                                         global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.m_rewardGroups[((int) (i) )]) ), "checkmarkGroup/completed").SetActive(achievedReward);
                                                         global::utils.UnityUtils.findGameObject(((global::UnityEngine.GameObject) (this.m_rewardGroups[((int) (i) )]) ), "checkmarkGroup/failed").SetActive(!(achievedReward));
                                                         global::UILabel scoreLabel = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_rewardGroups[((int) (i) )]) ), "scoreGroup/scoreField", typeof( global::UILabel ))) );
                                                         string rewardScoreText = default(string);
-                                                        rewardScoreText = string.Concat("", global::haxe.lang.Runtime.toString(((int) (threshholds[((int) (i) )]) )));
+                                                        rewardScoreText = string.Concat("", global::haxe.lang.Runtime.toString(((int) (thresholds[((int) (i) )]) )));
                                                         scoreLabel.text = rewardScoreText;
                                                         if (((bool) (achievedReward) )) {
                                                             global::UILabel scoreLabel1 = ((global::UILabel) (global::utils.UnityUtils.findComponent<object>(((global::UnityEngine.GameObject) (this.m_rewardGroups[((int) (i) )]) ), "scoreGroup/scoreField", typeof( global::UILabel ))) );

@@ -19,7 +19,7 @@ namespace ngui {
 		public global::haxe.lang.Function m_cancelCallback;
 		public global::haxe.lang.Function m_closeCallback;
 		public global::ngui.NotificationUIType m_type;
-		/* Only avaliable to TextEntry UIs */
+		/* Only available to TextEntry UIs */
 		public global::ngui.TextField m_redeemEntry;
 
 		/// <summary>

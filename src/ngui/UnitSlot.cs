@@ -59,12 +59,12 @@ namespace ngui
 			__temp_me1058.m_rarityHeroGroup = global::utils.UnityUtils.findGameObject(__temp_me1058.gameObject, "btnGroup/rarityHeroGroup");
 			__temp_me1058.m_rarityMythicFrame = global::utils.UnityUtils.findGameObject(__temp_me1058.gameObject, "btnGroup/mythic_frame");
 			__temp_me1058.m_powerIcon = ((global::UISprite) (global::utils.UnityUtils.findComponent<object>(__temp_me1058.gameObject, "btnGroup/iconPower", typeof(global::UISprite))) );
-			global::UnityEngine.GameObject unitAvaliableField = global::utils.UnityUtils.findGameObject(__temp_me1058.gameObject, "unitAvailableField");
+			global::UnityEngine.GameObject unitAvailableField = global::utils.UnityUtils.findGameObject(__temp_me1058.gameObject, "unitAvailableField");
 			// The available-field child is optional in the prefab; when it exists, it starts
 			// hidden.
-			if (unitAvaliableField != default(global::UnityEngine.GameObject))
+			if (unitAvailableField != default(global::UnityEngine.GameObject))
 			{
-				unitAvaliableField.SetActive(false);
+				unitAvailableField.SetActive(false);
 			}
 			__temp_me1058.m_progressCooldown = ((global::UISlider) (global::utils.UnityUtils.findComponent<object>(__temp_me1058.gameObject, "progressCooldown", typeof(global::UISlider))) );
 			// The cooldown bar starts empty until the first updateCooldown call.

@@ -110,8 +110,8 @@ namespace ngui.hud {
 					
 					case 1:
 					{
-						global::model.Nothing _sucess = ((global::model.Nothing) (result.@params[0]) );
-						global::model.Nothing yes = _sucess;
+						global::model.Nothing success = ((global::model.Nothing) (result.@params[0]) );
+						global::model.Nothing yes = success;
 						break;
 					}
 					
@@ -191,8 +191,8 @@ namespace ngui.hud {
 							
 							case 1:
 							{
-								global::model.Nothing _sucess = ((global::model.Nothing) (result1.@params[0]) );
-								global::model.Nothing yes1 = _sucess;
+								global::model.Nothing success = ((global::model.Nothing) (result1.@params[0]) );
+								global::model.Nothing yes1 = success;
 								break;
 							}
 							
