@@ -22,32 +22,32 @@ namespace ngui
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
         {
             // An error from the earlier load step is passed on as is, and no widget is touched.
-            global::model.Result a = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
-            global::model.Result b = a;
-            switch (((int) (b.index) ))
+            global::model.Result loadResult = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
+            global::model.Result result = loadResult;
+            switch (((int) (result.index) ))
             {
                 case 0:
                 {
-                    string c = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
-                    this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (c) )));
+                    string message = ((string) (haxe.lang.Runtime.toString(((object) (result.@params[0]) ))) );
+                    this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (message) )));
                     break;
                 }
 
                 
                 case 1:
                 {
-                    global::model.Nothing d = ((global::model.Nothing) (b.@params[0]) );
-                    global::model.Nothing e = d;
-                    global::UITexture f = ((global::UITexture) (this._g.getComponentOfType<object>("bg", ((global::System.Type) (typeof(global::UITexture)) ))) );
+                    global::model.Nothing success = ((global::model.Nothing) (result.@params[0]) );
+                    global::model.Nothing success1 = success;
+                    global::UITexture bgWidget = ((global::UITexture) (this._g.getComponentOfType<object>("bg", ((global::System.Type) (typeof(global::UITexture)) ))) );
                     // This relies on m_loadingText already holding at least one entry, which
                     // setProgressTextType provides, and on m_loadingField being found earlier.
                     this._g.m_loadingField.text = global::utils.LocaleUtils.translate(((int) (this._g.m_loadingText[0]) ), null);
                     this._g.m_tipField = ((global::UILabel) (this._g.getComponentOfType<object>("tipField", ((global::System.Type) (typeof(global::UILabel)) ))) );
                     // The tip pool starts empty. Tip type 0 adds nothing, 1 adds the general tips,
                     // and 2 adds the general tips plus the tips for the player's faction.
-                    global::haxe.root.Array<int> g = new global::haxe.root.Array<int>(new int[]{});
-                    global::model.component.ui.LoadingTipType h = this._g.m_tipType;
-                    switch (((int) (h.index) ))
+                    global::haxe.root.Array<int> tipPool = new global::haxe.root.Array<int>(new int[]{});
+                    global::model.component.ui.LoadingTipType tipType = this._g.m_tipType;
+                    switch (((int) (tipType.index) ))
                     {
                         case 0:
                         {
@@ -57,26 +57,26 @@ namespace ngui
                         
                         case 1:
                         {
-                            global::model.component.locale.PreloadLocaleComponent i = null;
+                            global::model.component.locale.PreloadLocaleComponent preload = null;
                             // The preload locale component is looked up once and cached in
                             // Locale.m_preload, and later reads reuse it.
                             if (global::ngui.Locale.m_preload == null)
                             {
-                                global::model.Result k = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                                switch (((int) (k.index) ))
+                                global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                switch (((int) (preloadResult.index) ))
                                 {
                                     case 0:
                                     {
-                                        string l = ((string) (haxe.lang.Runtime.toString(((object) (k.@params[0]) ))) );
-                                        int m = ((int) (0) );
+                                        string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                        int fallbackTip = ((int) (0) );
                                         break;
                                     }
 
                                     
                                     case 1:
                                     {
-                                        global::model.component.locale.PreloadLocaleComponent n = ((global::model.component.locale.PreloadLocaleComponent) (k.@params[0]) );
-                                        global::ngui.Locale.m_preload = n;
+                                        global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                        global::ngui.Locale.m_preload = loadedPreload;
                                         break;
                                     }
 
@@ -85,32 +85,32 @@ namespace ngui
 
                             }
 
-                            i = global::ngui.Locale.m_preload;
-                            g = g.concat(i.loading_tips);
+                            preload = global::ngui.Locale.m_preload;
+                            tipPool = tipPool.concat(preload.loading_tips);
                             break;
                         }
                         
                         
                         case 2:
                         {
-                            global::model.component.locale.PreloadLocaleComponent o = null;
+                            global::model.component.locale.PreloadLocaleComponent preload = null;
                             if (global::ngui.Locale.m_preload == null)
                             {
-                                global::model.Result p = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                                switch (((int) (p.index) ))
+                                global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                switch (((int) (preloadResult.index) ))
                                 {
                                     case 0:
                                     {
-                                        string q = ((string) (haxe.lang.Runtime.toString(((object) (p.@params[0]) ))) );
-                                        int r = ((int) (0) );
+                                        string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                        int fallbackTip = ((int) (0) );
                                         break;
                                     }
 
                                     
                                     case 1:
                                     {
-                                        global::model.component.locale.PreloadLocaleComponent s = ((global::model.component.locale.PreloadLocaleComponent) (p.@params[0]) );
-                                        global::ngui.Locale.m_preload = s;
+                                        global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                        global::ngui.Locale.m_preload = loadedPreload;
                                         break;
                                     }
 
@@ -119,33 +119,33 @@ namespace ngui
 
                             }
 
-                            o = global::ngui.Locale.m_preload;
-                            g = g.concat(o.loading_tips);
-                            // t stays null if the faction is neither Human nor Zombie.
-                            global::haxe.root.Array<int> t = null;
-                            global::model.Faction u = this._g.m_faction;
-                            switch (u)
+                            preload = global::ngui.Locale.m_preload;
+                            tipPool = tipPool.concat(preload.loading_tips);
+                            // factionTips stays null if the faction is neither Human nor Zombie.
+                            global::haxe.root.Array<int> factionTips = null;
+                            global::model.Faction faction = this._g.m_faction;
+                            switch (faction)
                             {
                                 case global::model.Faction.Human:
                                 {
-                                    global::model.component.locale.PreloadLocaleComponent v = null;
+                                    global::model.component.locale.PreloadLocaleComponent humanPreload = null;
                                     if (global::ngui.Locale.m_preload == null)
                                     {
-                                        global::model.Result w = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                                        switch (((int) (w.index) ))
+                                        global::model.Result humanPreloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                        switch (((int) (humanPreloadResult.index) ))
                                         {
                                             case 0:
                                             {
-                                                string x = ((string) (haxe.lang.Runtime.toString(((object) (w.@params[0]) ))) );
-                                                int y = ((int) (0) );
+                                                string humanPreloadError = ((string) (haxe.lang.Runtime.toString(((object) (humanPreloadResult.@params[0]) ))) );
+                                                int humanFallbackTip = ((int) (0) );
                                                 break;
                                             }
 
                                             
                                             case 1:
                                             {
-                                                global::model.component.locale.PreloadLocaleComponent z = ((global::model.component.locale.PreloadLocaleComponent) (w.@params[0]) );
-                                                global::ngui.Locale.m_preload = z;
+                                                global::model.component.locale.PreloadLocaleComponent loadedHumanPreload = ((global::model.component.locale.PreloadLocaleComponent) (humanPreloadResult.@params[0]) );
+                                                global::ngui.Locale.m_preload = loadedHumanPreload;
                                                 break;
                                             }
 
@@ -154,32 +154,32 @@ namespace ngui
 
                                     }
 
-                                    v = global::ngui.Locale.m_preload;
-                                    t = v.loading_tips_human;
+                                    humanPreload = global::ngui.Locale.m_preload;
+                                    factionTips = humanPreload.loading_tips_human;
                                     break;
                                 }
                                 
                                 
                                 case global::model.Faction.Zombie:
                                 {
-                                    global::model.component.locale.PreloadLocaleComponent ai = null;
+                                    global::model.component.locale.PreloadLocaleComponent zombiePreload = null;
                                     if (global::ngui.Locale.m_preload == null)
                                     {
-                                        global::model.Result ar = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                                        switch (((int) (ar.index) ))
+                                        global::model.Result zombiePreloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                                        switch (((int) (zombiePreloadResult.index) ))
                                         {
                                             case 0:
                                             {
-                                                string @as = ((string) (haxe.lang.Runtime.toString(((object) (ar.@params[0]) ))) );
-                                                int bg = ((int) (0) );
+                                                string zombiePreloadError = ((string) (haxe.lang.Runtime.toString(((object) (zombiePreloadResult.@params[0]) ))) );
+                                                int zombieFallbackTip = ((int) (0) );
                                                 break;
                                             }
 
                                             
                                             case 1:
                                             {
-                                                global::model.component.locale.PreloadLocaleComponent by = ((global::model.component.locale.PreloadLocaleComponent) (ar.@params[0]) );
-                                                global::ngui.Locale.m_preload = by;
+                                                global::model.component.locale.PreloadLocaleComponent loadedZombiePreload = ((global::model.component.locale.PreloadLocaleComponent) (zombiePreloadResult.@params[0]) );
+                                                global::ngui.Locale.m_preload = loadedZombiePreload;
                                                 break;
                                             }
 
@@ -188,86 +188,86 @@ namespace ngui
 
                                     }
 
-                                    ai = global::ngui.Locale.m_preload;
-                                    t = ai.loading_tips_zombie;
+                                    zombiePreload = global::ngui.Locale.m_preload;
+                                    factionTips = zombiePreload.loading_tips_zombie;
                                     break;
                                 }
                                 
                             }
 
-                            g = g.concat(t);
+                            tipPool = tipPool.concat(factionTips);
                             break;
                         }
                         
                     }
 
                     // An empty pool falls back to locale id 0 instead of picking at random.
-                    int cb = ((int) (0) );
-                    if (g.length > 0)
+                    int tipId = ((int) (0) );
+                    if (tipPool.length > 0)
                     {
                         // Std.random(n) returns 0..n-1, so every tip in the pool can be chosen,
                         // including duplicates that were added twice.
-                        cb = ((int) (g[global::haxe.root.Std.random(g.length)]) );
+                        tipId = ((int) (tipPool[global::haxe.root.Std.random(tipPool.length)]) );
                     }
                     else
                     {
-                        cb = ((int) (0) );
+                        tipId = ((int) (0) );
                     }
 
-                    this._g.m_tipField.text = global::utils.LocaleUtils.translate(((int) (cb) ), null);
+                    this._g.m_tipField.text = global::utils.LocaleUtils.translate(((int) (tipId) ), null);
                     this._g.setupStateInfo();
-                    global::UITexture cl = ((global::UITexture) (this._g.getComponentOfType<object>("postcard", ((global::System.Type) (typeof(global::UITexture)) ))) );
-                    global::UITexture cx = ((global::UITexture) (this._g.getComponentOfType<object>("tutorial", ((global::System.Type) (typeof(global::UITexture)) ))) );
-                    ((global::UnityEngine.Component) (cl) ).gameObject.SetActive(false);
-                    ((global::UnityEngine.Component) (cx) ).gameObject.SetActive(false);
-                    global::UnityEngine.GameObject cy = ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this._g.gameObject.transform.Find("logo")) ).gameObject) );
-                    cy.SetActive(false);
+                    global::UITexture postcardTexture = ((global::UITexture) (this._g.getComponentOfType<object>("postcard", ((global::System.Type) (typeof(global::UITexture)) ))) );
+                    global::UITexture tutorialTexture = ((global::UITexture) (this._g.getComponentOfType<object>("tutorial", ((global::System.Type) (typeof(global::UITexture)) ))) );
+                    ((global::UnityEngine.Component) (postcardTexture) ).gameObject.SetActive(false);
+                    ((global::UnityEngine.Component) (tutorialTexture) ).gameObject.SetActive(false);
+                    global::UnityEngine.GameObject logo = ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this._g.gameObject.transform.Find("logo")) ).gameObject) );
+                    logo.SetActive(false);
                     // With a postcard, the faction background is shown and the picture loads into
                     // the tutorial or postcard slot. Without one, the large icon is hidden and the
                     // splash screen is used as background.
                     if (!string.Equals(this._g.m_postcardImg, ((string) (null) )))
                     {
-                        this._g.startLoadingPostcard(this._g.m_isTutorialImage ? ((global::UITexture) (cx) ) : ((global::UITexture) (cl) ));
-                        string db = default(string);
-                        string @do = default(string);
-                        // @do stays null if the faction is neither Human nor Zombie.
+                        this._g.startLoadingPostcard(this._g.m_isTutorialImage ? ((global::UITexture) (tutorialTexture) ) : ((global::UITexture) (postcardTexture) ));
+                        string bgPath = default(string);
+                        string factionBgPath = default(string);
+                        // factionBgPath stays null if the faction is neither Human nor Zombie.
                         switch (this._g.m_faction)
                         {
                             case global::model.Faction.Human:
                             {
-                                @do = "UI/bg_human";
+                                factionBgPath = "UI/bg_human";
                                 break;
                             }
 
                             
                             case global::model.Faction.Zombie:
                             {
-                                @do = "UI/bg_zombie";
+                                factionBgPath = "UI/bg_zombie";
                                 break;
                             }
 
                         }
 
-                        db = ((string) (@do) );
-                        global::System.Type ds = ((global::System.Type) (typeof(global::UnityEngine.Texture)) );
-                        global::utils.ResourceDomain dt = ((global::utils.ResourceDomain) (this._g.getUIDomain()) );
+                        bgPath = ((string) (factionBgPath) );
+                        global::System.Type textureType = ((global::System.Type) (typeof(global::UnityEngine.Texture)) );
+                        global::utils.ResourceDomain uiDomain = ((global::utils.ResourceDomain) (this._g.getUIDomain()) );
                         // The background must already be loaded in the UI domain. If it is not
                         // found, the error goes to __return and no background is set.
-                        global::model.Result dx = ((global::model.Result) (dt.getLoadedResource<object>(((string) (db) ), ((global::System.Type) (ds) ))) );
-                        switch (((int) (dx.index) ))
+                        global::model.Result bgResult = ((global::model.Result) (uiDomain.getLoadedResource<object>(((string) (bgPath) ), ((global::System.Type) (textureType) ))) );
+                        switch (((int) (bgResult.index) ))
                         {
                             case 0:
                             {
-                                string dy = ((string) (haxe.lang.Runtime.toString(((object) (dx.@params[0]) ))) );
-                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (dy) )));
+                                string bgError = ((string) (haxe.lang.Runtime.toString(((object) (bgResult.@params[0]) ))) );
+                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (bgError) )));
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::UnityEngine.Texture eq = ((global::UnityEngine.Texture) (dx.@params[0]) );
-                                ((global::UIWidget) (f) ).mainTexture = ((global::UnityEngine.Texture) (eq) );
+                                global::UnityEngine.Texture bgTexture = ((global::UnityEngine.Texture) (bgResult.@params[0]) );
+                                ((global::UIWidget) (bgWidget) ).mainTexture = ((global::UnityEngine.Texture) (bgTexture) );
                                 this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Nothing.Success);
                                 break;
                             }
@@ -281,21 +281,21 @@ namespace ngui
                         ((global::UnityEngine.GameObject) (((global::UnityEngine.Component) (this._g.gameObject.transform.Find("loading_icon_large")) ).gameObject) ).SetActive(false);
                         // The splash texture is likewise taken from resources that are already
                         // loaded.
-                        global::model.Result ff = ((global::model.Result) (this._g.getUIDomain().getLoadedResource<object>("res:UI/Splashsscreen", ((global::System.Type) (typeof(global::UnityEngine.Texture)) ))) );
-                        switch (((int) (ff.index) ))
+                        global::model.Result splashResult = ((global::model.Result) (this._g.getUIDomain().getLoadedResource<object>("res:UI/Splashsscreen", ((global::System.Type) (typeof(global::UnityEngine.Texture)) ))) );
+                        switch (((int) (splashResult.index) ))
                         {
                             case 0:
                             {
-                                string fn = ((string) (haxe.lang.Runtime.toString(((object) (ff.@params[0]) ))) );
-                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (fn) )));
+                                string splashError = ((string) (haxe.lang.Runtime.toString(((object) (splashResult.@params[0]) ))) );
+                                this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (splashError) )));
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::UnityEngine.Texture ft = ((global::UnityEngine.Texture) (ff.@params[0]) );
-                                ((global::UIWidget) (f) ).mainTexture = ((global::UnityEngine.Texture) (ft) );
+                                global::UnityEngine.Texture splashTexture = ((global::UnityEngine.Texture) (splashResult.@params[0]) );
+                                ((global::UIWidget) (bgWidget) ).mainTexture = ((global::UnityEngine.Texture) (splashTexture) );
                                 this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Nothing.Success);
                                 break;
                             }
