@@ -12,8 +12,8 @@ namespace controller.ftue{
 		
 		
 		/// <summary>
-		/// The runtime passes the second argument first. That is why a is taken from the dyn2 slot
-		/// and b from the dyn1 slot.
+		/// a is taken from the dyn2 slot and b from the dyn1 slot, so the targets are sorted from the
+		/// furthest along the horde's direction: Front is the drone that leads the horde.
 		/// </summary>
 		public override   double __hx_invoke2_f(double __fn_float1, object __fn_dyn1, double __fn_float2, object __fn_dyn2){
 			global::model.component.physics.PhysicsComponent a = ((__fn_dyn2 == global::haxe.lang.Runtime.undefined) ? ((global::model.component.physics.PhysicsComponent) (((object) (__fn_float2) )) ) : ((global::model.component.physics.PhysicsComponent) (__fn_dyn2) ));
