@@ -44,13 +44,13 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					// The header title is hidden; the mission header set up below takes its place.
 					utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "bg/titleField").SetActive(false);
 					{
-						model.component.locale.LocaleComponent e1 = null;
+						model.component.locale.LocaleComponent locale = null;
 						if (( Locale.m_template == null )) {
 							model.Result _g1 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 							switch (_g1.index) {
 								case 0:
 								{
-									string e2 = ((string) (_g1.@params[0]) );
+									string localeError = ((string) (_g1.@params[0]) );
 									int _hx_void = 0;
 									break;
 								}
@@ -58,8 +58,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent t = ((model.component.locale.LocaleComponent) (_g1.@params[0]) );
-									Locale.m_template = t;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g1.@params[0]) );
+									Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -68,8 +68,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 							
 						}
 						
-						e1 = Locale.m_template;
-						this._g.m_closeButton.setLabel(e1.unit_selection_cancel, null);
+						locale = Locale.m_template;
+						this._g.m_closeButton.setLabel(locale.unit_selection_cancel, null);
 					}
 					
 					this._g.m_closeButton.soundEvent = "sound_ui_negative";
@@ -77,13 +77,13 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					{
 						// Each label repeats the lazy locale fetch; a failed fetch leaves
 						// m_template null and the label access fails.
-						model.component.locale.LocaleComponent e3 = null;
+						model.component.locale.LocaleComponent locale = null;
 						if (( Locale.m_template == null )) {
 							model.Result _g2 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 							switch (_g2.index) {
 								case 0:
 								{
-									string e4 = ((string) (_g2.@params[0]) );
+									string localeError = ((string) (_g2.@params[0]) );
 									int _hx_void1 = 0;
 									break;
 								}
@@ -91,8 +91,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent t1 = ((model.component.locale.LocaleComponent) (_g2.@params[0]) );
-									Locale.m_template = t1;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g2.@params[0]) );
+									Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -101,20 +101,20 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 							
 						}
 						
-						e3 = Locale.m_template;
-						this._g.m_acceptButton.setLabel(e3.unit_selection_accept, null);
+						locale = Locale.m_template;
+						this._g.m_acceptButton.setLabel(locale.unit_selection_accept, null);
 					}
 					
 					// Fight and Accept share the same click handler.
 					this._g.m_fightButton = new ngui.Button(this._g.m_slotContainerGroup, "actionGroup/btnFight", new haxe.lang.Closure(this._g, "onAcceptClicked", 299328480), null);
 					{
-						model.component.locale.LocaleComponent e5 = null;
+						model.component.locale.LocaleComponent locale = null;
 						if (( Locale.m_template == null )) {
 							model.Result _g3 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 							switch (_g3.index) {
 								case 0:
 								{
-									string e6 = ((string) (_g3.@params[0]) );
+									string localeError = ((string) (_g3.@params[0]) );
 									int _hx_void2 = 0;
 									break;
 								}
@@ -122,8 +122,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent t2 = ((model.component.locale.LocaleComponent) (_g3.@params[0]) );
-									Locale.m_template = t2;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g3.@params[0]) );
+									Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -132,8 +132,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 							
 						}
 						
-						e5 = Locale.m_template;
-						this._g.m_fightButton.setLabel(e5.poi_info_attack_button_fight, null);
+						locale = Locale.m_template;
+						this._g.m_fightButton.setLabel(locale.poi_info_attack_button_fight, null);
 					}
 					
 					this._g.m_missionHeaderGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "missionHeaderGroup");
@@ -145,13 +145,13 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					{
 						int statTitleLocale = default(int);
 						{
-							model.component.locale.LocaleComponent e7 = null;
+							model.component.locale.LocaleComponent locale = null;
 							if (( Locale.m_template == null )) {
 								model.Result _g4 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 								switch (_g4.index) {
 									case 0:
 									{
-										string e8 = ((string) (_g4.@params[0]) );
+										string localeError = ((string) (_g4.@params[0]) );
 										int _hx_void3 = 0;
 										break;
 									}
@@ -159,8 +159,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent t3 = ((model.component.locale.LocaleComponent) (_g4.@params[0]) );
-										Locale.m_template = t3;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g4.@params[0]) );
+										Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -169,8 +169,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 								
 							}
 							
-							e7 = Locale.m_template;
-							statTitleLocale = e7.team_management_stats_title;
+							locale = Locale.m_template;
+							statTitleLocale = locale.team_management_stats_title;
 						}
 						
 						{
@@ -187,13 +187,13 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 					new ngui.Button(this._g.m_slotContainerGroup, "slotHitBox", new haxe.lang.Closure(this._g, "onChangeTeam", 2139525164), null);
 					this._g.m_rechargeButton = new ngui.Button(this._g.m_slotContainerGroup, "btnAutoFillAll", new haxe.lang.Closure(this._g, "onRechargeClicked", 1099941025), null);
 					{
-						model.component.locale.LocaleComponent e9 = null;
+						model.component.locale.LocaleComponent locale = null;
 						if (( Locale.m_template == null )) {
 							model.Result _g5 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 							switch (_g5.index) {
 								case 0:
 								{
-									string e10 = ((string) (_g5.@params[0]) );
+									string localeError = ((string) (_g5.@params[0]) );
 									int _hx_void4 = 0;
 									break;
 								}
@@ -201,8 +201,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent t4 = ((model.component.locale.LocaleComponent) (_g5.@params[0]) );
-									Locale.m_template = t4;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g5.@params[0]) );
+									Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -211,8 +211,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 							
 						}
 						
-						e9 = Locale.m_template;
-						this._g.m_rechargeButton.setLabel(e9.manage_team_recharge_all, null);
+						locale = Locale.m_template;
+						this._g.m_rechargeButton.setLabel(locale.manage_team_recharge_all, null);
 					}
 					
 					{

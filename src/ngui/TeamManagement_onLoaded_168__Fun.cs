@@ -82,7 +82,7 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 								this._g.m_requiredUnitsTitle = ((UILabel) (utils.UnityUtils.findComponent<UILabel>(this._g.m_requiredUnitsGroup, "unitsTitleField", typeof(UILabel))) );
 								this._g.m_requiredUnitsTitleAnimated = ((UILabel) (utils.UnityUtils.findComponent<UILabel>(this._g.m_requiredUnitsGroup, "unitsTitleFieldAnimated", typeof(UILabel))) );
 								{
-									model.component.locale.LocaleComponent e2 = null;
+									model.component.locale.LocaleComponent locale = null;
 									// Locale lookup caches into Locale.m_template; on lookup
 									// failure the error is dropped and m_template stays null, so
 									// the following field access would fail.
@@ -91,7 +91,7 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 										switch (_g3.index) {
 											case 0:
 											{
-												string e3 = ((string) (_g3.@params[0]) );
+												string localeError = ((string) (_g3.@params[0]) );
 												int _hx_void = 0;
 												break;
 											}
@@ -99,8 +99,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 											
 											case 1:
 											{
-												model.component.locale.LocaleComponent t = ((model.component.locale.LocaleComponent) (_g3.@params[0]) );
-												Locale.m_template = t;
+												model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g3.@params[0]) );
+												Locale.m_template = loadedLocale;
 												break;
 											}
 											
@@ -109,19 +109,19 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 										
 									}
 									
-									e2 = Locale.m_template;
-									string translated = utils.LocaleUtils.translate(e2.manage_team_required_units, null);
+									locale = Locale.m_template;
+									string translated = utils.LocaleUtils.translate(locale.manage_team_required_units, null);
 									this._g.m_requiredUnitsTitle.text = translated;
 								}
 								
 								{
-									model.component.locale.LocaleComponent e4 = null;
+									model.component.locale.LocaleComponent locale = null;
 									if (( Locale.m_template == null )) {
 										model.Result _g4 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 										switch (_g4.index) {
 											case 0:
 											{
-												string e5 = ((string) (_g4.@params[0]) );
+												string localeError = ((string) (_g4.@params[0]) );
 												int _hx_void1 = 0;
 												break;
 											}
@@ -129,8 +129,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 											
 											case 1:
 											{
-												model.component.locale.LocaleComponent t1 = ((model.component.locale.LocaleComponent) (_g4.@params[0]) );
-												Locale.m_template = t1;
+												model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g4.@params[0]) );
+												Locale.m_template = loadedLocale;
 												break;
 											}
 											
@@ -139,8 +139,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 										
 									}
 									
-									e4 = Locale.m_template;
-									string translated1 = utils.LocaleUtils.translate(e4.manage_team_required_units, null);
+									locale = Locale.m_template;
+									string translated1 = utils.LocaleUtils.translate(locale.manage_team_required_units, null);
 									this._g.m_requiredUnitsTitleAnimated.text = translated1;
 								}
 								
@@ -263,13 +263,13 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 											this._g.m_autoresolveGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "actionGroup/autoresolveGroup");
 											this._g.m_autoresolveButton = new ngui.Button(this._g.m_autoresolveGroup, "btnAutoResolve", new haxe.lang.Closure(this._g, "onAutoresolveClicked", 1134730697), null);
 											{
-												model.component.locale.LocaleComponent e11 = null;
+												model.component.locale.LocaleComponent locale = null;
 												if (( Locale.m_template == null )) {
 													model.Result _g15 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 													switch (_g15.index) {
 														case 0:
 														{
-															string e2 = ((string) (_g15.@params[0]) );
+															string localeError = ((string) (_g15.@params[0]) );
 															int _hx_void = 0;
 															break;
 														}
@@ -277,8 +277,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 														
 														case 1:
 														{
-															model.component.locale.LocaleComponent t = ((model.component.locale.LocaleComponent) (_g15.@params[0]) );
-															Locale.m_template = t;
+															model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g15.@params[0]) );
+															Locale.m_template = loadedLocale;
 															break;
 														}
 														
@@ -287,8 +287,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 													
 												}
 												
-												e11 = Locale.m_template;
-												this._g.m_autoresolveButton.setLabel(e11.unit_selection_autoresolve, null);
+												locale = Locale.m_template;
+												this._g.m_autoresolveButton.setLabel(locale.unit_selection_autoresolve, null);
 											}
 											
 											{
@@ -433,13 +433,13 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 								this._g.m_autoresolveGroup = utils.UnityUtils.findGameObject(this._g.m_slotContainerGroup, "actionGroup/autoresolveGroup");
 								this._g.m_autoresolveButton = new ngui.Button(this._g.m_autoresolveGroup, "btnAutoResolve", new haxe.lang.Closure(this._g, "onAutoresolveClicked", 1134730697), null);
 								{
-									model.component.locale.LocaleComponent e7 = null;
+									model.component.locale.LocaleComponent locale = null;
 									if (( Locale.m_template == null )) {
 										model.Result _g7 = model.entity.ModelEntity.getSingletonComponent<model.component.locale.LocaleComponent>("locale", null, typeof(model.component.locale.LocaleComponent));
 										switch (_g7.index) {
 											case 0:
 											{
-												string e2 = ((string) (_g7.@params[0]) );
+												string localeError = ((string) (_g7.@params[0]) );
 												int _hx_void = 0;
 												break;
 											}
@@ -447,8 +447,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 											
 											case 1:
 											{
-												model.component.locale.LocaleComponent t = ((model.component.locale.LocaleComponent) (_g7.@params[0]) );
-												Locale.m_template = t;
+												model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g7.@params[0]) );
+												Locale.m_template = loadedLocale;
 												break;
 											}
 											
@@ -457,8 +457,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 										
 									}
 									
-									e7 = Locale.m_template;
-									this._g.m_autoresolveButton.setLabel(e7.unit_selection_autoresolve, null);
+									locale = Locale.m_template;
+									this._g.m_autoresolveButton.setLabel(locale.unit_selection_autoresolve, null);
 								}
 								
 								{
