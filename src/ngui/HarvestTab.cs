@@ -54,8 +54,8 @@ namespace ngui{
 				switch (localeResult.index) {
 					case 1:
 					{
-						LocaleComponent c = ((LocaleComponent) (localeResult.@params[0]) );
-						Locale.m_template = c;
+						LocaleComponent loadedLocale = ((LocaleComponent) (localeResult.@params[0]) );
+						Locale.m_template = loadedLocale;
 						break;
 					}
 				}
@@ -73,8 +73,8 @@ namespace ngui{
 				switch (localeResult1.index) {
 					case 1:
 					{
-						LocaleComponent c1 = ((LocaleComponent) (localeResult1.@params[0]) );
-						Locale.m_template = c1;
+						LocaleComponent loadedLocale = ((LocaleComponent) (localeResult1.@params[0]) );
+						Locale.m_template = loadedLocale;
 						break;
 					}
 				}
