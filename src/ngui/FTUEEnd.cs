@@ -338,8 +338,8 @@ namespace ngui
 											
 											case 1:
 											{
-												global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_) ).@params[0]) );
-												Locale.m_template = c;
+												global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_) ).@params[0]) );
+												Locale.m_template = loadedLocale;
 												break;
 											}
 											
@@ -367,8 +367,8 @@ namespace ngui
 											
 											case 1:
 											{
-												global::model.component.locale.LocaleComponent c1 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_1) ).@params[0]) );
-												Locale.m_template = c1;
+												global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_1) ).@params[0]) );
+												Locale.m_template = loadedLocale;
 												break;
 											}
 											
@@ -401,8 +401,8 @@ namespace ngui
 										
 										case 1:
 										{
-											global::model.component.locale.LocaleComponent c2 = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_2) ).@params[0]) );
-											Locale.m_template = c2;
+											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_2) ).@params[0]) );
+											Locale.m_template = loadedLocale;
 											break;
 										}
 										
@@ -433,8 +433,8 @@ namespace ngui
 										
 										case 1:
 										{
-											global::model.component.locale.PreloadLocaleComponent c3 = ((global::model.component.locale.PreloadLocaleComponent) (((global::model.Result) (event_3) ).@params[0]) );
-											Locale.m_preload = c3;
+											global::model.component.locale.PreloadLocaleComponent loadedPreloadLocale = ((global::model.component.locale.PreloadLocaleComponent) (((global::model.Result) (event_3) ).@params[0]) );
+											Locale.m_preload = loadedPreloadLocale;
 											break;
 										}
 										
