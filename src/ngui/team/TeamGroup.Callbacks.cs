@@ -117,7 +117,7 @@ namespace ngui.team
 							global::haxe.lang.Function f2 = new global::haxe.lang.Closure(this._g, "onChangeBorrow", 1967263364);
 							clickCallback1 = new global::ngui.team.TeamGroup_load_126__Fun(((global::haxe.lang.Function) (f2) ));
 							global::ngui.Button btnChoose = new global::ngui.Button(((UnityEngine.GameObject) (this._g.m_chooseBorrowGroup) ), ((string) ("btnChoose") ), ((global::haxe.lang.Function) (clickCallback1) ), default(global::ngui.ButtonToggleType));
-							global::model.component.locale.LocaleComponent cmp = default(global::model.component.locale.LocaleComponent);
+							global::model.component.locale.LocaleComponent locale = default(global::model.component.locale.LocaleComponent);
 							// The locale component is fetched once and cached in
 							// Locale.m_template. If the lookup fails, the cache stays null and the
 							// label read below dereferences null.
@@ -132,8 +132,8 @@ namespace ngui.team
 									
 									case 1:
 									{
-										global::model.component.locale.LocaleComponent c = ((global::model.component.locale.LocaleComponent) (_g11.@params[0]) );
-										Locale.m_template = c;
+										global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (_g11.@params[0]) );
+										Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -141,9 +141,9 @@ namespace ngui.team
 								}
 							}
 							
-							cmp = Locale.m_template;
+							locale = Locale.m_template;
 							// The label text comes from the locale table, not from the prefab.
-							btnChoose.setLabel(cmp.team_group_choose_borrowable_button, default(global::haxe.root.Array<object>));
+							btnChoose.setLabel(locale.team_group_choose_borrowable_button, default(global::haxe.root.Array<object>));
 							global::model.Result jewelCreateResult = ((global::model.Result) (global::ngui.JewelNotification.create(((UnityEngine.GameObject) (global::utils.UnityUtils.findGameObject(this._g.gameObject, "slotGroup/borrowedGroup/notification")) ))) );
 							switch (jewelCreateResult.index) {
 								case 0:
@@ -156,8 +156,8 @@ namespace ngui.team
 								
 								case 1:
 								{
-									global::ngui.JewelNotification cmp1 = ((global::ngui.JewelNotification) (jewelCreateResult.@params[0]) );
-									this._g.m_jewel = cmp1;
+									global::ngui.JewelNotification jewel = ((global::ngui.JewelNotification) (jewelCreateResult.@params[0]) );
+									this._g.m_jewel = jewel;
 									// The badge starts hidden; updateBorrowJewel decides its
 									// visibility after the borrow state is known.
 									this._g.m_jewel.setShowing(false);

@@ -208,8 +208,8 @@ namespace ngui.team {
                                         
                                         case 1:
                                         {
-                                            model.component.locale.LocaleComponent cmp = ((model.component.locale.LocaleComponent) (__temp_matchee1217.@params[0]) );
-                                            Locale.m_template = ((model.component.locale.LocaleComponent) (cmp) );
+                                            model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (__temp_matchee1217.@params[0]) );
+                                            Locale.m_template = ((model.component.locale.LocaleComponent) (loadedLocale) );
                                             break;
                                         }
                                         
@@ -220,8 +220,8 @@ namespace ngui.team {
                                     } else {
                                         __temp_discExpr718 = ((model.component.locale.LocaleComponent) (null) );
                                     }
-                                    model.component.locale.LocaleComponent c = __temp_discExpr718;
-                                    int __temp_retval728 = ((int) (((int) ((c).team_group_borrowed_from) )) );
+                                    model.component.locale.LocaleComponent locale = __temp_discExpr718;
+                                    int __temp_retval728 = ((int) (((int) ((locale).team_group_borrowed_from) )) );
                                     string1 = ((int) (__temp_retval728) );
                                 }
                                 __temp_ternary_cond1208 = ((object) (string1) );
@@ -272,8 +272,8 @@ namespace ngui.team {
                                         
                                         case 1:
                                         {
-                                            model.component.locale.LocaleComponent cmp1 = ((model.component.locale.LocaleComponent) (__temp_matchee1218.@params[0]) );
-                                            Locale.m_template = ((model.component.locale.LocaleComponent) (cmp1) );
+                                            model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (__temp_matchee1218.@params[0]) );
+                                            Locale.m_template = ((model.component.locale.LocaleComponent) (loadedLocale) );
                                             break;
                                         }
                                         
@@ -284,8 +284,8 @@ namespace ngui.team {
                                     } else {
                                         __temp_discExpr720 = ((model.component.locale.LocaleComponent) (null) );
                                     }
-                                    model.component.locale.LocaleComponent c1 = __temp_discExpr720;
-                                    int __temp_retval730 = ((int) (((int) ((c1).mission_select_borrow_no_guild_title) )) );
+                                    model.component.locale.LocaleComponent locale = __temp_discExpr720;
+                                    int __temp_retval730 = ((int) (((int) ((locale).mission_select_borrow_no_guild_title) )) );
                                     string2 = ((int) (__temp_retval730) );
                                 }
                                 __temp_ternary_cond1211 = ((object) (string2) );
@@ -319,8 +319,8 @@ namespace ngui.team {
                                         
                                         case 1:
                                         {
-                                            model.component.locale.LocaleComponent cmp2 = ((model.component.locale.LocaleComponent) (__temp_matchee1219.@params[0]) );
-                                            Locale.m_template = ((model.component.locale.LocaleComponent) (cmp2) );
+                                            model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (__temp_matchee1219.@params[0]) );
+                                            Locale.m_template = ((model.component.locale.LocaleComponent) (loadedLocale) );
                                             break;
                                         }
                                         
@@ -331,8 +331,8 @@ namespace ngui.team {
                                     } else {
                                         __temp_discExpr722 = ((model.component.locale.LocaleComponent) (null) );
                                     }
-                                    model.component.locale.LocaleComponent c2 = __temp_discExpr722;
-                                    int __temp_retval732 = ((int) (((int) ((c2).mission_select_borrow_no_guild_description) )) );
+                                    model.component.locale.LocaleComponent locale = __temp_discExpr722;
+                                    int __temp_retval732 = ((int) (((int) ((locale).mission_select_borrow_no_guild_description) )) );
                                     string3 = ((int) (__temp_retval732) );
                                 }
                                 __temp_ternary_cond1214 = ((object) (string3) );
@@ -367,8 +367,8 @@ namespace ngui.team {
                                         
                                         case 1:
                                         {
-                                            model.component.locale.LocaleComponent cmp3 = ((model.component.locale.LocaleComponent) (__temp_matchee1220.@params[0]) );
-                                            Locale.m_template = ((model.component.locale.LocaleComponent) (cmp3) );
+                                            model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (__temp_matchee1220.@params[0]) );
+                                            Locale.m_template = ((model.component.locale.LocaleComponent) (loadedLocale) );
                                             break;
                                         }
                                         
@@ -379,8 +379,8 @@ namespace ngui.team {
                                     } else {
                                         __temp_discExpr724 = ((model.component.locale.LocaleComponent) (null) );
                                     }
-                                    model.component.locale.LocaleComponent c3 = __temp_discExpr724;
-                                    int __temp_retval734 = ((int) (((int) ((c3).team_group_total_team_power) )) );
+                                    model.component.locale.LocaleComponent locale = __temp_discExpr724;
+                                    int __temp_retval734 = ((int) (((int) ((locale).team_group_total_team_power) )) );
                                     string4 = ((int) (__temp_retval734) );
                                 }
                                 __temp_ternary_cond1215 = ((object) (string4) );
