@@ -771,8 +771,8 @@ namespace ngui.quest {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent c2 = ((model.component.locale.LocaleComponent) (r.@params[0]) );
-										Locale.m_template = c2;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (r.@params[0]) );
+										Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -800,8 +800,8 @@ namespace ngui.quest {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent c3 = ((model.component.locale.LocaleComponent) (r1.@params[0]) );
-										Locale.m_template = c3;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (r1.@params[0]) );
+										Locale.m_template = loadedLocale;
 										break;
 									}
 									
