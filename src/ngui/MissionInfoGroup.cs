@@ -81,14 +81,14 @@ namespace ngui {
 								}
 								loc = global::ngui.Locale.m_template;
 								
-								global::model.component.locale.PreloadLocaleComponent p = default(global::model.component.locale.PreloadLocaleComponent);
+								global::model.component.locale.PreloadLocaleComponent preloadLocale = default(global::model.component.locale.PreloadLocaleComponent);
 								if (global::ngui.Locale.m_preload == null) {
 									global::model.Result token2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(haxe.lang.Null<object>), typeof(global::model.component.locale.PreloadLocaleComponent));
 									switch (token2.index) {
 										case 1:
 										{
-											global::model.component.locale.PreloadLocaleComponent p1 = ((global::model.component.locale.PreloadLocaleComponent) (token2.@params[0]) );
-											global::ngui.Locale.m_preload = p1;
+											global::model.component.locale.PreloadLocaleComponent loadedPreloadLocale = ((global::model.component.locale.PreloadLocaleComponent) (token2.@params[0]) );
+											global::ngui.Locale.m_preload = loadedPreloadLocale;
 											
 										}
 										
@@ -98,13 +98,13 @@ namespace ngui {
 									}
 									
 								}
-								p = global::ngui.Locale.m_preload;
+								preloadLocale = global::ngui.Locale.m_preload;
 								
 								// The Continue button is bound by name to onRequest on the owning
 								// group, so renaming that method breaks the button at runtime, not
 								// at build time.
 								haxe.lang.Function onRequest = new haxe.lang.Closure(( this._g ), "onRequest", 472881136);
-								global::ngui.Notification notif = new global::ngui.Notification(locale.poi_info_guild_raid_request_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc.poi_info_guild_raid_request_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), p.button_continue, onRequest, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType));
+								global::ngui.Notification notif = new global::ngui.Notification(locale.poi_info_guild_raid_request_title, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), loc.poi_info_guild_raid_request_message, ((global::haxe.root.Array<object>) (default(global::haxe.root.Array<object>)) ), preloadLocale.button_continue, onRequest, default(haxe.lang.Null<int>), default(haxe.lang.Function), default(haxe.lang.Function), default(global::ngui.NotificationUIType));
 								// Failures to show the popup go to the global error handler,
 								// because this callback has no caller to report back to.
 								haxe.lang.Function onError = new haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140);
@@ -249,8 +249,8 @@ namespace ngui {
 									switch (token2.index) {
 										case 1:
 										{
-											global::model.component.locale.PreloadLocaleComponent p = ((global::model.component.locale.PreloadLocaleComponent) (token2.@params[0]) );
-											global::ngui.Locale.m_preload = p;
+											global::model.component.locale.PreloadLocaleComponent loadedPreloadLocale = ((global::model.component.locale.PreloadLocaleComponent) (token2.@params[0]) );
+											global::ngui.Locale.m_preload = loadedPreloadLocale;
 											
 										}
 										
@@ -329,8 +329,8 @@ namespace ngui {
 									switch (token5.index) {
 										case 1:
 										{
-											global::model.component.locale.PreloadLocaleComponent p1 = ((global::model.component.locale.PreloadLocaleComponent) (token5.@params[0]) );
-											global::ngui.Locale.m_preload = p1;
+											global::model.component.locale.PreloadLocaleComponent loadedPreloadLocale = ((global::model.component.locale.PreloadLocaleComponent) (token5.@params[0]) );
+											global::ngui.Locale.m_preload = loadedPreloadLocale;
 											
 										}
 										
@@ -403,8 +403,8 @@ namespace ngui {
 									switch (token8.index) {
 										case 1:
 										{
-											global::model.component.locale.PreloadLocaleComponent p2 = ((global::model.component.locale.PreloadLocaleComponent) (token8.@params[0]) );
-											global::ngui.Locale.m_preload = p2;
+											global::model.component.locale.PreloadLocaleComponent loadedPreloadLocale = ((global::model.component.locale.PreloadLocaleComponent) (token8.@params[0]) );
+											global::ngui.Locale.m_preload = loadedPreloadLocale;
 											
 										}
 										
