@@ -53,8 +53,8 @@ namespace ngui {
                 
                 case 1:
                 {
-                    model.component.ui.PopupComponent v = ((model.component.ui.PopupComponent) (componentResult.@params[0]) );
-                    popupCom = v;
+                    model.component.ui.PopupComponent foundPopupCom = ((model.component.ui.PopupComponent) (componentResult.@params[0]) );
+                    popupCom = foundPopupCom;
                     break;
                 }
                 
@@ -211,8 +211,8 @@ namespace ngui {
                 
                 case 1:
                 {
-                    int v = ((int) (global::haxe.lang.Runtime.toInt(titleResult.@params[0])) );
-                    titleLocaleParams = v;
+                    int titleLocaleID = ((int) (global::haxe.lang.Runtime.toInt(titleResult.@params[0])) );
+                    titleLocaleParams = titleLocaleID;
                     UILabel title = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "window/titleField", typeof(UILabel))) );
                     title.text = global::utils.LocaleUtils.translate(titleLocaleParams, null);
                     int messageLocaleParams = default(int);
