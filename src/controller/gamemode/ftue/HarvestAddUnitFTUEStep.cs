@@ -871,12 +871,12 @@ namespace controller.gamemode.ftue{
 							case 4:
 							{
 								#line 220 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-								global::UnityEngine.GameObject x1 = global::utils.UnityUtils.findGameObject(mgm.hud.gameObject, "navBar");
+								global::UnityEngine.GameObject tooltipNavBar = global::utils.UnityUtils.findGameObject(mgm.hud.gameObject, "navBar");
 								
 								#line 222 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 								{
 									#line 222 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
-									global::model.Result _g29 = global::ngui.UIUtils.removeTalkingHeadTooltip(x1, "widget_anchor_resources");
+									global::model.Result _g29 = global::ngui.UIUtils.removeTalkingHeadTooltip(tooltipNavBar, "widget_anchor_resources");
 									
 									#line 222 "src/game/controller/gamemode/ftue/HarvestAddUnitFTUEStep.hx"
 									switch (_g29.index) {
