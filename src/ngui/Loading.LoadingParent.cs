@@ -485,8 +485,8 @@ namespace ngui
         /// </summary>
         public static global::model.Result createLoadingScreen(string poiID, string missionID)
         {
-            global::model.entity.ModelEntity a = default(global::model.entity.ModelEntity);
-            global::model.Result b = default(global::model.Result);
+            global::model.entity.ModelEntity player = default(global::model.entity.ModelEntity);
+            global::model.Result playerResult = default(global::model.Result);
             global::model.system.PlayerSystem playerSystem = default(global::model.system.PlayerSystem);
             if (global::model.system.PlayerSystem.m_instance == null)
             {
@@ -494,99 +494,99 @@ namespace ngui
             }
 
             playerSystem = global::model.system.PlayerSystem.m_instance;
-            b = ((global::model.Result) (((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer()) );
-            switch (((int) (b.index) ))
+            playerResult = ((global::model.Result) (((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer()) );
+            switch (((int) (playerResult.index) ))
             {
                 case 0:
                 {
-                    string d = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
-                    return global::model.Result.Error(((string) (d) ));
+                    string playerError = ((string) (haxe.lang.Runtime.toString(((object) (playerResult.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (playerError) ));
                 }
 
                 
                 case 1:
                 {
-                    global::model.entity.ModelEntity e = ((global::model.entity.ModelEntity) (b.@params[0]) );
-                    a = e;
+                    global::model.entity.ModelEntity loadedPlayer = ((global::model.entity.ModelEntity) (playerResult.@params[0]) );
+                    player = loadedPlayer;
                     break;
                 }
 
                 
             }
 
-            global::model.component.player.PlayerProgressionStatsComponent f = null;
-            global::System.Type g = ((global::System.Type) (typeof(global::model.component.player.PlayerProgressionStatsComponent)) );
-            global::model.component.player.PlayerProgressionStatsComponent h = default(global::model.component.player.PlayerProgressionStatsComponent);
-            global::System.Type i = ((global::System.Type) (g) );
-            if (a.m_componentTypeMap.exists(((global::System.Type) (i) )))
+            global::model.component.player.PlayerProgressionStatsComponent progressionStats = null;
+            global::System.Type progressionStatsType = ((global::System.Type) (typeof(global::model.component.player.PlayerProgressionStatsComponent)) );
+            global::model.component.player.PlayerProgressionStatsComponent foundProgressionStats = default(global::model.component.player.PlayerProgressionStatsComponent);
+            global::System.Type progressionStatsKey = ((global::System.Type) (progressionStatsType) );
+            if (player.m_componentTypeMap.exists(((global::System.Type) (progressionStatsKey) )))
             {
-                h = ((global::model.component.player.PlayerProgressionStatsComponent) (((object) (((global::model.component.ModelComponent) (a.m_componentTypeMap.@get(((global::System.Type) (i) )).value) )) )) );
+                foundProgressionStats = ((global::model.component.player.PlayerProgressionStatsComponent) (((object) (((global::model.component.ModelComponent) (player.m_componentTypeMap.@get(((global::System.Type) (progressionStatsKey) )).value) )) )) );
             }
             else
             {
-                h = ((global::model.component.player.PlayerProgressionStatsComponent) (a.getComponent_<object>(((global::System.Type) (g) ))) );
+                foundProgressionStats = ((global::model.component.player.PlayerProgressionStatsComponent) (player.getComponent_<object>(((global::System.Type) (progressionStatsType) ))) );
             }
 
-            f = ((global::model.component.player.PlayerProgressionStatsComponent) (h) );
-            global::model.entity.ModelEntity k = default(global::model.entity.ModelEntity);
-            global::model.Result l = ((global::model.Result) (global::model.entity.ModelEntity.getSingleton(((string) (poiID) ), null)) );
-            switch (((int) (l.index) ))
+            progressionStats = ((global::model.component.player.PlayerProgressionStatsComponent) (foundProgressionStats) );
+            global::model.entity.ModelEntity poi = default(global::model.entity.ModelEntity);
+            global::model.Result poiResult = ((global::model.Result) (global::model.entity.ModelEntity.getSingleton(((string) (poiID) ), null)) );
+            switch (((int) (poiResult.index) ))
             {
                 case 0:
                 {
-                    string m = ((string) (haxe.lang.Runtime.toString(((object) (l.@params[0]) ))) );
-                    return global::model.Result.Error(((string) (m) ));
+                    string poiError = ((string) (haxe.lang.Runtime.toString(((object) (poiResult.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (poiError) ));
                 }
 
                 
                 case 1:
                 {
-                    global::model.entity.ModelEntity n = ((global::model.entity.ModelEntity) (l.@params[0]) );
-                    k = n;
+                    global::model.entity.ModelEntity loadedPOI = ((global::model.entity.ModelEntity) (poiResult.@params[0]) );
+                    poi = loadedPOI;
                     break;
                 }
 
                 
             }
 
-            global::model.component.poi.SoloPOIComponent o = null;
-            global::System.Type p = ((global::System.Type) (typeof(global::model.component.poi.SoloPOIComponent)) );
-            global::model.component.poi.SoloPOIComponent q = default(global::model.component.poi.SoloPOIComponent);
-            global::System.Type r = ((global::System.Type) (p) );
-            if (k.m_componentTypeMap.exists(((global::System.Type) (r) )))
+            global::model.component.poi.SoloPOIComponent soloPOI = null;
+            global::System.Type soloPOIType = ((global::System.Type) (typeof(global::model.component.poi.SoloPOIComponent)) );
+            global::model.component.poi.SoloPOIComponent foundSoloPOI = default(global::model.component.poi.SoloPOIComponent);
+            global::System.Type soloPOIKey = ((global::System.Type) (soloPOIType) );
+            if (poi.m_componentTypeMap.exists(((global::System.Type) (soloPOIKey) )))
             {
-                q = ((global::model.component.poi.SoloPOIComponent) (((object) (((global::model.component.ModelComponent) (k.m_componentTypeMap.@get(((global::System.Type) (r) )).value) )) )) );
+                foundSoloPOI = ((global::model.component.poi.SoloPOIComponent) (((object) (((global::model.component.ModelComponent) (poi.m_componentTypeMap.@get(((global::System.Type) (soloPOIKey) )).value) )) )) );
             }
             else
             {
-                q = ((global::model.component.poi.SoloPOIComponent) (k.getComponent_<object>(((global::System.Type) (p) ))) );
+                foundSoloPOI = ((global::model.component.poi.SoloPOIComponent) (poi.getComponent_<object>(((global::System.Type) (soloPOIType) ))) );
             }
 
-            o = ((global::model.component.poi.SoloPOIComponent) (q) );
-            bool s = false;
+            soloPOI = ((global::model.component.poi.SoloPOIComponent) (foundSoloPOI) );
+            bool poiPlayed = false;
             // A POI without a SoloPOIComponent counts as played, so it never gets the first-visit
             // postcard.
-            if (( (object) (o) ) == default(global::model.component.poi.SoloPOIComponent))
+            if (( (object) (soloPOI) ) == default(global::model.component.poi.SoloPOIComponent))
             {
-                s = true;
+                poiPlayed = true;
             }
             else
             {
                 // Only the Normal campaign type is checked for whether the POI was played.
-                global::model.Result t = ((global::model.Result) (f.hasPlayed(((string) (poiID) ), global::model.SoloCampaignType.Normal)) );
-                switch (((int) (t.index) ))
+                global::model.Result playedResult = ((global::model.Result) (progressionStats.hasPlayed(((string) (poiID) ), global::model.SoloCampaignType.Normal)) );
+                switch (((int) (playedResult.index) ))
                 {
                     case 0:
                     {
-                        string u = ((string) (haxe.lang.Runtime.toString(((object) (t.@params[0]) ))) );
-                        return global::model.Result.Error(((string) (u) ));
+                        string playedError = ((string) (haxe.lang.Runtime.toString(((object) (playedResult.@params[0]) ))) );
+                        return global::model.Result.Error(((string) (playedError) ));
                     }
 
                     
                     case 1:
                     {
-                        bool v = ((bool) (haxe.lang.Runtime.toBool(((object) (t.@params[0]) ))) );
-                        s = ((bool) (v) );
+                        bool played = ((bool) (haxe.lang.Runtime.toBool(((object) (playedResult.@params[0]) ))) );
+                        poiPlayed = ((bool) (played) );
                         break;
                     }
 
@@ -597,7 +597,7 @@ namespace ngui
 
             // Human is only a placeholder, because a failed faction query returns an error before
             // it is used.
-            global::model.Faction w = ((global::model.Faction) (global::model.Faction.Human) );
+            global::model.Faction faction = ((global::model.Faction) (global::model.Faction.Human) );
             global::model.system.PlayerSystem playerSystem1 = default(global::model.system.PlayerSystem);
             if (global::model.system.PlayerSystem.m_instance == null)
             {
@@ -605,84 +605,84 @@ namespace ngui
             }
 
             playerSystem1 = global::model.system.PlayerSystem.m_instance;
-            global::model.Result y = ((global::model.Result) (playerSystem1.getFaction()) );
-            switch (((int) (y.index) ))
+            global::model.Result factionResult = ((global::model.Result) (playerSystem1.getFaction()) );
+            switch (((int) (factionResult.index) ))
             {
                 case 0:
                 {
-                    string z = ((string) (haxe.lang.Runtime.toString(((object) (y.@params[0]) ))) );
-                    return global::model.Result.Error(((string) (z) ));
+                    string factionError = ((string) (haxe.lang.Runtime.toString(((object) (factionResult.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (factionError) ));
                 }
 
                 
                 case 1:
                 {
-                    global::model.Faction ai = ((global::model.Faction) (((int) (y.@params[0]) )) );
-                    w = ((global::model.Faction) (ai) );
+                    global::model.Faction loadedFaction = ((global::model.Faction) (((int) (factionResult.@params[0]) )) );
+                    faction = ((global::model.Faction) (loadedFaction) );
                     break;
                 }
 
                 
             }
 
-            global::model.entity.ModelEntity ar = default(global::model.entity.ModelEntity);
-            global::model.Result @as = ((global::model.Result) (global::model.entity.ModelEntity.getSingleton(((string) (missionID) ), null)) );
-            switch (((int) (@as.index) ))
+            global::model.entity.ModelEntity mission = default(global::model.entity.ModelEntity);
+            global::model.Result missionResult = ((global::model.Result) (global::model.entity.ModelEntity.getSingleton(((string) (missionID) ), null)) );
+            switch (((int) (missionResult.index) ))
             {
                 case 0:
                 {
-                    string bg = ((string) (haxe.lang.Runtime.toString(((object) (@as.@params[0]) ))) );
-                    return global::model.Result.Error(((string) (bg) ));
+                    string missionError = ((string) (haxe.lang.Runtime.toString(((object) (missionResult.@params[0]) ))) );
+                    return global::model.Result.Error(((string) (missionError) ));
                 }
 
                 
                 case 1:
                 {
-                    global::model.entity.ModelEntity by = ((global::model.entity.ModelEntity) (@as.@params[0]) );
-                    ar = by;
+                    global::model.entity.ModelEntity loadedMission = ((global::model.entity.ModelEntity) (missionResult.@params[0]) );
+                    mission = loadedMission;
                     break;
                 }
 
                 
             }
 
-            global::model.component.ui.LoadingComponent cb = null;
-            global::System.Type cl = ((global::System.Type) (typeof(global::model.component.ui.LoadingComponent)) );
-            global::model.component.ui.LoadingComponent cx = default(global::model.component.ui.LoadingComponent);
-            global::System.Type cy = ((global::System.Type) (cl) );
-            if (ar.m_componentTypeMap.exists(((global::System.Type) (cy) )))
+            global::model.component.ui.LoadingComponent loadingComponent = null;
+            global::System.Type loadingComponentType = ((global::System.Type) (typeof(global::model.component.ui.LoadingComponent)) );
+            global::model.component.ui.LoadingComponent foundLoadingComponent = default(global::model.component.ui.LoadingComponent);
+            global::System.Type loadingComponentKey = ((global::System.Type) (loadingComponentType) );
+            if (mission.m_componentTypeMap.exists(((global::System.Type) (loadingComponentKey) )))
             {
-                cx = ((global::model.component.ui.LoadingComponent) (((object) (((global::model.component.ModelComponent) (ar.m_componentTypeMap.@get(((global::System.Type) (cy) )).value) )) )) );
+                foundLoadingComponent = ((global::model.component.ui.LoadingComponent) (((object) (((global::model.component.ModelComponent) (mission.m_componentTypeMap.@get(((global::System.Type) (loadingComponentKey) )).value) )) )) );
             }
             else
             {
-                cx = ((global::model.component.ui.LoadingComponent) (ar.getComponent_<object>(((global::System.Type) (cl) ))) );
+                foundLoadingComponent = ((global::model.component.ui.LoadingComponent) (mission.getComponent_<object>(((global::System.Type) (loadingComponentType) ))) );
             }
 
-            cb = ((global::model.component.ui.LoadingComponent) (cx) );
-            global::ngui.LoadingParent db = default(global::ngui.LoadingParent);
-            if (( (object) (cb) ) != default(global::model.component.ui.LoadingComponent))
+            loadingComponent = ((global::model.component.ui.LoadingComponent) (foundLoadingComponent) );
+            global::ngui.LoadingParent loadingScreen = default(global::ngui.LoadingParent);
+            if (( (object) (loadingComponent) ) != default(global::model.component.ui.LoadingComponent))
             {
                 // The mission's own settings override both the postcard and the player's loading
                 // rotation, and always use the four-stage map text.
-                db = new global::ngui.Loading(((global::model.Faction) (w) ), cb.loadingTipType, ((global::ngui.ProgressTextType) (global::ngui.ProgressTextType.MapText) ), cb.postcard);
+                loadingScreen = new global::ngui.Loading(((global::model.Faction) (faction) ), loadingComponent.loadingTipType, ((global::ngui.ProgressTextType) (global::ngui.ProgressTextType.MapText) ), loadingComponent.postcard);
             }
-            else if (!s)
+            else if (!poiPlayed)
             {
-                global::model.Result @do = ((global::model.Result) (global::ngui.Loading.getPostCardLoadingScreen(((global::model.Faction) (w) ), ((string) (poiID) ))) );
-                switch (((int) (@do.index) ))
+                global::model.Result postcardResult = ((global::model.Result) (global::ngui.Loading.getPostCardLoadingScreen(((global::model.Faction) (faction) ), ((string) (poiID) ))) );
+                switch (((int) (postcardResult.index) ))
                 {
                     case 0:
                     {
-                        string ds = ((string) (haxe.lang.Runtime.toString(((object) (@do.@params[0]) ))) );
-                        return global::model.Result.Error(((string) (ds) ));
+                        string postcardError = ((string) (haxe.lang.Runtime.toString(((object) (postcardResult.@params[0]) ))) );
+                        return global::model.Result.Error(((string) (postcardError) ));
                     }
 
                     
                     case 1:
                     {
-                        global::ngui.Loading dt = ((global::ngui.Loading) (@do.@params[0]) );
-                        db = ((global::ngui.LoadingParent) (dt) );
+                        global::ngui.Loading postcardScreen = ((global::ngui.Loading) (postcardResult.@params[0]) );
+                        loadingScreen = ((global::ngui.LoadingParent) (postcardScreen) );
                         break;
                     }
 
@@ -692,37 +692,37 @@ namespace ngui
             }
             else
             {
-                global::model.component.player.PlayerMissionLoadingComponent dx = null;
-                global::System.Type dy = ((global::System.Type) (typeof(global::model.component.player.PlayerMissionLoadingComponent)) );
-                global::model.component.player.PlayerMissionLoadingComponent eq = default(global::model.component.player.PlayerMissionLoadingComponent);
-                global::System.Type ff = ((global::System.Type) (dy) );
-                if (a.m_componentTypeMap.exists(((global::System.Type) (ff) )))
+                global::model.component.player.PlayerMissionLoadingComponent missionLoading = null;
+                global::System.Type missionLoadingComponentType = ((global::System.Type) (typeof(global::model.component.player.PlayerMissionLoadingComponent)) );
+                global::model.component.player.PlayerMissionLoadingComponent foundMissionLoading = default(global::model.component.player.PlayerMissionLoadingComponent);
+                global::System.Type missionLoadingKey = ((global::System.Type) (missionLoadingComponentType) );
+                if (player.m_componentTypeMap.exists(((global::System.Type) (missionLoadingKey) )))
                 {
-                    eq = ((global::model.component.player.PlayerMissionLoadingComponent) (((object) (((global::model.component.ModelComponent) (a.m_componentTypeMap.@get(((global::System.Type) (ff) )).value) )) )) );
+                    foundMissionLoading = ((global::model.component.player.PlayerMissionLoadingComponent) (((object) (((global::model.component.ModelComponent) (player.m_componentTypeMap.@get(((global::System.Type) (missionLoadingKey) )).value) )) )) );
                 }
                 else
                 {
-                    eq = ((global::model.component.player.PlayerMissionLoadingComponent) (a.getComponent_<object>(((global::System.Type) (dy) ))) );
+                    foundMissionLoading = ((global::model.component.player.PlayerMissionLoadingComponent) (player.getComponent_<object>(((global::System.Type) (missionLoadingComponentType) ))) );
                 }
 
-                dx = ((global::model.component.player.PlayerMissionLoadingComponent) (eq) );
-                global::model.component.player.LoadingScreenInfo fn = default(global::model.component.player.LoadingScreenInfo);
+                missionLoading = ((global::model.component.player.PlayerMissionLoadingComponent) (foundMissionLoading) );
+                global::model.component.player.LoadingScreenInfo screenInfo = default(global::model.component.player.LoadingScreenInfo);
                 // Each call seeds a fresh RNG from Std.random(int.MaxValue), a value in
                 // 0..int.MaxValue-1, so the choice varies between loads.
-                global::model.Result ft = ((global::model.Result) (dx.getLoadingScreen(((global::utils.RNG) (new global::utils.RNG(((int) (global::haxe.root.Std.random(((int) (int.MaxValue) ))) ))) ))) );
-                switch (((int) (ft.index) ))
+                global::model.Result screenInfoResult = ((global::model.Result) (missionLoading.getLoadingScreen(((global::utils.RNG) (new global::utils.RNG(((int) (global::haxe.root.Std.random(((int) (int.MaxValue) ))) ))) ))) );
+                switch (((int) (screenInfoResult.index) ))
                 {
                     case 0:
                     {
-                        string fx = ((string) (haxe.lang.Runtime.toString(((object) (ft.@params[0]) ))) );
-                        return global::model.Result.Error(((string) (fx) ));
+                        string screenInfoError = ((string) (haxe.lang.Runtime.toString(((object) (screenInfoResult.@params[0]) ))) );
+                        return global::model.Result.Error(((string) (screenInfoError) ));
                     }
 
                     
                     case 1:
                     {
-                        global::model.component.player.LoadingScreenInfo gg = ((global::model.component.player.LoadingScreenInfo) (ft.@params[0]) );
-                        fn = ((global::model.component.player.LoadingScreenInfo) (gg) );
+                        global::model.component.player.LoadingScreenInfo loadedScreenInfo = ((global::model.component.player.LoadingScreenInfo) (screenInfoResult.@params[0]) );
+                        screenInfo = ((global::model.component.player.LoadingScreenInfo) (loadedScreenInfo) );
                         break;
                     }
 
@@ -730,22 +730,22 @@ namespace ngui
                 }
 
                 // If the player component offers no screen, the POI postcard is used instead.
-                if (( (object) (fn) ) == default(global::model.component.player.LoadingScreenInfo))
+                if (( (object) (screenInfo) ) == default(global::model.component.player.LoadingScreenInfo))
                 {
-                    global::model.Result go = ((global::model.Result) (global::ngui.Loading.getPostCardLoadingScreen(((global::model.Faction) (w) ), ((string) (poiID) ))) );
-                    switch (((int) (go.index) ))
+                    global::model.Result postcardResult = ((global::model.Result) (global::ngui.Loading.getPostCardLoadingScreen(((global::model.Faction) (faction) ), ((string) (poiID) ))) );
+                    switch (((int) (postcardResult.index) ))
                     {
                         case 0:
                         {
-                            string hh = ((string) (haxe.lang.Runtime.toString(((object) (go.@params[0]) ))) );
-                            return global::model.Result.Error(((string) (hh) ));
+                            string postcardError = ((string) (haxe.lang.Runtime.toString(((object) (postcardResult.@params[0]) ))) );
+                            return global::model.Result.Error(((string) (postcardError) ));
                         }
 
                         
                         case 1:
                         {
-                            global::ngui.Loading hi = ((global::ngui.Loading) (go.@params[0]) );
-                            db = ((global::ngui.LoadingParent) (hi) );
+                            global::ngui.Loading postcardScreen = ((global::ngui.Loading) (postcardResult.@params[0]) );
+                            loadingScreen = ((global::ngui.LoadingParent) (postcardScreen) );
                             break;
                         }
 
@@ -755,23 +755,23 @@ namespace ngui
                 }
                 else
                 {
-                    global::model.component.player.MissionLoadingType hw = fn.missionLoadingType;
-                    switch (((int) (hw.index) ))
+                    global::model.component.player.MissionLoadingType screenType = screenInfo.missionLoadingType;
+                    switch (((int) (screenType.index) ))
                     {
                         // Index 1 carries a unit id and index 0 a PromotionType. Any other index
-                        // leaves db null, which is still returned as a success.
+                        // leaves loadingScreen null, which is still returned as a success.
                         case 1:
                         {
-                            string id = ((string) (haxe.lang.Runtime.toString(((object) (hw.@params[0]) ))) );
-                            db = new global::ngui.UnitLoading(((global::model.Faction) (w) ), ((string) (id) ));
+                            string id = ((string) (haxe.lang.Runtime.toString(((object) (screenType.@params[0]) ))) );
+                            loadingScreen = new global::ngui.UnitLoading(((global::model.Faction) (faction) ), ((string) (id) ));
                             break;
                         }
 
                         
                         case 0:
                         {
-                            global::model.component.player.PromotionType @if = ((global::model.component.player.PromotionType) (hw.@params[0]) );
-                            db = new global::ngui.PromotionLoading(((global::model.Faction) (w) ), ((global::model.component.player.PromotionType) (@if) ));
+                            global::model.component.player.PromotionType promotionType = ((global::model.component.player.PromotionType) (screenType.@params[0]) );
+                            loadingScreen = new global::ngui.PromotionLoading(((global::model.Faction) (faction) ), ((global::model.component.player.PromotionType) (promotionType) ));
                             break;
                         }
 
@@ -782,7 +782,7 @@ namespace ngui
 
             }
 
-            return global::model.Result.Success(((object) (db) ));
+            return global::model.Result.Success(((object) (loadingScreen) ));
         }
 
         
