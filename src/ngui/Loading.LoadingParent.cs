@@ -809,26 +809,26 @@ namespace ngui
             {
                 case 0:
                 {
-                    global::model.component.locale.PreloadLocaleComponent a = null;
+                    global::model.component.locale.PreloadLocaleComponent preload = null;
                     // The preload locale is looked up on first use and cached in Locale.m_preload,
                     // like elsewhere in this file.
                     if (global::ngui.Locale.m_preload == null)
                     {
-                        global::model.Result b = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                        switch (((int) (b.index) ))
+                        global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (preloadResult.index) ))
                         {
                             case 0:
                             {
-                                string c = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
-                                int d = ((int) (0) );
+                                string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                int fallbackText = ((int) (0) );
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::model.component.locale.PreloadLocaleComponent e = ((global::model.component.locale.PreloadLocaleComponent) (b.@params[0]) );
-                                global::ngui.Locale.m_preload = e;
+                                global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                global::ngui.Locale.m_preload = loadedPreload;
                                 break;
                             }
 
@@ -837,32 +837,32 @@ namespace ngui
 
                     }
 
-                    a = global::ngui.Locale.m_preload;
-                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (a.loading_msg_generic) )});
+                    preload = global::ngui.Locale.m_preload;
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (preload.loading_msg_generic) )});
                     break;
                 }
 
                 
                 case 1:
                 {
-                    global::model.component.locale.PreloadLocaleComponent f = null;
+                    global::model.component.locale.PreloadLocaleComponent preload = null;
                     if (global::ngui.Locale.m_preload == null)
                     {
-                        global::model.Result g = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                        switch (((int) (g.index) ))
+                        global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (preloadResult.index) ))
                         {
                             case 0:
                             {
-                                string h = ((string) (haxe.lang.Runtime.toString(((object) (g.@params[0]) ))) );
-                                int i = ((int) (0) );
+                                string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                int fallbackText = ((int) (0) );
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::model.component.locale.PreloadLocaleComponent k = ((global::model.component.locale.PreloadLocaleComponent) (g.@params[0]) );
-                                global::ngui.Locale.m_preload = k;
+                                global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                global::ngui.Locale.m_preload = loadedPreload;
                                 break;
                             }
 
@@ -871,25 +871,25 @@ namespace ngui
 
                     }
 
-                    f = global::ngui.Locale.m_preload;
-                    global::model.component.locale.PreloadLocaleComponent l = null;
+                    preload = global::ngui.Locale.m_preload;
+                    global::model.component.locale.PreloadLocaleComponent preload1 = null;
                     if (global::ngui.Locale.m_preload == null)
                     {
-                        global::model.Result m = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                        switch (((int) (m.index) ))
+                        global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (preloadResult.index) ))
                         {
                             case 0:
                             {
-                                string n = ((string) (haxe.lang.Runtime.toString(((object) (m.@params[0]) ))) );
-                                int o = ((int) (0) );
+                                string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                int fallbackText = ((int) (0) );
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::model.component.locale.PreloadLocaleComponent p = ((global::model.component.locale.PreloadLocaleComponent) (m.@params[0]) );
-                                global::ngui.Locale.m_preload = p;
+                                global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                global::ngui.Locale.m_preload = loadedPreload;
                                 break;
                             }
 
@@ -898,25 +898,25 @@ namespace ngui
 
                     }
 
-                    l = global::ngui.Locale.m_preload;
-                    global::model.component.locale.PreloadLocaleComponent q = null;
+                    preload1 = global::ngui.Locale.m_preload;
+                    global::model.component.locale.PreloadLocaleComponent preload2 = null;
                     if (global::ngui.Locale.m_preload == null)
                     {
-                        global::model.Result r = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                        switch (((int) (r.index) ))
+                        global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (preloadResult.index) ))
                         {
                             case 0:
                             {
-                                string s = ((string) (haxe.lang.Runtime.toString(((object) (r.@params[0]) ))) );
-                                int t = ((int) (0) );
+                                string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                int fallbackText = ((int) (0) );
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::model.component.locale.PreloadLocaleComponent u = ((global::model.component.locale.PreloadLocaleComponent) (r.@params[0]) );
-                                global::ngui.Locale.m_preload = u;
+                                global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                global::ngui.Locale.m_preload = loadedPreload;
                                 break;
                             }
 
@@ -925,25 +925,25 @@ namespace ngui
 
                     }
 
-                    q = global::ngui.Locale.m_preload;
-                    global::model.component.locale.PreloadLocaleComponent v = null;
+                    preload2 = global::ngui.Locale.m_preload;
+                    global::model.component.locale.PreloadLocaleComponent preload3 = null;
                     if (global::ngui.Locale.m_preload == null)
                     {
-                        global::model.Result w = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                        switch (((int) (w.index) ))
+                        global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (preloadResult.index) ))
                         {
                             case 0:
                             {
-                                string x = ((string) (haxe.lang.Runtime.toString(((object) (w.@params[0]) ))) );
-                                int y = ((int) (0) );
+                                string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                int fallbackText = ((int) (0) );
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::model.component.locale.PreloadLocaleComponent z = ((global::model.component.locale.PreloadLocaleComponent) (w.@params[0]) );
-                                global::ngui.Locale.m_preload = z;
+                                global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                global::ngui.Locale.m_preload = loadedPreload;
                                 break;
                             }
 
@@ -952,33 +952,33 @@ namespace ngui
 
                     }
 
-                    v = global::ngui.Locale.m_preload;
+                    preload3 = global::ngui.Locale.m_preload;
                     // These four ids are shown in order as progress passes 0, 0.25, 0.5 and 0.75.
-                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (f.loading_msg_mission_1) ), ((int) (l.loading_msg_mission_2) ), ((int) (q.loading_msg_mission_3) ), ((int) (v.loading_msg_mission_4) )});
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (preload.loading_msg_mission_1) ), ((int) (preload1.loading_msg_mission_2) ), ((int) (preload2.loading_msg_mission_3) ), ((int) (preload3.loading_msg_mission_4) )});
                     break;
                 }
 
                 
                 case 2:
                 {
-                    global::model.component.locale.PreloadLocaleComponent ai = null;
+                    global::model.component.locale.PreloadLocaleComponent preload = null;
                     if (global::ngui.Locale.m_preload == null)
                     {
-                        global::model.Result ar = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                        switch (((int) (ar.index) ))
+                        global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (preloadResult.index) ))
                         {
                             case 0:
                             {
-                                string @as = ((string) (haxe.lang.Runtime.toString(((object) (ar.@params[0]) ))) );
-                                int bg = ((int) (0) );
+                                string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                int fallbackText = ((int) (0) );
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::model.component.locale.PreloadLocaleComponent by = ((global::model.component.locale.PreloadLocaleComponent) (ar.@params[0]) );
-                                global::ngui.Locale.m_preload = by;
+                                global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                global::ngui.Locale.m_preload = loadedPreload;
                                 break;
                             }
 
@@ -987,32 +987,32 @@ namespace ngui
 
                     }
 
-                    ai = global::ngui.Locale.m_preload;
-                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (ai.loading_msg_login) )});
+                    preload = global::ngui.Locale.m_preload;
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (preload.loading_msg_login) )});
                     break;
                 }
 
                 
                 case 3:
                 {
-                    global::model.component.locale.PreloadLocaleComponent cb = null;
+                    global::model.component.locale.PreloadLocaleComponent preload = null;
                     if (global::ngui.Locale.m_preload == null)
                     {
-                        global::model.Result cl = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
-                        switch (((int) (cl.index) ))
+                        global::model.Result preloadResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, ((global::System.Type) (typeof(global::model.component.locale.PreloadLocaleComponent)) ));
+                        switch (((int) (preloadResult.index) ))
                         {
                             case 0:
                             {
-                                string cx = ((string) (haxe.lang.Runtime.toString(((object) (cl.@params[0]) ))) );
-                                int cy = ((int) (0) );
+                                string preloadError = ((string) (haxe.lang.Runtime.toString(((object) (preloadResult.@params[0]) ))) );
+                                int fallbackText = ((int) (0) );
                                 break;
                             }
 
                             
                             case 1:
                             {
-                                global::model.component.locale.PreloadLocaleComponent db = ((global::model.component.locale.PreloadLocaleComponent) (cl.@params[0]) );
-                                global::ngui.Locale.m_preload = db;
+                                global::model.component.locale.PreloadLocaleComponent loadedPreload = ((global::model.component.locale.PreloadLocaleComponent) (preloadResult.@params[0]) );
+                                global::ngui.Locale.m_preload = loadedPreload;
                                 break;
                             }
 
@@ -1021,8 +1021,8 @@ namespace ngui
 
                     }
 
-                    cb = global::ngui.Locale.m_preload;
-                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (cb.loading_msg_world) )});
+                    preload = global::ngui.Locale.m_preload;
+                    this.m_loadingText = new global::haxe.root.Array<int>(new int[]{((int) (preload.loading_msg_world) )});
                     break;
                 }
 
