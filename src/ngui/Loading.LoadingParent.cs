@@ -1058,8 +1058,8 @@ namespace ngui
         /// </summary>
         public override void onLoaded(haxe.lang.Function __return)
         {
-            global::ngui.LoadingParent a = ((global::ngui.LoadingParent) (this) );
-            base.onLoaded(((haxe.lang.Function) (((haxe.lang.Function) (new global::ngui.LoadingParent_onLoaded_84__Fun(a, __return)) )) ));
+            global::ngui.LoadingParent self = ((global::ngui.LoadingParent) (this) );
+            base.onLoaded(((haxe.lang.Function) (((haxe.lang.Function) (new global::ngui.LoadingParent_onLoaded_84__Fun(self, __return)) )) ));
         }
 
         
@@ -1078,10 +1078,10 @@ namespace ngui
         public override void onUpdate(double deltaTime)
         {
             // Progress is read every frame, and the slider is only set once onLoaded has found it.
-            double a = this.progressObject.@get();
+            double progress = this.progressObject.@get();
             if (( (global::UnityEngine.Object) (this.m_progressSlider) ) != ((global::UnityEngine.Object) (null) ))
             {
-                global::ngui.UIUtils.setSliderValue(((global::UISlider) (this.m_progressSlider) ), ((float) (a) ));
+                global::ngui.UIUtils.setSliderValue(((global::UISlider) (this.m_progressSlider) ), ((float) (progress) ));
             }
 
             // While asset bundles are still downloading, the download count text replaces the
@@ -1096,21 +1096,21 @@ namespace ngui
                 // This maps progress in [0, 1] to a staged text index and clamps it to the last
                 // entry. For example, with 4 texts, 0.6 gives (int)2.4 = 2, and 1.0 gives 4, which
                 // is clamped to 3.
-                int b = ((int) (0) );
-                int c = ((int) (this.m_loadingText.length - 1) );
+                int textIndex = ((int) (0) );
+                int lastIndex = ((int) (this.m_loadingText.length - 1) );
                 // The int cast truncates, so each text covers an equal slice of the progress
                 // range.
-                int d = ((int) (((int) (this.m_loadingText.length * a) )) );
-                if (c < d)
+                int progressIndex = ((int) (((int) (this.m_loadingText.length * progress) )) );
+                if (lastIndex < progressIndex)
                 {
-                    b = ((int) (c) );
+                    textIndex = ((int) (lastIndex) );
                 }
                 else
                 {
-                    b = ((int) (d) );
+                    textIndex = ((int) (progressIndex) );
                 }
 
-                this.updateLoadingText(((int) (b) ));
+                this.updateLoadingText(((int) (textIndex) ));
             }
 
         }
