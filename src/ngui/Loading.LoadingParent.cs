@@ -1376,22 +1376,22 @@ namespace ngui
 
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
         {
-            global::model.Result a = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
-            global::model.Result b = a;
-            switch (((int) (b.index) ))
+            global::model.Result loadResult = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
+            global::model.Result result = loadResult;
+            switch (((int) (result.index) ))
             {
                 case 0:
                 {
-                    string c = ((string) (haxe.lang.Runtime.toString(((object) (b.@params[0]) ))) );
-                    this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (c) )));
+                    string message = ((string) (haxe.lang.Runtime.toString(((object) (result.@params[0]) ))) );
+                    this.__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (message) )));
                     break;
                 }
 
                 
                 case 1:
                 {
-                    global::model.Nothing d = ((global::model.Nothing) (b.@params[0]) );
-                    global::model.Nothing e = d;
+                    global::model.Nothing success = ((global::model.Nothing) (result.@params[0]) );
+                    global::model.Nothing success1 = success;
                     // The slider is reset before success is reported, so the first frame does not
                     // show a stale value.
                     this._g.m_progressSlider = ((global::UISlider) (this._g.getComponentOfType<object>("loadingProgress", ((global::System.Type) (typeof(global::UISlider)) ))) );
