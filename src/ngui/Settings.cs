@@ -429,12 +429,12 @@ namespace ngui
 			this17 = global::model.system.PlayerSystem.m_instance;
 			// getFaction returns a Result. Index 0 is the error case carrying a message, and index
 			// 1 is the success case carrying the faction as an int that is cast to Faction.
-			global::model.Result g = this17.getFaction();
-			switch (g.index){
+			global::model.Result factionResult = this17.getFaction();
+			switch (factionResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(g.@params[0]);
+					error = global::haxe.lang.Runtime.toString(factionResult.@params[0]);
 					__return.__hx_invoke1_o(( (double) (0) ), global::model.Result.Error(((string) (error) )));
 					break;
 				}
@@ -443,7 +443,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Faction faction;
-					faction = ((global::model.Faction) ((int) (g.@params[0])) );
+					faction = ((global::model.Faction) ((int) (factionResult.@params[0])) );
 					this.m_faction = ((global::model.Faction) (faction) );
 					global::model.service.account.IAccountService accountService = ((global::model.service.account.IAccountService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.account.IAccountService))) );
 					// One-element slot that the account callback fills in. It is shared with that
@@ -493,12 +493,12 @@ namespace ngui
 			
 			preferencesManager = global::preferences.PreferencesManager.m_instance;
 			preferencesManager.setMuteMusic(!((bool) (@checked) ));
-			global::model.Result a = this.update();
-			switch (a.index){
+			global::model.Result updateResult = this.update();
+			switch (updateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a.@params[0]);
+					error = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -506,7 +506,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (a.@params[0]) );
+					_g = ((global::model.Nothing) (updateResult.@params[0]) );
 					break;
 				}
 				
@@ -526,12 +526,12 @@ namespace ngui
 			
 			preferencesManager = global::preferences.PreferencesManager.m_instance;
 			preferencesManager.setMuteSounds(!((bool) (@checked) ));
-			global::model.Result a = this.update();
-			switch (a.index){
+			global::model.Result updateResult = this.update();
+			switch (updateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a.@params[0]);
+					error = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -539,7 +539,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (a.@params[0]) );
+					_g = ((global::model.Nothing) (updateResult.@params[0]) );
 					break;
 				}
 				
@@ -589,12 +589,12 @@ namespace ngui
 			
 			preferencesManager = global::preferences.PreferencesManager.m_instance;
 			preferencesManager.setPowerSave(((bool) (powerSave) ));
-			global::model.Result b1 = this.update();
-			switch (b1.index){
+			global::model.Result updateResult = this.update();
+			switch (updateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(b1.@params[0]);
+					error = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -602,7 +602,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (b1.@params[0]) );
+					_g = ((global::model.Nothing) (updateResult.@params[0]) );
 					break;
 				}
 				
@@ -620,12 +620,12 @@ namespace ngui
 		public   global::model.Result onLanguageClick()
 		{
 			this.m_mode = global::ngui.SettingsMode.Language;
-			global::model.Result a = this.update();
-			switch (a.index){
+			global::model.Result updateResult = this.update();
+			switch (updateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a.@params[0]);
+					error = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -633,7 +633,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (a.@params[0]) );
+					_g = ((global::model.Nothing) (updateResult.@params[0]) );
 					break;
 				}
 				
@@ -647,12 +647,12 @@ namespace ngui
 		public   global::model.Result onSupportClick()
 		{
 			this.m_mode = global::ngui.SettingsMode.Support;
-			global::model.Result a = this.update();
-			switch (a.index){
+			global::model.Result updateResult = this.update();
+			switch (updateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a.@params[0]);
+					error = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -660,7 +660,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (a.@params[0]) );
+					_g = ((global::model.Nothing) (updateResult.@params[0]) );
 					break;
 				}
 				
@@ -674,12 +674,12 @@ namespace ngui
 		public   global::model.Result onAboutClick()
 		{
 			this.m_mode = global::ngui.SettingsMode.About;
-			global::model.Result a = this.update();
-			switch (a.index){
+			global::model.Result updateResult = this.update();
+			switch (updateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a.@params[0]);
+					error = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -687,7 +687,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (a.@params[0]) );
+					_g = ((global::model.Nothing) (updateResult.@params[0]) );
 					break;
 				}
 				
@@ -712,12 +712,12 @@ namespace ngui
 		public   global::model.Result onCreateAccount()
 		{
 			global::ngui.Settings _gthis = this;
-			global::model.Result a = this.setFTUEStepState(global::ngui.SettingsFTUEStepState.Default);
-			switch (a.index){
+			global::model.Result stepStateResult = this.setFTUEStepState(global::ngui.SettingsFTUEStepState.Default);
+			switch (stepStateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a.@params[0]);
+					error = global::haxe.lang.Runtime.toString(stepStateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -725,7 +725,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (a.@params[0]) );
+					_g = ((global::model.Nothing) (stepStateResult.@params[0]) );
 					break;
 				}
 				
@@ -1095,12 +1095,12 @@ namespace ngui
 			
 			// Spotlights are cleared before any switch, so that a highlight is not left pointing
 			// at this popup after it is replaced.
-			global::model.Result a2 = this.setFTUEStepState(global::ngui.SettingsFTUEStepState.Default);
-			switch (a2.index){
+			global::model.Result stepStateResult = this.setFTUEStepState(global::ngui.SettingsFTUEStepState.Default);
+			switch (stepStateResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a2.@params[0]);
+					error = global::haxe.lang.Runtime.toString(stepStateResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -1108,7 +1108,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g;
-					_g = ((global::model.Nothing) (a2.@params[0]) );
+					_g = ((global::model.Nothing) (stepStateResult.@params[0]) );
 					break;
 				}
 				
@@ -1148,12 +1148,12 @@ namespace ngui
 			this1 = global::model.system.PlayerSystem.m_instance;
 			// Records that the marketing tooltip has been shown, before the switch happens. If
 			// this fails, the whole action is aborted.
-			global::model.Result a3 = this1.setFTUETooltipShown(global::model.component.player.FTUETooltipType.PlayBothSides_MarketingPopup);
-			switch (a3.index){
+			global::model.Result tooltipResult = this1.setFTUETooltipShown(global::model.component.player.FTUETooltipType.PlayBothSides_MarketingPopup);
+			switch (tooltipResult.index){
 				case 0:
 				{
 					string error2;
-					error2 = global::haxe.lang.Runtime.toString(a3.@params[0]);
+					error2 = global::haxe.lang.Runtime.toString(tooltipResult.@params[0]);
 					return global::model.Result.Error(((string) (error2) ));
 				}
 				
@@ -1161,7 +1161,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.Nothing _g3;
-					_g3 = ((global::model.Nothing) (a3.@params[0]) );
+					_g3 = ((global::model.Nothing) (tooltipResult.@params[0]) );
 					break;
 				}
 				
@@ -1169,7 +1169,7 @@ namespace ngui
 			}
 			
 			global::model.entity.ModelEntity playerEntity = default(global::model.entity.ModelEntity);
-			global::model.Result a4 = default(global::model.Result);
+			global::model.Result playerResult = default(global::model.Result);
 			global::model.system.PlayerSystem this2 = null;
 			if (( global::model.system.PlayerSystem.m_instance == null )){
 				global::model.system.PlayerSystem.m_instance = new global::model.system.PlayerSystem();
@@ -1178,12 +1178,12 @@ namespace ngui
 			this2 = global::model.system.PlayerSystem.m_instance;
 			// The player entity comes from the session service. The PlayerSystem instance created
 			// just above is not used here.
-			a4 = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
-			switch (a4.index){
+			playerResult = ((global::model.service.session.ISessionService) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.session.ISessionService))) ).getPlayer();
+			switch (playerResult.index){
 				case 0:
 				{
 					string error3;
-					error3 = global::haxe.lang.Runtime.toString(a4.@params[0]);
+					error3 = global::haxe.lang.Runtime.toString(playerResult.@params[0]);
 					return global::model.Result.Error(((string) (error3) ));
 				}
 				
@@ -1191,7 +1191,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.entity.ModelEntity _g4;
-					_g4 = ((global::model.entity.ModelEntity) (a4.@params[0]) );
+					_g4 = ((global::model.entity.ModelEntity) (playerResult.@params[0]) );
 					playerEntity = ((global::model.entity.ModelEntity) (_g4) );
 					break;
 				}
@@ -1222,12 +1222,12 @@ namespace ngui
 			}
 			
 			this4 = global::model.system.GuildSystem.m_instance;
-			global::model.Result a5 = this4.getPlayerGuild();
-			switch (a5.index){
+			global::model.Result guildResult = this4.getPlayerGuild();
+			switch (guildResult.index){
 				case 0:
 				{
 					string error4;
-					error4 = global::haxe.lang.Runtime.toString(a5.@params[0]);
+					error4 = global::haxe.lang.Runtime.toString(guildResult.@params[0]);
 					return global::model.Result.Error(((string) (error4) ));
 				}
 				
@@ -1235,7 +1235,7 @@ namespace ngui
 				case 1:
 				{
 					global::model.entity.ModelEntity _g5;
-					_g5 = ((global::model.entity.ModelEntity) (a5.@params[0]) );
+					_g5 = ((global::model.entity.ModelEntity) (guildResult.@params[0]) );
 					guildEntity = ((global::model.entity.ModelEntity) (_g5) );
 					break;
 				}
@@ -1330,12 +1330,12 @@ namespace ngui
 			}
 			else {
 				this.m_mode = global::ngui.SettingsMode.Main;
-				global::model.Result a = this.update();
-				switch (a.index){
+				global::model.Result updateResult = this.update();
+				switch (updateResult.index){
 					case 0:
 					{
 						string error;
-						error = global::haxe.lang.Runtime.toString(a.@params[0]);
+						error = global::haxe.lang.Runtime.toString(updateResult.@params[0]);
 						return global::model.Result.Error(((string) (error) ));
 					}
 					
@@ -1343,7 +1343,7 @@ namespace ngui
 					case 1:
 					{
 						global::model.Nothing _g;
-						_g = ((global::model.Nothing) (a.@params[0]) );
+						_g = ((global::model.Nothing) (updateResult.@params[0]) );
 						break;
 					}
 					
@@ -1444,12 +1444,12 @@ namespace ngui
 			}
 			
 			this1 = global::model.system.AdvancementSystem.m_instance;
-			global::model.Result a = this1.getLevel();
-			switch (a.index){
+			global::model.Result levelResult = this1.getLevel();
+			switch (levelResult.index){
 				case 0:
 				{
 					string error;
-					error = global::haxe.lang.Runtime.toString(a.@params[0]);
+					error = global::haxe.lang.Runtime.toString(levelResult.@params[0]);
 					return global::model.Result.Error(((string) (error) ));
 				}
 				
@@ -1457,7 +1457,7 @@ namespace ngui
 				case 1:
 				{
 					int _g;
-					_g = global::haxe.lang.Runtime.toInt(a.@params[0]);
+					_g = global::haxe.lang.Runtime.toInt(levelResult.@params[0]);
 					level = ((int) (_g) );
 					break;
 				}
@@ -2181,12 +2181,12 @@ namespace ngui
 					this.m_accountTooltip.SetActive(false);
 					// This requires m_createAccountButton to be set, and onLoaded does not assign
 					// it.
-					global::model.Result a = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_create_account", this.m_createAccountButton.gameObject, null);
-					switch (a.index){
+					global::model.Result spotlightResult = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_create_account", this.m_createAccountButton.gameObject, null);
+					switch (spotlightResult.index){
 						case 0:
 						{
 							string error2;
-							error2 = global::haxe.lang.Runtime.toString(a.@params[0]);
+							error2 = global::haxe.lang.Runtime.toString(spotlightResult.@params[0]);
 							return global::model.Result.Error(((string) (error2) ));
 						}
 						
@@ -2194,7 +2194,7 @@ namespace ngui
 						case 1:
 						{
 							global::model.Nothing _g2;
-							_g2 = ((global::model.Nothing) (a.@params[0]) );
+							_g2 = ((global::model.Nothing) (spotlightResult.@params[0]) );
 							break;
 						}
 						
@@ -2207,12 +2207,12 @@ namespace ngui
 				
 				case global::ngui.SettingsFTUEStepState.PlayOtherSide:
 				{
-					global::model.Result a1 = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_switch_sides", this.m_factionButton.gameObject, null);
-					switch (a1.index){
+					global::model.Result spotlightResult = metaController.tipSpotlightManager.playSpotlight("sptl_play_both_sides_switch_sides", this.m_factionButton.gameObject, null);
+					switch (spotlightResult.index){
 						case 0:
 						{
 							string error3;
-							error3 = global::haxe.lang.Runtime.toString(a1.@params[0]);
+							error3 = global::haxe.lang.Runtime.toString(spotlightResult.@params[0]);
 							return global::model.Result.Error(((string) (error3) ));
 						}
 						
@@ -2220,7 +2220,7 @@ namespace ngui
 						case 1:
 						{
 							global::model.Nothing _g3;
-							_g3 = ((global::model.Nothing) (a1.@params[0]) );
+							_g3 = ((global::model.Nothing) (spotlightResult.@params[0]) );
 							break;
 						}
 						
