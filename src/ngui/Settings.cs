@@ -275,8 +275,8 @@ namespace ngui
 			}
 			
 			preferencesManager = global::preferences.PreferencesManager.m_instance;
-			bool a = preferencesManager.getMuteMusic();
-			bool value = !a;
+			bool muteMusic = preferencesManager.getMuteMusic();
+			bool value = !muteMusic;
 			this.m_musicCheckbox.m_toggle.value = ((bool) (value) );
 			this.m_musicLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("musicField")) ), typeof(global::UILabel))) );
 			// The same inversion applies to sounds: checked means not muted.
@@ -289,8 +289,8 @@ namespace ngui
 			}
 			
 			preferencesManager1 = global::preferences.PreferencesManager.m_instance;
-			bool c = preferencesManager1.getMuteSounds();
-			bool value1 = !c;
+			bool muteSounds = preferencesManager1.getMuteSounds();
+			bool value1 = !muteSounds;
 			this.m_soundsCheckbox.m_toggle.value = ((bool) (value1) );
 			this.m_soundsLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("soundsField")) ), typeof(global::UILabel))) );
 			global::ngui.Button this7 = new global::ngui.Button(this.m_mainGroup, "btnLanguage", new global::haxe.lang.Closure(this, "onLanguageClick", 687248433), default(global::ngui.ButtonToggleType));
@@ -368,8 +368,8 @@ namespace ngui
 			this.m_powerSaveToggleLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(((global::UnityEngine.Component) (this.m_mainGroup.transform.Find("powerSaveToggleField")) ), typeof(global::UILabel))) );
 			// Power save uses a Tab-type button rather than a Checkbox, so its state is read with
 			// isChecked() and set with setTabPressed().
-			global::ngui.Button b1 = new global::ngui.Button(this.m_mainGroup, "checkboxPowerSave", new global::haxe.lang.Closure(this, "onClickPowerSave", 954503673), global::ngui.ButtonToggleType.Tab(0));
-			this.m_powerSaveCheckbox = ((global::ngui.Button) (b1) );
+			global::ngui.Button powerSaveButton = new global::ngui.Button(this.m_mainGroup, "checkboxPowerSave", new global::haxe.lang.Closure(this, "onClickPowerSave", 954503673), global::ngui.ButtonToggleType.Tab(0));
+			this.m_powerSaveCheckbox = ((global::ngui.Button) (powerSaveButton) );
 			global::preferences.PreferencesManager preferencesManager2 = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
 				global::preferences.PreferencesManager.m_instance = new global::preferences.PreferencesManager();
@@ -564,17 +564,17 @@ namespace ngui
 			
 			clientSystem = global::model.system.ClientSystem.m_instance;
 			bool mobileConfigurationDevice = clientSystem.usingMetal();
-			// a2 is true only on a device that is not using Metal and where power save is being
-			// turned off. That case is logged as an error, but the preference is still saved
-			// below.
-			bool a = !mobileConfigurationDevice;
-			bool a1 = false;
-			if (a){
-				a1 = !powerSave;
+			// nonMetalTurningOff is true only on a device that is not using Metal and where power
+			// save is being turned off. That case is logged as an error, but the preference is
+			// still saved below.
+			bool nonMetal = !mobileConfigurationDevice;
+			bool turningOff = false;
+			if (nonMetal){
+				turningOff = !powerSave;
 			}
 			
-			bool a2 = a && a1;
-			if (a2){
+			bool nonMetalTurningOff = nonMetal && turningOff;
+			if (nonMetalTurningOff){
 				object __temp_ExpressionFieldvariable1188790628 = default(object);
 				object __temp_ExpressionFieldevent1188790627 = __temp_ExpressionFieldvariable1188790628;
 				// The DynamicObject carries position info for the logger: method, class, file and
@@ -959,8 +959,8 @@ namespace ngui
 			
 			accountManager = global::account.AccountManager.m_instance;
 			// Anonymous players cannot switch. Confirming the prompt goes to onCreateAccount.
-			bool a = accountManager.isAnonymous();
-			if (a){
+			bool anonymous = accountManager.isAnonymous();
+			if (anonymous){
 				global::model.component.locale.LocaleComponent _gthis = global::ngui.Locale.m_template;
 				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
@@ -1363,8 +1363,8 @@ namespace ngui
 		/// </summary>
 		public   global::model.Result onHelpshiftClick()
 		{
-			bool a = global::haxe.root.MainObject.instance.openHelpshift(false);
-			if (!a){
+			bool helpshiftOpened = global::haxe.root.MainObject.instance.openHelpshift(false);
+			if (!helpshiftOpened){
 				global::model.service.configuration.IConfiguration configuration = ((global::model.service.configuration.IConfiguration) (global::model.service.ServiceLocator.getService<object>(typeof(global::model.service.configuration.IConfiguration))) );
 				string supportEmail = configuration.getString("SUPPORT_EMAIL", default(string));
 				string playerID = default(string);
@@ -1468,20 +1468,20 @@ namespace ngui
 			// The account tooltip shows only on the main panel, for players at level 4 or higher
 			// who are still anonymous. A level 3 player sees no tooltip. A level 4 anonymous
 			// player sees it, unless the language, support or about panel is open.
-			bool a1 = level >= 4;
-			bool a2 = false;
-			if (a1){
+			bool levelFourOrHigher = level >= 4;
+			bool anonymous = false;
+			if (levelFourOrHigher){
 				global::account.AccountManager accountManager = null;
 				if (( global::account.AccountManager.m_instance == null )){
 					global::account.AccountManager.m_instance = new global::account.AccountManager();
 				}
 				
 				accountManager = global::account.AccountManager.m_instance;
-				a2 = accountManager.isAnonymous();
+				anonymous = accountManager.isAnonymous();
 			}
 			
-			bool a3 = a1 && a2;
-			this.m_accountTooltip.SetActive(((( this.m_mode == global::ngui.SettingsMode.Main ) ) && a3));
+			bool showAccountTooltip = levelFourOrHigher && anonymous;
+			this.m_accountTooltip.SetActive(((( this.m_mode == global::ngui.SettingsMode.Main ) ) && showAccountTooltip));
 			int musicCaption = default(int);
 			global::preferences.PreferencesManager preferencesManager = null;
 			if (( global::preferences.PreferencesManager.m_instance == null )){
