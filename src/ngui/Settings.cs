@@ -776,18 +776,18 @@ namespace ngui
 			}
 			
 			accountManager1 = global::account.AccountManager.m_instance;
-			global::hsl.Signaler<object> h = accountManager1.signaler;
-			global::haxe.lang.Function f;
+			global::hsl.Signaler<object> accountSignaler = accountManager1.signaler;
+			global::haxe.lang.Function signalFilter;
 			// The filter function is stateless, so a single instance is cached in __hx_current and
 			// reused across calls.
 			if (( global::ngui.Settings_createPAPIAccount_312__Fun_0.__hx_current != null )){
-				f = global::ngui.Settings_createPAPIAccount_312__Fun_0.__hx_current;
+				signalFilter = global::ngui.Settings_createPAPIAccount_312__Fun_0.__hx_current;
 			}
 			else {
-				f = new global::ngui.Settings_createPAPIAccount_312__Fun_0();
+				signalFilter = new global::ngui.Settings_createPAPIAccount_312__Fun_0();
 			}
 			
-			global::utils.ClientAsyncOps.waitForSignalFiltered<object>(h, global::ngui.Settings_createPAPIAccount_312__Fun_0.__hx_current = ((global::ngui.Settings_createPAPIAccount_312__Fun_0) (f) ), new global::ngui.Settings_createPAPIAccount_312__Fun(((global::ngui.Settings) (_gthis) ), ((global::haxe.lang.Function) (__return) )));
+			global::utils.ClientAsyncOps.waitForSignalFiltered<object>(accountSignaler, global::ngui.Settings_createPAPIAccount_312__Fun_0.__hx_current = ((global::ngui.Settings_createPAPIAccount_312__Fun_0) (signalFilter) ), new global::ngui.Settings_createPAPIAccount_312__Fun(((global::ngui.Settings) (_gthis) ), ((global::haxe.lang.Function) (__return) )));
 		}
 		
 		
@@ -913,22 +913,22 @@ namespace ngui
 				_gthis3 = global::ngui.Locale.m_preload;
 			}
 			
-			global::haxe.lang.Function f;
+			global::haxe.lang.Function onCancel;
 			if (( global::ngui.Settings_onLogout_333__Fun.__hx_current != null )){
-				f = global::ngui.Settings_onLogout_333__Fun.__hx_current;
+				onCancel = global::ngui.Settings_onLogout_333__Fun.__hx_current;
 			}
 			else {
-				f = new global::ngui.Settings_onLogout_333__Fun();
+				onCancel = new global::ngui.Settings_onLogout_333__Fun();
 			}
 			
-			global::haxe.lang.Function f1 = new global::haxe.lang.Closure(this, "onLogoutConfirm", 1631353591);
+			global::haxe.lang.Function onContinue = new global::haxe.lang.Closure(this, "onLogoutConfirm", 1631353591);
 			global::ngui.PopupManager popupManager = null;
 			if (( global::ngui.PopupManager.s_instance == null )){
 				global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
 			}
 			
 			popupManager = global::ngui.PopupManager.s_instance;
-			popupManager.show<object>(new global::ngui.Notification(((int) (_gthis.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.button_continue) ), ((global::haxe.lang.Function) (f1) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (f) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			popupManager.show<object>(new global::ngui.Notification(((int) (_gthis.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.button_continue) ), ((global::haxe.lang.Function) (onContinue) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			return global::model.Nothing.Success;
 		}
 		
