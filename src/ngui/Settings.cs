@@ -386,8 +386,8 @@ namespace ngui
 			clientSystem = global::model.system.ClientSystem.m_instance;
 			// The power-save toggle is enabled only when usingMetal() returns true. On other
 			// devices the control stays in whatever state the saved preference gave it.
-			bool mobileConfigurationDevice = clientSystem.usingMetal();
-			this.m_powerSaveCheckbox.enable(((bool) (mobileConfigurationDevice) ));
+			bool usingMetal = clientSystem.usingMetal();
+			this.m_powerSaveCheckbox.enable(((bool) (usingMetal) ));
 			global::ngui.Button this15 = new global::ngui.Button(this.m_mainGroup, "btnRedeem", new global::haxe.lang.Closure(this, "onRedeemClick", 1928679533), default(global::ngui.ButtonToggleType));
 			global::ngui.Button this16 = this15;
 			this.m_redeemButton = ((global::ngui.Button) (this16) );
@@ -563,11 +563,11 @@ namespace ngui
 			}
 			
 			clientSystem = global::model.system.ClientSystem.m_instance;
-			bool mobileConfigurationDevice = clientSystem.usingMetal();
+			bool usingMetal = clientSystem.usingMetal();
 			// nonMetalTurningOff is true only on a device that is not using Metal and where power
 			// save is being turned off. That case is logged as an error, but the preference is
 			// still saved below.
-			bool nonMetal = !mobileConfigurationDevice;
+			bool nonMetal = !usingMetal;
 			bool turningOff = false;
 			if (nonMetal){
 				turningOff = !powerSave;
