@@ -64,8 +64,8 @@ namespace ngui {
 										
 										case 1:
 										{
-											model.component.locale.LocaleComponent q = ((model.component.locale.LocaleComponent) (_g5.@params[0]) );
-											ngui.Locale.m_template = q;
+											model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g5.@params[0]) );
+											ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
@@ -92,8 +92,8 @@ namespace ngui {
 										
 										case 1:
 										{
-											model.component.locale.LocaleComponent n = ((model.component.locale.LocaleComponent) (_g3.@params[0]) );
-											ngui.Locale.m_template = n;
+											model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g3.@params[0]) );
+											ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
@@ -123,8 +123,8 @@ namespace ngui {
 										
 										case 1:
 										{
-											model.component.locale.LocaleComponent m = ((model.component.locale.LocaleComponent) (_g9.@params[0]) );
-											ngui.Locale.m_template = m;
+											model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g9.@params[0]) );
+											ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
@@ -151,8 +151,8 @@ namespace ngui {
 										
 										case 1:
 										{
-											model.component.locale.LocaleComponent v = ((model.component.locale.LocaleComponent) (_g7.@params[0]) );
-											ngui.Locale.m_template = v;
+											model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g7.@params[0]) );
+											ngui.Locale.m_template = loadedLocale;
 											break;
 										}
 										
@@ -187,8 +187,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent ai = ((model.component.locale.LocaleComponent) (_g11.@params[0]) );
-									ngui.Locale.m_template = ai;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g11.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -217,8 +217,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent bi = ((model.component.locale.LocaleComponent) (_g13.@params[0]) );
-									ngui.Locale.m_template = bi;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g13.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -251,8 +251,8 @@ namespace ngui {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent au = ((model.component.locale.LocaleComponent) (_g18.@params[0]) );
-										ngui.Locale.m_template = au;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g18.@params[0]) );
+										ngui.Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -278,8 +278,8 @@ namespace ngui {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent bu = ((model.component.locale.LocaleComponent) (_g19.@params[0]) );
-										ngui.Locale.m_template = bu;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g19.@params[0]) );
+										ngui.Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -308,8 +308,8 @@ namespace ngui {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent bn = ((model.component.locale.LocaleComponent) (_g20.@params[0]) );
-										ngui.Locale.m_template = bn;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g20.@params[0]) );
+										ngui.Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -342,8 +342,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent cx = ((model.component.locale.LocaleComponent) (_g22.@params[0]) );
-									ngui.Locale.m_template = cx;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g22.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -370,8 +370,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent dp = ((model.component.locale.LocaleComponent) (_g23.@params[0]) );
-									ngui.Locale.m_template = dp;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g23.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -421,8 +421,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent eb = ((model.component.locale.LocaleComponent) (_g27.@params[0]) );
-														ngui.Locale.m_template = eb;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g27.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -453,8 +453,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent ev = ((model.component.locale.LocaleComponent) (_g29.@params[0]) );
-														ngui.Locale.m_template = ev;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g29.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -485,8 +485,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent ff = ((model.component.locale.LocaleComponent) (_g31.@params[0]) );
-														ngui.Locale.m_template = ff;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g31.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -517,8 +517,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent gl = ((model.component.locale.LocaleComponent) (_g33.@params[0]) );
-														ngui.Locale.m_template = gl;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g33.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -549,8 +549,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent fy = ((model.component.locale.LocaleComponent) (_g35.@params[0]) );
-														ngui.Locale.m_template = fy;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g35.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -581,8 +581,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent gm2 = ((model.component.locale.LocaleComponent) (_g37.@params[0]) );
-														ngui.Locale.m_template = gm2;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g37.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -613,8 +613,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent hg = ((model.component.locale.LocaleComponent) (_g39.@params[0]) );
-														ngui.Locale.m_template = hg;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g39.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -645,8 +645,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent hh2 = ((model.component.locale.LocaleComponent) (_g41.@params[0]) );
-														ngui.Locale.m_template = hh2;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g41.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -677,8 +677,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent hy = ((model.component.locale.LocaleComponent) (_g43.@params[0]) );
-														ngui.Locale.m_template = hy;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g43.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -709,8 +709,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent ia2 = ((model.component.locale.LocaleComponent) (_g45.@params[0]) );
-														ngui.Locale.m_template = ia2;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g45.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -741,8 +741,8 @@ namespace ngui {
 													
 													case 1:
 													{
-														model.component.locale.LocaleComponent ia3 = ((model.component.locale.LocaleComponent) (_g47.@params[0]) );
-														ngui.Locale.m_template = ia3;
+														model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g47.@params[0]) );
+														ngui.Locale.m_template = loadedLocale;
 														break;
 													}
 													
@@ -789,8 +789,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent ii = ((model.component.locale.LocaleComponent) (_g49.@params[0]) );
-									ngui.Locale.m_template = ii;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g49.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -817,8 +817,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent io = ((model.component.locale.LocaleComponent) (_g51.@params[0]) );
-									ngui.Locale.m_template = io;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g51.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -850,8 +850,8 @@ namespace ngui {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent iz = ((model.component.locale.LocaleComponent) (_g58.@params[0]) );
-										ngui.Locale.m_template = iz;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g58.@params[0]) );
+										ngui.Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -878,8 +878,8 @@ namespace ngui {
 									
 									case 1:
 									{
-										model.component.locale.LocaleComponent jj = ((model.component.locale.LocaleComponent) (_g59.@params[0]) );
-										ngui.Locale.m_template = jj;
+										model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g59.@params[0]) );
+										ngui.Locale.m_template = loadedLocale;
 										break;
 									}
 									
@@ -907,8 +907,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent jo = ((model.component.locale.LocaleComponent) (_g60.@params[0]) );
-									ngui.Locale.m_template = jo;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g60.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -935,8 +935,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent kc = ((model.component.locale.LocaleComponent) (_g62.@params[0]) );
-									ngui.Locale.m_template = kc;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g62.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -963,8 +963,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent kh = ((model.component.locale.LocaleComponent) (_g63.@params[0]) );
-									ngui.Locale.m_template = kh;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g63.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -990,8 +990,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent kl = ((model.component.locale.LocaleComponent) (_g64.@params[0]) );
-									ngui.Locale.m_template = kl;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g64.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -1017,8 +1017,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent kp = ((model.component.locale.LocaleComponent) (_g65.@params[0]) );
-									ngui.Locale.m_template = kp;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g65.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -1046,8 +1046,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent kt = ((model.component.locale.LocaleComponent) (_g66.@params[0]) );
-									ngui.Locale.m_template = kt;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g66.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -1073,8 +1073,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent ky = ((model.component.locale.LocaleComponent) (_g67.@params[0]) );
-									ngui.Locale.m_template = ky;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g67.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
@@ -1100,8 +1100,8 @@ namespace ngui {
 								
 								case 1:
 								{
-									model.component.locale.LocaleComponent le = ((model.component.locale.LocaleComponent) (_g68.@params[0]) );
-									ngui.Locale.m_template = le;
+									model.component.locale.LocaleComponent loadedLocale = ((model.component.locale.LocaleComponent) (_g68.@params[0]) );
+									ngui.Locale.m_template = loadedLocale;
 									break;
 								}
 								
