@@ -55,8 +55,8 @@ namespace ngui {
 										// field read on it will throw.
 										case 0:
 										{
-											string r = global::haxe.lang.Runtime.toString(_g5.@params[0]);
-											int qa = 0;
+											string localeError = global::haxe.lang.Runtime.toString(_g5.@params[0]);
+											int fallbackText = 0;
 											
 											break;
 										}
@@ -83,8 +83,8 @@ namespace ngui {
 									switch (_g3.index) {
 										case 0:
 										{
-											string p = global::haxe.lang.Runtime.toString(_g3.@params[0]);
-											int o = 0;
+											string localeError = global::haxe.lang.Runtime.toString(_g3.@params[0]);
+											int fallbackText = 0;
 											
 											break;
 										}
@@ -114,8 +114,8 @@ namespace ngui {
 									switch (_g9.index) {
 										case 0:
 										{
-											string u = global::haxe.lang.Runtime.toString(_g9.@params[0]);
-											int t = 0;
+											string localeError = global::haxe.lang.Runtime.toString(_g9.@params[0]);
+											int fallbackText = 0;
 											
 											break;
 										}
@@ -142,8 +142,8 @@ namespace ngui {
 									switch (_g7.index) {
 										case 0:
 										{
-											string x = global::haxe.lang.Runtime.toString(_g7.@params[0]);
-											int w = 0;
+											string localeError = global::haxe.lang.Runtime.toString(_g7.@params[0]);
+											int fallbackText = 0;
 											
 											break;
 										}
@@ -178,8 +178,8 @@ namespace ngui {
 							switch (_g11.index) {
 								case 0:
 								{
-									string aa = global::haxe.lang.Runtime.toString(_g11.@params[0]);
-									int aj = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g11.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -208,8 +208,8 @@ namespace ngui {
 							switch (_g13.index) {
 								case 0:
 								{
-									string al = global::haxe.lang.Runtime.toString(_g13.@params[0]);
-									int bj = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g13.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -242,8 +242,8 @@ namespace ngui {
 								switch (_g18.index) {
 									case 0:
 									{
-										string z3 = global::haxe.lang.Runtime.toString(_g18.@params[0]);
-										int br = 0;
+										string localeError = global::haxe.lang.Runtime.toString(_g18.@params[0]);
+										int fallbackText = 0;
 										
 										break;
 									}
@@ -269,8 +269,8 @@ namespace ngui {
 								switch (_g19.index) {
 									case 0:
 									{
-										string bc = global::haxe.lang.Runtime.toString(_g19.@params[0]);
-										int bv = 0;
+										string localeError = global::haxe.lang.Runtime.toString(_g19.@params[0]);
+										int fallbackText = 0;
 										
 										break;
 									}
@@ -299,8 +299,8 @@ namespace ngui {
 								switch (_g20.index) {
 									case 0:
 									{
-										string bx = global::haxe.lang.Runtime.toString(_g20.@params[0]);
-										int bo = 0;
+										string localeError = global::haxe.lang.Runtime.toString(_g20.@params[0]);
+										int fallbackText = 0;
 										
 										break;
 									}
@@ -333,8 +333,8 @@ namespace ngui {
 							switch (_g22.index) {
 								case 0:
 								{
-									string bq = global::haxe.lang.Runtime.toString(_g22.@params[0]);
-									int cy = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g22.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -361,8 +361,8 @@ namespace ngui {
 							switch (_g23.index) {
 								case 0:
 								{
-									string db = global::haxe.lang.Runtime.toString(_g23.@params[0]);
-									int dq = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g23.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -412,8 +412,8 @@ namespace ngui {
 												switch (_g27.index) {
 													case 0:
 													{
-														string ds = global::haxe.lang.Runtime.toString(_g27.@params[0]);
-														int ec = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g27.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -444,8 +444,8 @@ namespace ngui {
 												switch (_g29.index) {
 													case 0:
 													{
-														string ee = global::haxe.lang.Runtime.toString(_g29.@params[0]);
-														int ew = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g29.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -476,8 +476,8 @@ namespace ngui {
 												switch (_g31.index) {
 													case 0:
 													{
-														string ex = global::haxe.lang.Runtime.toString(_g31.@params[0]);
-														int fg = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g31.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -508,8 +508,8 @@ namespace ngui {
 												switch (_g33.index) {
 													case 0:
 													{
-														string fh = global::haxe.lang.Runtime.toString(_g33.@params[0]);
-														int gm = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g33.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -540,8 +540,8 @@ namespace ngui {
 												switch (_g35.index) {
 													case 0:
 													{
-														string fi = global::haxe.lang.Runtime.toString(_g35.@params[0]);
-														int fz = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g35.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -572,8 +572,8 @@ namespace ngui {
 												switch (_g37.index) {
 													case 0:
 													{
-														string ga = global::haxe.lang.Runtime.toString(_g37.@params[0]);
-														int gn = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g37.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -604,8 +604,8 @@ namespace ngui {
 												switch (_g39.index) {
 													case 0:
 													{
-														string go = global::haxe.lang.Runtime.toString(_g39.@params[0]);
-														int hh = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g39.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -636,8 +636,8 @@ namespace ngui {
 												switch (_g41.index) {
 													case 0:
 													{
-														string gp = global::haxe.lang.Runtime.toString(_g41.@params[0]);
-														int hi = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g41.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -668,8 +668,8 @@ namespace ngui {
 												switch (_g43.index) {
 													case 0:
 													{
-														string hj = global::haxe.lang.Runtime.toString(_g43.@params[0]);
-														int hz = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g43.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -700,8 +700,8 @@ namespace ngui {
 												switch (_g45.index) {
 													case 0:
 													{
-														string ia = global::haxe.lang.Runtime.toString(_g45.@params[0]);
-														int ib = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g45.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -732,8 +732,8 @@ namespace ngui {
 												switch (_g47.index) {
 													case 0:
 													{
-														string ic = global::haxe.lang.Runtime.toString(_g47.@params[0]);
-														int id = 0;
+														string localeError = global::haxe.lang.Runtime.toString(_g47.@params[0]);
+														int fallbackText = 0;
 														
 														break;
 													}
@@ -780,8 +780,8 @@ namespace ngui {
 							switch (_g49.index) {
 								case 0:
 								{
-									string id2 = global::haxe.lang.Runtime.toString(_g49.@params[0]);
-									int ij = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g49.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -808,8 +808,8 @@ namespace ngui {
 							switch (_g51.index) {
 								case 0:
 								{
-									string il = global::haxe.lang.Runtime.toString(_g51.@params[0]);
-									int im = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g51.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -841,8 +841,8 @@ namespace ngui {
 								switch (_g58.index) {
 									case 0:
 									{
-										string iq = global::haxe.lang.Runtime.toString(_g58.@params[0]);
-										int ja = 0;
+										string localeError = global::haxe.lang.Runtime.toString(_g58.@params[0]);
+										int fallbackText = 0;
 										
 										break;
 									}
@@ -869,8 +869,8 @@ namespace ngui {
 								switch (_g59.index) {
 									case 0:
 									{
-										string jc = global::haxe.lang.Runtime.toString(_g59.@params[0]);
-										int jk = 0;
+										string localeError = global::haxe.lang.Runtime.toString(_g59.@params[0]);
+										int fallbackText = 0;
 										
 										break;
 									}
@@ -898,8 +898,8 @@ namespace ngui {
 							switch (_g60.index) {
 								case 0:
 								{
-									string jm = global::haxe.lang.Runtime.toString(_g60.@params[0]);
-									int jn = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g60.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -926,8 +926,8 @@ namespace ngui {
 							switch (_g62.index) {
 								case 0:
 								{
-									string jq = global::haxe.lang.Runtime.toString(_g62.@params[0]);
-									int kd = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g62.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -954,8 +954,8 @@ namespace ngui {
 							switch (_g63.index) {
 								case 0:
 								{
-									string kf = global::haxe.lang.Runtime.toString(_g63.@params[0]);
-									int kg = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g63.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -981,8 +981,8 @@ namespace ngui {
 							switch (_g64.index) {
 								case 0:
 								{
-									string kj = global::haxe.lang.Runtime.toString(_g64.@params[0]);
-									int kk = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g64.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -1008,8 +1008,8 @@ namespace ngui {
 							switch (_g65.index) {
 								case 0:
 								{
-									string kn = global::haxe.lang.Runtime.toString(_g65.@params[0]);
-									int ko = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g65.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -1037,8 +1037,8 @@ namespace ngui {
 							switch (_g66.index) {
 								case 0:
 								{
-									string kr = global::haxe.lang.Runtime.toString(_g66.@params[0]);
-									int ks = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g66.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -1064,8 +1064,8 @@ namespace ngui {
 							switch (_g67.index) {
 								case 0:
 								{
-									string ku = global::haxe.lang.Runtime.toString(_g67.@params[0]);
-									int kx = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g67.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
@@ -1091,8 +1091,8 @@ namespace ngui {
 							switch (_g68.index) {
 								case 0:
 								{
-									string lc = global::haxe.lang.Runtime.toString(_g68.@params[0]);
-									int ld = 0;
+									string localeError = global::haxe.lang.Runtime.toString(_g68.@params[0]);
+									int fallbackText = 0;
 									
 									break;
 								}
