@@ -797,7 +797,7 @@ namespace ngui
 		/// </summary>
 		public   global::model.Result onLogout()
 		{
-			global::model.component.locale.LocaleComponent _gthis = global::ngui.Locale.m_template;
+			global::model.component.locale.LocaleComponent titleLocale = global::ngui.Locale.m_template;
 			if (( ( global::ngui.Locale.m_template == null ) )){
 				global::model.Result tmp = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp.index){
@@ -822,12 +822,12 @@ namespace ngui
 					
 				}
 				
-				_gthis = global::ngui.Locale.m_template;
+				titleLocale = global::ngui.Locale.m_template;
 			}
 			
 			// Each caption field is read from its own locale holder. Both holders refer to the
 			// same cached template once it is loaded.
-			global::model.component.locale.LocaleComponent _gthis1 = global::ngui.Locale.m_template;
+			global::model.component.locale.LocaleComponent messageLocale = global::ngui.Locale.m_template;
 			if (( ( global::ngui.Locale.m_template == null ) )){
 				global::model.Result tmp1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 				switch (tmp1.index){
@@ -852,12 +852,12 @@ namespace ngui
 					
 				}
 				
-				_gthis1 = global::ngui.Locale.m_template;
+				messageLocale = global::ngui.Locale.m_template;
 			}
 			
 			// Button captions come from the "preload_locale" component, which is cached separately
 			// in Locale.m_preload.
-			global::model.component.locale.PreloadLocaleComponent _gthis2 = global::ngui.Locale.m_preload;
+			global::model.component.locale.PreloadLocaleComponent confirmLocale = global::ngui.Locale.m_preload;
 			if (( ( global::ngui.Locale.m_preload == null ) )){
 				global::model.Result tmp2 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				switch (tmp2.index){
@@ -882,10 +882,10 @@ namespace ngui
 					
 				}
 				
-				_gthis2 = global::ngui.Locale.m_preload;
+				confirmLocale = global::ngui.Locale.m_preload;
 			}
 			
-			global::model.component.locale.PreloadLocaleComponent _gthis3 = global::ngui.Locale.m_preload;
+			global::model.component.locale.PreloadLocaleComponent cancelLocale = global::ngui.Locale.m_preload;
 			if (( ( global::ngui.Locale.m_preload == null ) )){
 				global::model.Result tmp3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 				switch (tmp3.index){
@@ -910,7 +910,7 @@ namespace ngui
 					
 				}
 				
-				_gthis3 = global::ngui.Locale.m_preload;
+				cancelLocale = global::ngui.Locale.m_preload;
 			}
 			
 			global::haxe.lang.Function onCancel;
@@ -928,7 +928,7 @@ namespace ngui
 			}
 			
 			popupManager = global::ngui.PopupManager.s_instance;
-			popupManager.show<object>(new global::ngui.Notification(((int) (_gthis.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.button_continue) ), ((global::haxe.lang.Function) (onContinue) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
+			popupManager.show<object>(new global::ngui.Notification(((int) (titleLocale.logout_notification_title) ), default(global::haxe.root.Array<object>), ((int) (messageLocale.logout_notification_message) ), default(global::haxe.root.Array<object>), ((int) (confirmLocale.button_continue) ), ((global::haxe.lang.Function) (onContinue) ), new global::haxe.lang.Null<int>(((int) (cancelLocale.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onLogout_333__Fun.__hx_current = ((global::ngui.Settings_onLogout_333__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType)), new global::haxe.lang.Null<bool>(true, true), new global::haxe.lang.Closure(typeof(global::controller.gamemode.ErrorGameMode), "onResult", 1748066140));
 			return global::model.Nothing.Success;
 		}
 		
@@ -961,7 +961,7 @@ namespace ngui
 			// Anonymous players cannot switch. Confirming the prompt goes to onCreateAccount.
 			bool anonymous = accountManager.isAnonymous();
 			if (anonymous){
-				global::model.component.locale.LocaleComponent _gthis = global::ngui.Locale.m_template;
+				global::model.component.locale.LocaleComponent titleLocale = global::ngui.Locale.m_template;
 				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp.index){
@@ -986,10 +986,10 @@ namespace ngui
 						
 					}
 					
-					_gthis = global::ngui.Locale.m_template;
+					titleLocale = global::ngui.Locale.m_template;
 				}
 				
-				global::model.component.locale.LocaleComponent _gthis1 = global::ngui.Locale.m_template;
+				global::model.component.locale.LocaleComponent messageLocale = global::ngui.Locale.m_template;
 				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp1.index){
@@ -1014,10 +1014,10 @@ namespace ngui
 						
 					}
 					
-					_gthis1 = global::ngui.Locale.m_template;
+					messageLocale = global::ngui.Locale.m_template;
 				}
 				
-				global::model.component.locale.LocaleComponent _gthis2 = global::ngui.Locale.m_template;
+				global::model.component.locale.LocaleComponent confirmLocale = global::ngui.Locale.m_template;
 				if (( ( global::ngui.Locale.m_template == null ) )){
 					global::model.Result tmp2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", null, typeof(global::model.component.locale.LocaleComponent));
 					switch (tmp2.index){
@@ -1042,11 +1042,11 @@ namespace ngui
 						
 					}
 					
-					_gthis2 = global::ngui.Locale.m_template;
+					confirmLocale = global::ngui.Locale.m_template;
 				}
 				
 				global::haxe.lang.Function onConfirm = new global::haxe.lang.Closure(this, "onCreateAccount", 287390834);
-				global::model.component.locale.PreloadLocaleComponent _gthis3 = global::ngui.Locale.m_preload;
+				global::model.component.locale.PreloadLocaleComponent cancelLocale = global::ngui.Locale.m_preload;
 				if (( ( global::ngui.Locale.m_preload == null ) )){
 					global::model.Result tmp3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", null, typeof(global::model.component.locale.PreloadLocaleComponent));
 					switch (tmp3.index){
@@ -1071,7 +1071,7 @@ namespace ngui
 						
 					}
 					
-					_gthis3 = global::ngui.Locale.m_preload;
+					cancelLocale = global::ngui.Locale.m_preload;
 				}
 				
 				global::haxe.lang.Function onCancel;
@@ -1082,7 +1082,7 @@ namespace ngui
 					onCancel = new global::ngui.Settings_onFactionClick_389__Fun();
 				}
 				
-				global::ngui.Notification notification = new global::ngui.Notification(((int) (_gthis.settings_select_faction_create_account_title) ), default(global::haxe.root.Array<object>), ((int) (_gthis1.settings_select_faction_create_account_message) ), default(global::haxe.root.Array<object>), ((int) (_gthis2.settings_create_account) ), ((global::haxe.lang.Function) (onConfirm) ), new global::haxe.lang.Null<int>(((int) (_gthis3.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onFactionClick_389__Fun.__hx_current = ((global::ngui.Settings_onFactionClick_389__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
+				global::ngui.Notification notification = new global::ngui.Notification(((int) (titleLocale.settings_select_faction_create_account_title) ), default(global::haxe.root.Array<object>), ((int) (messageLocale.settings_select_faction_create_account_message) ), default(global::haxe.root.Array<object>), ((int) (confirmLocale.settings_create_account) ), ((global::haxe.lang.Function) (onConfirm) ), new global::haxe.lang.Null<int>(((int) (cancelLocale.button_cancel) ), true), ((global::haxe.lang.Function) (global::ngui.Settings_onFactionClick_389__Fun.__hx_current = ((global::ngui.Settings_onFactionClick_389__Fun) (onCancel) )) ), default(global::haxe.lang.Function), default(global::ngui.NotificationUIType));
 				global::ngui.PopupManager popupManager = null;
 				if (( global::ngui.PopupManager.s_instance == null )){
 					global::ngui.PopupManager.s_instance = new global::ngui.PopupManager();
