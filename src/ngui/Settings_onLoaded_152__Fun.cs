@@ -39,7 +39,7 @@ namespace ngui {
 						// Reads the "players" field dynamically, so the account object must expose
 						// it as an array or the cast fails.
 						this._g.m_playerIDs = ((global::haxe.root.Array<object>) (((object) (((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (((object) (global::haxe.lang.Runtime.getField(this.account1[0], "players", (((int) (169150962) )), true))) )) )) )) )) );
-						int s = 0;
+						int factionText = 0;
 						// More than one player picks the "play" labels; zero or one player picks
 						// the "start" labels.
 						if (( this._g.m_playerIDs.length > 1 )) {
@@ -74,7 +74,7 @@ namespace ngui {
 								}
 								
 								_g4 = ngui.Locale.m_template;
-								s = _g4.settings_faction_play_h;
+								factionText = _g4.settings_faction_play_h;
 							}
 							else {
 								model.component.locale.LocaleComponent _g2 = default(model.component.locale.LocaleComponent);
@@ -102,7 +102,7 @@ namespace ngui {
 								}
 								
 								_g2 = ngui.Locale.m_template;
-								s = _g2.settings_faction_play_z;
+								factionText = _g2.settings_faction_play_z;
 							}
 							
 						}
@@ -133,7 +133,7 @@ namespace ngui {
 								}
 								
 								_g8 = ngui.Locale.m_template;
-								s = _g8.settings_faction_start_h;
+								factionText = _g8.settings_faction_start_h;
 							}
 							else {
 								model.component.locale.LocaleComponent _g6 = default(model.component.locale.LocaleComponent);
@@ -161,17 +161,17 @@ namespace ngui {
 								}
 								
 								_g6 = ngui.Locale.m_template;
-								s = _g6.settings_faction_start_z;
+								factionText = _g6.settings_faction_start_z;
 							}
 							
 						}
 						
-						// The label is set only after one of the four branches has chosen s, so s
+						// The label is set only after one of the four branches has chosen factionText, so factionText
 						// is never left at 0 on this path.
-						this._g.m_factionButton.setLabel(s, null);
+						this._g.m_factionButton.setLabel(factionText, null);
 						// Kept on Settings because the logout branch later hides this label.
 						this._g.m_accountLabel = ((global::UILabel) (global::hugs.ComponentMethods.getTypedComponent<object>(this._g.m_mainGroup.transform.Find("accountField"), typeof(global::UILabel))) );
-						int z = 0;
+						int accountDescriptionText = 0;
 						model.component.locale.LocaleComponent _g10 = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g11 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -197,11 +197,11 @@ namespace ngui {
 						}
 						
 						_g10 = ngui.Locale.m_template;
-						z = _g10.settings_create_account_description;
+						accountDescriptionText = _g10.settings_create_account_description;
 						// translate receives no format arguments, so the text is used as stored.
-						this._g.m_accountLabel.text = utils.LocaleUtils.translate(z, default(object[]));
+						this._g.m_accountLabel.text = utils.LocaleUtils.translate(accountDescriptionText, default(object[]));
 						this._g.m_accountTooltip = this._g.gameObject.transform.Find("tooltipAccount").gameObject;
-						int ak = 0;
+						int accountTooltipText = 0;
 						model.component.locale.LocaleComponent _g12 = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g13 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -227,8 +227,8 @@ namespace ngui {
 						}
 						
 						_g12 = ngui.Locale.m_template;
-						ak = _g12.settings_account_tooltip;
-						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_accountTooltip, "tooltipField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ak, default(object[]));
+						accountTooltipText = _g12.settings_account_tooltip;
+						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_accountTooltip, "tooltipField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(accountTooltipText, default(object[]));
 						// Anonymous players get a create-account button and a note that an account
 						// is needed; signed-in players get logout instead.
 						bool am = ((bool) (account.AccountManager.getInstance().isAnonymous()) );
@@ -262,7 +262,7 @@ namespace ngui {
 							
 							an = ngui.Locale.m_template;
 							this._g.m_createAccountButton.setLabel(an.settings_create_account, null);
-							int ba = 0;
+							int accountRequiredText = 0;
 							model.component.locale.LocaleComponent bb = default(model.component.locale.LocaleComponent);
 							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g19 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -288,8 +288,8 @@ namespace ngui {
 							}
 							
 							bb = ngui.Locale.m_template;
-							ba = bb.settings_quavavel_account_required;
-							((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_mainGroup, "factionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ba, default(object[]));
+							accountRequiredText = bb.settings_quavavel_account_required;
+							((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_mainGroup, "factionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(accountRequiredText, default(object[]));
 						}
 						else {
 							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onLogout", 1008463113)) ), default(global::ngui.ButtonToggleType));
@@ -326,7 +326,7 @@ namespace ngui {
 						}
 						
 						this._g.m_languageGroup = this._g.gameObject.transform.Find("languageGroup").gameObject;
-						int bp = 0;
+						int languageTitleText = 0;
 						model.component.locale.LocaleComponent _g21 = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g22 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -352,9 +352,9 @@ namespace ngui {
 						}
 						
 						_g21 = ngui.Locale.m_template;
-						bp = _g21.settings_language_select;
-						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(bp, default(object[]));
-						int cz = 0;
+						languageTitleText = _g21.settings_language_select;
+						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(languageTitleText, default(object[]));
+						int changeLanguageText = 0;
 						model.component.locale.LocaleComponent da = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g23 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -380,8 +380,8 @@ namespace ngui {
 						}
 						
 						da = ngui.Locale.m_template;
-						cz = da.settings_change_language;
-						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "musicField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(cz, default(object[]));
+						changeLanguageText = da.settings_change_language;
+						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "musicField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(changeLanguageText, default(object[]));
 						// Number of declared languages; enum index i maps to button
 						// btnLanguage(i+1).
 						int dr = global::haxe.root.Type.allEnums<object>(typeof(model.Language)).length;
@@ -400,7 +400,7 @@ namespace ngui {
 									// own language and not the last one in the loop.
 									global::ngui.Settings_onLoaded_188__Fun _g25 = new global::ngui.Settings_onLoaded_188__Fun(new haxe.lang.Closure(this._g, "setLanguage", 712133146), ((model.Language) (l) ));
 									Button btn = new Button(this._g.m_languageGroup, btnName, _g25, default(global::ngui.ButtonToggleType));
-									int idx = 0;
+									int languageText = 0;
 									// Cases 0 to 10 must follow the order of the model.Language
 									// enum; a reordered enum would mislabel buttons.
 									switch (((int) (l.index) )) {
@@ -431,7 +431,7 @@ namespace ngui {
 											}
 											
 											_g26 = ngui.Locale.m_template;
-											idx = _g26.settings_english;
+											languageText = _g26.settings_english;
 											break;
 										}
 										
@@ -463,7 +463,7 @@ namespace ngui {
 											}
 											
 											_g28 = ngui.Locale.m_template;
-											idx = _g28.settings_french;
+											languageText = _g28.settings_french;
 											break;
 										}
 										
@@ -495,7 +495,7 @@ namespace ngui {
 											}
 											
 											_g30 = ngui.Locale.m_template;
-											idx = _g30.settings_italian;
+											languageText = _g30.settings_italian;
 											break;
 										}
 										
@@ -527,7 +527,7 @@ namespace ngui {
 											}
 											
 											_g32 = ngui.Locale.m_template;
-											idx = _g32.settings_german;
+											languageText = _g32.settings_german;
 											break;
 										}
 										
@@ -559,7 +559,7 @@ namespace ngui {
 											}
 											
 											_g34 = ngui.Locale.m_template;
-											idx = _g34.settings_spanish;
+											languageText = _g34.settings_spanish;
 											break;
 										}
 										
@@ -591,7 +591,7 @@ namespace ngui {
 											}
 											
 											_g36 = ngui.Locale.m_template;
-											idx = _g36.settings_chinese_simplified;
+											languageText = _g36.settings_chinese_simplified;
 											break;
 										}
 										
@@ -623,7 +623,7 @@ namespace ngui {
 											}
 											
 											_g38 = ngui.Locale.m_template;
-											idx = _g38.settings_chinese_traditional;
+											languageText = _g38.settings_chinese_traditional;
 											break;
 										}
 										
@@ -655,7 +655,7 @@ namespace ngui {
 											}
 											
 											_g40 = ngui.Locale.m_template;
-											idx = _g40.settings_russian;
+											languageText = _g40.settings_russian;
 											break;
 										}
 										
@@ -687,7 +687,7 @@ namespace ngui {
 											}
 											
 											_g42 = ngui.Locale.m_template;
-											idx = _g42.settings_japanese;
+											languageText = _g42.settings_japanese;
 											break;
 										}
 										
@@ -719,7 +719,7 @@ namespace ngui {
 											}
 											
 											_g44 = ngui.Locale.m_template;
-											idx = _g44.settings_korean;
+											languageText = _g44.settings_korean;
 											break;
 										}
 										
@@ -751,15 +751,15 @@ namespace ngui {
 											}
 											
 											_g46 = ngui.Locale.m_template;
-											idx = _g46.settings_portuguese_brazil;
+											languageText = _g46.settings_portuguese_brazil;
 											break;
 										}
 										
 										
 									}
 									
-									// idx stays 0 if the enum has a case with no match here.
-									btn.setLabel(idx, null);
+									// languageText stays 0 if the enum has a case with no match here.
+									btn.setLabel(languageText, null);
 									btn.setShowing(true);
 								}
 								else {
@@ -773,7 +773,7 @@ namespace ngui {
 						}
 						
 						this._g.m_supportGroup = this._g.gameObject.transform.Find("supportGroup").gameObject;
-						int ic2 = 0;
+						int supportTitleText = 0;
 						model.component.locale.LocaleComponent _g48 = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g49 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -799,9 +799,9 @@ namespace ngui {
 						}
 						
 						_g48 = ngui.Locale.m_template;
-						ic2 = _g48.settings_support;
-						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_supportGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ic2, default(object[]));
-						int ik = 0;
+						supportTitleText = _g48.settings_support;
+						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_supportGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(supportTitleText, default(object[]));
+						int needHelpText = 0;
 						model.component.locale.LocaleComponent _g50 = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g51 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -827,8 +827,8 @@ namespace ngui {
 						}
 						
 						_g50 = ngui.Locale.m_template;
-						ik = _g50.settings_need_help;
-						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_supportGroup, "audioField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(ik, default(object[]));
+						needHelpText = _g50.settings_need_help;
+						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_supportGroup, "audioField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(needHelpText, default(object[]));
 						// The button is wired to the same handler either way; only its label
 						// depends on FAQ availability.
 						this._g.m_helpshiftButton = new Button(this._g.m_supportGroup, "btnEmail", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onHelpshiftClick", 494470118)) ), default(global::ngui.ButtonToggleType));
@@ -919,7 +919,7 @@ namespace ngui {
 						jl = ngui.Locale.m_template;
 						this._g.m_forumsButton.setLabel(jl.settings_forums, null);
 						this._g.m_aboutGroup = this._g.gameObject.transform.Find("aboutGroup").gameObject;
-						int jp = 0;
+						int aboutTitleText = 0;
 						model.component.locale.LocaleComponent _g61 = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g62 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
@@ -945,8 +945,8 @@ namespace ngui {
 						}
 						
 						_g61 = ngui.Locale.m_template;
-						jp = _g61.settings_about;
-						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_aboutGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(jp, default(object[]));
+						aboutTitleText = _g61.settings_about;
+						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_aboutGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(aboutTitleText, default(object[]));
 						this._g.m_blogButton = new Button(this._g.m_aboutGroup, "btnBlog", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onBlogClick", 370265703)) ), default(global::ngui.ButtonToggleType));
 						model.component.locale.LocaleComponent ke = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
