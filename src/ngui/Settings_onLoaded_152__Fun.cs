@@ -236,7 +236,7 @@ namespace ngui {
 							// Both branches reuse the "btnAccounts" object and only the click
 							// handler and label differ.
 							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onCreateAccount", 287390834)) ), default(global::ngui.ButtonToggleType));
-							model.component.locale.LocaleComponent an = default(model.component.locale.LocaleComponent);
+							model.component.locale.LocaleComponent createAccountLocale = default(model.component.locale.LocaleComponent);
 							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g18 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g18.index) {
@@ -260,10 +260,10 @@ namespace ngui {
 								}
 							}
 							
-							an = ngui.Locale.m_template;
-							this._g.m_createAccountButton.setLabel(an.settings_create_account, null);
+							createAccountLocale = ngui.Locale.m_template;
+							this._g.m_createAccountButton.setLabel(createAccountLocale.settings_create_account, null);
 							int accountRequiredText = 0;
-							model.component.locale.LocaleComponent bb = default(model.component.locale.LocaleComponent);
+							model.component.locale.LocaleComponent accountRequiredLocale = default(model.component.locale.LocaleComponent);
 							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g19 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g19.index) {
@@ -287,13 +287,13 @@ namespace ngui {
 								}
 							}
 							
-							bb = ngui.Locale.m_template;
-							accountRequiredText = bb.settings_quavavel_account_required;
+							accountRequiredLocale = ngui.Locale.m_template;
+							accountRequiredText = accountRequiredLocale.settings_quavavel_account_required;
 							((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_mainGroup, "factionField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(accountRequiredText, default(object[]));
 						}
 						else {
 							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onLogout", 1008463113)) ), default(global::ngui.ButtonToggleType));
-							model.component.locale.LocaleComponent bw = default(model.component.locale.LocaleComponent);
+							model.component.locale.LocaleComponent logoutLocale = default(model.component.locale.LocaleComponent);
 							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g20 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g20.index) {
@@ -317,8 +317,8 @@ namespace ngui {
 								}
 							}
 							
-							bw = ngui.Locale.m_template;
-							this._g.m_createAccountButton.setLabel(bw.settings_logout, null);
+							logoutLocale = ngui.Locale.m_template;
+							this._g.m_createAccountButton.setLabel(logoutLocale.settings_logout, null);
 							// Signed-in players have no use for the account prompt or the faction
 							// note, so both are hidden.
 							this._g.m_accountLabel.gameObject.SetActive(false);
@@ -355,7 +355,7 @@ namespace ngui {
 						languageTitleText = _g21.settings_language_select;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(languageTitleText, default(object[]));
 						int changeLanguageText = 0;
-						model.component.locale.LocaleComponent da = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent changeLanguageLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g23 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g23.index) {
@@ -379,8 +379,8 @@ namespace ngui {
 							}
 						}
 						
-						da = ngui.Locale.m_template;
-						changeLanguageText = da.settings_change_language;
+						changeLanguageLocale = ngui.Locale.m_template;
+						changeLanguageText = changeLanguageLocale.settings_change_language;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "musicField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(changeLanguageText, default(object[]));
 						// Number of declared languages; enum index i maps to button
 						// btnLanguage(i+1).
@@ -835,7 +835,7 @@ namespace ngui {
 						// The FAQ label shows only when the helpshift object exists and the FAQ
 						// flag is on; otherwise the contact-us text is used.
 						if ( ((object) (global::haxe.root.MainObject.instance.helpShift) ) != null && global::haxe.root.MainObject.instance.helpshiftFAQEnabled ) {
-							model.component.locale.LocaleComponent ip = default(model.component.locale.LocaleComponent);
+							model.component.locale.LocaleComponent faqsLocale = default(model.component.locale.LocaleComponent);
 							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g58 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g58.index) {
@@ -859,11 +859,11 @@ namespace ngui {
 								}
 							}
 							
-							ip = ngui.Locale.m_template;
-							this._g.m_helpshiftButton.setLabel(ip.settings_faqs, null);
+							faqsLocale = ngui.Locale.m_template;
+							this._g.m_helpshiftButton.setLabel(faqsLocale.settings_faqs, null);
 						}
 						else {
-							model.component.locale.LocaleComponent jb = default(model.component.locale.LocaleComponent);
+							model.component.locale.LocaleComponent contactUsLocale = default(model.component.locale.LocaleComponent);
 							if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 								model.Result _g59 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 								switch (_g59.index) {
@@ -887,12 +887,12 @@ namespace ngui {
 								}
 							}
 							
-							jb = ngui.Locale.m_template;
-							this._g.m_helpshiftButton.setLabel(jb.login_client_banned_contact_us, null);
+							contactUsLocale = ngui.Locale.m_template;
+							this._g.m_helpshiftButton.setLabel(contactUsLocale.login_client_banned_contact_us, null);
 						}
 						
 						this._g.m_forumsButton = new Button(this._g.m_supportGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ngui.ButtonToggleType));
-						model.component.locale.LocaleComponent jl = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent forumsLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g60 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g60.index) {
@@ -916,8 +916,8 @@ namespace ngui {
 							}
 						}
 						
-						jl = ngui.Locale.m_template;
-						this._g.m_forumsButton.setLabel(jl.settings_forums, null);
+						forumsLocale = ngui.Locale.m_template;
+						this._g.m_forumsButton.setLabel(forumsLocale.settings_forums, null);
 						this._g.m_aboutGroup = this._g.gameObject.transform.Find("aboutGroup").gameObject;
 						int aboutTitleText = 0;
 						model.component.locale.LocaleComponent _g61 = default(model.component.locale.LocaleComponent);
@@ -948,7 +948,7 @@ namespace ngui {
 						aboutTitleText = _g61.settings_about;
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_aboutGroup, "titleField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(aboutTitleText, default(object[]));
 						this._g.m_blogButton = new Button(this._g.m_aboutGroup, "btnBlog", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onBlogClick", 370265703)) ), default(global::ngui.ButtonToggleType));
-						model.component.locale.LocaleComponent ke = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent blogLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g63 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g63.index) {
@@ -972,10 +972,10 @@ namespace ngui {
 							}
 						}
 						
-						ke = ngui.Locale.m_template;
-						this._g.m_blogButton.setLabel(ke.settings_blog, null);
+						blogLocale = ngui.Locale.m_template;
+						this._g.m_blogButton.setLabel(blogLocale.settings_blog, null);
 						this._g.m_facebookButton = new Button(this._g.m_aboutGroup, "btnFacebook", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onFacebookClick", 670526083)) ), default(global::ngui.ButtonToggleType));
-						model.component.locale.LocaleComponent ki = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent facebookLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g64 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g64.index) {
@@ -999,10 +999,10 @@ namespace ngui {
 							}
 						}
 						
-						ki = ngui.Locale.m_template;
-						this._g.m_facebookButton.setLabel(ki.settings_facebook, null);
+						facebookLocale = ngui.Locale.m_template;
+						this._g.m_facebookButton.setLabel(facebookLocale.settings_facebook, null);
 						this._g.m_instagramButton = new Button(this._g.m_aboutGroup, "btnInstagram", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onInstagramClick", 835567925)) ), default(global::ngui.ButtonToggleType));
-						model.component.locale.LocaleComponent km = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent instagramLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g65 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g65.index) {
@@ -1026,12 +1026,12 @@ namespace ngui {
 							}
 						}
 						
-						km = ngui.Locale.m_template;
-						this._g.m_instagramButton.setLabel(km.settings_instagram, null);
+						instagramLocale = ngui.Locale.m_template;
+						this._g.m_instagramButton.setLabel(instagramLocale.settings_instagram, null);
 						// A second forums button in the about group shares the same handler as the
 						// one in the support group.
 						this._g.m_forumsButtonAbout = new Button(this._g.m_aboutGroup, "btnForums", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onForumsClick", 983283799)) ), default(global::ngui.ButtonToggleType));
-						model.component.locale.LocaleComponent kq = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent aboutForumsLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g66 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g66.index) {
@@ -1055,10 +1055,10 @@ namespace ngui {
 							}
 						}
 						
-						kq = ngui.Locale.m_template;
-						this._g.m_forumsButtonAbout.setLabel(kq.settings_forums, null);
+						aboutForumsLocale = ngui.Locale.m_template;
+						this._g.m_forumsButtonAbout.setLabel(aboutForumsLocale.settings_forums, null);
 						this._g.m_twitchButton = new Button(this._g.m_aboutGroup, "btnTwitch", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitchClick", 531011094)) ), default(global::ngui.ButtonToggleType));
-						model.component.locale.LocaleComponent kv = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent twitchLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g67 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g67.index) {
@@ -1082,10 +1082,10 @@ namespace ngui {
 							}
 						}
 						
-						kv = ngui.Locale.m_template;
-						this._g.m_twitchButton.setLabel(kv.settings_twitch, null);
+						twitchLocale = ngui.Locale.m_template;
+						this._g.m_twitchButton.setLabel(twitchLocale.settings_twitch, null);
 						this._g.m_twitterButton = new Button(this._g.m_aboutGroup, "btnTwitter", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onTwitterClick", 319702164)) ), default(global::ngui.ButtonToggleType));
-						model.component.locale.LocaleComponent lb = default(model.component.locale.LocaleComponent);
+						model.component.locale.LocaleComponent twitterLocale = default(model.component.locale.LocaleComponent);
 						if (( ngui.Locale.m_template == default(model.component.locale.LocaleComponent) )) {
 							model.Result _g68 = model.entity.ModelEntity.getSingletonComponent<object>("locale", default(string), typeof(model.component.locale.LocaleComponent));
 							switch (_g68.index) {
@@ -1109,8 +1109,8 @@ namespace ngui {
 							}
 						}
 						
-						lb = ngui.Locale.m_template;
-						this._g.m_twitterButton.setLabel(lb.settings_twitter, null);
+						twitterLocale = ngui.Locale.m_template;
+						this._g.m_twitterButton.setLabel(twitterLocale.settings_twitter, null);
 						// The mode is set before update so update draws the main page.
 						this._g.m_mode = global::ngui.SettingsMode.Main;
 						// An update error is forwarded as the result; success is reported only
