@@ -22,20 +22,20 @@ namespace ngui {
 				switch (_g1.index) {
 					case 0:
 					{
-						string e = global::haxe.lang.Runtime.toString(_g1.@params[0]);
+						string accountError = global::haxe.lang.Runtime.toString(_g1.@params[0]);
 						// A failed account load is forwarded unchanged and none of the screen is
 						// built.
-						this.__return.__hx_invoke1_o(0, model.Result.Error(e));
+						this.__return.__hx_invoke1_o(0, model.Result.Error(accountError));
 						break;
 					}
 					
 					
 					case 1:
 					{
-						model.component.account.AccountComponent a = ((model.component.account.AccountComponent) (_g1.@params[0]) );
+						model.component.account.AccountComponent loadedAccount = ((model.component.account.AccountComponent) (_g1.@params[0]) );
 						// Stored in the shared one-element array so the enclosing code sees the
 						// loaded account.
-						this.account1[0] = ((object) (a) );
+						this.account1[0] = ((object) (loadedAccount) );
 						// Reads the "players" field dynamically, so the account object must expose
 						// it as an array or the cast fails.
 						this._g.m_playerIDs = ((global::haxe.root.Array<object>) (((object) (((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (((object) (global::haxe.lang.Runtime.getField(this.account1[0], "players", (((int) (169150962) )), true))) )) )) )) )) );
@@ -231,8 +231,8 @@ namespace ngui {
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_accountTooltip, "tooltipField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(accountTooltipText, default(object[]));
 						// Anonymous players get a create-account button and a note that an account
 						// is needed; signed-in players get logout instead.
-						bool am = ((bool) (account.AccountManager.getInstance().isAnonymous()) );
-						if (am) {
+						bool isAnonymous = ((bool) (account.AccountManager.getInstance().isAnonymous()) );
+						if (isAnonymous) {
 							// Both branches reuse the "btnAccounts" object and only the click
 							// handler and label differ.
 							this._g.m_createAccountButton = new Button(this._g.m_mainGroup, "btnAccounts", ((haxe.lang.Function) (new haxe.lang.Closure(this._g, "onCreateAccount", 287390834)) ), default(global::ngui.ButtonToggleType));
@@ -384,7 +384,7 @@ namespace ngui {
 						((global::UILabel) (utils.UnityUtils.findComponent<object>(this._g.m_languageGroup, "musicField", typeof(global::UILabel))) ).text = utils.LocaleUtils.translate(changeLanguageText, default(object[]));
 						// Number of declared languages; enum index i maps to button
 						// btnLanguage(i+1).
-						int dr = global::haxe.root.Type.allEnums<object>(typeof(model.Language)).length;
+						int languageCount = global::haxe.root.Type.allEnums<object>(typeof(model.Language)).length;
 						{
 							int _g24 = 0;
 							// The layout has exactly 11 language buttons, so only 11 are wired; a
@@ -394,16 +394,16 @@ namespace ngui {
 								string btnName = global::haxe.lang.Runtime.concat("btnLanguage", global::haxe.lang.Runtime.toString(( i + 1 )));
 								// Buttons beyond the enum count are deactivated, e.g. with 9
 								// languages btnLanguage10 and btnLanguage11 are hidden.
-								if (( i < dr )) {
-									model.Language l = ((model.Language) (global::haxe.root.Type.createEnumIndex<object>(typeof(model.Language), i, default(object[]))) );
+								if (( i < languageCount )) {
+									model.Language language = ((model.Language) (global::haxe.root.Type.createEnumIndex<object>(typeof(model.Language), i, default(object[]))) );
 									// A fresh callback object per pass, so each button keeps its
 									// own language and not the last one in the loop.
-									global::ngui.Settings_onLoaded_188__Fun _g25 = new global::ngui.Settings_onLoaded_188__Fun(new haxe.lang.Closure(this._g, "setLanguage", 712133146), ((model.Language) (l) ));
+									global::ngui.Settings_onLoaded_188__Fun _g25 = new global::ngui.Settings_onLoaded_188__Fun(new haxe.lang.Closure(this._g, "setLanguage", 712133146), ((model.Language) (language) ));
 									Button btn = new Button(this._g.m_languageGroup, btnName, _g25, default(global::ngui.ButtonToggleType));
 									int languageText = 0;
 									// Cases 0 to 10 must follow the order of the model.Language
 									// enum; a reordered enum would mislabel buttons.
-									switch (((int) (l.index) )) {
+									switch (((int) (language.index) )) {
 										case 0:
 										{
 											model.component.locale.LocaleComponent _g26 = default(model.component.locale.LocaleComponent);
@@ -1119,8 +1119,8 @@ namespace ngui {
 						switch (_g69.index) {
 							case 0:
 							{
-								string lf = global::haxe.lang.Runtime.toString(_g69.@params[0]);
-								this.__return.__hx_invoke1_o(0, model.Result.Error(lf));
+								string updateError = global::haxe.lang.Runtime.toString(_g69.@params[0]);
+								this.__return.__hx_invoke1_o(0, model.Result.Error(updateError));
 								break;
 							}
 							
