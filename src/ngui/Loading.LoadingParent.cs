@@ -334,35 +334,35 @@ namespace ngui
 
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
         {
-            global::model.Result a = ((global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) );
-            switch (((int) (a.index) ))
+            global::model.Result loadResult = ((global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) );
+            switch (((int) (loadResult.index) ))
             {
                 case 1:
                 {
-                    global::UnityEngine.Texture2D b = ((global::UnityEngine.Texture2D) (a.@params[0]) );
+                    global::UnityEngine.Texture2D texture = ((global::UnityEngine.Texture2D) (loadResult.@params[0]) );
                     // The load finishes asynchronously, so the screen may already be destroyed by
                     // now; the texture is only shown and assigned while the screen and its game
                     // object still exist.
                     if (!this._g.m_destroyed && !(( (global::UnityEngine.Object) (this._g.gameObject) ) == ((global::UnityEngine.Object) (null) )))
                     {
                         ((global::UnityEngine.Component) (this.uiTexture) ).gameObject.SetActive(true);
-                        ((global::UIWidget) (this.uiTexture) ).mainTexture = ((global::UnityEngine.Texture) (b) );
+                        ((global::UIWidget) (this.uiTexture) ).mainTexture = ((global::UnityEngine.Texture) (texture) );
                     }
 
-                    object c = default(object);
+                    object success = default(object);
                     break;
                 }
 
                 
                 case 0:
                 {
-                    string d = ((string) (haxe.lang.Runtime.toString(((object) (a.@params[0]) ))) );
-                    object e = default(object);
-                    object f = ((object) (e) );
+                    string message = ((string) (haxe.lang.Runtime.toString(((object) (loadResult.@params[0]) ))) );
+                    object arguments = default(object);
+                    object logArguments = ((object) (arguments) );
                     // A failed postcard is only logged as a warning; the screen keeps loading
                     // without it.
-                    global::logging.Logging.getLogger(null).log(global::logging.Level.WARNING, haxe.lang.Runtime.concat("Error getting postcard: ", ((string) (d) )), f, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"startLoadingPostcard", "ngui.Loading", "Loading.hx"}, new int[]{1981972957}, new double[]{181}));
-                    object g = default(object);
+                    global::logging.Logging.getLogger(null).log(global::logging.Level.WARNING, haxe.lang.Runtime.concat("Error getting postcard: ", ((string) (message) )), logArguments, new global::haxe.lang.DynamicObject(new int[]{302979532, 1547539107, 1648581351}, new object[]{"startLoadingPostcard", "ngui.Loading", "Loading.hx"}, new int[]{1981972957}, new double[]{181}));
+                    object failure = default(object);
                     break;
                 }
 
