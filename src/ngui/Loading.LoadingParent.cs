@@ -397,19 +397,19 @@ namespace ngui
 
         public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1)
         {
-            global::model.Result a = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
-            global::model.Result b = a;
+            global::model.Result loadResult = (global::model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? __fn_float1 : ((object) (__fn_dyn1) )) ;
+            global::model.Result result = loadResult;
             // m_loadingResources counts how many loads of the same id are pending. Each completion
             // takes one off, and the entry is removed at the last one. For example, a count of 3
             // becomes 2, and a count of 1 removes the id.
             if (this._g1.m_loadingResources.exists(this.id))
             {
-                global::haxe.lang.Null<int> c = this._g1.m_loadingResources.@get(this.id);
-                if (c.value > 1)
+                global::haxe.lang.Null<int> pendingCount = this._g1.m_loadingResources.@get(this.id);
+                if (pendingCount.value > 1)
                 {
-                    int d = ((int) (c.value - 1) );
-                    this._g1.m_loadingResources.@set(this.id, d);
-                    int e = ((int) (d) );
+                    int remainingCount = ((int) (pendingCount.value - 1) );
+                    this._g1.m_loadingResources.@set(this.id, remainingCount);
+                    int remainingCount1 = ((int) (remainingCount) );
                 }
                 else
                 {
@@ -420,7 +420,7 @@ namespace ngui
 
             // The result is forwarded whether it is a success or an error, and only after the
             // count is updated.
-            this.__return.__hx_invoke1_o(( (double) (0) ), ((object) (b) ));
+            this.__return.__hx_invoke1_o(( (double) (0) ), ((object) (result) ));
             return default(object);
         }
 
