@@ -228,8 +228,8 @@ namespace ngui {
                         
                         case 1:
                         {
-                            int v1 = ((int) (global::haxe.lang.Runtime.toInt(messageResult.@params[0])) );
-                            messageLocaleParams = v1;
+                            int messageLocaleID = ((int) (global::haxe.lang.Runtime.toInt(messageResult.@params[0])) );
+                            messageLocaleParams = messageLocaleID;
                             UILabel message = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "scrollablePanel/descriptionField", typeof(UILabel))) );
                             message.text = global::utils.LocaleUtils.translate(messageLocaleParams, null);
                             string path = default(string);
@@ -245,8 +245,8 @@ namespace ngui {
                                 
                                 case 1:
                                 {
-                                    string v2 = ((string) (global::haxe.lang.Runtime.toString(pathResult.@params[0])) );
-                                    path = v2;
+                                    string texturePath = ((string) (global::haxe.lang.Runtime.toString(pathResult.@params[0])) );
+                                    path = texturePath;
                                     UnityEngine.GameObject loader = global::utils.UnityUtils.findGameObject(this.gameObject, "loader");
                                     // An empty or null texture path means there is no image, so
                                     // the loader object is hidden and nothing is fetched.
