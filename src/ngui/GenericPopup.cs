@@ -198,7 +198,7 @@ namespace ngui {
                 
             }
             
-            int titleLocaleParams = default(int);
+            int titleStringID = default(int);
             model.Result titleResult = this.m_popupCom.getTitleString();
             switch (titleResult.index) {
                 case 0:
@@ -212,10 +212,10 @@ namespace ngui {
                 case 1:
                 {
                     int titleLocaleID = ((int) (global::haxe.lang.Runtime.toInt(titleResult.@params[0])) );
-                    titleLocaleParams = titleLocaleID;
+                    titleStringID = titleLocaleID;
                     UILabel title = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "window/titleField", typeof(UILabel))) );
-                    title.text = global::utils.LocaleUtils.translate(titleLocaleParams, null);
-                    int messageLocaleParams = default(int);
+                    title.text = global::utils.LocaleUtils.translate(titleStringID, null);
+                    int messageStringID = default(int);
                     model.Result messageResult = this.m_popupCom.getTextString();
                     switch (messageResult.index) {
                         case 0:
@@ -229,9 +229,9 @@ namespace ngui {
                         case 1:
                         {
                             int messageLocaleID = ((int) (global::haxe.lang.Runtime.toInt(messageResult.@params[0])) );
-                            messageLocaleParams = messageLocaleID;
+                            messageStringID = messageLocaleID;
                             UILabel message = ((UILabel) (global::utils.UnityUtils.findComponent<object>(this.gameObject, "scrollablePanel/descriptionField", typeof(UILabel))) );
-                            message.text = global::utils.LocaleUtils.translate(messageLocaleParams, null);
+                            message.text = global::utils.LocaleUtils.translate(messageStringID, null);
                             string path = default(string);
                             model.Result pathResult = this.m_popupCom.getTexturePath();
                             switch (pathResult.index) {
