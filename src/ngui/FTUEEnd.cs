@@ -327,8 +327,8 @@ namespace ngui
 									// unset and the field read that follows uses it as is.
 									if (( Locale.m_template == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result event_ = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.LocaleComponent));
-										switch (((global::model.Result) (event_) ).index)
+										global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.LocaleComponent));
+										switch (((global::model.Result) (localeResult) ).index)
 										{
 											case 0:
 											{
@@ -338,7 +338,7 @@ namespace ngui
 											
 											case 1:
 											{
-												global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_) ).@params[0]) );
+												global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (localeResult) ).@params[0]) );
 												Locale.m_template = loadedLocale;
 												break;
 											}
@@ -356,8 +356,8 @@ namespace ngui
 								{
 									if (( Locale.m_template == default(global::model.component.locale.LocaleComponent) ))
 									{
-										global::model.Result event_1 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.LocaleComponent));
-										switch (((global::model.Result) (event_1) ).index)
+										global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.LocaleComponent));
+										switch (((global::model.Result) (localeResult) ).index)
 										{
 											case 0:
 											{
@@ -367,7 +367,7 @@ namespace ngui
 											
 											case 1:
 											{
-												global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_1) ).@params[0]) );
+												global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (localeResult) ).@params[0]) );
 												Locale.m_template = loadedLocale;
 												break;
 											}
@@ -390,8 +390,8 @@ namespace ngui
 							{
 								if (( Locale.m_template == default(global::model.component.locale.LocaleComponent) ))
 								{
-									global::model.Result event_2 = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.LocaleComponent));
-									switch (((global::model.Result) (event_2) ).index)
+									global::model.Result localeResult = global::model.entity.ModelEntity.getSingletonComponent<object>("locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.LocaleComponent));
+									switch (((global::model.Result) (localeResult) ).index)
 									{
 										case 0:
 										{
@@ -401,7 +401,7 @@ namespace ngui
 										
 										case 1:
 										{
-											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (event_2) ).@params[0]) );
+											global::model.component.locale.LocaleComponent loadedLocale = ((global::model.component.locale.LocaleComponent) (((global::model.Result) (localeResult) ).@params[0]) );
 											Locale.m_template = loadedLocale;
 											break;
 										}
@@ -422,8 +422,8 @@ namespace ngui
 								// continue-button text.
 								if (( Locale.m_preload == default(global::model.component.locale.PreloadLocaleComponent) ))
 								{
-									global::model.Result event_3 = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.PreloadLocaleComponent));
-									switch (((global::model.Result) (event_3) ).index)
+									global::model.Result preloadLocaleResult = global::model.entity.ModelEntity.getSingletonComponent<object>("preload_locale", default(global::haxe.lang.Null<uint>), typeof(global::model.component.locale.PreloadLocaleComponent));
+									switch (((global::model.Result) (preloadLocaleResult) ).index)
 									{
 										case 0:
 										{
@@ -433,7 +433,7 @@ namespace ngui
 										
 										case 1:
 										{
-											global::model.component.locale.PreloadLocaleComponent loadedPreloadLocale = ((global::model.component.locale.PreloadLocaleComponent) (((global::model.Result) (event_3) ).@params[0]) );
+											global::model.component.locale.PreloadLocaleComponent loadedPreloadLocale = ((global::model.component.locale.PreloadLocaleComponent) (((global::model.Result) (preloadLocaleResult) ).@params[0]) );
 											Locale.m_preload = loadedPreloadLocale;
 											break;
 										}
