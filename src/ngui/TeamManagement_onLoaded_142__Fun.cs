@@ -27,8 +27,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 			switch (_g.index) {
 				case 0:
 				{
-					string e = ((string) (_g.@params[0]) );
-					this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e));
+					string atlasError = ((string) (_g.@params[0]) );
+					this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(atlasError));
 					break;
 				}
 				
@@ -220,8 +220,8 @@ public class TeamManagement_onLoaded_142__Fun : haxe.lang.Function {
 						switch (_g6.index) {
 							case 0:
 							{
-								string e10 = ((string) (_g6.@params[0]) );
-								this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e10));
+								string missionHeaderError = ((string) (_g6.@params[0]) );
+								this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(missionHeaderError));
 								break;
 							}
 							

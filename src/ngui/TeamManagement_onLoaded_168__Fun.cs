@@ -30,8 +30,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 			switch (_g.index) {
 				case 0:
 				{
-					string e = ((string) (_g.@params[0]) );
-					this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e));
+					string teamGroupError = ((string) (_g.@params[0]) );
+					this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(teamGroupError));
 					break;
 				}
 				
@@ -58,8 +58,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 					switch (_g2.index) {
 						case 0:
 						{
-							string e1 = ((string) (_g2.@params[0]) );
-							this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e1));
+							string teamPowerError = ((string) (_g2.@params[0]) );
+							this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(teamPowerError));
 							break;
 						}
 						
@@ -165,8 +165,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 												switch (_g7.index) {
 													case 0:
 													{
-														string e6 = ((string) (_g7.@params[0]) );
-														this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e6));
+														string itemError = ((string) (_g7.@params[0]) );
+														this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(itemError));
 														return null;
 													}
 													
@@ -212,8 +212,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 											switch (_g7.index) {
 												case 0:
 												{
-													string e2 = ((string) (_g7.@params[0]) );
-													this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e2));
+													string unitDataError = ((string) (_g7.@params[0]) );
+													this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(unitDataError));
 													return null;
 												}
 												
@@ -243,8 +243,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 									switch (_g5.index) {
 										case 0:
 										{
-											string e7 = ((string) (_g5.@params[0]) );
-											this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e7));
+											string requiredUnitsError = ((string) (_g5.@params[0]) );
+											this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(requiredUnitsError));
 											// On error the callback is invoked but execution does
 											// not return, so it falls out of the switch and ends
 											// with null.
@@ -296,8 +296,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 												switch (_g16.index) {
 													case 0:
 													{
-														string e2 = ((string) (_g16.@params[0]) );
-														this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e2));
+														string autoresolveGroupError = ((string) (_g16.@params[0]) );
+														this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(autoresolveGroupError));
 														break;
 													}
 													
@@ -323,8 +323,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 															switch (_g9.index) {
 																case 0:
 																{
-																	string e8 = ((string) (_g9.@params[0]) );
-																	this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e8));
+																	string changingTeamError = ((string) (_g9.@params[0]) );
+																	this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(changingTeamError));
 																	break;
 																}
 																
@@ -338,8 +338,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 																		switch (_g12.index) {
 																			case 0:
 																			{
-																				string e9 = ((string) (_g12.@params[0]) );
-																				this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e9));
+																				string buttonStatesError = ((string) (_g12.@params[0]) );
+																				this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(buttonStatesError));
 																				break;
 																			}
 																			
@@ -373,8 +373,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 																switch (_g10.index) {
 																	case 0:
 																	{
-																		string e9 = ((string) (_g10.@params[0]) );
-																		this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e9));
+																		string buttonStatesError = ((string) (_g10.@params[0]) );
+																		this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(buttonStatesError));
 																		break;
 																	}
 																	
@@ -466,8 +466,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 									switch (_g5.index) {
 										case 0:
 										{
-											string e8 = ((string) (_g5.@params[0]) );
-											this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e8));
+											string autoresolveGroupError = ((string) (_g5.@params[0]) );
+											this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(autoresolveGroupError));
 											break;
 										}
 										
@@ -487,8 +487,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 												switch (_g8.index) {
 													case 0:
 													{
-														string e9 = ((string) (_g8.@params[0]) );
-														this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e9));
+														string changingTeamError = ((string) (_g8.@params[0]) );
+														this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(changingTeamError));
 														break;
 													}
 													
@@ -502,8 +502,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 															switch (_g11.index) {
 																case 0:
 																{
-																	string e10 = ((string) (_g11.@params[0]) );
-																	this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e10));
+																	string buttonStatesError = ((string) (_g11.@params[0]) );
+																	this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(buttonStatesError));
 																	break;
 																}
 																
@@ -534,8 +534,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 													switch (_g9.index) {
 														case 0:
 														{
-															string e10 = ((string) (_g9.@params[0]) );
-															this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(e10));
+															string buttonStatesError = ((string) (_g9.@params[0]) );
+															this.@__return.__hx_invoke1_o(((double) (0) ), model.Result.Error(buttonStatesError));
 															break;
 														}
 														
