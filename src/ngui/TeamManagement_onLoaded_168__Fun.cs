@@ -173,8 +173,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 													
 													case 1:
 													{
-														model.component.item.ItemComponent t2 = ((model.component.item.ItemComponent) (_g7.@params[0]) );
-														itemCom = t2;
+														model.component.item.ItemComponent foundItemCom = ((model.component.item.ItemComponent) (_g7.@params[0]) );
+														itemCom = foundItemCom;
 														break;
 													}
 													
@@ -220,8 +220,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 												
 												case 1:
 												{
-													model.Nothing t = ((model.Nothing) (_g7.@params[0]) );
-													model.Nothing _g8 = t;
+													model.Nothing success = ((model.Nothing) (_g7.@params[0]) );
+													model.Nothing _g8 = success;
 													break;
 												}
 												
@@ -304,8 +304,8 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 													
 													case 1:
 													{
-														model.Nothing t = ((model.Nothing) (_g16.@params[0]) );
-														model.Nothing _g8 = t;
+														model.Nothing success = ((model.Nothing) (_g16.@params[0]) );
+														model.Nothing _g8 = success;
 														// slotAtlas[0] was filled by the previous loading
 														// stage; the first unit slot's object serves as the
 														// template for list cards.
