@@ -24,9 +24,9 @@ public class TeamManagement_onLoaded_168__Fun : haxe.lang.Function {
 	
 	public override object __hx_invoke1_o(double __fn_float1, object __fn_dyn1) {
 		// Index 0 is the error case and index 1 the success case, as for every Result switch here.
-		model.Result statResult1 = ((model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) )) );
+		model.Result teamGroupResult = ((model.Result) (__fn_dyn1 == haxe.lang.Runtime.undefined ? ((model.Result) (((object) (__fn_float1) )) ) : ((model.Result) (__fn_dyn1) )) );
 		{
-			model.Result _g = statResult1;
+			model.Result _g = teamGroupResult;
 			switch (_g.index) {
 				case 0:
 				{
