@@ -54,8 +54,7 @@ public class RequiredUnitObject : haxe.lang.HxObject, continuation.Async {
 			case 1:
 			{
 				global::model.component.item.ItemComponent foundItemComponent = ((global::model.component.item.ItemComponent) (result.@params[0]) );
-				global::model.component.item.ItemComponent result1 = ((global::model.component.item.ItemComponent) (foundItemComponent) );
-				itemComponent = ((global::model.component.item.ItemComponent) (result1) );
+				itemComponent = foundItemComponent;
 				break;
 			}
 			
