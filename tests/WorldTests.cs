@@ -282,8 +282,7 @@ public class WorldTests
     {
         using (new WorldGame())
         {
-            model.tpl.TemplateCompilerOutput data = new model.tpl.TemplateCompilerOutput(new model.tpl.TemplateCompilerOutputData(new utils.FileInflateStream(
-                System.IO.Path.Combine(StartedGame.RepositoryRoot(), "stubs", "server", "data", "1", "templates.tplc"), default(haxe.lang.Null<int>), default(haxe.lang.Null<int>))));
+            model.tpl.TemplateCompilerOutput data = ServerTemplates();
             Func<string, ModelEntity> made = id => WorldGame.Value<ModelEntity>(ModelEntity.create(data.getTemplate(id), null, id));
             model.component.player.PlayerProgressionStatsComponent progress = new model.component.player.PlayerProgressionStatsComponent();
             for (int i = 0; i < model.system.WorldSystem.SOLO_CAMPAIGN.length; i++)
@@ -312,8 +311,7 @@ public class WorldTests
     {
         using (new WorldGame())
         {
-            model.tpl.TemplateCompilerOutput data = new model.tpl.TemplateCompilerOutput(new model.tpl.TemplateCompilerOutputData(new utils.FileInflateStream(
-                System.IO.Path.Combine(StartedGame.RepositoryRoot(), "stubs", "server", "data", "1", "templates.tplc"), default(haxe.lang.Null<int>), default(haxe.lang.Null<int>))));
+            model.tpl.TemplateCompilerOutput data = ServerTemplates();
             model.component.player.PlayerProgressionStatsComponent progress = new model.component.player.PlayerProgressionStatsComponent();
             Assert.Equal(1, WorldGame.Session.setPlayer(WorldGame.Entity("player", "player_me", new model.component.player.PlayerComponent(), progress)).index);
             for (int i = 0; i < model.system.WorldSystem.SOLO_CAMPAIGN.length; i++)
@@ -332,5 +330,12 @@ public class WorldTests
             Assert.Equal(SoloCampaignType.Insane, progress.getCurrentCampaign());
             Assert.Equal("icon_missonSPGrind_up", icon(0));
         }
+    }
+
+    // The templates the server stand-in serves.
+    static model.tpl.TemplateCompilerOutput ServerTemplates()
+    {
+        return new model.tpl.TemplateCompilerOutput(new model.tpl.TemplateCompilerOutputData(new utils.FileInflateStream(
+            System.IO.Path.Combine(StartedGame.RepositoryRoot(), "stubs", "server", "data", "1", "templates.tplc"), default(haxe.lang.Null<int>), default(haxe.lang.Null<int>))));
     }
 }
