@@ -168,4 +168,12 @@ public class CombatTests
         Assert.Equal(0, animator.currentFrame);
         Assert.Equal(frame * 3 / 4, animator.m_timeLeftInCurrentFrame, 9);
     }
+
+    // An animation reflects the fields it has, not its data's id, direction and frames.
+    [Fact]
+    public void AnAnimationReflectsOnlyItsOwnFields()
+    {
+        model.component.anim.OrientedAnimation played = new model.component.anim.OrientedAnimation();
+        Assert.Equal("duration,framesPerSecond,flipped,data", haxe.root.Reflect.fields(played).join(","));
+    }
 }

@@ -235,14 +235,7 @@ namespace model.component.anim {
         }
         
         
-        /// <summary>
-        /// The list includes id, direction and frames, which this class does not declare. Those
-        /// names belong to OrientedAnimationData and are reached through data.
-        /// </summary>
         public override void __hx_getFields(global::haxe.root.Array<object> baseArr) {
-            baseArr.push("id");
-            baseArr.push("direction");
-            baseArr.push("frames");
             baseArr.push("duration");
             baseArr.push("framesPerSecond");
             baseArr.push("flipped");
