@@ -147,6 +147,54 @@ public class CombatTests
         Assert.Same(member, ((ModelComponentRef)squad.members[0]).component);
     }
 
+    // A mob of a squad, standing at (x, y) facing rotation, on the given space.
+    static model.component.physics.PhysicsComponent Mob(string instanceID, double x, double y, double rotation, model.component.space.SpaceComponent space)
+    {
+        ModelEntity mob = new ModelEntity("mob", null, instanceID);
+        mob.addComponent(new model.component.ai.MobAIComponent());
+        model.component.physics.PhysicsComponent physics = new model.component.physics.PhysicsComponent();
+        mob.addComponent(physics);
+        physics.body = new model.component.space.body.CircleBody(model.component.space.body.BodyType.Mobile, 1, 1, false, 0);
+        physics.body.position._x = x;
+        physics.body.position._y = y;
+        physics.m_rotation = rotation;
+        physics.space = space;
+        return physics;
+    }
+
+    // A mob that has left its squad's formation, or whose space cannot answer for the squad's
+    // members, gets no slot: it keeps its own place, and a layout that failed is tried again at
+    // the next query.
+    [Fact]
+    public void AMobWithNoSlotInTheFormationKeepsItsOwnPlace()
+    {
+        model.component.ai.formation.SquadFormation formation = new model.component.ai.formation.SquadFormation(6, 3);
+        model.component.physics.PhysicsComponent gone = Mob("mob_1", 4, 7, 0.5, new model.component.space.SpaceComponent());
+        formation.addToFormation("mob_1");
+        formation.removeFromFormation("mob_1");
+        math.Transform2D slot = new math.Transform2D();
+        formation.getDesiredPosition(gone, slot);
+        Assert.Equal(4, slot.m_position._x);
+        Assert.Equal(7, slot.m_position._y);
+        Assert.Equal(0.5, slot.m_rotation);
+
+        // A space whose stored member cannot be read.
+        model.component.space.SpaceComponent space = new model.component.space.SpaceComponent();
+        new ModelEntity("map", null, "map_1").addComponent(space);
+        space.storage = new model.component.container.ContainerComponentStorage();
+        space.storage.entityData = new haxe.ds.StringMap<object>();
+        space.storage.entityData.set("mob_2", "unreadable");
+        model.component.physics.PhysicsComponent member = Mob("mob_2", 1, 2, 0.25, space);
+        formation = new model.component.ai.formation.SquadFormation(6, 3);
+        formation.addToFormation("mob_2");
+        slot = new math.Transform2D();
+        formation.getDesiredPosition(member, slot);
+        Assert.Equal(1, slot.m_position._x);
+        Assert.Equal(2, slot.m_position._y);
+        Assert.Equal(0.25, slot.m_rotation);
+        Assert.True(formation.m_dirty);
+    }
+
     // An animation just started is 0% through; a quarter of a frame into a two-frame walk it is
     // an eighth through, and setting that share back keeps the frame and the time left in it, as
     // a sprite does when it swaps the animation on a layer.

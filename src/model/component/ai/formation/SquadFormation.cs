@@ -400,7 +400,8 @@ namespace model.component.ai.formation
 		/// <summary>
 		/// Writes this entity's slot position and rotation into io_transform. On its first query
 		/// since a rebuild, the entity claims the free slot nearest its body among slots whose
-		/// range equals its own formationPosition.
+		/// range equals its own formationPosition. With no slot for it, it gets its own position
+		/// and rotation.
 		/// </summary>
 		public virtual  void getDesiredPosition(model.component.physics.PhysicsComponent phys, math.Transform2D io_transform)
 		{
@@ -410,9 +411,15 @@ namespace model.component.ai.formation
 					case 0:
 					{
 						string reason = global::haxe.lang.Runtime.toString(_g.@params[0]);
-						// A failed refresh is dropped and m_dirty is still cleared, so the old
-						// m_positions and m_ownerships stay in use until the next change.
-						break;
+						// A failed refresh gives no slot: m_dirty stays set, so the next query
+						// rebuilds, and the entity keeps its own place, as callers without a
+						// formation do.
+						math.Vec2D this7 = io_transform.m_position;
+						math.Vec2D this8 = phys.body.position;
+						this7._x = this8._x;
+						this7._y = this8._y;
+						io_transform.m_rotation = phys.m_rotation;
+						return;
 					}
 					
 					
@@ -482,8 +489,18 @@ namespace model.component.ai.formation
 					
 				}
 				
-				// If no slot matched, index stays -1 and this lookup is out of range. That happens
-				// when the caller is not in m_entities or every slot of its range is taken.
+				// If no slot matched (the caller is not in m_entities, or every slot of its range
+				// is taken), index stays -1: no slot is taken and the entity keeps its own place,
+				// as callers without a formation do.
+				if (( index < 0 )) {
+					math.Vec2D this7 = io_transform.m_position;
+					math.Vec2D this8 = phys.body.position;
+					this7._x = this8._x;
+					this7._y = this8._y;
+					io_transform.m_rotation = phys.m_rotation;
+					return;
+				}
+				
 				model.component.ai.formation._SquadFormation.SquadPosition fp1 = ((model.component.ai.formation._SquadFormation.SquadPosition) (this.m_positions[index]) );
 				fp1.taken = true;
 				this.m_ownerships.@set(id, index);
