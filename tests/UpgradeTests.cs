@@ -190,7 +190,8 @@ public class UpgradeTests
     }
 
     // The player's experience: mission experience levels the player up (each level announced),
-    // it stops at the top level, and no experience or less is refused.
+    // it stops at the top level, and no experience or less is refused; another player's
+    // experience is not set from this session.
     [Fact]
     public void ThePlayerLevelsUpWithExperienceUpToTheTop()
     {
@@ -219,6 +220,16 @@ public class UpgradeTests
             Assert.Equal(300, levels.xp);
             WorldGame.Error(WorldGame.Await(f => advancement.addXP(0, f)));
             Assert.Equal(300, levels.xp);
+
+            model.component.player.PlayerComponent otherPlayer = new model.component.player.PlayerComponent();
+            otherPlayer.playerID = "player_2";
+            model.component.advancement.AdvancementComponent otherLevels = new model.component.advancement.AdvancementComponent();
+            otherLevels.levelEntries = levels.levelEntries;
+            otherLevels.maxLevel = 3;
+            WorldGame.Entity("player", "player_2", otherPlayer, otherLevels);
+            WorldGame.Error(otherLevels.setXP(150));
+            Assert.Equal(0, otherLevels.xp);
+            Assert.Equal(1, otherLevels.getLevel());
         }
     }
 }

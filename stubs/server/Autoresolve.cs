@@ -154,16 +154,18 @@ namespace GameServerStandIn
 
         // The experience of a result's rewards (RewardsReturn.earnedXPModded, which
         // TreasureSystem.apply gives when above none) added to the player's experience by the
-        // game's rule (AdvancementComponent.setXP: never past the top level's; it keeps the value
-        // even where it answers that the session, in this process the client's, is another
-        // player's); the client is told the experience (AdvancementSetXP, which it sets as well)
-        // and, where the level table gives a higher level for it, that level (AdvancementLevelUp).
+        // game's rule (as AdvancementComponent.setXP: never past the top level's, and the level's
+        // mods applied; setXP itself refuses a player other than the session's, in this process
+        // the client's); the client is told the experience (AdvancementSetXP, which it sets as
+        // well) and, where the level table gives a higher level for it, that level
+        // (AdvancementLevelUp).
         static void GiveExperience(model.entity.ModelEntity player, int xp, List<object> events)
         {
             model.component.advancement.AdvancementComponent advancement = ComponentOf<model.component.advancement.AdvancementComponent>(player);
             if (advancement == null || xp <= 0) return;
             int level = advancement.getLevel();
-            advancement.setXP(advancement.getXP() + xp);
+            advancement.xp = Math.Min(advancement.getXP() + xp, ((model.component.advancement.LevelEntry)advancement.levelEntries[advancement.maxLevel - 1]).xpRequired);
+            advancement.applyModsUpToCurrentLevel();
             events.Add(ServerEvent("AdvancementSetXP", advancement.getXP()));
             if (advancement.getLevel() > level) events.Add(ServerEvent("AdvancementLevelUp", advancement.getLevel()));
         }

@@ -354,18 +354,17 @@ namespace model.component.advancement
 				// Read before the change so a rise can be detected below.
 				int currentLevel = this.getLevel();
 				
-				// The new value is stored and mods applied before the player check, so on a player
-				// mismatch the change has already happened even though an error is returned.
-				this.xp = Math.Min(xpToSet, ((LevelEntry)this.levelEntries[this.maxLevel - 1]).xpRequired);
-				
-				this.applyModsUpToCurrentLevel();
-				int newCurrentLevel = this.getLevel();
-				
+				// As in addXP, another player's entity gets an error and nothing changes.
 				string _g = AdvancementComponent.getCurrentPlayerID();
 				if (!string.Equals(this.entity.getComponent<model.component.player.PlayerComponent>(((global::System.Type) (typeof(model.component.player.PlayerComponent)) )).playerID, _g))
 				{
 					return model.Result.Error(Runtime.concat(Runtime.concat(Runtime.concat("addXP for playerID ", this.entity.getComponent<model.component.player.PlayerComponent>(((global::System.Type) (typeof(model.component.player.PlayerComponent)) )).playerID), " != currentPlayer "), AdvancementComponent.getCurrentPlayerID()));
 				}
+				
+				this.xp = Math.Min(xpToSet, ((LevelEntry)this.levelEntries[this.maxLevel - 1]).xpRequired);
+				
+				this.applyModsUpToCurrentLevel();
+				int newCurrentLevel = this.getLevel();
 				
 				
 				AdvancementComponent.getAdvancementSystem().dispatchSetXP(this.xp);
