@@ -206,6 +206,30 @@ public class TutorialTests
         }
     }
 
+    // A fight's unit tip is marked seen under the unit flag for a unit of the player's faction
+    // and under the enemy flag for one of the other faction.
+    [Fact]
+    public void UnitTipsAreMarkedSeenUnderTheUnitOrTheEnemyFlag()
+    {
+        model.Faction faction = controller.gamemode.CombatGameMode.faction;
+        controller.gamemode.CombatGameMode.faction = model.Faction.Human;
+        try
+        {
+            using (Tutorial t = new Tutorial())
+            {
+                ngui.tip.UnitInfoTip own = new ngui.tip.UnitInfoTip(null, "item_unit_h_mercenary", "world_unit_h_mercenary", model.Faction.Human, default(haxe.lang.Null<int>), ngui.tip.TipShowState.Show);
+                ngui.tip.UnitInfoTip enemy = new ngui.tip.UnitInfoTip(null, "item_unit_z_colossus", "world_unit_z_colossus", model.Faction.Zombie, default(haxe.lang.Null<int>), ngui.tip.TipShowState.Show);
+                Assert.Equal(1, own.initialize().index);
+                Assert.Equal(1, enemy.initialize().index);
+                Assert.Equal(PlayerFlags.getUnitFlag("item_unit_h_mercenary"), own.ftueFlag);
+                Assert.Equal(PlayerFlags.getEnemyFlag("item_unit_z_colossus"), enemy.ftueFlag);
+                own.dispose();
+                enemy.dispose();
+            }
+        }
+        finally { controller.gamemode.CombatGameMode.faction = faction; }
+    }
+
     [Fact]
     public void TipBarPutsFlaggedThenHigherPriorityThenOlderTipsFirst()
     {

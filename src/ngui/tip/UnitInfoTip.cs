@@ -132,14 +132,12 @@ namespace ngui.tip{
             
           }
         }
-        // Note the pairing: a unit of another faction gets the unit flag and one of the player's
-        // faction gets the enemy flag.
         bool otherFaction = !(( global::controller.gamemode.CombatGameMode.faction == this.unitFaction ));
         if (otherFaction) {
-          this.ftueFlag = model.component.player.PlayerFlags.getUnitFlag(this.unitTemplateID);
+          this.ftueFlag = model.component.player.PlayerFlags.getEnemyFlag(this.unitTemplateID);
         }
         else {
-          this.ftueFlag = model.component.player.PlayerFlags.getEnemyFlag(this.unitTemplateID);
+          this.ftueFlag = model.component.player.PlayerFlags.getUnitFlag(this.unitTemplateID);
         }
         return model.Nothing.Success;
       }
