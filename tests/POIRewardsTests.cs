@@ -66,7 +66,7 @@ public class POIRewardsTests
     // The server's answers around a raid's rewards: a fighter's rank on the raid's board; nothing to
     // collect before the raid's end, nor for a member who did not fight; each fighter collects the
     // reward of its rank once, with the player that no longer holds it; a member's request for a
-    // raid is told in the guild's chat.
+    // raid is told in the guild's chat and its activity feed.
     [Fact]
     public void EachFighterCollectsTheRewardOfItsRankOnce()
     {
@@ -96,6 +96,8 @@ public class POIRewardsTests
             dave.Send(ServerRequest.GuildRaidRequest(LA, 0));
             haxe.root.Array<object> chat = BorrowStartTests.GuildChat(bob, guildID);
             Assert.Equal(dave.Name, Assert.IsType<model.chat.RaidRequestMessageData>(chat[chat.length - 1]).playerName);
+            haxe.root.Array<object> feed = (haxe.root.Array<object>)BorrowStartTests.Find(bob.Send(ServerRequest.ActivityLoad(0, new haxe.root.Array<object>(new object[] { model.activity.ActivityFeed.Guild(guildID) }))), "ActivityUpdated").@params[1];
+            Assert.Equal("activity_feed_raid_requested", Assert.IsType<model.activity.RaidRequestedActivityFeedMessage>(feed[feed.length - 1]).getMessage());
         }
     }
 

@@ -38,7 +38,7 @@ namespace model.activity
 			}
 			// The player name fills the first slot and the translated location the second. After a
 			// failed lookup iLocale is null and this throws.
-			return LocaleUtils.translate(iLocale.activity_feed_raid_started, new haxe.root.Array<object>(new object[] { StringParams.String(playerName), StringParams.String(LocaleUtils.translate(locationName, null)) }));
+			return LocaleUtils.translate(iLocale.activity_feed_raid_requested, new haxe.root.Array<object>(new object[] { StringParams.String(playerName), StringParams.String(LocaleUtils.translate(locationName, null)) }));
 		}
 	}
 }
