@@ -183,6 +183,19 @@ public class GuildTests
         }
     }
 
+    // The guild chat's note of a new level names the level's perk; a perk gone from the data
+    // leaves the plain note.
+    [Fact]
+    public void ALevelNoteNamesItsPerkWhileThePerkIsThere()
+    {
+        using (StartedGame game = new StartedGame())
+        {
+            game.NewPlayer("Alice");
+            Assert.Equal("guild_activity_level_up_perk", new model.chat.GuildLevelMessageData("Zeta Squad", 2, "perk_glevel_2").getMessage());
+            Assert.Equal("guild_activity_level_up", new model.chat.GuildLevelMessageData("Zeta Squad", 2, "perk_gone").getMessage());
+        }
+    }
+
     static GuildAdvancementComponent Advancement()
     {
         GuildAdvancementComponent advancement = new GuildAdvancementComponent();

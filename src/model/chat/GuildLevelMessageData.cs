@@ -65,7 +65,8 @@ namespace model.chat
 		
 		
 		/// <summary>
-		/// Picks one of two texts. Only a null perkID selects the plain level-up text.
+		/// Picks one of two texts. A null perkID, or one that names no perk, selects the plain
+		/// level-up text.
 		/// </summary>
 		public override string getMessage()
 		{
@@ -112,8 +113,9 @@ namespace model.chat
 					{
 						string error1 = ((string) (global::haxe.lang.Runtime.toString(__temp_iratmp89.@params[0])) );
 						
-						__temp_stmt90 = default(global::model.component.perk.PerkComponent);
-						break;
+						// A perkID that names no perk (e.g. one gone from the data) gets the plain
+						// level-up text, without the perk.
+						return global::utils.LocaleUtils.translate(locale.guild_activity_level_up, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel)}));
 					}
 					
 					
