@@ -222,8 +222,9 @@ public class RaidStartTests
 
     // Each fight's points count toward the raid (its members' clients see them) and the fighter's
     // score; the fight that reaches the threshold ends the raid: its tier cools down and is told
-    // in the guild's chat, each fighter gets the reward of its rank (the best the top reward) on
-    // its player, and the guild its reward in its bank.
+    // in the guild's chat (a raid note of a location gone from the data tells nothing), each
+    // fighter gets the reward of its rank (the best the top reward) on its player, and the guild
+    // its reward in its bank.
     [Fact]
     public void RaidFightsCountTowardItsThresholdWhichEndsItWithRewardsByRank()
     {
@@ -247,6 +248,11 @@ public class RaidStartTests
             haxe.root.Array<object> chat = BorrowStartTests.GuildChat(bob, guildID);
             Assert.IsType<model.chat.RaidStartMessageData>(chat[0]);
             Assert.Equal(0, Assert.IsType<model.chat.RaidTierCompleteMessageData>(chat[chat.length - 1]).tier);
+            Assert.Equal("guild_activity_raid_tier_complete", ((model.chat.RaidTierCompleteMessageData)chat[chat.length - 1]).getMessage());
+            foreach (model.chat.SystemMessageData gone in new model.chat.SystemMessageData[] { new model.chat.RaidTierCompleteMessageData("poi_gone", 0),
+                new model.chat.RaidStartMessageData("Bob", "poi_gone"), new model.chat.RaidRequestMessageData("Bob", "poi_gone", 0),
+                new model.chat.RaidTierUnlockedMessageData("poi_gone", 1), new model.chat.RaidCanceledMessageData("Bob", "poi_gone") })
+                Assert.Equal("", gone.getMessage());
         }
     }
 

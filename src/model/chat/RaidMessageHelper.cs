@@ -146,15 +146,14 @@ namespace model.chat {
 			
 			global::model.component.world.WorldLocationComponent locationNode = default(global::model.component.world.WorldLocationComponent);
 			// Here worldLocationID is the entity key for the lookup, so a location that is missing
-			// or unknown leaves locationNode null, and reading locationNode.name then throws.
+			// or unknown leaves no message to tell: the text is empty.
 			global::model.Result __temp_iremovevar1 = global::model.entity.ModelEntity.getSingletonComponent<object>( this.worldLocationID, default(global::haxe.lang.Null<object>), typeof(global::model.component.world.WorldLocationComponent) );
 			switch (__temp_iremovevar1.index){
 				case 0:
 				{
 					string message1 = global::haxe.lang.Runtime.toString(__temp_iremovevar1.@params[0]);
 					
-					locationNode = default(global::model.component.world.WorldLocationComponent);
-					break;
+					return global::System.String.Empty;
 				}
 				
 				

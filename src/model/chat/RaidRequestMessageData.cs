@@ -103,15 +103,15 @@ namespace model.chat
 			global::model.component.locale.LocaleComponent locale = __temp_stmt92;
 			global::model.component.world.WorldLocationComponent __temp_stmt93 = default(global::model.component.world.WorldLocationComponent);
 			global::model.Result __temp_iratmp92 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.worldLocationID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.world.WorldLocationComponent))) );
-			// Only index 1 yields the location; other indices leave it null.
+			// Only index 1 yields the location; a failed lookup leaves no message to tell.
 			switch (__temp_iratmp92.index)
 			{
 				case 0:
 				{
 					string error1 = ((string) (global::haxe.lang.Runtime.toString(__temp_iratmp92.@params[0])) );
 					
-					__temp_stmt93 = default(global::model.component.world.WorldLocationComponent);
-					break;
+					// A location that is not there (e.g. one gone from the data): an empty text.
+					return global::System.String.Empty;
 				}
 				
 				

@@ -101,7 +101,7 @@ namespace model.chat
 			global::model.component.locale.LocaleComponent locale = __temp_stmt90;
 			global::model.component.world.WorldLocationComponent __temp_stmt91 = default(global::model.component.world.WorldLocationComponent);
 			// The stored id is the singleton key, so it must name an existing
-			// WorldLocationComponent. Other result indices leave the component null.
+			// WorldLocationComponent; a failed lookup leaves no message to tell.
 			global::model.Result __temp_iratmp90 = ((global::model.Result) (global::model.entity.ModelEntity.getSingletonComponent<object>(((string) (this.worldLocationID) ), default(global::haxe.lang.Null<float>), typeof(global::model.component.world.WorldLocationComponent))) );
 			switch (__temp_iratmp90.index)
 			{
@@ -109,8 +109,8 @@ namespace model.chat
 				{
 					string error1 = ((string) (global::haxe.lang.Runtime.toString(__temp_iratmp90.@params[0])) );
 					
-					__temp_stmt91 = default(global::model.component.world.WorldLocationComponent);
-					break;
+					// A location that is not there (e.g. one gone from the data): an empty text.
+					return global::System.String.Empty;
 				}
 				
 				

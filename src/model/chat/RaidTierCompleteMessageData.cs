@@ -87,8 +87,9 @@ namespace model.chat {
                     case 0:
                     {
                         string locationError = global::haxe.lang.Runtime.toString(result_302_71.@params[0]);
-                        worldLocationComponent = default(global::model.component.world.WorldLocationComponent);
-                        break;
+                        // A location that is not there (e.g. one gone from the data) leaves no
+                        // message to tell: an empty text.
+                        return global::System.String.Empty;
                     }
                     
                     case 1:

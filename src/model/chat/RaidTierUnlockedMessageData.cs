@@ -127,8 +127,8 @@ namespace model.chat {
                 model.component.world.WorldLocationComponent worldLocation = default(model.component.world.WorldLocationComponent);
                 #line 24 "src/model/chat/RaidTierUnlockedMessageData.hx"
                 // The world location is found by using worldLocationID as the singleton key. If
-                // nothing is registered under that ID, worldLocation stays null and reading
-                // worldLocation.name below fails.
+                // nothing is registered under that ID, there is no message to tell: the text is
+                // empty.
                 model.Result _g1 = model.entity.ModelEntity.getSingletonComponent<object>(this.worldLocationID, null, typeof(model.component.world.WorldLocationComponent));
                 #line 24 "src/model/chat/RaidTierUnlockedMessageData.hx"
                 switch (_g1.index) {
@@ -139,11 +139,8 @@ namespace model.chat {
                         #line 24 "src/model/chat/RaidTierUnlockedMessageData.hx"
                         {
                             #line 24 "src/model/chat/RaidTierUnlockedMessageData.hx"
-                            worldLocation = null;
+                            return string.Empty;
                         }
-                        
-                        #line 24 "src/model/chat/RaidTierUnlockedMessageData.hx"
-                        break;
                     }
                     
                     
