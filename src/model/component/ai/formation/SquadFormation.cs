@@ -414,11 +414,7 @@ namespace model.component.ai.formation
 						// A failed refresh gives no slot: m_dirty stays set, so the next query
 						// rebuilds, and the entity keeps its own place, as callers without a
 						// formation do.
-						math.Vec2D this7 = io_transform.m_position;
-						math.Vec2D this8 = phys.body.position;
-						this7._x = this8._x;
-						this7._y = this8._y;
-						io_transform.m_rotation = phys.m_rotation;
+						this.keepOwnPlace(phys, io_transform);
 						return;
 					}
 					
@@ -493,11 +489,7 @@ namespace model.component.ai.formation
 				// is taken), index stays -1: no slot is taken and the entity keeps its own place,
 				// as callers without a formation do.
 				if (( index < 0 )) {
-					math.Vec2D this7 = io_transform.m_position;
-					math.Vec2D this8 = phys.body.position;
-					this7._x = this8._x;
-					this7._y = this8._y;
-					io_transform.m_rotation = phys.m_rotation;
+					this.keepOwnPlace(phys, io_transform);
 					return;
 				}
 				
@@ -512,6 +504,20 @@ namespace model.component.ai.formation
 				io_transform.m_rotation = xfm1.m_rotation;
 			}
 			
+		}
+		
+		
+		/// <summary>
+		/// Writes the entity's own position and rotation into io_transform: the place of an entity
+		/// that gets no slot.
+		/// </summary>
+		void keepOwnPlace(model.component.physics.PhysicsComponent phys, math.Transform2D io_transform)
+		{
+			math.Vec2D position = io_transform.m_position;
+			math.Vec2D own = phys.body.position;
+			position._x = own._x;
+			position._y = own._y;
+			io_transform.m_rotation = phys.m_rotation;
 		}
 		
 		
