@@ -113,9 +113,8 @@ namespace model.chat
 					{
 						string error1 = ((string) (global::haxe.lang.Runtime.toString(__temp_iratmp89.@params[0])) );
 						
-						// A perkID that names no perk (e.g. one gone from the data) gets the plain
-						// level-up text, without the perk.
-						return global::utils.LocaleUtils.translate(locale.guild_activity_level_up, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel)}));
+						__temp_stmt90 = default(global::model.component.perk.PerkComponent);
+						break;
 					}
 					
 					
@@ -139,7 +138,11 @@ namespace model.chat
 				global::model.component.perk.PerkComponent perkComponent = __temp_stmt90;
 				// Three arguments: name, level, perk name. The plain text below takes only the
 				// first two. For example, a name and level 5 give [String(name), Integer(5)].
-				return global::utils.LocaleUtils.translate(locale.guild_activity_level_up_perk, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel), global::utils.StringParams.Translated(perkComponent.name, default(global::haxe.root.Array<object>))}));
+				// A perkID that names no perk (e.g. one gone from the data) gets the plain text.
+				if (perkComponent != default(global::model.component.perk.PerkComponent))
+				{
+					return global::utils.LocaleUtils.translate(locale.guild_activity_level_up_perk, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel), global::utils.StringParams.Translated(perkComponent.name, default(global::haxe.root.Array<object>))}));
+				}
 			}
 			
 			return global::utils.LocaleUtils.translate(locale.guild_activity_level_up, new global::haxe.root.Array<object>(new object[]{global::utils.StringParams.String(this.guildName), global::utils.StringParams.Integer(this.guildLevel)}));
